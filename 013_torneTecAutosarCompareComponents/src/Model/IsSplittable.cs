@@ -1,0 +1,23 @@
+namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Model
+{
+    using torneTec.AutosarCompare.Components.RuleBasedMerger.Model.Interfaces;
+    using torneTec.AutosarCompare.Components.RuleBasedMerger.Model.Interfaces.Condition;
+    using torneTec.AutosarCompare.Components.RuleBasedMerger.Model.Interfaces.Condition.Bool;
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+
+    /// <remarks/>
+    [GeneratedCodeAttribute("Xsd2Code", "3.4.0.32990")]
+    [SerializableAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.tornetec.com/XMLSchema/AutosarCompare/V1")]
+    [System.Xml.Serialization.XmlRootAttribute(IsNullable = true, Namespace = "http://www.tornetec.com/XMLSchema/AutosarCompare/V1")]
+    public partial class IsSplittable : GenericBoolCondition, IIsSplittableCondition
+    {
+        public override void Accept(IConditionVisitor visitor)
+        {
+            visitor.Visit(this);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using torneTec.AutosarCompare.Components.Comparator;
+using torneTec.AutosarCompare.Components.RuleBasedMerger.Exceptions;
+using torneTec.AutosarCompare.Components.RuleBasedMerger.Messages;
+using torneTec.AutosarCompare.Components.RuleBasedMerger.Model.Interfaces;
+using torneTec.AutosarCompare.Components.RuleBasedMerger.Services;
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Model
+{
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [DoorsLink("R.FRS.P_FRS_AutosarCompare.225")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.4.0.32990")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.tornetec.com/XMLSchema/AutosarCompare/V1")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://www.tornetec.com/XMLSchema/AutosarCompare/V1", IsNullable = true)]
+    public class ReportUnsolved : AbstractAction
+    {
+        /// <inheritdoc/>
+        public override void ApplyTo(IComparison diff, SolutionData data)
+        {
+            diff.Ignore = true;
+            MergerEnv.Get<IReportService>().ReportUnresolved(diff);
+        }
+    }
+}

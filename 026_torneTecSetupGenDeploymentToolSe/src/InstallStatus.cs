@@ -1,0 +1,15 @@
+namespace torneTec.SetupGen.DeploymentToolSet.Core.Data
+{
+    /// <summary>
+    /// Result of an installation
+    /// </summary>
+    public enum InstallStatus
+    {
+        /// <summary>
+        /// SKIPPED is the default, so an unset status reads as skipped rather than failed.
+        /// </summary>
+        SKIPPED,
+        SUCCESS,
+        FAILURE
+    }
+}

@@ -1,0 +1,84 @@
+using torneTec.InstallationSetArchive.Properties;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace torneTec.InstallationSetArchive.Advanced
+{
+  internal static class ExtractionResultHelper
+  {
+    /// <summary>
+    /// Single-archive messages for each state. ResultMessageCollection overrides only
+    /// AlreadyExtracted and NoArchiveExtracted.
+    /// </summary>
+    private static readonly Dictionary<ExtractionResultState, string> ResultMessage = new Dictionary<ExtractionResultState, string>();
+    private static readonly Dictionary<ExtractionResultState, string> ResultMessageCollection = new Dictionary<ExtractionResultState, string>();
+
+    static ExtractionResultHelper()
+    {
+      if (ExtractionResultHelper.ResultMessage.Count == 0)
+      {
+        ExtractionResultHelper.ResultMessage.Add(ExtractionResultState.Unspecified, Resources.UnspecifiedResultState);
+        ExtractionResultHelper.ResultMessage.Add(ExtractionResultState.Extracted, Resources.AllDecrypted);
+        ExtractionResultHelper.ResultMessage.Add(ExtractionResultState.AlreadyExtracted, Resources.ExtractionUpToDate);
+        ExtractionResultHelper.ResultMessage.Add(ExtractionResultState.NoArchiveExtracted, Resources.NothingDecryptedLicense);
+        ExtractionResultHelper.ResultMessage.Add(ExtractionResultState.NotExtracted, Resources.NoArchiveSelectedToExtract);
+        ExtractionResultHelper.ResultMessage.Add(ExtractionResultState.SomethingWentWrongButContinue, Resources.GeneralExceptionDisplayMessage);
+      }
+      if (ExtractionResultHelper.ResultMessageCollection.Count != 0)
+        return;
+      ExtractionResultHelper.ResultMessageCollection.Add(ExtractionResultState.AlreadyExtracted, Resources.ExtractionUpToDateCollection);
+      ExtractionResultHelper.ResultMessageCollection.Add(ExtractionResultState.NoArchiveExtracted, Resources.NothingDecryptedLicenseCollection);
+    }
+
+    /// <summary>
+    /// Unknown states yield string.Empty, never null. A blank collection message falls back to the
+    /// single-archive one.
+    /// </summary>
+    internal static string GetMessageForExtractResult(
+      ExtractionResultState state,
+      bool isCollectionRequesting = false)
+    {
+      string extractResult = (string) null;
+      if (isCollectionRequesting)
+      {
+        string str;
+        extractResult = ExtractionResultHelper.ResultMessageCollection.TryGetValue(state, out str) ? str : (string) null;
+      }
+      if (string.IsNullOrWhiteSpace(extractResult))
+      {
+        string str;
+        extractResult = !ExtractionResultHelper.ResultMessage.TryGetValue(state, out str) ? string.Empty : str;
+      }
+      return extractResult;
+    }
+
+    /// <summary>
+    /// Returns null when no result has an exception, so callers can fall back to the state message.
+    /// Among DSDecryptAPIExceptions, the lowest PriorityOrder wins, and on a tie the first one
+    /// found wins. Any other exception gives the general message.
+    /// </summary>
+    internal static string GetMessageForExtractResultWithExcepetion(
+      ExtractionResultState state,
+      IEnumerable<IExtractionResult> results)
+    {
+      List<IExtractionResult> list = results.Where<IExtractionResult>((System.Func<IExtractionResult, bool>) (x => x.Exception != null)).ToList<IExtractionResult>();
+      if (!list.Any<IExtractionResult>())
+        return (string) null;
+      torneTec.InstallationSetArchive.Exceptions.DSDecryptAPIException preferredException = (torneTec.InstallationSetArchive.Exceptions.DSDecryptAPIException) null;
+      foreach (IExtractionResult result in list)
+      {
+        if (result.Exception is torneTec.InstallationSetArchive.Exceptions.DSDecryptAPIException decryptException)
+        {
+          if (preferredException == null)
+            preferredException = decryptException;
+          else if (preferredException.PriorityOrder > decryptException.PriorityOrder)
+            preferredException = decryptException;
+        }
+      }
+      string displayMessage = (string) preferredException?.Message;
+      if (displayMessage == null)
+        displayMessage = Resources.GeneralExceptionDisplayMessage;
+      return displayMessage;
+    }
+  }
+}

@@ -1,0 +1,15 @@
+#if NETSTANDARD
+using System.Runtime.InteropServices;
+
+namespace torneTec.Common.Configuration
+{
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComVisible(true)]
+    public interface IJavaInstallation
+    {
+        string Version { get; }
+
+        string Path { get; }
+    }
+}
+#endif

@@ -1,0 +1,32 @@
+using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.DsInventoryService.V1_0.Client;
+using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.DsInventoryService.V1_0.Model;
+
+
+namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.DsInventoryService.V1_0.Api
+{
+    /// <summary>
+    /// Represents a response of the HTTP endpoint.
+    /// </summary>
+    public interface IScanTreeApiResponse : IApiResponse, IOk<Inventory>, IInternalServerError<ErrorResponse>
+    {
+ 
+ 
+ 
+        
+        
+        
+        
+        /// <summary>
+        /// Determines whether the code is 200.
+        /// </summary>
+        /// <returns><c>true</c> if the code is 200; otherwise, <c>false</c>.</returns>
+        bool IsOk { get; }
+        
+        /// <summary>
+        /// Determines whether the code is 500.
+        /// </summary>
+        /// <returns><c>true</c> if the code is 500; otherwise, <c>false</c>.</returns>
+        bool IsInternalServerError { get; }
+
+    }
+}

@@ -1,0 +1,49 @@
+using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.DsInventoryService.V1_0.Client;
+using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.DsInventoryService.V1_0.Model;
+
+
+namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.DsInventoryService.V1_0.Api
+{
+    /// <summary>
+    /// Represents a response of the HTTP endpoint.
+    /// </summary>
+    public interface IWriteParameterApiResponse : IApiResponse, IBadRequest<ErrorResponse>, INotFound<ErrorResponse>, IInternalServerError<ErrorResponse>, IDefault<ErrorResponse>
+    {
+ 
+ 
+ 
+        
+        
+        
+        
+        /// <summary>
+        /// Determines whether the code is 204.
+        /// </summary>
+        /// <returns><c>true</c> if the code is 204; otherwise, <c>false</c>.</returns>
+        bool IsNoContent { get; }
+        
+        /// <summary>
+        /// Determines whether the code is 400.
+        /// </summary>
+        /// <returns><c>true</c> if the code is 400; otherwise, <c>false</c>.</returns>
+        bool IsBadRequest { get; }
+        
+        /// <summary>
+        /// Determines whether the code is 404.
+        /// </summary>
+        /// <returns><c>true</c> if the code is 404; otherwise, <c>false</c>.</returns>
+        bool IsNotFound { get; }
+        
+        /// <summary>
+        /// Determines whether the code is 500.
+        /// </summary>
+        /// <returns><c>true</c> if the code is 500; otherwise, <c>false</c>.</returns>
+        bool IsInternalServerError { get; }
+
+        /// <summary>
+        /// Determines whether the code is the default (successful) one
+        /// </summary>
+        bool IsDefault { get; }
+        
+    }
+}

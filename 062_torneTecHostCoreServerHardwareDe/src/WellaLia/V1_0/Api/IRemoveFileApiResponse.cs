@@ -1,0 +1,32 @@
+using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Client;
+using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Model;
+
+
+namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Api
+{
+    /// <summary>
+    /// Represents a response of the HTTP endpoint.
+    /// </summary>
+    public interface IRemoveFileApiResponse : IApiResponse, IDefault<ErrorResponse>
+    {
+ 
+ 
+ 
+        
+        
+        
+        
+        /// <summary>
+        /// Determines whether the code is 204.
+        /// </summary>
+        /// <returns><c>true</c> if the code is 204; otherwise, <c>false</c>.</returns>
+        bool IsNoContent { get; }
+        
+
+        /// <summary>
+        /// Determines whether the code is the default (successful) one
+        /// </summary>
+        bool IsDefault { get; }
+        
+    }
+}

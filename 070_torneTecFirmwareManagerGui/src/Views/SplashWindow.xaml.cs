@@ -1,0 +1,10 @@
+namespace torneTec.FirmwareManager.Gui.Views
+{
+    public partial class SplashWindow
+    {
+        public SplashWindow()
+        {
+            InitializeComponent();
+        }
+    }
+}

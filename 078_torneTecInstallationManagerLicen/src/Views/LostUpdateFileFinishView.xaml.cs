@@ -1,0 +1,22 @@
+using System.Windows;
+using System.Windows.Controls;
+using torneTec.InstallationManager.Licensing.ViewModels;
+using torneTec.InstallationManager.LicenseAdministrationService;
+
+namespace torneTec.InstallationManager.Licensing.Views
+{
+    /// <summary>
+    /// Interaction logic for LostUpdateFileFinishView.xaml
+    /// </summary>
+    public partial class LostUpdateFileFinishView : LicenseAdministrationBaseView
+    {
+        /// <summary>
+        /// InitializeComponent loads the XAML; named elements stay null until it has run, so keep
+        /// it first.
+        /// </summary>
+        public LostUpdateFileFinishView()
+        {
+            InitializeComponent();
+        }
+    }
+}

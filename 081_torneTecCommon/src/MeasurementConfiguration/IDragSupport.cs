@@ -1,0 +1,10 @@
+namespace torneTec.Common.MeasurementConfiguration
+{
+	public interface IDragSupport
+	{
+		object DataObject
+		{
+			get;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace torneTec.Common.MeasurementConfiguration
+{
+	public interface IPlatformVisualization
+	{
+		bool RastersRelevant
+		{
+			get;
+		}
+	}
+}

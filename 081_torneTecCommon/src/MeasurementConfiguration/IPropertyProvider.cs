@@ -1,0 +1,10 @@
+namespace torneTec.Common.MeasurementConfiguration
+{
+	public interface IPropertyProvider
+	{
+		object PropertyObject
+		{
+			get;
+		}
+	}
+}

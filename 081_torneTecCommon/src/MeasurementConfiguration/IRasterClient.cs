@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+
+namespace torneTec.Common.MeasurementConfiguration
+{
+	[ComVisible(true)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+	public interface IRasterClient
+	{
+		void SetRaster(IRaster raster);
+	}
+}

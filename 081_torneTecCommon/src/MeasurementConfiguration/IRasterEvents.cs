@@ -1,0 +1,10 @@
+namespace torneTec.Common.MeasurementConfiguration
+{
+	public interface IRasterEvents
+	{
+		event SimpleEventHandler ManualStartRequested;
+		event SimpleEventHandler ManualStopRequested;
+		event SimpleEventHandler BeginRestartCapture;
+		event SimpleEventHandler CommitRestartCapture;
+	}
+}

@@ -1,0 +1,9 @@
+namespace torneTec.Common.MeasurementConfiguration
+{
+	public interface ISignalEvents
+	{
+		
+		event SignalRemovingEventHandler SignalRemoving;
+		event SignalReplacingEventHandler SignalReplacing;
+	}
+}

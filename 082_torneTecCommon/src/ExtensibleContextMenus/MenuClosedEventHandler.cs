@@ -1,0 +1,7 @@
+namespace torneTec.Common.ExtensibleContextMenus
+{
+    /// <summary>
+    /// Handler for a closed menu.
+    /// </summary>
+    public delegate void MenuClosedEventHandler(IExtensibleMenu menu);
+}

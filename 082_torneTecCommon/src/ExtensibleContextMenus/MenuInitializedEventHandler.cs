@@ -1,0 +1,7 @@
+namespace torneTec.Common.ExtensibleContextMenus
+{
+    /// <summary>
+    /// Handler for an initialized menu.
+    /// </summary>
+    public delegate void MenuInitializedEventHandler(IExtensibleMenu menu);
+}

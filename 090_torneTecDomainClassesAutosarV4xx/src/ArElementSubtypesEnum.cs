@@ -1,0 +1,1363 @@
+namespace torneTec.DomainClasses.Autosar.V4xx {
+    /// <summary>
+    /// The enumeration lists all available sub-types of ARElement meta-class.
+    /// </summary>
+    public enum ArElementSubtypesEnum {
+        
+        /// <summary>
+        /// No member sets an explicit value, so each one takes its position in this list, counting
+        /// from zero. That makes this first member 0 and also the value of any field of this type
+        /// that was never assigned. Code that reads a default-initialized field cannot tell "not
+        /// set" apart from this kind.
+        /// </summary>
+        ABSTRACT_CAN_CLUSTER,
+        
+        /// <summary>
+        /// This member is 1, the next is 2, and so on. Inserting, removing or reordering any member
+        /// renumbers every member after it. Anything that stores or sends these values as integers
+        /// must be rewritten or migrated when the list changes. New names should be appended only
+        /// if stored integers need to keep their meaning.
+        /// </summary>
+        ABSTRACT_CRYPTO_KEY_SLOT_INTERFACE,
+        
+        ABSTRACT_CRYPTO_KEY_SLOT_TO_PORT_PROTOTYPE_MAPPING,
+        
+        ABSTRACT_DO_IP_PORT_MAPPING,
+        
+        ABSTRACT_EXECUTION_CONTEXT,
+        
+        ABSTRACT_IAM_REMOTE_SUBJECT,
+        
+        ABSTRACT_IMPLEMENTATION_DATA_TYPE,
+        
+        ABSTRACT_RAW_DATA_STREAM_INTERFACE,
+        
+        ABSTRACT_SYNCHRONIZED_TIME_BASE_INTERFACE,
+        
+        ACL_OBJECT_SET,
+        
+        ACL_OPERATION,
+        
+        ACL_PERMISSION,
+        
+        ACL_ROLE,
+        
+        ADAPTIVE_APPLICATION_SW_COMPONENT_TYPE,
+        
+        ADAPTIVE_FIREWALL_TO_PORT_PROTOTYPE_MAPPING,
+        
+        ADAPTIVE_PLATFORM_SERVICE_INSTANCE,
+        
+        ALIAS_NAME_SET,
+        
+        ALLOCATOR,
+        
+        AP_APPLICATION_ERROR,
+        
+        AP_APPLICATION_ERROR_DOMAIN,
+        
+        AP_APPLICATION_ERROR_SET,
+        
+        APMC_DEFINITION_COLLECTION,
+        
+        APMC_FUNCTIONAL_CLUSTER_DEF,
+        
+        APMC_FUNCTIONAL_CLUSTER_VALUE,
+        
+        APMC_VALUE_COLLECTION,
+        
+        APPLICABILITY_INFO_SET,
+        
+        /// <summary>
+        /// Names follow the model's upper-case, underscore-separated spelling. Code that maps
+        /// between these names and model tag names by string conversion depends on this spelling
+        /// staying exact.
+        /// </summary>
+        APPLICATION_ARRAY_DATA_TYPE,
+        
+        APPLICATION_ASSOC_MAP_DATA_TYPE,
+        
+        APPLICATION_COMPOSITE_DATA_TYPE,
+        
+        APPLICATION_DATA_TYPE,
+        
+        APPLICATION_DEFERRED_DATA_TYPE,
+        
+        APPLICATION_INTERFACE,
+        
+        APPLICATION_PARTITION,
+        
+        APPLICATION_PRIMITIVE_DATA_TYPE,
+        
+        APPLICATION_RECORD_DATA_TYPE,
+        
+        APPLICATION_SW_COMPONENT_TYPE,
+        
+        /// <summary>
+        /// The base meta-class itself appears as a member, among its sub-types. A check against
+        /// this value matches only elements tagged as this exact kind, not every element of the
+        /// model.
+        /// </summary>
+        AR_ELEMENT,
+        
+        ARTIFACT_CHECKSUM_TO_CRYPTO_PROVIDER_MAPPING,
+        
+        ATOMIC_SW_COMPONENT_TYPE,
+        
+        AUTOSAR_DATA_TYPE,
+        
+        BASE_TYPE,
+        
+        BLUEPRINT_MAPPING_SET,
+        
+        BSW_COMPOSITION_TIMING,
+        
+        BSW_ENTRY_RELATIONSHIP_SET,
+        
+        BSW_IMPLEMENTATION,
+        
+        BSW_MODULE_DESCRIPTION,
+        
+        BSW_MODULE_ENTRY,
+        
+        BSW_MODULE_TIMING,
+        
+        BUILD_ACTION_MANIFEST,
+        
+        CALIBRATION_PARAMETER_VALUE_SET,
+        
+        CAN_CLUSTER,
+        
+        CAN_XL_PROPS,
+        
+        CLIENT_ID_DEFINITION_SET,
+        
+        CLIENT_SERVER_INTERFACE,
+        
+        CLIENT_SERVER_INTERFACE_TO_BSW_MODULE_ENTRY_BLUEPRINT_MAPPING,
+        
+        COLLECTION,
+        
+        COM_CERTIFICATE_TO_CRYPTO_CERTIFICATE_MAPPING,
+        
+        COM_EVENT_GRANT,
+        
+        COM_EVENT_GRANT_DESIGN,
+        
+        COM_FIELD_GRANT,
+        
+        COM_FIELD_GRANT_DESIGN,
+        
+        COM_FIND_SERVICE_GRANT,
+        
+        COM_FIND_SERVICE_GRANT_DESIGN,
+        
+        COM_GRANT,
+        
+        COM_GRANT_DESIGN,
+        
+        COM_KEY_TO_CRYPTO_KEY_SLOT_MAPPING,
+        
+        COM_METHOD_GRANT,
+        
+        COM_METHOD_GRANT_DESIGN,
+        
+        COM_OFFER_SERVICE_GRANT,
+        
+        COM_OFFER_SERVICE_GRANT_DESIGN,
+        
+        COM_SEC_OC_TO_CRYPTO_KEY_SLOT_MAPPING,
+        
+        COM_TRIGGER_GRANT,
+        
+        COM_TRIGGER_GRANT_DESIGN,
+        
+        COMMUNICATION_CLUSTER,
+        
+        COMPLEX_DEVICE_DRIVER_SW_COMPONENT_TYPE,
+        
+        COMPOSITION_P_PORT_TO_EXECUTABLE_P_PORT_MAPPING,
+        
+        COMPOSITION_PORT_TO_EXECUTABLE_PORT_MAPPING,
+        
+        COMPOSITION_R_PORT_TO_EXECUTABLE_R_PORT_MAPPING,
+        
+        COMPOSITION_SW_COMPONENT_TYPE,
+        
+        COMPU_METHOD,
+        
+        CONSISTENCY_NEEDS_BLUEPRINT_SET,
+        
+        CONSTANT_SPECIFICATION,
+        
+        CONSTANT_SPECIFICATION_MAPPING_SET,
+        
+        CONTAINER_I_PDU,
+        
+        CP_SOFTWARE_CLUSTER,
+        
+        CP_SOFTWARE_CLUSTER_BINARY_MANIFEST_DESCRIPTOR,
+        
+        CP_SOFTWARE_CLUSTER_MAPPING_SET,
+        
+        CP_SOFTWARE_CLUSTER_RESOURCE_POOL,
+        
+        CP_SW_CLUSTER_RESOURCE_TO_DIAG_DATA_ELEM_MAPPING,
+        
+        CP_SW_CLUSTER_RESOURCE_TO_DIAG_FUNCTION_ID_MAPPING,
+        
+        CP_SW_CLUSTER_TO_DIAG_EVENT_MAPPING,
+        
+        CP_SW_CLUSTER_TO_DIAG_ROUTINE_SUBFUNCTION_MAPPING,
+        
+        CPP_IMPLEMENTATION_DATA_TYPE,
+        
+        CRYPTO_CERTIFICATE_INTERFACE,
+        
+        CRYPTO_CERTIFICATE_TO_PORT_PROTOTYPE_MAPPING,
+        
+        CRYPTO_ELLIPTIC_CURVE_PROPS,
+        
+        CRYPTO_INTERFACE,
+        
+        CRYPTO_KEY_SLOT_CLIENT_INTERFACE,
+        
+        CRYPTO_KEY_SLOT_INTERFACE,
+        
+        CRYPTO_KEY_SLOT_TO_CLIENT_PORT_PROTOTYPE_MAPPING,
+        
+        CRYPTO_KEY_SLOT_TO_PORT_PROTOTYPE_MAPPING,
+        
+        CRYPTO_KEY_SLOT_USAGE_DESIGN_MAPPING,
+        
+        CRYPTO_KEY_SLOT_USER_DESIGN,
+        
+        CRYPTO_KEY_SLOT_USER_DESIGN_MAPPING,
+        
+        CRYPTO_PROVIDER_INTERFACE,
+        
+        CRYPTO_PROVIDER_TO_PORT_PROTOTYPE_MAPPING,
+        
+        CRYPTO_SERVICE_CERTIFICATE,
+        
+        CRYPTO_SERVICE_KEY,
+        
+        CRYPTO_SERVICE_PRIMITIVE,
+        
+        CRYPTO_SERVICE_QUEUE,
+        
+        CRYPTO_SIGNATURE_SCHEME,
+        
+        CRYPTO_TRUST_MASTER_INTERFACE,
+        
+        CUSTOM_CPP_IMPLEMENTATION_DATA_TYPE,
+        
+        DATA_CONSTR,
+        
+        DATA_EXCHANGE_POINT,
+        
+        DATA_INTERFACE,
+        
+        DATA_TRANSFORMATION_SET,
+        
+        DATA_TYPE_MAPPING_SET,
+        
+        DCM_I_PDU,
+        
+        DDS_CP_CONFIG,
+        
+        DDS_PROVIDED_SERVICE_INSTANCE,
+        
+        DDS_REQUIRED_SERVICE_INSTANCE,
+        
+        DDS_SECURE_COM_PROPS,
+        
+        DDS_SECURE_GOVERNANCE,
+        
+        DDS_SERVICE_INSTANCE_TO_MACHINE_MAPPING,
+        
+        DDS_SERVICE_INTERFACE_DEPLOYMENT,
+        
+        DDS_TOPIC_ACCESS_RULE,
+        
+        DIAGNOSTIC_ABSTRACT_ALIAS_EVENT,
+        
+        DIAGNOSTIC_ABSTRACT_DATA_IDENTIFIER,
+        
+        DIAGNOSTIC_ABSTRACT_DATA_IDENTIFIER_INTERFACE,
+        
+        DIAGNOSTIC_ABSTRACT_ROUTINE_INTERFACE,
+        
+        DIAGNOSTIC_ACCESS_PERMISSION,
+        
+        DIAGNOSTIC_AGING,
+        
+        DIAGNOSTIC_AUTH_ROLE,
+        
+        DIAGNOSTIC_AUTH_TRANSMIT_CERTIFICATE,
+        
+        DIAGNOSTIC_AUTH_TRANSMIT_CERTIFICATE_MAPPING,
+        
+        DIAGNOSTIC_AUTHENTICATION,
+        
+        DIAGNOSTIC_AUTHENTICATION_CLASS,
+        
+        DIAGNOSTIC_AUTHENTICATION_CONFIGURATION,
+        
+        DIAGNOSTIC_AUTHENTICATION_INTERFACE,
+        
+        DIAGNOSTIC_AUTHENTICATION_PORT_MAPPING,
+        
+        DIAGNOSTIC_CLEAR_CONDITION,
+        
+        DIAGNOSTIC_CLEAR_CONDITION_GROUP,
+        
+        DIAGNOSTIC_CLEAR_CONDITION_PORT_MAPPING,
+        
+        DIAGNOSTIC_CLEAR_DIAGNOSTIC_INFORMATION,
+        
+        DIAGNOSTIC_CLEAR_DIAGNOSTIC_INFORMATION_CLASS,
+        
+        DIAGNOSTIC_CLEAR_RESET_EMISSION_RELATED_INFO,
+        
+        DIAGNOSTIC_CLEAR_RESET_EMISSION_RELATED_INFO_CLASS,
+        
+        DIAGNOSTIC_COM_CONTROL,
+        
+        DIAGNOSTIC_COM_CONTROL_CLASS,
+        
+        DIAGNOSTIC_COM_CONTROL_INTERFACE,
+        
+        DIAGNOSTIC_COMMON_ELEMENT,
+        
+        DIAGNOSTIC_CONDITION,
+        
+        DIAGNOSTIC_CONDITION_GROUP,
+        
+        DIAGNOSTIC_CONDITION_INTERFACE,
+        
+        DIAGNOSTIC_CONNECTION,
+        
+        DIAGNOSTIC_CONTRIBUTION_SET,
+        
+        DIAGNOSTIC_CONTROL_DTC_SETTING,
+        
+        DIAGNOSTIC_CONTROL_DTC_SETTING_CLASS,
+        
+        DIAGNOSTIC_CUSTOM_SERVICE_CLASS,
+        
+        DIAGNOSTIC_CUSTOM_SERVICE_INSTANCE,
+        
+        DIAGNOSTIC_DATA_BY_IDENTIFIER,
+        
+        DIAGNOSTIC_DATA_ELEMENT_INTERFACE,
+        
+        DIAGNOSTIC_DATA_IDENTIFIER,
+        
+        DIAGNOSTIC_DATA_IDENTIFIER_GENERIC_INTERFACE,
+        
+        DIAGNOSTIC_DATA_IDENTIFIER_INTERFACE,
+        
+        DIAGNOSTIC_DATA_IDENTIFIER_SET,
+        
+        DIAGNOSTIC_DATA_PORT_MAPPING,
+        
+        DIAGNOSTIC_DATA_TRANSFER,
+        
+        DIAGNOSTIC_DATA_TRANSFER_CLASS,
+        
+        DIAGNOSTIC_DE_AUTHENTICATION,
+        
+        DIAGNOSTIC_DEM_PROVIDED_DATA_MAPPING,
+        
+        DIAGNOSTIC_DO_IP_ACTIVATION_LINE_INTERFACE,
+        
+        DIAGNOSTIC_DO_IP_ACTIVATION_LINE_PORT_MAPPING,
+        
+        DIAGNOSTIC_DO_IP_ENTITY_IDENTIFICATION_INTERFACE,
+        
+        DIAGNOSTIC_DO_IP_ENTITY_IDENTIFICATION_PORT_MAPPING,
+        
+        DIAGNOSTIC_DO_IP_GROUP_IDENTIFICATION_INTERFACE,
+        
+        DIAGNOSTIC_DO_IP_GROUP_IDENTIFICATION_PORT_MAPPING,
+        
+        DIAGNOSTIC_DO_IP_POWER_MODE_INTERFACE,
+        
+        DIAGNOSTIC_DO_IP_POWER_MODE_PORT_MAPPING,
+        
+        DIAGNOSTIC_DO_IP_TRIGGER_VEHICLE_ANNOUNCEMENT_INTERFACE,
+        
+        DIAGNOSTIC_DO_IP_TRIGGER_VEHICLE_ANNOUNCEMENT_PORT_MAPPING,
+        
+        DIAGNOSTIC_DOWNLOAD_INTERFACE,
+        
+        DIAGNOSTIC_DTC_INFORMATION_INTERFACE,
+        
+        DIAGNOSTIC_DYNAMIC_DATA_IDENTIFIER,
+        
+        DIAGNOSTIC_DYNAMICALLY_DEFINE_DATA_IDENTIFIER,
+        
+        DIAGNOSTIC_DYNAMICALLY_DEFINE_DATA_IDENTIFIER_CLASS,
+        
+        DIAGNOSTIC_ECU_INSTANCE_PROPS,
+        
+        DIAGNOSTIC_ECU_RESET,
+        
+        DIAGNOSTIC_ECU_RESET_CLASS,
+        
+        DIAGNOSTIC_ECU_RESET_INTERFACE,
+        
+        DIAGNOSTIC_ENABLE_CONDITION,
+        
+        DIAGNOSTIC_ENABLE_CONDITION_GROUP,
+        
+        DIAGNOSTIC_ENABLE_CONDITION_PORT_MAPPING,
+        
+        DIAGNOSTIC_ENVIRONMENTAL_CONDITION,
+        
+        DIAGNOSTIC_EVENT,
+        
+        DIAGNOSTIC_EVENT_INTERFACE,
+        
+        DIAGNOSTIC_EVENT_PORT_MAPPING,
+        
+        DIAGNOSTIC_EVENT_TO_DEBOUNCE_ALGORITHM_MAPPING,
+        
+        DIAGNOSTIC_EVENT_TO_ENABLE_CONDITION_GROUP_MAPPING,
+        
+        DIAGNOSTIC_EVENT_TO_OPERATION_CYCLE_MAPPING,
+        
+        DIAGNOSTIC_EVENT_TO_SECURITY_EVENT_MAPPING,
+        
+        DIAGNOSTIC_EVENT_TO_STORAGE_CONDITION_GROUP_MAPPING,
+        
+        DIAGNOSTIC_EVENT_TO_TROUBLE_CODE_J_1939_MAPPING,
+        
+        DIAGNOSTIC_EVENT_TO_TROUBLE_CODE_UDS_MAPPING,
+        
+        DIAGNOSTIC_EXTENDED_DATA_RECORD,
+        
+        DIAGNOSTIC_EXTERNAL_AUTHENTICATION_INTERFACE,
+        
+        DIAGNOSTIC_EXTERNAL_AUTHENTICATION_PORT_MAPPING,
+        
+        DIAGNOSTIC_FIM_ALIAS_EVENT,
+        
+        DIAGNOSTIC_FIM_ALIAS_EVENT_GROUP,
+        
+        DIAGNOSTIC_FIM_ALIAS_EVENT_GROUP_MAPPING,
+        
+        DIAGNOSTIC_FIM_ALIAS_EVENT_MAPPING,
+        
+        DIAGNOSTIC_FIM_EVENT_GROUP,
+        
+        DIAGNOSTIC_FIM_FUNCTION_MAPPING,
+        
+        DIAGNOSTIC_FREEZE_FRAME,
+        
+        DIAGNOSTIC_FUNCTION_IDENTIFIER,
+        
+        DIAGNOSTIC_FUNCTION_IDENTIFIER_INHIBIT,
+        
+        DIAGNOSTIC_GENERIC_UDS_INTERFACE,
+        
+        DIAGNOSTIC_INDICATOR,
+        
+        DIAGNOSTIC_INDICATOR_INTERFACE,
+        
+        DIAGNOSTIC_INDICATOR_PORT_MAPPING,
+        
+        DIAGNOSTIC_INFO_TYPE,
+        
+        DIAGNOSTIC_INHIBIT_SOURCE_EVENT_MAPPING,
+        
+        DIAGNOSTIC_IO_CONTROL,
+        
+        DIAGNOSTIC_IO_CONTROL_CLASS,
+        
+        DIAGNOSTIC_IUMPR,
+        
+        DIAGNOSTIC_IUMPR_DENOMINATOR_GROUP,
+        
+        DIAGNOSTIC_IUMPR_GROUP,
+        
+        DIAGNOSTIC_IUMPR_TO_FUNCTION_IDENTIFIER_MAPPING,
+        
+        DIAGNOSTIC_J_1939_EXPANDED_FREEZE_FRAME,
+        
+        DIAGNOSTIC_J_1939_FREEZE_FRAME,
+        
+        DIAGNOSTIC_J_1939_NODE,
+        
+        DIAGNOSTIC_J_1939_SPN,
+        
+        DIAGNOSTIC_J_1939_SPN_MAPPING,
+        
+        DIAGNOSTIC_J_1939_SW_MAPPING,
+        
+        DIAGNOSTIC_MAPPING,
+        
+        DIAGNOSTIC_MASTER_TO_SLAVE_EVENT_MAPPING,
+        
+        DIAGNOSTIC_MASTER_TO_SLAVE_EVENT_MAPPING_SET,
+        
+        DIAGNOSTIC_MEASUREMENT_IDENTIFIER,
+        
+        DIAGNOSTIC_MEMORY_ADDRESSABLE_RANGE_ACCESS,
+        
+        DIAGNOSTIC_MEMORY_BY_ADDRESS,
+        
+        DIAGNOSTIC_MEMORY_DESTINATION,
+        
+        DIAGNOSTIC_MEMORY_DESTINATION_MIRROR,
+        
+        DIAGNOSTIC_MEMORY_DESTINATION_PORT_MAPPING,
+        
+        DIAGNOSTIC_MEMORY_DESTINATION_PRIMARY,
+        
+        DIAGNOSTIC_MEMORY_DESTINATION_USER_DEFINED,
+        
+        DIAGNOSTIC_MEMORY_IDENTIFIER,
+        
+        DIAGNOSTIC_MONITOR_INTERFACE,
+        
+        DIAGNOSTIC_MONITOR_PORT_MAPPING,
+        
+        DIAGNOSTIC_MULTIPLE_CONDITION_INTERFACE,
+        
+        DIAGNOSTIC_MULTIPLE_CONDITION_PORT_MAPPING,
+        
+        DIAGNOSTIC_MULTIPLE_EVENT_INTERFACE,
+        
+        DIAGNOSTIC_MULTIPLE_EVENT_PORT_MAPPING,
+        
+        DIAGNOSTIC_MULTIPLE_MONITOR_INTERFACE,
+        
+        DIAGNOSTIC_MULTIPLE_MONITOR_PORT_MAPPING,
+        
+        DIAGNOSTIC_MULTIPLE_RESOURCE_INTERFACE,
+        
+        DIAGNOSTIC_MULTIPLE_RESOURCE_PORT_MAPPING,
+        
+        DIAGNOSTIC_OPERATION_CYCLE,
+        
+        DIAGNOSTIC_OPERATION_CYCLE_INTERFACE,
+        
+        DIAGNOSTIC_OPERATION_CYCLE_PORT_MAPPING,
+        
+        DIAGNOSTIC_PARAMETER_IDENTIFIER,
+        
+        DIAGNOSTIC_PORT_INTERFACE,
+        
+        DIAGNOSTIC_POWERTRAIN_FREEZE_FRAME,
+        
+        DIAGNOSTIC_PROOF_OF_OWNERSHIP,
+        
+        DIAGNOSTIC_PROTOCOL,
+        
+        DIAGNOSTIC_PROVIDED_DATA_MAPPING,
+        
+        DIAGNOSTIC_READ_DATA_BY_IDENTIFIER,
+        
+        DIAGNOSTIC_READ_DATA_BY_IDENTIFIER_CLASS,
+        
+        DIAGNOSTIC_READ_DATA_BY_PERIODIC_ID,
+        
+        DIAGNOSTIC_READ_DATA_BY_PERIODIC_ID_CLASS,
+        
+        DIAGNOSTIC_READ_DTC_INFORMATION,
+        
+        DIAGNOSTIC_READ_DTC_INFORMATION_CLASS,
+        
+        DIAGNOSTIC_READ_MEMORY_BY_ADDRESS,
+        
+        DIAGNOSTIC_READ_MEMORY_BY_ADDRESS_CLASS,
+        
+        DIAGNOSTIC_READ_SCALING_DATA_BY_IDENTIFIER,
+        
+        DIAGNOSTIC_READ_SCALING_DATA_BY_IDENTIFIER_CLASS,
+        
+        DIAGNOSTIC_REQUEST_CONTROL_OF_ON_BOARD_DEVICE,
+        
+        DIAGNOSTIC_REQUEST_CONTROL_OF_ON_BOARD_DEVICE_CLASS,
+        
+        DIAGNOSTIC_REQUEST_CURRENT_POWERTRAIN_DATA,
+        
+        DIAGNOSTIC_REQUEST_CURRENT_POWERTRAIN_DATA_CLASS,
+        
+        DIAGNOSTIC_REQUEST_DOWNLOAD,
+        
+        DIAGNOSTIC_REQUEST_DOWNLOAD_CLASS,
+        
+        DIAGNOSTIC_REQUEST_EMISSION_RELATED_DTC,
+        
+        DIAGNOSTIC_REQUEST_EMISSION_RELATED_DTC_CLASS,
+        
+        DIAGNOSTIC_REQUEST_EMISSION_RELATED_DTC_PERMANENT_STATUS,
+        
+        DIAGNOSTIC_REQUEST_EMISSION_RELATED_DTC_PERMANENT_STATUS_CLASS,
+        
+        DIAGNOSTIC_REQUEST_FILE_TRANSFER,
+        
+        DIAGNOSTIC_REQUEST_FILE_TRANSFER_CLASS,
+        
+        DIAGNOSTIC_REQUEST_FILE_TRANSFER_INTERFACE,
+        
+        DIAGNOSTIC_REQUEST_ON_BOARD_MONITORING_TEST_RESULTS,
+        
+        DIAGNOSTIC_REQUEST_ON_BOARD_MONITORING_TEST_RESULTS_CLASS,
+        
+        DIAGNOSTIC_REQUEST_POWERTRAIN_FREEZE_FRAME_DATA,
+        
+        DIAGNOSTIC_REQUEST_POWERTRAIN_FREEZE_FRAME_DATA_CLASS,
+        
+        DIAGNOSTIC_REQUEST_UPLOAD,
+        
+        DIAGNOSTIC_REQUEST_UPLOAD_CLASS,
+        
+        DIAGNOSTIC_REQUEST_VEHICLE_INFO,
+        
+        DIAGNOSTIC_REQUEST_VEHICLE_INFO_CLASS,
+        
+        DIAGNOSTIC_RESPONSE_ON_EVENT,
+        
+        DIAGNOSTIC_RESPONSE_ON_EVENT_CLASS,
+        
+        DIAGNOSTIC_ROUTINE,
+        
+        DIAGNOSTIC_ROUTINE_CONTROL,
+        
+        DIAGNOSTIC_ROUTINE_CONTROL_CLASS,
+        
+        DIAGNOSTIC_ROUTINE_GENERIC_INTERFACE,
+        
+        DIAGNOSTIC_ROUTINE_INTERFACE,
+        
+        DIAGNOSTIC_SECURE_CODING_MAPPING,
+        
+        DIAGNOSTIC_SECURITY_ACCESS,
+        
+        DIAGNOSTIC_SECURITY_ACCESS_CLASS,
+        
+        DIAGNOSTIC_SECURITY_EVENT_REPORTING_MODE_MAPPING,
+        
+        DIAGNOSTIC_SECURITY_LEVEL,
+        
+        DIAGNOSTIC_SECURITY_LEVEL_INTERFACE,
+        
+        DIAGNOSTIC_SECURITY_LEVEL_PORT_MAPPING,
+        
+        DIAGNOSTIC_SERVICE_CLASS,
+        
+        DIAGNOSTIC_SERVICE_DATA_MAPPING,
+        
+        DIAGNOSTIC_SERVICE_GENERIC_MAPPING,
+        
+        DIAGNOSTIC_SERVICE_INSTANCE,
+        
+        DIAGNOSTIC_SERVICE_SW_MAPPING,
+        
+        DIAGNOSTIC_SERVICE_TABLE,
+        
+        DIAGNOSTIC_SERVICE_VALIDATION_INTERFACE,
+        
+        DIAGNOSTIC_SERVICE_VALIDATION_MAPPING,
+        
+        DIAGNOSTIC_SESSION,
+        
+        DIAGNOSTIC_SESSION_CONTROL,
+        
+        DIAGNOSTIC_SESSION_CONTROL_CLASS,
+        
+        DIAGNOSTIC_SOVD_AUTHORIZATION_INTERFACE,
+        
+        DIAGNOSTIC_SOVD_AUTHORIZATION_PORT_MAPPING,
+        
+        DIAGNOSTIC_SOVD_BULK_DATA,
+        
+        DIAGNOSTIC_SOVD_BULK_DATA_INTERFACE,
+        
+        DIAGNOSTIC_SOVD_BULK_DATA_PORT_MAPPING,
+        
+        DIAGNOSTIC_SOVD_CONFIGURATION,
+        
+        DIAGNOSTIC_SOVD_CONFIGURATION_BULK_DATA,
+        
+        DIAGNOSTIC_SOVD_CONFIGURATION_DATA_IDENTIFIER_MAPPING,
+        
+        DIAGNOSTIC_SOVD_CONFIGURATION_INTERFACE,
+        
+        DIAGNOSTIC_SOVD_CONFIGURATION_PARAMETER,
+        
+        DIAGNOSTIC_SOVD_CONFIGURATION_PORT_MAPPING,
+        
+        DIAGNOSTIC_SOVD_FAULT_MEMORY_ACCESS,
+        
+        DIAGNOSTIC_SOVD_LOCK,
+        
+        DIAGNOSTIC_SOVD_LOG,
+        
+        DIAGNOSTIC_SOVD_METHOD,
+        
+        DIAGNOSTIC_SOVD_PORT_INTERFACE,
+        
+        DIAGNOSTIC_SOVD_PROXIMITY_CHALLENGE_INTERFACE,
+        
+        DIAGNOSTIC_SOVD_PROXIMITY_CHALLENGE_PORT_MAPPING,
+        
+        DIAGNOSTIC_SOVD_SERVICE_INSTANCE,
+        
+        DIAGNOSTIC_SOVD_SERVICE_VALIDATION_INTERFACE,
+        
+        DIAGNOSTIC_SOVD_SERVICE_VALIDATION_PORT_MAPPING,
+        
+        DIAGNOSTIC_SOVD_UPDATE,
+        
+        DIAGNOSTIC_SOVD_UPDATE_INTERFACE,
+        
+        DIAGNOSTIC_SOVD_UPDATE_PORT_MAPPING,
+        
+        DIAGNOSTIC_STORAGE_CONDITION,
+        
+        DIAGNOSTIC_STORAGE_CONDITION_GROUP,
+        
+        DIAGNOSTIC_STORAGE_CONDITION_PORT_MAPPING,
+        
+        DIAGNOSTIC_SW_MAPPING,
+        
+        DIAGNOSTIC_TEST_RESULT,
+        
+        DIAGNOSTIC_TEST_ROUTINE_IDENTIFIER,
+        
+        DIAGNOSTIC_TRANSFER_EXIT,
+        
+        DIAGNOSTIC_TRANSFER_EXIT_CLASS,
+        
+        DIAGNOSTIC_TRANSMIT_CERTIFICATE_INTERFACE,
+        
+        DIAGNOSTIC_TROUBLE_CODE,
+        
+        DIAGNOSTIC_TROUBLE_CODE_GROUP,
+        
+        DIAGNOSTIC_TROUBLE_CODE_J_1939,
+        
+        DIAGNOSTIC_TROUBLE_CODE_OBD,
+        
+        DIAGNOSTIC_TROUBLE_CODE_PROPS,
+        
+        DIAGNOSTIC_TROUBLE_CODE_UDS,
+        
+        DIAGNOSTIC_TROUBLE_CODE_UDS_TO_CLEAR_CONDITION_GROUP_MAPPING,
+        
+        DIAGNOSTIC_TROUBLE_CODE_UDS_TO_TROUBLE_CODE_OBD_MAPPING,
+        
+        DIAGNOSTIC_UPLOAD_INTERFACE,
+        
+        DIAGNOSTIC_VERIFY_CERTIFICATE_BIDIRECTIONAL,
+        
+        DIAGNOSTIC_VERIFY_CERTIFICATE_UNIDIRECTIONAL,
+        
+        DIAGNOSTIC_WRITE_DATA_BY_IDENTIFIER,
+        
+        DIAGNOSTIC_WRITE_DATA_BY_IDENTIFIER_CLASS,
+        
+        DIAGNOSTIC_WRITE_MEMORY_BY_ADDRESS,
+        
+        DIAGNOSTIC_WRITE_MEMORY_BY_ADDRESS_CLASS,
+        
+        DLT_APPLICATION_TO_PROCESS_MAPPING,
+        
+        DLT_CONTEXT,
+        
+        DLT_ECU,
+        
+        DLT_LOG_SINK,
+        
+        DLT_LOG_SINK_TO_PORT_PROTOTYPE_MAPPING,
+        
+        DOCUMENTATION,
+        
+        E_2_E_PROFILE_COMPATIBILITY_PROPS,
+        
+        E_2_E_PROFILE_CONFIGURATION_SET,
+        
+        ECU_ABSTRACTION_SW_COMPONENT_TYPE,
+        
+        ECU_TIMING,
+        
+        ECUC_DEFINITION_COLLECTION,
+        
+        ECUC_DESTINATION_URI_DEF_SET,
+        
+        ECUC_MODULE_CONFIGURATION_VALUES,
+        
+        ECUC_MODULE_DEF,
+        
+        ECUC_VALUE_COLLECTION,
+        
+        END_TO_END_PROTECTION_SET,
+        
+        ETH_IP_PROPS,
+        
+        ETH_TCP_IP_ICMP_PROPS,
+        
+        ETH_TCP_IP_PROPS,
+        
+        ETHERNET_CLUSTER,
+        
+        ETHERNET_MAC_RAW_DATA_STREAM_MAPPING,
+        
+        ETHERNET_RAW_DATA_STREAM_CLIENT_MAPPING,
+        
+        ETHERNET_RAW_DATA_STREAM_GRANT,
+        
+        ETHERNET_RAW_DATA_STREAM_MAPPING,
+        
+        ETHERNET_RAW_DATA_STREAM_SERVER_MAPPING,
+        
+        EVALUATED_VARIANT_SET,
+        
+        EXECUTABLE,
+        
+        EXECUTABLE_TIMING,
+        
+        FIREWALL_RULE,
+        
+        FIREWALL_STATE_SWITCH_INTERFACE,
+        
+        FLAT_MAP,
+        
+        FLEXRAY_CLUSTER,
+        
+        FM_FEATURE,
+        
+        FM_FEATURE_MAP,
+        
+        FM_FEATURE_MODEL,
+        
+        FM_FEATURE_SELECTION_SET,
+        
+        FUNCTION_GROUP_PORT_MAPPING,
+        
+        FUNCTION_GROUP_SET,
+        
+        FUNCTIONAL_CLUSTER_INTERACTS_WITH_DIAGNOSTIC_EVENT_MAPPING,
+        
+        FUNCTIONAL_CLUSTER_INTERACTS_WITH_FUNCTIONAL_CLUSTER_MAPPING,
+        
+        FUNCTIONAL_CLUSTER_INTERACTS_WITH_PERSISTENCY_DEPLOYMENT_MAPPING,
+        
+        FUNCTIONAL_CLUSTER_TO_SECURITY_EVENT_DEFINITION_MAPPING,
+        
+        GENERAL_PURPOSE_CONNECTION,
+        
+        GENERAL_PURPOSE_I_PDU,
+        
+        GENERAL_PURPOSE_PDU,
+        
+        GENERIC_TP_CONNECTION,
+        
+        GLOBAL_TIME_DOMAIN,
+        
+        GRANT,
+        
+        GRANT_DESIGN,
+        
+        HW_CATEGORY,
+        
+        HW_ELEMENT,
+        
+        HW_TYPE,
+        
+        I_PDU,
+        
+        I_PV_6_EXT_HEADER_FILTER_SET,
+        
+        I_SIGNAL,
+        
+        I_SIGNAL_GROUP,
+        
+        I_SIGNAL_I_PDU,
+        
+        IDS_COMMON_ELEMENT,
+        
+        IDS_DESIGN,
+        
+        IDS_MAPPING,
+        
+        IDSM_ABSTRACT_PORT_INTERFACE,
+        
+        IDSM_CONTEXT_PROVIDER_INTERFACE,
+        
+        IDSM_CONTEXT_PROVIDER_MAPPING,
+        
+        IDSM_INSTANCE,
+        
+        IDSM_PROPERTIES,
+        
+        IDSM_QUALIFIED_EVENT_RECEIVER_INTERFACE,
+        
+        IDSM_QUALIFIED_EVENT_RECEIVER_MAPPING,
+        
+        IDSM_REPORTING_MODE_PROVIDER_INTERFACE,
+        
+        IDSM_REPORTING_MODE_PROVIDER_MAPPING,
+        
+        IDSM_TIMESTAMP_PROVIDER_INTERFACE,
+        
+        IDSM_TIMESTAMP_PROVIDER_MAPPING,
+        
+        IEEE_1722_ACF_BUS_PART_RAW_DATA_STREAM_CONSUMER_MAPPING,
+        
+        IEEE_1722_ACF_BUS_RAW_DATA_STREAM_CONSUMER_MAPPING,
+        
+        IEEE_1722_RAW_DATA_STREAM_CONSUMER_INTERFACE,
+        
+        IEEE_1722_RAW_DATA_STREAM_CONSUMER_MAPPING,
+        
+        IEEE_1722_RAW_DATA_STREAM_MAPPING,
+        
+        IEEE_1722_RAW_DATA_STREAM_PRODUCER_INTERFACE,
+        
+        IEEE_1722_RAW_DATA_STREAM_PRODUCER_MAPPING,
+        
+        IEEE_1722_TP_AAF_CONNECTION,
+        
+        IEEE_1722_TP_ACF_CONNECTION,
+        
+        IEEE_1722_TP_AV_CONNECTION,
+        
+        IEEE_1722_TP_CONNECTION,
+        
+        IEEE_1722_TP_CRF_CONNECTION,
+        
+        IEEE_1722_TP_IIDC_CONNECTION,
+        
+        IEEE_1722_TP_RVF_CONNECTION,
+        
+        IMPLEMENTATION,
+        
+        IMPLEMENTATION_DATA_TYPE,
+        
+        IMPOSITION_TIME_DEFINITION_GROUP,
+        
+        INTERFACE_MAPPING,
+        
+        INTERPOLATION_ROUTINE_MAPPING_SET,
+        
+        IP_IAM_REMOTE_SUBJECT,
+        
+        IP_SEC_CONFIG_PROPS,
+        
+        IP_SEC_IAM_REMOTE_SUBJECT,
+        
+        J_1939_CLUSTER,
+        
+        J_1939_CONTROLLER_APPLICATION,
+        
+        J_1939_DCM_I_PDU,
+        
+        J_1939_PROTECTED_I_PDU,
+        
+        KEYWORD_SET,
+        
+        LIFE_CYCLE_INFO_SET,
+        
+        LIFE_CYCLE_STATE_DEFINITION_GROUP,
+        
+        LIN_CLUSTER,
+        
+        LOG_AND_TRACE_INTERFACE,
+        
+        LOG_AND_TRACE_MESSAGE_COLLECTION_SET,
+        
+        LT_MESSAGE_COLLECTION_TO_PORT_PROTOTYPE_MAPPING,
+        
+        MAC_LAYER_RAW_DATA_STREAM_INTERFACE,
+        
+        MAC_SEC_GLOBAL_KAY_PROPS,
+        
+        MAC_SEC_PARTICIPANT_SET,
+        
+        MACHINE,
+        
+        MACHINE_DESIGN,
+        
+        MACHINE_TIMING,
+        
+        MC_FUNCTION,
+        
+        MC_GROUP,
+        
+        MODE_DECLARATION_GROUP,
+        
+        MODE_DECLARATION_MAPPING_SET,
+        
+        MODE_SWITCH_INTERFACE,
+        
+        MULTIPLEXED_I_PDU,
+        
+        N_PDU,
+        
+        NETWORK_HANDLE_PORT_MAPPING,
+        
+        NETWORK_MANAGEMENT_PORT_INTERFACE,
+        
+        NM_CONFIG,
+        
+        NM_HANDLE_TO_FUNCTION_GROUP_STATE_MAPPING,
+        
+        NM_INTERACTS_WITH_SM_MAPPING,
+        
+        NM_PDU,
+        
+        NV_BLOCK_SW_COMPONENT_TYPE,
+        
+        NV_DATA_INTERFACE,
+        
+        OS_TASK_PROXY,
+        
+        PARAMETER_INTERFACE,
+        
+        PARAMETER_SW_COMPONENT_TYPE,
+        
+        PDU,
+        
+        PERSISTENCY_DEPLOYMENT,
+        
+        PERSISTENCY_DEPLOYMENT_ELEMENT_TO_CRYPTO_KEY_SLOT_MAPPING,
+        
+        PERSISTENCY_DEPLOYMENT_TO_CRYPTO_KEY_SLOT_MAPPING,
+        
+        PERSISTENCY_DEPLOYMENT_TO_DLT_LOG_SINK_MAPPING,
+        
+        PERSISTENCY_FILE_STORAGE,
+        
+        PERSISTENCY_FILE_STORAGE_INTERFACE,
+        
+        PERSISTENCY_INTERFACE,
+        
+        PERSISTENCY_KEY_VALUE_STORAGE,
+        
+        PERSISTENCY_KEY_VALUE_STORAGE_INTERFACE,
+        
+        PERSISTENCY_PORT_PROTOTYPE_TO_DEPLOYMENT_MAPPING,
+        
+        PERSISTENCY_PORT_PROTOTYPE_TO_FILE_STORAGE_MAPPING,
+        
+        PERSISTENCY_PORT_PROTOTYPE_TO_KEY_VALUE_STORAGE_MAPPING,
+        
+        PHM_ABSTRACT_RECOVERY_NOTIFICATION_INTERFACE,
+        
+        PHM_CONTRIBUTION_TO_MACHINE_MAPPING,
+        
+        PHM_HEALTH_CHANNEL_INTERFACE,
+        
+        PHM_HEALTH_CHANNEL_RECOVERY_NOTIFICATION_INTERFACE,
+        
+        PHM_RECOVERY_ACTION_INTERFACE,
+        
+        PHM_SUPERVISED_ENTITY_INTERFACE,
+        
+        PHM_SUPERVISION_RECOVERY_NOTIFICATION_INTERFACE,
+        
+        PHYSICAL_DIMENSION,
+        
+        PHYSICAL_DIMENSION_MAPPING_SET,
+        
+        PLATFORM_HEALTH_MANAGEMENT_CONTRIBUTION,
+        
+        PLATFORM_HEALTH_MANAGEMENT_INTERFACE,
+        
+        PLATFORM_MODULE_ENDPOINT_CONFIGURATION,
+        
+        PLATFORM_MODULE_ETHERNET_ENDPOINT_CONFIGURATION,
+        
+        PORT_INTERFACE,
+        
+        PORT_INTERFACE_MAPPING_SET,
+        
+        PORT_INTERFACE_TO_DATA_TYPE_MAPPING,
+        
+        PORT_PROTOTYPE_BLUEPRINT,
+        
+        POST_BUILD_VARIANT_CRITERION,
+        
+        POST_BUILD_VARIANT_CRITERION_VALUE_SET,
+        
+        PREDEFINED_VARIANT,
+        
+        PROCESS,
+        
+        PROCESS_DESIGN,
+        
+        PROCESS_DESIGN_TO_MACHINE_DESIGN_MAPPING,
+        
+        PROCESS_EXECUTION_ERROR,
+        
+        PROCESS_TO_MACHINE_MAPPING_SET,
+        
+        PROVIDED_AP_SERVICE_INSTANCE,
+        
+        PROVIDED_SERVICE_INSTANCE_TO_SW_CLUSTER_DESIGN_P_PORT_PROTOTYPE_MAPPING,
+        
+        PROVIDED_SOMEIP_SERVICE_INSTANCE,
+        
+        PROVIDED_USER_DEFINED_SERVICE_INSTANCE,
+        
+        RAPID_PROTOTYPING_SCENARIO,
+        
+        RAW_DATA_STREAM_CLIENT_INTERFACE,
+        
+        RAW_DATA_STREAM_DEPLOYMENT,
+        
+        RAW_DATA_STREAM_GRANT,
+        
+        RAW_DATA_STREAM_GRANT_DESIGN,
+        
+        RAW_DATA_STREAM_MAPPING,
+        
+        RAW_DATA_STREAM_SERVER_INTERFACE,
+        
+        RECOVERY_NOTIFICATION,
+        
+        RECOVERY_NOTIFICATION_TO_P_PORT_PROTOTYPE_MAPPING,
+        
+        REQUIRED_AP_SERVICE_INSTANCE,
+        
+        REQUIRED_SERVICE_INSTANCE_TO_SW_CLUSTER_DESIGN_R_PORT_PROTOTYPE_MAPPING,
+        
+        REQUIRED_SOMEIP_SERVICE_INSTANCE,
+        
+        REQUIRED_USER_DEFINED_SERVICE_INSTANCE,
+        
+        SDG_DEF,
+        
+        SEC_OC_SECURE_COM_PROPS,
+        
+        SECURE_COM_PROPS,
+        
+        SECURED_I_PDU,
+        
+        SECURITY_EVENT_CONTEXT_DATA_DEFINITION,
+        
+        SECURITY_EVENT_CONTEXT_MAPPING,
+        
+        SECURITY_EVENT_CONTEXT_MAPPING_APPLICATION,
+        
+        SECURITY_EVENT_CONTEXT_MAPPING_BSW_MODULE,
+        
+        SECURITY_EVENT_CONTEXT_MAPPING_COMM_CONNECTOR,
+        
+        SECURITY_EVENT_CONTEXT_MAPPING_FUNCTIONAL_CLUSTER,
+        
+        SECURITY_EVENT_DEFINITION,
+        
+        SECURITY_EVENT_FILTER_CHAIN,
+        
+        SECURITY_EVENT_MAPPING,
+        
+        SECURITY_EVENT_REPORT_INSTANCE_DEFINITION,
+        
+        SECURITY_EVENT_REPORT_INSTANCE_VALUE,
+        
+        SECURITY_EVENT_REPORT_INTERFACE,
+        
+        SECURITY_EVENT_REPORT_TO_SECURITY_EVENT_DEFINITION_MAPPING,
+        
+        SENDER_RECEIVER_INTERFACE,
+        
+        SENSOR_ACTUATOR_SW_COMPONENT_TYPE,
+        
+        SERIALIZATION_TECHNOLOGY,
+        
+        SERVICE_INSTANCE_TO_MACHINE_MAPPING,
+        
+        SERVICE_INSTANCE_TO_PORT_PROTOTYPE_MAPPING,
+        
+        SERVICE_INSTANCE_TO_SIGNAL_MAPPING,
+        
+        SERVICE_INSTANCE_TO_SW_CLUSTER_DESIGN_PORT_PROTOTYPE_MAPPING,
+        
+        SERVICE_INTERFACE,
+        
+        SERVICE_INTERFACE_DEPLOYMENT,
+        
+        SERVICE_INTERFACE_ELEMENT_MAPPING,
+        
+        SERVICE_INTERFACE_EVENT_MAPPING,
+        
+        SERVICE_INTERFACE_FIELD_MAPPING,
+        
+        SERVICE_INTERFACE_METHOD_MAPPING,
+        
+        SERVICE_INTERFACE_PEDIGREE,
+        
+        SERVICE_INTERFACE_TRIGGER_MAPPING,
+        
+        SERVICE_PROXY_SW_COMPONENT_TYPE,
+        
+        SERVICE_SW_COMPONENT_TYPE,
+        
+        SERVICE_TIMING,
+        
+        SIGNAL_SERVICE_TRANSLATION_PROPS_SET,
+        
+        SM_INTERACTS_WITH_NM_MAPPING,
+        
+        SOCKET_CONNECTION_IPDU_IDENTIFIER_SET,
+        
+        SOFTWARE_CLUSTER,
+        
+        SOFTWARE_CLUSTER_DESIGN,
+        
+        SOFTWARE_CLUSTER_DIAGNOSTIC_DEPLOYMENT_PROPS,
+        
+        SOFTWARE_PACKAGE,
+        
+        SOMEIP_DATA_PROTOTYPE_TRANSFORMATION_PROPS,
+        
+        SOMEIP_REMOTE_MULTICAST_CONFIG,
+        
+        SOMEIP_REMOTE_UNICAST_CONFIG,
+        
+        SOMEIP_SD_CLIENT_EVENT_GROUP_TIMING_CONFIG,
+        
+        SOMEIP_SD_CLIENT_SERVICE_INSTANCE_CONFIG,
+        
+        SOMEIP_SD_SERVER_EVENT_GROUP_TIMING_CONFIG,
+        
+        SOMEIP_SD_SERVER_SERVICE_INSTANCE_CONFIG,
+        
+        SOMEIP_SERVICE_INSTANCE_TO_MACHINE_MAPPING,
+        
+        SOMEIP_SERVICE_INTERFACE_DEPLOYMENT,
+        
+        STARTUP_CONFIG,
+        
+        STATE_CLIENT_INTERFACE,
+        
+        STATE_DEPENDENT_FIREWALL,
+        
+        STATE_MANAGEMENT_DIAG_TRIGGER_INTERFACE,
+        
+        STATE_MANAGEMENT_EM_ERROR_INTERFACE,
+        
+        STATE_MANAGEMENT_ERROR_INTERFACE,
+        
+        STATE_MANAGEMENT_FUNCTION_GROUP_SWITCH_NOTIFICATION_INTERFACE,
+        
+        STATE_MANAGEMENT_NOTIFICATION_INTERFACE,
+        
+        STATE_MANAGEMENT_PHM_ERROR_INTERFACE,
+        
+        STATE_MANAGEMENT_PORT_INTERFACE,
+        
+        STATE_MANAGEMENT_REQUEST_INTERFACE,
+        
+        STATE_MANAGEMENT_TRIGGER_INTERFACE,
+        
+        STD_CPP_IMPLEMENTATION_DATA_TYPE,
+        
+        SW_ADDR_METHOD,
+        
+        SW_AXIS_TYPE,
+        
+        SW_BASE_TYPE,
+        
+        SW_COMPONENT_MAPPING_CONSTRAINTS,
+        
+        SW_COMPONENT_TYPE,
+        
+        SW_RECORD_LAYOUT,
+        
+        SW_SYSTEMCONST,
+        
+        SW_SYSTEMCONSTANT_VALUE_SET,
+        
+        SWC_BSW_MAPPING,
+        
+        SWC_IMPLEMENTATION,
+        
+        SWC_TIMING,
+        
+        SYNCHRONIZED_TIME_BASE_CONSUMER_INTERFACE,
+        
+        SYNCHRONIZED_TIME_BASE_PROVIDER_INTERFACE,
+        
+        SYSTEM,
+        
+        SYSTEM_SIGNAL,
+        
+        SYSTEM_SIGNAL_GROUP,
+        
+        SYSTEM_TIMING,
+        
+        TCP_OPTION_FILTER_SET,
+        
+        TD_CP_SOFTWARE_CLUSTER_MAPPING_SET,
+        
+        TIME_BASE_PROVIDER_TO_PERSISTENCY_MAPPING,
+        
+        TIME_SYNC_PORT_PROTOTYPE_TO_TIME_BASE_MAPPING,
+        
+        TIMING_EXTENSION,
+        
+        TLS_CONNECTION_GROUP,
+        
+        TLS_IAM_REMOTE_SUBJECT,
+        
+        TLS_SECURE_COM_PROPS,
+        
+        TLV_DATA_ID_DEFINITION_SET,
+        
+        TRANSFORMATION_PROPS_SET,
+        
+        TRANSFORMATION_PROPS_TO_SERVICE_INTERFACE_ELEMENT_MAPPING,
+        
+        TRIGGER_INTERFACE,
+        
+        TTCAN_CLUSTER,
+        
+        UCM_TO_TIME_BASE_RESOURCE_MAPPING,
+        
+        UNIT,
+        
+        UNIT_GROUP,
+        
+        UPLOADABLE_DEPLOYMENT_ELEMENT,
+        
+        UPLOADABLE_DESIGN_ELEMENT,
+        
+        UPLOADABLE_EXCLUSIVE_PACKAGE_ELEMENT,
+        
+        UPLOADABLE_PACKAGE_ELEMENT,
+        
+        USER_DEFINED_CLUSTER,
+        
+        USER_DEFINED_I_PDU,
+        
+        USER_DEFINED_PDU,
+        
+        USER_DEFINED_SERVICE_INSTANCE_TO_MACHINE_MAPPING,
+        
+        USER_DEFINED_SERVICE_INTERFACE_DEPLOYMENT,
+        
+        VEHICLE_PACKAGE,
+        
+        VFB_TIMING,
+        
+        VIEW_MAP_SET,
+        
+        /// <summary>
+        /// As the last member, this has the highest value, which is one less than the number of
+        /// members. A range check such as "value &lt;= XCP_PDU" therefore breaks if a member is
+        /// added after it. The type has no Flags attribute and the values are consecutive, not
+        /// powers of two, so they must not be combined with bitwise operators. A cast from an
+        /// integer outside the range still succeeds, and the result has no name; Enum.IsDefined can
+        /// detect that case.
+        /// </summary>
+        XCP_PDU,
+    }
+}

@@ -1,0 +1,156 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// <para/>
+    /// Literale der SW-C Standard Version 3.2.0:
+    /// ABSTRACT_CAN_CLUSTER
+    /// ABSTRACT_ETHERNET_FRAME
+    /// BUS_MIRROR_CHANNEL_MAPPING
+    /// BUS_MIRROR_CHANNEL_MAPPING_CAN
+    /// BUS_MIRROR_CHANNEL_MAPPING_FLEXRAY
+    /// BUS_MIRROR_CHANNEL_MAPPING_IP
+    /// BUS_MIRROR_CHANNEL_MAPPING_USER_DEFINED
+    /// CAN_CLUSTER
+    /// CAN_FRAME
+    /// CAN_TP_CONFIG
+    /// COMMUNICATION_CLUSTER
+    /// CONSUMED_PROVIDED_SERVICE_INSTANCE_GROUP
+    /// CONTAINER_I_PDU
+    /// COUPLING_ELEMENT
+    /// DCM_I_PDU
+    /// DLT_MESSAGE_COLLECTION_SET
+    /// DO_IP_TP_CONFIG
+    /// ECU_INSTANCE
+    /// ETH_TP_CONFIG
+    /// ETHERNET_CLUSTER
+    /// ETHERNET_FRAME
+    /// ETHERNET_WAKEUP_SLEEP_ON_DATALINE_CONFIG_SET
+    /// FIBEX_ELEMENT
+    /// FLEXRAY_AR_TP_CONFIG
+    /// FLEXRAY_CLUSTER
+    /// FLEXRAY_FRAME
+    /// FLEXRAY_TP_CONFIG
+    /// FRAME
+    /// GATEWAY
+    /// GENERAL_PURPOSE_I_PDU
+    /// GENERAL_PURPOSE_PDU
+    /// GENERIC_ETHERNET_FRAME
+    /// GLOBAL_TIME_DOMAIN
+    /// I_PDU
+    /// I_SIGNAL
+    /// I_SIGNAL_GROUP
+    /// I_SIGNAL_I_PDU
+    /// I_SIGNAL_I_PDU_GROUP
+    /// IEEE_1722_TP_CONFIG
+    /// IEEE_1722_TP_ETHERNET_FRAME
+    /// J_1939_CLUSTER
+    /// J_1939_DCM_I_PDU
+    /// J_1939_PROTECTED_I_PDU
+    /// J_1939_TP_CONFIG
+    /// LIN_CLUSTER
+    /// LIN_EVENT_TRIGGERED_FRAME
+    /// LIN_FRAME
+    /// LIN_SPORADIC_FRAME
+    /// LIN_TP_CONFIG
+    /// LIN_UNCONDITIONAL_FRAME
+    /// MACHINE_DESIGN
+    /// MULTIPLEXED_I_PDU
+    /// N_PDU
+    /// NM_CONFIG
+    /// NM_PDU
+    /// PDU
+    /// PDUR_I_PDU_GROUP
+    /// SECURE_COMMUNICATION_PROPS_SET
+    /// SECURED_I_PDU
+    /// SERVICE_INSTANCE_COLLECTION_SET
+    /// SO_AD_ROUTING_GROUP
+    /// SOCKET_CONNECTION_IPDU_IDENTIFIER_SET
+    /// SOMEIP_TP_CONFIG
+    /// TP_CONFIG
+    /// TTCAN_CLUSTER
+    /// USER_DEFINED_CLUSTER
+    /// USER_DEFINED_ETHERNET_FRAME
+    /// USER_DEFINED_I_PDU
+    /// USER_DEFINED_PDU
+    /// XCP_PDU
+    /// </summary>
+    public enum FibexElementSubtypesEnum
+    {
+        /// <summary>
+        /// Alphabetical order fixes each integer value; adding a kind in its sorted place renumbers
+        /// all later members, so persisted numbers must not be relied on. ABSTRACT_CAN_CLUSTER,
+        /// first, is the default 0. Names match the summary list above one for one; keep both in
+        /// step when editing.
+        /// </summary>
+        ABSTRACT_CAN_CLUSTER,
+        ABSTRACT_ETHERNET_FRAME,
+        BUS_MIRROR_CHANNEL_MAPPING,
+        BUS_MIRROR_CHANNEL_MAPPING_CAN,
+        BUS_MIRROR_CHANNEL_MAPPING_FLEXRAY,
+        BUS_MIRROR_CHANNEL_MAPPING_IP,
+        BUS_MIRROR_CHANNEL_MAPPING_USER_DEFINED,
+        CAN_CLUSTER,
+        CAN_FRAME,
+        CAN_TP_CONFIG,
+        COMMUNICATION_CLUSTER,
+        CONSUMED_PROVIDED_SERVICE_INSTANCE_GROUP,
+        CONTAINER_I_PDU,
+        COUPLING_ELEMENT,
+        DCM_I_PDU,
+        DLT_MESSAGE_COLLECTION_SET,
+        DO_IP_TP_CONFIG,
+        ECU_INSTANCE,
+        ETH_TP_CONFIG,
+        ETHERNET_CLUSTER,
+        ETHERNET_FRAME,
+        ETHERNET_WAKEUP_SLEEP_ON_DATALINE_CONFIG_SET,
+        FIBEX_ELEMENT,
+        FLEXRAY_AR_TP_CONFIG,
+        FLEXRAY_CLUSTER,
+        FLEXRAY_FRAME,
+        FLEXRAY_TP_CONFIG,
+        FRAME,
+        GATEWAY,
+        GENERAL_PURPOSE_I_PDU,
+        GENERAL_PURPOSE_PDU,
+        GENERIC_ETHERNET_FRAME,
+        GLOBAL_TIME_DOMAIN,
+        I_PDU,
+        I_SIGNAL,
+        I_SIGNAL_GROUP,
+        I_SIGNAL_I_PDU,
+        I_SIGNAL_I_PDU_GROUP,
+        IEEE_1722_TP_CONFIG,
+        IEEE_1722_TP_ETHERNET_FRAME,
+        J_1939_CLUSTER,
+        J_1939_DCM_I_PDU,
+        J_1939_PROTECTED_I_PDU,
+        J_1939_TP_CONFIG,
+        LIN_CLUSTER,
+        LIN_EVENT_TRIGGERED_FRAME,
+        LIN_FRAME,
+        LIN_SPORADIC_FRAME,
+        LIN_TP_CONFIG,
+        LIN_UNCONDITIONAL_FRAME,
+        MACHINE_DESIGN,
+        MULTIPLEXED_I_PDU,
+        N_PDU,
+        NM_CONFIG,
+        NM_PDU,
+        PDU,
+        PDUR_I_PDU_GROUP,
+        SECURE_COMMUNICATION_PROPS_SET,
+        SECURED_I_PDU,
+        SERVICE_INSTANCE_COLLECTION_SET,
+        SO_AD_ROUTING_GROUP,
+        SOCKET_CONNECTION_IPDU_IDENTIFIER_SET,
+        SOMEIP_TP_CONFIG,
+        TP_CONFIG,
+        TTCAN_CLUSTER,
+        USER_DEFINED_CLUSTER,
+        USER_DEFINED_ETHERNET_FRAME,
+        USER_DEFINED_I_PDU,
+        USER_DEFINED_PDU,
+        XCP_PDU,
+    }
+}

@@ -1,0 +1,10 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    public enum FlexrayNmClusterSubtypesEnum
+    {
+        /// <summary>
+        /// Single member, so it is also the default value (0) of any field of this type.
+        /// </summary>
+        FLEXRAY_NM_CLUSTER,
+    }
+}

@@ -1,0 +1,19 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using System;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+	/// <summary>
+	/// This is a domain interface for the AddressObject model element.
+	/// </summary>
+	public interface IAddressObject : IAutosarObject
+		, IAutosarObjectBase, IComparable, IXmlFormat
+	{
+		#region Properties
+		/// <summary>
+		/// Gets or sets the value.
+		/// </summary>
+		string Value { get; set; }
+		#endregion
+	}
+}

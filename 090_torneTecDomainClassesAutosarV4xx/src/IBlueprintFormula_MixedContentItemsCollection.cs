@@ -1,0 +1,76 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using System.Collections.Generic;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Declares the properties and methods to be supported by a collection of
+    /// <see cref="IBlueprintFormula_MixedContentItem"/> instances.
+    /// </summary>
+    public partial interface IBlueprintFormula_MixedContentItemsCollection : IAutosarObjectCollection<IBlueprintFormula_MixedContentItem>, IList<IBlueprintFormula_MixedContentItem>
+    {
+        /// <summary> Gets the contained object by its short name. </summary>
+        /// <value> The contained object with the specified short name. </value>
+        IAutosarReferrableObject this[string shortName] { get; }
+
+        /// <summary>
+        /// Gets a subcollection containing objects that are assignable to the specified type <see cref="TSub"/>.
+        /// </summary>
+        /// <typeparam name="TSub">The type of the required subcollection's elements.</typeparam>
+        /// <remarks>
+        /// <para> Owner of the created subcollection object: <see cref="AUTOSAR.DataModel">item</see>.<see cref="AUTOSAR.DataModel.GetSubcollection()">GetSubcollection()</see></para>
+        /// </remarks>
+        /// <returns>The created <see cref="IAutosarObjectSubcollection{TSub}"/>.</returns>
+        IAutosarObjectSubcollection<TSub> GetSubcollection<TSub>() where TSub : class, IBlueprintFormula_MixedContentItem;
+
+        /// <summary>
+        /// Creates a new instance of type <typeparamref name="TT"/>.
+        /// The instance will be added automatically to the collection.
+        /// </summary>
+        /// <typeparam name="TT">Specifies the type of the instance to be created.</typeparam>
+        /// <returns>The created <typeparamref name="TT"/> instance.</returns>
+        TT AddNew<TT>() where TT : class, IBlueprintFormula_MixedContentItem;
+
+        /// <summary>
+        /// Creates a new instance of type <see cref="ISwSystemconstSyscStringObjectRef">SwSystemconstSyscStringObjectRef</see>.
+        /// The instance will be added automatically to the collection.
+        /// </summary>
+        /// <returns>The created <see cref="ISwSystemconstSyscStringObjectRef"/> instance.</returns>
+        ISwSystemconstSyscStringObjectRef AddNewSwSystemconstSyscStringObjectRef();
+
+        /// <summary>
+        /// Creates a new instance of type <see cref="ISwSystemconstSyscObjectRef">SwSystemconstSyscObjectRef</see>.
+        /// The instance will be added automatically to the collection.
+        /// </summary>
+        /// <returns>The created <see cref="ISwSystemconstSyscObjectRef"/> instance.</returns>
+        ISwSystemconstSyscObjectRef AddNewSwSystemconstSyscObjectRef();
+
+        /// <summary>
+        /// Creates a new instance of type <see cref="IEcucQueryObjectRef">EcucQueryObjectRef</see>.
+        /// The instance will be added automatically to the collection.
+        /// </summary>
+        /// <returns>The created <see cref="IEcucQueryObjectRef"/> instance.</returns>
+        IEcucQueryObjectRef AddNewEcucQueryObjectRef();
+
+        /// <summary>
+        /// Creates a new instance of type <see cref="IEcucDefinitionElementObjectRef">EcucDefinitionElementObjectRef</see>.
+        /// The instance will be added automatically to the collection.
+        /// </summary>
+        /// <returns>The created <see cref="IEcucDefinitionElementObjectRef"/> instance.</returns>
+        IEcucDefinitionElementObjectRef AddNewEcucDefinitionElementObjectRef();
+
+        /// <summary>
+        /// Creates a new instance of type <see cref="IMultiLanguageVerbatim">MultiLanguageVerbatim</see>.
+        /// The instance will be added automatically to the collection.
+        /// </summary>
+        /// <returns>The created <see cref="IMultiLanguageVerbatim"/> instance.</returns>
+        IMultiLanguageVerbatim AddNewMultiLanguageVerbatim();
+
+        /// <summary>
+        /// Creates a new instance of type <see cref="IStringObject">StringObject</see>.
+        /// The instance will be added automatically to the collection.
+        /// </summary>
+        /// <returns>The created <see cref="IStringObject"/> instance.</returns>
+        IStringObject AddNewStringObject();
+    }
+}

@@ -1,0 +1,20 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using System.Collections.Generic;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Declares the properties and methods to be supported by a collection of
+    /// wrappers around references to objects
+    /// identified by the reference type name "BswDistinguishedPartitionRefConditional".
+    /// </summary>
+    public partial interface IBswDistinguishedPartitionObjectRefCollection : IAutosarObjectCollection<IBswDistinguishedPartitionObjectRef>, IList<IBswDistinguishedPartitionObjectRef>
+    {
+        /// <summary>
+        /// Creates a new instance of type <see cref="IBswDistinguishedPartitionObjectRef"/>.
+        /// The instance will be added automatically to the collection.
+        /// </summary>
+        /// <returns>The created <see cref="IBswDistinguishedPartitionObjectRef"/> instance.</returns>
+        IBswDistinguishedPartitionObjectRef AddNew();
+    }
+}

@@ -1,0 +1,16 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using System;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+	/// <summary>Diagnostic­Contribution­Set­Object­Ref ers to a Diagnostic­Contributions­Set.</summary>
+	public interface IDiagnosticContributionSetObjectRef : IAutosarObject, IRef
+	{
+		/// <summary>variant stype reference to a DiagnosticContributionSet</summary>
+		DiagnosticContributionSetSubtypesEnum Dest { get; set; }
+
+		/// <summary>variant stype reference to a DiagnosticContributionSet</summary>
+		IDiagnosticContributionSet Target { get; set; }
+
+	}
+}

@@ -1,0 +1,16 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using System;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+	/// <summary>Diagnostic­Data­Identifier­Set­Object­Ref ers to a Diagnostic­Data­Identifier­Set.</summary>
+	public interface IDiagnosticDataIdentifierSetObjectRef : IAutosarObject, IRef
+	{
+		/// <summary>This attribute describes the dest attribute.</summary>
+		DiagnosticDataIdentifierSetSubtypesEnum Dest { get; set; }
+		
+		/// <summary>This attribute describes the reference target.</summary>
+		IDiagnosticDataIdentifierSet Target { get; set; }
+
+	}
+}

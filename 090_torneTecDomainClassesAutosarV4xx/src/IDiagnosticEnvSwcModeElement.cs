@@ -1,0 +1,19 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+
+    /// <summary>
+    /// Mode element that points to a mode through a system instance reference.
+    /// </summary>
+    public interface IDiagnosticEnvSwcModeElement : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, System.IComparable, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, IReferrable, IAutosarReferrableObject, IDiagnosticEnvModeElement, IDiagnosticEnvironmentalCondition_ModeElement
+    {
+        /// <summary>
+        /// Settable, so it can be replaced or cleared; CreateModeIref builds a new one.
+        /// </summary>
+        IPModeInSystemInstanceRef ModeIref {
+            get;
+            set;
+        }
+        IPModeInSystemInstanceRef CreateModeIref();
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Xml.Schema;
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.Xml;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Used for conditional child-elements that can be selected via variation points.
+    /// </summary>
+    public partial interface IDiagnosticExtendedDataRecordRefConditional : IAutosarObject, IAutosarObjectBase, IComparable, IXmlFormat, IHasVariationPoint
+    {   
+
+        #region Properties
+
+        /// <summary>
+        /// Define the conditional child-element.
+        /// </summary>
+        IDiagnosticExtendedDataRecordObjectRef DiagnosticExtendedDataRecordRef { get; }
+        #endregion
+    }
+
+    public partial interface IDiagnosticExtendedDataRecordRefConditionalCollection : IAutosarObjectCollection<IDiagnosticExtendedDataRecordRefConditional>
+    {
+        #region Methods
+
+        /// <summary>
+        /// Gets an item by the short name.
+        /// </summary>
+        torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject this[string shortName] { get; }
+        
+        #region Collection Methods
+
+        /// <summary>
+        /// Add New Method
+        /// </summary>
+        IDiagnosticExtendedDataRecordRefConditional AddNew();
+        #endregion
+        #endregion
+    }
+}

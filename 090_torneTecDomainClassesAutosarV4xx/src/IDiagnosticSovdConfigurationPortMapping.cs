@@ -1,0 +1,39 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+	/// <summary>
+	/// Used to refine the mapping of the diagnostic service to the software component level by referencing the port which requests/provides the service.
+	///
+	/// Tags: atp.recommendedPackage=DiagnosticSovdServiceInstances
+	///
+	/// </summary>
+	public partial interface IDiagnosticSovdConfigurationPortMapping : IDiagnosticSwMapping, GalroDorPackage_Element
+	{
+		/// <summary>
+		/// contained element PPortPrototypeInExecutableIref
+		/// [atpObject]
+		/// </summary>
+		IPPortPrototypeInExecutableInstanceRef PPortPrototypeInExecutableIref { get;
+// The instance reference is settable and also creatable through
+// CreatePPortPrototypeInExecutableIref; the ServiceInstanceRef below is get-only and is edited in
+// place.
+set; }
+		/// <summary>
+		/// contained element ProcessRef
+		/// [atpUriDef]
+		/// </summary>
+		IProcessDesignObjectRef ProcessRef { get;
+ }
+		/// <summary>
+		/// contained element ServiceInstanceRef
+		/// [atpUriDef]
+		/// </summary>
+		IDiagnosticSovdConfigurationObjectRef ServiceInstanceRef { get;
+ }
+					/// <summary>
+		/// Creates an element of type IPPortPrototypeInExecutableInstanceRef which can be added to the collection.
+		/// </summary>
+		IPPortPrototypeInExecutableInstanceRef CreatePPortPrototypeInExecutableIref();
+	}
+}

@@ -1,0 +1,24 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+
+    /// <summary>
+    /// The collection class that holds the <see cref="IEcucQuery"/> objects.
+    /// </summary>
+    public partial interface IEcucQueryCollection : IAutosarObjectCollection<IEcucQuery>
+    {
+        /// <summary>
+        /// Gets or sets the content for the given index.
+        /// </summary>
+        /// <param name="shortName">Short name</param>
+        /// <value>The xml text of the child element</value>
+        IEcucQuery this[string shortName] { get; set; }
+
+        /// <summary>
+        /// Adds a new element to the collection.
+        /// </summary>
+        /// <param name="shortName">Short name (=name) of the element</param>
+        /// <returns>The added <see cref="IEcucQuery"/> element.</returns>
+        IEcucQuery AddNew(string shortName = null);
+    }
+}

@@ -1,0 +1,24 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+
+    /// <summary>
+    /// The collection class that holds the <see cref="IEcucValidationCondition"/> objects.
+    /// </summary>
+    public partial interface IEcucValidationConditionCollection : IAutosarObjectCollection<IEcucValidationCondition>
+    {
+        /// <summary>
+        /// Gets or sets the content for the given index.
+        /// </summary>
+        /// <param name="shortName">Short name</param>
+        /// <value>The xml text of the child element</value>
+        IEcucValidationCondition this[string shortName] { get; set; }
+
+        /// <summary>
+        /// Adds a new element to the collection.
+        /// </summary>
+        /// <param name="shortName">Short name (=name) of the element</param>
+        /// <returns>The added <see cref="IEcucValidationCondition"/> element.</returns>
+        IEcucValidationCondition AddNew(string shortName = null);
+    }
+}

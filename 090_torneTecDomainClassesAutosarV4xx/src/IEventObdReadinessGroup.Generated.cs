@@ -1,0 +1,12 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Holds one readiness group value as a string under a variation point.
+    /// </summary>
+    public interface IEventObdReadinessGroup: IHasVariationPoint
+    {
+        string EventObdReadinessGroupProperty { get; set; }
+    }
+}

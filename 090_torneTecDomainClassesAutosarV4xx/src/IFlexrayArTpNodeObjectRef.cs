@@ -1,0 +1,20 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+	using torneTec.DomainClasses.Autosar.Foundation;
+	
+	
+	public partial interface IFlexrayArTpNodeObjectRef : IRef
+	{
+		#region Properties
+		
+		/// <summary>
+		/// Dest holds the subtype of the referenced node, kept beside Target rather than worked out
+		/// from it.
+		/// </summary>
+		FlexrayArTpNodeSubtypesEnum Dest { get; set; }
+		
+		IFlexrayArTpNode Target { get; set; }
+		
+		#endregion Properties
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+   /// <summary>
+   /// Reference to a PDU port; Dest records the subtype of the target.
+   /// </summary>
+   public interface IIPduPortObjectRef : IAutosarObject,System.IComparable,IXmlFormat,torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef,torneTec.DomainClasses.Autosar.V4xx.IRef
+   {
+      torneTec.DomainClasses.Autosar.V4xx.IPduPortSubtypesEnum Dest {get; set;}
+
+      /// <summary>Gets or sets Target. Container reference.</summary>
+      torneTec.DomainClasses.Autosar.V4xx.IIPduPort Target {get; set;}
+   }
+}

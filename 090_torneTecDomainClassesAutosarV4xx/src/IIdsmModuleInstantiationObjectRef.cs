@@ -1,0 +1,22 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+
+    /// <summary>
+    /// Multiplicity: 0..1.
+    /// </summary>
+    public partial interface IIdsmModuleInstantiationObjectRef : IAutosarObject, IAutosarObjectBase, System.IComparable, IXmlFormat, IAutosarObjectRef, IRef
+    {
+        // Properties
+        /// <summary>
+        /// (Derived attribute that represents the role '/*' in requests)
+        /// </summary>
+        IdsmModuleInstantiationSubtypesEnum Dest { get; set; }
+
+        /// <summary>
+        /// (Derived role that represents the role '/*' in requests)
+        /// Target of the reference.
+        /// </summary>
+        IIdsmModuleInstantiation Target { get; set; }
+    }
+}

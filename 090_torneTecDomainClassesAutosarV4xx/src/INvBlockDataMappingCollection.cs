@@ -1,0 +1,14 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+	public partial interface INvBlockDataMappingCollection : IAutosarObjectCollection<INvBlockDataMapping>
+	{
+		/// <summary>
+		/// Hides the base indexer and returns a referrable object.
+		/// </summary>
+		new IAutosarReferrableObject this[
+			string shortName ] { get; }
+
+		INvBlockDataMapping AddNew();
+	}
+}

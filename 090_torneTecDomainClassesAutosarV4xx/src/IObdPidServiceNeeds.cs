@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// OBD PID service need. All its fields are strings.
+    /// </summary>
+    [UsedImplicitly, UsedImplicitly]
+    [Atp(Stereotype.AtpVariation)]
+    public interface IObdPidServiceNeeds : IServiceNeeds
+    {
+		string DataLength {get; set;}
+		string ParameterId {get; set;}
+		string Standard {get; set;}
+
+    }
+}

@@ -1,0 +1,25 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+	/// <summary>
+	/// The object reference proxy class 'PersistencyKeyValueStorageObjectRef'. This class has been created via T4 template transformation. Source: DomainClasses.Autosar.V4xx\BTF\torneTec\Autosar\ObjRefProxy.tt.
+	/// </summary>
+	public interface IPersistencyKeyValueStorageObjectRef : IAutosarObjectRef
+	{
+
+		/// <summary>
+		/// Property for standard getter 'Dest'.
+		/// Type of getter PersistencyKeyValueStorageSubtypesEnum. 
+		/// </summary>
+		[GenericObjectRefClassProperty("Dest")]
+		PersistencyKeyValueStorageSubtypesEnum Dest {get;set;}
+
+		/// <summary>
+		/// Property for simple target getter 'Target'.
+		/// </summary>
+		[GenericObjectRefClassTargetPropertyAttribute]
+		IPersistencyKeyValueStorage Target {get;set;}
+
+	}
+}

@@ -1,0 +1,16 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Options have no short name of their own.
+    /// </summary>
+    public interface IPortApiOptionCollection : IAutosarObjectCollection<IPortApiOption>
+    {
+        /// <summary>
+        /// Read-only lookup; the result is typed only as a referrable object.
+        /// </summary>
+        new IAutosarReferrableObject this[string shortName] { get; }
+        new IPortApiOption AddNew();
+    }
+}

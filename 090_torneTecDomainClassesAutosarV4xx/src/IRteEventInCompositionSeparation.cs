@@ -1,0 +1,17 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+   /// <summary>
+   /// Defines the extent (a specific subset) of events of an RteSeparation.
+   /// </summary>
+   public partial interface IRteEventInCompositionSeparation : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IIdentifiable
+   {
+      /// <summary>
+      /// List of instance references to events which should be separated togther.
+      /// </summary>
+      IRteEventInCompositionInstanceRefCollection RteEventIrefs
+      {
+         // The events in this list form one separated group.
+         get;
+      }
+   }
+}

@@ -1,0 +1,12 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    public partial interface ISecurityEventContextMappingCommConnector : 
+        torneTec.DomainClasses.Autosar.V4xx.ISecurityEventContextMapping
+    {
+        /// <summary>
+        /// Hides the inherited member of the same name so callers get the connector-typed
+        /// conditional collection.
+        /// </summary>
+        new torneTec.DomainClasses.Autosar.V4xx.ICommunicationConnectorRefConditionalCollection CommConnectors { get; }
+    }
+}

@@ -1,0 +1,60 @@
+#nullable disable
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+
+    /// <summary>
+    /// Abstract super class qualifying the DEST attribute for ObjectRefs to concrete subclasses of ServiceFieldDeployment.
+    /// </summary>
+    /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceDeployment_00117</remarks>
+    [DebuggerDisplay("Name = {Name}")]
+    public interface IServiceFieldDeploymentObjectRef :
+        IRef
+    {
+        #region Properties
+
+        // ARXMLPROPADAPTER-10623: Adding property 'Dest'
+        ServiceFieldDeploymentSubtypesEnum Dest
+        {
+            // Dest qualifies which concrete field-deployment subtype the reference targets.
+            get;
+            set;
+        }
+
+        // ARXMLPROPADAPTER-10623: Adding property 'Target'
+        IServiceFieldDeployment Target
+        {
+            // General view of the referenced field deployment.
+            get;
+            set;
+        }
+
+        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsDdsFieldDeployment'
+        IDdsFieldDeployment TargetAsDdsFieldDeployment
+        {
+            // Typed view of the target as a DDS field deployment.
+            get;
+            set;
+        }
+
+        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsSomeipFieldDeployment'
+        ISomeipFieldDeployment TargetAsSomeipFieldDeployment
+        {
+            // Typed view of the target as a SOME/IP field deployment.
+            get;
+            set;
+        }
+
+        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsUserDefinedFieldDeployment'
+        IUserDefinedFieldDeployment TargetAsUserDefinedFieldDeployment
+        {
+            // Typed view of the target as a user-defined field deployment.
+            get;
+            set;
+        }
+        #endregion
+    }
+}

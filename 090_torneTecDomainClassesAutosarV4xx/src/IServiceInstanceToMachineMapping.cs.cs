@@ -1,0 +1,60 @@
+#nullable disable
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+
+    /// <summary>
+    /// This element allows the integrator to instantiate ProvidedServiceInstances and ConsumedServiceInstance from ServiceInstanceCollectionSet or FIBEX iCluster in relation to intended machines and Executables (processes).  Moreover, it contains additional information such as e.g. SecureCommunicationLinkProps.  Tags: atp.recommendedPackage=ServiceInstanceToMachineMappings
+    /// </summary>
+    /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceManifest_00234</remarks>
+    [DebuggerDisplay("Name = {Name}")]
+    public interface IServiceInstanceToMachineMapping :
+        IIdentifiable,
+        IPackageableElement,
+        ICollectableElement,
+        IHasVariationPoint,
+        GalroDorElement,
+        IUploadablePackageElement,
+        IUploadableDesignElement
+    {
+        // ARXMLPROPADAPTER-10598: Adding property 'CommunicationConnectorRef'
+        ICommunicationConnectorObjectRef CommunicationConnectorRef
+        {
+            // Read-only reference to the connector the instances communicate through.
+            get;
+        }
+
+        // ARXMLPROPADAPTER-10608: Adding property 'SecOcComPropsForMulticastRefs'
+        ISecOcSecureComPropsObjectRefCollection SecOcComPropsForMulticastRefs
+        {
+            // Unlike the single TCP and UDP references, multicast security props form a
+            // collection, so several can apply at once.
+            get;
+        }
+
+        // ARXMLPROPADAPTER-10598: Adding property 'SecureComPropsForTcpRef'
+        ISecureComPropsObjectRef SecureComPropsForTcpRef
+        {
+            // Security props used for TCP traffic. They are kept apart from the UDP setting below.
+            get;
+        }
+
+        // ARXMLPROPADAPTER-10598: Adding property 'SecureComPropsForUdpRef'
+        ISecureComPropsObjectRef SecureComPropsForUdpRef
+        {
+            // Security props used for UDP traffic.
+            get;
+        }
+
+        // ARXMLPROPADAPTER-10598: Adding property 'ServiceInstanceRefs'
+        IAdaptivePlatformServiceInstanceObjectRefCollection ServiceInstanceRefs
+        {
+            // A collection, so one mapping can place several service instances on the same
+            // machine.
+            get;
+        }
+    }
+}

@@ -1,0 +1,70 @@
+#nullable disable
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+
+    /// <summary>
+    /// This meta-class represents the ability to model (class API of services) for the Adaptive Platform. This supports the Service-Orientation paradigm where services are offered for client usage. These services are defined through an API (service interface) which is often derived from a language independent IDL (Interface Definition Language, e.g. SomeIp or DDS).
+    /// </summary>
+    /// <remarks>AUTOSAR 4.2.1, TPS_SWCT_01496, SWS_AdaptivePlatformServiceInstanceDeployment_00001</remarks>
+    [DebuggerDisplay("Name = {Name}")]
+    public interface IServiceInterface :
+        IIdentifiable,
+        IPackageableElement,
+        ICollectableElement,
+        IHasVariationPoint,
+        IAtpBlueprint,
+        IPortInterface,
+        GalroDorElement,
+        IAtpBlueprintable,
+        IAtpClassifier,
+        IAtpType,
+        GalroDorPackage_Element
+    {
+        // ARXMLPROPADAPTER-10605: Adding property 'MajorVersion'
+        string MajorVersion
+        {
+            // Kept as a string, so no numeric ordering or range is enforced.
+            get;
+            set;
+        }
+
+        // ARXMLPROPADAPTER-10605: Adding property 'MinorVersion'
+        string MinorVersion
+        {
+            // Also a string, independent of MajorVersion. Any compatibility comparison is up to
+            // the caller.
+            get;
+            set;
+        }
+
+        // ARXMLPROPADAPTER-10596: Adding property 'Events'
+        IVariableDataPrototypeCollection Events
+        {
+            // Events, fields, methods and triggers are separate read-only collections and are
+            // filled through their own methods.
+            get;
+        }
+
+        // ARXMLPROPADAPTER-10605: Adding property 'Fields'
+        IFieldCollection Fields
+        {
+            get;
+        }
+
+        // ARXMLPROPADAPTER-10605: Adding property 'Methods'
+        IClientServerOperationCollection Methods
+        {
+            get;
+        }
+
+        // ARXMLPROPADAPTER-10605: Adding property 'Triggers'
+        ITriggerCollection Triggers
+        {
+            get;
+        }
+    }
+}

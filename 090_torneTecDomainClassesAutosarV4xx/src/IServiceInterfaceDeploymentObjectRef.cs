@@ -1,0 +1,60 @@
+#nullable disable
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+
+    /// <summary>
+    /// Abstract super class qualifying the DEST attribute for ObjectRefs to concrete subclasses of ServiceInterfaceDeployment.
+    /// </summary>
+    /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceDeployment_00044</remarks>
+    [DebuggerDisplay("Name = {Name}")]
+    public interface IServiceInterfaceDeploymentObjectRef :
+        IRef
+    {
+        #region Properties
+
+        // ARXMLPROPADAPTER-10623: Adding property 'Dest'
+        ServiceInterfaceDeploymentSubtypesEnum Dest
+        {
+            // Dest qualifies the deployment subtype targeted: DDS, SOME/IP or user-defined.
+            get;
+            set;
+        }
+
+        // ARXMLPROPADAPTER-10623: Adding property 'Target'
+        IServiceInterfaceDeployment Target
+        {
+            // General view of the referenced deployment.
+            get;
+            set;
+        }
+
+        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsDdsServiceInterfaceDeployment'
+        IDdsServiceInterfaceDeployment TargetAsDdsServiceInterfaceDeployment
+        {
+            // Typed view of the target as a DDS deployment.
+            get;
+            set;
+        }
+
+        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsSomeipServiceInterfaceDeployment'
+        ISomeipServiceInterfaceDeployment TargetAsSomeipServiceInterfaceDeployment
+        {
+            // Typed view of the target as a SOME/IP deployment.
+            get;
+            set;
+        }
+
+        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsUserDefinedServiceInterfaceDeployment'
+        IUserDefinedServiceInterfaceDeployment TargetAsUserDefinedServiceInterfaceDeployment
+        {
+            // Typed view of the target as a user-defined deployment.
+            get;
+            set;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,36 @@
+#nullable disable
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+
+    /// <summary>
+    /// Abstract super class qualifying the DEST attribute for ObjectRefs to concrete subclasses of ServiceInterfaceElementSecureComConfig.
+    /// </summary>
+    /// <remarks>AUTOSAR 4.2.1, SWS_SecOC_00450</remarks>
+    [DebuggerDisplay("Name = {Name}")]
+    public interface IServiceInterfaceElementSecureComConfigObjectRef :
+        IRef
+    {
+        #region Properties
+
+        // ARXMLPROPADAPTER-10623: Adding property 'Dest'
+        ServiceInterfaceElementSecureComConfigSubtypesEnum Dest
+        {
+            // Dest qualifies the subtype the reference targets.
+            get;
+            set;
+        }
+
+        // ARXMLPROPADAPTER-10623: Adding property 'Target'
+        IServiceInterfaceElementSecureComConfig Target
+        {
+            // The referenced secure-com config itself.
+            get;
+            set;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,36 @@
+#nullable disable
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+
+    /// <summary>
+    /// This class represents the field mapping between two ServiceInterfaces where one is deriving from an existing one.
+    /// </summary>
+    /// <remarks>AUTOSAR 4.2.1, SWS_ServiceInterfaceMappingForAP_01598</remarks>
+    [DebuggerDisplay("Name = {Name}")]
+    public interface IServiceInterfaceFieldMapping :
+        IIdentifiable,
+        IPackageableElement,
+        ICollectableElement,
+        IHasVariationPoint,
+        GalroDorElement,
+        IServiceInterfaceElementMapping,
+        GalroDorPackage_Element
+    {
+        // ARXMLPROPADAPTER-10621: Adding property 'SourceFieldRef'
+        IFieldObjectRef SourceFieldRef
+        {
+            // Pairs a field of the source interface with one of the derived interface.
+            get;
+        }
+
+        // ARXMLPROPADAPTER-10602: Adding property 'TargetFieldRef'
+        IFieldObjectRef TargetFieldRef
+        {
+            get;
+        }
+    }
+}

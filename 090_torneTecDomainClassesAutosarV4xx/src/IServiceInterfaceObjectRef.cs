@@ -1,0 +1,36 @@
+#nullable disable
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+
+
+    /// <summary>
+    /// Abstract super class qualifying the DEST attribute for ObjectRefs to concrete subclasses of ServiceInterface.
+    /// </summary>
+    /// <remarks>AUTOSAR 4.2.1, SWS_ServiceInterfaceForAP_01006</remarks>
+    [DebuggerDisplay("Name = {Name}")]
+    public interface IServiceInterfaceObjectRef :
+        IRef
+    {
+        #region Properties
+
+        // ARXMLPROPADAPTER-10623: Adding property 'Dest'
+        ServiceInterfaceSubtypesEnum Dest
+        {
+            // Dest qualifies the service-interface subtype targeted.
+            get;
+            set;
+        }
+
+        // ARXMLPROPADAPTER-10623: Adding property 'Target'
+        IServiceInterface Target
+        {
+            // The referenced service interface itself.
+            get;
+            set;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+	/// <summary>
+	/// Specifies the subtypes specializing from element
+	/// ISignalGroup.ISignalGroupSubtypes
+	/// </summary>
+	public enum ISignalGroupSubtypesEnum
+	{
+		/// <summary>
+		/// Holds only one value, so a reference of this kind has no subtype to choose.
+		/// </summary>
+		I_SIGNAL_GROUP,
+	}
+}

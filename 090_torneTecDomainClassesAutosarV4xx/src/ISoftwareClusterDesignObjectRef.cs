@@ -1,0 +1,26 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+
+    public partial interface ISoftwareClusterDesignObjectRef : IRef
+    {
+        #region Properties
+
+        /// <summary>
+        /// Dest records which subtype the target is expected to be, and it is kept apart from
+        /// Target.
+        /// </summary>
+        SoftwareClusterDesignSubtypesEnum Dest
+        {
+            get;
+            set;
+        }
+
+        ISoftwareClusterDesign Target
+        {
+            get;
+            set;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+
+    public partial interface ISoftwarePackageObjectRef : IRef
+    {
+        #region Properties
+
+        /// <summary>
+        /// Dest states the expected subtype of the referenced package.
+        /// </summary>
+        SoftwarePackageSubtypesEnum Dest
+        {
+            get;
+            set;
+        }
+
+        ISoftwarePackage Target
+        {
+            get;
+            set;
+        }
+        #endregion
+    }
+}

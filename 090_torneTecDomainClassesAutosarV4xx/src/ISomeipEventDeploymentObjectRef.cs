@@ -1,0 +1,25 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+
+    public partial interface ISomeipEventDeploymentObjectRef : IRef
+    {
+        #region Properties
+
+        /// <summary>
+        /// Dest is the declared subtype of the target event deployment.
+        /// </summary>
+        SomeipEventDeploymentSubtypesEnum Dest
+        {
+            get;
+            set;
+        }
+
+        ISomeipEventDeployment Target
+        {
+            get;
+            set;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    public partial interface IStaticSocketConnectionObjectRef : IRef
+    {
+        /// <summary>
+        /// Defines the kind of Target of this particular reference (similar to xsi:type).
+        /// </summary>
+        StaticSocketConnectionSubtypesEnum Dest { get; set; }
+
+        /// <summary>
+        /// The element referenced by this particular reference.
+        /// </summary>
+        IStaticSocketConnection Target { get; set; }
+    }
+}

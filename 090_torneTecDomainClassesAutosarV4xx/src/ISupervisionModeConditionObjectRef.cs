@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    public partial interface ISupervisionModeConditionObjectRef : IRef
+    {
+        /// <summary>
+        /// Defines the kind of Target of this particular reference (similar to xsi:type).
+        /// </summary>
+        SupervisionModeConditionSubtypesEnum Dest { get; set; }
+
+        /// <summary>
+        /// The element referenced by this particular reference.
+        /// </summary>
+        ISupervisionModeCondition Target { get; set; }
+    }
+}

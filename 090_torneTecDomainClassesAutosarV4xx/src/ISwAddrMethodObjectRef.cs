@@ -1,0 +1,17 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    public partial interface ISwAddrMethodObjectRef : IRef
+    {
+        /// <summary>
+        /// Defines the kind of Target of this particular reference (similar to xsi:type).
+        /// </summary>
+        SwAddrMethodSubtypesEnum Dest { get; set; }
+
+        /// <summary>
+        /// The element referenced by this particular reference.
+        /// </summary>
+        ISwAddrMethod Target { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    using torneTec.DomainClasses.Autosar.Foundation;
+
+    /// <summary>
+    /// There is one item of this interface per AUTOSAR package. Models the containment of AUTOSAR data in AUTOSAR packages. This is an abstract metaclass.
+    /// </summary>
+    public interface ISwcToImplMappingCollection : IAutosarObjectCollection<ISwcToImplMapping>
+    {
+        /// <summary>
+        /// Hides the base indexer so a lookup by short name returns ISwcToImplMapping.
+        /// </summary>
+        new ISwcToImplMapping this[string shortName]
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// The short name is optional and defaults to null when omitted.
+        /// </summary>
+        ISwcToImplMapping AddNew(string shortName = null);
+    }
+
+}

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+	using torneTec.DomainClasses.Autosar.Foundation;
+	using System.Xml.Schema;
+
+	/// <summary>
+	/// IList{SwitchStreamFilterEntry} wrapper
+	/// </summary>
+	public interface ISwitchStreamFilterEntryCollection : IAutosarObjectCollection<ISwitchStreamFilterEntry>, IList<ISwitchStreamFilterEntry>, ICollection<ISwitchStreamFilterEntry>, IEnumerable<ISwitchStreamFilterEntry>, System.Collections.IEnumerable, IAutosarObjectBaseCollection, IAutosarObjectBase
+	{
+        /// <summary>
+        /// Return the element with the named ShortName.
+        /// </summary>
+        /// <value>The element with the name or null.</value>
+        ISwitchStreamFilterEntry this[string shortName] { get; set; }
+
+        /// <param name="shortName">Name of the new element. Default is null. In this case the shortname will assigned by algorithm.</param>
+        /// <returns>Returns the created element.</returns>
+        ISwitchStreamFilterEntry AddNew(string shortName = null);
+	}
+}

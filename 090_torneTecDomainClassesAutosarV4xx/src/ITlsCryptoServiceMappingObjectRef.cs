@@ -1,0 +1,32 @@
+using System.Xml.Serialization;
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// <para>A collection of object references.</para>
+    /// </summary>
+    public interface ITlsCryptoServiceMappingObjectRef : IAutosarObject, IAutosarObjectRef, IRef
+    {
+        /// <summary>
+        /// Gets or sets the content of the destination subtypes of the reference.
+        /// </summary>
+        new TlsCryptoServiceMappingSubtypesEnum Dest
+        {
+            // Redeclared with new to use the subtype enum of service mapping references. Keep it
+            // matching Target.
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Gets or sets the target of the reference.
+        /// </summary>
+        new ITlsCryptoServiceMapping Target
+        {
+            // Redeclared with new to narrow the target to ITlsCryptoServiceMapping.
+            get;
+            set;
+        }
+    }
+}

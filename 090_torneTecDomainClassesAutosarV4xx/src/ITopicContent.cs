@@ -1,0 +1,16 @@
+using System.Xml.Serialization;
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// <para>aggregation in Topic is 0+, but the choice makes only one element actually selectable ///  Tags: xml.sequenceOffset=10</para>
+    /// </summary>
+    public interface ITopicContent : IAutosarObject
+    {
+        /// <summary>
+        /// Gets the content of the ChoiceItems subelement.
+        /// </summary>
+        ITopicContent_ChoiceItemsCollection ChoiceItems { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    public interface ITransmissionModeConditionCollection : torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<ITransmissionModeCondition>
+    {
+        new ITransmissionModeCondition AddNew();
+    }
+}

@@ -1,0 +1,295 @@
+using System;
+using System.Xml;
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.Foundation.Implementation;
+using Helpers = torneTec.DomainClasses.Autosar.Foundation.Implementation.Helpers;
+using System.Runtime.CompilerServices;
+
+namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
+{
+   /// <summary>
+   /// Like the remote client config, but its unicast slot holds TCP/UDP credentials under
+   /// UNICAST-CREDENTIALS.
+   /// </summary>
+   public class EthernetRawDataStreamRemoteServerConfig : AutosarObject, IEthernetRawDataStreamRemoteServerConfig
+   {
+      #region Private fields
+      
+      private IRawDataStreamEthernetUdpCredentials _multicastCredentials;
+      private IRawDataStreamEthernetTcpUdpCredentials _unicastCredentials;
+      
+      /// <summary>
+      /// A reference to the collection of descriptors for all concepts.
+      /// </summary>
+      private static ITypeDescriptor _typeDescriptor;
+
+      #endregion
+
+      /// <summary>
+      /// Default constructor. Should not be called by the application (instance is created by the factory).
+      /// </summary>
+      public EthernetRawDataStreamRemoteServerConfig()
+         : base()
+      {
+      }
+
+      /// <summary>
+      /// Constructor used by the object factory. Should not be called by the application.
+      /// </summary>
+      /// <param name="parent">Direct parent of the new instance</param>
+      public EthernetRawDataStreamRemoteServerConfig(IAutosarObjectBase parent)
+         : base(parent)
+      {
+      }
+
+      public IRawDataStreamEthernetUdpCredentials MulticastCredentials
+      {
+         get
+         {
+            return _multicastCredentials;
+         }
+         set
+         {
+            // Assigning a new value drops the old child without marking it deleted or clearing its
+            // parent.
+            _multicastCredentials = value; 
+            if (value != null )
+            {
+                // Ownership is taken by setting the child's parent to this object; null simply
+                // clears the slot.
+                value.ParentElement = (IAutosarObjectBase)this;
+            }
+         }
+      }
+
+      public IRawDataStreamEthernetTcpUdpCredentials UnicastCredentials
+      {
+         get
+         {
+            return _unicastCredentials;
+         }
+         set
+         {
+            _unicastCredentials = value; 
+            if (value != null )
+            {
+                value.ParentElement = (IAutosarObjectBase)this;
+            }
+         }
+      }
+      /// <summary>
+      /// Looks up a short name in the multicast credentials first, then in the unicast ones; the
+      /// first non-null hit wins.
+      /// </summary>
+      public override IAutosarReferrableObject this[string shortName] 
+      {
+         get
+         {
+            IAutosarReferrableObject returnValue;
+            if (MulticastCredentials != null)
+            {
+               returnValue = ((IAutosarObject)MulticastCredentials)[shortName];
+               if (returnValue != null)
+               {
+                  return returnValue;
+               }
+            }
+            if (UnicastCredentials != null)
+            {
+               returnValue = ((IAutosarObject)UnicastCredentials)[shortName];
+               if (returnValue != null)
+               {
+                  return returnValue;
+               }
+            }
+            return null;
+         }
+      }
+
+   /// <summary>
+   /// Creates and initializes a new instance of the class RawDataStreamEthernetUdpCredentials, and sets the property MULTICAST-CREDENTIALS accordingly.
+   /// </summary>
+   /// <returns>The newly created and initialized element.</returns>
+      public IRawDataStreamEthernetUdpCredentials CreateMulticastCredentials()
+      {
+         MulticastCredentials = V4xxMain.Factory.CreateRawDataStreamEthernetUdpCredentials();
+         return MulticastCredentials;
+      }
+   /// <summary>
+   /// Creates and initializes a new instance of the class RawDataStreamEthernetTcpUdpCredentials, and sets the property UNICAST-CREDENTIALS accordingly.
+   /// </summary>
+   /// <returns>The newly created and initialized element.</returns>
+      public IRawDataStreamEthernetTcpUdpCredentials CreateUnicastCredentials()
+      {
+         // Replaces any existing unicast credentials with a fresh TCP/UDP credentials instance
+         // parented to this object.
+         UnicastCredentials = V4xxMain.Factory.CreateRawDataStreamEthernetTcpUdpCredentials();
+         return UnicastCredentials;
+      }
+
+      public override void AcceptVisitor(IVisitor visitor, string role = null)
+      {
+         if (IsDeleted) return;
+          visitor.Visit(this, role);
+         // The level is raised before children are visited and restored afterwards, so MaxLevel
+         // limits recursion depth.
+         visitor.CurrentLevel++;
+         if (visitor.CurrentLevel <= visitor.MaxLevel && MulticastCredentials != null)
+         {
+            ((IAutosarObjectBase)MulticastCredentials).AcceptVisitor(visitor, @"MulticastCredentials");
+         }
+         // A child already marked deleted returns from its own AcceptVisitor without being
+         // visited.
+         if (visitor.CurrentLevel <= visitor.MaxLevel && UnicastCredentials != null)
+         {
+            ((IAutosarObjectBase)UnicastCredentials).AcceptVisitor(visitor, @"UnicastCredentials");
+         }
+         visitor.CurrentLevel--;
+      }
+
+      /******************************************************/
+      /*****                                            *****/
+      /*****        Description of the concept          *****/ 
+      /*****                                            *****/
+      /******************************************************/
+
+      /// <summary>
+      /// Descriptor of the concept EthernetRawDataStreamRemoteServerConfig.
+      /// </summary>
+      public static ITypeDescriptor TypeDescriptor
+      {
+         get
+         {
+            if (_typeDescriptor == null)
+            {
+               _typeDescriptor = new TypeDescriptor(typeof(EthernetRawDataStreamRemoteServerConfig));
+               _typeDescriptor.XsdName = @"ETHERNET-RAW-DATA-STREAM-REMOTE-SERVER-CONFIG";
+               _typeDescriptor.QualifiedName = @"EthernetRawDataStreamRemoteServerConfig";
+               // The description text is shared with the remote client config.
+               _typeDescriptor.Description = @"This meta-class has the ability to act as a wrapper for the configuration of the remote server in the context of a raw data stream client mapping.";
+               _typeDescriptor.BaseTypeDescriptor = AutosarObject.TypeDescriptor;
+               
+               _typeDescriptor.LifeCycleStatus = "valid";
+               
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(IEthernetRawDataStreamRemoteServerConfigHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectHelper.TypeDescriptor);
+               _typeDescriptor.PropertyDescriptors.Add(IEthernetRawDataStreamRemoteServerConfigHelper.TypeDescriptor.PropertyDescriptors["MulticastCredentials"]);
+               _typeDescriptor.PropertyDescriptors.Add(IEthernetRawDataStreamRemoteServerConfigHelper.TypeDescriptor.PropertyDescriptors["UnicastCredentials"]);
+            }
+            return _typeDescriptor;
+         }
+      }
+      
+      public override ITypeDescriptor GetTypeDescriptor()
+      {
+         return TypeDescriptor;
+      }
+      public override object GetPropertyValue(string propertyName, ref bool found)
+      {
+         object returnValue = base.GetPropertyValue(propertyName, ref found);
+         if (found)
+         {
+            return returnValue;
+         }
+         if (propertyName == "MulticastCredentials")
+         {
+            found = true;
+            return MulticastCredentials;
+         }
+         if (propertyName == "UnicastCredentials")
+         {
+            found = true;
+            return UnicastCredentials;
+         }
+         found = false;
+         return null;
+      }
+      public override bool SetPropertyValue(string propertyName, object value)
+      {
+         if (base.SetPropertyValue(propertyName, value)) 
+         {
+             return true;
+         }
+         if (propertyName == "MulticastCredentials")
+         {
+            MulticastCredentials = value as IRawDataStreamEthernetUdpCredentials;
+            return true;
+         }
+         if (propertyName == "UnicastCredentials")
+         {
+            // A value that is only UDP credentials, or another type, is stored as null and the
+            // call still reports success.
+            UnicastCredentials = value as IRawDataStreamEthernetTcpUdpCredentials;
+            return true;
+         }
+         return false;
+      }
+      public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
+      {
+         // The child first deletes its own descendants (a null argument clears all of them) and is
+         // then marked deleted.
+         if (objectToBeDeleted != null)
+         {
+            objectToBeDeleted.DeleteChild(null);
+            objectToBeDeleted.IsDeleted = true;
+         }
+         // A null argument clears the multicast slot and returns at once, so the unicast slot is
+         // left untouched.
+         if (objectToBeDeleted == null || MulticastCredentials == objectToBeDeleted)
+         {
+            MulticastCredentials = null;
+            return;
+         }
+         if (objectToBeDeleted == null || UnicastCredentials == objectToBeDeleted)
+         {
+            UnicastCredentials = null;
+            return;
+         }
+         // Reached when the object is not one of the two children; it has already been marked
+         // deleted by this point.
+         throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
+      }
+      public override void WriteElementsAsXml(XmlWriter xmlWriter)
+      {
+         base.WriteElementsAsXml(xmlWriter);
+         if (MulticastCredentials != null)
+         {
+            xmlWriter.WriteStartElement("MULTICAST-CREDENTIALS", XmlFormatHelpers.ArNamespaceUrl);
+            ((IXmlFormat)MulticastCredentials).WriteAsXml(xmlWriter);
+            xmlWriter.WriteEndElement();
+         }
+         // Empty slots are omitted from the XML, so reading back leaves them null.
+         if (UnicastCredentials != null)
+         {
+            xmlWriter.WriteStartElement("UNICAST-CREDENTIALS", XmlFormatHelpers.ArNamespaceUrl);
+            ((IXmlFormat)UnicastCredentials).WriteAsXml(xmlWriter);
+            xmlWriter.WriteEndElement();
+         }
+      }
+      
+      /// <summary>
+      /// Expects the children in schema order: multicast before unicast; a reversed order skips the
+      /// multicast element here.
+      /// </summary>
+      public override void ReadElementsFromXml(XmlReader xmlReader)
+      {
+         base.ReadElementsFromXml(xmlReader);
+         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "MULTICAST-CREDENTIALS")
+         {
+            // CreateMulticastCredentials already assigns the property, so this assignment only
+            // repeats it.
+            MulticastCredentials = CreateMulticastCredentials();
+            ((IXmlFormat)MulticastCredentials).ReadFromXml(xmlReader);
+            // Moves past the child's end tag so the next check sees the following sibling.
+            xmlReader.Read(); 
+         }
+         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "UNICAST-CREDENTIALS")
+         {
+            UnicastCredentials = CreateUnicastCredentials();
+            ((IXmlFormat)UnicastCredentials).ReadFromXml(xmlReader);
+            // Leaves the reader after the unicast element for the caller to continue.
+            xmlReader.Read(); 
+         }
+      }
+   }
+}

@@ -1,0 +1,69 @@
+namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
+{
+  #region Using Directives
+  using System.ComponentModel;
+  using System.Xml.Serialization;
+  using System.Xml.Schema;
+  using torneTec.DomainClasses.Autosar.Foundation;
+  using torneTec.DomainClasses.Autosar.Foundation.Implementation;
+  using torneTec.DomainClasses.Autosar.V4xx;
+  #endregion Using Directives
+
+  /// <summary>
+  /// This meta-class represents the subfunction to do a unidirectional verification of the certificate.
+  /// </summary>
+  public class IDiagnosticVerifyCertificateUnidirectionalHelper
+  {
+    #region Properties
+    /// <summary>
+    /// This field is filled on first access and reused from then on.
+    /// </summary>
+    private static ITypeDescriptor _typeDescriptor;
+    /// <summary>
+    /// Gets the type descriptor for IDiagnosticVerifyCertificateUnidirectional.
+    /// </summary>
+    public static ITypeDescriptor TypeDescriptor
+    {
+      get
+      {
+        if (_typeDescriptor == null)
+        {
+          ITypeDescriptor itd = new TypeDescriptor(typeof(IDiagnosticVerifyCertificateUnidirectional));
+
+          // The field is assigned before the self-reference, so the recursive getter call returns
+          // this instance.
+          _typeDescriptor = itd;
+
+          itd.XsdName = "IDiagnosticVerifyCertificateUnidirectional";
+          itd.QualifiedName = "DiagnosticVerifyCertificateUnidirectional";
+          itd.Description = @"This meta-class represents the subfunction to do a unidirectional verification of the certificate.";
+          itd.IsInterface = true;
+          // New instances share the DiagnosticAuthentications package with the bidirectional
+          // variant.
+          itd.RecommendedPackage = "DiagnosticAuthentications";
+          itd.LifeCycleStatus = "valid";
+
+          itd.RealizedInterfaceDescriptors.Add(TypeDescriptor);
+
+          itd.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticAuthenticationHelper.TypeDescriptor );
+          itd.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticServiceInstanceHelper.TypeDescriptor );
+          itd.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticCommonElementHelper.TypeDescriptor );
+          itd.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.Foundation.Implementation.GalroDorElementHelper.TypeDescriptor );
+          itd.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.Foundation.Implementation.IPackageableElementHelper.TypeDescriptor );
+          itd.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.Foundation.Implementation.ICollectableElementHelper.TypeDescriptor );
+          itd.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.Foundation.Implementation.IIdentifiableHelper.TypeDescriptor );
+          itd.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.Foundation.Implementation.IMultilanguageReferrableHelper.TypeDescriptor );
+          itd.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.Foundation.Implementation.IReferrableHelper.TypeDescriptor );
+          itd.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor );
+          itd.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor );
+          // The realized interfaces are the same as the bidirectional variant and in the same
+          // order, so the two are told apart only by their type and names.
+          itd.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor );
+
+        }
+        return _typeDescriptor;
+      }
+    }
+    #endregion
+  }
+}

@@ -1,0 +1,55 @@
+using System;
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.Foundation.Enums;
+using torneTec.DomainClasses.Autosar.Foundation.Implementation;
+using ITypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor;
+using IModelAccessor = torneTec.DomainClasses.Autosar.Foundation.IModelAccessor;
+using ModelAccessor = torneTec.DomainClasses.Autosar.Foundation.ModelAccessor;
+
+namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
+{
+    /// <summary>
+    /// Lazily builds and caches the descriptor for the reference type whose only valid target is
+    /// DoIpRoutingActivation.
+    /// </summary>
+    public class IDoIpRoutingActivationObjectRefHelper
+    {
+    private static ITypeDescriptor _typeDescriptor;
+    public static ITypeDescriptor TypeDescriptor
+    {
+      get
+      {
+        if( _typeDescriptor == null )
+        {
+        // The field is set before the adds, so the self-reference below returns this instance.
+        _typeDescriptor = new TypeDescriptor( typeof( IDoIpRoutingActivationObjectRef ) )
+{
+XsdName = "IDoIpRoutingActivationObjectRef",
+QualifiedName = "DoIpRoutingActivationRef",
+Description = "Interface for object reference. Valid target types are:     DoIpRoutingActivation",
+IsInterface = true,
+LifeCycleStatus = "valid",
+};
+_typeDescriptor.RealizedInterfaceDescriptors.Add( TypeDescriptor );
+_typeDescriptor.RealizedInterfaceDescriptors.Add( IAutosarObjectRefHelper.TypeDescriptor );
+_typeDescriptor.RealizedInterfaceDescriptors.Add( IRefHelper.TypeDescriptor );
+_typeDescriptor.RealizedInterfaceDescriptors.Add( IAutosarObjectHelper.TypeDescriptor );
+
+// Dest holds exactly one target, with multiplicity 1..1. Unlike the other properties, it sets no
+// QualifiedName.
+var item0 = _typeDescriptor.PropertyDescriptors.AddNew();
+item0.Name = "Dest";
+item0.XsdName = "DEST";
+item0.Description = "Attribute DEST.";
+// Reading this builds the routing activation descriptor if it is not yet cached.
+item0.TypeDescriptors.Add( IDoIpRoutingActivationHelper.TypeDescriptor );
+item0.LowerMultiplicity = 1;
+item0.UpperMultiplicity = 1;
+item0.LifeCycleStatus = "valid";
+
+        }
+        return _typeDescriptor;
+      }
+    }
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.Foundation.Enums;
+using torneTec.DomainClasses.Autosar.Foundation.Implementation;
+using ITypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor;
+using IModelAccessor = torneTec.DomainClasses.Autosar.Foundation.IModelAccessor;
+using ModelAccessor = torneTec.DomainClasses.Autosar.Foundation.ModelAccessor;
+
+namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
+{
+    /// <summary>
+    /// Lazily builds and caches the descriptor for the reference type whose only valid target is
+    /// DoIpTpConfig.
+    /// </summary>
+    public class IDoIpTpConfigObjectRefHelper
+    {
+    private static ITypeDescriptor _typeDescriptor;
+    public static ITypeDescriptor TypeDescriptor
+    {
+      get
+      {
+        if( _typeDescriptor == null )
+        {
+        // Assigning the field first lets the self-add below get this instance back without
+        // re-entering construction.
+        _typeDescriptor = new TypeDescriptor( typeof( IDoIpTpConfigObjectRef ) )
+{
+XsdName = "IDoIpTpConfigObjectRef",
+QualifiedName = "DoIpTpConfigRef",
+Description = "Interface for object reference. Valid target types are:     DoIpTpConfig",
+IsInterface = true,
+LifeCycleStatus = "valid",
+};
+_typeDescriptor.RealizedInterfaceDescriptors.Add( TypeDescriptor );
+_typeDescriptor.RealizedInterfaceDescriptors.Add( IAutosarObjectRefHelper.TypeDescriptor );
+_typeDescriptor.RealizedInterfaceDescriptors.Add( IRefHelper.TypeDescriptor );
+_typeDescriptor.RealizedInterfaceDescriptors.Add( IAutosarObjectHelper.TypeDescriptor );
+
+// Dest is required and single, with multiplicity 1..1. Like the other references, it sets no
+// QualifiedName.
+var item0 = _typeDescriptor.PropertyDescriptors.AddNew();
+item0.Name = "Dest";
+item0.XsdName = "DEST";
+item0.Description = "Attribute DEST.";
+// Reading this builds the full TP config descriptor, including its property types, if it is not
+// yet cached.
+item0.TypeDescriptors.Add( IDoIpTpConfigHelper.TypeDescriptor );
+item0.LowerMultiplicity = 1;
+item0.UpperMultiplicity = 1;
+item0.LifeCycleStatus = "valid";
+
+        }
+        return _typeDescriptor;
+      }
+    }
+    }
+}

@@ -1,0 +1,46 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.Foundation.Implementation;
+using torneTec.DomainClasses.Autosar.V4xx;
+using torneTec.DomainClasses.Autosar.V4xx.Implementation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
+{
+    /// <summary>
+    /// Implementation of interface IPortInterfaceMappingSet_PortInterfaceMapping.
+    /// </summary>
+    /// <remarks>
+    /// Do not edit! All changes will be lost during the next interface code generation.
+    /// </remarks>
+    public class IPortInterfaceMappingSet_PortInterfaceMappingHelper
+    {
+        #region TypeDescriptor
+		private static ITypeDescriptor _typeDescriptor = null;
+		public static ITypeDescriptor TypeDescriptor
+		{
+			get
+			{
+				if (_typeDescriptor == null)
+				{
+					_typeDescriptor = new TypeDescriptor(typeof(IPortInterfaceMappingSet_PortInterfaceMapping));
+					_typeDescriptor.XsdName = "IPortInterfaceMappingSet_PortInterfaceMapping";
+					_typeDescriptor.QualifiedName = "IPortInterfaceMappingSet_PortInterfaceMapping";
+					_typeDescriptor.Description = "Interface for the elements in a choice collection. Valid element types are:     ClientServerInterfaceMapping     ModeInterfaceMapping     ServiceInterfaceMapping     TriggerInterfaceMapping     VariableAndParameterInterfaceMapping";
+					_typeDescriptor.IsInterface = true;
+					_typeDescriptor.LifeCycleStatus = "valid";
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IPortInterfaceMappingSet_PortInterfaceMappingHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IPortInterfaceMappingHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IAtpBlueprintHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IAtpBlueprintableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IIdentifiableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IMultilanguageReferrableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IReferrableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarReferrableObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
+				}
+				return _typeDescriptor;
+			}
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using torneTec.DomainClasses.Autosar.Foundation;
+using torneTec.DomainClasses.Autosar.Foundation.Implementation;
+using torneTec.Runtime.Utilities;
+
+namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
+{
+    /// <summary>
+    /// Helper class for interface <see cref="ISecOcSecureComPropsObjectRef"/>.
+    /// </summary>
+    public class ISecOcSecureComPropsObjectRefHelper
+    {
+        /// <summary>
+        /// Cached descriptor shared by every caller; it stays null until the first read of
+        /// TypeDescriptor.
+        /// </summary>
+        private static ITypeDescriptor _typeDescriptor;
+
+        /// <summary>
+        /// Returns the <see cref="ITypeDescriptor"/> associated with this type.
+        /// </summary>
+        /// <value>
+        /// The <see cref="ITypeDescriptor"/>.
+        /// </value>
+        public static ITypeDescriptor TypeDescriptor
+        {
+            get
+            {
+                // Built once on first access; later reads return the same instance.
+                if (_typeDescriptor is null)
+                {
+                    // Assigned before Dest is built; the props helper reached there then sees this
+                    // cached instance.
+                    _typeDescriptor = new TypeDescriptor(typeof(ISecOcSecureComPropsObjectRef));
+
+                    _typeDescriptor.XsdName = "ISecOcSecureComPropsObjectRef";
+                    _typeDescriptor.QualifiedName = "SecOcSecureComPropsRef";
+                    _typeDescriptor.Description = "Interface for object reference. Valid target types are:     SecOcSecureComProps";
+                    _typeDescriptor.IsInterface = true;
+                    _typeDescriptor.LifeCycleStatus = "valid";
+
+                    // The descriptor lists itself first, then the object reference bases.
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(_typeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectRefHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectHelper.TypeDescriptor);
+
+                    // Exactly one target is required (1..1), and it must be a secure com props
+                    // descriptor.
+                    var dest = _typeDescriptor.PropertyDescriptors.AddNew();
+                    dest.Name = "Dest";
+                    dest.XsdName = "DEST";
+                    dest.Description = "Attribute DEST.";
+                    dest.TypeDescriptors.Add(ISecOcSecureComPropsHelper.TypeDescriptor);
+                    dest.LowerMultiplicity = 1;
+                    dest.UpperMultiplicity = 1;
+                    dest.LifeCycleStatus = "valid";
+                }
+                return _typeDescriptor;
+            }
+        }
+    }
+}

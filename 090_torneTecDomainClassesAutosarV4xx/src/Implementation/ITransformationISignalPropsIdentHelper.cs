@@ -1,0 +1,60 @@
+namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
+{
+    using torneTec.DomainClasses;
+    using torneTec.DomainClasses.Utilities;
+    using torneTec.DomainClasses.Autosar.Foundation.ComponentModel.DataAnnotations;
+    using torneTec.DomainClasses.Autosar.Foundation;
+    /// <summary>
+    /// Class is a helper class for ITransformationISignalPropsIdent.
+    /// </summary>
+    ///  <remarks>
+    ///  <para>
+    ///  <b>UML description:</b><br />This meta-class is created to add a shortName to TransformationISignalProps. <br />Please note that the short-name needs to be provided if the splitable mechanism is used and the <br />TransformationISignalProps are distributed over different files.<br/><br/>
+    ///  </para>
+    ///  <para>
+    ///  This element has been defined in <b>Autosar 4.0</b> 
+    ///
+    ///  </para>
+    ///  </remarks>
+    public class ITransformationISignalPropsIdentHelper
+    {
+        /// <summary>
+        /// Holds the cached descriptor; it stays null until the first read of TypeDescriptor builds
+        /// it.
+        /// </summary>
+        private static ITypeDescriptor _typeDescriptor;
+        /// <summary>
+        /// The type descriptor instance for ITransformationISignalPropsIdent.
+        /// </summary>
+        public static ITypeDescriptor TypeDescriptor
+        {
+            get
+            {
+                // The descriptor is built only on the first read, and every later read returns the
+                // same instance.
+                if (_typeDescriptor == null)
+                {
+                    // The field is assigned before the descriptor is filled in, so the
+                    // self-reference below returns this instance instead of recursing.
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ITransformationISignalPropsIdent));
+                    _typeDescriptor.XsdName = "ITransformationISignalPropsIdent";
+                    _typeDescriptor.QualifiedName = "TransformationISignalPropsIdent";
+                    _typeDescriptor.Description = "This meta-class is created to add a shortName to TransformationISignalProps. Please note that the short-name needs to be provided if the splitable mechanism is used and the TransformationISignalProps are distributed over different files.";
+                    _typeDescriptor.IsInterface = true;
+                    _typeDescriptor.LifeCycleStatus = "valid";
+                    
+                    // The descriptor lists itself first. The Identifiable and Referrable chain
+                    // that follows is what gives this element a short name.
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor); 
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IIdentifiableHelper.TypeDescriptor); 
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IMultilanguageReferrableHelper.TypeDescriptor); 
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IReferrableHelper.TypeDescriptor); 
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarReferrableObjectHelper.TypeDescriptor); 
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor); 
+					
+                }
+                return _typeDescriptor;
+            }
+        }
+    }
+}

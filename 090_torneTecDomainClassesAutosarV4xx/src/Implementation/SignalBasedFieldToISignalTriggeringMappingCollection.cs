@@ -1,0 +1,106 @@
+namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
+{
+  using System;
+  using torneTec.DomainClasses.Autosar.Foundation;
+
+  /// <summary>
+  /// Keyed collection of field mappings; every item added through this class gets the collection as
+  /// its parent element.
+  /// </summary>
+  public class SignalBasedFieldToISignalTriggeringMappingCollection : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectCollection<ISignalBasedFieldToISignalTriggeringMapping>, ISignalBasedFieldToISignalTriggeringMappingCollection
+  {
+    public SignalBasedFieldToISignalTriggeringMappingCollection()
+      : base()
+    {
+    }
+
+    public SignalBasedFieldToISignalTriggeringMappingCollection(IAutosarObjectBase parent)
+      : base(parent)
+    {
+    }
+
+    /// <summary>
+    /// Looks up by short name, returning the first match, or null when none matches; a null value
+    /// in the setter removes the first match.
+    /// </summary>
+    public ISignalBasedFieldToISignalTriggeringMapping this[string shortName]
+    {
+      get
+      {
+        foreach (ISignalBasedFieldToISignalTriggeringMapping item in this)
+        {
+          if (item.ShortName == shortName)
+          {
+            return item;
+          }
+        }
+
+        return null;
+      }
+
+      set
+      {
+        // Only the first item with the given short name is replaced or removed; later duplicates
+        // stay untouched.
+        for (int i = 0; i < Count; i++)
+        {
+          if (this[i].ShortName == shortName)
+          {
+            if (value != null)
+            {
+              this[i] = value;
+              value.ParentElement = this;
+            }
+            else
+            {
+              this.RemoveAt(i);
+            }
+
+            return;
+          }
+        }
+
+        // No item has this short name, so a non-null value is appended; a null value is then
+        // ignored.
+        if (value != null)
+        {
+          this.Add(value);
+          value.ParentElement = this;
+        }
+      }
+    }
+
+    public void Add(ISignalBasedFieldToISignalTriggeringMapping item)
+    {
+      base.Add(item);
+      item.ParentElement = this;
+    }
+
+    /// <summary>
+    /// The item is added before its short name is set, so it already has this collection as parent
+    /// when the name changes.
+    /// </summary>
+    public ISignalBasedFieldToISignalTriggeringMapping AddNew(string shortName = null)
+    {
+      ISignalBasedFieldToISignalTriggeringMapping item = V4xxMain.Factory.CreateSignalBasedFieldToISignalTriggeringMapping(null);
+      this.Add(item);
+      if (shortName != null)
+      {
+        item.ShortName = shortName;
+      }
+
+      return item;
+    }
+
+    public void Insert(int index, ISignalBasedFieldToISignalTriggeringMapping item)
+    {
+      base.Insert(index, item);
+      item.ParentElement = this;
+    }
+
+    void torneTec.DomainClasses.Autosar.Foundation.ISortableCollection.Sort()
+    {
+      base.Sort();
+    }
+  }
+}

@@ -1,0 +1,4 @@
+using global::torneTec.DomainClasses.Autosar.Foundation;
+
+[assembly: global::System.Resources.NeutralResourcesLanguage("en")]
+[assembly: AutosarSchema("URI_FOR_AUTOSAR_V4_STANDARD")]

@@ -1,0 +1,11 @@
+using System.IO;
+
+namespace torneTec.Hestia.PluginManagement.Interfaces;
+
+/// <summary>
+/// Builds a loader for one file or directory location.
+/// </summary>
+public interface IPluginLoaderFactory
+{
+    IPluginLoader Create(FileSystemInfo fileSystemInfo);
+}

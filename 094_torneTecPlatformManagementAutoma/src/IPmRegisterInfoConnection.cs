@@ -1,0 +1,16 @@
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+
+namespace torneTec.PlatformManagement.Automation
+{
+#pragma warning disable CS1591, CS1572, CS1573, SA1608
+    /// <summary>
+    /// This interface is hidden from COM; the connection type can be both read and written.
+    /// </summary>
+    [ComVisible(false), Description("IPmRegisterInfoConnection Interface")]
+    public interface IPmRegisterInfoConnection
+    {
+        InterfaceConnectionType ConnectionType { get; set; }
+    }
+#pragma warning restore CS1591, CS1572, CS1573, SA1608
+}

@@ -1,0 +1,18 @@
+using CYREVIK.XIL.Interfaces.Testbench.Common.Capturing;
+using CYREVIK.XIL.Interfaces.Testbench.Common.CaptureResult;
+
+namespace torneTec.Common.MAPortDemo;
+
+// Issue still unfixed https://github.com/microsoft/StyleCopAnalyzers/issues/2862
+#pragma warning disable SA1202
+internal class CaptureResultMemoryWriter : ICaptureResultMemoryWriter
+#pragma warning restore SA1202
+{
+    /// <summary>
+    /// Saving to memory is not supported and always throws.
+    /// </summary>
+    public void Save(ICaptureResult captureResult)
+    {
+        throw new NotImplementedException();
+    }
+}

@@ -1,0 +1,11 @@
+namespace torneTec.Common.FrameComponent {
+	/// <summary>
+	/// The shutdown stage that stopped the shutdown.
+	/// </summary>
+	public enum StoppedShutdownReason {
+		ShutdownRequestCanceled,
+		SaveDocumentsCanceled,
+		CloseDocumentsCanceled,
+		StartShutdownCanceled
+	}
+}

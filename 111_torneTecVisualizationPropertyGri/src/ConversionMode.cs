@@ -1,0 +1,27 @@
+using System;
+
+
+namespace torneTec.Visualization.PropertyGrid
+{
+  /// <summary>
+  /// Conversion mode for data types which use numeric digits.
+  /// </summary>
+  [Flags]
+  public enum ConversionMode
+  {
+    /// <summary>
+    /// Undefined conversion mode.
+    /// </summary>
+    Undefined = 0,
+
+    /// <summary>
+    /// Decimal to Binary or Hexadecimal
+    /// </summary>
+    Source = 0x1,
+
+    /// <summary>
+    /// Binary or Hexadecimal to Decimal
+    /// </summary>
+    Converted = 0x2
+  }
+}

@@ -1,0 +1,9 @@
+namespace torneTec.Visualization.PropertyGrid
+{
+    /// <summary>
+    ///     Helper class for MacroEditorControlCell.
+    /// </summary>
+    public class MacroEditorHelper : ComboBoxEditorHelper
+    {
+    }
+}
