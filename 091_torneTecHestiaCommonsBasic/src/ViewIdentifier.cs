@@ -14,7 +14,7 @@ public sealed class ViewIdentifier : IdentifierGeneration.IdBase
 
     // ReSharper disable once InconsistentNaming
     [ExcludeFromCodeCoverage]
-    public static readonly IdentifierGeneration.IdFactoryBase<ViewIdentifier> Create = new Factory();
+    public static IdentifierGeneration.IdFactoryBase<ViewIdentifier> Create { get; } = new Factory();
 
     /// <summary>
     /// The constructor is private, so instances come only from Create, which passes
