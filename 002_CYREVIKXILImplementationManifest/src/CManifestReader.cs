@@ -260,6 +260,14 @@ namespace CYREVIK.XIL.Implementation.ManifestReader
 
         private string SearchManifestFolder()
         {
+            // The appSettings key "ImplementationManifestFolder" of the program's configuration
+            // replaces the default folder below.
+            string configuredFolder = System.Configuration.ConfigurationManager.AppSettings["ImplementationManifestFolder"];
+            if (!string.IsNullOrWhiteSpace(configuredFolder))
+            {
+                return configuredFolder;
+            }
+
             string commonAppData = string.Empty;
             string folder = string.Empty;
             try

@@ -513,7 +513,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
                 if (dvdInfo.InstallStatus == InstallStatus.Failed)
                 {
                     // Only failed setups add a reference to their master setup log folder.
-                    referenceLogFiles = string.Join('-', referenceLogFiles, string.Format(Resources.ReferLogFile, _logger.GetMasterSetupLogFolder(dvdInfo.Id)));
+                    referenceLogFiles = string.Join("-", referenceLogFiles, string.Format(Resources.ReferLogFile, _logger.GetMasterSetupLogFolder(dvdInfo.Id)));
                 }
 
                 _logger.LogInfo(string.Format(Resources.SetupName, dvdInfo.Id));
@@ -542,7 +542,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
                 // to, so it gets no reference.
                 if(patchInfo.InstallStatus == InstallStatus.Failed && !string.IsNullOrWhiteSpace(patchInfo.MainProductCode))
                 {
-                    referenceLogFiles = string.Join('-', referenceLogFiles, string.Format(Resources.ReferLogFile, _logger.GetPatchInstallerLogFolder(patchInfo.MainProductCode)));
+                    referenceLogFiles = string.Join("-", referenceLogFiles, string.Format(Resources.ReferLogFile, _logger.GetPatchInstallerLogFolder(patchInfo.MainProductCode)));
                 }
 
                 _logger.LogInfo(string.Format(Resources.PatchName, patchInfo.Name));

@@ -1,5 +1,4 @@
 using torneTec.SetupGen.DeploymentToolSet.Core.Data;
-using torneTec.SetupGen.DeploymentToolSet.Core.Factories;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces.Enum;
 using torneTec.SetupGen.DeploymentToolSet.Core.Properties;
@@ -16,6 +15,18 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
   public class DTSConfigurationCloner : DTSController, IDtsConfigurationCloner
   {
     ICopyServiceProvider _copyServiceProvider;
+
+    public DTSConfigurationCloner(IInstallationManagerApiProvider installationManagerApi, IMessageLogger logger,
+            IInstallPathProvider installPathProvider, IInstallSetupProvider installSetupProvider,
+            IWebRequestHandler webRequestHandler, ILicenseServerHandler licenseServerHandler,
+            IGlobalConfigurationValidator validator, IInstallSessionDataCollector sessionDataCollector,
+            IDtsPatchCollector patchDataCollector,
+        ICopyServiceProvider copyServiceProvider)
+            : base(installationManagerApi, logger, installPathProvider, installSetupProvider, webRequestHandler,
+                  licenseServerHandler, validator, sessionDataCollector, patchDataCollector)
+    {
+        _copyServiceProvider = copyServiceProvider;
+    }
     private ErrorCode CopyDvds(string targetDirectory)
     {
       var errorCode = ErrorCode.Success;

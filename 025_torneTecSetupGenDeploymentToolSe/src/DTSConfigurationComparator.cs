@@ -20,6 +20,20 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
         IDtsConfigurationInstaller _dtsInstaller;
         #endregion fields
 
+        public DTSConfigurationComparator(IInstallationManagerApiProvider installationManagerApi, IMessageLogger logger,
+            IInstallPathProvider installPathProvider, IInstallSetupProvider installSetupProvider,
+            IWebRequestHandler webRequestHandler, ILicenseServerHandler licenseServerHandler,
+            IGlobalConfigurationValidator validator, IInstallSessionDataCollector sessionDataCollector,
+            IDtsPatchCollector patchDataCollector,
+            IVersionProvider versionProvider, IDtsConfigurationCreator dtsCreator, IDtsConfigurationInstaller dtsInstaller)
+            : base(installationManagerApi, logger, installPathProvider, installSetupProvider, webRequestHandler,
+                  licenseServerHandler, validator, sessionDataCollector, patchDataCollector)
+        {
+            _versionProvider = versionProvider;
+            _dtsCreator = dtsCreator;
+            _dtsInstaller = dtsInstaller;
+        }
+
         #region Methods
 
 
@@ -51,7 +65,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
             // Builds the actual configuration from the machine in the same shape as the expected
             // one, so both can go through GetValidationResults.
             var actualconfiguration = new GlobalConfiguration();
-            ReadInstalledDvds(InstallPathProvider.GetInstallationPaths(), null, true, out List<DvdInfo> installedDvdInfo, showNotifications: true);
+            ReadInstalledDvds(InstallPathProvider.GetInstallationPaths(), null, true, out List<DvdInfo> installedDvdInfo);
             actualconfiguration.ListOfMainSetups = installedDvdInfo;
             PatchDataCollector.CollectInstalledPatches(false, actualconfiguration.ListOfPatches);
             actualconfiguration.InstallationsConfiguration = _dtsCreator.ReadInstalledProducts(InstallationManagerApi.GetMatlabIntegrations());

@@ -1,4 +1,3 @@
-using torneTec.InstallationManagerConnection;
 using torneTec.SetupGen.DeploymentToolSet.Core.Data;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces.Enum;
@@ -25,6 +24,20 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
         private IDisplayHandler displayHandler;
         private IInstallationSourceDataCollector InstallationDataCollector;
         private bool _noProductsInstalled;
+
+        public DTSConfigurationCreator(IInstallationManagerApiProvider installationManagerApi, IMessageLogger logger,
+            IInstallPathProvider installPathProvider, IInstallSetupProvider installSetupProvider,
+            IWebRequestHandler webRequestHandler, ILicenseServerHandler licenseServerHandler,
+            IGlobalConfigurationValidator validator, IInstallSessionDataCollector sessionDataCollector,
+            IDtsPatchCollector patchDataCollector,
+            IVersionProvider versionProvider, IDisplayHandler displayHandler, IInstallationSourceDataCollector installationSourceDataCollector)
+            : base(installationManagerApi, logger, installPathProvider, installSetupProvider, webRequestHandler,
+                  licenseServerHandler, validator, sessionDataCollector, patchDataCollector)
+        {
+            versionHandler = versionProvider;
+            this.displayHandler = displayHandler;
+            InstallationDataCollector = installationSourceDataCollector;
+        }
         /// <summary>
         /// Function <c>ReadConfiguration</c> is used to read and create system configurations.
         /// </summary>

@@ -5,13 +5,11 @@ using System.Text;
 using System.Threading;
 using System.IO;
 
-using torneTec.InstallationManagerConnection;
 using torneTec.SetupGen.DeploymentToolSet.Core.Data;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces.Enum;
 using torneTec.SetupGen.DeploymentToolSet.Core.Utility;
 using torneTec.SetupGen.DeploymentToolSet.Validation;
-using torneTec.SetupGen.DeploymentToolSet.Validation.PreConditionValidators;
 using YamlDotNet.Serialization;
 
 namespace torneTec.SetupGen.DeploymentToolSet.Core
@@ -25,6 +23,26 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
         private IInstallationSourceDataCollector installationSourceDataCollector;
         private IConfigurationWriter configurationWriter;
         private IDtsConfigurationRemover dtsConfigurationRemover;
+
+        public DTSConfigurationInstaller(IInstallationManagerApiProvider installationManagerApi, IMessageLogger logger,
+            IInstallPathProvider installPathProvider, IInstallSetupProvider installSetupProvider,
+            IWebRequestHandler webRequestHandler, ILicenseServerHandler licenseServerHandler,
+            IGlobalConfigurationValidator validator, IInstallSessionDataCollector sessionDataCollector,
+            IDtsPatchCollector patchDataCollector,
+            IDtsConfigurationCreator dtsConfigurationCreator, IDtsConfigurationCloner dtsConfigurationCloner, IDisplayHandler displayHandler,
+            ICopyServiceProvider copyServiceProvider, IInstallationSourceDataCollector installationSourceDataCollector,
+            IConfigurationWriter configurationWriter, IDtsConfigurationRemover dtsConfigurationRemover)
+            : base(installationManagerApi, logger, installPathProvider, installSetupProvider, webRequestHandler,
+                  licenseServerHandler, validator, sessionDataCollector, patchDataCollector)
+        {
+            this.dtsConfigurationCreator = dtsConfigurationCreator;
+            this.dtsConfigurationCloner = dtsConfigurationCloner;
+            this.displayHandler = displayHandler;
+            this.copyServiceProvider = copyServiceProvider;
+            this.installationSourceDataCollector = installationSourceDataCollector;
+            this.configurationWriter = configurationWriter;
+            this.dtsConfigurationRemover = dtsConfigurationRemover;
+        }
         public string DownloadFolder { get; set; }
         public IUserFeedbackProvider UserFeedbackProvider { get; set; }
 
@@ -865,7 +883,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
                 Logger.LogInfo(string.Format(Properties.Resources.ValidatingTargetPath, dvd.TargetDirectory, dvd.Id));
 
                 // Stops at the first invalid target, so only one target error is reported.
-                if (!Validator.ValidateTargetPath(dvd.TargetDirectory, Path.Combine(dvd.RootPath, dvd.FolderName), out var validationMessage))
+                if (!Validator.ValidateTargetDirectory(dvd.TargetDirectory, out var validationMessage))
                 {
                     Logger.LogError(validationMessage);
                     Logger.LogInfo(Properties.Resources.LineBreak);

@@ -12,6 +12,18 @@ public class DTSConfigurationRemover: DTSController, IDtsConfigurationRemover
 {
     private IUserFeedbackProvider _userFeedbackProvider;
 
+    public DTSConfigurationRemover(IInstallationManagerApiProvider installationManagerApi, IMessageLogger logger,
+            IInstallPathProvider installPathProvider, IInstallSetupProvider installSetupProvider,
+            IWebRequestHandler webRequestHandler, ILicenseServerHandler licenseServerHandler,
+            IGlobalConfigurationValidator validator, IInstallSessionDataCollector sessionDataCollector,
+            IDtsPatchCollector patchDataCollector,
+        IUserFeedbackProvider userFeedbackProvider)
+            : base(installationManagerApi, logger, installPathProvider, installSetupProvider, webRequestHandler,
+                  licenseServerHandler, validator, sessionDataCollector, patchDataCollector)
+    {
+        _userFeedbackProvider = userFeedbackProvider;
+    }
+
     public void ShowSummaryRemoveActions(IEnumerable<string> listDvdIds, bool all)
     {
         Logger.LogInfo(Resources.LineBreak);

@@ -28,9 +28,16 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
         public static readonly string TorneTec = "torneTec";
 
         /// <summary>
-        /// Program Data Folder path evaluated using System.Environment.GetFolderPath.
+        /// Program Data Folder path evaluated using System.Environment.GetFolderPath. The setting
+        /// DTS_PROGRAMDATA (environment variable) replaces it, e.g. by a folder under the user's home.
         /// </summary>
-        public readonly static string ProgramDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+        public readonly static string ProgramDataFolder = Environment.GetEnvironmentVariable("DTS_PROGRAMDATA") ?? Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+
+        /// <summary>
+        /// Common program files folder, below which the installed setups keep their session data. The
+        /// setting DTS_COMMONPROGRAMFILES (environment variable) replaces it.
+        /// </summary>
+        public readonly static string CommonProgramFilesFolder = Environment.GetEnvironmentVariable("DTS_COMMONPROGRAMFILES") ?? Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles);
 
         /// <summary>
         /// Downloads folder
@@ -325,9 +332,9 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
         public static readonly string CodeMeterPath = Path.Combine(new string[] { Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86), "Codemeter", "Runtime", "bin", "cmu32.exe" });
 
         /// <summary>
-        /// robocopy from the system directory
+        /// robocopy from the system directory; the setting DTS_ROBOCOPY (environment variable) names another one
         /// </summary>
-        public static readonly string RoboCopy = Path.Combine(Path.GetFullPath(Environment.SystemDirectory), "Robocopy.exe");
+        public static readonly string RoboCopy = Environment.GetEnvironmentVariable("DTS_ROBOCOPY") ?? Path.Combine(Environment.SystemDirectory, "Robocopy.exe");
 
         /// <summary>
         /// Notepad executable

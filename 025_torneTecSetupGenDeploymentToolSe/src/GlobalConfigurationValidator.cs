@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using torneTec.SetupGen.DeploymentToolSet.Core.Data;
-using torneTec.SetupGen.DeploymentToolSet.Core.Exceptions;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces;
 using torneTec.SetupGen.DeploymentToolSet.Core.Properties;
 using torneTec.SetupGen.DeploymentToolSet.Core.Utility;
@@ -229,9 +228,9 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
                     {
                         // The file is always saved in the user's Downloads folder under the patch
                         // name, overwriting whatever the downloader overwrites there.
-                        ErrorCode downloadErrorCode = _webRequestHandler.DownloadFile(patch.Path, Path.Combine(Global.DownloadsFolder, patch.Name), out string _);
+                        Enum.ErrorCode downloadErrorCode = _webRequestHandler.DownloadFile(patch.Path, Path.Combine(Global.DownloadsFolder, patch.Name), out string _);
 
-                        if (downloadErrorCode == ErrorCode.NoError)
+                        if (downloadErrorCode == Enum.ErrorCode.NoError)
                         {
                             // Only after the download's version has been checked is the patch path
                             // moved to Downloads. The existence check below then looks for the

@@ -11,6 +11,15 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Data
         INSTALL,
         MODIFY,
         REPAIR,
-        UNINSTALL
+        UNINSTALL,
+        // Names that the tool set core (025) uses for the same commands.
+        Install = INSTALL,
+        Modify = MODIFY,
+        Repair = REPAIR,
+        Uninstall = UNINSTALL,
+        /// <summary>
+        /// An installed DVD that the configuration keeps; its setup runs as an installation.
+        /// </summary>
+        Update
     }
 }

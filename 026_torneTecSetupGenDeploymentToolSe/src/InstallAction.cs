@@ -20,7 +20,11 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Data
         /// <summary>
         /// The action should be executed after the validation.
         /// </summary>
-        PostValidate
+        PostValidate,
+        // Names that the tool set core (025) uses for the install timings.
+        Pre = PreInstall,
+        Post = PostInstall,
+        Install = PreInstall
     }
 
     /// <summary>
@@ -30,7 +34,11 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Data
     {
         Undefined,
         Continue,
-        Stop
+        Stop,
+        /// <summary>
+        /// A failing action stops the run, whether it runs before or after the installation.
+        /// </summary>
+        Error
     }
 
     /// <summary>

@@ -10,6 +10,11 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Data
         /// </summary>
         SKIPPED,
         SUCCESS,
-        FAILURE
+        FAILURE,
+        // Names that the tool set core (025) uses; Success and Failed are SUCCESS and FAILURE.
+        Success = SUCCESS,
+        Failed = FAILURE,
+        Installed,
+        NotProcessed
     }
 }

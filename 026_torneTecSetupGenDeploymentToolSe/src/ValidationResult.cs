@@ -10,7 +10,14 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Data
         Product,
         Matlab,
         InstallationManager,
-        ServicePack
+        ServicePack,
+        // Names that the tool set core (025) and its report writer use for the same kinds.
+        Software = MainSetup,
+        Installation = MainSetup,
+        MatlabIntegration = Matlab,
+        Integration = Matlab,
+        PreInstallation = InstallationManager,
+        Service = ServicePack
     }
 
     /// <summary>

@@ -34,10 +34,10 @@ namespace torneTec.SetupGen.DeploymentToolSet.Validation
             if (Directory.Exists(dvdInfoPath))
             {
                 DirectoryInfo releaseDirContent = new DirectoryInfo(dvdInfoPath);
-                // Searches every subfolder and takes the first DVDInfo.xml enumeration yields,
-                // skipping folders it cannot read. If none is found, the null path makes
+                // Searches every subfolder and takes the first DVDInfo.xml enumeration yields.
+                // If none is found, the null path makes
                 // DeserializeDvdInfoXml return null.
-                return DeserializeDvdInfoXml(releaseDirContent.EnumerateFiles(DvdInfoXml, new EnumerationOptions { IgnoreInaccessible = true, RecurseSubdirectories = true }).FirstOrDefault()?.FullName);
+                return DeserializeDvdInfoXml(releaseDirContent.EnumerateFiles(DvdInfoXml, SearchOption.AllDirectories).FirstOrDefault()?.FullName);
             }
             return null;
         }

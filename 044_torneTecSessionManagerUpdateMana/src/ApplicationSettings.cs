@@ -76,6 +76,12 @@ namespace torneTec.SessionManager.UpdateManager
         static public bool AllowInstallSoftwareUpdates { get; }
 
         /// <summary>
+        /// Address of the update service; read from the key UpdateServerUrl of the app settings
+        /// file, null (the built-in address) when not set.
+        /// </summary>
+        static internal string UpdateServerUrl { get; }
+
+        /// <summary>
         /// Defaults are set first so that every setting keeps a usable value when the configuration
         /// file is missing, lacks a key or holds text that does not parse.
         /// </summary>
@@ -212,6 +218,9 @@ namespace torneTec.SessionManager.UpdateManager
                 typeof(ApplicationSettings),
                 $"Application setting for  '{nameof(ApplicationSettings.AllowInstallSoftwareUpdates)}': '{ApplicationSettings.AllowInstallSoftwareUpdates}'.",
                 ".cctor");
+
+            appSettings.TryGetValue(nameof(UpdateServerUrl), out string updateServerUrl);
+            UpdateServerUrl = string.IsNullOrWhiteSpace(updateServerUrl) ? null : updateServerUrl.Trim();
         }
 
         /// <summary>

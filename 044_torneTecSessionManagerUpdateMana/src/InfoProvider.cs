@@ -1,6 +1,5 @@
 using torneTec.SessionManager.Configuration;
 using torneTec.SessionManager.InstallationExtensions;
-using torneTec.SessionManager.Setup;
 
 using System;
 using System.Net;
@@ -99,7 +98,7 @@ namespace torneTec.SessionManager.UpdateManager
         {
             get
             {
-                return InfoProvider.DSPACESERVERURL;
+                return ApplicationSettings.UpdateServerUrl ?? InfoProvider.DSPACESERVERURL;
             }
         }
 

@@ -28,6 +28,7 @@ public static class IocProvider
         services.AddTransient<IInstallSessionDataCollector, InstallSessionDataCollector>();
         services.AddTransient<IInstallationSourceDataCollector, InstallationSourceDataCollector>();
         services.AddTransient<IPatchDescriptionDataCollector, PatchDescriptionDataCollector>();
+        services.AddTransient<IDtsPatchCollector, DTSPatchCollector>();
         services.AddTransient<IDataCollector, DataCollector>();
         services.AddTransient<IVersionProvider, VersionProvider>();
         services.AddTransient<IDtsConfigurationComparator, DTSConfigurationComparator>();

@@ -23,7 +23,7 @@ namespace torneTec.SessionManager.Licensing
         // fields of this class
         //####################################################################################
 
-        private static Api codeMeterApi = null;
+        private static CodeMeter.Api codeMeterApi = null;
         private String coli;
         private bool coliDefined;
         private CmContainer container;
@@ -464,7 +464,7 @@ namespace torneTec.SessionManager.Licensing
         /// <summary>
         /// This property gets an instance of the CodeMeter API.
         /// </summary>
-        private static Api CodeMeterApi
+        private static CodeMeter.Api CodeMeterApi
         {
             get
             {
@@ -472,7 +472,7 @@ namespace torneTec.SessionManager.Licensing
                 // one entry's handle goes through the same instance.
                 if (codeMeterApi == null)
                 {
-                    codeMeterApi = new Api();
+                    codeMeterApi = new CodeMeter.Api();
 
                     SessionManagerLogging.WriteInfoLogEntry("Property tornetec.SessionManager.Licensing.CmLicenseEntry.CodeMeterApi: Created CodeMeter.Api instance.");
                 }
@@ -1376,7 +1376,7 @@ namespace torneTec.SessionManager.Licensing
                     JsonCall call = new JsonCall();
                     JsonGetTicketInformation ticketInformation;
                     this.ticketDeterminationInfo = call.GetTicketInformation(tid, out ticketInformation);
-                    if (this.ticketDeterminationInfo.Type == CallResultType.NoError)
+                    if (this.ticketDeterminationInfo.Type == CallResultType.Ok)
                     {
                         this.ticket = new CmTicket(ticketInformation);
                     }

@@ -25,7 +25,7 @@ namespace torneTec.SessionManager.Licensing
                 SessionManagerLogging.WriteInfoLogEntry(typeof(DongleMigration), " Start.", nameof(ApplyFirmwareUpdate));
                 SessionManagerLogging.WriteInfoLogEntry($"Specified container: '{dongle3.SerialNumber}'.");
 
-                if (dongle3.Type != ContainerType.CmDongle)
+                if (dongle3.Type != CmContainerType.CmDongle)
                 {
                     SessionManagerLogging.WriteInfoLogEntry(
                             typeof(DongleMigration),

@@ -258,7 +258,7 @@ namespace torneTec.SessionManager.Licensing
         {
             return value.IsBlocked == false && value.WrappedItem.Result.AppliesToReactivation(checkConfirmationState);
         }
-        internal static bool AppliesToDeactivation(this CmTicket value, bool checkConfirmationState)
+        internal static bool AppliesToDeactivation(this CmTicket value, bool checkConfirmationState = true)
         {
             return value.IsBlocked == false && value.WrappedItem.Result.AppliesToDeactivation(checkConfirmationState);
         }
@@ -280,7 +280,7 @@ namespace torneTec.SessionManager.Licensing
 
             return result;
         }
-        internal static bool AppliesToUpdate(this CmTicket value, bool checkConfirmationState)
+        internal static bool AppliesToUpdate(this CmTicket value, bool checkConfirmationState = true)
         {
             return value.IsBlocked == false && value.WrappedItem.Result.AppliesToUpdate(checkConfirmationState);
         }
@@ -1539,7 +1539,7 @@ namespace torneTec.SessionManager.Licensing
             var result = call.GetTicketInformation(value, out JsonGetTicketsInformation jsonGetTicketsInformation);
 
             // If the call fails, tickets stays an empty list, never null.
-            if (result.Type == CallResultType.Success)
+            if (result.Type == CallResultType.Ok)
             {
                 try
                 {

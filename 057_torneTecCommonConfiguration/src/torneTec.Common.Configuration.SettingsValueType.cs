@@ -42,7 +42,12 @@ namespace torneTec.Common.Configuration
         /// <summary>
         /// String value
         /// </summary>
-        String = 6
+        String = 6,
+
+        /// <summary>
+        /// No value of this name, so no type
+        /// </summary>
+        Undefined = -1
     }
 }
 #endif

@@ -92,7 +92,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Console
                 hasEmptyParameter = true;
                 // The logger is optional; with no logger attached the problem is still reported
                 // through the return value.
-                _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--targetpath"));
+                Logger?.LogError(string.Format(Resources.EmptyParameter, "--targetpath"));
             }
             // Callers get true when something is blank, so true means "stop", not "valid".
             return hasEmptyParameter;
@@ -109,7 +109,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Console
             message.AppendLine($"--file <{ConfigurationFile}>");
             message.AppendLine($"--targetpath <{TargetPath}>");
             message.AppendLine($"--preview <{Preview}>");
-            _ = Logger?.LogInfo(message.ToString());
+            Logger?.LogInfo(message.ToString());
         }
     }
 }

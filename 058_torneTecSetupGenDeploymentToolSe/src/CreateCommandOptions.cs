@@ -117,7 +117,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Console
             if (string.Empty.Equals(ConfigurationFile?.Trim()))
             {
                 hasEmptyParameter = true;
-                _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--file"));
+                Logger?.LogError(string.Format(Resources.EmptyParameter, "--file"));
             }
 
             // The null-conditional count makes a missing list skip the check, because a null count
@@ -129,7 +129,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Console
                 if (string.Empty.Equals(InstallationSources[0]?.Trim()))
                 {
                     hasEmptyParameter = true;
-                    _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--installationsource"));
+                    Logger?.LogError(string.Format(Resources.EmptyParameter, "--installationsource"));
                 }
             }
 
@@ -138,7 +138,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Console
             if (string.Empty.Equals(LogFolder?.Trim()))
             {
                 hasEmptyParameter = true;
-                _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--logfolder"));
+                Logger?.LogError(string.Format(Resources.EmptyParameter, "--logfolder"));
             }
 
             if (PatchSource?.Count > 0)
@@ -146,7 +146,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Console
                 if (string.Empty.Equals(PatchSource[0]?.Trim()))
                 {
                     hasEmptyParameter = true;
-                    _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--patchsource"));
+                    Logger?.LogError(string.Format(Resources.EmptyParameter, "--patchsource"));
                 }
             }
 
@@ -155,12 +155,12 @@ namespace torneTec.SetupGen.DeploymentToolSet.Console
             if (string.Empty.Equals(ExportAppConfigToFile?.Trim()))
             {
                 hasEmptyParameter = true;
-                _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--exportconfig"));
+                Logger?.LogError(string.Format(Resources.EmptyParameter, "--exportconfig"));
             }
             if (string.Empty.Equals(ImportAppConfigFromFile?.Trim()))
             {
                 hasEmptyParameter = true;
-                _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--localconfig"));
+                Logger?.LogError(string.Format(Resources.EmptyParameter, "--localconfig"));
             }
             // True when at least one parameter was blank.
             return hasEmptyParameter;
@@ -181,7 +181,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Console
             message.AppendLine($"--new <{New}>");
             message.AppendLine($"--orderbyid <{OrderById}>");
             message.AppendLine($"--logfolder <{LogFolder}>");
-            _ = Logger?.LogInfo(message.ToString());
+            Logger?.LogInfo(message.ToString());
         }
     }
 }

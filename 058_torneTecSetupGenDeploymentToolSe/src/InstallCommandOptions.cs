@@ -3,7 +3,7 @@ using CommandLine.Text;
 using torneTec.SetupGen.DeploymentToolSet.Console.Properties;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces;
 using System.Collections.Generic;
-using static torneTec.SetupGen.DeploymentToolSet.Core.Interfaces.Enum;
+using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces.Enum;
 using System;
 
 namespace torneTec.SetupGen.DeploymentToolSet.Console
@@ -161,13 +161,13 @@ namespace torneTec.SetupGen.DeploymentToolSet.Console
             if (string.Empty.Equals(ConfigurationFile?.Trim()))
             {
                 hasEmptyParameter = true;
-                _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--file"));
+                Logger?.LogError(string.Format(Resources.EmptyParameter, "--file"));
             }
 
             if (string.Empty.Equals(LogFolder?.Trim()))
             {
                 hasEmptyParameter = true;
-                _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--logfolder"));
+                Logger?.LogError(string.Format(Resources.EmptyParameter, "--logfolder"));
             }
 
             // Unlike the copy verb, the target path is optional here, but a blank value is still
@@ -175,25 +175,25 @@ namespace torneTec.SetupGen.DeploymentToolSet.Console
             if (string.Empty.Equals(TargetPath?.Trim()))
             {
                 hasEmptyParameter = true;
-                _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--targetpath"));
+                Logger?.LogError(string.Format(Resources.EmptyParameter, "--targetpath"));
             }
 
             if (string.Empty.Equals(ExportAppConfigToFile?.Trim()))
             {
                 hasEmptyParameter = true;
-                _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--exportconfig"));
+                Logger?.LogError(string.Format(Resources.EmptyParameter, "--exportconfig"));
             }
             if (string.Empty.Equals(ImportAppConfigFromFile?.Trim()))
             {
                 hasEmptyParameter = true;
-                _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--localconfig"));
+                Logger?.LogError(string.Format(Resources.EmptyParameter, "--localconfig"));
             }
             // Blank checks cover only string options; the boolean and enum options cannot be
             // blank.
             if (string.Empty.Equals(CopyToPath?.Trim()))
             {
                 hasEmptyParameter = true;
-                _ = Logger?.LogError(string.Format(Resources.EmptyParameter, "--copy"));
+                Logger?.LogError(string.Format(Resources.EmptyParameter, "--copy"));
             }
             // True when any checked parameter was blank; every failing parameter has already been
             // logged.
@@ -221,7 +221,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Console
             message.AppendLine($"--clean <{Clean}>");
             message.AppendLine($"--preview <{Preview}>");
             message.AppendLine($"--installredist <{InstallRedist}>");
-            _ = Logger?.LogInfo(message.ToString());
+            Logger?.LogInfo(message.ToString());
         }
     }
 }

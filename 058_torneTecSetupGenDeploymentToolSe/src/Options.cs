@@ -108,7 +108,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Console
                     }
                     catch (UnauthorizedAccessException ua)
                     {
-                        _ = Logger?.LogError(ua, Resources.ErrorCreatingDirectory);
+                        Logger?.LogError(ua, Resources.ErrorCreatingDirectory);
                         // The error is logged and then rethrown with the directory path as its
                         // message, so callers still see the failure.
                         throw new UnauthorizedAccessException(directoryPath);

@@ -1,5 +1,6 @@
 using CYREVIK.XIL.Interfaces.Testbench.Common.Capturing;
 using CYREVIK.XIL.Interfaces.Testbench.Common.CaptureResult;
+using CYREVIK.XIL.Interfaces.Testbench.Common.CaptureResult.Enum;
 using CYREVIK.XIL.Interfaces.Testbench.Common.DocumentHandling;
 using CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer;
 
@@ -65,7 +66,64 @@ public class CaptureResult : ICaptureResult
         throw new NotImplementedException();
     }
 
-    private void CreateEvents(IDictionary<string, string> metaData)
+    public IList<ICaptureEvent> Events
     {
+        get
+        {
+            if (this.eventsThrowException)
+            {
+                throw new NotImplementedException("Events not implemented");
+            }
+
+            return this.CreateEvents(this.MetaData);
+        }
     }
+
+    /// <summary>
+    /// Turns the trigger time stamps of the meta data (";"-separated seconds) into capture events.
+    /// </summary>
+    private IList<ICaptureEvent> CreateEvents(IDictionary<string, string> metaDatas)
+    {
+        var result = new List<ICaptureEvent>();
+        foreach (var metaData in metaDatas)
+        {
+            var testType = CaptureEventType.IgnoreCaptureEvent;
+            var times = metaData.Value;
+            switch (metaData.Key)
+            {
+                case "StartTriggerTimeStamps":
+                    testType = CaptureEventType.StartTiggered;
+                    break;
+                case "StopTriggerTimeStamps":
+                    testType = CaptureEventType.StopTriggered;
+                    break;
+                case "DataStopTimeStamps":
+                    testType = CaptureEventType.DataStop;
+                    break;
+            }
+
+            foreach (var timeValue in times.Split(';'))
+            {
+                result.Add(new CaptureEvent(testType, double.Parse(timeValue)));
+            }
+        }
+
+        return result;
+    }
+}
+
+/// <summary>
+/// An event of a capture result at a time relative to the capture start.
+/// </summary>
+public class CaptureEvent : ICaptureEvent
+{
+    public CaptureEvent(CaptureEventType type, double timeStamp)
+    {
+        this.Type = type;
+        this.TimeStamp = timeStamp;
+    }
+
+    public CaptureEventType Type { get; }
+
+    public double TimeStamp { get; }
 }

@@ -51,9 +51,34 @@ namespace torneTec.Common.MAPortDemo
         private bool toggleState;
 
         [DllImport("kernel32.dll", EntryPoint = "QueryPerformanceCounter", SetLastError = true)]
-        private static extern bool QueryPerformanceCounter(out long lpPerformanceCount);
+        private static extern bool QueryPerformanceCounterNative(out long lpPerformanceCount);
         [DllImport("kernel32.dll", EntryPoint = "QueryPerformanceFrequency", SetLastError = true)]
-        private static extern bool QueryPerformanceFrequency(out long frequency);
+        private static extern bool QueryPerformanceFrequencyNative(out long frequency);
+
+        // Off Windows there is no kernel32: Stopwatch reads the same high resolution counter there.
+        private static bool IsWindows => Environment.OSVersion.Platform == PlatformID.Win32NT;
+
+        private static bool QueryPerformanceCounter(out long lpPerformanceCount)
+        {
+            if (IsWindows)
+            {
+                return QueryPerformanceCounterNative(out lpPerformanceCount);
+            }
+
+            lpPerformanceCount = Stopwatch.GetTimestamp();
+            return true;
+        }
+
+        private static bool QueryPerformanceFrequency(out long frequency)
+        {
+            if (IsWindows)
+            {
+                return QueryPerformanceFrequencyNative(out frequency);
+            }
+
+            frequency = Stopwatch.Frequency;
+            return true;
+        }
 
         private readonly IDictionary<string, ITaskInfo> taskInfos = new Dictionary<string, ITaskInfo>();
         private readonly Stopwatch toggleStopwatch = new Stopwatch();

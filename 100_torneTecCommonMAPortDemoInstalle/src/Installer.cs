@@ -10,7 +10,15 @@ namespace torneTec.Common.MAPortDemo.Installer;
 /// </summary>
 public class Installer
 {
-    private const string imfFolder = @"C:\ProgramData\CYREVIK\XIL\Implementation\";
+    /// <summary>
+    /// Folder that the implementation manifests go to: the appSettings key "ImplementationManifestFolder"
+    /// of the program's configuration, else CYREVIK/XIL/Implementation in the common application data folder.
+    /// </summary>
+    public static string ManifestFolder { get; set; } =
+        System.Configuration.ConfigurationManager.AppSettings["ImplementationManifestFolder"]
+        ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "CYREVIK", "XIL", "Implementation");
+
+    private static string imfFolder => ManifestFolder;
     private static readonly MaPortDemoInfos MaPortDemoInfos = new();
 
     /// <summary>

@@ -6,6 +6,7 @@ using torneTec.SetupGen.DeploymentToolSet.Core.Data;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces;
 using torneTec.SetupGen.DeploymentToolSet.Core.Properties;
 using torneTec.SetupGen.DeploymentToolSet.DataTypes;
+using torneTec.SetupGen.MasterSetup.Entities;
 using System.Xml.Serialization;
 
 namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility;
@@ -432,7 +433,7 @@ public class DataCollector : IDataCollector
 
             var fileName = xElementProductExtension.Attribute("FileName")?.Value;
             // Missing parts still produce separators, e.g. only Major 2 and Minor 1 gives "2.1..".
-            var version = string.Join('.', xElementProductExtension.Attribute("MajorVersion")?.Value,
+            var version = string.Join(".", xElementProductExtension.Attribute("MajorVersion")?.Value,
                 xElementProductExtension.Attribute("MinorVersion")?.Value,
                 xElementProductExtension.Attribute("MaintenanceVersion")?.Value,
                 xElementProductExtension.Attribute("BuildVersion")?.Value);

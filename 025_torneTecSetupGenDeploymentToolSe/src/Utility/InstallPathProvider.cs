@@ -18,7 +18,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility
 			// first.
 			return new List<string>
 			{
-				Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles), "torneTec", "Setup"),
+				Path.Combine(Global.CommonProgramFilesFolder, "torneTec", "Setup"),
 				Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFilesX86), "torneTec", "Setup"),
 			};
 		}

@@ -4,7 +4,6 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility
 	using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces;
 	using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces.Enum;
 	using YamlDotNet.Serialization;
-	using Options = torneTec.SetupGen.DeploymentToolSet.Ext.InstallationManagerConnection.Options;
 
 	/// <summary>
 	/// Provides functionality to use the Installation Manager
@@ -56,7 +55,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility
 			string installationsConfigXml = Path.GetTempFileName();
 			// The exit code is not checked here; a failed list shows up only through the content
 			// of the output file.
-			Util.ExecuteAndWaitForProcess(ImApiExe, $"list -t {Options.ListType.Installations} -o \"{installationsConfigXml}\"", logger);
+			Util.ExecuteAndWaitForProcess(ImApiExe, $"list -t Installations -o \"{installationsConfigXml}\"", logger);
 			IDeserializer deserializer = new DeserializerBuilder()
 				.Build();
 
@@ -94,7 +93,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility
 
 			// Codes are joined with single spaces and not quoted, so a code containing a space
 			// would be split into two arguments.
-			var activateList = string.Join(' ', activationList.Select(product => $"{product}"));
+			var activateList = string.Join(" ", activationList.Select(product => $"{product}"));
 			// The -d flag makes this call also deactivate, unlike ActivateInstallation, which
 			// passes only -g.
 			Util.ExecuteAndWaitForProcess(ImApiExe, $"activate -g {activateList} -d", logger);
@@ -147,7 +146,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility
 			// and an empty collection still starts it.
 			File.WriteAllText(removeIntegrationsYml, serializer.Serialize(integrationsToRemove));
 
-			Util.ExecuteAndWaitForProcess(ImApiExe, $"matlab -c \"{removeIntegrationsYml}\" -t {Options.AddRemove.Remove}", logger);
+			Util.ExecuteAndWaitForProcess(ImApiExe, $"matlab -c \"{removeIntegrationsYml}\" -t Remove", logger);
 		}
 
 		/// <summary>
@@ -164,7 +163,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility
 			// A single object is written here, not a list as in the remove path.
 			File.WriteAllText(matlabIntegrationYml, serializer.Serialize(new MatlabIntegrationWithProduct(matlabIntegration)));
 
-			var code = Util.ExecuteAndWaitForProcess(ImApiExe, $"matlab -c \"{matlabIntegrationYml}\" -t {Options.AddRemove.Add}", logger);
+			var code = Util.ExecuteAndWaitForProcess(ImApiExe, $"matlab -c \"{matlabIntegrationYml}\" -t Add", logger);
 			errorCode = (ErrorCode)code;
 			return errorCode == ErrorCode.SUCCESS;
 		}

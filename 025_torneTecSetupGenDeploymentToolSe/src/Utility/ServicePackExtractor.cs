@@ -3,6 +3,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility
 	using System.Diagnostics;
 	using System.Text.RegularExpressions;
 	using torneTec.SetupGen.DeploymentToolSet.Core.Data;
+	using Global = torneTec.SetupGen.DeploymentToolSet.Core.Global;
 	using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces;
 	using torneTec.SetupGen.DeploymentToolSet.Core.Properties;
 
@@ -72,7 +73,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility
 			List<Patch> listPatches = null;
 
 			// inserted newline character, as par7zip output will not have any newline char and all splits will be one long string
-			string[] rowsInPatch = ReadServicePackInfo(archivePath).Split(new string[] { "\r\n", "=" }, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+			string[] rowsInPatch = ReadServicePackInfo(archivePath).Split(new string[] { "\r\n", "=" }, StringSplitOptions.None).Select(row => row.Trim()).Where(row => row.Length > 0).ToArray();
 
 			// get all the patch details in the service pack - this will help to move the service pack to the specified location
 			string[] setupFiles = Array.FindAll(rowsInPatch, o => Regex.IsMatch(o, @"(.*).exe")); // gets all the patches in service pack (i.e. exe)

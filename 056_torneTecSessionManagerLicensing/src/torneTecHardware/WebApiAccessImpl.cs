@@ -134,7 +134,7 @@ namespace torneTec.SessionManager.Licensing.torneTecHardware
         /// Name: GetContainersAsync
         /// Description: This method returns all containers that are available on the torneTec system.
         /// </summary>
-        internal virtual async Task<List<CmContainer>> GetContainersAsync(string url)
+        internal virtual async Task<List<Json.CmContainer>> GetContainersAsync(string url)
         {
             // Returns null on failure; a success body without "CmContainer" also yields null.
             try

@@ -83,6 +83,8 @@ namespace torneTec.Visualization
 
         [DllImport("user32.dll")]
         static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp);
+        [DllImport("user32.dll")]
+        static extern IntPtr SendMessage(IntPtr hWnd, int msg, int wp, int lp);
 
         /// <summary>
         /// Gets or sets the background color.

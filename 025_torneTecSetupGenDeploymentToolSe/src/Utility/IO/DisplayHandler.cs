@@ -1,6 +1,7 @@
 namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility.IO
 {
     using torneTec.SetupGen.DeploymentToolSet.Core.Data;
+    using Global = torneTec.SetupGen.DeploymentToolSet.Core.Global;
     using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces;
     using torneTec.SetupGen.DeploymentToolSet.Core.Properties;
     using System;

@@ -1,5 +1,4 @@
 using System;
-using torneTec.Common.StdHDO;
 
 namespace torneTec.Common.Types
 {

@@ -4,8 +4,6 @@ using Microsoft.CSharp;
 using System.CodeDom.Compiler;
 using System.IO;
 using System.Text;
-using torneTec.Runtime.Utility;
-using torneTec.ModelDesk.BackwardCompatibility;
 using System.Linq;
 
 namespace torneTec.Common.Types.CVCalculator
@@ -426,7 +424,9 @@ namespace torneTec.Common.Types.CVCalculator
             {
                 dynCalculator = results.CompiledAssembly.CreateInstance(this.className);
             }
-            catch (FileNotFoundException )
+            // .NET reports a failed compilation by FileNotFoundException on CompiledAssembly, Mono
+            // by a null CompiledAssembly.
+            catch (Exception e) when (e is FileNotFoundException || e is NullReferenceException)
             {
                             
                 if (results.Errors.Count>0)

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Drawing;
-using torneTec.DotNetAssistant.HelpAbsLayer;
 
 
 namespace torneTec.Common.Types.DataGridTreeView

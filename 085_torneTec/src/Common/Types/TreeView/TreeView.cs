@@ -1,6 +1,5 @@
 using torneTec.Common.Automation;
 using torneTec.Common.Interop.Structures;
-using torneTec.Common.Resources;
 using torneTec.Common.Types.Automation;
 using torneTec.Common.Types.Visualization.TreeView;
 using System;

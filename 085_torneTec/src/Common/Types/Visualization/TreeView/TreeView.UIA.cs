@@ -162,7 +162,7 @@ namespace torneTec.Common.Types.Visualization.TreeView
             get
             {
                 // Top-level items have no parent item, so the tree itself serves as container.
-                return this.treeViewItem.Parent?.UIAProvider
+                return (IRawElementProviderSimple)this.treeViewItem.Parent?.UIAProvider
                        ?? this.treeViewItem.OwningTree?.UIAProvider;
             }
         }

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using torneTec.SessionManager.Interfaces;
+using torneTec.SessionManager.Interfaces.Enums;
+
+namespace torneTec.SessionManager
+{
+    /// <summary>
+    /// One installed release in its root folder, described by the file <c>InstallationSet.xml</c>
+    /// in that folder, e.g.
+    /// <c>&lt;InstallationSet GUID="..." DisplayName="..." Version="2024-A" MajorVersion="24" Release="2024-A" Type="Release" SupportsActivation="true"&gt;&lt;Product UniqueName="..." DisplayName="..." Version="..."/&gt;&lt;/InstallationSet&gt;</c>.
+    /// Activation, which on Windows registers the set machine-wide, is kept in the file
+    /// <c>&lt;config folder&gt;/ActiveInstallationSets.txt</c> (one root folder a line).
+    /// </summary>
+    public class InstallationSet : IInstallationSet
+    {
+        public const string DescriptionFileName = "InstallationSet.xml";
+        private readonly XElement description;
+        private readonly List<InstalledProduct> products;
+
+        private InstallationSet(string rootDirectory, XElement description)
+        {
+            RootDirectory = InstallationSetServer.NormalizePath(rootDirectory);
+            this.description = description;
+            products = description.Elements("Product").Select(p => new InstalledProduct(p)).ToList();
+        }
+
+        /// <summary>The set described in the folder, or null when the folder holds no description.</summary>
+        public static InstallationSet Load(string rootDirectory)
+        {
+            if (string.IsNullOrWhiteSpace(rootDirectory))
+            {
+                return null;
+            }
+            string file = Path.Combine(rootDirectory, DescriptionFileName);
+            if (!File.Exists(file))
+            {
+                return null;
+            }
+            return new InstallationSet(rootDirectory, XDocument.Load(file).Root);
+        }
+
+        public static string ActiveInstallationSetsFile => Path.Combine(Constants.ProgramDataTornetecInstallationManagerConfigFolder, "ActiveInstallationSets.txt");
+
+        private string Text(string name, string fallback = "") => (string)description.Attribute(name) ?? fallback;
+
+        private int Number(string name) => int.TryParse(Text(name), NumberStyles.Integer, CultureInfo.InvariantCulture, out int value) ? value : 0;
+
+        public string RootDirectory { get; }
+        public string GUID => Text("GUID");
+        public string Guid => GUID;
+        public string DisplayName => Text("DisplayName", Path.GetFileName(RootDirectory));
+        public string Description => Text("Description");
+        public int MajorVersion => Number("MajorVersion");
+        public int MinorVersion => Number("MinorVersion");
+        public int MaintenanceVersion => Number("MaintenanceVersion");
+        public int BuildVersion => Number("BuildVersion");
+        public string Version => Text("Version");
+        public string Release => Text("Release");
+        public bool IsPreRelease => string.Equals(Text("IsPreRelease"), "true", StringComparison.OrdinalIgnoreCase);
+        public InstallationSetKind Type => Enum.TryParse(Text("Type"), out InstallationSetKind kind) ? kind : InstallationSetKind.Undefined;
+        public PlatformType PlatformType => Enum.TryParse(Text("PlatformType"), out PlatformType platform) ? platform : PlatformType.x64;
+        public string InstallationDate => Text("InstallationDate", Directory.GetCreationTime(RootDirectory).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+        public string InstallationUser => Text("InstallationUser");
+        public bool SupportsActivation => string.Equals(Text("SupportsActivation", "true"), "true", StringComparison.OrdinalIgnoreCase);
+        public bool HasEncryptedArchives => string.Equals(Text("HasEncryptedArchives"), "true", StringComparison.OrdinalIgnoreCase);
+
+        public List<InstalledProduct> Products => products;
+        public IEnumerable<IAppExtension> AppExtensions => Enumerable.Empty<IAppExtension>();
+
+        public IEnumerable<string> SupportedMatlabVersions32Bit => Versions("SupportedMatlabVersions32Bit");
+        public IEnumerable<string> SupportedMatlabVersions64Bit => Versions("SupportedMatlabVersions64Bit");
+        public string LeastSupportedMatlabVersion32Bit => Text("LeastSupportedMatlabVersion32Bit");
+        public string LeastSupportedMatlabVersion64Bit => Text("LeastSupportedMatlabVersion64Bit");
+
+        private IEnumerable<string> Versions(string name) =>
+            Text(name).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(v => v.Trim()).ToList();
+
+        private static List<string> ReadActive() =>
+            File.Exists(ActiveInstallationSetsFile)
+                ? File.ReadAllLines(ActiveInstallationSetsFile).Where(l => l.Trim().Length > 0).ToList()
+                : new List<string>();
+
+        public bool IsActive => ReadActive().Any(root => string.Equals(root, RootDirectory, StringComparison.OrdinalIgnoreCase));
+
+        /// <summary>Registers the set as active; a set that does not support activation stays as it is.</summary>
+        public void Activate()
+        {
+            SessionManagerLogging.WriteInfoLogEntry(GetType(), $"Activating '{RootDirectory}'.");
+            if (!SupportsActivation || IsActive)
+            {
+                return;
+            }
+            List<string> active = ReadActive();
+            active.Add(RootDirectory);
+            Directory.CreateDirectory(Path.GetDirectoryName(ActiveInstallationSetsFile));
+            File.WriteAllLines(ActiveInstallationSetsFile, active);
+        }
+
+        public void Deactivate()
+        {
+            SessionManagerLogging.WriteInfoLogEntry(GetType(), $"Deactivating '{RootDirectory}'.");
+            if (!SupportsActivation || !IsActive)
+            {
+                return;
+            }
+            File.WriteAllLines(ActiveInstallationSetsFile, ReadActive().Where(root => !string.Equals(root, RootDirectory, StringComparison.OrdinalIgnoreCase)));
+        }
+
+        /// <summary>
+        /// Decrypts the encrypted archives of the set. The archive key is held by the licence
+        /// runtime, which this build does not have: with encrypted archives the decryption is
+        /// refused (false and the reason); without them there is nothing to do (true).
+        /// </summary>
+        public bool PerformArchiveDecryption(bool force, string password, out string errorMessage, out string logFile, out bool rebootRequired, out int exitCode, bool silent)
+        {
+            logFile = string.Empty;
+            rebootRequired = false;
+            if (!HasEncryptedArchives)
+            {
+                errorMessage = string.Empty;
+                exitCode = 0;
+                return true;
+            }
+            errorMessage = $"The encrypted archives of '{DisplayName}' can not be decrypted: no licence for them is available.";
+            exitCode = 1;
+            SessionManagerLogging.WriteErrorLogEntry(GetType(), errorMessage);
+            return false;
+        }
+
+        bool IInstallationSet.SupportsActivation() => SupportsActivation;
+        bool IInstallationSet.HasEncryptedArchives() => HasEncryptedArchives;
+        IEnumerable<IProduct> IInstallationSet.Products => products;
+    }
+
+    /// <summary>A product of an installation set, as its description lists it.</summary>
+    public class InstalledProduct : IProduct
+    {
+        private readonly XElement description;
+
+        internal InstalledProduct(XElement description)
+        {
+            this.description = description;
+        }
+
+        private string Text(string name) => (string)description.Attribute(name) ?? string.Empty;
+
+        private int Number(string name) => int.TryParse(Text(name), NumberStyles.Integer, CultureInfo.InvariantCulture, out int value) ? value : 0;
+
+        public string UniqueName => Text("UniqueName");
+        public string DisplayName => Text("DisplayName");
+        public string Description => Text("Description");
+        public int MajorVersion => Number("MajorVersion");
+        public int MinorVersion => Number("MinorVersion");
+        public int MaintenanceVersion => Number("MaintenanceVersion");
+        public int BuildVersion => Number("BuildVersion");
+        public string Version => Text("Version");
+        public string InstallationDate => Text("InstallationDate");
+        public string InstallationUser => Text("InstallationUser");
+        public IEnumerable<IProductExtension> ProductExtensions => Enumerable.Empty<IProductExtension>();
+
+        public string CreateVersionString() =>
+            string.IsNullOrEmpty(Version) ? $"{MajorVersion}.{MinorVersion}.{MaintenanceVersion}.{BuildVersion}" : Version;
+    }
+}

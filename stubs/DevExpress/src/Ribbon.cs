@@ -1,0 +1,74 @@
+// Stand-in for the DevExpress WPF ribbon and backstage (DevExpress.Xpf.Ribbon, .Ribbon.Internal).
+// Only the members the parts call; nothing is rendered.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using DevExpress.Xpf.Bars;
+
+namespace DevExpress.Xpf.Ribbon
+{
+    public enum RibbonQuickAccessToolbarShowMode { Default, ShowAbove, ShowBelow, Hide }
+
+    public class RibbonControl : Control
+    {
+        public ImageSource ApplicationButtonSmallIcon { get; set; }
+        public RibbonQuickAccessToolbarShowMode ToolbarShowMode { get; set; }
+        public bool IsMinimized { get; set; }
+        public bool IsBackStageViewOpen { get; set; }
+        public void CloseApplicationMenu() => IsBackStageViewOpen = false;
+    }
+
+    public class RibbonStatusBarControl : Control { }
+
+    public class RibbonPopupMenuShowingEventArgs : CancelEventArgs
+    {
+        public PopupMenu Menu { get; set; }
+    }
+
+    public class ToolbarCustomizationMenuShowingEventArgs : CancelEventArgs
+    {
+        public PopupMenu Menu { get; set; }
+    }
+
+    public class BackstageItem : Control
+    {
+        public static readonly DependencyProperty ContentProperty = DependencyProperty.Register(nameof(Content), typeof(object), typeof(BackstageItem));
+        public object Content { get => GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
+        public BackstageViewControl Backstage { get; set; }
+        public string KeyTip { get; set; }
+    }
+
+    public class BackstageItemWithImage : BackstageItem
+    {
+        public static readonly DependencyProperty GlyphProperty = DependencyProperty.Register(nameof(Glyph), typeof(ImageSource), typeof(BackstageItemWithImage));
+        public ImageSource Glyph { get => (ImageSource)GetValue(GlyphProperty); set => SetValue(GlyphProperty, value); }
+    }
+
+    public class BackstageButtonItem : BackstageItemWithImage
+    {
+        public System.Windows.Input.ICommand Command { get; set; }
+    }
+
+    public class BackstageTabItem : BackstageItemWithImage
+    {
+        public UIElement ControlPane { get; set; }
+    }
+
+    public class BackstageSeparatorItem : BackstageItem { }
+
+    public class BackstageViewControl : Control
+    {
+        public ObservableCollection<BackstageItem> Items { get; } = new ObservableCollection<BackstageItem>();
+        public BackstageItem SelectedTab { get; set; }
+    }
+
+    public class RibbonPageHeaderLinksControl : Control { }
+}
+
+namespace DevExpress.Xpf.Ribbon.Internal
+{
+    public static class RibbonInternalMarker { }
+}
