@@ -37,7 +37,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
         {
             // Returns null when the firewall COM class is not registered, and Create logs that
             // case as a failed entry.
-            Type objectType = Type.GetTypeFromProgID(firewallRule);
+            Type objectType = GetTypeFromProgID(FirewallWriter.firewallRule);
             if(objectType == null)
             {
                 return null;
@@ -56,7 +56,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
             firewallRule.Name = firewallName;
             firewallRule.Grouping = NetAccessGrouping;
 
-            // Only In and Out map to a firewall direction. InOut has to be split by the caller
+            // Only Inbound and Outbound map to a firewall direction. Bidirectional has to be split by the caller
             // first, or the entry gets this warning and a null rule.
             var direction = GetDirection(naiEntry.Direction);
             if(direction == NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN || 
@@ -152,7 +152,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
             }
             try
             {
-                INetFwPolicy2 firewallRules = (INetFwPolicy2)Activator.CreateInstance(Type.GetTypeFromProgID(firewallPolicy));
+                INetFwPolicy2 firewallRules = (INetFwPolicy2)Activator.CreateInstance(GetTypeFromProgID(firewallPolicy));
                 foreach (var entry in networkAccessEntries)
                 {
                     string firewallName = BuildFirewallName(installationSetName, version, instance, entry);
@@ -182,6 +182,24 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
         }
 
         #region Private Methods
+
+        /// <summary>
+        /// The COM class registered for the ProgID. Where the runtime has no COM activation (Mono),
+        /// the class of the firewall library that carries that ProgID.
+        /// </summary>
+        private static Type GetTypeFromProgID(string progId)
+        {
+            try
+            {
+                return Type.GetTypeFromProgID(progId);
+            }
+            catch (NotImplementedException)
+            {
+                return typeof(INetFwRule).Assembly.GetTypes().FirstOrDefault(type =>
+                    type.GetCustomAttributes(typeof(System.Runtime.InteropServices.ProgIdAttribute), false)
+                        .Cast<System.Runtime.InteropServices.ProgIdAttribute>().Any(attribute => attribute.Value == progId));
+            }
+        }
 
         /// <summary>
         /// Builds "&lt;set&gt; &lt;version&gt; &lt;instance&gt; - &lt;exe file name&gt;". Blank
@@ -233,8 +251,8 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
         {
             return direction switch
             {
-                Direction.In => NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN,
-                Direction.Out => NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_OUT,
+                Direction.Inbound => NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN,
+                Direction.Outbound => NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_OUT,
                 _ => null,
             };
         }
@@ -243,7 +261,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
         {
             try
             {
-                var fwPolicy2 = Type.GetTypeFromProgID(firewallPolicy);
+                var fwPolicy2 = GetTypeFromProgID(firewallPolicy);
                 if (fwPolicy2 == null) 
                 {
                     return false;

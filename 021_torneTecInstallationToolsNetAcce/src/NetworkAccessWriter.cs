@@ -38,7 +38,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
         public bool Write(string summaryFolder, ICollection<ExecutableNetworkAccessEntry> enaiCollection, bool createFirewallEntries, string installationSetName, string version, string instance)
         {
             bool result = true;
-            // The protocol split runs before the direction split, so an InOut/TcpUdp entry becomes
+            // The protocol split runs before the direction split, so an Bidirectional/TcpUdp entry becomes
             // four single entries: Tcp In, Tcp Out, Udp In and Udp Out.
             var naiEntries = enaiCollection.SelectMany(enaiEntry => enaiEntry.NetworkAccessEntries).ToList();
             naiEntries = SplitMultiProtocolEntries(naiEntries);
@@ -94,7 +94,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
             var newEntries = new List<NetworkAccessEntry>();
             foreach (NetworkAccessEntry entry in naiEntries)
             {
-                if (entry.Direction == Direction.InOut)
+                if (entry.Direction == Direction.Bidirectional)
                 {
 
                     var newEntry1 = new NetworkAccessEntry
@@ -104,7 +104,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
                         Protocol = entry.Protocol,
                         Description = entry.Description,
                         IsCustomizable = entry.IsCustomizable,
-                        Direction = Direction.In,
+                        Direction = Direction.Inbound,
                         Scope = entry.Scope
                     };
 
@@ -117,7 +117,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
                         Protocol = entry.Protocol,
                         Description = entry.Description,
                         IsCustomizable = entry.IsCustomizable,
-                        Direction = Direction.Out,
+                        Direction = Direction.Outbound,
                         Scope = entry.Scope
                     };
 

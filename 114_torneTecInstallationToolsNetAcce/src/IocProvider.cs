@@ -39,7 +39,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.Console
             services.AddTransient<IFileReader, XmlDeserializer>();
             // The class name is qualified with its namespace because it shares its name with that
             // namespace, and the bare name would bind to the namespace.
-            services.AddTransient<INetworkAccessWriter, NetworkAccessWriter.NetworkAccessWriter>();
+            services.AddTransient<INetworkAccessWriter, NetAccessWriter.NetworkAccessWriter>();
             services.AddTransient<ISummaryWriter, SummaryWriter>();
             services.AddTransient<IFirewallWriter, FirewallWriter>();
             // The message logger is a singleton so that a log path set through UpdateLogPath stays

@@ -75,9 +75,9 @@ namespace torneTec.InstallationTools.NetAccessCollector.Schema.v3
         {
             return naiInfoEntry.Protocol switch
             {
-                Protocol.TCP => Data.Protocol.TCP,
-                Protocol.UDP => Data.Protocol.UDP,
-                Protocol.TCP_UDP => Data.Protocol.TCP_UDP,
+                Protocol.TCP => Data.Protocol.Tcp,
+                Protocol.UDP => Data.Protocol.Udp,
+                Protocol.TCP_UDP => Data.Protocol.TcpUdp,
                 Protocol.Undefined => Data.Protocol.Undefined,
                 _ => throw new ArgumentOutOfRangeException()
             };
@@ -94,12 +94,12 @@ namespace torneTec.InstallationTools.NetAccessCollector.Schema.v3
                 v3.Scope.None => Data.Scope.None,
                 v3.Scope.Localhost => Data.Scope.Localhost,
                 v3.Scope.LicenseServer => Data.Scope.LicenseServer,
-                v3.Scope.ECUDiagnosticSystem => Data.Scope.ECUDiagnosticSystem,
+                v3.Scope.ECUDiagnosticSystem => Data.Scope.EcuDiagnosticSystem,
                 v3.Scope.ExperimentSoftware => Data.Scope.ExperimentSoftware,
                 v3.Scope.NetworkClients => Data.Scope.NetworkClients,
-                v3.Scope.torneTecProducts => Data.Scope.torneTecProducts,
-                v3.Scope.torneTecProductsScalexio => Data.Scope.torneTecProductsScalexio,
-                v3.Scope.torneTecLicenseCentral => Data.Scope.torneTecLicenseCentral,
+                v3.Scope.torneTecProducts => Data.Scope.TorneTecProducts,
+                v3.Scope.torneTecProductsScalexio => Data.Scope.TorneTecProductsScalexio,
+                v3.Scope.torneTecLicenseCentral => Data.Scope.TornetecLicenseCentral,
                 _ => throw new ArgumentOutOfRangeException()
             };
         }
