@@ -120,5 +120,39 @@ namespace torneTec.SetupGen.DeploymentToolSet.Ext.InstallationManagerConnection
             // is formatted as empty text rather than throwing.
             Console.Error.WriteLine("{0}{1}{2}", message, Environment.NewLine, exception);
         }
+
+        /// <summary>
+        /// Logs a message like <see cref="LogInfo"/>.
+        /// </summary>
+        public void Log(string message)
+        {
+            Console.Out.WriteLine(message);
+        }
+
+        /// <summary>
+        /// The console is written at once; there is nothing to buffer.
+        /// </summary>
+        public void StartBuffering()
+        {
+        }
+
+        public void StopBuffering()
+        {
+        }
+
+        /// <summary>
+        /// This tool shows no progress bar.
+        /// </summary>
+        public void UpdateProgressInfo(string caption, double value)
+        {
+        }
+
+        public void StartProgressBarAndTimer(string caption, double value, string text)
+        {
+        }
+
+        public string GetMasterSetupLogFolder(string dvdId) => System.IO.Path.Combine(LogFolder ?? string.Empty, dvdId ?? string.Empty);
+
+        public string GetPatchInstallerLogFolder(string patchGuid) => System.IO.Path.Combine(LogFolder ?? string.Empty, patchGuid ?? string.Empty);
     }
 }

@@ -1,5 +1,4 @@
 using torneTec.SetupGen.DeploymentToolSet.Core.Data;
-using torneTec.SetupGen.DeploymentToolSet.Core.Data.Enum;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces.Enum;
 using torneTec.SetupGen.DeploymentToolSet.Ext.InstallationManagerConnection.Options;

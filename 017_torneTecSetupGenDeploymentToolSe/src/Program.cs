@@ -1,10 +1,8 @@
 using System.Linq;
 using CommandLine;
 using torneTec.SetupGen.DeploymentToolSet.Core.Data;
-using torneTec.SetupGen.DeploymentToolSet.Core.Data.Enum;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces.Enum;
-using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces.Extensibility;
 using torneTec.SetupGen.DeploymentToolSet.Ext.InstallationManagerConnection.Options;
 using YamlDotNet.Serialization;
 using YamlDotNet.Serialization.NamingConventions;

@@ -1069,7 +1069,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
 
                 // Space is summed per drive root, so DVDs that share a drive add up. Example: 2 GB
                 // and 3 GB on the same drive need 5 GB.
-                var targetDrive = new DriveInfo(dvd.TargetDirectory);
+                var targetDrive = new DriveInfo(Path.GetPathRoot(dvd.TargetDirectory));
                 if (dictTargets.ContainsKey(targetDrive.Name))
                 {
                     dictTargets[targetDrive.Name] += dvd.TargetSpaceRequired;
@@ -1096,7 +1096,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
             if (!string.IsNullOrWhiteSpace(copyToPath))
             {
                 var spaceForSetups = CalculateSpaceRequiredForSetups();
-                var driveToCopy = new DriveInfo(copyToPath);
+                var driveToCopy = new DriveInfo(Path.GetPathRoot(copyToPath));
 
                 if (dictTargets.ContainsKey(driveToCopy.Name))
                 {
@@ -1112,7 +1112,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
             CalculateSpaceRequiredForProducts(ref totalSystemSpace, ref dictTargets);
 
             // Include system requirements to prevent a full drive afterwards.
-            var driveWithLeastSpace = new DriveInfo(Environment.SystemDirectory);
+            var driveWithLeastSpace = new DriveInfo(Global.SystemDrive);
             // System space is folded into the total for the system drive when that drive is also a
             // target; otherwise it is checked on its own.
             if (dictTargets.ContainsKey(driveWithLeastSpace.Name))
@@ -1121,7 +1121,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
             }
             else
             {
-                errorCode = Util.CompareRequiredAndAvailableSpace(Environment.SystemDirectory, totalSystemSpace, Logger);
+                errorCode = Util.CompareRequiredAndAvailableSpace(Global.SystemDrive, totalSystemSpace, Logger);
             }
 
             // Check installation/update space for each specified drive and evaluate the global error code

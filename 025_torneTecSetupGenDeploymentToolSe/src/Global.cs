@@ -337,6 +337,11 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
         public static readonly string RoboCopy = Environment.GetEnvironmentVariable("DTS_ROBOCOPY") ?? Path.Combine(Environment.SystemDirectory, "Robocopy.exe");
 
         /// <summary>
+        /// Root of the system drive (the root of the temp folder where there is no system directory, as on Mono)
+        /// </summary>
+        public static readonly string SystemDrive = Path.GetPathRoot(string.IsNullOrEmpty(Environment.SystemDirectory) ? Path.GetTempPath() : Environment.SystemDirectory);
+
+        /// <summary>
         /// Notepad executable
         /// </summary>
         public static readonly string Notepad = "notepad.exe";

@@ -179,7 +179,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Validation
 
             // Uri needs an absolute path and throws on a relative one. UNC paths and any non-fixed
             // drive, such as network, removable or optical, are rejected.
-            bool isDriveSupported = !new Uri(targetDirectory).IsUnc && DriveType.Fixed == new DriveInfo(targetDirectory).DriveType;
+            bool isDriveSupported = !new Uri(targetDirectory).IsUnc && DriveType.Fixed == new DriveInfo(Path.GetPathRoot(targetDirectory)).DriveType;
             if (!isDriveSupported)
             {
                 errorMessage = string.Format(Resources.TargetDirCannotBeNetworkDrive, targetDirectory);

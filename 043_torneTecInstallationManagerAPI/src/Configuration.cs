@@ -246,7 +246,7 @@ namespace torneTec.InstallationManager.API
                 {
                     // Throws, after logging, if the executable is not found at
                     // Constants.ExecutablePath.
-                    return FileVersionInfo.GetVersionInfo(Constants.ExecutablePath).FileVersion;
+                    return FileVersionInfo.GetVersionInfo(torneTec.SessionManager.Constants.ExecutablePath).FileVersion;
                 }
                 catch (Exception ex)
                 {

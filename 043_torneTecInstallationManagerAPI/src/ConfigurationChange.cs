@@ -14,7 +14,7 @@ namespace torneTec.InstallationManager.API
     /// <summary>
     /// Gives write access to the configuration of the installations on this computer.
     /// </summary>
-    public class ConfigurationChange : Internal.Configuration
+    public class ConfigurationChange : Configuration
     {
         #region Member
 

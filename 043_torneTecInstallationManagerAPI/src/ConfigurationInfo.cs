@@ -9,7 +9,7 @@ namespace torneTec.InstallationManager.API
     /// <summary>
     /// Gives read access to the configuration of the installations on this computer.
     /// </summary>
-    public class ConfigurationInfo : Internal.Configuration
+    public class ConfigurationInfo : Configuration
     {
         #region Member
 

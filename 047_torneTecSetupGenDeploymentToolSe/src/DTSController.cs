@@ -8,7 +8,6 @@ using torneTec.SetupGen.DeploymentToolSet.Core.Data;
 using torneTec.SetupGen.DeploymentToolSet.Core.Utility;
 using YamlDotNet.Serialization;
 using System.Diagnostics;
-using torneTec.InstallationManagerConnection;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces;
 using torneTec.SetupGen.DeploymentToolSet.Core.Interfaces.Enum;
 using torneTec.SetupGen.DeploymentToolSet.Core.Properties;
@@ -105,7 +104,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
         /// <value>
         /// The patch data collector.
         /// </value>
-        public IPatchDescriptionDataCollector PatchDataCollector { get; set; }
+        public IDtsPatchCollector PatchDataCollector { get; set; }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="DTSController"/> class.
@@ -121,7 +120,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
             IInstallPathProvider installPathProvider, IInstallSetupProvider installSetupProvider,
             IWebRequestHandler webRequestHandler, ILicenseServerHandler licenseServerHandler,
             IGlobalConfigurationValidator validator, IInstallSessionDataCollector sessionDataCollector,
-            IPatchDescriptionDataCollector patchDataCollector)
+            IDtsPatchCollector patchDataCollector)
         {
             // The validator and session data collector have no setters, so the instances passed
             // here stay in use for the controller's whole lifetime.

@@ -19,6 +19,22 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
     {
         private readonly ICopyServiceProvider _copyService;
 
+        public DTSConfigurationUpdater(IInstallationManagerApiProvider installationManagerApi, IMessageLogger logger,
+            IInstallPathProvider installPathProvider, IInstallSetupProvider installSetupProvider,
+            IWebRequestHandler webRequestHandler, ILicenseServerHandler licenseServerHandler,
+            IGlobalConfigurationValidator validator, IInstallSessionDataCollector sessionDataCollector,
+            IDtsPatchCollector patchDataCollector,
+            IDtsConfigurationCreator dtsConfigurationCreator, IDtsConfigurationCloner dtsConfigurationCloner, IDisplayHandler displayHandler,
+            ICopyServiceProvider copyServiceProvider, IInstallationSourceDataCollector installationSourceDataCollector,
+            IConfigurationWriter configurationWriter, IDtsConfigurationRemover dtsConfigurationRemover, IUserFeedbackProvider userFeedbackProvider)
+            : base(installationManagerApi, logger, installPathProvider, installSetupProvider, webRequestHandler,
+                  licenseServerHandler, validator, sessionDataCollector, patchDataCollector, dtsConfigurationCreator, dtsConfigurationCloner,
+                  displayHandler, copyServiceProvider, installationSourceDataCollector, configurationWriter, dtsConfigurationRemover)
+        {
+            _copyService = copyServiceProvider;
+            UserFeedbackProvider = userFeedbackProvider;
+        }
+
         /// <summary>
         /// Setups for updating the application and
         /// Download all available patches for all installed torneTec setups.

@@ -125,37 +125,37 @@ namespace torneTec.SessionManager.Licensing
 
         /// <summary>
         /// Creates an activation container: an embedded one on the torneTec hardware at the URL
-        /// through its web API, a local one through the licence runtime. Returns the new container,
-        /// or null when it could not be created.
+        /// through its web API, a local one through the licence runtime. Returns the new container;
+        /// throws when it could not be created.
         /// </summary>
         internal static CmContainer CreateCmActContainer(string cmActId, string url, bool avoidErrorLogs)
         {
             SessionManagerLogging.WriteInfoLogEntry(typeof(CmContainer), $"Start. CmActId '{cmActId}', URL '{url}'.");
-            try
+            CmContainer result;
+            if (cmActId.IsEmbeddedContainer())
             {
-                if (cmActId.IsEmbeddedContainer())
-                {
-                    string serial = WebApiAccess.CreateContainerAsync(url, cmActId).Result;
-                    var system = new SystemInfo(url, true);
-                    return system.Containers.FirstOrDefault(container => container.SerialNumber == serial);
-                }
+                string serial = WebApiAccess.CreateContainerAsync(url, cmActId).Result;
+                result = new SystemInfo(url, true).Containers.FirstOrDefault(container => container.SerialNumber == serial);
+            }
+            else
+            {
                 HCMSysEntry handle = CmServer.GetHandleSubsystem();
-                if (handle == null)
+                if (handle != null)
                 {
-                    if (!avoidErrorLogs)
-                    {
-                        SessionManagerLogging.WriteErrorLogEntry(typeof(CmContainer), $"The CmAct container could not be created. The last error of the CodeMeter API: '{CodeMeterApi.CmGetLastErrorCode2()}'.");
-                    }
-                    return null;
+                    CodeMeterApi.CmRelease(handle);
                 }
-                CodeMeterApi.CmRelease(handle);
-                return GetLocalActContainers().Select(i => new CmContainer(i)).LastOrDefault(container => container.ActId == cmActId);
+                result = handle == null ? null : GetLocalActContainers().Select(i => new CmContainer(i)).LastOrDefault(container => container.ActId == cmActId);
             }
-            catch (Exception ex)
+            if (result == null)
             {
-                SessionManagerLogging.WriteExceptionLogEntry(typeof(CmContainer), true, ex);
-                return null;
+                string message = $"The CmContainer of type '{GetContainerTypeName(cmActId)}' could not be created. The last error of the CodeMeter API: '{CodeMeterApi.CmGetLastErrorCode2()}'.";
+                if (!avoidErrorLogs)
+                {
+                    SessionManagerLogging.WriteErrorLogEntry(typeof(CmContainer), message);
+                }
+                throw new InvalidOperationException(message);
             }
+            return result;
         }
 
         /// <summary>Deletes an (empty) container on torneTec hardware; other containers are not deleted.</summary>
@@ -165,15 +165,9 @@ namespace torneTec.SessionManager.Licensing
             {
                 return new CallResult(CallResultType.ClientError, $"The CmContainer '{container.SerialNumber}' can not be deleted.");
             }
-            try
-            {
-                WebApiAccess.ContainerCleanupAsync(container.systemInfo.URL.OriginalString, container.SerialNumber).Wait();
-                return new CallResult(CallResultType.Ok);
-            }
-            catch (Exception ex)
-            {
-                return new CallResult(CallResultType.ClientError, $"An error occurred while trying to delete the CmContainer '{container.SerialNumber}'.", ex);
-            }
+            return WebApiAccess.DeleteContainer(container.systemInfo.URL.OriginalString, container.SerialNumber) == 0
+                ? new CallResult(CallResultType.Ok)
+                : new CallResult(CallResultType.ClientError, $"An error occurred while trying to delete the CmContainer '{container.SerialNumber}'.");
         }
 
         /// <summary>Reads firm code, CmAct ID and container serial of a remote context file through the licence portal.</summary>

@@ -37,7 +37,10 @@ namespace torneTec.Common.Help.HelpAbsLayerHelper
             /// <summary>
             /// Help installer handler.
             /// </summary>
-            HelpInstallerHandler
+            HelpInstallerHandler,
+
+            // The name the viewer (073) gives itself.
+            HelpAbsLayerViewer
         }
 
         /// <summary>
@@ -57,6 +60,11 @@ namespace torneTec.Common.Help.HelpAbsLayerHelper
             /// Named 'Online'. 
             /// </summary>
             OnlineViewer,
+
+            // The help types the viewer (073) shows: CHM files and the Cobrili help viewer.
+            Chm,
+
+            Cobrili,
         }
 
         /// <summary>
@@ -80,6 +88,11 @@ namespace torneTec.Common.Help.HelpAbsLayerHelper
             /// 'OpenMedia'
             /// </summary>
             OpenMedia,
+
+            // Commands the viewer (073) handles besides the above.
+            Media,
+
+            BringHelpWindowToFront,
         }
     }
 }

@@ -86,7 +86,7 @@ namespace torneTec.Common.Help.HelpAbsLayerHelper
                 if (isEnabled)
                 {
                     var processName = System.Diagnostics.Process.GetCurrentProcess().ProcessName;
-                    var processId = Environment.ProcessId;
+                    var processId = System.Diagnostics.Process.GetCurrentProcess().Id;
                     // Per-process file under %TEMP%\HelpAPI. Name and id let several processes
                     // wait at once without clashing.
                     var filePath = $"{Path.GetTempPath()}\\HelpAPI\\ProcessAttach.{processName}.{processId}.txt";

@@ -1,4 +1,4 @@
-using torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller.Arguments;
+using static torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller.Arguments;
 using torneTec.Common.Help.HelpAbsLayerHelper.Logging;
 using System;
 using System.Runtime.InteropServices;
@@ -135,7 +135,11 @@ namespace torneTec.Common.Help.HelpInstallerHandler
                 }
 
                 // Create proxy for CobriliBuilder activex interface
-                var typeFromClsid = Marshal.GetTypeFromCLSID(new Guid("F6B7DE49-12AD-42D7-8AAD-25FFA49ED96B"));
+                // Without a COM class registry (Mono on Linux) the CLSID's class is taken from the
+                // interop assembly itself.
+                var typeFromClsid = Environment.OSVersion.Platform == PlatformID.Win32NT
+                    ? Marshal.GetTypeFromCLSID(new Guid("F6B7DE49-12AD-42D7-8AAD-25FFA49ED96B"))
+                    : typeof(CobriliBuilderCtrlLib.CobriliBuilderControlClass);
                 // Activator.CreateInstance on a CLSID type activates the registered COM component,
                 // so the component has to be registered on the machine.
                 var builder = (CobriliBuilderCtrlLib.CobriliBuilderControl)Activator.CreateInstance(typeFromClsid);

@@ -6,6 +6,7 @@ using torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller;
 using torneTec.Common.Help.HelpAbsLayerHelper.Logging;
 using torneTec.Common.Help.HelpInstallerHandler.Grpc;
 using Process = System.Diagnostics.Process;
+using FileLogger = torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller.FileLogger;
 
 namespace torneTec.Common.Help.HelpInstallerHandler;
 
@@ -71,7 +72,7 @@ public class Controller
 				this.Exit(4);
 			}
 
-			logger.Log($"--- HELPINSTALLERHANDLER SESSION START ({Environment.ProcessId}) ---", MessageType.Info);
+			logger.Log($"--- HELPINSTALLERHANDLER SESSION START ({System.Diagnostics.Process.GetCurrentProcess().Id}) ---", MessageType.Info);
 
 			Environment.ExitCode = 0;
 
@@ -129,7 +130,7 @@ public class Controller
 		handlerReceiveReadyHandle.Reset();
 		Environment.ExitCode = exitCode;
 		logger.Log("return code: " + Environment.ExitCode, MessageType.Info);
-		logger.Log($"--- HELPINSTALLERHANDLER SESSION END ({Environment.ProcessId}) ---", MessageType.Info);
+		logger.Log($"--- HELPINSTALLERHANDLER SESSION END ({System.Diagnostics.Process.GetCurrentProcess().Id}) ---", MessageType.Info);
 		Application.Exit();
 		// Ends the process, so the return below is only reached in name.
 		Environment.Exit(Environment.ExitCode);

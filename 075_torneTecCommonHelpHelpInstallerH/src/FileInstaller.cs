@@ -1,9 +1,10 @@
 using torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller;
-using torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller.Arguments;
+using static torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller.Arguments;
 using torneTec.Common.Help.HelpAbsLayerHelper.Logging;
 using torneTec.Common.Help.HelpInstallerHandler.Helper.Enums;
 using static torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller.ReleaseResolver;
 using Action = torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller.Arguments.Action;
+using Language = torneTec.Common.Help.HelpInstallerHandler.Helper.Enums.Language;
 
 namespace torneTec.Common.Help.HelpInstallerHandler;
 
@@ -230,7 +231,7 @@ public class FileInstaller
 	{
 		var destFolder = Path.GetFullPath(Path.Combine(cobriliMediaFolder, release, GetLanguageFolderName()));
 		var destFilePath = Path.GetFullPath(Path.Combine(destFolder, fileName));
-		var folderPrefix = Path.EndsInDirectorySeparator(destFolder)
+		var folderPrefix = destFolder.EndsWith(Path.DirectorySeparatorChar.ToString()) || destFolder.EndsWith(Path.AltDirectorySeparatorChar.ToString())
 			? destFolder
 			: destFolder + Path.DirectorySeparatorChar;
 		return destFilePath.StartsWith(folderPrefix, StringComparison.OrdinalIgnoreCase) ? destFilePath : null;

@@ -166,6 +166,50 @@ namespace Jaldevia
         }
 
 
+        /// <summary>
+        /// The search text parsed for the content field, as the term analysis uses it. The search
+        /// parts without wildcards go to <paramref name="list_terms_without_wildcards"/>, the words
+        /// of quoted phrases without wildcards to <paramref name="list_phrase_termsquery_nowildcards"/>
+        /// (lower case). A search text of wildcards only matches all documents.
+        /// </summary>
+        public Query GetSimpleQueryForQueryAnalysis(List<string> list_terms_without_wildcards, List<string> list_phrase_termsquery_nowildcards)
+        {
+            string[] str_parts = this.mstr_search_for.Split('"');
+            for (int i = 0; i < str_parts.Length; i++)
+            {
+                // Every second part lies between quotes.
+                bool b_in_phrase = i % 2 == 1;
+                foreach (string str_word in str_parts[i].Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string str_term = str_word.TrimStart('+', '-');
+                    if (str_term.Length == 0 || str_term.IndexOfAny(array_wildcards) >= 0)
+                    {
+                        continue;
+                    }
+
+                    if (b_in_phrase)
+                    {
+                        list_phrase_termsquery_nowildcards.Add(str_term.ToLowerInvariant());
+                    }
+                    else
+                    {
+                        list_terms_without_wildcards.Add(str_term);
+                    }
+                }
+            }
+
+            if (string.IsNullOrEmpty(ReplacedQueryPart(this.mstr_search_for).Trim()))
+            {
+                return new MatchAllDocsQuery();
+            }
+
+            FlexLucene.Queryparser.Classic.QueryParser parser =
+                new FlexLucene.Queryparser.Classic.QueryParser(Indexer.INDEX_FIELD_CONTENT, m_analyzer);
+            parser.SetAllowLeadingWildcard(true);
+            return parser.Parse(this.mstr_search_for);
+        }
+
+
         // ---------- Create query for term and analyzer ------------     
 
         public static Query CreateQueryForSearchTermAndAnalyzer(string str_term,

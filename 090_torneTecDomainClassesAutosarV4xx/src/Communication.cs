@@ -56,16 +56,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     #region Enum AutoCollectEnum
 
-    /// <summary>
-    /// The first member, NONE, is the default of this enum, so an unset AutoCollect reads as NONE.
-    /// HasAutoCollect is what separates that default from an explicit NONE.
-    /// </summary>
-    public enum AutoCollectEnum
-    {
-        NONE,
-        ALL,
-        ALL_BUT_ME
-    }
     #endregion Enum AutoCollectEnum
     
     // --- interfaces for element type ICollectionObjectRef ---------------------
@@ -89,14 +79,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     #region Enum CollectionSubtypesEnum
 
-    /// <summary>
-    /// The underlying int values come from the order of the members. Appending a member keeps the
-    /// existing values, but inserting or reordering one shifts them.
-    /// </summary>
-    public enum CollectionSubtypesEnum
-    {
-        COLLECTION
-    }
     #endregion Enum CollectionSubtypesEnum
     
     // --- interfaces for element type IColspec ---------------------
@@ -188,10 +170,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     #region Enum ComEventGrantDesignSubtypesEnum
 
-    public enum ComEventGrantDesignSubtypesEnum
-    {
-        COM_EVENT_GRANT_DESIGN
-    }
     #endregion Enum ComEventGrantDesignSubtypesEnum
     
     // --- interfaces for element type IComFieldGrant ---------------------
@@ -249,30 +227,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     #region Enum ComFieldGrantDesignSubtypesEnum
 
-    public enum ComFieldGrantDesignSubtypesEnum
-    {
-        /// <summary>
-        /// This is the only member of the enum. Its name does not follow the pattern used by the
-        /// other design subtype enums, so derive nothing from the type name.
-        /// </summary>
-        COM_FT_DESIGN
-    }
     #endregion Enum ComFieldGrantDesignSubtypesEnum
 
     #region Enum FieldAccessEnum
 
-    /// <summary>
-    /// The members are in alphabetical order. Inserting or reordering one changes the underlying
-    /// values of those that follow it.
-    /// </summary>
-    public enum FieldAccessEnum
-    {
-        GETTER,
-        NOTIFIER,
-        PROVIDED,
-        REQUIRED,
-        SETTER
-    }
     #endregion Enum FieldAccessEnum
     
     // --- interfaces for element type IComFindServiceGrant ---------------------
@@ -310,10 +268,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     #region Enum ComFindServiceGrantDesignSubtypesEnum
 
-    public enum ComFindServiceGrantDesignSubtypesEnum
-    {
-        COM_FIND_SERVICE_GRANT_DESIGN
-    }
     #endregion Enum ComFindServiceGrantDesignSubtypesEnum
     
     // --- interfaces for element type IComGrant ---------------------
@@ -417,10 +371,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     #region Enum ComMethodGrantDesignSubtypesEnum
 
-    public enum ComMethodGrantDesignSubtypesEnum
-    {
-        COM_METHOD_DESIGN
-    }
     #endregion Enum ComMethodGrantDesignSubtypesEnum
     
     // --- interfaces for element type IComMgrUserNeeds ---------------------
@@ -440,11 +390,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     #region Enum MaxCommModeEnum
 
-    public enum MaxCommModeEnum
-    {
-        FULL_COMMUNICATION,
-        NO_COMMUNICATION
-    }
     #endregion Enum MaxCommModeEnum
     
     // --- interfaces for element type IComOfferServiceGrant ---------------------
@@ -482,10 +427,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     #region Enum ComOfferServiceGrantDesignSubtypesEnum
 
-    public enum ComOfferServiceGrantDesignSubtypesEnum
-    {
-        COM_OFFER_SERVICE_GRANT_DESIGN
-    }
     #endregion Enum ComOfferServiceGrantDesignSubtypesEnum
     
     // --- interfaces for element type IComSecOcToCryptoKeySlotMapping ---------------------
@@ -534,14 +475,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     #region Enum ComTriggerGrantDesignSubtypesEnum
 
-    public enum ComTriggerGrantDesignSubtypesEnum
-    {
-        /// <summary>
-        /// This is the only member. Like the other single-member Dest enums, the default value
-        /// already selects it.
-        /// </summary>
-        COM_TG_DESIGN
-    }
     #endregion Enum ComTriggerGrantDesignSubtypesEnum
     
     // --- interfaces for element type ICommConnectorPort ---------------------
@@ -561,16 +494,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     #region Enum CommunicationDirectionType
 
-    /// <summary>
-    /// The trailing comma after INOUT is legal C#. Adding a member after INOUT keeps OUT, IN and
-    /// INOUT at 0, 1 and 2.
-    /// </summary>
-    public enum CommunicationDirectionType
-    {
-        OUT,
-        IN,
-        INOUT,
-    }
     #endregion Enum CommunicationDirectionType
     
     // --- interfaces for element type ICommonSignalPath ---------------------
@@ -768,34 +691,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     #region Enum CommunicationConnectorSubtypesEnum
 
-    /// <summary>
-    /// COMMUNICATION_CONNECTOR comes last, after the concrete kinds. New kinds inserted before it
-    /// shift its underlying value.
-    /// </summary>
-    public enum CommunicationConnectorSubtypesEnum
-    {
-        CAN_COMMUNICATION_CONNECTOR,
-        ETHERNET_COMMUNICATION_CONNECTOR,
-        FLEXRAY_COMMUNICATION_CONNECTOR,
-        LIN_COMMUNICATION_CONNECTOR,
-        TTCAN_COMMUNICATION_CONNECTOR,
-        USER_DEFINED_COMMUNICATION_CONNECTOR,
-        COMMUNICATION_CONNECTOR
-    }
     #endregion Enum CommunicationConnectorSubtypesEnum
 
     #region Enum PncGatewayTypeEnum
 
-    /// <summary>
-    /// NONE is the default of this enum. The trailing comma after DYNAMIC is permitted and has no
-    /// effect.
-    /// </summary>
-    public enum PncGatewayTypeEnum
-    {
-        NONE,
-        FILTER_ARRAY,
-        DYNAMIC,
-    }
     #endregion Enum PncGatewayTypeEnum
     
     // --- interfaces for element type ICommunicationConnectorRefConditional ---------------------

@@ -1,5 +1,4 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using IAutosarObjectSubcollection_IEnumerable = System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectSubcollection<torneTec.DomainClasses.Autosar.V4xx.GalroDorPackage_Element>>;
 using IEnumerable = System.Collections.IEnumerable;
 using IList_GalroDorPackage_Element = System.Collections.Generic.IList<torneTec.DomainClasses.Autosar.V4xx.GalroDorPackage_Element>;
 using string_ = System.String;

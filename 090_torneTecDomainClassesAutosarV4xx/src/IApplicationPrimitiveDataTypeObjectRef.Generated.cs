@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     [AutosarAttribute("V4.0.0")]
     [AllowWrappedObject(TreeModelRelationKind.ImplicitOther)]
     [SymbolicObjectReference(Dest="APPLICATION-PRIMITIVE-DATA-TYPE", IsAbstractType=true)]
-    [DebuggerDisplay("ApplicationPrimitiveDataTypeObjectRef: Target={Target.SymbolPath}")]
     public partial interface IApplicationPrimitiveDataTypeObjectRef : IAutosarObject, IAutosarObjectRef, IRef
 	{	
 		/// <summary>

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     [AutosarAttribute("V4.0.0")]
     [AllowWrappedObject(TreeModelRelationKind.ImplicitOther)]
     [SymbolicObjectReference(Dest="APPLICATION-RECORD-ELEMENT", IsAbstractType=true)]
-    [DebuggerDisplay("ApplicationRecordElementObjectRef: Target={Target.SymbolPath}")]
     public partial interface IApplicationRecordElementObjectRef : IAutosarObject, IAutosarObjectRef, IRef
 	{	
 		/// <summary>

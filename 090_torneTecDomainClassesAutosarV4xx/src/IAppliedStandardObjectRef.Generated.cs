@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     [AutosarAttribute("V4.0.0")]
     [AllowWrappedObject(TreeModelRelationKind.ImplicitOther)]
     [SymbolicObjectReference(Dest="APPLIED-STANDARD", IsAbstractType=true)]
-    [DebuggerDisplay("AppliedStandardObjectRef: Target={Target.SymbolPath}")]
     public partial interface IAppliedStandardObjectRef : IAutosarObject, IAutosarObjectRef, IRef
 	{	
 		/// <summary>

@@ -1,5 +1,5 @@
 using torneTec.DomainClasses.Autosar.V4xx.Implementation;using System;
-using torneTec.DomainClasses.Autosar.Foundation;using torneTec.DomainClasses.Autosar.V4xx.MetaModel;
+using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
 {

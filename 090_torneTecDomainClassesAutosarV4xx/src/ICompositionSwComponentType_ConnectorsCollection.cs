@@ -1,6 +1,6 @@
 using torneTec.DomainClasses.Autosar.V4xx.Implementation;using System;
 using System.Linq;
-using torneTec.DomainClasses.Autosar.Foundation;using torneTec.DomainClasses.Autosar.V4xx.MetaModel;
+using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
 {

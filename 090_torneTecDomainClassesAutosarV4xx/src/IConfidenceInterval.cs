@@ -1,6 +1,5 @@
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Impl;
 namespace torneTec.DomainClasses.Autosar.V4xx {
 	/// <summary>
 	/// Confidence interval bounded by two multidimensional times, with an optional probability.

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Impl;
 namespace torneTec.DomainClasses.Autosar.V4xx {
 	public interface IConstantSpecificationMappingCollection : IAutosarObjectCollection<IConstantSpecificationMapping>, IList<IConstantSpecificationMapping>, ICollection<IConstantSpecificationMapping>, IEnumerable<IConstantSpecificationMapping>, System.Collections.IEnumerable, IAutosarObjectBaseCollection, IAutosarObjectBase {
 		

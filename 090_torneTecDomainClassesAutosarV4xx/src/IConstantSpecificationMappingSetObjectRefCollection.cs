@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Impl;
 namespace torneTec.DomainClasses.Autosar.V4xx {
 	public interface IConstantSpecificationMappingSetObjectRefCollection : IAutosarObjectCollection<IConstantSpecificationMappingSetObjectRef>, IList<IConstantSpecificationMappingSetObjectRef>, ICollection<IConstantSpecificationMappingSetObjectRef>, IEnumerable<IConstantSpecificationMappingSetObjectRef>, System.Collections.IEnumerable, IAutosarObjectBaseCollection, IAutosarObjectBase {
 		

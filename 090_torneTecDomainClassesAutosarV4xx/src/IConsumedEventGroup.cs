@@ -1,6 +1,5 @@
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Impl;
 namespace torneTec.DomainClasses.Autosar.V4xx {
 	/// <summary>
 	/// Event group consumed from a service instance, with its endpoints, routing groups and

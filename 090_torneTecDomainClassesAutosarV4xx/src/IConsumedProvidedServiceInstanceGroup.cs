@@ -1,6 +1,5 @@
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Impl;
 namespace torneTec.DomainClasses.Autosar.V4xx {
 	/// <summary>
 	/// Group that lists consumed and provided service instances through conditional references.

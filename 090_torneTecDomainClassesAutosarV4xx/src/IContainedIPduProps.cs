@@ -1,6 +1,5 @@
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Impl;
 namespace torneTec.DomainClasses.Autosar.V4xx {
 	/// <summary>
 	/// Properties of one PDU contained in a container PDU: header ids, offset, priority, timeout

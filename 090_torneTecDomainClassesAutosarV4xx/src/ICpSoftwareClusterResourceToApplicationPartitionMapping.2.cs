@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// <summary>
 	/// AUTOSAR class ICpSoftwareClusterResourceToApplicationPartitionMapping
 	/// </summary>
-	public interface ICpSoftwareClusterResourceToApplicationPartitionMapping : IAutosarObject, IIdentifiable, IHasVariationPoint
+	public partial interface ICpSoftwareClusterResourceToApplicationPartitionMapping : IAutosarObject, IIdentifiable, IHasVariationPoint
 	{
 		#region interface members
 
@@ -42,7 +42,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Collection interface to bundle elements of type <see cref="ICpSoftwareClusterResourceToApplicationPartitionMapping"/>.
     /// </summary>
-    public interface ICpSoftwareClusterResourceToApplicationPartitionMappingCollection : IAutosarObjectCollection<ICpSoftwareClusterResourceToApplicationPartitionMapping>
+    public partial interface ICpSoftwareClusterResourceToApplicationPartitionMappingCollection : IAutosarObjectCollection<ICpSoftwareClusterResourceToApplicationPartitionMapping>
     {
         #region indexer
 

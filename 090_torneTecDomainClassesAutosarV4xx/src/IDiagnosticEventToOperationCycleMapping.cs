@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Schema;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Xml;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
 {

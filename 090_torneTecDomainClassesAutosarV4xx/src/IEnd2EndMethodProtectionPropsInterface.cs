@@ -2,7 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx.XmlSerializationHelper;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
 {

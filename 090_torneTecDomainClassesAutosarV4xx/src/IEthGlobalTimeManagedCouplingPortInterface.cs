@@ -1,7 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx.XmlSerializationHelper;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
 {

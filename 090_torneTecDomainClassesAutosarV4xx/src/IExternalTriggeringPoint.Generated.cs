@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Point that raises an external trigger, with an ident and a trigger reference.
     /// </summary>
-    public interface IExternalTriggeringPoint: IHasVariationPoint
+    public interface IExternalTriggeringPoint: torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IHasVariationPoint
     {
         IExternalTriggeringPointIdent Ident { get; set; }
         IExternalTriggeringPoint_TriggerIref TriggerIref { get; set; }

@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	
 	
 	// Semantics: This element represents multiple _physical_ FlexRay channels in the context of an AR-TP channel.
-	public partial interface IFlexrayArTpChannel : IHasVariationPoint
+	public partial interface IFlexrayArTpChannel : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IHasVariationPoint
 	{
 		// Semantics: ar tp ack type
 		// Multiplicity: 0..1

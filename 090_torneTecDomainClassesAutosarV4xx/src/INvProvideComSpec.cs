@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
@@ -6,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Provided-side NV com spec. It plugs into provided ports and blueprints through the two role
     /// interfaces it extends.
     /// </summary>
-    [UsedImplicitly, UsedImplicitly]
+    [UsedImplicitly]
     [Atp(Stereotype.Atp)]
     public interface INvProvideComSpec : IPPortComSpec, IAbstractProvidedPortPrototype_ProvidedComSpec, IPortPrototypeBlueprint_ProvidedComSpec
     {

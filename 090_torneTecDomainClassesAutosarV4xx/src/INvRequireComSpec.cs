@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
@@ -5,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Required-side NV com spec. It mirrors INvProvideComSpec but has only a single init value.
     /// </summary>
-    [UsedImplicitly, UsedImplicitly]
+    [UsedImplicitly]
     [Atp(Stereotype.Atp)]
     public interface INvRequireComSpec : IRPortComSpec, IAbstractRequiredPortPrototype_RequiredComSpec, IPortPrototypeBlueprint_RequiredComSpec
     {

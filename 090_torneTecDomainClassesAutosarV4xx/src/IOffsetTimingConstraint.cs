@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
@@ -6,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Offset constraint between a source and a target timing event, bounded by a minimum and a
     /// maximum.
     /// </summary>
-    [UsedImplicitly, UsedImplicitly]
+    [UsedImplicitly]
     [Atp(Stereotype.AtpVariation)]
     public interface IOffsetTimingConstraint : ITimingConstraint, IHasVariationPoint, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement
     {

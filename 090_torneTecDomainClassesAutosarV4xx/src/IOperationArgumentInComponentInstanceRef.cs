@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
@@ -5,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Instance ref to an operation argument, reached through a path of context references.
     /// </summary>
-    [UsedImplicitly, UsedImplicitly]
+    [UsedImplicitly]
     [Atp(Stereotype.Atp)]
     public interface IOperationArgumentInComponentInstanceRef : IAtpInstanceRef
     {

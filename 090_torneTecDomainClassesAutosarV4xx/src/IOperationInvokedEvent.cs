@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
@@ -5,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// RTE event raised when the referenced provided operation is invoked.
     /// </summary>
-    [UsedImplicitly, UsedImplicitly]
+    [UsedImplicitly]
     [Atp(Stereotype.AtpVariation)]
     public interface IOperationInvokedEvent : IRteEvent, IHasVariationPoint, ISwcInternalBehavior_Event
     {

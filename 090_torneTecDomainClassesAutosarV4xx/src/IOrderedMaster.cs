@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
 
@@ -6,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// A time sync server entry placed by Index.
     /// </summary>
-    [UsedImplicitly, UsedImplicitly]
+    [UsedImplicitly]
     [Atp(Stereotype.Atp)]
     public interface IOrderedMaster : IAutosarObject
     {

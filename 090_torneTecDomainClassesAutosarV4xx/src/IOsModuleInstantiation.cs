@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
@@ -5,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// OS module instantiation with optional settings.
     /// </summary>
-    [UsedImplicitly, UsedImplicitly]
+    [UsedImplicitly]
     [Atp(Stereotype.ARPackageSplitable)]
     public interface IOsModuleInstantiation : IAdaptiveModuleInstantiation, IMachine_ModuleInstantiation
     {

@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
@@ -6,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Provided port inside a composition. It is reused by VFB timing events and delegation
     /// connectors.
     /// </summary>
-    [UsedImplicitly, UsedImplicitly]
+    [UsedImplicitly]
     [Atp(Stereotype.Atp)]
     public interface IPPortInCompositionInstanceRef : IPortInCompositionTypeInstanceRef, ITdEventVfbPort_PortPrototypeIref, IDelegationSwConnector_InnerPortIref
     {

@@ -1,3 +1,4 @@
+using JetBrains.Annotations;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
@@ -6,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Provided port prototype. The AtpDerived attributes list its base types and must stay in step
     /// with the inheritance list.
     /// </summary>
-    [UsedImplicitly, UsedImplicitly]
+    [UsedImplicitly]
     [Atp(Stereotype.Atp)]
 	[AtpDerived(atpBase = typeof(IPortPrototype), atpType = AtpType.Class)]
     [AtpDerived(atpBase = typeof(IAtpBlueprintable), atpType = AtpType.Interface)]

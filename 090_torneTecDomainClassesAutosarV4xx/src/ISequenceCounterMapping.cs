@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// If a sequence counter is transmitted, this property maps the used counter to its corresponding signal.
     /// </summary>
     /// <remarks>AUTOSAR 4.0.3, SWS_SequenceCounterMapping</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface ISequenceCounterMapping :
         torneTec.DomainClasses.Autosar.Foundation.IAutosarObject
     {

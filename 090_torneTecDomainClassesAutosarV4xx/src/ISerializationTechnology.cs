@@ -11,7 +11,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Specifies the technology for a serialization including the precise protocol and version.
     /// </summary>
     /// <remarks>AUTOSAR 4.1.1, SWS_SerializationTechnology_00018</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface ISerializationTechnology :
         IIdentifiable,
         IPackageableElement,

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Abstract super class qualifying the DEST attribute for ObjectRefs to concrete subclasses of SerializationTechnology.
     /// </summary>
     /// <remarks>AUTOSAR 4.3.1, SWS_SerializationTechnology_00040</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface ISerializationTechnologyObjectRef :
         IRef
     {

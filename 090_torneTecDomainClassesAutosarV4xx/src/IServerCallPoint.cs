@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Defines the possibility of an executable entity to call a client-serverOperation provided by some service.  This is achieved by establishing a reference to the ClientServerOperation.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceDeployment_00211</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServerCallPoint :
         IIdentifiable,
         IAbstractAccessPoint,

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This element holds those parameters which are relevant for the server of a client/server interface in order to configure the communication of the server. Only one ServerComSpec is allowed for each outgoing server call point of a port.
     /// </summary>
     /// <remarks>AUTOSAR 4.0.3, SWS_ClientServerInterface_00372</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServerComSpec :
         IPPortComSpec,
         IAbstractProvidedPortPrototype_ProvidedComSpec,

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This element provides a mechanism to deploy an event in a service interface to a concrete technology.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceDeployment_00014</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceEventDeployment :
         IIdentifiable,
         IHasVariationPoint

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Abstract super class qualifying the DEST attribute for ObjectRefs to concrete subclasses of ServiceEventDeployment.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, ServiceEventDeploymentObjectRef</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceEventDeploymentObjectRef :
         IRef
     {

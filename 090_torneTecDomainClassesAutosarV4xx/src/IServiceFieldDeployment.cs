@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This element provides a mechanism to deploy a field in a service interface to a concrete technology.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceDeployment_00011</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceFieldDeployment :
         IIdentifiable,
         IHasVariationPoint

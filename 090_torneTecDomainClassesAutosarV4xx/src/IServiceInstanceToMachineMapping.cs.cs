@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This element allows the integrator to instantiate ProvidedServiceInstances and ConsumedServiceInstance from ServiceInstanceCollectionSet or FIBEX iCluster in relation to intended machines and Executables (processes).  Moreover, it contains additional information such as e.g. SecureCommunicationLinkProps.  Tags: atp.recommendedPackage=ServiceInstanceToMachineMappings
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceManifest_00234</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInstanceToMachineMapping :
         IIdentifiable,
         IPackageableElement,

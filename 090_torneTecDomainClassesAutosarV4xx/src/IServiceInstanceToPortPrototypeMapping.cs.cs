@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Its purpose is to express the binding between a specific PortPrototype which is integrated in an assembly inside a ProcessDesign to its fully defined counter-part within a Manifest. It instantiates the PortPrototypeBlueprint within the Process context.  For a specific port, an instance of ServiceInstanceToPortPrototypeMapping shall only be present once in one of the manifests belonging to the cluster as fully binding per specification requires.  Tags: atp.recommendedPackage=ServiceInstanceToPortPrototypeMappings atp.referencableFromElement=atpFeature.ecu
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceManifest_00466</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInstanceToPortPrototypeMapping :
         IIdentifiable,
         IPackageableElement,

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This meta-class allows the description of the mapping of a ServiceInterfaceElement to an ISignalTriggering or the IPduTriggering of an ISignalIPdu if the ISignal is not transferred in an individual PDU.  Tags: atp.recommendedPackage=ServiceInstanceToSignalMappings
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceManifest_00551</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInstanceToSignalMapping :
         IIdentifiable,
         IPackageableElement,

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This meta-class represents the ability to model (class API of services) for the Adaptive Platform. This supports the Service-Orientation paradigm where services are offered for client usage. These services are defined through an API (service interface) which is often derived from a language independent IDL (Interface Definition Language, e.g. SomeIp or DDS).
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, TPS_SWCT_01496, SWS_AdaptivePlatformServiceInstanceDeployment_00001</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInterface :
         IIdentifiable,
         IPackageableElement,

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Abstract super class qualifying the DEST attribute for ObjectRefs to concrete subclasses of ServiceInterfaceDeployment.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceDeployment_00044</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInterfaceDeploymentObjectRef :
         IRef
     {

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Abstract super class qualifying the DEST attribute for ObjectRefs to concrete subclasses of ServiceInterfaceElementMapping.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, pr_AP700</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInterfaceElementMappingObjectRef :
         IRef
     {

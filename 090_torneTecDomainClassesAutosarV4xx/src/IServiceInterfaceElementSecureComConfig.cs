@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This element defines the SecureCom configuration of one service instance element. A service instance element is part of a service interface.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_SecOC_00100</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInterfaceElementSecureComConfig :
         IIdentifiable
     {

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Abstract super class qualifying the DEST attribute for ObjectRefs to concrete subclasses of ServiceInterfaceElementSecureComConfig.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_SecOC_00450</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInterfaceElementSecureComConfigObjectRef :
         IRef
     {

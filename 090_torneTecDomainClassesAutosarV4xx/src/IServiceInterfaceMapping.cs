@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This class represents the mapping between two ServiceInterfaces where one is deriving from an existing one at least in parts.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_ServiceInterfaceMappingForAP_01098</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInterfaceMapping :
         IIdentifiable,
         IAtpBlueprint,

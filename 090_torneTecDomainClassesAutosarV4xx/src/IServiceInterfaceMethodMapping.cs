@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This class represents the method mapping between two ServiceInterface where one is deriving from an existing one.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_ServiceInterfaceMappingForAP_01499</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInterfaceMethodMapping :
         IIdentifiable,
         IPackageableElement,

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Abstract super class qualifying the DEST attribute for ObjectRefs to concrete subclasses of ServiceInterface.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_ServiceInterfaceForAP_01006</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInterfaceObjectRef :
         IRef
     {

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This meta-class allows the specification of a set of ServiceInterfaces which are the basis for the derivation of a CompositeServiceInterface.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_ServiceInterfaceMappingForAP_01565</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInterfacePedigree :
         IIdentifiable,
         IPackageableElement,

@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This class represents the trigger mapping between two ServiceInterfaces where one is deriving from an existing one.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_ServiceInterfaceMappingForAP_01699</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceInterfaceTriggerMapping :
         IIdentifiable,
         IPackageableElement,

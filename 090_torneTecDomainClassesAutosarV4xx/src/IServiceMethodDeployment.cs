@@ -10,7 +10,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This element provides a mechanism to deploy a method in a service interface to a concrete technology.
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceDeployment_00013</remarks>
-    [DebuggerDisplay("Name = {Name}")]
     public interface IServiceMethodDeployment :
         IIdentifiable,
         IHasVariationPoint

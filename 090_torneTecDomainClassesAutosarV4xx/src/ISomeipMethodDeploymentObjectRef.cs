@@ -1,3 +1,4 @@
+using torneTec.DomainClasses.Autosar.V4xx.Implementation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     using torneTec.DomainClasses.Autosar.Foundation;

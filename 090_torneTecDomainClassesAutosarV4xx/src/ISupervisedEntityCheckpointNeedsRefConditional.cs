@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Defines a meta-class capturing SupervisedEntityCheckpoints that are referenced by a
     /// SupervisedEntity with need of alive supervision.
     /// </summary>
-    public partial interface ISupervisedEntityCheckpointNeedsRefConditional : IHasVariationPoint
+    public partial interface ISupervisedEntityCheckpointNeedsRefConditional : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IHasVariationPoint
     {
         /// <summary>
         /// Refers a supervised entity checkpoint that is used by a

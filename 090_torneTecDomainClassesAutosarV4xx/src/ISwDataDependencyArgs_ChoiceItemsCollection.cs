@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>SW-data-dependency-args-choice-items Collection.</summary>
   [GuidAttribute("F0D74BA9-2FD4-44d2-857B-661D9FEA1941")]

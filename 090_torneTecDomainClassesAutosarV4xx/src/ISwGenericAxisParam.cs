@@ -4,11 +4,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-generic-axis-param.</summary>
   [GuidAttribute("CE02F064-D192-4bf4-9F23-4AE97850610A")]
-  public interface ISwGenericAxisParam : IXmlFormat
+  public interface ISwGenericAxisParam : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IXmlFormat
   {
     /// <summary>Gets Sw-generic-axis-param-type-ref : a required AUTOSAR object reference (reference to an XML element).</summary>
     /// <value>An Autosar object reference to <see cref="ISwGenericAxisParamType"/>.</value>

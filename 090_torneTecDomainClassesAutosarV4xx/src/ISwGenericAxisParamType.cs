@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-generic-axis-param-type.</summary>
   [GuidAttribute("8406ADFA-6E87-4ec4-825F-21DE9F24CB8D")]

@@ -2,7 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 {
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-pointer-target-props.</summary>
   [GuidAttribute("B5F93AA5-DFEC-482f-B3F8-10B42A6B39A8")]

@@ -5,7 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-record-layout-group.</summary>
   [GuidAttribute("039A820F-B4EE-4f48-BCFC-DA716C6A6199")]

@@ -5,7 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-service-arg.</summary>
   [GuidAttribute("B2F7EF8B-1568-470B-9124-313E934EB0FF")]

@@ -2,7 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 {
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-systemconst.</summary>
   [GuidAttribute("A45E3A12-FD25-45ed-9346-0B1071B15AB4")]

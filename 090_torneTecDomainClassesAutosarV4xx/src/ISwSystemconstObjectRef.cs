@@ -2,7 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 {
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-systemconst-object-ref.</summary>
   [GuidAttribute("F50280B3-9976-443f-8D1D-322517B429EE")]

@@ -2,11 +2,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 {
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-systemconst-value.</summary>
   [GuidAttribute("4E53AF1D-F3F6-451a-9F69-774A4A138FE0")]
-  public interface ISwSystemconstValue : IXmlFormat
+  public interface ISwSystemconstValue : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IXmlFormat
   {
     /// <summary>Gets Sw-systemconst-ref : a required AUTOSAR object reference (reference to an XML element).</summary>
     /// <value>An Autosar object reference to <see cref="ISwSystemconst"/>.</value>

@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-systemconst-value-collection.</summary>
   [GuidAttribute("8C4D70B5-62C5-45fd-8A15-548CFF9A24E3")]

@@ -2,7 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 {
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-systemconstant-value-set.</summary>
   [GuidAttribute("E69553C4-C4E3-4944-B3D6-87BD75FDE85E")]

@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-systemconstant-value-set-object-ref.</summary>
   [GuidAttribute("860F8B70-2789-46a9-BD36-F6D1B5E37371")]

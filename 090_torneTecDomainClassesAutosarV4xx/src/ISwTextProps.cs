@@ -3,7 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   using System;
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-text-props.</summary>
   [GuidAttribute("B75D830A-1B9C-45e3-BAD3-C2A3044FC3FA")]

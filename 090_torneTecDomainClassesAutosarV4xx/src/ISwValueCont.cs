@@ -2,7 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 {
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Sw-value-cont.</summary>
   [GuidAttribute("6BA91D7A-5654-44af-9FF3-7BFA11C1E5F8")]

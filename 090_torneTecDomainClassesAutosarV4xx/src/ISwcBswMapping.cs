@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Swc-bsw-mapping.</summary>
   [GuidAttribute("BC8FC1C2-4CD0-4a5d-9501-FC5542BDF267")]
@@ -46,7 +45,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
   /// <summary>Swc-bsw-runnable-mapping.</summary>
   [GuidAttribute("5DD11AC7-B616-4e8e-AF7A-81D18B2BBC89")]
-  public interface ISwcBswRunnableMapping : IHasVariationPoint
+  public interface ISwcBswRunnableMapping : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IHasVariationPoint
   {
     /// <summary>Gets Bsw-entity-ref : a required AUTOSAR object reference (reference to an XML element).</summary>
     /// <value>An Autosar object reference to <see cref="IBswModuleEntity"/>.</value>
@@ -76,7 +75,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
   /// <summary>Swc-bsw-synchronized-mode-group-prototype.</summary>
   [GuidAttribute("AA08DA12-3F70-4f00-B3E6-5FBB8276B9BC")]
-  public interface ISwcBswSynchronizedModeGroupPrototype : IHasVariationPoint
+  public interface ISwcBswSynchronizedModeGroupPrototype : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IHasVariationPoint
   {
     /// <summary>Gets Bsw-mode-group-ref : a required AUTOSAR object reference (reference to an XML element).</summary>
     /// <value>An Autosar object reference to <see cref="IModeDeclarationGroupPrototype"/>.</value>
@@ -110,7 +109,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
   /// <summary>Swc-bsw-synchronized-trigger.</summary>
   [GuidAttribute("9D36DCE9-25A1-427f-A2FD-EDB8457C0E0C")]
-  public interface ISwcBswSynchronizedTrigger : IHasVariationPoint
+  public interface ISwcBswSynchronizedTrigger : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IHasVariationPoint
   {
     /// <summary>Gets Bsw-trigger-ref : a required AUTOSAR object reference (reference to an XML element).</summary>
     /// <value>An Autosar object reference to <see cref="ITrigger"/>.</value>

@@ -5,11 +5,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Swc-exclusive-area-policy.</summary>
   [GuidAttribute("BAE7081E-6E01-4023-8E09-07D17005020D")]
-  public interface ISwcExclusiveAreaPolicy : IHasVariationPoint
+  public interface ISwcExclusiveAreaPolicy : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IHasVariationPoint
   {
     /// <summary>Gets or sets Api-principle element type value.</summary>
     /// <value>A ApiPrincipleEnum to set.</value>

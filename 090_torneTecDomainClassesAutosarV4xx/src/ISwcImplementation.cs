@@ -3,7 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   using System;
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Swc-implementation.</summary>
   [GuidAttribute("50D9B8B2-9C91-4760-9FF0-4F261DEAECC0")]

@@ -3,7 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   using System;
   using System.Runtime.InteropServices;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.DataService;
 
   /// <summary>Swc-internal-behavior.</summary>
   [GuidAttribute("B30D8324-6DAA-45c5-B931-DAA5E2A98201")]

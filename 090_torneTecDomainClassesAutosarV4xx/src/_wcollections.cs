@@ -1,13 +1,11 @@
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using HL = torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptorHelper;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
 	public partial interface ICpSoftwareClusterResourceToApplicationPartitionMappingCollection : IAutosarObjectCollection<ICpSoftwareClusterResourceToApplicationPartitionMapping>
 	{
-		new ICpSoftwareClusterResourceToApplicationPartitionMapping this[string shortName] { get; set; }
 	}
 }
 

@@ -261,7 +261,7 @@ namespace torneTec.PlatformManagement.Automation
     /// not report it.
     /// </summary>
     [ComVisibleAttribute(true),
-    global::torneTec.Common.Types.Automation.InterfaceAccess(global::torneTec.Common.Types.Automation.AccessMemberType.Method, "torneTec.PlatformManagement.Automation.ConfigurationAllowed"),
+    global::torneTec.Common.Types.Automation.InterfaceAccess(global::torneTec.Common.Types.Automation.AccessMemberType.Methods, "torneTec.PlatformManagement.Automation.ConfigurationAllowed"),
     Description("IPmSubstitutePlatformInternal interface"),
      InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch),
      Guid("b3f555b9-c86a-432f-a618-a1606d53eb74")]

@@ -254,16 +254,16 @@ namespace torneTec.Common.Windows.Frame
             // In a 32-bit process on a 64-bit OS, CommonProgramFiles maps to the x86 folder. Only
             // %CommonProgramW6432% reaches the 64-bit folder there. On a 32-bit OS the result
             // stays empty.
-            if (Environment.Is64BitProcess)
+            if (System.Environment.Is64BitProcess)
             {
                 // 64-bit process: just use whatever the Win API gives.
-                theProgramFilesX64Path = Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles);
+                theProgramFilesX64Path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles);
             }
-            else if (Environment.Is64BitOperatingSystem)
+            else if (System.Environment.Is64BitOperatingSystem)
             {
                 // Regardless to which file system view a 32-bit process has mapped
                 // the Environment Variables, this one enforces the 64-bit view.
-                theProgramFilesX64Path = Environment.ExpandEnvironmentVariables("%CommonProgramW6432%");
+                theProgramFilesX64Path = System.Environment.ExpandEnvironmentVariables("%CommonProgramW6432%");
             }
 
             return theProgramFilesX64Path;
@@ -276,8 +276,8 @@ namespace torneTec.Common.Windows.Frame
         private static string CommonProgramFilesX86()
         {
             // "Program Files (x86)" (32-bit)
-            return Environment.GetFolderPath(
-                Environment.Is64BitProcess ? Environment.SpecialFolder.CommonProgramFilesX86 : Environment.SpecialFolder.CommonProgramFiles);
+            return System.Environment.GetFolderPath(
+                System.Environment.Is64BitProcess ? System.Environment.SpecialFolder.CommonProgramFilesX86 : System.Environment.SpecialFolder.CommonProgramFiles);
         }
 
         private static string CreateInstallationManagerPath(string programFilesPath)

@@ -1,4 +1,5 @@
 using System;
+using WindowState = System.Windows.WindowState;
 using System.Collections.Generic;
 using System.Linq;
 using System.Resources;

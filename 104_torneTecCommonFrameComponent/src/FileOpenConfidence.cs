@@ -6,6 +6,11 @@ namespace torneTec.Common.FrameComponent {
 		NoOpen,
 		OpenForeign,
 		OpenNative,
-		AlreadyOpen
+		AlreadyOpen,
+		// Names the frame (NXFrame) uses.
+		Unlikely,
+		Medium,
+		Good,
+		Maximum
 	}
 }

@@ -5,6 +5,8 @@ namespace torneTec.Common.FrameComponent {
 	public enum MainWindowState {
 		Restored,
 		Maximized,
-		Minimized
+		Minimized,
+		// Names the frame (NXFrame) uses.
+		Normal
 	}
 }

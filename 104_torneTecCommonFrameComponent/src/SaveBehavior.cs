@@ -6,6 +6,13 @@ namespace torneTec.Common.FrameComponent {
 		PromptSaveChanges,
 		SaveChanges,
 		SilentlySaveChanges,
-		NoSaveChanges
+		NoSaveChanges,
+		// Names the frame (NXFrame) uses. SaveNone: the AUTOSAR compare viewer.
+		PromptToSave,
+		PromptWhenUnsaved,
+		DiscardChanges,
+		None,
+		Nothing,
+		SaveNone
 	}
 }

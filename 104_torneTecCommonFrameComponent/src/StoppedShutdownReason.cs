@@ -6,6 +6,12 @@ namespace torneTec.Common.FrameComponent {
 		ShutdownRequestCanceled,
 		SaveDocumentsCanceled,
 		CloseDocumentsCanceled,
-		StartShutdownCanceled
+		StartShutdownCanceled,
+		// Names the frame (NXFrame) uses.
+		ShutdownNotStopped,
+		StoppedByComponent,
+		StoppedByDocumentSaveFailure,
+		StopSaving,
+		CanceledByUser
 	}
 }

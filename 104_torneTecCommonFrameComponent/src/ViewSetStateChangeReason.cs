@@ -10,6 +10,15 @@ namespace torneTec.Common.FrameComponent {
 		ResetFinished,
 		Deleted,
 		ResetAll,
-		ResetAllFinished
+		ResetAllFinished,
+		// Names the frame (NXFrame) uses.
+		Unspecified,
+		UserSelection,
+		SaveViewSet,
+		DeleteViewSet,
+		ResetViewSet,
+		ResetViewSetFinished,
+		ReplaceAll,
+		ReplaceAllFinished
 	}
 }

@@ -1,3 +1,4 @@
+using torneTec.Common.Windows.Frame.Utilities;
 using torneTec.Common.Configuration;
 using torneTec.Common.FrameComponent;
 using torneTec.Common.Help;

@@ -1,3 +1,4 @@
+using torneTec.Common.Windows.Frame.Utilities;
 using torneTec.Common.UndoService;
 using System;
 using System.Collections.ObjectModel;

@@ -9,6 +9,7 @@ using torneTec.Common.XILAPIAccess.Common.Base;
 using torneTec.Common.XILAPIAccess.Common.Wrapper.Interfaces;
 using CYREVIK.XIL.Interfaces.Testbench.Common.Capturing.Enum;
 using torneTec.Common.XILAPIAccess.Proto;
+using DataType = CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.Enum.DataType;
 using CYREVIK.XIL.Interfaces.Testbench.Common.Error;
 
 namespace torneTec.Common.XILAPIAccess.Wrapper.XIL

@@ -1,5 +1,4 @@
 using CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer;
-using torneTec.Common.MessageHandler;
 using torneTec.Common.XILAPIAccess.Common;
 using torneTec.Common.XILAPIAccess.Common.Base;
 using torneTec.Common.XILAPIAccess.Common.Capture;

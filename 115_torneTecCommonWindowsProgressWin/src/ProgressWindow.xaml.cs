@@ -294,9 +294,9 @@ namespace torneTec.Common.Windows.ProgressWindow
     /// <returns>
     /// <c>true</c> if <paramref name="hWnd" /> is an existing window handle; otherwise, <c>false</c>.
     /// </returns>
-    [LibraryImport("user32.dll", EntryPoint = "IsWindow")]
+    [DllImport("user32.dll", EntryPoint = "IsWindow")]
     [return: MarshalAs(UnmanagedType.Bool)]
-    private static partial bool IsWindow(IntPtr hWnd);
+    private static extern bool IsWindow(IntPtr hWnd);
 
     /// <summary>
     /// Determines whether the specified window is enabled for mouse and keyboard input.
@@ -307,9 +307,9 @@ namespace torneTec.Common.Windows.ProgressWindow
     /// <returns>
     /// <c>true</c> if the window is enabled; otherwise, <c>false</c>.
     /// </returns>
-    [LibraryImport("user32.dll", EntryPoint = "IsWindowEnabled")]
+    [DllImport("user32.dll", EntryPoint = "IsWindowEnabled")]
     [return: MarshalAs(UnmanagedType.Bool)]
-    private static partial bool IsWindowEnabled(IntPtr hWnd);
+    private static extern bool IsWindowEnabled(IntPtr hWnd);
 
     /// <summary>
     /// Enables or disables mouse and keyboard input to the specified window or control.
@@ -323,9 +323,9 @@ namespace torneTec.Common.Windows.ProgressWindow
     /// <returns>
     /// If the window was previously disabled, the return value is <c>true</c>.
     /// </returns>
-    [LibraryImport("user32.dll", EntryPoint = "EnableWindow")]
+    [DllImport("user32.dll", EntryPoint = "EnableWindow")]
     [return: MarshalAs(UnmanagedType.Bool)]
-    private static partial bool EnableWindow(IntPtr hWnd, [MarshalAs(UnmanagedType.Bool)] bool bEnable);
+    private static extern bool EnableWindow(IntPtr hWnd, [MarshalAs(UnmanagedType.Bool)] bool bEnable);
 
     /// <summary>
     /// Retrieves the window handle to the active window attached to the calling thread's message queue.
@@ -333,8 +333,8 @@ namespace torneTec.Common.Windows.ProgressWindow
     /// <returns>
     /// The return value is the handle to the active window attached to the calling thread's message queue.
     /// </returns>
-    [LibraryImport("user32.dll", EntryPoint = "GetActiveWindow")]
-    private static partial IntPtr GetActiveWindow();
+    [DllImport("user32.dll", EntryPoint = "GetActiveWindow")]
+    private static extern IntPtr GetActiveWindow();
 
     /// <summary>
     /// Sets the active window.
@@ -345,8 +345,8 @@ namespace torneTec.Common.Windows.ProgressWindow
     /// <returns>
     /// If the function succeeds, the return value is the handle to the window that was previously active.
     /// </returns>
-    [LibraryImport("user32.dll", EntryPoint = "SetActiveWindow")]
-    private static partial IntPtr SetActiveWindow(IntPtr hWnd);
+    [DllImport("user32.dll", EntryPoint = "SetActiveWindow")]
+    private static extern IntPtr SetActiveWindow(IntPtr hWnd);
 
     private void OnCancelClick(object sender, RoutedEventArgs eventArgs)
     {

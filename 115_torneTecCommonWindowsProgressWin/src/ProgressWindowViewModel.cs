@@ -1,3 +1,4 @@
+using torneTec.Common.Windows.Frame.Utilities;
 using System;
 
 

@@ -29,9 +29,14 @@ namespace torneTec.SessionManager
             }
         }
 
-        /// <summary>Data folder of the installation manager (ProgramData on Windows).</summary>
+        /// <summary>
+        /// Data folder of the installation manager (ProgramData on Windows, ~/.tornetec/installationmanager
+        /// elsewhere); the environment variable TORNETEC_IM_DATA_DIRECTORY points it elsewhere.
+        /// </summary>
         public static string ProgramDataTornetecInstallationManagerDataFolder =>
-            IsWindows
+            !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("TORNETEC_IM_DATA_DIRECTORY"))
+                ? Environment.GetEnvironmentVariable("TORNETEC_IM_DATA_DIRECTORY")
+                : IsWindows
                 ? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "torneTec", "InstallationManager")
                 : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".tornetec", "installationmanager");
 

@@ -112,23 +112,24 @@ namespace torneTec.SessionManager
         }
 
         /// <summary>
-        /// Decrypts the encrypted archives of the set. The archive key is held by the licence
-        /// runtime, which this build does not have: with encrypted archives the decryption is
-        /// refused (false and the reason); without them there is nothing to do (true).
+        /// Decrypts the encrypted archives of the set, reporting progress in percent. The archive
+        /// key is held by the licence runtime, which this build does not have: with encrypted
+        /// archives the decryption is refused (false, licenseMissing and the reason); without
+        /// them there is nothing to do (true).
         /// </summary>
-        public bool PerformArchiveDecryption(bool force, string password, out string errorMessage, out string logFile, out bool rebootRequired, out int exitCode, bool silent)
+        public bool PerformArchiveDecryption(bool force, Action<double> progress, out string resultSummary, out string resultDetails, out bool licenseMissing, out int extractedArchivesCount, bool silent = false)
         {
-            logFile = string.Empty;
-            rebootRequired = false;
+            resultDetails = string.Empty;
+            extractedArchivesCount = 0;
             if (!HasEncryptedArchives)
             {
-                errorMessage = string.Empty;
-                exitCode = 0;
+                resultSummary = string.Empty;
+                licenseMissing = false;
                 return true;
             }
-            errorMessage = $"The encrypted archives of '{DisplayName}' can not be decrypted: no licence for them is available.";
-            exitCode = 1;
-            SessionManagerLogging.WriteErrorLogEntry(GetType(), errorMessage);
+            resultSummary = $"The encrypted archives of '{DisplayName}' can not be decrypted: no licence for them is available.";
+            licenseMissing = true;
+            SessionManagerLogging.WriteErrorLogEntry(GetType(), resultSummary);
             return false;
         }
 

@@ -1,4 +1,8 @@
+using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities;
+using CYREVIK.XIL.Implementation.XILSupportLibrary.FullMappingAccess;
+using CYREVIK.XIL.Implementation.XILSupportLibrary.MappingObjectProvider;
 using CYREVIK.XIL.Interfaces.Framework;
+using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities;
 
 namespace CYREVIK.XIL.Implementation.Framework.Framework
 {
@@ -9,5 +13,15 @@ namespace CYREVIK.XIL.Implementation.Framework.Framework
     /// </summary>
     public class Framework : IFramework
     {
+        // The framework holds no mapping of its own: its quantities know the units of an empty mapping (the neutral unit).
+        private readonly IQuantityFactory quantityFactory = new QuantityFactory(new SmartAccess(new Mapping()));
+
+        /// <summary>
+        /// The factory of the quantities that the framework variables of the support library hand out.
+        /// </summary>
+        public IQuantityFactory QuantityFactory
+        {
+            get { return quantityFactory; }
+        }
     }
 }

@@ -7,6 +7,7 @@ namespace CYREVIK.XIL.Interfaces.Framework
     /// <summary>A framework implementation that a framework factory loads through its manifest.</summary>
     public interface IFramework
     {
+        CYREVIK.XIL.Interfaces.Framework.Variables.Quantities.IQuantityFactory QuantityFactory { get; }
     }
 
     /// <summary>Finds and creates framework implementations.</summary>

@@ -53,7 +53,10 @@ namespace Tests.UpdateManager
             // The setting must be in place before the update manager reads its settings.
             string config = typeof(InfoProvider).Assembly.Location + ".config";
             File.WriteAllText(config, $"<configuration><appSettings><add key=\"UpdateServerUrl\" value=\"{ServerUrl}\" /></appSettings></configuration>");
-            Environment.SetEnvironmentVariable("TORNETEC_IM_DATA_DIRECTORY", Path.Combine(Path.GetTempPath(), "h4_044_" + Guid.NewGuid().ToString("N")));
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("TORNETEC_IM_DATA_DIRECTORY")))
+            {
+                Environment.SetEnvironmentVariable("TORNETEC_IM_DATA_DIRECTORY", Path.Combine(Path.GetTempPath(), "h4_044_" + Guid.NewGuid().ToString("N")));
+            }
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using torneTec.Common.Help.HelpAbsLayerHandler;
 using torneTec.Common.Help.HelpAbsLayerHelper;
 using torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller;
@@ -22,8 +23,9 @@ namespace torneTec.Tests.HelpMapping
             var older = WriteMapping("RLS2023-A", ("ControlDesk", 7, 2));
             var newer = WriteMapping("RLS2024-B", ("ModelDesk", 5, 0), ("ControlDesk", 7, 2));
             var logger = new FileLogger(Path.Combine(folder, "reader.log"));
-            var pathProvider = new PathProvider(logger);
-            // The help installations' mapping files, oldest first, as PathProvider.Initialize finds them.
+            // The path provider asks the installed session manager for the help installations; here
+            // it is handed their mapping files, oldest first, as PathProvider.Initialize lists them.
+            var pathProvider = (PathProvider)FormatterServices.GetUninitializedObject(typeof(PathProvider));
             typeof(PathProvider).GetProperty(nameof(PathProvider.HelpMappingPaths))
                 .SetValue(pathProvider, new List<string> { older, newer });
             var reader = new HelpMappingReader(logger, pathProvider);

@@ -249,7 +249,7 @@ namespace torneTec.InstallationManager.API.Internal
             }
             var callResult = torneTec.SessionManager.Licensing.DongleMigration.ApplyFirmwareUpdate(this.WrappedItem);
             // Any result other than Success, warnings included, is turned into an exception.
-            if (callResult.Type != torneTec.SessionManager.Licensing.CallResultType.Success)
+            if (callResult.Type != torneTec.SessionManager.Licensing.CallResultType.Ok)
             {
                 throw new InstallationManagerException(torneTec.SessionManager.Licensing.CallResult.GenerateMessageString
                     (callResult, "An error occurred at method ApplyFirmwareUpdate in class torneTec.InstallationManager.API.Internal.CmContainer.", false));

@@ -265,11 +265,11 @@ namespace torneTec.InstallationManager.API.Internal
         /// </summary>
         internal static void AddNewContainer(SessionManager.Licensing.CmContainer newContainer)
         {
-            if (newContainer.Location == CmContainerLocation.LocalActContainer && localActContainers != null)
+            if (newContainer.Location == CmContainerLocation.Local && localActContainers != null)
             {
                 localActContainers.Add(new CmContainer(newContainer));
             }
-            else if (newContainer.Location == CmContainerLocation.LocalHardware && tornetecHardwareContainers != null)
+            else if (newContainer.Location == CmContainerLocation.torneTecHardware && tornetecHardwareContainers != null)
             {
                 // Reset the HardwareSystems, because the new systems may contain the container.
                 HardwareSystems.Reset();

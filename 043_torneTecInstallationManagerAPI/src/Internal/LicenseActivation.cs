@@ -76,7 +76,7 @@ namespace torneTec.InstallationManager.API.Internal {
                 // Throws an InstallationManagerException if any of the tickets cannot be activated on CmContainerType 'containerType'.
                 VerifySupportOfTargetContainerType(ticketsToBeActivated, container.Type);
                 var result = LicenseTransfer.ActivateLicenses(container.WrappedItem, ticketsToBeActivated, true, "");
-                if (result.Type != CallResultType.Success) {
+                if (result.Type != CallResultType.Ok) {
                     throw new InstallationManagerException(CallResult.GenerateMessageString(result, "An error occurred at method ActivateLicenses in class " +
                         "torneTec.InstallationManager.API.Internal.LicenseActivation.", false));
                 }

@@ -32,7 +32,7 @@ namespace torneTec.InstallationManager.API.Internal {
                 // The service counts as available only if the call succeeds and all three of the
                 // activation-number, ticket and gateway services report true. A failed call
                 // returns false rather than throwing.
-                return result.Type == CallResultType.Success &&
+                return result.Type == CallResultType.Ok &&
                        status.Result.ActivationNoService &&
                        status.Result.TicketService &&
                        status.Result.torneTecLicenseGateway;
@@ -100,7 +100,7 @@ namespace torneTec.InstallationManager.API.Internal {
             var gatewayCall = new JsonCall();
             var ticketIdList = new List<string>(ticketIdentifiers);
             CallResult result = gatewayCall.GetTicketInformation(ticketIdList, out JsonGetTicketsInformation tickets);
-            if (result.Type != CallResultType.Success) {
+            if (result.Type != CallResultType.Ok) {
                 throw new InstallationManagerException(CallResult.GenerateMessageString(result, "An error occurred at method GetTickets in class " +
                     "torneTec.InstallationManager.API.Internal.LicenseAdministration.", false));
             }
@@ -130,7 +130,7 @@ namespace torneTec.InstallationManager.API.Internal {
             var result = new JsonCall().GetServiceStatus(out var status);
             // A failed call returns a message string instead of throwing. In that case the End log
             // entry is skipped.
-            if (result.Type != CallResultType.Success) {
+            if (result.Type != CallResultType.Ok) {
                 return CallResult.GenerateMessageString(result, "An error occurred while trying to access the torneTec license service.", false);
             }
             SessionManagerLogging.WriteInfoLogEntry(GetType(), "End.", "GetLicenseServiceStatus");
@@ -179,7 +179,7 @@ namespace torneTec.InstallationManager.API.Internal {
             SessionManagerLogging.WriteInfoLogEntry(GetType(), "Start.", "GetTicketsForTicketGroupId");
             try {
                 CallResult result = new JsonCall().GetTicketsByActivationNumber(ticketGroupId, out JsonGetTicketsForActivationNumber activationNumber);
-                if (result.Type != CallResultType.Success) {
+                if (result.Type != CallResultType.Ok) {
                     throw new InstallationManagerException(CallResult.GenerateMessageString(result, "An error occurred at method GetTicketsForTicketGroupId in class " +
                         "torneTec.InstallationManager.API.Internal.LicenseAdministration.", false));
                 }
@@ -213,7 +213,7 @@ namespace torneTec.InstallationManager.API.Internal {
             var gatewayCall = new JsonCall();
             var ticketIdList = new List<string>(ticketIds);
             CallResult result = gatewayCall.GetTicketInformation(ticketIdList, out JsonGetTicketsInformation tickets);
-            if (result.Type != CallResultType.Success) {
+            if (result.Type != CallResultType.Ok) {
                 throw new InstallationManagerException(CallResult.GenerateMessageString(result, "An error occurred at method GetTickets in class " +
                     "torneTec.InstallationManager.API.Internal.LicenseAdministration.", false));
             }

@@ -287,7 +287,7 @@ namespace torneTec.InstallationManager.API.Internal
 				// The same period in seconds is used for every license. GetRequestedBorrowPeriod
 				// already fitted it to the smallest maximum.
 				var callResult = targetContainer.WrappedItem.BorrowLicense(license.WrappedItem, requestedBorrowPeriod);
-				if (callResult.Type != CallResultType.Success)
+				if (callResult.Type != CallResultType.Ok)
 				{
 					throw new InstallationManagerException(CallResult.GenerateMessageString(callResult, $"An error occurred at method {nameof(DoBorrow)} in class {typeof(LicenseBorrowing).FullName}.", false));
 				}
@@ -1106,7 +1106,7 @@ namespace torneTec.InstallationManager.API.Internal
 					// and the source entry found above is passed along.
 					var callResult = license.CmContainerInstance.ReturnBorrowedLicense(license.WrappedItem, serverLicense);
 
-					if (callResult.Type != CallResultType.Success)
+					if (callResult.Type != CallResultType.Ok)
 					{
 						throw new InstallationManagerException(CallResult.GenerateMessageString(callResult, $"An error occurred at method {nameof(ReturnBorrowedLicenses)} in class {typeof(LicenseBorrowing).FullName}.", false));
 					}
@@ -1227,7 +1227,7 @@ namespace torneTec.InstallationManager.API.Internal
 				// set parameter suppressException to false so the method can throw an exception.
 				var callResult = container.WrappedItem.DeleteExpiredBorrowedLicenses(suppressException: false);
 
-				if (callResult.Type != CallResultType.Success)
+				if (callResult.Type != CallResultType.Ok)
 				{
 					throw new InstallationManagerException(CallResult.GenerateMessageString(callResult, $"An error occurred at method {nameof(DeleteExpiredBorrowedLicenses)} in class {typeof(LicenseBorrowing).FullName}.", false));
 				}

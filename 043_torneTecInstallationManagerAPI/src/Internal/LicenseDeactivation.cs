@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using torneTec.SessionManager.Licensing;
 
 namespace torneTec.InstallationManager.API.Internal
 {
@@ -51,7 +52,7 @@ namespace torneTec.InstallationManager.API.Internal
                 // The container itself lists its relevant tickets. Anything other than OK aborts
                 // the whole query rather than returning a partial list.
                 SessionManager.Licensing.CallResult result = targetContainer.WrappedItem.FindRelevantTickets(out List<SessionManager.Licensing.CmTicket> licenseRelevantTickets);
-                if (result.Type != SessionManager.Licensing.CallResultType.OK)
+                if (result.Type != SessionManager.Licensing.CallResultType.Ok)
                 {
                     throw new InstallationManagerException(
                         SessionManager.Licensing.CallResult.GenerateMessageString(result, $"An error occurred at method {nameof(GetTicketsForLicenseDeactivation)} in class {typeof(LicenseDeactivation).FullName}."));
@@ -179,7 +180,7 @@ namespace torneTec.InstallationManager.API.Internal
 
                     // retrieve deactivation information from OD and build cm ticket to deactivate
                     SessionManager.Licensing.CallResult result = new SessionManager.Licensing.Gateway.JsonCall().GetTicketInformation(tickets, out SessionManager.Licensing.Gateway.JsonGetTicketsInformation ticketsInformation);
-                    if (result.Type != SessionManager.Licensing.CallResultType.OK)
+                    if (result.Type != SessionManager.Licensing.CallResultType.Ok)
                     {
                         throw new InstallationManagerException(
                             SessionManager.Licensing.CallResult.GenerateMessageString(result, $"An error occurred at method ActivateLicenses in class {typeof(LicenseDeactivation).FullName}."));
@@ -218,7 +219,7 @@ namespace torneTec.InstallationManager.API.Internal
 
                     // perform deactivation (synchronous)
                     result = SessionManager.Licensing.LicenseTransfer.DeactivateLicenses(targetContainer.WrappedItem, cmTickets);
-                    if (result.Type != SessionManager.Licensing.CallResultType.OK)
+                    if (result.Type != SessionManager.Licensing.CallResultType.Ok)
                     {
                         throw new InstallationManagerException(
                             SessionManager.Licensing.CallResult.GenerateMessageString(result, $"An error occurred at method ActivateLicenses in class {typeof(LicenseDeactivation).FullName}."));

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using torneTec.SessionManager.Licensing;
 
 namespace torneTec.InstallationManager.API.Internal
 {
@@ -56,7 +57,7 @@ namespace torneTec.InstallationManager.API.Internal
 
                 // Any result other than OK aborts the query with no partial list.
                 SessionManager.Licensing.CallResult result = targetContainer.WrappedItem.FindRelevantTickets(out List<SessionManager.Licensing.CmTicket> licenseRelevantTickets);
-                if (result.Type != SessionManager.Licensing.CallResultType.OK)
+                if (result.Type != SessionManager.Licensing.CallResultType.Ok)
                 {
                     throw new InstallationManagerException(
                         SessionManager.Licensing.CallResult.GenerateMessageString(result, $"An error occurred at method GetTicketsForLicenseIUpdate in class {typeof(LicenseUpdate).FullName}."));
@@ -184,7 +185,7 @@ namespace torneTec.InstallationManager.API.Internal
 
                     // retrieve update information from OD and build cm ticket to update
                     SessionManager.Licensing.CallResult result = new SessionManager.Licensing.Gateway.JsonCall().GetTicketInformation(tickets, out SessionManager.Licensing.Gateway.JsonGetTicketsInformation ticketsInformation);
-                    if (result.Type != SessionManager.Licensing.CallResultType.OK)
+                    if (result.Type != SessionManager.Licensing.CallResultType.Ok)
                     {
                         throw new InstallationManagerException(
                             SessionManager.Licensing.CallResult.GenerateMessageString(result, $"An error occurred at method ActivateLicenses in class {typeof(LicenseUpdate).FullName}."));
@@ -225,7 +226,7 @@ namespace torneTec.InstallationManager.API.Internal
 
                     // update licenses (synchronous)
                     result = SessionManager.Licensing.LicenseTransfer.UpdateLicenses(targetContainer.WrappedItem, cmTickets);
-                    if (result.Type != SessionManager.Licensing.CallResultType.OK)
+                    if (result.Type != SessionManager.Licensing.CallResultType.Ok)
                     {
                         throw new InstallationManagerException(
                             SessionManager.Licensing.CallResult.GenerateMessageString(result, $"An error occurred at method ActivateLicenses in class {typeof(LicenseUpdate).FullName}."));

@@ -59,7 +59,7 @@ namespace torneTec.InstallationManager.API.Internal
             {
                 try
                 {
-                    return productExtension.Kind;
+                    return productExtension.Kind.ToMaintenanceExtensionKind();
                 }
                 catch (System.Exception error)
                 {

@@ -4,7 +4,6 @@ using torneTec.SessionManager.Configuration;
 using torneTec.SessionManager.Licensing;
 using torneTec.SessionManager.Misc;
 using torneTec.SessionManager.Services;
-using torneTec.SessionManager.Updates;
 
 namespace torneTec.InstallationManager.API.Internal
 {

@@ -3,7 +3,6 @@ using torneTec.SessionManager.Configuration;
 using torneTec.SessionManager.Licensing;
 using torneTec.SessionManager.Misc;
 using torneTec.SessionManager.Services;
-using torneTec.SessionManager.Updates;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -153,7 +153,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility
             // the default as success.
             ErrorCode errorCode = default;
 
-            DriveInfo info = new DriveInfo(directory);
+            DriveInfo info = new DriveInfo(Path.GetPathRoot(directory));
             // Converts bytes to MiB, so requiredDiskSpace is also read in MiB. For example,
             // 53,687,091,200 free bytes give 51200 MiB, which is 50 GiB.
             long availableSpace = info.AvailableFreeSpace / (1024 * 1024);
@@ -593,7 +593,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility
             // Only backslashes are treated as separators: "a\b\c.zip" gives "c.zip", while
             // "a/b.zip" is returned unchanged.
             if (fullName.Contains(@"\"))
-                path = fullName.Split(@"\").Last();
+                path = fullName.Split('\\').Last();
 
             return path;
         }

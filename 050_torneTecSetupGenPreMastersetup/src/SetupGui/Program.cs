@@ -48,7 +48,9 @@ namespace torneTec.SetupGen.PreMastersetup.SetupGui
 
             // Dialogs cannot be shown without an interactive session, so it exits with 1 and also
             // writes the errors to the error console logger added here.
-            if (!Environment.UserInteractive)
+            // Mono reports every session as not interactive; there a session with a display (X server)
+            // counts as interactive. On Windows DISPLAY is not set, so only UserInteractive decides.
+            if (!Environment.UserInteractive && string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY")))
             {
                 appExitCode = 1;
                 loggers.Add(new DockerErrorConsoleLogger());

@@ -13,6 +13,8 @@ namespace torneTec.SessionManager.Licensing.torneTecHardware
     /// </summary>
     internal static class WebApiAccess
     {
+        private const string LOGTAG_DELETE_CONTAINER = "DeleteContainer";
+
         /// <summary>
         /// Init of API1.0's WebApiAccessImpl.
         /// </summary>
@@ -187,6 +189,43 @@ namespace torneTec.SessionManager.Licensing.torneTecHardware
         /// <summary>
         /// Gets the container's context for the given serial number.
         /// </summary>
+        /// <summary>
+        /// Deletes the container (only necessary for containers created via the webapi).
+        /// </summary>
+        /// <param name="url">URL where the license manager web api is reachable.</param>
+        /// <param name="serial">Serial number of the container to delete.</param>
+        internal static async Task DeleteContainerAsync(string url, string serial)
+        {
+            await GetWebApiAccess(url).Result.DeleteContainerAsync(GetBaseUrl(url).Result, serial);
+        }
+
+        /// <summary>
+        /// Deletes container (synchronous).
+        /// </summary>
+        /// <param name="url">Rest service URL.</param>
+        /// <param name="serial">Serial number of container.</param>
+        /// <returns></returns>
+        internal static int DeleteContainer(string url, string serial)
+        {
+            // The value stays -1 unless DeleteContainerAsync completes without throwing, in which
+            // case it becomes 0.
+            int result = -1;
+
+            try
+            {
+                // The task is blocked on synchronously. Any exception that escapes is logged here
+                // instead of being passed to the caller.
+                DeleteContainerAsync(url, serial).GetAwaiter().GetResult();
+                result = 0;
+            }
+            catch (Exception exc)
+            {
+                SessionManagerLogging.WriteExceptionLogEntry(typeof(WebApiAccess), true, exc, LOGTAG_DELETE_CONTAINER);
+            }
+
+            return result;
+        }
+
         internal static async Task<string> GetContainerContextAsync(string url, string serial, CodeMeter.CmLtFlags flags)
         {
             return await GetWebApiAccess(url).Result.GetContainerContextAsync(GetBaseUrl(url).Result, serial, flags);

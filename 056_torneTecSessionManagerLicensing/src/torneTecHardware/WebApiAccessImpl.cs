@@ -14,6 +14,46 @@ namespace torneTec.SessionManager.Licensing.torneTecHardware
     /// </summary>
     internal class WebApiAccessImpl
     {
+        private const string LOGTAG_DELETE_CONTAINER_ASYNC = "DeleteContainerAsync";
+
+        /// <summary>
+        /// Deletes the container (only necessary for containers created via the webapi).
+        /// </summary>
+        /// <param name="url">URL where the license manager web api is reachable.</param>
+        /// <param name="serial">Serial number of the container to delete.</param>
+        internal async Task DeleteContainerAsync(string url, string serial)
+        {
+            try
+            {
+                SessionManagerLogging.WriteInfoLogEntry(typeof(WebApiAccessImpl), "Start.", LOGTAG_DELETE_CONTAINER_ASYNC);
+                SessionManagerLogging.WriteInfoLogEntry(typeof(WebApiAccessImpl), $"Specified parameters: url='{url}', serial='{serial}'.", LOGTAG_DELETE_CONTAINER_ASYNC);
+
+                var httpClient = InstallationManager.Utils.HttpClientFactory.GetHttpClient(url, ApplicationSettings.CollectTornetecHardwareTimeOut);
+                httpClient.DefaultRequestHeaders.Accept.Clear();
+                httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+
+                // Unlike the other methods, the url is not trimmed before the path is added, and
+                // the serial is added as given.
+                url += "/containers/" + serial;
+                var response = await httpClient.DeleteAsync(url);
+                if (!response.IsSuccessStatusCode)
+                {
+                    var errorInfo = await response.Content.ReadAsStringAsync();
+                    SessionManagerLogging.WriteErrorLogEntry(typeof(WebApiAccessImpl), $"Method returned HTTP error code '{response.StatusCode}' and this error info: '{errorInfo}'.", LOGTAG_DELETE_CONTAINER_ASYNC);
+                    // This exception is caught by the catch block of this method, logged there and
+                    // not rethrown. So the caller's task completes normally whether or not the
+                    // delete succeeded.
+                    throw new Exception($"Failed to delete container '{serial}'. HTTP Status: {response.StatusCode}");
+                }
+
+                SessionManagerLogging.WriteInfoLogEntry(typeof(WebApiAccessImpl), "End.", LOGTAG_DELETE_CONTAINER_ASYNC);
+            }
+            catch (Exception exc)
+            {
+                SessionManagerLogging.WriteExceptionLogEntry(typeof(WebApiAccessImpl), true, exc, LOGTAG_DELETE_CONTAINER_ASYNC);
+            }
+        }
+
         #region constructors
 
         /// <summary>

@@ -20,6 +20,15 @@ namespace torneTec.PlatformManagement.Service.Grpc
 
             try
             {
+                if (!OperatingSystem.IsWindows())
+                {
+                    // Named events with access rules exist on Windows only; elsewhere the event
+                    // belongs to this process.
+                    syncObject = new EventWaitHandle(false, EventResetMode.ManualReset);
+                    created = true;
+                    return created;
+                }
+
                 // Grants everyone Synchronize rights only, so any process can wait on the event
                 // but cannot set or reset it.
                 EventWaitHandleAccessRule rule = new EventWaitHandleAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), EventWaitHandleRights.Synchronize, AccessControlType.Allow);
@@ -30,7 +39,7 @@ namespace torneTec.PlatformManagement.Service.Grpc
                 // Manual reset, so once set, every waiter is released until ClearSyncObject.
                 // created is false if the event already existed, and Set, Reset and Close are then
                 // refused.
-                EventWaitHandle newEv = new EventWaitHandle(false, EventResetMode.ManualReset, syncObjectName, out created, sec);
+                EventWaitHandle newEv = EventWaitHandleAcl.Create(false, EventResetMode.ManualReset, syncObjectName, out created, sec);
                 syncObject = newEv;
             }
             catch (UnauthorizedAccessException)
@@ -96,7 +105,7 @@ namespace torneTec.PlatformManagement.Service.Grpc
 
                 try
                 { 
-                    appNotifyPmFinished = EventWaitHandle.OpenExisting(syncObjectName, EventWaitHandleRights.Synchronize);
+                    appNotifyPmFinished = EventWaitHandleAcl.OpenExisting(syncObjectName, EventWaitHandleRights.Synchronize);
                 }
                 catch (UnauthorizedAccessException)
                 { }

@@ -172,7 +172,12 @@ namespace torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller
             /// Final delete action; HelpInstallerOptions reports no file type for it whatever the
             /// help path is.
             /// </summary>
-            FinalDelete
+            FinalDelete,
+
+            /// <summary>
+            /// Install that the help installer handler (075) runs like Install.
+            /// </summary>
+            ForceInstall
         }
 
         /// <summary>
@@ -215,7 +220,14 @@ namespace torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller
             /// <summary>
             /// Asynchronous mode.
             /// </summary>
-            Async
+            Async,
+
+            // Modes that the help installer's ModeArgument (074) resolves.
+            none,
+
+            manual,
+
+            handler
         }
     }
 }

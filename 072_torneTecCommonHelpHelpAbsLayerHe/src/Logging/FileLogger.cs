@@ -93,9 +93,11 @@ namespace torneTec.Common.Help.HelpAbsLayerHelper.Logging
                 this.identifier = $"{name} ({ident}) ({thCounter})";
 
                 // read the environment variable
-                var logPath = Environment.GetEnvironmentVariable(
-                    this.logEnvironmentVariable,
-                    EnvironmentVariableTarget.Machine);
+                // Where there are no machine-wide variables (Mono on Linux), the process
+                // environment stands in for them.
+                var logPath = Environment.OSVersion.Platform == PlatformID.Win32NT
+                    ? Environment.GetEnvironmentVariable(this.logEnvironmentVariable, EnvironmentVariableTarget.Machine)
+                    : Environment.GetEnvironmentVariable(this.logEnvironmentVariable);
 
                 // no logging is intended => abort
                 if (string.IsNullOrEmpty(logPath))

@@ -7,6 +7,13 @@ namespace torneTec.Common.Help.HelpAbsLayerHelper.Logging
     {
         Info = 1,
         Warning = 2,
-        Error = 3
+        Error = 3,
+        // The names below are the ones the viewer, the installer handler and the mapping reader log with.
+        Fatal = 4,
+        Debug = 5,
+        Information = 6,
+        INFO = 7,
+        ERROR = 8,
+        EXCEPTION = 9
     }
 }

@@ -7,7 +7,7 @@ using System.Diagnostics.CodeAnalysis;
 
 using torneTec.Common.Help.HelpAbsLayerHelper;
 using torneTec.Common.Help.HelpAbsLayerHelper.Controlling;
-using torneTec.Common.Help.HelpAbsLayerHelper.Enums;
+using static torneTec.Common.Help.HelpAbsLayerHelper.Enums;
 using torneTec.Common.Help.HelpAbsLayerHelper.Logging;
 using torneTec.Common.Help.HelpAbsLayerViewer.Gui;
 using torneTec.Common.Help.HelpAbsLayerViewer.Grpc;
@@ -83,7 +83,7 @@ namespace torneTec.Common.Help.HelpAbsLayerViewer
         {
             try
             {
-                logger.Log($"--- VIEWER SESSION START ({Environment.ProcessId}) ---", MessageType.Information);
+                logger.Log($"--- VIEWER SESSION START ({System.Diagnostics.Process.GetCurrentProcess().Id}) ---", MessageType.Information);
                 Environment.ExitCode = 0;
 
                 processAttach.Check();
@@ -220,7 +220,7 @@ namespace torneTec.Common.Help.HelpAbsLayerViewer
             await viewerGrpcHost.StopAsync();
 
             logger.Log("return code: " + Environment.ExitCode, MessageType.Information);
-            logger.Log($"--- VIEWER SESSION END ({Environment.ProcessId}) ---", MessageType.Information);
+            logger.Log($"--- VIEWER SESSION END ({System.Diagnostics.Process.GetCurrentProcess().Id}) ---", MessageType.Information);
             Application.Exit();
             // Application.Exit only ends the message loop. Environment.Exit ends the process with
             // the stored code.

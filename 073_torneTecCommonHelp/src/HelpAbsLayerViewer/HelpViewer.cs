@@ -2,7 +2,7 @@ using System;
 
 using torneTec.Common.Help.Grpc.HandlerToViewer;
 
-using torneTec.Common.Help.HelpAbsLayerHelper.Enums;
+using static torneTec.Common.Help.HelpAbsLayerHelper.Enums;
 using torneTec.Common.Help.HelpAbsLayerHelper.Logging;
 using torneTec.Common.Help.HelpAbsLayerViewer.HelpTypes.Chm;
 using torneTec.Common.Help.HelpAbsLayerViewer.HelpTypes.Cobrili;

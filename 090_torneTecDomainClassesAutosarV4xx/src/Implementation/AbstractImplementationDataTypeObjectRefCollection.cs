@@ -3,7 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 
     using Foundation;
     using Foundation.Implementation;
-    using Support;
 
     /// <summary>
     ///  Autosar collection class for AbstractImplementationDataTypeObjectRef.

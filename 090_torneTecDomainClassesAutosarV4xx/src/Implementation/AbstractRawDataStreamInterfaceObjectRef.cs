@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 
     using Foundation;
     using Foundation.Implementation;
-    using Support;
 
     /// <summary>
     ///  Autosar complex class AbstractRawDataStreamInterfaceObjectRef.

@@ -1,3 +1,4 @@
+using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using System;
 using System.Runtime.Serialization;
 using System.Xml;
@@ -122,7 +123,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Gets or sets the Target of this reference if it contains a valid reference. 
     /// The Target property must be set to a valid instance that must be of one of this reference's Allowed types. If the instance is not allowed, an exception is thrown.
     /// </summary>
-    public new V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation Target
+    public new V4xx.IAdaptiveModuleInstantiation Target
     {
       get
       {
@@ -134,95 +135,95 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           case AdaptiveModuleInstantiationSubtypesEnum.UNDEFINED:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.CM_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.CRYPTO_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.DO_IP_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.GENERIC_DIAGNOSTIC_TRANSPORT_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.GENERIC_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.IAM_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.IDSM_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.LOG_AND_TRACE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.NM_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.OS_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.SOVD_GATEWAY_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.SOVD_SERVER_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.STATE_MANAGEMENT_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.TIME_SYNC_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.UCM_MASTER_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.UCM_SUBORDINATE_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.IDS_PLATFORM_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
            case AdaptiveModuleInstantiationSubtypesEnum.SOVD_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.UCM_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.NON_OS_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.ADAPTIVE_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           case AdaptiveModuleInstantiationSubtypesEnum.ADAPTIVE_FIREWALL_MODULE_INSTANTIATION:
           {
-            return base.TargetAsReferrable as V4xx.ModuleInstantiations.IAdaptiveModuleInstantiation;
+            return base.TargetAsReferrable as V4xx.IAdaptiveModuleInstantiation;
           }
           // Reached only for numeric enum values that have no case above, for example a value cast
           // from an integer through SetPropertyValue.
@@ -240,87 +241,87 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // The first interface that matches decides Dest. An object that implements more than one
         // of these interfaces gets the kind of the earliest check. Reordering the checks changes
         // which kind is recorded for such objects.
-        if (value is V4xx.ModuleInstantiations.IAdaptiveFirewallModuleInstantiation)
+        if (value is V4xx.IAdaptiveFirewallModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.ADAPTIVE_FIREWALL_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.ICmModuleInstantiation)
+        else if (value is V4xx.ICmModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.CM_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.ICryptoModuleInstantiation)
+        else if (value is V4xx.ICryptoModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.CRYPTO_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.IDoIpInstantiation)
+        else if (value is V4xx.IDoIpInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.DO_IP_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.IGenericDiagnosticTransportInstantiation)
+        else if (value is V4xx.IGenericDiagnosticTransportInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.GENERIC_DIAGNOSTIC_TRANSPORT_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.IGenericModuleInstantiation)
+        else if (value is V4xx.IGenericModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.GENERIC_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.IIamModuleInstantiation)
+        else if (value is V4xx.IIamModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.IAM_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.IIdsmModuleInstantiation)
+        else if (value is V4xx.IIdsmModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.IDSM_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.ILogAndTraceInstantiation)
+        else if (value is V4xx.ILogAndTraceInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.LOG_AND_TRACE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.INmInstantiation)
+        else if (value is V4xx.INmInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.NM_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.IOsModuleInstantiation)
+        else if (value is V4xx.IOsModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.OS_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.ISovdGatewayInstantiation)
+        else if (value is V4xx.ISovdGatewayInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.SOVD_GATEWAY_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.ISovdServerInstantiation)
+        else if (value is V4xx.ISovdServerInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.SOVD_SERVER_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.IStateManagementModuleInstantiation)
+        else if (value is V4xx.IStateManagementModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.STATE_MANAGEMENT_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.ITimeSyncModuleInstantiation)
+        else if (value is V4xx.ITimeSyncModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.TIME_SYNC_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.IUcmMasterModuleInstantiation)
+        else if (value is V4xx.IUcmMasterModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.UCM_MASTER_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.IUcmSubordinateModuleInstantiation)
+        else if (value is V4xx.IUcmSubordinateModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.UCM_SUBORDINATE_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.IIdsPlatformInstantiation)
+        else if (value is V4xx.IIdsPlatformInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.IDS_PLATFORM_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.ISovdModuleInstantiation)
+        else if (value is V4xx.ISovdModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.SOVD_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.IUcmModuleInstantiation)
+        else if (value is V4xx.IUcmModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.UCM_MODULE_INSTANTIATION;
         }
-        else if (value is V4xx.ModuleInstantiations.INonOsModuleInstantiation)
+        else if (value is V4xx.INonOsModuleInstantiation)
         {
           Dest = AdaptiveModuleInstantiationSubtypesEnum.NON_OS_MODULE_INSTANTIATION;
         }
@@ -339,13 +340,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level IAdaptiveFirewallModuleInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.IAdaptiveFirewallModuleInstantiation TargetAsAdaptiveFirewallModuleInstantiation
+    public V4xx.IAdaptiveFirewallModuleInstantiation TargetAsAdaptiveFirewallModuleInstantiation
     {
       get
       {
         // Returns null both when no target is set and when the target is of a different kind. The
         // same holds for every TargetAs property below.
-        return Target as V4xx.ModuleInstantiations.IAdaptiveFirewallModuleInstantiation;
+        return Target as V4xx.IAdaptiveFirewallModuleInstantiation;
       }
       set
       {
@@ -359,11 +360,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level ICmModuleInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.ICmModuleInstantiation TargetAsCmModuleInstantiation
+    public V4xx.ICmModuleInstantiation TargetAsCmModuleInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.ICmModuleInstantiation;
+        return Target as V4xx.ICmModuleInstantiation;
       }
       set
       {
@@ -375,11 +376,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level ICryptoModuleInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.ICryptoModuleInstantiation TargetAsCryptoModuleInstantiation
+    public V4xx.ICryptoModuleInstantiation TargetAsCryptoModuleInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.ICryptoModuleInstantiation;
+        return Target as V4xx.ICryptoModuleInstantiation;
       }
       set
       {
@@ -391,11 +392,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level IDoIpInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.IDoIpInstantiation TargetAsDoIpInstantiation
+    public V4xx.IDoIpInstantiation TargetAsDoIpInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.IDoIpInstantiation;
+        return Target as V4xx.IDoIpInstantiation;
       }
       set
       {
@@ -407,11 +408,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level IGenericDiagnosticTransportInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.IGenericDiagnosticTransportInstantiation TargetAsGenericDiagnosticTransportInstantiation
+    public V4xx.IGenericDiagnosticTransportInstantiation TargetAsGenericDiagnosticTransportInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.IGenericDiagnosticTransportInstantiation;
+        return Target as V4xx.IGenericDiagnosticTransportInstantiation;
       }
       set
       {
@@ -423,11 +424,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level IGenericModuleInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.IGenericModuleInstantiation TargetAsGenericModuleInstantiation
+    public V4xx.IGenericModuleInstantiation TargetAsGenericModuleInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.IGenericModuleInstantiation;
+        return Target as V4xx.IGenericModuleInstantiation;
       }
       set
       {
@@ -439,11 +440,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level IIamModuleInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.IIamModuleInstantiation TargetAsIamModuleInstantiation
+    public V4xx.IIamModuleInstantiation TargetAsIamModuleInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.IIamModuleInstantiation;
+        return Target as V4xx.IIamModuleInstantiation;
       }
       set
       {
@@ -455,11 +456,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level IIdsmModuleInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.IIdsmModuleInstantiation TargetAsIdsmModuleInstantiation
+    public V4xx.IIdsmModuleInstantiation TargetAsIdsmModuleInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.IIdsmModuleInstantiation;
+        return Target as V4xx.IIdsmModuleInstantiation;
       }
       set
       {
@@ -471,11 +472,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level ILogAndTraceInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.ILogAndTraceInstantiation TargetAsLogAndTraceInstantiation
+    public V4xx.ILogAndTraceInstantiation TargetAsLogAndTraceInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.ILogAndTraceInstantiation;
+        return Target as V4xx.ILogAndTraceInstantiation;
       }
       set
       {
@@ -487,11 +488,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level INmInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.INmInstantiation TargetAsNmInstantiation
+    public V4xx.INmInstantiation TargetAsNmInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.INmInstantiation;
+        return Target as V4xx.INmInstantiation;
       }
       set
       {
@@ -503,11 +504,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level IOsModuleInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.IOsModuleInstantiation TargetAsOsModuleInstantiation
+    public V4xx.IOsModuleInstantiation TargetAsOsModuleInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.IOsModuleInstantiation;
+        return Target as V4xx.IOsModuleInstantiation;
       }
       set
       {
@@ -519,11 +520,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level ISovdGatewayInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.ISovdGatewayInstantiation TargetAsSovdGatewayInstantiation
+    public V4xx.ISovdGatewayInstantiation TargetAsSovdGatewayInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.ISovdGatewayInstantiation;
+        return Target as V4xx.ISovdGatewayInstantiation;
       }
       set
       {
@@ -535,11 +536,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level ISovdServerInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.ISovdServerInstantiation TargetAsSovdServerInstantiation
+    public V4xx.ISovdServerInstantiation TargetAsSovdServerInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.ISovdServerInstantiation;
+        return Target as V4xx.ISovdServerInstantiation;
       }
       set
       {
@@ -551,11 +552,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level IStateManagementModuleInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.IStateManagementModuleInstantiation TargetAsStateManagementModuleInstantiation
+    public V4xx.IStateManagementModuleInstantiation TargetAsStateManagementModuleInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.IStateManagementModuleInstantiation;
+        return Target as V4xx.IStateManagementModuleInstantiation;
       }
       set
       {
@@ -567,11 +568,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level ITimeSyncModuleInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.ITimeSyncModuleInstantiation TargetAsTimeSyncModuleInstantiation
+    public V4xx.ITimeSyncModuleInstantiation TargetAsTimeSyncModuleInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.ITimeSyncModuleInstantiation;
+        return Target as V4xx.ITimeSyncModuleInstantiation;
       }
       set
       {
@@ -583,11 +584,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level IUcmMasterModuleInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.IUcmMasterModuleInstantiation TargetAsUcmMasterModuleInstantiation
+    public V4xx.IUcmMasterModuleInstantiation TargetAsUcmMasterModuleInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.IUcmMasterModuleInstantiation;
+        return Target as V4xx.IUcmMasterModuleInstantiation;
       }
       set
       {
@@ -599,11 +600,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Convenient access to target that is of type top-level IUcmSubordinateModuleInstantiation. The getter will return null if the Target is of another
     /// subtype. The setter will also set the Dest property to the correct enumeration.
     /// </summary>
-    public V4xx.ModuleInstantiations.IUcmSubordinateModuleInstantiation TargetAsUcmSubordinateModuleInstantiation
+    public V4xx.IUcmSubordinateModuleInstantiation TargetAsUcmSubordinateModuleInstantiation
     {
       get
       {
-        return Target as V4xx.ModuleInstantiations.IUcmSubordinateModuleInstantiation;
+        return Target as V4xx.IUcmSubordinateModuleInstantiation;
       }
       set
       {

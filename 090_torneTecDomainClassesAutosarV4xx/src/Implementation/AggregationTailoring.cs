@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation ;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation ;
-using torneTec.DomainClasses.Autosar.Foundation.Xml ;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml;
 using torneTec.DomainClasses;
-using torneTec.DomainClasses.Attributes;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Attributes;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
@@ -54,7 +52,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// &lt;/xs:element&gt;<br/>
     /// -->
     [ElementName("BLUEPRINT-POLICYS")]
-    [CollectionType(AutosarCodeGeneratorPluginAutosar.CollectionTypeAttribute.CollectionCategory.Choice)]
+    [CollectionType(CollectionCategory.Choice)]
     [DescriptionAttribute("If the atp Blueprint mechanism is applied by referring to this Blueprint this atp Blueprint identifies the corresponding policy. Note that only the policies which are known by the atp Blueprint mechanism can be referenced here.")]
     [XmlElementOrder(16)]
     public IAtpBlueprint_BlueprintPolicysCollection BlueprintPolicys
@@ -117,7 +115,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// &lt;/xs:element&gt;<br/>
     /// -->
     [ElementName("FUNCTIONAL-CLUSTER-REFS")]
-    [CollectionType(AutosarCodeGeneratorPluginAutosar.CollectionTypeAttribute.CollectionCategory.Role)]
+    [CollectionType(CollectionCategory.Role)]
     [DescriptionAttribute("This is the set of FunctionalClusters that participate in this target-configuration.")]
     [XmlElementOrder(19)]
     public IApmcFunctionalClusterDefObjectRefCollection FunctionalClusterRefs

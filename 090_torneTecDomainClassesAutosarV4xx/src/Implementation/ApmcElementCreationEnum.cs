@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using torneTec.DomainClasses;
-using torneTec.DomainClasses.Attributes;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Attributes;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

@@ -1,5 +1,4 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Interfaces;
 using System;
 using System.Xml;
 using System.Xml.XPath;

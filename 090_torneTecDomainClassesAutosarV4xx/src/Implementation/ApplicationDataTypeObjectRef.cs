@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Schema;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Interfaces;
 using CmnFnd = torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

@@ -1,4 +1,3 @@
-using torneTec.DomainClasses.Autosar.V4xx.Enabler;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
 	#pragma warning disable 108,114

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-	public partial class ArPackage_ElementsCollection : global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectCollection<global::torneTec.DomainClasses.Autosar.V4xx.GalroDorPackage_Element>, global::torneTec.DomainClasses.Autosar.V4xx.GalroDorPackage_ElementsCollection, global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<global::torneTec.DomainClasses.Autosar.V4xx.GalroDorPackage_Element>, global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBaseCollection, global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, global::torneTec.DomainClasses.Autosar.Foundation.IReferrableCollection, global::torneTec.DomainClasses.Autosar.Foundation.ISortableCollection
+	public partial class ArPackage_ElementsCollection : global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectCollection<global::torneTec.DomainClasses.Autosar.V4xx.GalroDorPackage_Element>, global::torneTec.DomainClasses.Autosar.V4xx.GalroDorPackage_ElementsCollection, global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<global::torneTec.DomainClasses.Autosar.V4xx.GalroDorPackage_Element>, global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBaseCollection, global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, global::torneTec.DomainClasses.Autosar.V4xx.IReferrableCollection, global::torneTec.DomainClasses.Autosar.Foundation.ISortableCollection
 	{
 		/// <summary>
 		/// Creates a diagnostic service validation mapping, appends it to this package's elements,

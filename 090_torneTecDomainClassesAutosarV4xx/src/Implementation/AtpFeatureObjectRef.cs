@@ -49,7 +49,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       #region IRef properties
 
       /// <value>The destination.</value>
-      [Attribute(0, "DEST", false)]
       public AtpFeatureSubtypesEnum Dest
       {
          get
@@ -65,7 +64,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       /// <summary>
       /// The attribute index 1 places this after DEST, index 0, among this class's attributes.
       /// </summary>
-      [Attribute(1, "BLUEPRINT-VALUE", false)]
       public string BlueprintValue
       {
          get

@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// A base type defined directly by size, encoding, alignment, byte order and native
     /// declaration. Every member is optional and is written only when set.
     /// </summary>
-    public class BaseTypeDirectDefinition : Autosar.Foundation.Implementation.AutosarObject, IBaseTypeDirectDefinition
+    public class BaseTypeDirectDefinition : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject, IBaseTypeDirectDefinition
     {
 
         private System.String _baseTypeSize;
@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         public BaseTypeDirectDefinition() : base() { }
 
-        public BaseTypeDirectDefinition(Autosar.Foundation.IAutosarObjectBase parent) : base(parent) { }
+        public BaseTypeDirectDefinition(torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase parent) : base(parent) { }
 
         public System.String BaseTypeSize
         {
@@ -144,16 +144,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// There are no child objects, so only this object is visited and the visitor depth is not
         /// changed.
         /// </summary>
-        public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor, System.String role = null)
+        public override void AcceptVisitor(torneTec.DomainClasses.Autosar.Foundation.IVisitor visitor, System.String role = null)
         {
             if (base.IsDeleted)
                 return;
             visitor.Visit(this, role);
         }
 
-        private static Autosar.Foundation.ITypeDescriptor _typeDescriptor;
+        private static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor _typeDescriptor;
 
-        public new static Autosar.Foundation.ITypeDescriptor TypeDescriptor
+        public new static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor TypeDescriptor
         {
             get
             {
@@ -179,7 +179,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
         }
 
-        public override Autosar.Foundation.ITypeDescriptor GetTypeDescriptor() => TypeDescriptor;
+        public override torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor GetTypeDescriptor() => TypeDescriptor;
 
         public override global::System.Object GetPropertyValue(System.String propertyName, ref System.Boolean found)
         {

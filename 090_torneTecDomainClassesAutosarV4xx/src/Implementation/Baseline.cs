@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Holds the standard baseline a data exchange point follows: revision strings plus references
     /// to custom specifications and custom SDG definitions.
     /// </summary>
-    public class Baseline : Autosar.Foundation.Implementation.AutosarObject, IBaseline
+    public class Baseline : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject, IBaseline
     {
 
         private System.Collections.Generic.IList<System.String> _standardRevisions;
@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         public Baseline() : base() { }
 
-        public Baseline(Autosar.Foundation.IAutosarObjectBase parent) : base(parent) { }
+        public Baseline(torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase parent) : base(parent) { }
 
         /// <summary>
         /// Never returns null. The list is created on first read, so even reading it allocates an
@@ -59,7 +59,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// A deleted object is skipped along with all of its children. Standard revisions are plain
         /// strings, so they are never visited.
         /// </summary>
-        public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor, System.String role = null)
+        public override void AcceptVisitor(torneTec.DomainClasses.Autosar.Foundation.IVisitor visitor, System.String role = null)
         {
             if (base.IsDeleted)
                 return;
@@ -82,9 +82,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// Shared by all instances and built once on first use. There is no lock, so two threads
         /// racing here could each build a descriptor.
         /// </summary>
-        private static Autosar.Foundation.ITypeDescriptor _typeDescriptor;
+        private static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor _typeDescriptor;
 
-        public new static Autosar.Foundation.ITypeDescriptor TypeDescriptor
+        public new static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor TypeDescriptor
         {
             get
             {
@@ -109,7 +109,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
         }
 
-        public override Autosar.Foundation.ITypeDescriptor GetTypeDescriptor() => TypeDescriptor;
+        public override torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor GetTypeDescriptor() => TypeDescriptor;
 
         /// <summary>
         /// The base class is asked first, so inherited property names take precedence. An unknown

@@ -152,11 +152,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <param name="propertyName">The name of the property to look for.</param>
     /// <param name="found"><c>true</c> if a property with the given name was found; otherwise <c>false</c>.</param>
     /// <returns>A <see cref="System.Object"/> that can be used to "box" the property value.</returns>
-    public override object GetPropertyValue(string propertyName, out bool found)
+    public override object GetPropertyValue(string propertyName, ref bool found)
     {
       // Base properties are looked up first, so a base property with the same name shadows the one
       // here.
-      object value = base.GetPropertyValue(propertyName, out found);
+      object value = base.GetPropertyValue(propertyName, ref found);
       if (found)
       {
         return value;

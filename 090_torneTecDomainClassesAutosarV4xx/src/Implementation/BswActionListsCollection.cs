@@ -1,5 +1,5 @@
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
-    public class StateManagementActionList : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarIdentifiableObject, IStateManagementActionList {
+    public class StateManagementActionList : torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, IStateManagementActionList {
         private IStateManagementActionList_ActionItemsCollection _actionItems;
         private IModeDeclarationInStateManagementStateNotificationInstanceRef _affectedStateIref;
         private static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor _typeDescriptor;

@@ -7,7 +7,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    using System.Xml;
    
    using torneTec.DomainClasses.Autosar.Foundation;
-   using torneTec.DomainClasses.Autosar.Foundation.Generic;
    using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
    

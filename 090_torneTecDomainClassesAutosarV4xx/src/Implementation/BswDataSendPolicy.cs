@@ -2,8 +2,6 @@ using System;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx.Foundation.Implementation;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
 	/*

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Exceptions;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -1,16 +1,13 @@
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Base;
-using torneTec.DomainClasses.Autosar.V4xx.Datatype;
-using torneTec.DomainClasses.Autosar.V4xx.DataExchange;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
   /// <summary>
   /// Implementation of BswEntryRelationship
   /// </summary>
-  [System.Xml.Serialization.XmlRootAttribute("BswEntryRelationship", Namespace = XmlFormatHelpers.ArNamespaceUrl, IsNullable = false)]
+  [System.Xml.Serialization.XmlRootAttribute("BswEntryRelationship", Namespace = "http://autosar.org/schema/r4.0", IsNullable = false)]
   [Serializable()]
   public class BswEntryRelationship : AutosarObject, IBswEntryRelationship
   {

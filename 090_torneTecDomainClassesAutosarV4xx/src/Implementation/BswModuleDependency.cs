@@ -12,13 +12,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	/// Class which represents &quot;BswModuleDependency&quot;.
 	/// <p>This class collects the dependencies of a BSW module or cluster on a certain other BSW module.</p>
 	/// </summary>
-	public class BswModuleDependency : torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleDependency
+	public class BswModuleDependency : torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V4xx.IBswModuleDependency
 	{
 		private string _targetModuleId;
-		private torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleDescriptionRefConditionalCollection _targetModuleRefs;
-		private torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleEntryRefConditionalCollection _requiredEntrys;
-		private torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleEntryRefConditionalCollection _expectedCallbacks;
-		private torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleDependency_ServiceItemsCollection _serviceItems;
+		private torneTec.DomainClasses.Autosar.V4xx.IBswModuleDescriptionRefConditionalCollection _targetModuleRefs;
+		private torneTec.DomainClasses.Autosar.V4xx.IBswModuleEntryRefConditionalCollection _requiredEntrys;
+		private torneTec.DomainClasses.Autosar.V4xx.IBswModuleEntryRefConditionalCollection _expectedCallbacks;
+		private torneTec.DomainClasses.Autosar.V4xx.IBswModuleDependency_ServiceItemsCollection _serviceItems;
 		private IVariationPoint _variationPoint;
 
 		/// <summary>
@@ -71,7 +71,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <summary>
 		/// Gets target module refs.
 		/// </summary>
-		public torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleDescriptionRefConditionalCollection TargetModuleRefs
+		public torneTec.DomainClasses.Autosar.V4xx.IBswModuleDescriptionRefConditionalCollection TargetModuleRefs
 		{
 			get
 			{
@@ -89,7 +89,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <summary>
 		/// Collects the entry requirements regarding a certain other module.
 		/// </summary>
-		public torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleEntryRefConditionalCollection RequiredEntrys
+		public torneTec.DomainClasses.Autosar.V4xx.IBswModuleEntryRefConditionalCollection RequiredEntrys
 		{
 			get
 			{
@@ -104,7 +104,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <summary>
 		/// Gets expected callbacks.
 		/// </summary>
-		public torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleEntryRefConditionalCollection ExpectedCallbacks
+		public torneTec.DomainClasses.Autosar.V4xx.IBswModuleEntryRefConditionalCollection ExpectedCallbacks
 		{
 			get
 			{
@@ -119,7 +119,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <summary>
 		/// Gets service items.
 		/// </summary>
-		public torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleDependency_ServiceItemsCollection ServiceItems
+		public torneTec.DomainClasses.Autosar.V4xx.IBswModuleDependency_ServiceItemsCollection ServiceItems
 		{
 			get
 			{

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		System.Collections.IEnumerable,
 		torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBaseCollection,
 		torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase,
-		torneTec.DomainClasses.Autosar.Foundation.IReferrableCollection,
+		torneTec.DomainClasses.Autosar.V4xx.IReferrableCollection,
 		torneTec.DomainClasses.Autosar.Foundation.ISortableCollection
 	{
 		/// <summary>

@@ -1,6 +1,5 @@
 using torneTec.DomainClasses.Autosar.Foundation;
 using System;
-using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObject;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 

@@ -1,4 +1,3 @@
-using torneTec.DomainClasses.Autosar.V4xx.Implementation.UILabels;
 
 using System;
 using System.ComponentModel;

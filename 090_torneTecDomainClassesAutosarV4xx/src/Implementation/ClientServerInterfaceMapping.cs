@@ -8,13 +8,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
     using torneTec;
     using torneTec.DomainClasses;
-    using torneTec.DomainClasses.Autosar.Autosar452;
-    using torneTec.DomainClasses.Autosar.Autosar452.PM0;
-    using torneTec.DomainClasses.Autosar.DcfFormat;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
     using torneTec.DomainClasses.Autosar.V4xx;
-    using torneTec.DomainClasses.Foundation;
 
     /// <summary>
     /// Defines the mapping of ClientServerOperations in context of two different ClientServerInterfaces.

@@ -5,7 +5,6 @@ using System.Xml;
 using System.Runtime.Serialization;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Schema.Tools;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

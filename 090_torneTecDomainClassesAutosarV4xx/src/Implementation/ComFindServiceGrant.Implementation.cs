@@ -6,18 +6,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
   /*ImplementationNamespaces ReplaceStart*/ 
-	using AutosarBase = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarBase;
 	using AutosarObject = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject;
-	using AutosarReferrableObject = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarReferrableObject;
 	using TypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor;
-	using XmlFormatHelpers = torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers;
+	using XmlFormatHelpers = torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers;
 	using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
 	using IAutosarObjectBase = torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase;
 	using IVisitor = torneTec.DomainClasses.Autosar.Foundation.IVisitor;
 	using ITypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor;
 	using IPropertyDescriptor = torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor;
 	using IXmlFormat = torneTec.DomainClasses.Autosar.Foundation.IXmlFormat;
-	using XmlFormatAttribute = torneTec.DomainClasses.Autosar.Foundation.XmlFormatAttribute;
 	using AutosarObjectRef = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef;
 	using V4xxMain = torneTec.DomainClasses.Autosar.V4xx.Main;
 	/*ImplementationNamespaces ReplaceEnd*/ 

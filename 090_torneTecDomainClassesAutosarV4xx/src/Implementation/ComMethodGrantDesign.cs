@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Implementation.Automatic;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Attributes;
-using torneTec.DomainClasses.Autosar.Foundation.Proxy;
 using torneTec.DomainClasses.Autosar.V4xx.Implementation;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -13,7 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	/// <summary>
 	/// C# Class:  ConstantReference (Implementation)
 	/// </summary>
-	public class ConstantReference : AutosarObject, torneTec.DomainClasses.Autosar.V4xx.Implementation.IConstantReference
+	public class ConstantReference : AutosarObject, torneTec.DomainClasses.Autosar.V4xx.IConstantReference
 	{
 
 		#region Fields
@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		private IVariationPoint _variationPoint;
 
 		
-		private torneTec.DomainClasses.Autosar.V4xx.Implementation.IConstantSpecificationObjectRef _constantRef;
+		private torneTec.DomainClasses.Autosar.V4xx.IConstantSpecificationObjectRef _constantRef;
 
 		private static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor _typeDescriptor;
 

@@ -2,7 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.Configuration;
     
     /// <summary>
     /// Collection of specific details for the CouplingElement of couplingType switch. [LifeCycleStatus = CANDIDATE!!!]

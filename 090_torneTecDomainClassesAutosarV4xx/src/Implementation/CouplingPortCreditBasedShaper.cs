@@ -2,9 +2,8 @@ using System;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using IAnnotation = torneTec.DomainClasses.Autosar.V4xx.Implementation.IAnnotation;
-using IIdentityCheck = torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentityCheck;
-using IShortNameFragment = torneTec.DomainClasses.Autosar.V4xx.Implementation.IShortNameFragment;
+using IAnnotation = torneTec.DomainClasses.Autosar.V4xx.IAnnotation;
+using IShortNameFragment = torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -1,8 +1,8 @@
+using JetBrains.Annotations;
 using System;
 using System.Linq;
 using System.Xml;
 
-using JetBrains.Annotations;
 
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;

@@ -1,6 +1,6 @@
+using JetBrains.Annotations;
 using System.Collections.Generic;
 
-using JetBrains.Annotations;
 
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;

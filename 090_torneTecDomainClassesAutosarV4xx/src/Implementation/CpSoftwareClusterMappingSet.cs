@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using XF = torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers;
+using XF = torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

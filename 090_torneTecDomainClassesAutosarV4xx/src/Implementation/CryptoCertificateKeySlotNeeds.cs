@@ -2,7 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
   using System;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.Attributes;
   using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
   /// <summary>

@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   using System.Runtime.Serialization;
   using System.Xml;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.Attributes;
   using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
   /// <summary>

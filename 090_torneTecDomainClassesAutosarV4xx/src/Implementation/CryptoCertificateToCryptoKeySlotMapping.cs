@@ -6,7 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   using System.ComponentModel;
   using System.Xml;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.Attributes;
   using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
   /// <summary>

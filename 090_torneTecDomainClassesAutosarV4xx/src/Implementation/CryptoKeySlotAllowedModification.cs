@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Exceptions;
 using torneTec.DomainClasses.Autosar.V4xx;
 using torneTec.DomainClasses.Autosar.V4xx.Implementation;
 

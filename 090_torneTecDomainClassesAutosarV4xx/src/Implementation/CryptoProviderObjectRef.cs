@@ -1,8 +1,6 @@
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Mappings;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Implementation.Mappings;
 using System.Xml;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

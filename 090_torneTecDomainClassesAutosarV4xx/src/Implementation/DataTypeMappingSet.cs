@@ -310,10 +310,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       /// </summary>
       /// <param name="propertyName">Name of the property to access.</param>
       /// <param name="found">Indicates if a property with the given name was found.</param>
-      public override object GetPropertyValue(string propertyName, out bool found)
+      public override object GetPropertyValue(string propertyName, ref bool found)
       {
          // Base properties come first, so a name known to the base class is never handled below.
-         object iret = base.GetPropertyValue(propertyName, out found);
+         object iret = base.GetPropertyValue(propertyName, ref found);
          if (found == true) return iret;
          if (propertyName == "VariationPoint")
          {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Interfaces;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     /// <summary>

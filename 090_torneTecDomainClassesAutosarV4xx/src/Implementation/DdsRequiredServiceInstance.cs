@@ -4,7 +4,6 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using torneTec.DomainClasses.Autosar.Foundation.RIExtensions;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -1,24 +1,11 @@
 using System;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.V4xx.AutosarTopLevelStructure;
-using torneTec.DomainClasses.Autosar.V4xx.AutosarPredefinedDataTypeLibrary;
-using torneTec.DomainClasses.Autosar.V4xx.BasicSoftwareModuleStructure;
-using torneTec.DomainClasses.Autosar.V4xx.CompilerAbstraction;
-using torneTec.DomainClasses.Autosar.V4xx.DataConstraintElement;
-using torneTec.DomainClasses.Autosar.V4xx.DataConstraintInAutosar;
-using torneTec.DomainClasses.Autosar.V4xx.M2AutosarDataTypes;
-using torneTec.DomainClasses.Autosar.V4xx.M2ImplementationDataTypes;
-using torneTec.DomainClasses.Autosar.V4xx.M2M2SystemRegistry;
-using torneTec.DomainClasses.Autosar.V4xx.MacroExtension;
-using torneTec.DomainClasses.Autosar.V4xx.MemoryMappingExtension;
-using torneTec.DomainClasses.Autosar.V4xx.PlatformModuleStructure;
-using torneTec.DomainClasses.Autosar.V4xx.StandardizationTemplate;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
 	/// <summary>Reference to a DDS Secure Governance object.</summary>
-	public class DdsSecureGovernanceObjectRef : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, System.IComparable, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, torneTec.DomainClasses.Autosar.V4xx.Implementation.IRef, torneTec.DomainClasses.Autosar.V4xx.Implementation.IDdsSecureGovernanceObjectRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
+	public class DdsSecureGovernanceObjectRef : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, System.IComparable, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, torneTec.DomainClasses.Autosar.V4xx.IRef, torneTec.DomainClasses.Autosar.V4xx.IDdsSecureGovernanceObjectRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
 	{
 		private static ITypeDescriptor _typeDescriptor;
 

@@ -13,7 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// are created on demand by their getters.
     /// </summary>
     [Serializable()]
-    public class DdsServiceInstanceToMachineMapping : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarIdentifiableObject, IDdsServiceInstanceToMachineMapping
+    public class DdsServiceInstanceToMachineMapping : torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, IDdsServiceInstanceToMachineMapping
     {
         private IVariationPoint _variationPoint;
         

@@ -2,10 +2,6 @@ using System;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.General.V4xx;
-using torneTec.DomainClasses.Autosar.General.V4xx.Implementation;
-using torneTec.DomainClasses.Autosar.GeneralTemplate.V4xx;
-using torneTec.DomainClasses.Autosar.GeneralTemplate.V4xx.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
     /// <summary>
     /// List of dependencies that keeps each member's parent link pointing at the collection.
     /// </summary>
-    public class DependencyOnArtifactCollection : AutosarObjectCollection<IDependencyOnArtifact>, IDependencyOnArtifactCollection, IAutosarObjectCollection<IDependencyOnArtifact>, System.Collections.Generic.IList<IDependencyOnArtifact>, System.Collections.Generic.ICollection<IDependencyOnArtifact>, System.Collections.Generic.IEnumerable<IDependencyOnArtifact>, System.Collections.IEnumerable, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBaseCollection, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, torneTec.DomainClasses.Autosar.Foundation.IReferrableCollection, torneTec.DomainClasses.Autosar.Foundation.ISortableCollection {
+    public class DependencyOnArtifactCollection : AutosarObjectCollection<IDependencyOnArtifact>, IDependencyOnArtifactCollection, IAutosarObjectCollection<IDependencyOnArtifact>, System.Collections.Generic.IList<IDependencyOnArtifact>, System.Collections.Generic.ICollection<IDependencyOnArtifact>, System.Collections.Generic.IEnumerable<IDependencyOnArtifact>, System.Collections.IEnumerable, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBaseCollection, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, torneTec.DomainClasses.Autosar.V4xx.IReferrableCollection, torneTec.DomainClasses.Autosar.Foundation.ISortableCollection {
         public DependencyOnArtifactCollection() {
         }
 

@@ -349,9 +349,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// The base class is asked first, so a name it knows is answered by the base class and is
         /// never looked up here.
         /// </summary>
-        public override object? GetPropertyValue(string propertyName, out bool found)
+        public override object? GetPropertyValue(string propertyName, ref bool found)
         {
-            object? result = base.GetPropertyValue(propertyName, out found);
+            object? result = base.GetPropertyValue(propertyName, ref found);
             if (found)
             {
                 return result;

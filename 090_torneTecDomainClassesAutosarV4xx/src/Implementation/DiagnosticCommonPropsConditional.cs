@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// This element was generated/modified due to an atpVariation stereotype.
     /// </summary>
-    public class DiagnosticCommonPropsConditional : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject, torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticCommonPropsConditional
+    public class DiagnosticCommonPropsConditional : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject, torneTec.DomainClasses.Autosar.V4xx.IDiagnosticCommonPropsConditional
     {
         private string _agingRequiresTestedCycle;
         private double _authenticationTimeout;
@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         private IDiagnosticDebounceAlgorithmPropsCollection _debounceAlgorithmPropss;
         private ByteOrderEnum _defaultEndianness;
         private bool _hasDefaultEndianness;
-        private torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticCommonPropsContent_DiagnosticAddressesCollection _diagnosticAddresses;
+        private torneTec.DomainClasses.Autosar.V4xx.IDiagnosticCommonPropsContent_DiagnosticAddressesCollection _diagnosticAddresses;
         private string _dtcStatusAvailabilityMask;
         private DiagnosticDataCaptureEnum _environmentDataCapture;
         private bool _hasEnvironmentDataCapture;
@@ -217,7 +217,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <summary>
         /// Non ordered aggregation.
         /// </summary>
-        public torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticCommonPropsContent_DiagnosticAddressesCollection DiagnosticAddresses
+        public torneTec.DomainClasses.Autosar.V4xx.IDiagnosticCommonPropsContent_DiagnosticAddressesCollection DiagnosticAddresses
         {
             // Created on first access with this element as owner, and never null when read.
             get

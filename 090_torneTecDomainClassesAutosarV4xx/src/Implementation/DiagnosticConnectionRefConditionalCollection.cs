@@ -4,7 +4,6 @@
 using System.ComponentModel;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Metatypes;
 
 // disable warning CS1591 - missing XML comment for publicly visible type or member 
 #pragma warning disable CS1591

@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    using System.Xml;
 
    using torneTec.DomainClasses.Autosar.Foundation;
-   using torneTec.DomainClasses.Autosar.Foundation.Facilities;
    using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
    /// <summary>

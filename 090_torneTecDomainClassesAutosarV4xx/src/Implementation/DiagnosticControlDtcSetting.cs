@@ -3,7 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    using System;
    using System.Xml;
    using torneTec.DomainClasses.Autosar.Foundation;
-   using torneTec.DomainClasses.Autosar.Foundation.Facilities;
    using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
    /// <summary>

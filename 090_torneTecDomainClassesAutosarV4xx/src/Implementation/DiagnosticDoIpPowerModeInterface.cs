@@ -129,7 +129,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 
 		/// <summary/>
-		public torneTec.DomainClasses.Autosar.V4xx.Implementation.ServiceProviderEnum ServiceKind
+		public torneTec.DomainClasses.Autosar.V4xx.ServiceProviderEnum ServiceKind
 		{
 			get
 			{

@@ -252,7 +252,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       #endregion
       
       #region Accept Visitor
-      public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor, string role = null)
+      public override void AcceptVisitor(torneTec.DomainClasses.Autosar.Foundation.IVisitor visitor, string role = null)
       {
          // A deleted element and everything below it are hidden from visitors.
          if (IsDeleted)

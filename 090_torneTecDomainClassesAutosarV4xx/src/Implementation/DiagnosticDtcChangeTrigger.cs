@@ -5,7 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System.Xml;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Implementation;
 
     /// <summary>
     /// This is a diagnostic trigger with an optional initial event status and a string status mask,

@@ -43,7 +43,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
        /// <summary>
        ///  Gets the Audiences property.
        ///</summary> 
-       public global::System.Collections.Generic.IList<global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticAudienceEnum> Audiences
+       public global::System.Collections.Generic.IList<global::torneTec.DomainClasses.Autosar.V4xx.DiagnosticAudienceEnum> Audiences
        {
            get
            {
@@ -57,7 +57,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
        /// <summary>
        /// Created lazily by the Audiences getter, so callers always receive a non-null list.
        /// </summary>
-       private System.Collections.Generic.IList<global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticAudienceEnum> _audiences;
+       private System.Collections.Generic.IList<global::torneTec.DomainClasses.Autosar.V4xx.DiagnosticAudienceEnum> _audiences;
  
        /// <summary>
        ///  Gets or sets the DiagRequirement property.
@@ -106,7 +106,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
        /// <summary>
        ///  Gets or sets the InitialStatus property.
        ///</summary> 
-       public global::torneTec.DomainClasses.Autosar.V4xx.Implementation.EventAcceptanceStatusEnum InitialStatus
+       public global::torneTec.DomainClasses.Autosar.V4xx.EventAcceptanceStatusEnum InitialStatus
        {
            get
            {
@@ -124,7 +124,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                this.HasInitialStatus = true;
            }
        }
-       private global::torneTec.DomainClasses.Autosar.V4xx.Implementation.EventAcceptanceStatusEnum _initialStatus;
+       private global::torneTec.DomainClasses.Autosar.V4xx.EventAcceptanceStatusEnum _initialStatus;
  
        /// <summary>
        /// Gets or sets whether the optional InitialStatus property exists.

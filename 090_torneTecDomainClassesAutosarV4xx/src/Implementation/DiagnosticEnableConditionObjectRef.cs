@@ -1,12 +1,12 @@
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-  public class DiagnosticEnableConditionObjectRef : Autosar.Foundation.Implementation.AutosarObjectRef, Autosar.Foundation.IAutosarObject, Autosar.Foundation.IAutosarObjectBase, System.IComparable, Autosar.Foundation.IXmlFormat, Autosar.Foundation.IAutosarObjectRef, IRef, IDiagnosticEnableConditionObjectRef
+  public class DiagnosticEnableConditionObjectRef : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, System.IComparable, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef, IRef, IDiagnosticEnableConditionObjectRef
   {
     public DiagnosticEnableConditionObjectRef()
     {
     }
 
-    public DiagnosticEnableConditionObjectRef(Autosar.Foundation.IAutosarObjectBase parent) : base(parent)
+    public DiagnosticEnableConditionObjectRef(torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase parent) : base(parent)
     {
     }
 
@@ -63,7 +63,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
     }
 
-    public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor, string role = null)
+    public override void AcceptVisitor(torneTec.DomainClasses.Autosar.Foundation.IVisitor visitor, string role = null)
     {
       if (this.IsDeleted)
       {
@@ -72,8 +72,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       visitor.Visit(this, role);
     }
 
-    private static Autosar.Foundation.ITypeDescriptor _typeDescriptor;
-    public new static Autosar.Foundation.ITypeDescriptor TypeDescriptor
+    private static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor _typeDescriptor;
+    public new static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor TypeDescriptor
     {
       get
       {
@@ -99,7 +99,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
     }
 
-    public override Autosar.Foundation.ITypeDescriptor GetTypeDescriptor()
+    public override torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor GetTypeDescriptor()
     {
       return TypeDescriptor;
     }

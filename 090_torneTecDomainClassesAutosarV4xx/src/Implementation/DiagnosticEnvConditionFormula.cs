@@ -4,7 +4,6 @@ using System;
 using System.Xml;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-    using Functionality;
     /// <summary>
     /// <para>A DiagnosticEnvConditionFormula embodies the computation instruction 
     /// that is to be evaluated at runtime to determine if the DiagnosticEnvironmentalCondition is currently present (i.e. the formula is evaluated to true) or not (otherwise). 

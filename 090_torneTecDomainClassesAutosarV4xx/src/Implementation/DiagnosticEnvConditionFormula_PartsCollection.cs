@@ -3,7 +3,6 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-    using Functionality;
 
     /// <summary>
     /// Holds the parts of a formula, which may be nested formulas or data, data element and mode

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// This class contains a mapping of a DiagnosticEvent to the corresponding EnableConditionGroup.
     /// </summary>
-    public  class DiagnosticEventToEnableConditionGroupMapping:AutosarIdentifiableObject , torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticMapping , torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPoint , torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticEventToEnableConditionGroupMapping
+    public  class DiagnosticEventToEnableConditionGroupMapping:AutosarIdentifiableObject , torneTec.DomainClasses.Autosar.V4xx.IDiagnosticMapping , torneTec.DomainClasses.Autosar.V4xx.IHasVariationPoint , torneTec.DomainClasses.Autosar.V4xx.IDiagnosticEventToEnableConditionGroupMapping
     {
         #region Attributes
 

@@ -1,6 +1,5 @@
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using s = torneTec.DomainClasses.Autosar.Foundation.Schema;
 using System.Xml;
 using System;
 

@@ -5,7 +5,6 @@
 //
 
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using ArxmlSerializerHelpers;
 using System.Linq;
 
 using System;

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V4xx;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Implementation.DomainExtensions;
 
 
 

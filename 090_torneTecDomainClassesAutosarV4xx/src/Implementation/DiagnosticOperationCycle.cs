@@ -5,9 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   using System.Xml;
 
   using torneTec.DomainClasses;
-  using torneTec.DomainClasses.Common;
-  using torneTec.DomainClasses.Implementation;
-  using torneTec.DomainClasses.Support;
   using torneTec.DomainClasses.Autosar.Foundation;
   using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 

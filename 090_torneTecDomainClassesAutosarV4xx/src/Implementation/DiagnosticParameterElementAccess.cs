@@ -1,6 +1,5 @@
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Shape;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// This meta-class acts as a single point for defining structured references to a specific DiagnosticParameterElement.
     /// </summary>
-    public class DiagnosticParameterElementAccess : Autosar.Foundation.Implementation.AutosarObject, Autosar.Foundation.IAutosarObject, Autosar.Foundation.IAutosarObjectBase, System.IComparable, Autosar.Foundation.IXmlFormat, IDiagnosticParameterElementAccess
+    public class DiagnosticParameterElementAccess : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, System.IComparable, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, IDiagnosticParameterElementAccess
     {
 
         /// <summary>

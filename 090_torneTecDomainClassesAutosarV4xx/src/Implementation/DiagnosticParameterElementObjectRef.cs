@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// A reference to a DiagnosticParameterElement. Local references must reference DiagnosticParameterElements using this DEST.
     /// </summary>
-    public class DiagnosticParameterElementObjectRef : AutosarObjectRef, Autosar.Foundation.IAutosarObject, Autosar.Foundation.IAutosarObjectBase, System.IComparable, Autosar.Foundation.IXmlFormat, IRef, IDiagnosticParameterElementObjectRef, IAutosarObjectRef
+    public class DiagnosticParameterElementObjectRef : AutosarObjectRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, System.IComparable, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, IRef, IDiagnosticParameterElementObjectRef, IAutosarObjectRef
     {
         /// <summary>
         /// Attribute that must indicate the reference target type. The target type are the concrete subtypes of DiagnosticParameterElement.

@@ -4,7 +4,6 @@
 
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Threading;
 using System;
 using System.Collections;
 using System.Collections.Generic;

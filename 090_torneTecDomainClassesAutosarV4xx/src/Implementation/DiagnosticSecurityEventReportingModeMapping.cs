@@ -12,10 +12,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	public class DiagnosticSecurityEventReportingModeMapping : AutosarIdentifiableObject,  IDiagnosticSecurityEventReportingModeMapping
 	{
         private  IVariationPoint _variationPoint;
-        private  torneTec.DomainClasses.Autosar.V4xx.Implementation.ICpSoftwareClusterObjectRef _providerSoftwareClusterRef;
-		private  torneTec.DomainClasses.Autosar.V4xx.Implementation.ICpSoftwareClusterObjectRef _requesterSoftwareClusterRef;
-		private  torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticDataElementObjectRef _dataElementRef;
-		private  torneTec.DomainClasses.Autosar.V4xx.Implementation.ISecurityEventContextPropsObjectRef _securityEventRef;
+        private  torneTec.DomainClasses.Autosar.V4xx.ICpSoftwareClusterObjectRef _providerSoftwareClusterRef;
+		private  torneTec.DomainClasses.Autosar.V4xx.ICpSoftwareClusterObjectRef _requesterSoftwareClusterRef;
+		private  torneTec.DomainClasses.Autosar.V4xx.IDiagnosticDataElementObjectRef _dataElementRef;
+		private  torneTec.DomainClasses.Autosar.V4xx.ISecurityEventContextPropsObjectRef _securityEventRef;
 		private static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor _typeDescriptor;
 		public DiagnosticSecurityEventReportingModeMapping() : base()
 		{
@@ -47,7 +47,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
             }
         }
-		public torneTec.DomainClasses.Autosar.V4xx.Implementation.ICpSoftwareClusterObjectRef ProviderSoftwareClusterRef
+		public torneTec.DomainClasses.Autosar.V4xx.ICpSoftwareClusterObjectRef ProviderSoftwareClusterRef
 		{
 			get 
 			{
@@ -60,7 +60,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				return _providerSoftwareClusterRef;
 			}
 		}
-		public torneTec.DomainClasses.Autosar.V4xx.Implementation.ICpSoftwareClusterObjectRef RequesterSoftwareClusterRef
+		public torneTec.DomainClasses.Autosar.V4xx.ICpSoftwareClusterObjectRef RequesterSoftwareClusterRef
 		{
 			get 
 			{
@@ -71,7 +71,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				return _requesterSoftwareClusterRef;
 			}
 		}
-		public torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticDataElementObjectRef DataElementRef
+		public torneTec.DomainClasses.Autosar.V4xx.IDiagnosticDataElementObjectRef DataElementRef
 		{
 			get 
 			{
@@ -82,7 +82,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				return _dataElementRef;
 			}
 		}
-		public torneTec.DomainClasses.Autosar.V4xx.Implementation.ISecurityEventContextPropsObjectRef SecurityEventRef
+		public torneTec.DomainClasses.Autosar.V4xx.ISecurityEventContextPropsObjectRef SecurityEventRef
 		{
 			get 
 			{

@@ -1,6 +1,5 @@
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.XmlParser;
 using System;
 using System.Linq;
 using System.Xml;

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Xml.Serialization;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Utilities;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
@@ -11,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// This is a SOVD "configuration parameter" service instance with an optional variation point
     /// and a method reference that always exists.
     /// </summary>
-    public class DiagnosticSovdConfigurationParameter : global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarIdentifiableObject
+    public class DiagnosticSovdConfigurationParameter : global::torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject
         // Implementations
         , torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSovdConfigurationParameter
     {

@@ -1,7 +1,6 @@
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
 using System.Xml;
-using torneTec.DomainClasses.Autosar.Foundation.Utilities;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

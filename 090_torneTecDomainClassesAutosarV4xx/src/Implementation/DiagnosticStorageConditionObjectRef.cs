@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		IDiagnosticStorageConditionObjectRef,
 		global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
 	{
-		private torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticStorageConditionSubtypesEnum _dest;
+		private torneTec.DomainClasses.Autosar.V4xx.DiagnosticStorageConditionSubtypesEnum _dest;
 		private string _blueprintValue;
 
 		/// <summary>
@@ -40,7 +40,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <summary>
 		/// Indicates the target type to be referenced.
 		/// </summary>
-		public torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticStorageConditionSubtypesEnum Dest
+		public torneTec.DomainClasses.Autosar.V4xx.DiagnosticStorageConditionSubtypesEnum Dest
 		{
 			get
 			{
@@ -70,7 +70,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <summary>
 		/// Gets or sets the target of this reference.
 		/// </summary>
-		public new global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticStorageCondition Target
+		public new global::torneTec.DomainClasses.Autosar.V4xx.IDiagnosticStorageCondition Target
 		{
 			get
 			{

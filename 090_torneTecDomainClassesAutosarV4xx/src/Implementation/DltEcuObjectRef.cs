@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Metamodel;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

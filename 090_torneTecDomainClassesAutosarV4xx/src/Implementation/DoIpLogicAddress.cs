@@ -19,7 +19,6 @@ using System.Linq;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using ICharacterData = torneTec.DomainClasses.Autosar.Foundation.ICharacterData;
 using ArgumentNullException = System.ArgumentNullException;
 using InvalidOperationException = System.InvalidOperationException;
 using ArgumentOutOfRangeException = System.ArgumentOutOfRangeException;

@@ -13,7 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       /// Created on first access with this object as parent, so it is never null. Even reading
       /// Count allocates the collection.
       /// </summary>
-      public torneTec.DomainClasses.Autosar.V4xx.Implementation.IDoIpLogicTargetAddressPropsObjectRefCollection DoIpTargetAddressRefs
+      public torneTec.DomainClasses.Autosar.V4xx.IDoIpLogicTargetAddressPropsObjectRefCollection DoIpTargetAddressRefs
       {
          get
          {
@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             return _doIpTargetAddressRefs;
          }
       }
-      private torneTec.DomainClasses.Autosar.V4xx.Implementation.IDoIpLogicTargetAddressPropsObjectRefCollection _doIpTargetAddressRefs;
+      private torneTec.DomainClasses.Autosar.V4xx.IDoIpLogicTargetAddressPropsObjectRefCollection _doIpTargetAddressRefs;
 
       #endregion
 

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Utilities;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

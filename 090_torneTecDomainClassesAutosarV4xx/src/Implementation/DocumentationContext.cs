@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   /// 
   /// Note that this is an &lt;&lt;atpMixed&gt;&gt;. The contents needs to be considered as ordered. 
   /// </summary>
-  [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class."), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
+  [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class."), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
     public class DocumentationContext : AutosarReferrableObject, IDocumentationContext
   {
     /// <summary>
@@ -171,7 +171,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// </summary>
     /// <param name="visitor"> The visitor.</param>
     /// <param name="role"> The role or <see langword="null" />.</param>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class."), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0", Justification = "This is a generated class."), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Quality", "CA1808:AvoidUnnecessarySpecialization", Justification = "This is a generated class."), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Quality", "CA1811:AvoidUncalledPrivateCode", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class."), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0", Justification = "This is a generated class."), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Quality", "CA1808:AvoidUnnecessarySpecialization", Justification = "This is a generated class."), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Quality", "CA1811:AvoidUncalledPrivateCode", Justification = "This is a generated class.")]
     public override void AcceptVisitor(IVisitor visitor, string role = null) {
       // Deleted objects and their whole subtree are skipped by visitors.
       if (IsDeleted) {
@@ -203,7 +203,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Gets the type descriptor for DocumentationContext.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class."), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Quality", "CA1810:InitializeReferenceTypeStaticFieldsInline", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class."), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Quality", "CA1810:InitializeReferenceTypeStaticFieldsInline", Justification = "This is a generated class.")]
     public static ITypeDescriptor TypeDescriptor
     {
       get
@@ -239,7 +239,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Gets the type descriptor for DocumentationContext.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class.")]
     public override ITypeDescriptor GetTypeDescriptor()
     {
       return TypeDescriptor;
@@ -248,7 +248,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Look up a named property value.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class."), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class."), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0", Justification = "This is a generated class.")]
     public override object GetPropertyValue(string propertyName, ref bool found)
     {
       // Base properties take precedence; a name found there is never looked up here.
@@ -284,7 +284,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Set a named property value.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
     public override bool SetPropertyValue(string propertyName, object value)
     {
       if (base.SetPropertyValue(propertyName, value))
@@ -319,7 +319,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Delete child.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
       if (objectToBeDeleted != null)
@@ -359,7 +359,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Dump all elements as xml.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
     public override void WriteElementsAsXml(XmlWriter xmlWriter)
     {
       // Element order follows the schema: base elements first, then LONG-NAME, FEATURE-IREF and
@@ -394,7 +394,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Reads the child elements from xml.
     /// </summary>
     /// <param name="xmlReader">The XML reader.</param>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
     public override void ReadElementsFromXml(XmlReader xmlReader)
     {
       // Reading is sequential and in schema order; each optional element is taken only if it is

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   /// <summary>
   /// Reference to a Documentation feature. 
   /// </summary>
-  [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class."), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
+  [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class."), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
     public class DocumentationObjectRef : AutosarObjectRef, IDocumentationObjectRef
   {
     /// <summary>
@@ -101,7 +101,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// </summary>
     /// <param name="visitor"> The visitor.</param>
     /// <param name="role"> The role or <see langword="null" />.</param>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0", Justification = "This is a generated class.")]
     public override void AcceptVisitor(IVisitor visitor, string role = null) {
       // A reference has no children, so only the reference itself is visited.
       if (IsDeleted) {
@@ -115,7 +115,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Gets the type descriptor for DocumentationObjectRef.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class."), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Quality", "CA1810:InitializeReferenceTypeStaticFieldsInline", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class."), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Quality", "CA1810:InitializeReferenceTypeStaticFieldsInline", Justification = "This is a generated class.")]
     public static ITypeDescriptor TypeDescriptor
     {
       get
@@ -146,7 +146,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Gets the type descriptor for DocumentationObjectRef.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class.")]
     public override ITypeDescriptor GetTypeDescriptor()
     {
       return TypeDescriptor;
@@ -155,7 +155,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Look up a named property value.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class."), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class."), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0", Justification = "This is a generated class.")]
     public override object GetPropertyValue(string propertyName, ref bool found)
     {
       // Base properties take precedence over Dest and BlueprintValue.
@@ -183,7 +183,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Set a named property value.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
     public override bool SetPropertyValue(string propertyName, object value)
     {
       if (base.SetPropertyValue(propertyName, value))
@@ -212,7 +212,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Dump all attributes of this object to an XmlWriter.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
     public override void WriteAttributesAsXml(XmlWriter xmlWriter)
     {
       base.WriteAttributesAsXml(xmlWriter);
@@ -234,7 +234,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Reads the AUTOSAR attributes from an XmlReader.
     /// </summary>
     /// <param name="xmlReader">The XML reader.</param>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
     public override void ReadAttributesFromXml(XmlReader xmlReader)
     {
       base.ReadAttributesFromXml(xmlReader);

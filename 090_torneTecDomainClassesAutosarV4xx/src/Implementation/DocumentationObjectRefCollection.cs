@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   /// <summary>
   /// The Implementation for IDocumentationObjectRefCollection.
   /// </summary>
-  [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Naming", "CA1710:IdentifiersShouldHaveCorrectSuffix", Justification = "This is a generated class. "), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class."), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
+  [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Naming", "CA1710:IdentifiersShouldHaveCorrectSuffix", Justification = "This is a generated class. "), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "This is a generated class."), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity", Justification = "This is a generated class.")]
   public class DocumentationObjectRefCollection : AutosarObjectCollection<IDocumentationObjectRef>, IDocumentationObjectRefCollection
   {
     /// <summary>
@@ -43,7 +43,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Adds a new element at the end of the collection.
     /// </summary>
     /// <returns>The new element that has been added.</returns>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Design", "CA1062:Declare types in namespaces", MessageId = "0", Justification = "This is a generated class."), global::torneTec.DomainClasses.Autosar.ThirdParty.XliHelper.SuppressMessage("Microsoft.Quality", "CA1808:AvoidUnnecessarySpecialization", Justification = "This is a generated class.")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("torneTec.DomainClasses.Autosar.Code.AutosarDomainGenerator", "1.0.0.0"), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Declare types in namespaces", MessageId = "0", Justification = "This is a generated class."), global::System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Quality", "CA1808:AvoidUnnecessarySpecialization", Justification = "This is a generated class.")]
     public IDocumentationObjectRef AddNew()
     {
       // Created directly rather than through the factory, with no parent until Add sets it.

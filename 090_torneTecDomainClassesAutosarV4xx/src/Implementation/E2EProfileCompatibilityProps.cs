@@ -2,7 +2,6 @@ using System.Diagnostics;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Utilities;
 using static torneTec.DomainClasses.Autosar.Foundation.FoundationMain;
 using System;
 using System.Linq;

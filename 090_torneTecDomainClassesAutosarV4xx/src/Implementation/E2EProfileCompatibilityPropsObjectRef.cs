@@ -1,7 +1,6 @@
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Utilities;
 using System;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

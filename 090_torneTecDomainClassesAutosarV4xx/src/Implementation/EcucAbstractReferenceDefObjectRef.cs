@@ -3,9 +3,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    using System;
    using System.Xml;
    using torneTec.DomainClasses.Autosar.Foundation;
-   using torneTec.DomainClasses.Autosar.Foundation.Primitives;
    using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-   using torneTec.DomainClasses.Autosar.Foundation.AutosarObjectProtocol;
  
    public class EcucAbstractReferenceDefObjectRef : AutosarObjectRef, IEcucAbstractReferenceDefObjectRef {
       

@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    using System;
    using System.Xml;
    using torneTec.DomainClasses;
-   using torneTec.DomainClasses.Validation;
    using torneTec.DomainClasses.Autosar.Foundation;
    
    /// <summary>

@@ -4,7 +4,6 @@ using System.Xml;
 using System.Linq;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.ValidatorFactory;
 using System.Collections.Generic;
 
 

@@ -5,8 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System.Xml;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.Meta;
-    using torneTec.DomainClasses.Autosar.Foundation.Meta.Implementation;
     
     
     /// <summary>

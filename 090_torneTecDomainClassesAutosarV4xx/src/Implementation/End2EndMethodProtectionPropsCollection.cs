@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     ///  Collection of IEnd2EndMethodProtectionProps objects
     /// </summary>
-    public class End2EndMethodProtectionPropsCollection : AutosarObjectCollection<IEnd2EndMethodProtectionProps>, IEnd2EndMethodProtectionPropsCollection, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<IEnd2EndMethodProtectionProps>, IList<IEnd2EndMethodProtectionProps>, ICollection<IEnd2EndMethodProtectionProps>, IEnumerable<IEnd2EndMethodProtectionProps>, IEnumerable, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBaseCollection, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, torneTec.DomainClasses.Autosar.Foundation.IReferrableCollection, torneTec.DomainClasses.Autosar.Foundation.ISortableCollection
+    public class End2EndMethodProtectionPropsCollection : AutosarObjectCollection<IEnd2EndMethodProtectionProps>, IEnd2EndMethodProtectionPropsCollection, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<IEnd2EndMethodProtectionProps>, IList<IEnd2EndMethodProtectionProps>, ICollection<IEnd2EndMethodProtectionProps>, IEnumerable<IEnd2EndMethodProtectionProps>, IEnumerable, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBaseCollection, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, torneTec.DomainClasses.Autosar.V4xx.IReferrableCollection, torneTec.DomainClasses.Autosar.Foundation.ISortableCollection
     {
 
         /// <summary>

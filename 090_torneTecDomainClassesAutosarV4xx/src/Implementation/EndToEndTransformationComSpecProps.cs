@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.XPathExtensionFunctions;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using Helpers = torneTec.DomainClasses.Autosar.Foundation.Implementation.Helpers;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

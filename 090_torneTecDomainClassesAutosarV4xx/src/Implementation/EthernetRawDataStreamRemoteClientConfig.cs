@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using Helpers = torneTec.DomainClasses.Autosar.Foundation.Implementation.Helpers;
 using System.Runtime.CompilerServices;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

@@ -1,6 +1,5 @@
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Utilities;
 using System;
 using System.Xml;
 using System.Linq;

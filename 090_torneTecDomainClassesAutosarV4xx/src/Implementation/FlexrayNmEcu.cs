@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	/// <summary>
 	/// FlexRay specific attributes.
 	/// </summary>
-	public class FlexrayNmEcu : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject, torneTec.DomainClasses.Autosar.V4xx.Implementation.IFlexrayNmEcu
+	public class FlexrayNmEcu : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject, torneTec.DomainClasses.Autosar.V4xx.IFlexrayNmEcu
 	{
 		// Empty constructor
 		public FlexrayNmEcu() : base()

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	/// <summary>
 	/// A collection of type IFloatValueVariationPoint_MixedContentItem instances.
 	/// </summary>
-	public class FloatValueVariationPoint_MixedContentItemsCollection : global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectCollection<global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItem>, global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItemsCollection, global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItem>, global::System.Collections.Generic.IList<global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItem>, global::System.Collections.Generic.ICollection<global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItem>, global::System.Collections.Generic.IEnumerable<global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItem>, global::System.Collections.IEnumerable, global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBaseCollection, global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, global::torneTec.DomainClasses.Autosar.Foundation.IOrderedCollection
+	public class FloatValueVariationPoint_MixedContentItemsCollection : global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectCollection<global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItem>, global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItemsCollection, global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItem>, global::System.Collections.Generic.IList<global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItem>, global::System.Collections.Generic.ICollection<global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItem>, global::System.Collections.Generic.IEnumerable<global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItem>, global::System.Collections.IEnumerable, global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBaseCollection, global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, global::torneTec.DomainClasses.Autosar.V4xx.IOrderedCollection
 	{
 		/// <summary>
 		/// Initializes a new instance of the FloatValueVariationPoint_MixedContentItemsCollection class.
@@ -106,7 +106,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// Creates a new IStringObject instance, adds it to the current list and returns it.
 		/// </summary>
 		/// <returns>Newly created instance.</returns>
-		public global::torneTec.DomainClasses.Autosar.Foundation.IStringObject AddNewStringObject()
+		public global::torneTec.DomainClasses.Autosar.V4xx.IStringObject AddNewStringObject()
 		{
 			// The string item starts with whatever Value the factory gives it, and the XML reader
 			// assigns its value right after this returns.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using torneTec.DomainClasses.Autosar.Foundation;
 using System.Xml;
-using torneTec.DomainClasses.Autosar.Foundation.Io;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -2,7 +2,6 @@ using System;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using torneTec.DomainClasses.Autosar.Foundation;
 using System.Xml;
-using torneTec.DomainClasses.Autosar.Foundation.Io;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -1,3 +1,4 @@
+using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;

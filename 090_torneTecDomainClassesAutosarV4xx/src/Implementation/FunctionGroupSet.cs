@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 
-using torneTec.DomainClasses.Autosar.V4xx.General;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 
-using torneTec.DomainClasses.Autosar.V4xx.General;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 

@@ -1,6 +1,5 @@
 using System.Collections;
 
-using torneTec.DomainClasses.Autosar.V4xx.General;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 

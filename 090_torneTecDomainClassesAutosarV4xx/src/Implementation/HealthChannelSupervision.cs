@@ -12,11 +12,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   ///<summary>
   ///This element defines a health channel representing the status of a PhmSupervision.
   ///</summary>
-  public class HealthChannelSupervision : AutosarIdentifiableObject, IHealthChannelSupervision, global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IPlatformHealthManagementContribution_HealthChannel
+  public class HealthChannelSupervision : AutosarIdentifiableObject, IHealthChannelSupervision, global::torneTec.DomainClasses.Autosar.V4xx.IPlatformHealthManagementContribution_HealthChannel
   {
 
-    private global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IRecoveryNotificationObjectRefCollection _recoveryNotificationRefs;
-    private global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IGlobalSupervisionObjectRef _supervisionRef;
+    private global::torneTec.DomainClasses.Autosar.V4xx.IRecoveryNotificationObjectRefCollection _recoveryNotificationRefs;
+    private global::torneTec.DomainClasses.Autosar.V4xx.IGlobalSupervisionObjectRef _supervisionRef;
 
     /// <summary>
     /// Initializes a new instance of the <see cref="HealthChannelSupervision"/> class.

@@ -10,12 +10,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   ///<summary>
   ///Http over TCP as transport protocol. [LifeCycleStatus = OBSOLETE!!!]
   ///</summary>
-  public class HttpTp : AutosarObject, IHttpTp, global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IApplicationEndpoint_TpConfiguration
+  public class HttpTp : AutosarObject, IHttpTp, global::torneTec.DomainClasses.Autosar.V4xx.IApplicationEndpoint_TpConfiguration
   {
 
     private string _contentType;
     private string _protocolVersion;
-    private torneTec.DomainClasses.Autosar.V4xx.Implementation.RequestMethodEnum _requestMethod;
+    private torneTec.DomainClasses.Autosar.V4xx.RequestMethodEnum _requestMethod;
     /// <summary>
     /// A separate flag is needed because the enum's default value is itself a legal value and
     /// cannot mean "unset".

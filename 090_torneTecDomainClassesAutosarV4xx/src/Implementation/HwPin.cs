@@ -5,7 +5,6 @@ using System.Xml;
 
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx._Hardware;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -1,4 +1,3 @@
-using torneTec.Runtime.InteropServices;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 

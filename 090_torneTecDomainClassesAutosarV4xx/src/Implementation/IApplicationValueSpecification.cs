@@ -1,5 +1,4 @@
 using System;
-using torneTec.Runtime.InteropServices;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 

@@ -1,7 +1,8 @@
+using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-  using Autosar.Foundation;
-  using Autosar.Foundation.Implementation;
+  using torneTec.DomainClasses.Autosar.Foundation;
+  using torneTec.DomainClasses.Autosar.Foundation.Implementation;
   using V4xx;
 
   /// <summary>

@@ -1,4 +1,3 @@
-using torneTec.DomainClasses.Undo;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using System.Linq;

@@ -2,7 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
   using System.Runtime.CompilerServices;
   using torneTec.DomainClasses;
-  using torneTec.DomainClasses.Implementation;
   using torneTec.DomainClasses.Autosar.Foundation;
   using torneTec.DomainClasses.Autosar.Foundation.Implementation;
   

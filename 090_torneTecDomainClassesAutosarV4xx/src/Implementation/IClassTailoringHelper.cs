@@ -2,8 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     using System;
     using torneTec.DomainClasses;
-    using torneTec.DomainClasses.Implementation;
-    using torneTec.DomainClasses.Validation;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 

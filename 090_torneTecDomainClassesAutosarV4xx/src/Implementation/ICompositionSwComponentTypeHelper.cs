@@ -1,11 +1,7 @@
 using System;
 using System.ComponentModel;
 using torneTec.DomainClasses;
-using torneTec.DomainClasses.Implementation;
-using torneTec.DomainClasses.Autosar.VendorExtension;
 using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
-using IAbstractAutosarExceptionFactory = torneTec.DomainClasses.Autosar.Foundation.IAbstractAutosarExceptionFactory;
-using AutosarReadException = torneTec.DomainClasses.Autosar.Foundation.AutosarReadException;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -1,5 +1,4 @@
 using torneTec.DomainClasses.Autosar;
-using torneTec.DomainClasses.Autosar.Implementation;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 

@@ -1,6 +1,5 @@
 using System;
 using torneTec.DomainClasses.Autosar;
-using torneTec.DomainClasses.Autosar.Implementation;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 

@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
 	using System.ComponentModel.Design;
 	using torneTec.DomainClasses.Autosar.Foundation;
-	using torneTec.DomainClasses.Autosar.Foundation.Services;
 	using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 	using System.Diagnostics.CodeAnalysis;
 	

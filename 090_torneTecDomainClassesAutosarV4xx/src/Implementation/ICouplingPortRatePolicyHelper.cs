@@ -1,5 +1,4 @@
 using System;
-using torneTec.DomainClasses.Autosar.Foundation.Meta;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using torneTec.DomainClasses.Autosar.Foundation.Meta;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 

@@ -2,7 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     using System.ComponentModel;
     using torneTec.DomainClasses;
-    using torneTec.DomainClasses.Attributes;
     using torneTec.DomainClasses.Autosar.V4xx;
     using torneTec.DomainClasses.Autosar.V4xx.Implementation;
     using torneTec.DomainClasses.Autosar.Foundation;

@@ -3,7 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	using Foundation;
 	using Foundation.Implementation;
 	using DomainClasses;
-	using Foundation.FileHandling;
 
 	/// <summary>
 	/// AUTOSAR element <b>IDiagnosticEventPortMapping</b>.<br/>

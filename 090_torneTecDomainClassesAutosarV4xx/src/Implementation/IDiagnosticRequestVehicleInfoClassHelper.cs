@@ -2,8 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     using System.Linq;
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.DomainClasses.Autosar.Foundation.Collections;
-    using torneTec.DomainClasses.Autosar.Foundation.Internal;
     using torneTec.DomainClasses.Autosar.V4xx;
     /// <summary>
     /// The IDiagnosticRequestVehicleInfoClass helper class to provide static type descriptor for the data model from the ARXML scheme file for the type IDiagnosticRequestVehicleInfoClass.

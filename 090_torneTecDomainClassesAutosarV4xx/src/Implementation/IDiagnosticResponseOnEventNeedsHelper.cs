@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using torneTec.DomainClasses.Autosar.Foundation;
-using Ct = torneTec.DomainClasses.Autosar.Foundation.Implementation.HelperCollectionTypes;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

@@ -1,6 +1,5 @@
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-    using CommonServiceLocator;
     using System.Diagnostics.CodeAnalysis;
     using System.Xml.Serialization;
     using torneTec.DomainClasses.Autosar.Foundation;

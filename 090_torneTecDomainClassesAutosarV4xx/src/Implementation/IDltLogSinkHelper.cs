@@ -3,14 +3,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System.Diagnostics;
     using torneTec;
     using torneTec.DomainClasses;
-    using torneTec.DomainClasses.Attributes;
-    using torneTec.DomainClasses.Validation;
     using System.ComponentModel;
     using System.Xml.Serialization;
     using DC = torneTec.DomainClasses;
     using AUTOSAR = torneTec.DomainClasses.Autosar.V4xx;
-    using torneTec.DomainClasses.Languages.Xml;
-    using torneTec.DomainClasses.Languages.Workspace;
 
     /// <summary>
     /// Builds and caches the descriptor for IDltLogSink, an element that can be packaged and

@@ -2,11 +2,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
    using System;
    using System.ComponentModel;
-   using torneTec.Runtime.InteropServices;
 
    using torneTec.DomainClasses;
    using torneTec.DomainClasses.Autosar;
-   using torneTec.DomainClasses.Implementation;
    using torneTec.DomainClasses.Autosar.Foundation;
    using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 

@@ -1,9 +1,6 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Enums;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using ITypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor;
-using IModelAccessor = torneTec.DomainClasses.Autosar.Foundation.IModelAccessor;
-using ModelAccessor = torneTec.DomainClasses.Autosar.Foundation.ModelAccessor;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -1,10 +1,8 @@
 #pragma warning disable 1591
 using System.Diagnostics;
-using DCF = torneTec.DomainClasses.Foundation;
 using DCA = torneTec.DomainClasses.Autosar;
 using DCAI = torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using DCAT = torneTec.DomainClasses.Autosar.Foundation;
-using DCF_CDT = torneTec.DomainClasses.Autosar.Foundation.ChangeDescription.Types;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     /// <summary>

@@ -9,7 +9,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   using D = torneTec.DomainClasses;
   using torneTec.DomainClasses;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.Core;
   using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
   /// <summary>

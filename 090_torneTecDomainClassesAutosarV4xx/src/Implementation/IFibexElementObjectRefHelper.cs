@@ -5,7 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System.Collections.Generic;
     using System.Xml.Serialization;
     using torneTec.DomainClasses;
-    using torneTec.DomainClasses.Implementation;
     using torneTec.DomainClasses.Autosar;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;

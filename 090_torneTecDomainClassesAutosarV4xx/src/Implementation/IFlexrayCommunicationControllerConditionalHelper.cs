@@ -2,9 +2,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     using System.Xml.Serialization;
     using torneTec.DomainClasses;
-    using torneTec.DomainClasses.Impl;
     using torneTec.DomainClasses.Autosar.Foundation;
-    using torneTec.DomainClasses.Autosar.Foundation.Impl;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
     
     /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Mapping.XmlSerialization;
-using torneTec.DomainClasses.Autosar.Foundation.Utilities;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
 using System.ComponentModel;

@@ -3,12 +3,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	#region Using Directives
 
 
-	using torneTec.Runtime.Diagnostics;
 
 	using torneTec.DomainClasses;
 	using torneTec.DomainClasses.Autosar.Foundation;
 	using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-	using Extensibility = torneTec.DomainClasses.Foundation;
 
 	#endregion	
 

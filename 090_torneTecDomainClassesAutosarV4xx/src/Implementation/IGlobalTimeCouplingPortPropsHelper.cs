@@ -5,7 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
     using torneTec.DomainClasses.Autosar.Foundation;
     using Xml = System.Xml.Serialization;
-    using Exts = torneTec.DomainClasses.Extensions;
     
     
     /// <summary>

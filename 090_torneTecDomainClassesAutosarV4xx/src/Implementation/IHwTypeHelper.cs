@@ -8,7 +8,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
     using IEnumerable = System.Collections.IEnumerable;
     using IEnumerator = System.Collections.IEnumerator;
-    using IValueSet = torneTec.DomainClasses.Autosar.Foundation.IValueSet;
 
     /// <summary>
     /// This represents the ability to describe Hardware types on an abstract level. The particular types of hardware are distinguished by the category. This category determines the applicable attributes. The possible categories and attributes are defined in HwCategory.

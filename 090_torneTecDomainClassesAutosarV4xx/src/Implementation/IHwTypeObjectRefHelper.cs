@@ -9,7 +9,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
     using IEnumerable = System.Collections.IEnumerable;
     using IEnumerator = System.Collections.IEnumerator;
-    using IValueSet = torneTec.DomainClasses.Autosar.Foundation.IValueSet;
 
     /// <summary>
     /// Interface for object reference. Valid target types are:

@@ -1,6 +1,5 @@
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Implementation;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
   /// <summary>

@@ -9,7 +9,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
     using IEnumerable = System.Collections.IEnumerable;
     using IEnumerator = System.Collections.IEnumerator;
-    using IValueSet = torneTec.DomainClasses.Autosar.Foundation.IValueSet;
 
     /// <summary>
     /// This meta-class represents the ability to define a definition of an IAM instantiation.

@@ -9,7 +9,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
     using IEnumerable = System.Collections.IEnumerable;
     using IEnumerator = System.Collections.IEnumerator;
-    using IValueSet = torneTec.DomainClasses.Autosar.Foundation.IValueSet;
 
     /// <summary>
     /// Configuration of filter rules for ICMP (Internet Control Message Protocol).

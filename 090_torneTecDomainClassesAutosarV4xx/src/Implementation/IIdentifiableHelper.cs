@@ -9,7 +9,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
     using IEnumerable = System.Collections.IEnumerable;
     using IEnumerator = System.Collections.IEnumerator;
-    using IValueSet = torneTec.DomainClasses.Autosar.Foundation.IValueSet;
 
     /// <summary>
     /// Instances of this class can be referred to by their identifier (within the namespace borders). In addition to this, Identifiables are objects which contribute significantly to the overall structure of an AUTOSAR description. In particular, Identifiables might contain Identifiables.

@@ -11,19 +11,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   using NotifyCollectionChangedAction = global::System.Collections.Specialized.NotifyCollectionChangedAction;
   using NotifyCollectionChangedEventArgs = global::System.Collections.Specialized.NotifyCollectionChangedEventArgs;
 
-  using torneTec.Runtime.InteropServices;
 
-  using global::M1.DomainClasses.Core;
-  using global::M1.Types;
 
   using torneTec.DomainClasses.Autosar.Foundation;
   using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
-  using M1Class = global::M1.DomainClasses.Core.M1Class;
-  using M1Model = global::M1.DomainClasses.Core.M1Model;
 
 
-  using static torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeFactoryHelper;
 
   /// <summary>
   /// Lazily builds and caches the descriptor for IInterpolationRoutineMappingSetObjectRef. Later

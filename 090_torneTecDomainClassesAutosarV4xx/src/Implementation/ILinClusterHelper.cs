@@ -5,10 +5,6 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using torneTec.DomainClasses.Autosar.V4xx.Implementation;
 using torneTec.DomainClasses.Autosar.V4xx;
-using CDataKind = torneTec.DomainClasses.Autosar.Foundation.CDataKind;
-using INamedObject = torneTec.DomainClasses.Autosar.Foundation.INamedObject;
-using ITaggedValue = torneTec.DomainClasses.Autosar.Foundation.ITaggedValue;
-using IUserDefinedIdentifier = torneTec.DomainClasses.Autosar.Foundation.IUserDefinedIdentifier;
 
 #endregion namespaces
 

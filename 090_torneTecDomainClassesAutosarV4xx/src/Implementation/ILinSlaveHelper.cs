@@ -2,9 +2,6 @@
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-    using torneTec.Runtime.InteropServices;
-    using torneTec.Runtime.InteropServices.Attributes;
-    using torneTec.Runtime.InteropServices.Construction;
     
     
     /// <summary>

@@ -3,9 +3,6 @@
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     using System;
-    using torneTec.Runtime.InteropServices;
-    using torneTec.Runtime.InteropServices.Attributes;
-    using torneTec.Runtime.InteropServices.Construction;
     
     
     /// <summary>

@@ -3,7 +3,6 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using torneTec.DomainClasses.Autosar.V4xx;
 using torneTec.DomainClasses.Autosar.V4xx.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Interfaces;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     /// <summary>

@@ -3,11 +3,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System;
     using System.ComponentModel;
     using torneTec.DomainClasses;
-    using torneTec.DomainClasses.Implementation;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
-    using ARElement = torneTec.DomainClasses.Autosar.Foundation.Implementation.ARElementHelper;
 
     /// <summary>
 	/// This meta-class represents the ability to qualify configuration parameters 

@@ -2,11 +2,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     using System.ComponentModel;
     using torneTec.DomainClasses;
-    using torneTec.DomainClasses.Implementation;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
-    using ARElement = torneTec.DomainClasses.Autosar.Foundation.Implementation.ARElementHelper;
 
     /// <summary>
     /// MACsec Port Access Entity (PAE) configuration

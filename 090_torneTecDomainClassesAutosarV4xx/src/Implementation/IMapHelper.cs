@@ -4,11 +4,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System.ComponentModel;
     using System.Linq;
     using torneTec.DomainClasses;
-    using torneTec.DomainClasses.Implementation;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
-    using ARElement = torneTec.DomainClasses.Autosar.Foundation.Implementation.ARElementHelper;
 
     /// <summary>
     /// Image maps enable authors to specify regions of an image or object and assign a specific 

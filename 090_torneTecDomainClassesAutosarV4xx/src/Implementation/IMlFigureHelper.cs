@@ -1,7 +1,6 @@
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     using torneTec.DomainClasses;
-    using torneTec.DomainClasses.Implementation;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 

@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using torneTec.Runtime.Data;
-using torneTec.Runtime.Data.Collections;
 using AUTOSAR04xR40 = torneTec.DomainClasses.Autosar.V4xx;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

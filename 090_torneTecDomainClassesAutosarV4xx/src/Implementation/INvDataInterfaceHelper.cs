@@ -1,9 +1,6 @@
 using System.ComponentModel;
 
 using torneTec.DomainClasses;
-using torneTec.DomainClasses.Utilities;
-using torneTec.DomainClasses.Attributes;
-using torneTec.DomainClasses.Services;
 
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

@@ -2,10 +2,7 @@ using System;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
-using IMultilanguageReferrable = torneTec.DomainClasses.Autosar.Foundation.IMultilanguageReferrable;
-using IReferrable = torneTec.DomainClasses.Autosar.Foundation.IReferrable;
 using IAutosarReferrableObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject;
-using ApplicationException = torneTec.DomainClasses.Autosar.Foundation.ApplicationException;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

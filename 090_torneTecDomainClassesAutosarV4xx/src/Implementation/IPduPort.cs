@@ -17,7 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	/// Generated class: IPduPort
 	/// </para>
 	/// </remarks>
-	public class IPduPort : torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V4xx.Implementation.IIPduPort, torneTec.DomainClasses.Autosar.V4xx.Implementation.ICommunicationConnector_EcuCommPortInstance
+	public class IPduPort : torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V4xx.IIPduPort, torneTec.DomainClasses.Autosar.V4xx.ICommunicationConnector_EcuCommPortInstance
 	{
 		/// <summary>
 		/// Backing field for CommunicationDirection

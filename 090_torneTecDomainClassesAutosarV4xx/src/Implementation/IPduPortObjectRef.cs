@@ -18,7 +18,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	/// Generated class: IPduPortObjectRef
 	/// </para>
 	/// </remarks>
-	public class IPduPortObjectRef : AutosarObjectRef, torneTec.DomainClasses.Autosar.V4xx.Implementation.IIPduPortObjectRef
+	public class IPduPortObjectRef : AutosarObjectRef, torneTec.DomainClasses.Autosar.V4xx.IIPduPortObjectRef
 	{
 		/// <summary>
 		/// Backing field for Dest

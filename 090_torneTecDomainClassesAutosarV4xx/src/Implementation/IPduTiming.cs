@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    using System.Xml;
   using System.Runtime.CompilerServices;
   using torneTec.DomainClasses;
-  using torneTec.DomainClasses.Utilities;
   using torneTec.DomainClasses.Autosar;
   using torneTec.DomainClasses.Autosar.Foundation;
   using torneTec.DomainClasses.Autosar.Foundation.Implementation;

@@ -6,7 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using global::System.Linq;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.Storage;
 
     /// <summary>
     /// This meta-class represents the ability to define a mapping between an existing data type in a key-value-storage stored by a previous version to a new data type used on application software level in the current version.

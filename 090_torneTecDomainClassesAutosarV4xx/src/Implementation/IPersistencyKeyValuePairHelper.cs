@@ -6,7 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using global::System.Linq;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.Storage;
 
     /// <summary>
     /// This meta-class represents the ability to formally model a key-value pair in the context of the target-configuration of persistency.

@@ -6,7 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using global::System.Linq;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.Storage;
 
     /// <summary>
     /// Interface for the elements in a choice collection.

@@ -1,13 +1,9 @@
 using System;
 using System.ComponentModel;
-using torneTec.Runtime.Utility;
-using torneTec.Runtime.InteropServices;
 using torneTec.DomainClasses;
-using torneTec.DomainClasses.Common.Implementation;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
-using torneTec.UmlLibrary;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
   /// <summary>

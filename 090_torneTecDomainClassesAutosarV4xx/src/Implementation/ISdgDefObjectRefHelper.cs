@@ -3,7 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
 	using System;
 	using torneTec.DomainClasses;
-	using torneTec.DomainClasses.Implementation;
 
 	/// <summary>
 	/// Builds and caches the descriptor for ISdgDefObjectRef, a reference whose only valid target

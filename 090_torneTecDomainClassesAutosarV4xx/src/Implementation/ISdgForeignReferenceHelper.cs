@@ -2,7 +2,6 @@
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
 	using torneTec.DomainClasses;
-	using torneTec.DomainClasses.Implementation;
 
 	/// <summary>
 	/// Builds and caches the descriptor for ISdgForeignReference, the variant without variation

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.Runtime.Utilities;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -1,7 +1,6 @@
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Interfaces;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

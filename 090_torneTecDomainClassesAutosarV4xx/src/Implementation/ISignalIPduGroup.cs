@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     [System.Diagnostics.CodeAnalysis.SuppressMessage("StyleCop.CSharp.DocumentationRules", "SA1600:ElementsMustBeDocumented", Justification = "Documentation is not required.")]
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Naming", "CA1710:IdentifiersShouldHaveCorrectSuffix", Justification = "Class is named after the corresponding AUTOSAR metamodel element.")]
     [System.Xml.Serialization.XmlInclude(typeof(V4xx.Implementation.ISignalIPduGroup))]
-    public class ISignalIPduGroup : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarIdentifiableObject, V4xx.IISignalIPduGroup
+    public class ISignalIPduGroup : torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, V4xx.IISignalIPduGroup
     {
         /// <summary>
         /// The following fields are accessed only through the properties below. The collection

@@ -1,16 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
 using torneTec.DomainClasses;
-using torneTec.DomainClasses.Languages;
-using torneTec.Model;
-using torneTec.Utils;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.VariantHandling;
-using torneTec.DomainClasses.Autosar.Redefinition;
-using torneTec.DomainClasses.Autosar.InstanceReferences;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.VariantHandling.Implementation;
-using Windows = torneTec.Model.Windows;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -10,7 +10,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.AccessLibrary;
 using torneTec.DomainClasses.Autosar.V4xx;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

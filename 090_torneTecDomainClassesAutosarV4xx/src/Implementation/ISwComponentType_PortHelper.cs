@@ -1,14 +1,5 @@
 using System;
-using torneTec.Runtime.InterProcess;
-using torneTec.Runtime.Utility;
 using DsVersion = System.Version;
-using DsXmlSerializer = torneTec.Runtime.Serialization.DsXmlSerializer;
-using DsXmlSerializationHelper = torneTec.Runtime.Serialization.DsXmlSerializationHelper;
-using ObjectRef = torneTec.DomainClasses.Autosar.Foundation.ObjectRef;
-using IAutosarVersionInfo = torneTec.DomainClasses.Autosar.Foundation.IAutosarVersionInfo;
-using IName = torneTec.DomainClasses.Autosar.Foundation.IName;
-using IObjectRef = torneTec.DomainClasses.Autosar.Foundation.IObjectRef;
-using IRef = torneTec.DomainClasses.Autosar.Foundation.IRef;
 using ITypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {

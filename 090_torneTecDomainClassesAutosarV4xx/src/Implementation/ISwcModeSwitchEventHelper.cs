@@ -5,7 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using Autosar = global::torneTec.DomainClasses.Autosar;
     using System.Xml.Serialization;
     using Foundation = global::torneTec.DomainClasses.Autosar.Foundation;
-    using Enumerations = global::torneTec.DomainClasses.Autosar.V4xx.Enumerations;
 
     public class ISwcModeSwitchEventHelper
     {

@@ -6,7 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System;
     using System.Xml.Serialization;
     using Foundation = global::torneTec.DomainClasses.Autosar.Foundation;
-    using Enumerations = global::torneTec.DomainClasses.Autosar.V4xx.Enumerations;
 
     /// <summary>
     /// Holds the metadata for a reference whose target must be a SwcModeSwitchEvent.

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using torneTec.DomainClasses;
-using torneTec.DomainClasses.Implementation;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using torneTec.DomainClasses.Autosar.V4xx;

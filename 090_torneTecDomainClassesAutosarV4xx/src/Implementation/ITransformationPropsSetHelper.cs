@@ -1,8 +1,6 @@
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     using torneTec.DomainClasses;
-    using torneTec.DomainClasses.Utilities;
-    using torneTec.DomainClasses.Autosar.Foundation.ComponentModel.DataAnnotations;
     using torneTec.DomainClasses.Autosar.Foundation;
     /// <summary>
     /// Class is a helper class for ITransformationPropsSet.

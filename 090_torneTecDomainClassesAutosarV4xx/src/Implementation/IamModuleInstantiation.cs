@@ -13,7 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    /// </summary>
    public class IamModuleInstantiation : torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, IIamModuleInstantiation
    {
-      private torneTec.DomainClasses.Autosar.V4xx.Implementation.IGrantObjectRefCollection _grantRefs;
+      private torneTec.DomainClasses.Autosar.V4xx.IGrantObjectRefCollection _grantRefs;
       private string _localComAccessControlEnabled;
       private string _remoteAccessControlEnabled;
 
@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       /// <summary>
       /// Created on first access with this object as owner, so callers never see a null collection.
       /// </summary>
-      public torneTec.DomainClasses.Autosar.V4xx.Implementation.IGrantObjectRefCollection GrantRefs
+      public torneTec.DomainClasses.Autosar.V4xx.IGrantObjectRefCollection GrantRefs
       {
          get
          {

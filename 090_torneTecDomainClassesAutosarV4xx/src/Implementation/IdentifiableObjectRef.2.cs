@@ -10,7 +10,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// written through any of them is what all the others read. Null means the reference points
 		/// at nothing, and then every typed accessor returns null.
 		/// </summary>
-		public IIdentifiable Target { get; set; }
+		public IIdentifiable Target
+		{
+			get { return TargetAsReferrable as IIdentifiable; }
+			set { TargetAsReferrable = value; }
+		}
 
 		#region Specialized Targets
 

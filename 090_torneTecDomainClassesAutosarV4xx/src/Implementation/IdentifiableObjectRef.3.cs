@@ -1,6 +1,4 @@
-using schema = torneTec.DomainClasses.Autosar.Schema;
 using torneTec.DomainClasses.Autosar.Foundation;
-using schemaUtil = torneTec.DomainClasses.Autosar.Schema.Util;
 using foundationImpl = torneTec.DomainClasses.Autosar.Foundation.Implementation;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
@@ -10,32 +8,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		    
 		    #region Property: Target
 		    
-		    /// <summary>
-		    /// Gets or sets the referenced target.
-		    /// </summary>
-		    public new IIdentifiable Target
-		    {
-		        // This property hides the base Target with 'new' rather than overriding it. A
-		        // caller holding this object as foundationImpl.AutosarObjectRef reads the base
-		        // property directly and gets no cast.
-		        get
-		        {
-		            // The hard cast throws InvalidCastException if the base reference holds an
-		            // object that does not implement IIdentifiable. A null target passes through
-		            // as null. Code that may see foreign targets should read base.Target and test
-		            // the type itself.
-		            return (IIdentifiable) base.Target;
-		        }
-		        // Only IIdentifiable values are accepted at compile time. Assigning null clears
-		        // the reference.
-		        set
-		        {
-		            // All typed setters below route through here, so the base class owns the
-		            // stored reference. This class never keeps its own copy, which keeps every
-		            // TargetAs view consistent with one slot.
-		            base.Target = value;
-		        }
-		    }
             
 		    /// <summary>
 			/// Gets or sets the referenced target as a ComplexDeviceDriverSwComponentType.

@@ -6,13 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
   public partial class IdentifiableObjectRef : AutosarObjectRef, IAutosarObject, IAutosarObjectBase, IComparable, IXmlFormat, IRef, IIdentifiableObjectRef, IAutosarObjectRef
   {
-    /// <summary>
-    /// The single stored reference behind every typed accessor in this class. Each TargetAs
-    /// property reads and writes this one value, so setting any of them replaces whatever was
-    /// referenced before, of whatever kind. There is no check here on the kind of element assigned,
-    /// and null is accepted and clears the reference.
-    /// </summary>
-    public IIdentifiable Target { get; set; }
 
     /// <summary>
     /// Typed view of Target. It returns the referenced element only when it implements this

@@ -6,13 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     public partial class IdentifiableObjectRef
     {
-        /// <summary>
-        /// Single backing store for every typed view below. Each TargetAs property reads and writes
-        /// this one field, so the class never holds more than one target at a time. A null here
-        /// makes every view return null as well. Nothing checks the kind of element assigned, so
-        /// any IIdentifiable is accepted, including one that none of the views below recognises.
-        /// </summary>
-        public IIdentifiable Target { get; set; }
 
         /// <summary>
         /// Every view follows the same rule. The getter is a type test with "as", so it returns

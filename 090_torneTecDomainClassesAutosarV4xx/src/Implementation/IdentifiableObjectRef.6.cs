@@ -8,11 +8,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     public partial class IdentifiableObjectRef : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef, IRef, IIdentifiableObjectRef
     {
 
-        /// <summary>
-        /// Defines the target object of the reference association.
-        /// </summary>
-        /// 
-        public IIdentifiable Target { get; set; }
     	
         /// <summary>
         /// Returns the <code public="false">Target</code> as <code public="false">ILinTpConfig</code>.

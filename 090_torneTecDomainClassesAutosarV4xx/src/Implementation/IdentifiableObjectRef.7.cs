@@ -8,11 +8,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// </summary>
     public partial class IdentifiableObjectRef : AutosarObjectRef, IIdentifiableObjectRef
     {
-        /// <summary>
-        /// Gets or sets the target.
-        /// </summary>
-        /// <value>The target.</value>
-        public IIdentifiable Target { get; set; }
 
         /// <summary>
         /// Gets or sets the target as ISdgPrimitiveAttributeWithVariation.

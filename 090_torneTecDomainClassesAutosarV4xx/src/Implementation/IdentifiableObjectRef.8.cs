@@ -9,20 +9,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
   public partial class IdentifiableObjectRef : AutosarObjectRef, IRef, IIdentifiableObjectRef
   {
-    /// <inheritdoc/>
-    public IIdentifiable Target
-    {
-      // The explicit cast throws InvalidCastException if the stored object is not an
-      // IIdentifiable. A null reference passes through as null. Every TargetAs accessor below
-      // reads through this getter, so such a mismatch surfaces here before any of their `as`
-      // conversions run.
-      get => (IIdentifiable)((IRef)this).ReferencedAutosarObject;
-      // All TargetAs setters funnel into this one assignment, so every kind of target is stored in
-      // the same place. Setting any typed accessor replaces the current target whatever its kind.
-      // For example, setting TargetAsUnit after TargetAsVlanConfig leaves only the unit. Assigning
-      // null through any typed setter clears the reference.
-      set => ((IRef)this).ReferencedAutosarObject = value;
-    }
 
     /// <inheritdoc/>
     public ITdCpSoftwareClusterMappingSet TargetAsTdCpSoftwareClusterMappingSet  { get => Target as ITdCpSoftwareClusterMappingSet; set => Target = value; }

@@ -1,5 +1,4 @@
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Metainfo.V4xx;
 using System;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

@@ -11,8 +11,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 /// This meta-class is used to indicate that the enclosing SwcServiceDependency represents a service use case for the Intrusion Detection System Manager. [LifeCycleStatus = DRAFT!!!]
 /// </summary>
   public class IdsMgrNeeds	:AutosarIdentifiableObject, 
-    torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdsMgrNeeds, 
-    torneTec.DomainClasses.Autosar.V4xx.Implementation.IServiceNeeds
+    torneTec.DomainClasses.Autosar.V4xx.IIdsMgrNeeds, 
+    torneTec.DomainClasses.Autosar.V4xx.IServiceNeeds
   {
     #region Attributes
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Filters;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 

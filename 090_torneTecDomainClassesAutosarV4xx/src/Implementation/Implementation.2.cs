@@ -7,7 +7,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification="Generated code. 52 dependencies would be acceptable.")]
-    public class PduToFrameMapping : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarIdentifiableObject, IPduToFrameMapping, IHasVariationPoint
+    public class PduToFrameMapping : torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, IPduToFrameMapping, IHasVariationPoint
     {
         #region Value Members
         private ByteOrderEnum _packingByteOrder;

@@ -5,7 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    using System.Xml;
    using torneTec.DomainClasses.Autosar.Foundation;
    using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-   using V4xx.Interfaces;
 
    public class AsynchronousServerCallResultPoint : AutosarIdentifiableObject, IAsynchronousServerCallResultPoint
    {

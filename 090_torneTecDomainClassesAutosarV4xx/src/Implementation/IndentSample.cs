@@ -3,10 +3,6 @@ using System.Xml;
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.ComponentModel;
-using torneTec.DomainClasses.Autosar.Foundation.Transactions;
-using torneTec.DomainClasses.Autosar.Foundation.ComponentModel.PropertyGrid;
-using torneTec.DomainClasses.Autosar.Foundation.ComponentModel.PropertyGrid.Design;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

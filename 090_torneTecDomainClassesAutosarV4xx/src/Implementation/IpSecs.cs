@@ -3,7 +3,6 @@ using System.ComponentModel;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using torneTec.DomainClasses.Autosar.V4xx.Implementation;
-using GatMappings = torneTec.DomainClasses.Autosar.V4xx.Implementation.ArObjectMappings;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

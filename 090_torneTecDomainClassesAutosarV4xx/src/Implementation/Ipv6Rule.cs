@@ -7,7 +7,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using torneTec.DomainClasses;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.PredefinedTypes;
 
     /// <summary>
     /// Configuration of filter rules on IPv6 level. [LifeCycleStatus = CANDIDATE!!!]

@@ -3,8 +3,6 @@ using System.Xml;
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Globalization;
-using torneTec.ComponentModelExtensions;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -7,7 +7,6 @@ using torneTec.DomainClasses;
 using torneTec.DomainClasses.Autosar;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Utilities;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -5,7 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System.Linq;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.Resources;
 
     /// <summary>
     /// The keyword model element represents one keyword which can be used to construct names like shortname, longname
@@ -259,9 +258,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <param name="propertyName">Name of the property.</param>
         /// <param name="found">Was a value found by the specified name.</param>
         /// <returns>Value of the property with the given <paramref name="propertyName" />.</returns>
-        public override object GetPropertyValue(string propertyName, out bool found)
+        public override object GetPropertyValue(string propertyName, ref bool found)
         {
-            object result = base.GetPropertyValue(propertyName, out found);
+            object result = base.GetPropertyValue(propertyName, ref found);
             if (found)
             {
                 return result;

@@ -738,11 +738,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <param name="propertyName">The name of the property value to return.</param>
 		/// <param name="found">Returns true if a property with that name exists, otherwise false.</param>
 		/// <returns>Returns the value of the property as an object.</returns>
-		public override object GetPropertyValue(string propertyName, out bool found)
+		public override object GetPropertyValue(string propertyName, ref bool found)
 		{
 			// Base-class properties take precedence; a name is looked up here only if the base
 			// does not know it.
-			object value = base.GetPropertyValue(propertyName, out found);
+			object value = base.GetPropertyValue(propertyName, ref found);
 			if (found)
 				return value;
 			switch (propertyName)

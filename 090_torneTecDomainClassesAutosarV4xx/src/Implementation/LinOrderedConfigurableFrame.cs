@@ -4,8 +4,6 @@ using System.Xml;
 
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Lib;
-using torneTec.DomainClasses.Autosar.V4xx.Services;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -1,8 +1,6 @@
 using System;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Lib;
-using torneTec.DomainClasses.Autosar.V4xx.Services;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

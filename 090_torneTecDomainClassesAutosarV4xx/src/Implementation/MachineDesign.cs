@@ -17,7 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		private IVariationPoint _variationPoint;
 
 
-		private torneTec.DomainClasses.Autosar.V4xx.Implementation.AccessControlEnum _accessControl;
+		private torneTec.DomainClasses.Autosar.V4xx.AccessControlEnum _accessControl;
 		private bool _hasAccessControl;
 
 

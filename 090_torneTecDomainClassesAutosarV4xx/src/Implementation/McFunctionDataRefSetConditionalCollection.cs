@@ -15,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	using System.Xml.Serialization;
 	using torneTec.DomainClasses.Autosar.Foundation;
 	using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-	using torneTec.DomainClasses.Autosar.RuntimeModelling;
 	
 	
 	/// <summary>

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   /// List of network-management handles that sets itself as the parent of every item added through
   /// Add, Insert or the name indexer.
   /// </summary>
-  public class NmNetworkHandleCollection : AutosarObjectCollection<INmNetworkHandle>, INmNetworkHandleCollection, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<INmNetworkHandle>, System.Collections.Generic.IList<INmNetworkHandle>, System.Collections.Generic.ICollection<INmNetworkHandle>, System.Collections.Generic.IEnumerable<INmNetworkHandle>, System.Collections.IEnumerable, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBaseCollection, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, torneTec.DomainClasses.Autosar.Foundation.IReferrableCollection, torneTec.DomainClasses.Autosar.Foundation.ISortableCollection
+  public class NmNetworkHandleCollection : AutosarObjectCollection<INmNetworkHandle>, INmNetworkHandleCollection, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectCollection<INmNetworkHandle>, System.Collections.Generic.IList<INmNetworkHandle>, System.Collections.Generic.ICollection<INmNetworkHandle>, System.Collections.Generic.IEnumerable<INmNetworkHandle>, System.Collections.IEnumerable, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBaseCollection, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, torneTec.DomainClasses.Autosar.V4xx.IReferrableCollection, torneTec.DomainClasses.Autosar.Foundation.ISortableCollection
   {
     #region Constructors
 

@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <see cref="IAutosarObjectBase"/> → <see cref="Foundation.Implementation.AutosarObject"/> → <b>NonqueuedReceiverComSpec</b><br/>
     /// </para>
     /// </remarks>
-    public class NonqueuedReceiverComSpec : global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject, global::torneTec.DomainClasses.Autosar.V4xx.Implementation.INonqueuedReceiverComSpec, global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IReceiverComSpec, global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IRPortComSpec, global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IAbstractRequiredPortPrototype_RequiredComSpec, global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IPortPrototypeBlueprint_RequiredComSpec
+    public class NonqueuedReceiverComSpec : global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject, global::torneTec.DomainClasses.Autosar.V4xx.INonqueuedReceiverComSpec, global::torneTec.DomainClasses.Autosar.V4xx.IReceiverComSpec, global::torneTec.DomainClasses.Autosar.V4xx.IRPortComSpec, global::torneTec.DomainClasses.Autosar.V4xx.IAbstractRequiredPortPrototype_RequiredComSpec, global::torneTec.DomainClasses.Autosar.V4xx.IPortPrototypeBlueprint_RequiredComSpec
     {
         #region Attribute members
         private ICompositeNetworkRepresentationCollection _compositeNetworkRepresentations;

@@ -1,7 +1,5 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Arxml;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Helpers;
 using System.Collections.Generic;
 using System.Xml;
 

@@ -1,9 +1,9 @@
+using System.Runtime.InteropServices;
 using System;
 using System.Collections.Generic;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.Runtime.InteropServices;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

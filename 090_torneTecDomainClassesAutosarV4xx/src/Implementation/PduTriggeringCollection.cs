@@ -1,7 +1,7 @@
+using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.Runtime.InteropServices;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

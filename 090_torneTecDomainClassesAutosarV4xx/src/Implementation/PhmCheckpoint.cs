@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
-using torneTec.DomainClasses.Autosar.Foundation.IArxml;
 using System.Xml;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

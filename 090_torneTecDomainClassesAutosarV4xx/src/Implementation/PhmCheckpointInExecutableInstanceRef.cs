@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.IArxml;
 using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

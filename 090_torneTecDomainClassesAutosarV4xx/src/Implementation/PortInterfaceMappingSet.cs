@@ -5,8 +5,6 @@ using System.Linq;
 using System.Xml;
 
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Modification;
-using torneTec.DomainClasses.Autosar.Foundation.ModificationDraft;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -309,13 +309,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <param name="found">A flag that indicates if the named property has been found.</param>
     /// <returns>The value of the specified property.</returns>
     /// <remarks>This method is only to be used internally.</remarks>
-    public override object? GetPropertyValue(string propertyName, out bool found)
+    public override object? GetPropertyValue(string propertyName, ref bool found)
     {
 #pragma warning restore CA2211, CS8602, MA0028
 
       // The base class gets the first chance, so inherited properties take precedence over any
       // name handled below.
-      object? value = base.GetPropertyValue(propertyName, out found);
+      object? value = base.GetPropertyValue(propertyName, ref found);
       if (found) return value;
       if (propertyName == "VariationPoint") 
       {

@@ -5,7 +5,6 @@ using System.Xml;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-	using Reflection = Foundation.Implementation.Reflection;
 
 	#region PortPrototypeRefConditional class
 

@@ -4,7 +4,6 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-    using Reflection = Foundation.Implementation.Reflection;
 
 	#region PortPrototypeRefConditionalCollection
 

@@ -5,7 +5,6 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-	using Reflection = Foundation.Implementation.Reflection;
 
 	/// <summary>
 	/// This class wraps a value of simple type PositiveInteger as an object. For example, this class is needed in choice collections to provide a unique element type. Note, that choice elements cannot be pure simple types.

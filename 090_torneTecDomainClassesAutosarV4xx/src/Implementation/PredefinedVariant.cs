@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Collections;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.ServiceInterfaces;
 
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

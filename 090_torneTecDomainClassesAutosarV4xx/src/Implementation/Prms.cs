@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Utilities;
 using torneTec.DomainClasses.Autosar.V4xx;
 using torneTec.DomainClasses.Autosar.V4xx.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Implementation.Xsd;
-using torneTec.DomainClasses.Autosar.Variation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

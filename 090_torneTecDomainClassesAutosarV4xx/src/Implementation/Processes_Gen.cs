@@ -1091,7 +1091,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <summary>
 		/// Sorts the contained items recursively by name.
 		/// </summary>
-		void Autosar.Foundation.ISortableCollection.Sort()
+		void torneTec.DomainClasses.Autosar.Foundation.ISortableCollection.Sort()
 		{
 			base.Sort();
 		}

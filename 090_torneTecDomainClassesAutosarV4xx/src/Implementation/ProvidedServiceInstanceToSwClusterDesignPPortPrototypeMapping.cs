@@ -5,7 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   using System.Linq;
   using System.Xml;
   using torneTec.DomainClasses.Autosar.Foundation;
-  using torneTec.DomainClasses.Autosar.Foundation.Collections;
   using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
   /// <summary>

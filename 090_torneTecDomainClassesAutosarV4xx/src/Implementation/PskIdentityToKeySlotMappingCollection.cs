@@ -1,5 +1,4 @@
 using System;
-using torneTec.DomainClasses.Implementation;
 using torneTec.DomainClasses.Autosar;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;

@@ -17,10 +17,10 @@ public IReferrable Target
 {
 	// Asks the base for the target as IReferrable. The typed accessors narrow that result further
 	// with "as" on every read, so nothing is cached per kind.
-	get { return base.GetTarget<IReferrable>(); }
+	get { return TargetAsReferrable as IReferrable; }
 	// Every typed setter lands here. Any rule SetTarget applies to a new target therefore covers
 	// all accessors alike.
-	set { base.SetTarget( value ); }
+	set { TargetAsReferrable = value; }
 }
 
 

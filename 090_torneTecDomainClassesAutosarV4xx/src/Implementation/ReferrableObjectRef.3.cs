@@ -8,22 +8,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
   public partial class ReferrableObjectRef : AutosarObjectRef, IReferrableObjectRef
   {
-    /// <summary>
-    /// Single storage slot for the referenced element. Every TargetAs view reads and writes this
-    /// same property, so there is exactly one target per reference no matter which view was used to
-    /// set it. No check runs on assignment. Null is accepted and leaves the reference pointing at
-    /// nothing.
-    /// </summary>
-    public IReferrable Target
-    {
-      // The getter returns whatever was last stored, through any view, without conversion. Callers
-      // that need a specific kind should use the matching TargetAs view instead of casting, so a
-      // mismatch yields null rather than an InvalidCastException.
-      get;
-      // Assigning here replaces any target set earlier through a typed view. Nothing else on this
-      // object is updated, because no state other than Target exists.
-      set;
-    }
 
     /// <summary>
     /// Typed view pattern used by every TargetAs property below. The setter stores the value as the

@@ -3,12 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 	public partial class  ReferrableObjectRef :  torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, IRef, ISdg_ChoiceItem, ISdgContents_ChoiceItem, IReferrableObjectRef
 	{
 
-		/// <summary>
-		/// This is the only storage for the reference. Every TargetAs view below reads and writes
-		/// this one property and keeps no state of its own, so changing it changes what every view
-		/// returns. It may be null, and no check here stops a null from being stored.
-		/// </summary>
-		public  IReferrable Target { get; set;  }
 
 		/// <summary>
 		/// Each typed view follows the same rule. The getter is a plain 'as' cast, so it returns

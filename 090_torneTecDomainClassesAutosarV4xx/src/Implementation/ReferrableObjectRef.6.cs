@@ -11,28 +11,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// </summary>
     public partial class ReferrableObjectRef : AutosarObjectRef, IReferrableObjectRef
     {
-        /// <summary>
-        /// Gets or sets the referred object in a typed way.
-        /// </summary>
-        public IReferrable Target
-        {
-            // The getter asks for the target as IReferrable. Each typed property then narrows it
-            // further with an "as" cast.
-            get
-            {
-                // Every typed property below reads through this getter, so all of them share one
-                // stored target and none keeps a copy of its own.
-                return GetTarget<IReferrable>();
-            }
-            // The typed setters widen their value to IReferrable before it reaches here. Their
-            // parameter types only limit what a caller can pass in at compile time.
-            set
-            {
-                // Every typed setter below ends up here. Setting the target through any one of
-                // them changes what all the others return.
-                SetTarget<IReferrable>(value);
-            }
-        }
 
         /// <summary>Gets or sets <see cref = "Target" path="Target"/> as <see cref="IEocExecutableEntityRefGroup"/>.</summary>
         public IEocExecutableEntityRefGroup TargetAsEocExecutableEntityRefGroup 

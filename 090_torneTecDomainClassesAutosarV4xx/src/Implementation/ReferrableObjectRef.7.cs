@@ -6,10 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     public partial class ReferrableObjectRef : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, System.IComparable, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, IRef, ISdg_ChoiceItem, ISdgContents_ChoiceItem, IReferrableObjectRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         #region Properties
-        /// <summary>
-        /// Gets or sets the value of element ReferrableObjectRef.Target.
-        /// </summary>
-        public IReferrable Target { get; set; }
         #endregion
         #region Polymorphic Access
         /// <summary>

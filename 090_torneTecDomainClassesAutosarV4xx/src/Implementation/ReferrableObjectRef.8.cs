@@ -1,25 +1,11 @@
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-    using torneTec.DomainClasses.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
     using torneTec.DomainClasses.Autosar.V4xx;
 
     public partial class ReferrableObjectRef
     {
         #region Sophisticated methods
-        /// <summary>
-        /// Gets or sets the <see cref="IReferrable"/>.
-        /// </summary>
-        public IReferrable Target
-        {
-            // Every typed accessor below reads through this getter, so any work EnsureReference
-            // does happens on each typed read too. The typed views never touch the stored
-            // reference directly.
-            get { return this.EnsureReference<IReferrable>(); }
-            // All typed setters end up here, so this is the only place the stored target changes.
-            // Any rule added to SetReference applies to every typed view at once.
-            set { SetReference(value); }
-        }
         #endregion
 
         #region Convenient methods

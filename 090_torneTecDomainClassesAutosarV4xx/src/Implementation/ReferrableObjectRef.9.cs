@@ -2,11 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     public partial class ReferrableObjectRef : global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef, global::torneTec.DomainClasses.Autosar.V4xx.IReferrableObjectRef
     {
-        public IReferrable Target
-        {
-            get;
-            set;
-        }
 
         public ISwcToImplMapping TargetAsSwcToImplMapping
         {

@@ -1,9 +1,9 @@
+using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using torneTec.DomainClasses.Autosar.V4xx;
-using torneTec.DomainClasses.Autosar.V4xx.Reflection;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

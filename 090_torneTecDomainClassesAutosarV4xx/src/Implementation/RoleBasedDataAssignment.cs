@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   /// <remarks>
   /// NOTE: This file is auto-generated, DO NOT EDIT it directly!
   /// </remarks>
-  [XmlRootAttribute(ElementName = "ROLE-BASED-DATA-ASSIGNMENT", Namespace = XmlFormatHelpers.ArNamespaceUrl, IsNullable = false)]	
+  [XmlRootAttribute(ElementName = "ROLE-BASED-DATA-ASSIGNMENT", Namespace = "http://autosar.org/schema/r4.0", IsNullable = false)]	
 	public class RoleBasedDataAssignment : AutosarObject, IRoleBasedDataAssignment
   {
     private IIdentifier _role;

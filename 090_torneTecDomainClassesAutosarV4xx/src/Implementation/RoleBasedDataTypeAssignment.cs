@@ -20,7 +20,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   /// <remarks>
   /// NOTE: This file is auto-generated, DO NOT EDIT it directly!
   /// </remarks>
-  [XmlRootAttribute(ElementName = "ROLE-BASED-DATA-TYPE-ASSIGNMENT", Namespace = XmlFormatHelpers.ArNamespaceUrl, IsNullable = false)]	
+  [XmlRootAttribute(ElementName = "ROLE-BASED-DATA-TYPE-ASSIGNMENT", Namespace = "http://autosar.org/schema/r4.0", IsNullable = false)]	
 	public class RoleBasedDataTypeAssignment : AutosarObject, IRoleBasedDataTypeAssignment
   {
     private IIdentifier _role;

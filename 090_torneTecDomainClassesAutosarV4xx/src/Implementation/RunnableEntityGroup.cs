@@ -304,9 +304,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// Base-class properties take precedence; a name unknown here and in the base class returns
         /// null with found set to false.
         /// </summary>
-        public override object GetPropertyValue(string propertyName, out bool found)
+        public override object GetPropertyValue(string propertyName, ref bool found)
         {
-            object result = base.GetPropertyValue(propertyName, out found);
+            object result = base.GetPropertyValue(propertyName, ref found);
             if (found)
             {
                 return result;

@@ -49,7 +49,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         // This method accepts a caller implementing the IVisitor interface
         // and calls the method corresponding to the current type.
-        public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor, string role = null)
+        public override void AcceptVisitor(torneTec.DomainClasses.Autosar.Foundation.IVisitor visitor, string role = null)
         {   // ignore deleted objects
             // Deleted references are skipped, so visitors never see them.
             if (IsDeleted)
@@ -91,7 +91,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         // Implement IAutosarObject.GetTypeDescriptor
-        public override Autosar.Foundation.ITypeDescriptor GetTypeDescriptor()
+        public override torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor GetTypeDescriptor()
         {
             return TypeDescriptor;
         }

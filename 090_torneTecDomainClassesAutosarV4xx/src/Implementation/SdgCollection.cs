@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // Public interface
 
         // implement ISdgCollection.this[string shortName]
-        public Autosar.Foundation.IAutosarReferrableObject this[string shortName]
+        public torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject this[string shortName]
         {
             // Looks inside each group for a child with that name rather than comparing the groups
             // themselves; the first group returning non-null wins.

@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // implementation of autosar object interface
 
         // implement this[string shortName]
-        public override Autosar.Foundation.IAutosarReferrableObject this[string shortName]
+        public override torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject this[string shortName]
         {
             get
             {   // use collections
@@ -50,7 +50,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         // This method accepts a caller implementing the IVisitor interface
         // and calls the method corresponding to the current type.
-        public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor, string role = null)
+        public override void AcceptVisitor(torneTec.DomainClasses.Autosar.Foundation.IVisitor visitor, string role = null)
         {   // ignore deleted objects
             if (IsDeleted)
                 return;
@@ -95,7 +95,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         // Implement IAutosarObject.GetTypeDescriptor
-        public override Autosar.Foundation.ITypeDescriptor GetTypeDescriptor()
+        public override torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor GetTypeDescriptor()
         {
             return TypeDescriptor;
         }

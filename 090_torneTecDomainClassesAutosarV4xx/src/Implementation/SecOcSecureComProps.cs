@@ -6,7 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	using System.Xml;
 	using torneTec.DomainClasses.Autosar.Foundation;
 	using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-	using torneTec.DomainClasses.Autosar.Foundation.Utilities.Xml;
 
 	public class SecOcSecureComProps : AutosarIdentifiableObject, ISecOcSecureComProps
 	{

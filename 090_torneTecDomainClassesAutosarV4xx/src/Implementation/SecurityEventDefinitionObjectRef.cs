@@ -3,8 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.Reflection;
-    using torneTec.DomainClasses.Autosar.Foundation.Implementation.Reflection;
 
     /// <summary>The reference destination for the referrable Entity SecurityEventDefinition.</summary>
     public partial class SecurityEventDefinitionObjectRef : AutosarObjectRef, IRef, ISecurityEventDefinitionObjectRef

@@ -3,8 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.Reflection;
-    using torneTec.DomainClasses.Autosar.Foundation.Implementation.Reflection;
 
     /// <summary>A collection containing objects of type <see cref='SecurityEventDefinitionObjectRef'/>.</summary>
     public partial class SecurityEventDefinitionObjectRefCollection : AutosarObjectCollection<ISecurityEventDefinitionObjectRef>, ISecurityEventDefinitionObjectRefCollection, ISortableCollection

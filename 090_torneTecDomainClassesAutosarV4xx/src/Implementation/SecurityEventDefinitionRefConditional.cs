@@ -3,8 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.Reflection;
-    using torneTec.DomainClasses.Autosar.Foundation.Implementation.Reflection;
     using System.Xml;
 
     /// <summary>Represents a conditional reference to one Security Event Definition</summary>

@@ -2,8 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.Reflection;
-    using torneTec.DomainClasses.Autosar.Foundation.Implementation.Reflection;
 
     /// <summary>A collection containing objects of type <see cref='SecurityEventDefinitionRefConditional'/>.</summary>
     public partial class SecurityEventDefinitionRefConditionalCollection : AutosarObjectCollection<ISecurityEventDefinitionRefConditional>, ISecurityEventDefinitionRefConditionalCollection, IReferrableCollection

@@ -1,6 +1,5 @@
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-    using Enumerators;
     using System;
     using System.Xml;
     using Foundation;

@@ -19,13 +19,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// Created on first read of MixedContentItems rather than here, so a paragraph that never
         /// touches its content allocates no collection.
         /// </summary>
-        private global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ISlOverviewParagraph_MixedContentItemsCollection _mixedContentItems;
+        private global::torneTec.DomainClasses.Autosar.V4xx.ISlOverviewParagraph_MixedContentItemsCollection _mixedContentItems;
 
         /// <summary>
         /// Only meaningful while _hasL is true. The field keeps its last value after HasL is
         /// cleared, so callers must check HasL rather than this field.
         /// </summary>
-        private global::torneTec.DomainClasses.Autosar.V4xx.Implementation.LEnum _l;
+        private global::torneTec.DomainClasses.Autosar.V4xx.LEnum _l;
         /// <summary>
         /// Tracks whether L was assigned. A value type cannot be null, so this flag is what marks
         /// the optional attribute as absent.
@@ -60,7 +60,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #region L
 
         /// <inheritdoc/>
-        public global::torneTec.DomainClasses.Autosar.V4xx.Implementation.LEnum L
+        public global::torneTec.DomainClasses.Autosar.V4xx.LEnum L
         {
             get
             {
@@ -105,7 +105,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #region MixedContentItems
 
         /// <inheritdoc/>
-        public global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ISlOverviewParagraph_MixedContentItemsCollection MixedContentItems
+        public global::torneTec.DomainClasses.Autosar.V4xx.ISlOverviewParagraph_MixedContentItemsCollection MixedContentItems
         {
             get
             {

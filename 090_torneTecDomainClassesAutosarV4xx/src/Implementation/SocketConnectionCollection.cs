@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
     [global::System.Serializable()]
 
-    public partial class SocketConnectionCollection: torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectCollection<ISocketConnection>, ISocketConnectionCollection, torneTec.DomainClasses.Autosar.Foundation.IReferrableCollection
+    public partial class SocketConnectionCollection: torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectCollection<ISocketConnection>, ISocketConnectionCollection, torneTec.DomainClasses.Autosar.V4xx.IReferrableCollection
     {
         /// <summary>
         /// Initializes a new empty instance of the <see cref="SocketConnectionCollection"></see> class.

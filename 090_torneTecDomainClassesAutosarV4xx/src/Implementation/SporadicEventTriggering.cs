@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 
 
-    public class SporadicEventTriggering : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarIdentifiableObject, ISporadicEventTriggering, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, System.IComparable, IIdentifiable, IReferrable, IMultilanguageReferrable, ITraceable, ITimingConstraint, IHasVariationPoint, IEventTriggeringConstraint, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement
+    public class SporadicEventTriggering : torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, ISporadicEventTriggering, torneTec.DomainClasses.Autosar.Foundation.IXmlFormat, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase, System.IComparable, IIdentifiable, IReferrable, IMultilanguageReferrable, ITraceable, ITimingConstraint, IHasVariationPoint, IEventTriggeringConstraint, ITimingExtension_TimingGuarantee, ITimingExtension_TimingRequirement
     {
 
         #region constructors

@@ -4,7 +4,6 @@ using System.Linq;
 using Xml = System.Xml;
 
 using torneTec.DomainClasses.Autosar.Foundation;
-using torneTec.DomainClasses.Autosar.Foundation.Meta;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

@@ -3,7 +3,6 @@ using System.Xml;
 using torneTec.DomainClasses;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Visitor;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

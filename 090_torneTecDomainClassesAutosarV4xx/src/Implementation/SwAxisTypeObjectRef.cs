@@ -4,7 +4,6 @@ using System.Xml;
 
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Implementation.Internal;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

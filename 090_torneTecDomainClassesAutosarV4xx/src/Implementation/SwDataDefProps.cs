@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   using Foundation;
   using Foundation.Implementation;
   using ISwDataDefPropsHelper = V4xx.Implementation.ISwDataDefPropsHelper;
-  using IAutosarObjectHelper = Autosar.Foundation.Implementation.IAutosarObjectHelper;
+  using IAutosarObjectHelper = torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper;
 
 
   /// <summary>

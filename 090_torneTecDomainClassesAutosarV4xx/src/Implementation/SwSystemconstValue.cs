@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Xml;
 using torneTec.DomainClasses;
-using torneTec.DomainClasses.DataAccess;
-using torneTec.DomainClasses.Numerics;
 using System.ComponentModel;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;

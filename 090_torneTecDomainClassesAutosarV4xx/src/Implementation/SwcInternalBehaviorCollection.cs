@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         "Therefore it has numerous dependencies.")]
     public class SwcInternalBehaviorCollection :
         global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectCollection<global::torneTec.DomainClasses.Autosar.V4xx.ISwcInternalBehavior>,
-        global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwcInternalBehaviorCollection
+        global::torneTec.DomainClasses.Autosar.V4xx.ISwcInternalBehaviorCollection
     {
 
         /// <summary>

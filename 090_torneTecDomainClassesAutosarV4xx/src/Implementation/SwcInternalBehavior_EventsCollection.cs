@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         "Therefore it has numerous dependencies.")]
     public class SwcInternalBehavior_EventsCollection :
         global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectCollection<global::torneTec.DomainClasses.Autosar.V4xx.ISwcInternalBehavior_Event>,
-        global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwcInternalBehavior_EventsCollection
+        global::torneTec.DomainClasses.Autosar.V4xx.ISwcInternalBehavior_EventsCollection
     {
 
         /// <summary>

@@ -2,7 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
 	using System;
 	using System.ComponentModel;
-	using System.ComponentModel.DataAnnotations;
 	using System.Runtime.Serialization.Formatters.Binary;
 	using torneTec.DomainClasses.Autosar.Foundation;
 	using torneTec.DomainClasses.Autosar.Foundation.Implementation;

@@ -1,6 +1,5 @@
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
-	using System.ComponentModel.DataAnnotations;
 	using System.Runtime.Serialization.Formatters.Binary;
 	using torneTec.DomainClasses.Autosar.Foundation;
 	using torneTec.DomainClasses.Autosar.Foundation.Implementation;

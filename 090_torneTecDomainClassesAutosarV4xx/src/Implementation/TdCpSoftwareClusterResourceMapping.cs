@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		
         private  torneTec.DomainClasses.Autosar.V4xx.ICpSoftwareClusterResourceObjectRef _resourceRef;
         private  torneTec.DomainClasses.Autosar.V4xx.ITimingDescriptionObjectRef _timingDescriptionRef;
-        private  torneTec.DomainClasses.Autosar.Foundation.IVariationPoint _variationPoint;
+        private  torneTec.DomainClasses.Autosar.V4xx.IVariationPoint _variationPoint;
 		
         private static  torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor _typeDescriptor;
 		
@@ -71,7 +71,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         
 		///<summary>Assembles the association between the instances of the classes TdCpSoftwareClusterResourceMapping and VariationPoint by aggregation.</summary>
-        public  torneTec.DomainClasses.Autosar.Foundation.IVariationPoint VariationPoint
+        public  torneTec.DomainClasses.Autosar.V4xx.IVariationPoint VariationPoint
         {
             get
             {
@@ -131,7 +131,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <summary>
 		/// Creates the member with the factory method.
 		/// </summary>
-		public  torneTec.DomainClasses.Autosar.Foundation.IVariationPoint CreateVariationPoint()
+		public  torneTec.DomainClasses.Autosar.V4xx.IVariationPoint CreateVariationPoint()
 		{
 			// The new variation point replaces any existing one through the setter, which also
 			// sets its parent.

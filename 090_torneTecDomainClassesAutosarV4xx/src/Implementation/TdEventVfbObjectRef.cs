@@ -8,8 +8,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
-    using torneTec.DomainClasses.Autosar.V4xx.Enumerations;
-    using Interfaces;
 
     #endregion
 

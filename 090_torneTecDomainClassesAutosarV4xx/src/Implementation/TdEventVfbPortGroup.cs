@@ -11,13 +11,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// A <see cref="ARMetaClass{TimingDescriptionEvent}"/> occuring on a heterogeneous group of <see cref="ARMetaClass{TDEventVfbPort}"/>.
     /// [LifeCycleStatus = DRAFT!!!]
     /// </summary>
-    public class TdEventVfbPortGroup : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventVfbPortGroup
+    public class TdEventVfbPortGroup : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V4xx.ITdEventVfbPortGroup
     {
-		private torneTec.DomainClasses.Autosar.V4xx.Implementation.IVariationPoint _variationPoint = null;
-		private torneTec.DomainClasses.Autosar.V4xx.Implementation.ITimingClockObjectRef _clockReferenceRef = null;
-		private torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventOccurrenceExpression _occurrenceExpression = null;
-		private torneTec.DomainClasses.Autosar.V4xx.Implementation.IComponentInCompositionInstanceRef _componentIref = null;
-		private torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventVfbPortObjectRefCollection _tdEventVfbPortRefs = null;
+		private torneTec.DomainClasses.Autosar.V4xx.IVariationPoint _variationPoint = null;
+		private torneTec.DomainClasses.Autosar.V4xx.ITimingClockObjectRef _clockReferenceRef = null;
+		private torneTec.DomainClasses.Autosar.V4xx.ITdEventOccurrenceExpression _occurrenceExpression = null;
+		private torneTec.DomainClasses.Autosar.V4xx.IComponentInCompositionInstanceRef _componentIref = null;
+		private torneTec.DomainClasses.Autosar.V4xx.ITdEventVfbPortObjectRefCollection _tdEventVfbPortRefs = null;
         
 		public TdEventVfbPortGroup() : 
 				base()
@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		{
 		}
         
-        public torneTec.DomainClasses.Autosar.V4xx.Implementation.IVariationPoint VariationPoint
+        public torneTec.DomainClasses.Autosar.V4xx.IVariationPoint VariationPoint
         {
             get
             {
@@ -57,7 +57,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// writer always see an object here, and the writer has to test TargetPath to skip a
         /// reference that was never filled in.
         /// </summary>
-        public torneTec.DomainClasses.Autosar.V4xx.Implementation.ITimingClockObjectRef ClockReferenceRef
+        public torneTec.DomainClasses.Autosar.V4xx.ITimingClockObjectRef ClockReferenceRef
         {
             get
             {
@@ -69,7 +69,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
         }
         
-        public torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventOccurrenceExpression OccurrenceExpression
+        public torneTec.DomainClasses.Autosar.V4xx.ITdEventOccurrenceExpression OccurrenceExpression
         {
             get
             {
@@ -85,7 +85,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
         }
         
-        public torneTec.DomainClasses.Autosar.V4xx.Implementation.IComponentInCompositionInstanceRef ComponentIref
+        public torneTec.DomainClasses.Autosar.V4xx.IComponentInCompositionInstanceRef ComponentIref
         {
             get
             {
@@ -105,7 +105,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// Created on first read like ClockReferenceRef, so Count is safe to use without a null
         /// check.
         /// </summary>
-        public torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventVfbPortObjectRefCollection TdEventVfbPortRefs
+        public torneTec.DomainClasses.Autosar.V4xx.ITdEventVfbPortObjectRefCollection TdEventVfbPortRefs
         {
             get
             {
@@ -176,19 +176,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
         }
         
-        public torneTec.DomainClasses.Autosar.V4xx.Implementation.IVariationPoint CreateVariationPoint()
+        public torneTec.DomainClasses.Autosar.V4xx.IVariationPoint CreateVariationPoint()
         {
             this.VariationPoint = V4xxMain.Factory.CreateVariationPoint();
             return this.VariationPoint;
         }
         
-        public torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventOccurrenceExpression CreateOccurrenceExpression()
+        public torneTec.DomainClasses.Autosar.V4xx.ITdEventOccurrenceExpression CreateOccurrenceExpression()
         {
             this.OccurrenceExpression = V4xxMain.Factory.CreateTdEventOccurrenceExpression();
             return this.OccurrenceExpression;
         }
         
-        public torneTec.DomainClasses.Autosar.V4xx.Implementation.IComponentInCompositionInstanceRef CreateComponentIref()
+        public torneTec.DomainClasses.Autosar.V4xx.IComponentInCompositionInstanceRef CreateComponentIref()
         {
             this.ComponentIref = V4xxMain.Factory.CreateComponentInCompositionInstanceRef();
             return this.ComponentIref;

@@ -2,9 +2,7 @@ using System;
 using torneTec.DomainClasses;
 using torneTec.DomainClasses.Autosar;
 using AutosarBase = torneTec.DomainClasses.Autosar;
-using torneTec.DomainClasses.Autosar.Foundation.Assistant;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.Variants;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    /// Model element that labels an enumeration value; its children are the short label, the
    /// variation point and the value, in that schema order.
    /// </summary>
-   [XmlType(TypeName = "TEXT-VALUE-SPECIFICATION", Namespace = XmlFormatHelpers.ArNamespaceUrl)]
+   [XmlType(TypeName = "TEXT-VALUE-SPECIFICATION", Namespace = "http://autosar.org/schema/r4.0")]
    public class TextValueSpecification : AutosarObject, ITextValueSpecification
    {
       #region Private Fields

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    /// Model element for a condition given as free human-language text; it has no child elements, so
    /// it overrides no child deletion or lookup.
    /// </summary>
-   [XmlType(TypeName = "TEXTUAL-CONDITION", Namespace = XmlFormatHelpers.ArNamespaceUrl)]
+   [XmlType(TypeName = "TEXTUAL-CONDITION", Namespace = "http://autosar.org/schema/r4.0")]
    public class TextualCondition : AutosarObject, ITextualCondition
    {
       #region Private Fields

@@ -1,3 +1,4 @@
+using System.Xml.Serialization;
 using System;
 using System.Xml;
 

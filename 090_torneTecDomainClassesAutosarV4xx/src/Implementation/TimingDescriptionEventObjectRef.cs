@@ -427,8 +427,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// Built lazily on first access and then cached for the lifetime of the process in this
 		/// static field.
 		/// </summary>
-		static Autosar.Foundation.ITypeDescriptor _typeDescriptor;
-		public static new Autosar.Foundation.ITypeDescriptor TypeDescriptor
+		static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor _typeDescriptor;
+		public static new torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor TypeDescriptor
 		{
 			get
 			{
@@ -457,7 +457,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 		}
 
-		public override Autosar.Foundation.ITypeDescriptor GetTypeDescriptor()
+		public override torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor GetTypeDescriptor()
 		{
 			return TypeDescriptor;
 		}

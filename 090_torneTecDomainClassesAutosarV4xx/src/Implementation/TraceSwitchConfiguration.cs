@@ -7,8 +7,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	
 	using torneTec.DomainClasses.Autosar.Foundation;
 	using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-	using torneTec.DomainClasses.Autosar.Foundation.Geometry;
-	using torneTec.DomainClasses.Autosar.Foundation.Geometry.Implementation;
 	
 	/// <summary>
 	/// Maps a trace message reference to an optional trace switch, whose presence is tracked by a

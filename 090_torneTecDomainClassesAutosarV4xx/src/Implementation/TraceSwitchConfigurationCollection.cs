@@ -2,8 +2,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
 	using torneTec.DomainClasses.Autosar.Foundation;
 	using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-	using torneTec.DomainClasses.Autosar.Foundation.Geometry;
-	using torneTec.DomainClasses.Autosar.Foundation.Geometry.Implementation;
 	
 	/// <summary>
 	/// Collection of trace switch configurations; each item added or inserted gets this collection

@@ -6,8 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	
 	using torneTec.DomainClasses.Autosar.Foundation;
 	using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-	using torneTec.DomainClasses.Autosar.Foundation.Geometry;
-	using torneTec.DomainClasses.Autosar.Foundation.Geometry.Implementation;
 	
 	/// <summary>
 	/// Reference whose Dest records the kind of target and whose optional BlueprintValue is written

@@ -4,8 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	
 	using torneTec.DomainClasses.Autosar.Foundation;
 	using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-	using torneTec.DomainClasses.Autosar.Foundation.Geometry;
-	using torneTec.DomainClasses.Autosar.Foundation.Geometry.Implementation;
 	
 	/// <summary>
 	/// Reference collection that sets each item's parent on Add and Insert.

@@ -6,8 +6,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	
 	using torneTec.DomainClasses.Autosar.Foundation;
 	using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-	using torneTec.DomainClasses.Autosar.Foundation.Geometry;
-	using torneTec.DomainClasses.Autosar.Foundation.Geometry.Implementation;
 	
 	/// <summary>
 	/// Holds the mixed text-block items; every Add or Insert makes this collection the item's

@@ -3,7 +3,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System.Xml;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.Modification;
     
     public class UcmMasterModuleInstantiation : global::torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, global::torneTec.DomainClasses.Autosar.V4xx.IUcmMasterModuleInstantiation
     {

@@ -1,5 +1,4 @@
 using torneTec.DomainClasses.Autosar.Foundation;
-using ImplementationHelpers = torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

@@ -2,11 +2,9 @@ using System.ComponentModel;
 using System.Collections.Specialized;
 using System.Xml;
 using System.Diagnostics.CodeAnalysis;
-using VersionInfo = torneTec.DomainClasses.Autosar.Foundation.Implementation.BasicUtilities.VersionInfo;
 
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using ImplementationHelpers = torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers;
 using ValidationErrorRefsType = System.Collections.Specialized.StringCollection;
 using ValidationErrorReasonsType = System.Collections.Specialized.StringCollection;
 using ValidationErrorPrioritiesType = System.Collections.Generic.List<int>;

@@ -3,7 +3,6 @@ using System.Xml;
 using System.Collections.Generic;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.DataTypes;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

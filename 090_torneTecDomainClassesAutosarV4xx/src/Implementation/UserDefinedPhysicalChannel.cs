@@ -4,9 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     using System.Collections.Generic;
     using torneTec.DomainClasses.Autosar.Foundation;
     using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-    using torneTec.DomainClasses.Autosar.Foundation.XmlModelPersistency;
     using torneTec.DomainClasses.Autosar.V4xx;
-    using torneTec.DomainClasses.Autosar.V4xx.Foundation.Implementation;
 
     public class UserDefinedPhysicalChannel : AutosarIdentifiableObject, IUserDefinedPhysicalChannel
     {

@@ -3,8 +3,6 @@ using System;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.V4xx.Services;
-using torneTec.DomainClasses.Autosar.V4xx.RuleChecking;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
  //<summary>

@@ -219,7 +219,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// MaxLevel, so with MaxLevel 0 only this object is visited. Children report the role names
         /// used here, in this fixed order.
         /// </summary>
-        public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor, string role = null)
+        public override void AcceptVisitor(torneTec.DomainClasses.Autosar.Foundation.IVisitor visitor, string role = null)
         {
             if (IsDeleted)
             {

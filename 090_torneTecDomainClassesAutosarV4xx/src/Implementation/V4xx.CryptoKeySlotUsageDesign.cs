@@ -94,7 +94,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// Deleted objects are skipped. Children are visited one level deeper, and only while
         /// CurrentLevel &lt;= MaxLevel. The level is restored before returning.
         /// </summary>
-        public override void AcceptVisitor(Autosar.Foundation.IVisitor visitor, string role = null)
+        public override void AcceptVisitor(torneTec.DomainClasses.Autosar.Foundation.IVisitor visitor, string role = null)
         {
             if (IsDeleted)
             {

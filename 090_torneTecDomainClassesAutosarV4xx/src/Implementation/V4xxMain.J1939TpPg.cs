@@ -5,7 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   using System.Linq;
   using torneTec.DomainClasses.Autosar.Foundation;
   using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-  using torneTec.DomainClasses.Autosar.Foundation.Resources;
   
   /// <summary>
   ///This object is a container for all J1939 TP relevant configuration
@@ -278,11 +277,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <returns>
     /// Value of the property with the given <paramref name="propertyName" />.
     /// </returns>
-    public override object GetPropertyValue(string propertyName, out bool found)
+    public override object GetPropertyValue(string propertyName, ref bool found)
     {
       // Base properties take precedence, so a name defined on both levels resolves to the base
       // value.
-      object result = base.GetPropertyValue(propertyName, out found);
+      object result = base.GetPropertyValue(propertyName, ref found);
       if (found)
       {
         return result;

@@ -270,9 +270,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// This method returns the property values for the properties defined in
         /// <see cref="F:TypeDescriptor"/>.
         /// </remarks>
-        public override object GetPropertyValue(string propertyName, out bool found)
+        public override object GetPropertyValue(string propertyName, ref bool found)
         {
-            object propertyValue = base.GetPropertyValue(propertyName, out found);
+            object propertyValue = base.GetPropertyValue(propertyName, ref found);
             if (found)
             {
                 return propertyValue;

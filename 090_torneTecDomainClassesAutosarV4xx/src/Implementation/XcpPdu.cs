@@ -3,15 +3,13 @@ using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.V4xx.Implementation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using torneTec.DomainClasses.Autosar.Foundation.CrossPlatform.DataStructures;
-using torneTec.DomainClasses.Autosar.Foundation.DomainExtension;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
   /// <summary>
   ///This element is deprecated and will be removed in future. The GeneralPurposeIPdu with the category &quot;XCP&quot; shall be used instead. Old description: AUTOSAR XCP Pdu. [LifeCycleStatus = REMOVED!!!] 
   /// </summary>
-  public  class XcpPdu : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V4xx.Implementation.IXcpPdu
+  public  class XcpPdu : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V4xx.IXcpPdu
   {
     private IVariationPoint _variationPoint;
     private string _hasDynamicLength;

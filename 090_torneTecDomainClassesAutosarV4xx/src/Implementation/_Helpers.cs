@@ -2,9 +2,6 @@ using System;
 using System.Xml.XPath;
 using System.ComponentModel;
 using torneTec.DomainClasses;
-using torneTec.Runtime.InteropServices;
-using torneTec.CYREVIK.DataModel;
-using torneTec.DomainClasses.Utilities;
 using A = torneTec.DomainClasses.Autosar;
 using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

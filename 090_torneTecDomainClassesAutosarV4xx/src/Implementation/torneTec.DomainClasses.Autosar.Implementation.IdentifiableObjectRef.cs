@@ -7,32 +7,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     
     public partial class IdentifiableObjectRef : AutosarObjectRef, IIdentifiableObjectRef
     {
-        /// <summary>
-        /// Gets or sets the property Target.
-        /// </summary>
-        public IIdentifiable Target
-        {
-            get
-            {
-                // A stored value that is not an IIdentifiable, and a null one, both come back as
-                // null, so callers cannot tell "no target" from "target of another kind" through
-                // this getter.
-                if ((this.ValueObject.RealValue is IIdentifiable))
-                {
-                    // The cast cannot fail here because the type test above already passed; the
-                    // value is read twice, so it must not change between the test and the cast.
-                    return ((IIdentifiable)(
-                                this.ValueObject.RealValue));
-                }
-                return null;
-            }
-            set
-            {
-                // The value is stored as given, with no type check; assigning null clears the
-                // reference for this property and for every TargetAs view at once.
-                this.ValueObject.RealValue = value;
-            }
-        }
         
         /// <summary>
         /// Casts the property Target into a DiagnosticSecurityAccess instance

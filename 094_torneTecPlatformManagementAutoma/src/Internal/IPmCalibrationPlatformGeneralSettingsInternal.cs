@@ -11,7 +11,7 @@ namespace torneTec.PlatformManagement.Automation.Internal
     /// </summary>
     [InterfaceDeclaration("torneTec.PlatformManagement.Automation", "IPmCalibrationPlatformGeneralSettings", ComInterfaceType.InterfaceIsIDispatch)]
     [BaseInterfaces("IPmStartOnlineCalibrationBehaviorSettings", "IPmResumeOnlineCalibrationBehaviorSettings", "IPmDisplayStatusInformationSupportingPlatform", "IPmResynchronisationSettings")]
-    [InterfaceAccess(AccessMemberType.ByName, "torneTec.PlatformManagement.Automation.ConfigurationAllowed")]
+    [InterfaceAccess(AccessMemberType.Setter, "torneTec.PlatformManagement.Automation.ConfigurationAllowed")]
     [Description("")]
     public interface IPmCalibrationPlatformGeneralSettingsInternal
     {

@@ -10,7 +10,7 @@ namespace torneTec.PlatformManagement.Automation.Internal
     /// settings.
     /// </summary>
     [InterfaceDeclaration("torneTec.PlatformManagement.Automation", "IPmCalibrationPlatformProtocolLogging", ComInterfaceType.InterfaceIsIDispatch)]
-    [InterfaceAccess(AccessMemberType.ByName, "torneTec.PlatformManagement.Automation.ConfigurationAllowed")]
+    [InterfaceAccess(AccessMemberType.Setter, "torneTec.PlatformManagement.Automation.ConfigurationAllowed")]
     [Description("")]
     public interface IPmCalibrationPlatformProtocolLoggingInternal
     {

@@ -11,7 +11,7 @@ namespace torneTec.PlatformManagement.Automation.Internal
 	/// in the next attribute, which gates changes to the logging settings.
 	/// </summary>
 	[InterfaceDeclaration("torneTec.PlatformManagement.Automation", "IPmCalibrationPlatformTransportLayerLogging", ComInterfaceType.InterfaceIsIDispatch)]
-	[InterfaceAccess(AccessMemberType.MethodCall, new[] { "torneTec.PlatformManagement.Automation.ConfigurationAllowed" })]
+	[InterfaceAccess(AccessMemberType.Methods, "torneTec.PlatformManagement.Automation.ConfigurationAllowed")]
 	[Description("")]
 	public interface IPmCalibrationPlatformTransportLayerLoggingInternal
 	{

@@ -118,12 +118,12 @@ namespace torneTec.Common.Windows.Frame.AutomationModel
             // timer handlers cannot re-enter.
             if (removeTimerMessages)
             {
-                while (NativeMethods.PeekMessage(out User32.MSG _, nint.Zero, WmTimer, WmTimer,
+                while (NativeMethods.PeekMessage(out User32.MSG _, System.IntPtr.Zero, WmTimer, WmTimer,
                     RemoveNoYield)) { }
             }
 
             // Paint messages are dispatched so windows keep repainting while waiting on the call.
-            while (NativeMethods.PeekMessage(out User32.MSG msg, nint.Zero, WmPaint, WmPaint,
+            while (NativeMethods.PeekMessage(out User32.MSG msg, System.IntPtr.Zero, WmPaint, WmPaint,
                 RemoveNoYield))
             {
                 User32.DispatchMessage(ref msg);

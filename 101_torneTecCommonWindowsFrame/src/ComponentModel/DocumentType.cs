@@ -102,7 +102,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
             IDocumentWindow window = CreateWindow();
             if (window != null)
             {
-                DocumentWindowViewModel viewModel = WindowManager.CreateDocumentWindow(window, settings, this);
+                DocumentWindowViewModel viewModel = WindowManager.CreateDocumentWindow(window, settings, this, null);
                 if (viewModel != null)
                 {
                     // Numbering applies only to untitled windows. The counter never resets, so

@@ -9,7 +9,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     /// Command whose enabled state is recomputed on every query by the command handler, rather than
     /// stored.
     /// </summary>
-    internal class FrameCommand : FrameControl, IFrameCommand
+    internal class FrameCommand : FrameControl, IFrameCommand, System.Windows.Input.ICommand
     {
         private readonly IFrameCommandHandler commandHandler;
         private bool isCheckable = false;

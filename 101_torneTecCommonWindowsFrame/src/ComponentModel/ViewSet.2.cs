@@ -4,6 +4,7 @@ using torneTec.Common.Windows.Frame.Environment;
 using torneTec.Common.Windows.Frame.Utilities;
 using torneTec.Common.Windows.Frame.ViewModels;
 using DevExpress.Xpf.Docking;
+using torneTec.Common.Automation.ViewSets;
 
 namespace torneTec.Common.Windows.Frame.ComponentModel
 {
@@ -31,7 +32,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
         #endregion
     }
 
-    internal interface IViewSetInternal : IViewSet
+    internal interface IViewSetInternal : IViewSet, IVsViewSet
     {
         #region properties
 

@@ -175,7 +175,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
 
                 // Renaming to a name already present is rejected, including the view set's current
                 // name if Contains matches it.
-                if (viewSets.Contains(value))
+                if (((IVsViewSets)viewSets).Contains(value))
                 {
                     throw new ArgumentException(Resource.DuplicateViewSetNameAutomationError);
                 }

@@ -9,7 +9,6 @@ using torneTec.Common.Windows.Frame.AutomationModel;
 using torneTec.Common.Windows.Frame.Environment;
 using torneTec.Common.Windows.Frame.ToolAutomation;
 using torneTec.Common.Windows.Frame.Utilities;
-using torneTec.Common.Windows.Frame.ViewSet;
 using torneTec.Common.WindowServices;
 using Guard = torneTec.Common.Windows.Frame.Utilities.Guard;
 

@@ -19,7 +19,11 @@ namespace torneTec.Common.Windows.Frame.Environment
       Info,
       Warning,
       Error,
-      Question
+      Question,
+      // Names the environments (103, 105) use.
+      Success = 10,
+      Unknown = 11,
+      FatalError = 12
    }
 
    public interface IUserSettings
@@ -118,10 +122,15 @@ namespace torneTec.Common.Windows.Frame.Environment
    /// </summary>
    public enum TraceLevel
    {
+      // Debug is the most verbose level, below Information.
+      Debug = -1,
       Information,
       Warning,
       Error,
-      None
+      None,
+      // Names the environments (103, 105) use.
+      Info = Information,
+      Off = None
    }
 
    public interface ITraceWriter

@@ -34,7 +34,7 @@ namespace torneTec.Common.Windows.Frame.Utilities
         /// Inverse of ConvertToString. Null or empty input, invalid Base64 or non-PNG data all give
         /// null.
         /// </summary>
-        internal static BitmapSource ConvertFromString(string rep)
+        internal static BitmapSource ConvertFromString(this string rep)
         {
             if (!string.IsNullOrEmpty(rep))
             {

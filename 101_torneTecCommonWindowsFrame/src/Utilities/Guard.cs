@@ -8,7 +8,7 @@ namespace torneTec.Common.Windows.Frame.Utilities
     {
         // Use this for check of all public functions based on external filled argument values.
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        internal static void NotNull(object argumentValue, string argumentName, [CallerMemberName] string callerName = "", [CallerFilePath] string sourceFile = "", [CallerLineNumber] int sourceLine = 0)
+        internal static void NotNull(object argumentValue, [CallerArgumentExpression(nameof(argumentValue))] string argumentName = null, [CallerMemberName] string callerName = "", [CallerFilePath] string sourceFile = "", [CallerLineNumber] int sourceLine = 0)
         {
             if (argumentValue == null)
             {
@@ -18,7 +18,7 @@ namespace torneTec.Common.Windows.Frame.Utilities
 
         // Use this for check of all public functions based on external filled arguments values, that cannot be empty.
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        internal static void NotEmpty(string argumentValue, string argumentName, [CallerMemberName] string callerName = "", [CallerFilePath] string sourceFile = "", [CallerLineNumber] int sourceLine = 0)
+        internal static void NotEmpty(string argumentValue, [CallerArgumentExpression(nameof(argumentValue))] string argumentName = null, [CallerMemberName] string callerName = "", [CallerFilePath] string sourceFile = "", [CallerLineNumber] int sourceLine = 0)
         {
             if (string.IsNullOrEmpty(argumentValue))
             {

@@ -12,7 +12,7 @@ namespace torneTec.Common.Windows.Frame.Utilities
         /// </summary>
         /// <param name="tipInfos">Items with keytip text and associated tip to remove.</param>
         /// <param name="removeTip">The action to be called for a tip which has to be removed.</param>
-        internal static void RemoveConflicts<T>(IEnumerable<Tuple<string?, T>> tipInfos, Action<T> removeTip)
+        internal static void RemoveConflicts<T>(this IEnumerable<Tuple<string?, T>> tipInfos, Action<T> removeTip)
             where T : class
         {
             Guard.NotNull(tipInfos, nameof(tipInfos));

@@ -16,7 +16,7 @@ namespace torneTec.Common.Windows.Frame.Utilities
 		/// </summary>
 		/// <param name="text">The text.</param>
 		/// <returns></returns>
-		internal static string ToXamlName(string text)
+		internal static string ToXamlName(this string text)
 		{
 			// Null or empty input gives an empty name. Examples: "1a" gives LetterPrefixChar +
 			// "1a". "a.b" gives "a" + DotReplaceChar + "b". "a b" gives "a" + EscapeChar + "20" +

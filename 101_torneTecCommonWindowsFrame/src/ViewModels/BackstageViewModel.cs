@@ -245,7 +245,7 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 				var tab = this.windowItems.FirstOrDefault(w => w.TabId == tabId);
 				if (tab != null)
 				{
-					tab.Activate();
+					((IBackstageWindowSite)tab).Activate();
 				}
 				else
 				{

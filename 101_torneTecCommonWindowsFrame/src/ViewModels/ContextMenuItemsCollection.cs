@@ -143,7 +143,7 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 
     IMenuButton IMenuItems.AddButton(string commandId)
     {
-      return AddButton(commandId);
+      return (IMenuButton)AddButton(commandId);
     }
 
     public IMenuItems AddSubmenu(string caption, bool beginGroup)

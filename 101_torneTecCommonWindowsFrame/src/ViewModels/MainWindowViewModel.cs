@@ -149,7 +149,7 @@ namespace torneTec.Common.Windows.Frame.ViewModels
     {
       get
       {
-        FrameCommand frameCommand = this.commander.Commands.ToggleFullScreen;
+        FrameCommand frameCommand = (FrameCommand)this.commander.Commands.ToggleFullScreen;
         string shortcut = frameCommand.Shortcut;
         // Example: caption "Full Screen" with shortcut "F11" gives "Full Screen (F11)"; with no
         // shortcut only the caption is shown.
@@ -312,7 +312,7 @@ namespace torneTec.Common.Windows.Frame.ViewModels
     /// <param name="commands">
     /// The application commands.
     /// </param>
-    internal void BindApplicationCommands(FrameCommandBindings commandBindings, ApplicationCommands commands)
+    internal void BindApplicationCommands(FrameCommandBindings commandBindings, ComponentModel.ApplicationCommands commands)
     {
       this.StatusBar.BindApplicationCommands(commandBindings, commands);
     } // BindApplicationCommands

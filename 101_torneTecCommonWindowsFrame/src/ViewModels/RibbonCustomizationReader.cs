@@ -214,7 +214,7 @@ internal class RibbonCustomizationReader
         }
         // Deep copy, so overriding the caption and other attributes does not change the original
         // item.
-        item = item.CustomCopy(deep: true);
+        item = item.CustomCopy();
 
         if (reader.GetNormalizedAttribute("caption") is {} caption)
         {

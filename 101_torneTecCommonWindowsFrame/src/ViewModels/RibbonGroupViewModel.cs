@@ -262,11 +262,11 @@ namespace torneTec.Common.Windows.Frame.ViewModels
         /// </summary>
         internal void DetachModels()
         {
-            OptionButton?.DetachModel();
+            OptionButton?.DetachModel(true);
 
             foreach (var item in AllItems)
             {
-                item.DetachModel();
+                item.DetachModel(true);
             }
         }
     }

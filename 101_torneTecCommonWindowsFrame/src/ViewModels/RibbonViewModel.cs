@@ -7,7 +7,6 @@ using System.Xml;
 using torneTec.Common.Automation.UserInterface;
 using torneTec.Common.FrameComponent;
 using torneTec.Common.ProductInformation;
-using torneTec.Common.Windows.Frame.Automation;
 using torneTec.Common.Windows.Frame.AutomationModel;
 using torneTec.Common.Windows.Frame.ComponentModel;
 using torneTec.Common.Windows.Frame.Environment;

@@ -71,7 +71,7 @@ namespace torneTec.Common.Windows.Frame.Views
                 return new WindowInteropHelper(window).Handle;
             }
 
-            return nint.Zero;
+            return System.IntPtr.Zero;
         }
     }
 }

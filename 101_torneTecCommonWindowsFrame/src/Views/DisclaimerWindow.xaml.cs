@@ -126,12 +126,12 @@ namespace torneTec.Common.Windows.Frame.Views
 
             // The extended style is read as an int and masked with a 32-bit constant, clearing
             // only the bit the mask leaves out.
-            int exStyle = Interop.Win32Native.User32.GetWindowLong(hwnd, Interop.Win32Native.User32.WindowLong.GWL_EXSTYLE);
+            int exStyle = torneTec.Common.Interop.Win32Native.User32.GetWindowLong(hwnd, torneTec.Common.Interop.Win32Native.User32.WindowLong.GWL_EXSTYLE);
             // Filter out the layered extended style (WS_EX_LAYERED) in the ex style.
-            Interop.Win32Native.User32.SetWindowLongPtr(hwnd, Interop.Win32Native.User32.WindowLong.GWL_EXSTYLE, new IntPtr(exStyle & 0xFFF7FFFFL));
+            torneTec.Common.Interop.Win32Native.User32.SetWindowLongPtr(hwnd, torneTec.Common.Interop.Win32Native.User32.WindowLong.GWL_EXSTYLE, new IntPtr(exStyle & 0xFFF7FFFFL));
             // SWP_FRAMECHANGED makes the changed style take effect; the other flags keep size,
             // position and z-order.
-            Interop.Win32Native.User32.SetWindowPos(hwnd, IntPtr.Zero, 0, 0, 0, 0, Interop.Win32Native.User32.SWP_NOSIZE | Interop.Win32Native.User32.SWP_NOMOVE | Interop.Win32Native.User32.SWP_NOZORDER | Interop.Win32Native.User32.SWP_FRAMECHANGED);
+            torneTec.Common.Interop.Win32Native.User32.SetWindowPos(hwnd, IntPtr.Zero, 0, 0, 0, 0, torneTec.Common.Interop.Win32Native.User32.SWP_NOSIZE | torneTec.Common.Interop.Win32Native.User32.SWP_NOMOVE | torneTec.Common.Interop.Win32Native.User32.SWP_NOZORDER | torneTec.Common.Interop.Win32Native.User32.SWP_FRAMECHANGED);
         }
 
         #endregion

@@ -89,7 +89,7 @@ namespace torneTec.Common.Windows.Frame.Views
             // Windows sends WM_MOUSEACTIVATE to ask what should happen when application should be activated
             // in terms of high-level Windows Forms library it is a prelude to changing the active control
             // but we don't allow it to do so since the Wpf owner is inactive.
-            if (msg == (int)Win32Native.User32.WindowMessage.WM_MOUSEACTIVATE)
+            if (msg == (int)torneTec.Common.Interop.Win32Native.User32.WindowMessage.WM_MOUSEACTIVATE)
             {
                 // Any click into the hosted control closes open popups first.
                 PopupMenuManager.CloseAllPopups();

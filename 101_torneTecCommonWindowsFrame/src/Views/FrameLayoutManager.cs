@@ -1129,7 +1129,7 @@ namespace torneTec.Common.Windows.Frame.Views
                 {
                     rect = new System.Windows.Rect(
                         new Point(settings.Bounds.X, settings.Bounds.Y),
-                        new Size(settings.Bounds.Width, settings.Bounds.Height));
+                        new System.Windows.Size(settings.Bounds.Width, settings.Bounds.Height));
                 }
                 else
                 {
@@ -1817,7 +1817,7 @@ namespace torneTec.Common.Windows.Frame.Views
                                     // manager, or used as they are when there is none.
                                     var screenPosition = layoutManager.DataContext is WindowManager windowManager && windowManager.GetLayoutManager() is FrameLayoutManager manager ? manager.PointFromScreen(new Point(x, y)) : new Point(x, y);
 
-                                    rect = new System.Windows.Rect(screenPosition, new Size(w, h));
+                                    rect = new System.Windows.Rect(screenPosition, new System.Windows.Size(w, h));
                                 }
                             }
                             else

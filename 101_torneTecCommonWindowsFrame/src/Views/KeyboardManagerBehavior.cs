@@ -127,7 +127,7 @@ namespace torneTec.Common.Windows.Frame.Views
             Window parentWindow = System.Windows.Application.Current?.MainWindow;
             if (parentWindow != null)
             {
-                RibbonControl ribbon = (parentWindow as MainWindow)?.MyRibbon;
+                DevExpress.Xpf.Ribbon.RibbonControl ribbon = (parentWindow as MainWindow)?.MyRibbon;
                 if (ribbon != null && ribbon.IsKeyboardFocusWithin)
                 {
                     // don't handle any keyboard shortcuts if the ribbon is active
@@ -140,7 +140,7 @@ namespace torneTec.Common.Windows.Frame.Views
                     // With Alt held, WPF reports Key.System and puts the real key in SystemKey.
                     // Without this step, Alt+X would reach the handler as System.
                     Key key = (args.Key != Key.System) ? args.Key : args.SystemKey;
-                    var shortcutKey = new ShortcutKey(key, Keyboard.Modifiers);
+                    var shortcutKey = new ShortcutKey(key, System.Windows.Input.Keyboard.Modifiers);
                     bool handled = keyboardHandler.HandleKey(shortcutKey);
                     if (handled)
                     {

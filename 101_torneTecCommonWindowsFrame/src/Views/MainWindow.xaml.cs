@@ -1,3 +1,4 @@
+using WindowState = System.Windows.WindowState;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -60,7 +61,7 @@ namespace torneTec.Common.Windows.Frame.Views
     private readonly ExponentialEase slideFullScreenButtonBorderEase = new ExponentialEase();
 
     private NotifyIcon trayIcon;
-    private WindowState windowState;
+    private System.Windows.WindowState windowState;
 
     private BaseLayoutItem lastDragDestination;
     private DateTime lastDragDestinationTime;
@@ -779,7 +780,7 @@ namespace torneTec.Common.Windows.Frame.Views
     {
       // Suppress context menu for ribbon gallery items.
 
-      if (sender is RibbonControl)
+      if (sender is DevExpress.Xpf.Ribbon.RibbonControl)
       {
         // Right-clicking an item link that has a DataContext (a bound gallery item) cancels the
         // menu. So does a right-click when nothing is under the mouse.

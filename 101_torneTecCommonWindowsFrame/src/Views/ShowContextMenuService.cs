@@ -145,11 +145,11 @@ namespace torneTec.Common.Windows.Frame.Views
           Style = style
         };
 
-        ContextMenuService.SetContextMenu(element, contextMenu);
+        System.Windows.Controls.ContextMenuService.SetContextMenu(element, contextMenu);
         // These handlers fill the items only when the menu opens, so the model can change or
         // cancel each opening.
-        ContextMenuService.AddContextMenuOpeningHandler(element, OnAttachedContextMenuOpening);
-        ContextMenuService.AddContextMenuClosingHandler(element, OnAttachedContextMenuClosing);
+        System.Windows.Controls.ContextMenuService.AddContextMenuOpeningHandler(element, OnAttachedContextMenuOpening);
+        System.Windows.Controls.ContextMenuService.AddContextMenuClosingHandler(element, OnAttachedContextMenuClosing);
       }
     }
 
@@ -168,15 +168,15 @@ namespace torneTec.Common.Windows.Frame.Views
       }
 
       // All other framework elements are attached using the normal WPF approach with a ContextMenu
-      ContextMenu contextMenu = ContextMenuService.GetContextMenu(element);
+      ContextMenu contextMenu = System.Windows.Controls.ContextMenuService.GetContextMenu(element);
 
       // Only the menu that was attached for this model is removed, so a different menu set on the
       // element stays.
       if (contextMenu?.DataContext == menu)
       {
-        ContextMenuService.RemoveContextMenuOpeningHandler(element, OnAttachedContextMenuOpening);
-        ContextMenuService.RemoveContextMenuClosingHandler(element, OnAttachedContextMenuClosing);
-        ContextMenuService.SetContextMenu(element, null);
+        System.Windows.Controls.ContextMenuService.RemoveContextMenuOpeningHandler(element, OnAttachedContextMenuOpening);
+        System.Windows.Controls.ContextMenuService.RemoveContextMenuClosingHandler(element, OnAttachedContextMenuClosing);
+        System.Windows.Controls.ContextMenuService.SetContextMenu(element, null);
         
         DetachMenu(contextMenu);
       }
@@ -220,7 +220,7 @@ namespace torneTec.Common.Windows.Frame.Views
       UIElement element = sender as UIElement;
       if (element != null)
       {
-        ContextMenu menu = ContextMenuService.GetContextMenu(element);
+        ContextMenu menu = System.Windows.Controls.ContextMenuService.GetContextMenu(element);
         ContextMenuModel contextMenu = menu?.DataContext as ContextMenuModel;
 
         if (contextMenu != null)
@@ -249,7 +249,7 @@ namespace torneTec.Common.Windows.Frame.Views
       UIElement element = sender as UIElement;
       if (element != null)
       {
-        ContextMenu menu = ContextMenuService.GetContextMenu(element);
+        ContextMenu menu = System.Windows.Controls.ContextMenuService.GetContextMenu(element);
         ContextMenuModel contextMenu = menu?.DataContext as ContextMenuModel;
         if (contextMenu != null)
         {

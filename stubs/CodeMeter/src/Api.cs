@@ -18,7 +18,8 @@ namespace CodeMeter
         public const int CMERROR_SERVER_NOT_FOUND = 104;
         public const int CMERROR_NO_LICENSE_AVAILABLE = 200;
 
-        private int lastErrorCode;
+        /// <summary>The runtime keeps one last error for the process.</summary>
+        private static int lastErrorCode;
 
         public int CmGetLastErrorCode2() => lastErrorCode;
 

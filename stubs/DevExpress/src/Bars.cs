@@ -58,6 +58,8 @@ namespace DevExpress.Xpf.Bars
 
     public class BarSubItem : BarItem
     {
+        public System.Collections.IEnumerable ItemLinksSource { get; set; }
+        public DataTemplateSelector ItemTemplateSelector { get; set; }
         public ObservableCollection<IBarItem> Items { get; } = new ObservableCollection<IBarItem>();
         public event EventHandler GetItemData;
     }
@@ -75,14 +77,25 @@ namespace DevExpress.Xpf.Bars
 
     public class PopupMenu : FrameworkElement
     {
+        public double HorizontalOffset { get; set; }
+        public double VerticalOffset { get; set; }
         public CommonBarItemCollection Items { get; } = new CommonBarItemCollection();
         public System.Windows.Controls.Primitives.PlacementMode Placement { get; set; }
         public UIElement PlacementTarget { get; set; }
-        public bool IsOpen { get; private set; }
+        public bool IsOpen
+        {
+            get => isOpen;
+            set
+            {
+                if (isOpen && !value) Closed?.Invoke(this, EventArgs.Empty);
+                isOpen = value;
+            }
+        }
+        private bool isOpen;
         public event EventHandler Closed;
         public event System.ComponentModel.CancelEventHandler Opening;
         public void ShowPopup(UIElement target) { PlacementTarget = target; IsOpen = true; }
-        public void ClosePopup() { IsOpen = false; Closed?.Invoke(this, EventArgs.Empty); }
+        public void ClosePopup() => IsOpen = false;
     }
 
     public class PopupControlContainer : FrameworkElement
@@ -97,9 +110,25 @@ namespace DevExpress.Xpf.Bars
 
     public class BarManager : Control { }
 
-    public class BarItemLinkControl : Control { }
+    public class BarItemLink
+    {
+        public BarItem Item { get; set; }
+    }
 
-    public class BarItemLinkInfo : Control { }
+    public class BarItemLinkControl : Control, IBarItemLinkControl
+    {
+        public BarItemLink Link { get; set; }
+    }
+
+    public class LightweightBarItemLinkControl : Control, IBarItemLinkControl
+    {
+        public BarItemLink Link { get; set; }
+    }
+
+    public class BarItemLinkInfo : ContentControl
+    {
+        public BarItem Item { get; set; }
+    }
 }
 
 namespace DevExpress.Xpf.Bars
@@ -113,7 +142,7 @@ namespace DevExpress.Xpf.Bars
 
     public class BarContainerControl : System.Windows.Controls.Control { }
 
-    public class SuperTip
+    public class SuperTip : FrameworkContentElement
     {
         public System.Collections.ObjectModel.ObservableCollection<SuperTipItem> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<SuperTipItem>();
     }

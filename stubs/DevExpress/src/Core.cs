@@ -54,17 +54,6 @@ namespace DevExpress.Xpf.Core.Native
         }
     }
 
-    public static class LayoutTreeHelper
-    {
-        public static IEnumerable<DependencyObject> GetVisualParents(DependencyObject element, DependencyObject stopElement)
-        {
-            for (var current = LayoutHelper.Parent(element); current != null && current != stopElement; current = LayoutHelper.Parent(current))
-            {
-                yield return current;
-            }
-        }
-    }
-
     public static class FocusHelper
     {
         public static object GetFocusedElement() => Keyboard.FocusedElement;
@@ -144,5 +133,25 @@ namespace DevExpress.Mvvm.UI.Interactivity
 
 namespace DevExpress.Mvvm.UI
 {
-    public static class DxMvvmUiMarker { }
+    public static class LayoutTreeHelper
+    {
+        public static IEnumerable<DependencyObject> GetVisualParents(DependencyObject element, DependencyObject stopElement)
+        {
+            for (var current = DevExpress.Xpf.Core.Native.LayoutHelper.Parent(element); current != null && current != stopElement; current = DevExpress.Xpf.Core.Native.LayoutHelper.Parent(current))
+            {
+                yield return current;
+            }
+        }
+
+        public static IEnumerable<DependencyObject> GetVisualChildren(DependencyObject element)
+        {
+            int count = element is Visual ? VisualTreeHelper.GetChildrenCount(element) : 0;
+            for (int i = 0; i < count; i++)
+            {
+                var child = VisualTreeHelper.GetChild(element, i);
+                yield return child;
+                foreach (var descendant in GetVisualChildren(child)) yield return descendant;
+            }
+        }
+    }
 }

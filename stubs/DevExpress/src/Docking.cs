@@ -110,8 +110,26 @@ namespace DevExpress.Xpf.Docking
         public bool ShowWhenEmpty { get; set; }
     }
 
+    public class FloatGroupSerializationInfo
+    {
+        public Rect WindowRestoreBounds { get; set; }
+    }
+
+    /// <summary>The menu that lists the panels of a group (window selector).</summary>
+    public class ItemsSelectorMenu
+    {
+    }
+
+    /// <summary>The context menu of a layout item.</summary>
+    public class ItemContextMenu
+    {
+        public BaseLayoutItem Item { get; set; }
+        public CommonBarItemCollection Items { get; } = new CommonBarItemCollection();
+    }
+
     public class FloatGroup : LayoutGroup
     {
+        public FloatGroup() { SerializationInfo = new FloatGroupSerializationInfo(); }
         public override LayoutItemType ItemType => LayoutItemType.FloatGroup;
         public Point FloatLocation { get; set; }
         public FloatState FloatState { get; set; }
@@ -314,6 +332,11 @@ namespace DevExpress.Xpf.Docking
         public DocumentPanel CreateDocumentPanel() => new DocumentPanel { Manager = this };
 
         public void Activate(BaseLayoutItem item) => ActiveDockItem = item;
+        public void HideView(BaseLayoutItem item, bool focus) { }
+        public void Collapse(bool focus) { }
+        public void LockUpdate() { updateLock++; }
+        public void UnlockUpdate() { if (updateLock > 0) updateLock--; }
+        private int updateLock;
         public void BringToFront(BaseLayoutItem item) { }
         public void BeginUpdate() { }
         public void EndUpdate() { }

@@ -10,18 +10,31 @@ namespace DevExpress.Xpf.Editors
     {
         EditMode EditMode { get; }
         bool HasValidationError { get; }
+        bool IsValueChanged { get; }
+        Validation.InvalidValueBehavior InvalidValueBehavior { get; }
         bool DoValidate();
+        void FlushPendingEditActions();
     }
+
+    public class ComboBoxEdit : System.Windows.Controls.Control { }
 }
 
 namespace DevExpress.Xpf.Editors.Validation
 {
-    public static class ValidationMarker { }
+    public enum InvalidValueBehavior { WaitForValidValue, AllowLeaveEditor }
 }
 
 namespace DevExpress.Xpf.Editors.Flyout
 {
-    public static class FlyoutMarker { }
+    public class FlyoutSettings
+    {
+        public bool ShowIndicator { get; set; }
+    }
+
+    public class FlyoutControl : System.Windows.Controls.ContentControl
+    {
+        public FlyoutSettings ActualSettings { get; set; }
+    }
 }
 
 namespace DevExpress.Xpf.Editors.Flyout.Native

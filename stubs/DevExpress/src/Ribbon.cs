@@ -66,6 +66,20 @@ namespace DevExpress.Xpf.Ribbon
     }
 
     public class RibbonPageHeaderLinksControl : Control { }
+
+    public class RibbonControlBoxContainer : Control { }
+
+    public class RibbonPageGroup : FrameworkContentElement
+    {
+        public object SuperTip { get; set; }
+    }
+
+    public class RibbonPageGroupControl : Control
+    {
+        public RibbonPageGroup PageGroup { get; set; }
+    }
+
+    public class BackstageViewLeftPartPanel : Panel { }
 }
 
 namespace DevExpress.Xpf.Ribbon.Internal

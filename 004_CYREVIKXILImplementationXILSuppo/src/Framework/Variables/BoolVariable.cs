@@ -1,6 +1,5 @@
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.MetaData;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities;
-using CYREVIK.XIL.Implementation.XILSupportLibrary.FrameworkVariableAccess;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.FullMappingAccess;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.MappingObjectProvider;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver;

@@ -5,6 +5,7 @@ using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.MetaData;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities.ComplexQuantityData;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Units;
 using CYREVIK.XIL.Interfaces.Framework.Variables;
+using CYREVIK.XIL.Interfaces.Framework.Variables.MetaData;
 using CYREVIK.XIL.Interfaces.Framework;
 using CYREVIK.XIL.Interfaces.Testbench;
 using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities.ComplexQuantityData;

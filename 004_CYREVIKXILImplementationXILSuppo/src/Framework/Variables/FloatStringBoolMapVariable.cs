@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 using FullMappingAccess = CYREVIK.XIL.Implementation.XILSupportLibrary.FullMappingAccess;
 using MetaData = CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.MetaData;
-using FrameworkBase = CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.FrameworkBase;
-using TestbenchVariable = CYREVIK.XIL.Implementation.XILSupportLibrary.Testbench.Variables.TestbenchVariable;
 using CYREVIK.XIL.Interfaces.Framework.Variables;
 using CYREVIK.XIL.Interfaces.Framework.Variables.MetaData;
 using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities.ComplexQuantityData;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYREVIK.XIL.Interfaces.Framework.Variables;
+using CYREVIK.XIL.Interfaces.Framework.Variables.Units;
 using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.MetaData;
 using CYREVIK.XIL.Interfaces.Framework.Variables.MetaData;

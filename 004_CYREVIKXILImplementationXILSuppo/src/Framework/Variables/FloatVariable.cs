@@ -2,7 +2,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 {
     using System;
     using CYREVIK.XIL.Implementation.Framework.Error;
-    using CYREVIK.XIL.Implementation.Framework.Framework.Variables;
     using CYREVIK.XIL.Implementation.XILSupportLibrary.FullMappingAccess;
     using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.MetaData;
     using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities;

@@ -1,6 +1,5 @@
 using System;
 using CYREVIK.XIL.Implementation.Framework.Error;
-using CYREVIK.XIL.Implementation.Framework.Variables;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.FullMappingAccess;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.MappingObjectProvider;
@@ -8,7 +7,6 @@ using CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver;
 using CYREVIK.XIL.Interfaces.Framework;
 using CYREVIK.XIL.Interfaces.Framework.Variables;
 using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities;
-using CYREVIK.XIL.Interfaces.Framework.Variables.Scalars;
 using CYREVIK.XIL.Interfaces.Testbench;
 using CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer;
 

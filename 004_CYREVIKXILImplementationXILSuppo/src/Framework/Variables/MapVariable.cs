@@ -7,21 +7,12 @@ using CYREVIK.XIL.Interfaces.Framework.Variables.MetaData;
 using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities;
 using CYREVIK.XIL.Interfaces.Testbench.Common.Error;
 using CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer;
-using CYREVIK.XIL.Implementation.Framework.Framework;
-using CYREVIK.XIL.Implementation.Framework.Variable;
-using CYREVIK.XIL.Implementation.Framework.Framework.Error;
-using CYREVIK.XIL.Implementation.Framework.Variable.Error;
-using CYREVIK.XIL.Implementation.Framework.Testing.Error;
-using CYREVIK.XIL.Implementation.Framework.Utils;
 
 using CYREVIK.XIL.Implementation.XILSupportLibrary.FullMappingAccess;
-using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Tools;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.MetaData;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Units;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.MappingObjectProvider;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver;
-using CYREVIK.XIL.Implementation.XILSupportLibrary.Static;
-using CYREVIK.XIL.Implementation.XILSupportLibrary.Variables;
 
 namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 {
@@ -115,7 +106,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
         {
             // The port connector is asked again on every access and nothing is cached. The value
             // therefore reflects the testbench at call time, and each access costs a call.
-            get { return PortConnector.GetXSize(RealTestbenchLabel.Id); }
+            get { return (long)PortConnector.GetXSize(RealTestbenchLabel.Id); }
         }
 
         /// <summary>
@@ -124,7 +115,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
         public long YCount
         {
             // Like XCount, this asks the port connector on every access.
-            get { return PortConnector.GetYSize(RealTestbenchLabel.Id); }
+            get { return (long)PortConnector.GetYSize(RealTestbenchLabel.Id); }
         }
 
         /// <summary>

@@ -88,7 +88,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 		{
 			get 
 			{
-				return PortConnector.GetXSize(RealTestbenchLabel.Id); 
+				return (long)PortConnector.GetXSize(RealTestbenchLabel.Id); 
 			}
 		}
 
@@ -96,7 +96,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 		{
 			get
 			{
-				return PortConnector.GetYSize(RealTestbenchLabel.Id);
+				return (long)PortConnector.GetYSize(RealTestbenchLabel.Id);
 			}
 		}
 

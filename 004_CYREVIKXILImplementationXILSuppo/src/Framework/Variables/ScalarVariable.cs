@@ -1,6 +1,5 @@
 namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 {
-  using CYREVIK.XIL.Implementation.Framework.Variables;
   using CYREVIK.XIL.Implementation.XILSupportLibrary.FullMappingAccess;
   using CYREVIK.XIL.Implementation.XILSupportLibrary.MappingObjectProvider;
   using CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver;
@@ -8,14 +7,11 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
   using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities.ComplexQuantityData;
   using CYREVIK.XIL.Interfaces.Framework.Variables.MetaData;
   using CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer;
-  using TB = CYREVIK.XIL.Interfaces.Testbench.Variables;
-  using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.ComplexTypes;
   using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities;
   using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.MetaData;
   using CYREVIK.XIL.Interfaces.Framework;
   using CYREVIK.XIL.Interfaces.Testbench;
   using CYREVIK.XIL.Interfaces.Framework.Variables.Units;
-  using CYREVIK.XIL.Interfaces.Framework.Variables.Observer;
   using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Units;
 
   /// <summary>

@@ -7,7 +7,6 @@ using CYREVIK.XIL.Implementation.Framework.Error;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities.ComplexQuantityData;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.MetaData;
-using CYREVIK.XIL.Implementation.Framework.Error.VariableExceptions;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.MappingObjectProvider;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.FullMappingAccess;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities;

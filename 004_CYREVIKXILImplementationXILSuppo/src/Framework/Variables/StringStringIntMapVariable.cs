@@ -12,19 +12,13 @@ using CYREVIK.XIL.Interfaces.Framework.Variables.Units;
 using CYREVIK.XIL.Interfaces.Testbench.Common.Error;
 using CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer;
 using CYREVIK.XIL.Implementation.Framework.Error;
-using CYREVIK.XIL.Implementation.Framework.Variable;
-using CYREVIK.XIL.Implementation.Framework.Variable.Error;
-using CYREVIK.XIL.Implementation.Framework.Testing.Error;
-using CYREVIK.XIL.Implementation.Framework.Utils;
 
 using CYREVIK.XIL.Implementation.XILSupportLibrary.FullMappingAccess;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities.ComplexQuantityData;
-using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Tools;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.MetaData;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Units;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.MappingObjectProvider;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver;
-using CYREVIK.XIL.Implementation.XILSupportLibrary.Variables;
 
 
 namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables

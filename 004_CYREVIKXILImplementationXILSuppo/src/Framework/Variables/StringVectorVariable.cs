@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CYREVIK.XIL.Implementation.Framework.Error;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.FullMappingAccess;
-using CYREVIK.XIL.Implementation.XILSupportLibrary.Log;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver;
 using CYREVIK.XIL.Interfaces.Framework;
 using CYREVIK.XIL.Interfaces.Testbench;

@@ -6,8 +6,8 @@ using CYREVIK.XIL.Interfaces;
 using CYREVIK.XIL.Interfaces.Framework;
 using CYREVIK.XIL.Interfaces.Testbench;
 using CYREVIK.XIL.Interfaces.Framework.Variables;
+using CYREVIK.XIL.Interfaces.Framework.Variables.MetaData;
 using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities;
-using CYREVIK.XIL.Interfaces.Testbench.Common.Error.PortAccess;
 using CYREVIK.XIL.Implementation.XILSupportLibrary;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.FullMappingAccess;
@@ -15,7 +15,7 @@ using CYREVIK.XIL.Implementation.XILSupportLibrary.MappingObjectProvider;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.MetaData;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Units;
-using CYREVIK.XIL.Implementation.XILSupportLibrary.Configuration;
+using Error = CYREVIK.XIL.Implementation.Framework.Error;
 
 namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 {

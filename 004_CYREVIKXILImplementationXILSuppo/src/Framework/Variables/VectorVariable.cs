@@ -83,7 +83,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 		{
 			// The length is asked from the port connector on every access, so it follows the
 			// current testbench size rather than a cached value.
-			get { return PortConnector.GetXSize(RealTestbenchLabel.Id); }
+			get { return (long)PortConnector.GetXSize(RealTestbenchLabel.Id); }
 		}
 
 		#endregion

@@ -7,7 +7,7 @@ namespace torneTec.PlatformManagement.Service.Access.Utils
     /// <summary>
     /// Static helpers for IEnumerable sequences.
     /// </summary>
-    public sealed class EnumerationHelper
+    public static class EnumerationHelper
     {
         /// <summary>
         /// Returns item at certain index for any IEnumerable container. 
@@ -68,7 +68,7 @@ namespace torneTec.PlatformManagement.Service.Access.Utils
         /// <summary>
         /// Null or empty check for IEnumerable
         /// </summary>
-        public static bool IsNullOrEmpty(IEnumerable collection)
+        public static bool IsNullOrEmpty(this IEnumerable collection)
         {
             if(collection == null)
             {

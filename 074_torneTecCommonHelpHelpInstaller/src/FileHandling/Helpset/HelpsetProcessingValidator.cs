@@ -38,7 +38,7 @@ namespace torneTec.Common.Help.HelpInstaller.FileHandling.Helpset
         {
             try
             {
-                if (options.Action != Arguments.Action.uninstall)
+                if (options.Action != Arguments.Action.Uninstall)
                 {
                     return true;
                 }

@@ -3,9 +3,6 @@ using CYREVIK.XIL.Implementation.Framework.Error;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Units;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities;
 using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities;
-using ISimpleQuantityData = CYREVIK.XIL.Interfaces.Framework.Variables.Quantities.SimpleQuantityData.IIntQuantity;
-using IAxisMetadata = CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IAxisMetadata;
-using CYREVIK.XIL.Implementation.XILSupportLibrary.Configuration;
 
 namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.MetaData
 {

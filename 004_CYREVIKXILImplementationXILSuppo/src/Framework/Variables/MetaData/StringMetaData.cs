@@ -1,8 +1,6 @@
 namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.MetaData
 {
-  using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities.QuantityData;
   using CYREVIK.XIL.Interfaces.Framework.Variables.MetaData;
-  using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities.QuantityData;
 
   #region Generated from aml, do not change!
 

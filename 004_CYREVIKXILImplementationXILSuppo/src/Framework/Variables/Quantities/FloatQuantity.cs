@@ -9,7 +9,6 @@ using CYREVIK.XIL.Implementation.XILSupportLibrary.Converter;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.MappingObjectProvider;
 
 using CYREVIK.XIL.Implementation.Framework.Error;
-using CYREVIK.XIL.Implementation.Framework.Utils;
 
 using UNIT = CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Units.Unit;
 using PHYSICAL_DIMENSION = CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Units.PhysicalDimension;

@@ -5,7 +5,6 @@ using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Units;
 using CYREVIK.XIL.Implementation.Framework.Error;
 using CYREVIK.XIL.Interfaces.Framework.Variables.Units;
 using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities;
-using CYREVIK.XIL.Implementation.XILSupportLibrary.MethodsStorage;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Converter;
 
 

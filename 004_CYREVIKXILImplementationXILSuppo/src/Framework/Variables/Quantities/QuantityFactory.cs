@@ -1,4 +1,3 @@
-using CYREVIK.XIL.Interfaces.Testing.Dataconverter;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.MappingObjectProvider;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities.ComplexQuantityData;
 using CYREVIK.XIL.Implementation.XILSupportLibrary.MathOperation;

@@ -1,6 +1,6 @@
 using torneTec.Common.Help.Grpc.HandlerToViewer;
 using torneTec.Common.Help.HelpAbsLayerHelper;
-using torneTec.Common.Help.HelpAbsLayerHelper.Enums;
+using static torneTec.Common.Help.HelpAbsLayerHelper.Enums;
 using torneTec.Common.Help.HelpAbsLayerHelper.Logging;
 using System;
 using System.Collections.Generic;

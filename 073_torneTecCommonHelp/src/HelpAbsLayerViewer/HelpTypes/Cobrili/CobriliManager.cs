@@ -226,9 +226,13 @@ namespace torneTec.Common.Help.HelpAbsLayerViewer.HelpTypes.Cobrili
             {
                 // Activation by CLSID needs the viewer registered as a COM server; otherwise this
                 // throws, is logged, and null is returned.
+                // Without a COM class registry (Mono on Linux) the CLSID's class is taken from
+                // the interop assembly itself.
                 cobrili = (global::Cobrili.Application)Activator.CreateInstance(
-                                                        Marshal.GetTypeFromCLSID(
-                                                        new Guid("4AB9E79B-36BD-41F5-8E80-440735BA8AEF")));
+                                                        Environment.OSVersion.Platform == PlatformID.Win32NT
+                                                        ? Marshal.GetTypeFromCLSID(
+                                                        new Guid("4AB9E79B-36BD-41F5-8E80-440735BA8AEF"))
+                                                        : typeof(global::Cobrili.ApplicationClass));
                 var resultSetCallingApplication = SetCallingApplication(cobrili);
                 var resultSetMasterHelpset = SetMasterHelpsetId(cobrili);
                 // Non-short-circuit & runs both setters even if the first fails, so both results

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using CYREVIK.XIL.Interfaces;
 using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities;
 using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities.ComplexQuantityData;
-using CYREVIK.XIL.Interfaces.Framework.Variables.Quantities.SimpleQuantityData;
-using CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities.SimpleQuantityData;
 
 namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quantities.ComplexQuantityData
 {

@@ -1,0 +1,27 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of ApmcContainerElementDefSubtypesEnum.
+    /// </summary>
+    public enum ApmcContainerElementDefSubtypesEnum
+    {
+        APMC_BOOLEAN_PARAM_DEF,
+        APMC_CHOICE_CONTAINER_REFERENCE_DEF,
+        APMC_CONTAINER_REFERENCE_DEF,
+        APMC_ENUMERATION_PARAM_DEF,
+        APMC_FLOAT_PARAM_DEF,
+        APMC_FOREIGN_REFERENCE_DEF,
+        APMC_INSTANCE_REFERENCE_DEF,
+        APMC_INTEGER_PARAM_DEF,
+        APMC_STRING_PARAM_DEF,
+        APMC_UPSTREAM_DOC_FOREIGN_REFERENCE_DEF,
+        APMC_UPSTREAM_DOC_INSTANCE_REFERENCE_DEF,
+        APMC_URI_FOREIGN_REFERENCE_DEF,
+        APMC_URI_INSTANCE_REFERENCE_DEF,
+        APMC_ABSTRACT_FOREIGN_REFERENCE_DEF,
+        APMC_ABSTRACT_INSTANCE_REFERENCE_DEF,
+        APMC_PARAMETER_DEF,
+        APMC_REFERENCE_DEF,
+        APMC_CONTAINER_ELEMENT_DEF,
+    }
+}

@@ -1,0 +1,10 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of ApplicationPartitionSubtypesEnum.
+    /// </summary>
+    public enum ApplicationPartitionSubtypesEnum
+    {
+        APPLICATION_PARTITION,
+    }
+}

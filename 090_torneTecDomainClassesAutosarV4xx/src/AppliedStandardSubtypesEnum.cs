@@ -1,0 +1,10 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of AppliedStandardSubtypesEnum.
+    /// </summary>
+    public enum AppliedStandardSubtypesEnum
+    {
+        APPLIED_STANDARD,
+    }
+}

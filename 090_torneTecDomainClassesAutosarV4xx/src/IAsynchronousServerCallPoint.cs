@@ -1,0 +1,11 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Interface IAsynchronousServerCallPoint of the AUTOSAR model.
+    /// </summary>
+    public interface IAsynchronousServerCallPoint : IServerCallPoint, IAbstractAccessPoint, IAtpStructureElement, IAtpClassifier, IAtpFeature, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Interface IClassContentConditional_Condition of the AUTOSAR model.
+    /// </summary>
+    public interface IClassContentConditional_Condition : IAutosarObject
+    {
+    }
+}

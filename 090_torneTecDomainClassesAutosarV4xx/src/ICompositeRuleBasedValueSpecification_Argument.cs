@@ -1,0 +1,11 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Interface ICompositeRuleBasedValueSpecification_Argument of the AUTOSAR model.
+    /// </summary>
+    public interface ICompositeRuleBasedValueSpecification_Argument : IAutosarObject
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Interface ICouplingPortFifo_Shaper of the AUTOSAR model.
+    /// </summary>
+    public interface ICouplingPortFifo_Shaper : IAutosarObject
+    {
+    }
+}

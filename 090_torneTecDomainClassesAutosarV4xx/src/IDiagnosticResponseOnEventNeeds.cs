@@ -1,0 +1,11 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Interface IDiagnosticResponseOnEventNeeds of the AUTOSAR model.
+    /// </summary>
+    public interface IDiagnosticResponseOnEventNeeds : IDiagnosticCapabilityElement, IServiceNeeds, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Interface IDoIpActivationLineNeeds of the AUTOSAR model.
+    /// </summary>
+    public interface IDoIpActivationLineNeeds : IDoIpServiceNeeds, IServiceNeeds, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Interface IDoIpGidSynchronizationNeeds of the AUTOSAR model.
+    /// </summary>
+    public interface IDoIpGidSynchronizationNeeds : IDoIpServiceNeeds, IServiceNeeds, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Interface IISignal_TransformationISignalProps of the AUTOSAR model.
+    /// </summary>
+    public interface IISignal_TransformationISignalProps : IAutosarObject
+    {
+    }
+}

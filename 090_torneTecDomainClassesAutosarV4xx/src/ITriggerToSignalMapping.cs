@@ -1,0 +1,11 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Interface ITriggerToSignalMapping of the AUTOSAR model.
+    /// </summary>
+    public interface ITriggerToSignalMapping : IDataMapping, IAutosarObject, IHasVariationPoint
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of RunnableEntitySubtypesEnum.
+    /// </summary>
+    public enum RunnableEntitySubtypesEnum
+    {
+        RUNNABLE_ENTITY,
+    }
+}

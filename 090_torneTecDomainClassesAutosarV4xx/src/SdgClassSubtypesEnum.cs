@@ -1,0 +1,10 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of SdgClassSubtypesEnum.
+    /// </summary>
+    public enum SdgClassSubtypesEnum
+    {
+        SDG_CLASS,
+    }
+}

@@ -1,0 +1,10 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of SdgDefSubtypesEnum.
+    /// </summary>
+    public enum SdgDefSubtypesEnum
+    {
+        SDG_DEF,
+    }
+}

@@ -1,0 +1,10 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of ServiceInterfaceSubtypesEnum.
+    /// </summary>
+    public enum ServiceInterfaceSubtypesEnum
+    {
+        SERVICE_INTERFACE,
+    }
+}

@@ -1,0 +1,10 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of SoftwareClusterSubtypesEnum.
+    /// </summary>
+    public enum SoftwareClusterSubtypesEnum
+    {
+        SOFTWARE_CLUSTER,
+    }
+}

@@ -1,0 +1,10 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of SupervisionModeConditionSubtypesEnum.
+    /// </summary>
+    public enum SupervisionModeConditionSubtypesEnum
+    {
+        SUPERVISION_MODE_CONDITION,
+    }
+}

@@ -1,0 +1,10 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of SwitchStreamGateEntrySubtypesEnum.
+    /// </summary>
+    public enum SwitchStreamGateEntrySubtypesEnum
+    {
+        SWITCH_STREAM_GATE_ENTRY,
+    }
+}

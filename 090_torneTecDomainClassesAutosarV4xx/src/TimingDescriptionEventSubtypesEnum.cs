@@ -1,0 +1,39 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of TimingDescriptionEventSubtypesEnum.
+    /// </summary>
+    public enum TimingDescriptionEventSubtypesEnum
+    {
+        TD_EVENT_BSW_INTERNAL_BEHAVIOR,
+        TD_EVENT_BSW_MODE_DECLARATION,
+        TD_EVENT_BSW_MODULE,
+        TD_EVENT_COMPLEX,
+        TD_EVENT_FR_CLUSTER_CYCLE_START,
+        TD_EVENT_FRAME,
+        TD_EVENT_FRAME_ETHERNET,
+        TD_EVENT_I_PDU,
+        TD_EVENT_I_SIGNAL,
+        TD_EVENT_MODE_DECLARATION,
+        TD_EVENT_OPERATION,
+        TD_EVENT_SERVICE_INSTANCE_DISCOVERY,
+        TD_EVENT_SERVICE_INSTANCE_EVENT,
+        TD_EVENT_SERVICE_INSTANCE_FIELD,
+        TD_EVENT_SERVICE_INSTANCE_METHOD,
+        TD_EVENT_SWC_INTERNAL_BEHAVIOR,
+        TD_EVENT_SWC_INTERNAL_BEHAVIOR_REFERENCE,
+        TD_EVENT_TRIGGER,
+        TD_EVENT_TT_CAN_CYCLE_START,
+        TD_EVENT_VARIABLE_DATA_PROTOTYPE,
+        TD_EVENT_VFB_PORT,
+        TD_EVENT_VFB_PORT_GROUP,
+        TD_EVENT_VFB_REFERENCE,
+        TD_EVENT_BSW,
+        TD_EVENT_CYCLE_START,
+        TD_EVENT_SERVICE_INSTANCE,
+        TD_EVENT_SWC,
+        TD_EVENT_VFB,
+        TD_EVENT_COM,
+        TIMING_DESCRIPTION_EVENT,
+    }
+}

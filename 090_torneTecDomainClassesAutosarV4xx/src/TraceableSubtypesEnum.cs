@@ -1,0 +1,28 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of TraceableSubtypesEnum.
+    /// </summary>
+    public enum TraceableSubtypesEnum
+    {
+        UNDEFINED,
+        AGE_CONSTRAINT,
+        ARBITRARY_EVENT_TRIGGERING,
+        BURST_PATTERN_EVENT_TRIGGERING,
+        CONCRETE_PATTERN_EVENT_TRIGGERING,
+        EXECUTION_ORDER_CONSTRAINT,
+        EXECUTION_TIME_CONSTRAINT,
+        LATENCY_TIMING_CONSTRAINT,
+        OFFSET_TIMING_CONSTRAINT,
+        PERIODIC_EVENT_TRIGGERING,
+        SPORADIC_EVENT_TRIGGERING,
+        STRUCTURED_REQ,
+        SYNCHRONIZATION_POINT_CONSTRAINT,
+        SYNCHRONIZATION_TIMING_CONSTRAINT,
+        TRACEABLE_TABLE,
+        TRACEABLE_TEXT,
+        EVENT_TRIGGERING_CONSTRAINT,
+        TIMING_CONSTRAINT,
+        TRACEABLE,
+    }
+}

@@ -1,0 +1,21 @@
+// Generated for CustomizeViewSetsPage.xaml (that XAML file is not among the sources, and XAML is not compiled in this
+// build): InitializeComponent, which loads the view at run time, as the WPF markup compiler would
+// generate it.
+namespace torneTec.Common.Windows.Frame.Views
+{
+    partial class CustomizeViewSetsPage
+    {
+        private bool _contentLoaded;
+
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+
+            _contentLoaded = true;
+            System.Windows.Application.LoadComponent(this, new System.Uri("/NXFrame;component/views/customizeviewsetspage.xaml", System.UriKind.Relative));
+        }
+    }
+}

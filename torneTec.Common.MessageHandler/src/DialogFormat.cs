@@ -1,0 +1,21 @@
+using System;
+
+// Part of the product's message handler core (torneTec.Common.MessageHandler), missing from the
+// sources; written from its callers: how a message is shown. Buttons in the low bits, places in
+// the high bits, so the callers' combinations (ShowInOutputWindow | ShowInErrorList) stay apart.
+namespace torneTec.Common.MessageHandler
+{
+    [Flags]
+    public enum DialogFormat
+    {
+        None = 0,
+        OK = 0x1,
+        OKCancel = 0x2,
+        YesNo = 0x3,
+        OKIgnoreIgnoreContinuousHelp = 0x4,
+        DisplayContinue = 0x5,
+        MessageDialog = 0x100,
+        ShowInOutputWindow = 0x200,
+        ShowInErrorList = 0x400
+    }
+}
