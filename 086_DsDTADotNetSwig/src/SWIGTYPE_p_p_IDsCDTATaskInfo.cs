@@ -1,0 +1,25 @@
+namespace DsDTADotNetSwig {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// An opaque native pointer that the proxies hand through to the native library.
+/// </summary>
+public class SWIGTYPE_p_p_IDsCDTATaskInfo {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_p_IDsCDTATaskInfo(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_p_IDsCDTATaskInfo() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_p_IDsCDTATaskInfo obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}
