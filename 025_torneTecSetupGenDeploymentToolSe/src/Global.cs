@@ -342,6 +342,11 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
         public static readonly string SystemDrive = Path.GetPathRoot(string.IsNullOrEmpty(Environment.SystemDirectory) ? Path.GetTempPath() : Environment.SystemDirectory);
 
         /// <summary>
+        /// Windows Installer (msiexec) from the system directory; the setting DTS_MSIEXEC (environment variable) names another one
+        /// </summary>
+        public static readonly string MsiExec = Environment.GetEnvironmentVariable("DTS_MSIEXEC") ?? Path.Combine(Environment.SystemDirectory, MsiExecExe);
+
+        /// <summary>
         /// Notepad executable
         /// </summary>
         public static readonly string Notepad = "notepad.exe";

@@ -1,9 +1,11 @@
+using torneTec.DomainClasses.Autosar.Foundation;
+
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Literals of IApmcElementCreationEnum.
+    /// Interface IApmcElementCreationEnum of the AUTOSAR model.
     /// </summary>
-    public enum IApmcElementCreationEnum
+    public interface IApmcElementCreationEnum : IAutosarObject
     {
     }
 }

@@ -24,13 +24,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 		/// <summary>
 		/// Object target getter. Precondition: '!(this is IPersistencyDeploymentElementTarget)' and 'Dest==PersistencyDeploymentElementSubtypesEnum.PERSISTENCY_FILE_TARGET'. This method will cast the base target 'Target' if possible or will return 'null'.
 		/// </summary>
-		[GenericObjectRefClassTargetPropertyAttribute(PersistencyDeploymentElementSubtypesEnum.PERSISTENCY_FILE_TARGET)]
+		[GenericObjectRefClassTargetPropertyAttribute(PersistencyDeploymentElementSubtypesEnum.PERSISTENCY_FILE)]
 		IPersistencyFile TargetAsPersistencyFile {get;set;}
 
 		/// <summary>
 		/// Object target getter. Precondition: '!(this is IPersistencyDeploymentElementTarget)' and 'Dest==PersistencyDeploymentElementSubtypesEnum.PERSISTENCY_KEY_VALUE_PAIR_TARGET'. This method will cast the base target 'Target' if possible or will return 'null'.
 		/// </summary>
-		[GenericObjectRefClassTargetPropertyAttribute(PersistencyDeploymentElementSubtypesEnum.PERSISTENCY_KEY_VALUE_PAIR_TARGET)]
+		[GenericObjectRefClassTargetPropertyAttribute(PersistencyDeploymentElementSubtypesEnum.PERSISTENCY_KEY_VALUE_PAIR)]
 		IPersistencyKeyValuePair TargetAsPersistencyKeyValuePair {get;set;}
 
 	}

@@ -24,13 +24,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 		/// <summary>
 		/// Object target getter. Precondition: 'Dest==PersistencyDeploymentSubtypesEnum.PERSISTENCY_FILE_STORAGE_TARGET'. This method will cast the base target 'Target' if possible or will return 'null'.
 		/// </summary>
-		[GenericObjectRefClassTargetPropertyAttribute(PersistencyDeploymentSubtypesEnum.PERSISTENCY_FILE_STORAGE_TARGET)]
+		[GenericObjectRefClassTargetPropertyAttribute(PersistencyDeploymentSubtypesEnum.PERSISTENCY_FILE_STORAGE)]
 		IPersistencyFileStorage TargetAsPersistencyFileStorage {get;set;}
 
 		/// <summary>
 		/// Object target getter. Precondition: 'Dest==PersistencyDeploymentSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_TARGET'. This method will cast the base target 'Target' if possible or will return 'null'.
 		/// </summary>
-		[GenericObjectRefClassTargetPropertyAttribute(PersistencyDeploymentSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE_TARGET)]
+		[GenericObjectRefClassTargetPropertyAttribute(PersistencyDeploymentSubtypesEnum.PERSISTENCY_KEY_VALUE_STORAGE)]
 		IPersistencyKeyValueStorage TargetAsPersistencyKeyValueStorage {get;set;}
 
 	}

@@ -3,9 +3,13 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IRunnableServerCallPointCollection of the AUTOSAR model.
+    /// The server call points of a runnable entity of one kind.
     /// </summary>
-    public interface IRunnableServerCallPointCollection : IAutosarObject
+    public interface IRunnableServerCallPointCollection<TSub> : System.Collections.Generic.IEnumerable<TSub>
+        where TSub : class, IRunnableEntity_ServerCallPoint
     {
+        void Add(TSub item);
+
+        int Count { get; }
     }
 }

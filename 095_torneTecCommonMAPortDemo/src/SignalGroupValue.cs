@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CYREVIK.XIL.Interfaces.Testbench.Common.Filter;
 using CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer;
 using CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.Enum;
 

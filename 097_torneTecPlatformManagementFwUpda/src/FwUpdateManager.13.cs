@@ -39,7 +39,6 @@ using SessionManager.Interfaces;
 using torneTec.Common.MessageHandlerInterfaces;
 using torneTec.Common.ServiceProviderInterfaces;
 using static torneTec.PlatformManagement.FwUpdateManager.FwUpdateManagerConstants;
-using IStatus = torneTec.PlatformManagement.SupportInfo.IStatus;
 using torneTec.PlatformManagement.Framework.PlatformDevices;
 using System.CodeDom.Compiler;
 using torneTec.Common.Api;
@@ -50,7 +49,6 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 {
     public partial class FwUpdateManager : IFwUpdateManager, IDisposable, IFwUpdateManagerCmdTool
     {
-        private string tempPath = string.Empty;
 
         #region fwupdatecmdlist
 

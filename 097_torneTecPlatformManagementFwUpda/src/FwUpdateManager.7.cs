@@ -374,7 +374,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
       // types in sequential mode. The boot-firmware-corrupt checks are skipped in that case.
       if (localPlatformData.InventoryIncomplete || localPlatformData.mabxIOModuleInGoldenCodeFlag || localPlatformData.mabxIOModuleInGoldenCodeDueToPLDErrorFlag)
       {
-          if ((this.globalExecutionMode == FwUpdateManagerExecutionMode.Sequential) && ((FwUpdateInfoType == FwUpdateManager.FWUpdateInfoType.FwRepairUpdateInfoGet) || (FwUpdateInfoType == FwUpdateManager.FWUpdateInfoType.FwRepairUpdInfoGet)))
+          if ((this.globalExecutionMode == FwUpdateManagerExecutionMode.Sequential) && ((FwUpdateInfoType == FWUpdateInfoType.FwRepairUpdateInfoGet) || (FwUpdateInfoType == FWUpdateInfoType.FwRepairUpdInfoGet)))
           {
               throw new CommonFwManagerRepairCommandInSecuredModeException();
           }
@@ -383,11 +383,11 @@ namespace torneTec.PlatformManagement.FwUpdateManager
       {
         // With corrupt boot firmware in sequential mode, repair and program requests each throw
         // their own exception. Other info types continue.
-        if ((FwUpdateInfoType == FwUpdateManager.FWUpdateInfoType.FwRepairUpdateInfoGet) || (FwUpdateInfoType == FwUpdateManager.FWUpdateInfoType.FwRepairUpdInfoGet))
+        if ((FwUpdateInfoType == FWUpdateInfoType.FwRepairUpdateInfoGet) || (FwUpdateInfoType == FWUpdateInfoType.FwRepairUpdInfoGet))
         {
           throw new CommonFwManagerRepairCommandAndCorruptBootFirmwareException();
         }
-        else if ((FwUpdateInfoType == FwUpdateManager.FWUpdateInfoType.FwUpdateUpgradeInfoGet) || (FwUpdateInfoType == FwUpdateManager.FWUpdateInfoType.FwUpdateDowngradeInfoGet) || (FwUpdateInfoType == FwUpdateManager.FWUpdateInfoType.FwUpdateUpgdInfoGet))
+        else if ((FwUpdateInfoType == FWUpdateInfoType.FwUpdateUpgradeInfoGet) || (FwUpdateInfoType == FWUpdateInfoType.FwUpdateDowngradeInfoGet) || (FwUpdateInfoType == FWUpdateInfoType.FwUpdateUpgdInfoGet))
         {
           throw new CommonFwManagerProgramCommandAndCorruptBootFirmwareException();
         }

@@ -8,7 +8,6 @@ namespace torneTec.PlatformManagement.FwUpdateManager
     using System.IO.Compression;
     using System.Text.RegularExpressions;
     using torneTec.PlatformManagement.FwUpdateManager.Messages;
-    using torneTec.PlatformManagement.FwUpdateManager.Resources;
     using torneTec.InterfaceDefinitions.PlatformManagement;
 
     /// <summary>

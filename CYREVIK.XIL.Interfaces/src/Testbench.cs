@@ -73,23 +73,14 @@ namespace CYREVIK.XIL.Interfaces.Testbench.Common.SignalGenerator
     public interface ISignalGeneratorFactory { }
 }
 
-namespace CYREVIK.XIL.Interfaces.Testbench.Common.Filter
-{
-    /// <summary>Selects the signals of a signal group.</summary>
-    public interface IFilter
-    {
-    }
-}
-
 namespace CYREVIK.XIL.Interfaces.Testbench.MAPort.Enum
 {
-    /// <summary>State of a model access port. The eX names stand for the same values as the X names.</summary>
+    /// <summary>State of a model access port; SIMSTOPPED and SIMRUNNING stand for CONFIGURED and SIMULATION_STARTED.</summary>
     public enum MAPortState
     {
         DISCONNECTED = 0, eDISCONNECTED = DISCONNECTED,
-        CONFIGURED = 1, eCONFIGURED = CONFIGURED, SIMULATION_STOPPED = CONFIGURED, eSIMULATION_STOPPED = CONFIGURED,
-        SIMULATION_STARTED = 2, eSIMULATION_STARTED = SIMULATION_STARTED, eSIMULATION_RUNNING = SIMULATION_STARTED, SIMRUNNING = SIMULATION_STARTED,
-        SIMSTOPPED = CONFIGURED,
+        CONFIGURED = 1, SIMSTOPPED = CONFIGURED,
+        SIMULATION_STARTED = 2, SIMRUNNING = SIMULATION_STARTED,
     }
 }
 
@@ -166,14 +157,13 @@ namespace CYREVIK.XIL.Interfaces.Testbench.Common.MetaInfo
 
 namespace CYREVIK.XIL.Interfaces.Testbench.Common.Capturing.Enum
 {
-    /// <summary>State of a capture. The eX names stand for the same values.</summary>
+    /// <summary>State of a capture; the other names of a state stand for the same value.</summary>
     public enum CaptureState
     {
-        Configure = 0, eCONFIGURED = Configure, Stopped = Configure, notstarted = Configure,
-        Activated = 1, eACTIVATED = Activated,
-        Capturing = 2, eRUNNING = Capturing, Running = Capturing, started = Capturing,
-        Finished = 3, eFINISHED = Finished, finished = Finished,
-        runningwithdata = 4,
+        Configure = 0, Stopped = Configure, notstarted = Configure,
+        Capturing = 1, Running = Capturing, started = Capturing,
+        Finished = 2, finished = Finished,
+        runningwithdata = 3,
     }
 
     /// <summary>Unit of capture durations: time based (seconds) or sample based.</summary>
@@ -253,8 +243,8 @@ namespace CYREVIK.XIL.Interfaces.Testbench.Common.CaptureResult.Enum
         StartTiggered = 1, trt = StartTiggered,
         StopTriggered = 2, ttt = StopTriggered,
         DataStop = 3,
-        BufferOverflow = 4, ovr = BufferOverflow,
-        BufferOverwrite = 5, ovw = BufferOverwrite,
+        ovr = 4,
+        ovw = 5,
     }
 }
 

@@ -60,7 +60,7 @@ namespace Cobrili
 
         public ApplicationClass()
         {
-            documents = new DocumentList(this);
+            documents = new DocumentList();
             Journal.Write("Start");
         }
 
@@ -97,10 +97,6 @@ namespace Cobrili
         private sealed class DocumentList : IDocuments
         {
             private readonly List<Document> items = new List<Document>();
-
-            internal DocumentList(ApplicationClass owner)
-            {
-            }
 
             public int Count => items.Count;
 

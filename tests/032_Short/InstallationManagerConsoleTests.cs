@@ -10,6 +10,7 @@ namespace Tests.InstallationManagerConsole
     /// its own. The licence runtime stand-in refuses everything and the licence portal is
     /// configured to a closed port on this machine.
     /// </summary>
+    [Collection("torneTec.SessionManager data folder")]
     public class InstallationManagerConsoleTests : IDisposable
     {
         private readonly string dataFolder = Path.Combine(Path.GetTempPath(), "h4_032_" + Guid.NewGuid().ToString("N"));

@@ -15,6 +15,7 @@ namespace Tests.UpdateManager
     /// The update service query of the update manager (044) against a local HTTP server on
     /// 127.0.0.1; its address is the app setting UpdateServerUrl of the update manager's config file.
     /// </summary>
+    [Collection("torneTec.SessionManager data folder")]
     public class UpdateManagerTests
     {
         private const string Catalogue =

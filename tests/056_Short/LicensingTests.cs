@@ -11,6 +11,7 @@ namespace Tests.Licensing
     /// Licensing (056) against the refusing licence runtime stand-in: no container, no licence, and
     /// the licence and ticket reports the installation manager exports and reads back.
     /// </summary>
+    [Collection("torneTec.SessionManager data folder")]
     public class LicensingTests
     {
         static LicensingTests()

@@ -9,6 +9,7 @@ namespace Tests.IMCmdExec
     /// Runs IMCmdExec (076) as its own process under Mono on an installation set folder made by
     /// the test, with a data folder of its own.
     /// </summary>
+    [Collection("torneTec.SessionManager data folder")]
     public class IMCmdExecTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "h4_076_" + Guid.NewGuid().ToString("N"));

@@ -11,6 +11,7 @@ namespace Tests.SessionManager
     /// The session manager (116): installation sets described in their root folders, their
     /// activation, and the installations configuration built from them.
     /// </summary>
+    [Collection("torneTec.SessionManager data folder")]
     public class SessionManagerTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "h4_116_" + Guid.NewGuid().ToString("N"));

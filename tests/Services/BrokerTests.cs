@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Grpc.Core;
 using torneTec.SessionManager.Grpc.Contracts.v1;
 using Xunit;
 using ServiceRegistrationFactory = torneTec.SessionManager.Grpc.Contracts.v1.Client.ServiceRegistration;
@@ -28,6 +29,9 @@ namespace Services.Tests
 
                 Assert.Equal(50001, request.GetService(new ServiceRequestInfo { ServiceId = "Test.One" }).Port);
                 Assert.Equal(50002, request.GetService(new ServiceRequestInfo { ServiceId = "Test.Two" }).Port);
+                // Test.Two is for single use and has no executable to start another instance from.
+                var again = Assert.Throws<RpcException>(() => request.GetService(new ServiceRequestInfo { ServiceId = "Test.Two" }));
+                Assert.Equal(StatusCode.Internal, again.StatusCode);
 
                 // Started from the executable path in SessionManager.Grpc.SupportedServices.xml: the
                 // platform management service host, which registers itself.

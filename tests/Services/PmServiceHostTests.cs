@@ -13,7 +13,7 @@ namespace Services.Tests
     public class PmServiceHostTests
     {
         [Fact]
-        public void ActivityStartReachesAnotherSubscriberAndRecentHardwareKeepsAddedItems()
+        public async System.Threading.Tasks.Task ActivityStartReachesAnotherSubscriberAndRecentHardwareKeepsAddedItems()
         {
             var broker = ServiceProcesses.StartBroker(Directory.CreateTempSubdirectory("pmservice").FullName);
             var owner = new ActivityManagerAccess(new ClientInfo { Name = "Owner" });
@@ -31,6 +31,10 @@ namespace Services.Tests
                 Assert.True(owner.StartActivity(token), owner.GetLastError()?.Message);
                 Assert.True(starting.Wait(TimeSpan.FromSeconds(20)));
                 Assert.Equal("Load application", seen.Description);
+                // A running application load conflicts with refreshing the interface connection.
+                Assert.False(observer.RequestActivity(new ActivityInfo { ID = (int)Activity.RefreshInterfaceConnection }, out _));
+                var conflict = Assert.IsType<ActivityException>(observer.GetLastError());
+                Assert.Equal((int)Activity.LoadApplication, Assert.Single(conflict.ConflictingActivities).ID);
                 Assert.True(owner.CompleteActivity(token), owner.GetLastError()?.Message);
 
                 Assert.True(BrokerServiceAccess.TryGetService("RecentHardwareManager", out string address, out int port, out Exception error), error?.Message);
@@ -48,7 +52,7 @@ namespace Services.Tests
                 var items = recentHardware.GetItems(new RecentHardwareItemsRequest { Client = subscription.Token, PlatformTypeFilter = { "TestBoard" } });
                 Assert.Contains(items.RegistrationInfos, item => item.Name == name);
                 recentHardware.Unsubscribe(subscription.Token);
-                channel.ShutdownAsync().Wait();
+                await channel.ShutdownAsync();
             }
             finally
             {

@@ -32,24 +32,27 @@ namespace Services.Tests
         /// <summary>
         /// Starts the session manager broker and waits until it has written its port file.
         /// </summary>
-        internal static Process StartBroker(string workingDirectory)
+        internal static Process StartBroker(string workingDirectory, string installationManagerDataDirectory = null)
         {
             if (File.Exists(IspAppSettingsProvider.BrokerPortFilePath))
             {
                 File.Delete(IspAppSettingsProvider.BrokerPortFilePath);
             }
-            var broker = Start(Output("051_torneTecSessionManagerGrpcBroker", "torneTec.SessionManager.Grpc.Broker"), workingDirectory);
+            var broker = Start(Output("051_torneTecSessionManagerGrpcBroker", "torneTec.SessionManager.Grpc.Broker"), workingDirectory, installationManagerDataDirectory);
             WaitFor(() => File.Exists(IspAppSettingsProvider.BrokerPortFilePath) && File.ReadAllText(IspAppSettingsProvider.BrokerPortFilePath).Length > 0, "the broker's port file");
             return broker;
         }
 
-        internal static Process Start(string dllPath, string workingDirectory)
+        internal static Process Start(string dllPath, string workingDirectory, string installationManagerDataDirectory = null)
         {
             var startInfo = new ProcessStartInfo("dotnet")
             {
                 UseShellExecute = false,
                 WorkingDirectory = workingDirectory,
             };
+            // The session manager's data folder (installation sets, log) of the started processes
+            // and of the services that the broker starts.
+            startInfo.Environment["TORNETEC_IM_DATA_DIRECTORY"] = installationManagerDataDirectory ?? Path.Combine(workingDirectory, "data");
             startInfo.ArgumentList.Add(dllPath);
             return Process.Start(startInfo);
         }

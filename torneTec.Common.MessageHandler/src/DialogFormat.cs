@@ -14,6 +14,8 @@ namespace torneTec.Common.MessageHandler
         YesNo = 0x3,
         OKIgnoreIgnoreContinuousHelp = 0x4,
         DisplayContinue = 0x5,
+        BrowserNoDialog = 0x6,
+        LogWindow = 0x7,
         MessageDialog = 0x100,
         ShowInOutputWindow = 0x200,
         ShowInErrorList = 0x400

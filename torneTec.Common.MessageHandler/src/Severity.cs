@@ -7,10 +7,15 @@ namespace torneTec.Common.MessageHandler
         Information,
         Warning,
         Error,
+        Success,
+        Exception,
+        Violation,
+        Critical,
         INFORMATION = Information,
         Info = Information,
         DsInformation = Information,
         ERROR = Error,
-        DsError = Error
+        DsError = Error,
+        Fine = Success
     }
 }

@@ -50,6 +50,8 @@ namespace torneTec.Common.TraceLog
         public static void Warning(this ILogger logger, string message) => logger.Log(LogLevel.Warning, message);
 
         public static void Error(this ILogger logger, string message) => logger.Log(LogLevel.Error, message);
+
+        public static void Error(this ILogger logger, Exception exception, string message) => logger.Log(LogLevel.Error, $"{message}: {exception}");
     }
 
     /// <summary>

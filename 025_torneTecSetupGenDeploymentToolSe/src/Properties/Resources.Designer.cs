@@ -1212,7 +1212,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Properties {
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Installing patch: {0}, {1}.
+        ///   Looks up a localized string similar to Installing patch: {0}.
         /// </summary>
         public static string InstallingPatch {
             get {

@@ -221,8 +221,8 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility
 			// e.g. "1234-..." becomes "{1234-...}"; /x uninstalls and /l+ev appends errors and
 			// verbose output to the log.
 			string msiArguments = $"/x {{{guid}}} {displayNoneFlag} /l+ev \"{logPath}\" ";
-			// msiexec is taken from the system directory rather than found through PATH.
-			var msiExecPath = Path.Combine(Path.GetFullPath(Environment.SystemDirectory), Global.MsiExecExe);
+			// msiexec is taken from the system directory (or the DTS_MSIEXEC setting) rather than found through PATH.
+			var msiExecPath = Global.MsiExec;
 
 			this.Logger.LogInfo(string.Format(Resources.InvokingWithParameters, msiExecPath, msiArguments));
 			return Util.ExecuteAndWaitForProcess(msiExecPath, msiArguments, this.Logger);

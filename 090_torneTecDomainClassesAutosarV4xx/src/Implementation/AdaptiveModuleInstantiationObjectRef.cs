@@ -91,7 +91,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Gets the value of attribute 'Dest'.
     /// </summary>
     [DataMember()]
-    public V4xx.Implementation.AdaptiveModuleInstantiationSubtypesEnum Dest
+    public torneTec.DomainClasses.Autosar.V4xx.AdaptiveModuleInstantiationSubtypesEnum Dest
     {
       get
       {

@@ -1,6 +1,6 @@
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using ApplicationRecordElementSubtypesEnum = torneTec.DomainClasses.Autosar.V4xx.AR4xx.ApplicationRecordElementSubtypesEnum;
+using ApplicationRecordElementSubtypesEnum = torneTec.DomainClasses.Autosar.V4xx.ApplicationRecordElementSubtypesEnum;
 
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation

@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <summary>
         /// The schema navigable 'variationPoint' with upper multiplicity '1' and lower multiplicity '0'.
         /// </summary>
-        private Impl.IVariationPoint _variationPoint;
+        private IVariationPoint _variationPoint;
 
         /// <summary>
         /// The static type descriptor
@@ -120,9 +120,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Gets or sets the instance of <see cref="Impl.IVariationPoint"/>.
+        /// Gets or sets the instance of <see cref="IVariationPoint"/>.
         /// </summary>
-        public Impl.IVariationPoint VariationPoint
+        public IVariationPoint VariationPoint
         {
             get
             {
@@ -220,7 +220,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <returns>
         /// The IVariationPoint object.
         /// </returns>
-        public Impl.IVariationPoint CreateVariationPoint()
+        public IVariationPoint CreateVariationPoint()
         {
             // Replaces any existing variation point; the old one is dropped without being deleted.
             VariationPoint = V4xxMain.Factory.CreateVariationPoint();
@@ -502,7 +502,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
                 case "VariationPoint":
                     {
-                        VariationPoint = value as Impl.IVariationPoint;
+                        VariationPoint = value as IVariationPoint;
 
                         return true;
                     }

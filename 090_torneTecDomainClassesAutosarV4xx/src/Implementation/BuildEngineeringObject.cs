@@ -295,11 +295,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <returns>
         /// The value of the specified property.
         /// </returns>
-        public override Object GetPropertyValue (String propertyName, out Boolean found)
+        public override Object GetPropertyValue (String propertyName, ref Boolean found)
         {
             // The base class is asked first, so a base property with the same name always wins
             // over a case below.
-            Object propertyValue = base.GetPropertyValue (propertyName, out found);
+            Object propertyValue = base.GetPropertyValue(propertyName, ref found);
             if (found)
             {
                 return propertyValue;

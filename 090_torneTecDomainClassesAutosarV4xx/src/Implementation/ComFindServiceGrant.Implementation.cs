@@ -16,7 +16,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	using IPropertyDescriptor = torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor;
 	using IXmlFormat = torneTec.DomainClasses.Autosar.Foundation.IXmlFormat;
 	using AutosarObjectRef = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef;
-	using V4xxMain = torneTec.DomainClasses.Autosar.V4xx.Main;
 	/*ImplementationNamespaces ReplaceEnd*/ 
 
 

@@ -15,9 +15,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// management.
     /// </summary>
     [SuppressMessage("Microsoft.Naming", "CA1704:IdentifiersShouldBeSpelledCorrectly", MessageId = "torneTec.Autosar.V4xx.Implementation.CryptoKeyManagementNeeds.Introduction", Justification = "Correct name in A4x.")]
-    [TypeConverter(typeof(torneTec.DomainClasses.Autosar.Foundation.Implementation.ExpandableObjectConverter))]
+    [TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
     [Serializable()]
-    public class CryptoKeyManagementNeeds : AutosarIdentifiableObject, Implementation.ICryptoKeyManagementNeeds
+    public class CryptoKeyManagementNeeds : AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V4xx.ICryptoKeyManagementNeeds
     {
         /// <summary>
         /// This type descriptor instance will be used for all instances of

@@ -5,8 +5,6 @@ using System.Linq;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using System.Xml;
-using VisitorHelpers = torneTec.DomainClasses.Autosar.Foundation.FoundationMain.VisitorHelpers;
-using Factory = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory;
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
-using Factory = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory;
 
 
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
@@ -98,7 +97,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         public IDdsCpDomain AddNew(string shortName = null)
         {
             // The factory gets no parent. Add then makes this collection the parent.
-            var result = Factory.CreateDdsCpDomain(null);
+            var result = V4xxMain.Factory.CreateDdsCpDomain(null);
             Add(result);
             // The short name is set after the element joins the collection. A null name leaves the
             // element without one.

@@ -18,7 +18,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     private string _automaticEnd;
     private string _cycleAutostart;
     private string _cycleStatusStorage;
-    private V4xx.Implementation.DiagnosticOperationCycleTypeEnum _type;
+    private torneTec.DomainClasses.Autosar.V4xx.DiagnosticOperationCycleTypeEnum _type;
     private bool _hasType;
     private static ITypeDescriptor _typeDescriptor;
     #endregion
@@ -159,7 +159,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// Gets or sets the value of the 'type' property.
     /// </summary>
     /// <value>The 'type' property value.</value>
-    public V4xx.Implementation.DiagnosticOperationCycleTypeEnum Type
+    public torneTec.DomainClasses.Autosar.V4xx.DiagnosticOperationCycleTypeEnum Type
     {
       get 
       {

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 /// Package: M2::MSR::CyrevikHdo::EcucParameterDef::EcucAbstractStringParamDef
 /// Fully qualified name: M2.MSR.CyrevikHdo.EcucParameterDef.EcucAbstractStringParamDef.EcucStringParamDef (ECUC-STRING-PARAM-DEF)
 /// </summary>
-	public class EcucStringParamDef : torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, V4xx.Implementation.IEcucStringParamDef, IEcucParamConfContainerDef_Parameter, IEcucDestinationUriPolicy_Parameter
+	public class EcucStringParamDef : torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject, torneTec.DomainClasses.Autosar.V4xx.IEcucStringParamDef, IEcucParamConfContainerDef_Parameter, IEcucDestinationUriPolicy_Parameter
 	{
 		private ITraceableObjectRef _relatedTraceItemRef;
 		private IEcucValidationConditionCollection _ecucValidationConds;

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   ///<summary>
   ///FlexRay specific attributes to the FrameTriggering
   ///</summary>
-  public class FlexrayFrameTriggering : Implementation.AutosarIdentifiableObject, Foundation.IAutosarObject, Foundation.IAutosarObjectBase, System.IComparable, Foundation.IXmlFormat, Implementation.IIdentifiable, Foundation.IAutosarReferrableObject, Implementation.IReferrable, Implementation.IMultilanguageReferrable, Implementation.IFrameTriggering, V4xx.Implementation.IHasVariationPoint, Implementation.IFlexrayFrameTriggering, Implementation.IPhysicalChannel_FrameTriggering
+  public class FlexrayFrameTriggering : Implementation.AutosarIdentifiableObject, Foundation.IAutosarObject, Foundation.IAutosarObjectBase, System.IComparable, Foundation.IXmlFormat, torneTec.DomainClasses.Autosar.V4xx.IIdentifiable, Foundation.IAutosarReferrableObject, torneTec.DomainClasses.Autosar.V4xx.IReferrable, torneTec.DomainClasses.Autosar.V4xx.IMultilanguageReferrable, torneTec.DomainClasses.Autosar.V4xx.IFrameTriggering, torneTec.DomainClasses.Autosar.V4xx.IHasVariationPoint, torneTec.DomainClasses.Autosar.V4xx.IFlexrayFrameTriggering, torneTec.DomainClasses.Autosar.V4xx.IPhysicalChannel_FrameTriggering
   {
     #region Fields
 

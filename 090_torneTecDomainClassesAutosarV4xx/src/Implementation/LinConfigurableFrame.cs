@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	/// Model object that assigns one or more message IDs to a LIN frame. Its elements are written
 	/// and read in a fixed order: FRAME-REF, then MESSAGE-ID.
 	/// </summary>
-	[DataContract(Namespace=Foundation.Constants.DataContractNamespace, Name="LinConfigurableFrame")]
+	[DataContract(Namespace="http://autosar.org/schema/r4.0", Name="LinConfigurableFrame")]
 	public class LinConfigurableFrame : AutosarObject, ILinConfigurableFrame, IAutosarObject, IAutosarObjectBase, IComparable, IXmlFormat
 	{
 		private static ITypeDescriptor _typeDescriptor;

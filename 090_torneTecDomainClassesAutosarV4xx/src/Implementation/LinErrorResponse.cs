@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	/// carries it, its bit position, and the signal triggering. Its elements are written and read
 	/// in this order: FRAME-TRIGGERING-REF, RESPONSE-ERROR-POSITION, RESPONSE-ERROR-REF.
 	/// </summary>
-	[DataContract(Namespace=Foundation.Constants.DataContractNamespace, Name="LinErrorResponse")]
+	[DataContract(Namespace="http://autosar.org/schema/r4.0", Name="LinErrorResponse")]
 	public class LinErrorResponse : AutosarObject, ILinErrorResponse, IAutosarObject, IAutosarObjectBase, IComparable, IXmlFormat
 	{
 		private static ITypeDescriptor _typeDescriptor;

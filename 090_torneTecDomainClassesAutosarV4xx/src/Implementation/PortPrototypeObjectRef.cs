@@ -55,7 +55,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <summary>
 		/// Represents the role Dest in the aggregation PortPrototypeObjectRef ObjectReference.
 		/// </summary>
-        [System.ComponentModel.DefaultValue(Implementation.PortPrototypeSubtypesEnum.PORT_PROTOTYPE)]
+        [System.ComponentModel.DefaultValue(torneTec.DomainClasses.Autosar.V4xx.PortPrototypeSubtypesEnum.PORT_PROTOTYPE)]
         public PortPrototypeSubtypesEnum Dest
         {
             get

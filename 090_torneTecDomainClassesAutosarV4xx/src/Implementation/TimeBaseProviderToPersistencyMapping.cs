@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   /// <summary>
   /// This meta-class represents the ability to define a mapping between a TimeBaseProvider and a PersistencyDeploymentElement for the purpose of storing and retrieving the time value.
   /// </summary>
-  [XmlType("TimeBaseProviderToPersistencyMapping",IsNullable=false, Namespace = XmlNamespaces.Ar)]
+  [XmlType("TimeBaseProviderToPersistencyMapping",Namespace = "http://autosar.org/schema/r4.0")]
   public class TimeBaseProviderToPersistencyMapping : AutosarIdentifiableObject, ITimeBaseProviderToPersistencyMapping
   {
 

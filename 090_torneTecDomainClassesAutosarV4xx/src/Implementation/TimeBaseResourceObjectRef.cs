@@ -13,7 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   /// <summary>
   /// Object reference class. Valid target types are:     SynchronizedTimeBaseConsumer     SynchronizedTimeBaseProvider
   /// </summary>
-  [XmlType("TimeBaseResourceObjectRef",IsNullable=false, Namespace = XmlNamespaces.Ar)]
+  [XmlType("TimeBaseResourceObjectRef",Namespace = "http://autosar.org/schema/r4.0")]
   public class TimeBaseResourceObjectRef : AutosarObjectRef, ITimeBaseResourceObjectRef
   {
 

@@ -18,7 +18,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// SetPropertyValue and by ReadAttributesFromXml, so it can differ from the actual target
 		/// if set directly.
 		/// </summary>
-		Autosar.V4xx.TimingDescriptionEventSubtypesEnum _dest;
+		torneTec.DomainClasses.Autosar.V4xx.TimingDescriptionEventSubtypesEnum _dest;
 		public TimingDescriptionEventObjectRef()
 		{
 		}
@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// Plain storage. Assigning Dest does not touch the stored target, but it does decide
 		/// whether the Target getter returns that target or null.
 		/// </summary>
-		public Autosar.V4xx.TimingDescriptionEventSubtypesEnum Dest
+		public torneTec.DomainClasses.Autosar.V4xx.TimingDescriptionEventSubtypesEnum Dest
 		{
 			get
 			{

@@ -110,9 +110,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			return theItem;
 		}
 
-		public IList AddNewList()
+		public V4xx.IList AddNewList()
 		{
-			IList theItem = V4xxMain.Factory.CreateList();
+			V4xx.IList theItem = V4xxMain.Factory.CreateList();
 			this.Add(theItem);
 			return theItem;
 		}

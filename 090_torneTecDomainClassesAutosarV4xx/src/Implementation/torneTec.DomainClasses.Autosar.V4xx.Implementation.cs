@@ -826,14 +826,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             return newElement;
         }
 
-        public new V4xx.Implementation.ISoftwareClusterDependencyCompareCondition AddNewSoftwareClusterDependencyCompareCondition()
+        public new torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyCompareCondition AddNewSoftwareClusterDependencyCompareCondition()
         {
             V4xx.Implementation.ISoftwareClusterDependencyCompareCondition newElement = V4xx.V4xxMain.Factory.CreateSoftwareClusterDependencyCompareCondition();
             this.Add(newElement);
             return newElement;
         }
 
-        public new V4xx.Implementation.ISoftwareClusterDependencyFormula AddNewSoftwareClusterDependencyFormula()
+        public new torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyFormula AddNewSoftwareClusterDependencyFormula()
         {
             V4xx.Implementation.ISoftwareClusterDependencyFormula newElement = V4xx.V4xxMain.Factory.CreateSoftwareClusterDependencyFormula();
             this.Add(newElement);

@@ -40,7 +40,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// Types:
         /// - SwComponentPrototypeObjectRef (Required)
         /// </remarks>
-        public Autosar.V4xx.ISwComponentPrototypeObjectRef ContextComponentRef
+        public torneTec.DomainClasses.Autosar.V4xx.ISwComponentPrototypeObjectRef ContextComponentRef
         {
           get
           {
@@ -62,7 +62,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// Types:
         /// - AbstractProvidedPortPrototypeObjectRef (Required)
         /// </remarks>
-        public Autosar.V4xx.IAbstractProvidedPortPrototypeObjectRef TargetPPortRef
+        public torneTec.DomainClasses.Autosar.V4xx.IAbstractProvidedPortPrototypeObjectRef TargetPPortRef
         {
           get
           {

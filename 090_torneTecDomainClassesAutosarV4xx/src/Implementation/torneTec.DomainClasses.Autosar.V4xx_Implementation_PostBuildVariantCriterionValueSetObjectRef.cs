@@ -10,10 +10,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Autosar 4.0.3: PostBuildVariantCriterionValueSetObjectRef in AUTOSAR  403
     /// </summary>
-    public class PostBuildVariantCriterionValueSetObjectRef : AutosarObjectRef, Autosar.V4xx.IPostBuildVariantCriterionValueSetObjectRef
+    public class PostBuildVariantCriterionValueSetObjectRef : AutosarObjectRef, torneTec.DomainClasses.Autosar.V4xx.IPostBuildVariantCriterionValueSetObjectRef
     {
         #region Private fields
-        private Autosar.V4xx.PostBuildVariantCriterionValueSetSubtypesEnum _dest;
+        private torneTec.DomainClasses.Autosar.V4xx.PostBuildVariantCriterionValueSetSubtypesEnum _dest;
         private string _blueprintValue;
         private static ITypeDescriptor _typeDescriptor;
         #endregion
@@ -40,7 +40,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// Types:
         /// - PostBuildVariantCriterionValueSetSubtypesEnum (Required)
         /// </remarks>
-        public Autosar.V4xx.PostBuildVariantCriterionValueSetSubtypesEnum Dest
+        public torneTec.DomainClasses.Autosar.V4xx.PostBuildVariantCriterionValueSetSubtypesEnum Dest
         {
           get { return _dest; }
           set
@@ -68,7 +68,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// Types:
         /// - PostBuildVariantCriterionValueSet (Required)
         /// </remarks>
-        public Autosar.V4xx.IPostBuildVariantCriterionValueSet Target
+        public torneTec.DomainClasses.Autosar.V4xx.IPostBuildVariantCriterionValueSet Target
         {
           get
           {

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Autosar 4.0.3: AUTOSAR  PostBuildVariantCriterionValueSetObjectRefCollection 403
     /// </summary>
-    public class PostBuildVariantCriterionValueSetObjectRefCollection : AutosarObjectCollection<IPostBuildVariantCriterionValueSetObjectRef>, Autosar.V4xx.IPostBuildVariantCriterionValueSetObjectRefCollection
+    public class PostBuildVariantCriterionValueSetObjectRefCollection : AutosarObjectCollection<IPostBuildVariantCriterionValueSetObjectRef>, torneTec.DomainClasses.Autosar.V4xx.IPostBuildVariantCriterionValueSetObjectRefCollection
     {
         #region Constructors
         /// <summary>

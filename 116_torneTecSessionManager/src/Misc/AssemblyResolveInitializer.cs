@@ -66,6 +66,13 @@ namespace torneTec.SessionManager.Misc
                     return known;
                 }
             }
+            // An assembly that is loaded already is handed out again, so a plug-in loaded from
+            // another folder shares the types of this process.
+            Assembly loaded = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.FullName == args.Name);
+            if (loaded != null)
+            {
+                return loaded;
+            }
             if (!Directory.Exists(directory))
             {
                 return null;

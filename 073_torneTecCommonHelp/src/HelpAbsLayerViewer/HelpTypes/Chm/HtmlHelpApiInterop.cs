@@ -9,7 +9,8 @@ namespace torneTec.Common.Help.HelpAbsLayerViewer.HelpTypes.Chm
     /// use. Each call returns the handle of the help window, 0 on failure. Where Windows' HTML
     /// Help is missing (Linux, Mono), the CHM file is handed to the program named by the
     /// environment variable HAL_CHM_VIEWER (default xdg-open) as "file.chm::/topic", and the
-    /// "handle" is that program's process id.
+    /// "handle" is that program's process id. A window type after the file name ("file.chm>main")
+    /// only counts for HTML Help.
     /// </summary>
     internal static class HtmlHelpApiInterop
     {
@@ -52,12 +53,12 @@ namespace torneTec.Common.Help.HelpAbsLayerViewer.HelpTypes.Chm
 
         internal static int HtmlHelp_DisplayTOC(IntPtr owner, string chmPath)
         {
-            return IsWindows ? HtmlHelp(owner, chmPath, HH_DISPLAY_TOC, IntPtr.Zero).ToInt32() : StartViewer(chmPath);
+            return IsWindows ? HtmlHelp(owner, chmPath, HH_DISPLAY_TOC, IntPtr.Zero).ToInt32() : StartViewer(chmPath, null);
         }
 
         internal static int HtmlHelp_OpenTopic(IntPtr owner, string chmPath, string topic)
         {
-            return IsWindows ? HtmlHelp(owner, chmPath, HH_DISPLAY_TOPIC, topic).ToInt32() : StartViewer(chmPath + "::/" + topic);
+            return IsWindows ? HtmlHelp(owner, chmPath, HH_DISPLAY_TOPIC, topic).ToInt32() : StartViewer(chmPath, topic);
         }
 
         /// <summary>
@@ -71,14 +72,14 @@ namespace torneTec.Common.Help.HelpAbsLayerViewer.HelpTypes.Chm
         internal static int HtmlHelp_OpenTopic(IntPtr owner, string chmPath, bool showNavigator)
         {
             var file = showNavigator ? chmPath : chmPath + ">main";
-            return IsWindows ? HtmlHelp(owner, file, HH_DISPLAY_TOPIC, IntPtr.Zero).ToInt32() : StartViewer(chmPath);
+            return IsWindows ? HtmlHelp(owner, file, HH_DISPLAY_TOPIC, IntPtr.Zero).ToInt32() : StartViewer(chmPath, null);
         }
 
         internal static int HtmlHelp_DisplaySearch(IntPtr owner, string chmPath, string searchText)
         {
             if (!IsWindows)
             {
-                return StartViewer(chmPath);
+                return StartViewer(chmPath, null);
             }
 
             var query = new HH_FTS_QUERY
@@ -127,8 +128,9 @@ namespace torneTec.Common.Help.HelpAbsLayerViewer.HelpTypes.Chm
             }
         }
 
-        private static int StartViewer(string target)
+        private static int StartViewer(string chmPath, string topic)
         {
+            var target = chmPath.Split('>')[0] + (string.IsNullOrEmpty(topic) ? string.Empty : "::/" + topic);
             var viewer = Environment.GetEnvironmentVariable(ChmViewerVariable);
             var process = Process.Start(new ProcessStartInfo
             {

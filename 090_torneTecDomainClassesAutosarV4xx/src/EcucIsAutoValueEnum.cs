@@ -1,0 +1,10 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Literals of EcucIsAutoValueEnum.
+    /// </summary>
+    public enum EcucIsAutoValueEnum
+    {
+        False,
+    }
+}

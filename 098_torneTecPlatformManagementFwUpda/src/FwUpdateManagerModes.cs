@@ -1,0 +1,85 @@
+namespace torneTec.PlatformManagement.FwUpdateManager
+{
+    /// <summary>
+    /// How the update engine is driven. Written from its callers: the command line tool passes
+    /// Default and the engine starts in FWMANAGER_EXTERNAL_EXECUTION, so the command line names
+    /// share one value; the GUI names share another.
+    /// </summary>
+    public enum FwUpdateManagerExecutionMode
+    {
+        Default = 0,
+        FWMANAGER_EXTERNAL_EXECUTION = Default,
+        CLI = Default,
+        CMDLINE = Default,
+        COMMAND_LINE_TOOL_MODE = Default,
+        DOS_MODE = Default,
+        FWMANAGER_GUI_EXECUTION = 1,
+        GUI = FWMANAGER_GUI_EXECUTION,
+        GUI_MODE = FWMANAGER_GUI_EXECUTION,
+        FwUpdateGuiMode = FWMANAGER_GUI_EXECUTION,
+        PLATFORMMANAGEMENT_RUNNING = FWMANAGER_GUI_EXECUTION,
+        FwUpdateAutomationMode = 2,
+        Test = 3,
+        Legacy = 4,
+        Sequential = 5,
+        Parallel = 6
+    }
+
+    /// <summary>
+    /// Which firmware information an update info list holds. Written from its callers (the engine
+    /// and the command line tool).
+    /// </summary>
+    public enum FWUpdateInfoType
+    {
+        FW_UP_INF_TYPE_DEFAULT = 0,
+        CurrentOnBothControllers,
+        OnlyOnArchive,
+        OnlyOnController,
+        V_Version_Output,
+        DETECTALL_DETECT,
+        DETECTALL_SHOWARCHIVEINFO,
+        DETECTALL_SHOWHWANDARCHIVEINFO,
+        DETECTALL_SHOWHWINFO,
+        FORCEDOWNGRADE_SHOWARCHIVEINFO,
+        FORCEDOWNGRADE_SHOWARCHIVEINFOENUM,
+        FORCEDOWNGRADE_UPDATE,
+        FORCEUPGRADE_SHOWARCHIVEINFO,
+        FORCEUPGRADE_SHOWARCHIVEINFOENUM,
+        FORCEUPGRADE_UPDATE,
+        UPGRADEALL_SHOWARCHIVEINFO,
+        UPGRADEALL_SHOWARCHIVEINFODOWNGRADE,
+        UPGRADEALL_SHOWARCHIVEINFOENUM,
+        UPGRADEALL_SHOWARCHIVEINFOENUMDOWNGRADE,
+        UPGRADEALL_UPDATE,
+        UPGRADEALL_UPDATEDOWNGRADE,
+        UPGRADENEEDED_SHOWARCHIVEINFO,
+        UPGRADENEEDED_UPDATE,
+        FWUpdateAIOsInCodeJobState,
+        FWUpdateDIOsInCodeJobState,
+        FWUpdateSIOsInCodeJobState,
+        FWUpdateArchiveVerificationState,
+        FwRepairUpdateInfoGet,
+        FwRepairUpdInfoGet = FwRepairUpdateInfoGet,
+        FwUpdateUpgradeInfoGet,
+        FwUpdateUpgdInfoGet = FwUpdateUpgradeInfoGet,
+        FwUpdateDowngradeInfoGet,
+        PrgOptionProgram,
+        PrgOptionRepair,
+        PrgOptionResult,
+        PrgOptionSelect,
+        PrgOptionSelectResult,
+        PrgOptionUpdate,
+        PrgOptionUpdateCheck,
+        RepOptionResult,
+        UpdOptionResult,
+        UpdOptionSelect
+    }
+
+    /// <summary>
+    /// The command tool's view of the engine: the calls of IFwUpdateManager plus those that the
+    /// command line tool and the GUI need. Written from the callers and the engine's methods.
+    /// </summary>
+    public interface IFwUpdateManagerCmdTool
+    {
+    }
+}

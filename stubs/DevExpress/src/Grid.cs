@@ -1,0 +1,31 @@
+// Stand-in for the DevExpress WPF grid (DevExpress.Xpf.Grid). Only the members the parts call.
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DevExpress.Xpf.Grid
+{
+    public class GridColumn : FrameworkContentElement
+    {
+        public string FieldName { get; set; }
+        public object Header { get; set; }
+        public double Width { get; set; }
+    }
+
+    public class GridColumnCollection : ObservableCollection<GridColumn> { }
+
+    public class GridControl : Control
+    {
+        public GridColumnCollection Columns { get; } = new GridColumnCollection();
+        public object ItemsSource { get; set; }
+    }
+
+    public class TreeListView : Control
+    {
+        public string KeyFieldName { get; set; }
+        public string ParentFieldName { get; set; }
+
+        /// <summary>Fits the column to its content; without rendering there is nothing to measure.</summary>
+        public void BestFitColumn(GridColumn column) { }
+    }
+}
