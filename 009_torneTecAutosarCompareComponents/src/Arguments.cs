@@ -7,6 +7,7 @@ using torneTec.AutosarCompare.Components.ComparisonViewer;
 using torneTec.AutosarCompare.Components.Comparator;
 using torneTec.AutosarCompare.Components.RuleBasedMerger;
 using torneTec.AutosarCompare.Core.Environment;
+using torneTec.AutosarCompare.Core.Messages;
 
 namespace torneTec.AutosarCompare.Components.CommandLine
 {

@@ -98,7 +98,7 @@ namespace torneTec.AutosarCompare.Core
 
             // One colon splits into two parts, "C" and "\dir". Three or more parts mean the path
             // contains more than one colon.
-            string[] pathComponents = dirPath.Split(":");
+            string[] pathComponents = dirPath.Split(':');
             if (pathComponents.Length > 2)
             {
                 throw new System.ArgumentException(

@@ -2,6 +2,7 @@ using System;
 using torneTec.AutosarCompare.Core.Undo;
 using torneTec.Common.FrameComponent;
 using torneTec.Common.UndoService;
+using UndoManager = torneTec.AutosarCompare.Core.Undo.UndoManager;
 
 namespace torneTec.AutosarCompare.UICore
 {

@@ -1,5 +1,4 @@
 using torneTec.Common.MessageHandler;
-using torneTec.Common.MessageHandlerInterfaces;
 using torneTec.Common.ServiceProvider;
 using torneTec.InterfaceDefinitions.PlatformManagement;
 using torneTec.PlatformManagement.FwManagerCmd.Messages;
@@ -873,7 +872,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
         /// </summary>
         private static void PrintHelp()
         {
-            string help = new string("\n" +
+            string help = ("\n" +
             "\n" + AssemblyInformation + "\n" +
             "\n" + Resources.UsageOutput + "\n");
             DosBoxSizeSet(false);
@@ -884,7 +883,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
         /// </summary>
         private static void PrintShortHelp()
         {
-            string help = new string("\n" +
+            string help = ("\n" +
             "\n" + AssemblyInformation + "\n" +
             "\n" + Resources.UsageOutputShort + "\n");
             DosBoxSizeSet(false);

@@ -6,11 +6,9 @@ using System.IO;
 
 using torneTec.InterfaceDefinitions.PlatformManagement;
 using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
-using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 using torneTec.PlatformManagement.FwUpdateManager;
 using torneTec.PlatformManagement.FwManagerCmd.Messages;
 using torneTec.Common;
-using torneTec.Common.CommonDsConfigurationInterfaces;
 using torneTec.PlatformManagement.Foundation.Utils;
 
 
@@ -1256,7 +1254,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
             terminationFlag = false;
             exitCode = 0;
 
-            FWCommandState progressState = FWCommandState.NoCommand;
+            FWCommandState progressState = FWCommandState.FINISHED;
 
 
             try
@@ -1476,11 +1474,11 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                                 // Interactive runs allow user interaction. Silent
                                                 // runs force programming and overwrite custom
                                                 // firmware, so no prompt can block them.
-                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Program, FWCommandModifier.UserInteractionAllowed, (UInt32)(fwUpdateIndex - 1));
+                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Program, FWCommandModifier.Default, (UInt32)(fwUpdateIndex - 1));
                                             }
                                             else
                                             {
-                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Program, FWCommandModifier.ForceProgramming | FWCommandModifier.CustomFirmwareInMemoryMustBeOverwritten, (UInt32)(fwUpdateIndex - 1));
+                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Program, FWCommandModifier.Silent | FWCommandModifier.OverwriteCustom, (UInt32)(fwUpdateIndex - 1));
                                             }
                                         }
                                         else
@@ -1504,11 +1502,11 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                                 // repair mode
                                                 if (commandOptions.AttribSilent == false)
                                                 {
-                                                    FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Program, FWCommandModifier.UserInteractionAllowed);
+                                                    FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Program, FWCommandModifier.Default);
                                                 }
                                                 else
                                                 {
-                                                    FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Program, FWCommandModifier.ForceProgramming | FWCommandModifier.CustomFirmwareInMemoryMustBeOverwritten);
+                                                    FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Program, FWCommandModifier.Silent | FWCommandModifier.OverwriteCustom);
                                                 }
                                             }
                                             else
@@ -1516,11 +1514,11 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                                 // program mode
                                                 if (commandOptions.AttribSilent == false)
                                                 {
-                                                    FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Program, FWCommandModifier.None);
+                                                    FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Program, FWCommandModifier.Default);
                                                 }
                                                 else
                                                 {
-                                                    FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Program, FWCommandModifier.CustomFirmwareInMemoryMustBeOverwritten);
+                                                    FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Program, FWCommandModifier.OverwriteCustom);
                                                 }
                                             }
                                         }
@@ -1543,7 +1541,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                             Thread.Sleep(200);
                                             FwUpdateInstance.FwUpdateManagerCmdListStatusGet(ProcessId, ref progressState);
 
-                                        } while (progressState == FWCommandState.Busy);
+                                        } while (progressState == FWCommandState.PROCESSING);
 
 
                                         // The transaction is finished before the inventory reload
@@ -1950,7 +1948,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
             terminationFlag = false;
             exitCode = 0;
 
-            FWCommandState progressState = FWCommandState.NoCommand;
+            FWCommandState progressState = FWCommandState.FINISHED;
 
 
             // description of column width/spaces in ConsoleOutput.fwUpdateInfoOutput method!
@@ -2135,11 +2133,11 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                                 // Unlike Program, an interactive repair uses no
                                                 // modifier, and a silent repair only overwrites
                                                 // custom firmware.
-                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Repair, FWCommandModifier.None, (UInt32)(fwUpdateIndex - 1));
+                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Repair, FWCommandModifier.Default, (UInt32)(fwUpdateIndex - 1));
                                             }
                                             else
                                             {
-                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Repair, FWCommandModifier.CustomFirmwareInMemoryMustBeOverwritten, (UInt32)(fwUpdateIndex - 1));
+                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Repair, FWCommandModifier.OverwriteCustom, (UInt32)(fwUpdateIndex - 1));
                                             }
                                         }
                                         else
@@ -2159,11 +2157,11 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                             // repair mode
                                             if (commandOptions.AttribSilent == false)
                                             {
-                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Repair, FWCommandModifier.None);
+                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Repair, FWCommandModifier.Default);
                                             }
                                             else
                                             {
-                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Repair, FWCommandModifier.CustomFirmwareInMemoryMustBeOverwritten);
+                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Repair, FWCommandModifier.OverwriteCustom);
                                             }
                                         }
                                         else
@@ -2183,7 +2181,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                             Thread.Sleep(200);
                                             FwUpdateInstance.FwUpdateManagerCmdListStatusGet(ProcessId, ref progressState);
 
-                                        } while (progressState == FWCommandState.Busy);
+                                        } while (progressState == FWCommandState.PROCESSING);
 
                                         taHelper.FinishTransaction(new String[] { CurrentPlatform.PoName }, null);
 
@@ -2524,7 +2522,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
 
             List<string> additionalMessagesList = null;
 
-            FWCommandState progressState = FWCommandState.NoCommand;
+            FWCommandState progressState = FWCommandState.FINISHED;
 
 
             try
@@ -2751,18 +2749,18 @@ namespace torneTec.PlatformManagement.FwManagerCmd
 
                                 if (taHelper.StartTransaction(affectedPlatforms, null))
                                 {
-                                    FWCommandModifier extraModifiers = FWCommandModifier.None;
+                                    FWCommandModifier extraModifiers = FWCommandModifier.Default;
                                     // Overwrite is added only when preserve was not also
                                     // requested. DontPreserveCustomerArea is added for preserve or
                                     // silent runs. Both flags are combined with the base modifier
                                     // of each start call.
                                     if (commandOptions.AttribOverwriteCustom == true && commandOptions.AttribPreserveCustom == false)
                                     {
-                                        extraModifiers = extraModifiers | FWCommandModifier.OverwritteCustomerArea;
+                                        extraModifiers = extraModifiers | FWCommandModifier.OverwriteCustom;
                                     }
                                     if (commandOptions.AttribPreserveCustom == true || commandOptions.AttribSilent == true)
                                     {
-                                        extraModifiers = extraModifiers | FWCommandModifier.DontPreserveCustomerArea;
+                                        extraModifiers = extraModifiers | FWCommandModifier.PreserveCustom;
                                     }
 
 
@@ -2777,11 +2775,11 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                         {
                                             if (commandOptions.AttribSilent == false)
                                             {
-                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Update, FWCommandModifier.None | extraModifiers, (UInt32)(fwUpdateIndex - 1));
+                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Update, FWCommandModifier.Default | extraModifiers, (UInt32)(fwUpdateIndex - 1));
                                             }
                                             else
                                             {
-                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Update, FWCommandModifier.CustomFirmwareInMemoryMustBeOverwritten | extraModifiers, (UInt32)(fwUpdateIndex - 1));
+                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Update, FWCommandModifier.OverwriteCustom | extraModifiers, (UInt32)(fwUpdateIndex - 1));
                                             }
                                         }
                                         else
@@ -2801,11 +2799,11 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                             if (commandOptions.AttribSilent == false)
                                             {
 
-                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Update, FWCommandModifier.None | extraModifiers);
+                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Update, FWCommandModifier.Default | extraModifiers);
                                             }
                                             else
                                             {
-                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Update, FWCommandModifier.CustomFirmwareInMemoryMustBeOverwritten | extraModifiers);
+                                                FwUpdateInstance.FwUpdateManagerCmdListStart(ProcessId, FWCommand.Update, FWCommandModifier.OverwriteCustom | extraModifiers);
                                             }
                                         }
                                         else
@@ -2822,7 +2820,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                         {
                                             Thread.Sleep(200);
                                             FwUpdateInstance.FwUpdateManagerCmdListStatusGet(ProcessId, ref progressState);
-                                        } while (progressState == FWCommandState.Busy);
+                                        } while (progressState == FWCommandState.PROCESSING);
 
                                         taHelper.FinishTransaction(new String[] { CurrentPlatform.PoName }, null);
 
@@ -3169,7 +3167,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
             terminationFlag = false;
             exitCode = 0;
 
-            FWCommandState progressState = FWCommandState.NoCommand;
+            FWCommandState progressState = FWCommandState.FINISHED;
 
             // An archive name containing "Not available" means no installed archive was found.
             // This ends with exit code 1 and no restore is attempted.
@@ -3187,7 +3185,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                     {
                         System.Threading.Thread.Sleep(200);
                         FwUpdateInstance.FwUpdateManagerCmdListStatusGet(ProcessId, ref progressState);
-                    } while (progressState == FWCommandState.Busy);
+                    } while (progressState == FWCommandState.PROCESSING);
 
 
                     bool Result;

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using torneTec.InterfaceDefinitions.PlatformManagement;
+
 namespace torneTec.PlatformManagement.FwUpdateManager
 {
     /// <summary>
@@ -81,5 +84,41 @@ namespace torneTec.PlatformManagement.FwUpdateManager
     /// </summary>
     public interface IFwUpdateManagerCmdTool
     {
+        void FwUpdateManagerInit(IPlatformManagementCoordinator PmCoordinator, FwUpdateManagerExecutionMode ExecutionMode);
+
+        bool FwManagerInstanceCheck(bool SilentModeEnalble);
+
+        void FwUpdateManagerArchiveSupportedPlatformTypeNamesGet(out List<string> PlatformTypeNames);
+
+        bool FwUpdateManagerCmdListArchiveAndInventoryLoad(uint ProcessId, IPlatformObject ParentPlatform, IEnumerable<IPlatformObjectBase> SelectedMpMembers,
+                                                           string FwArchiveFilename, out string SelectedArchiveFilename, string PlatformTypeName);
+
+        bool FwUpdateManagerCmdListArchiveAndInventoryLoad(uint ProcessId, IPlatformObject ParentPlatform, IEnumerable<IPlatformObjectBase> SelectedMpMembers,
+                                                           string FwArchiveFilename, uint InventoryMode, out string SelectedArchiveFilename, string PlatformTypeName);
+
+        void FwUpdateManagerCmdListPlatformGet(uint ProcessId, out IPlatformObjectBase Platform);
+
+        void FwUpdateManagerCmdListReset(uint ProcessId);
+
+        void FwUpdateManagerCmdListUserYesNoDialogSet(uint ProcessId, UserYesNoDialogDelegate YesNoDialog);
+
+        void FwUpdateManagerCmdListUpdateInfoGenerate(uint ProcessId, FWUpdateInfoType FwUpdateInfoType, out bool PartialFlag,
+                                                      out List<List<string>> UpdateInfo, out List<Dictionary<string, string>> FwProperties);
+
+        void FwUpdateManagerCmdListUpdateInfoGenerate(uint ProcessId, FWUpdateInfoType FwUpdateInfoType, out bool PartialFlag,
+                                                      out List<List<string>> UpdateInfo, out List<Dictionary<string, string>> FwProperties,
+                                                      out List<string> UserInfoStrings);
+
+        void FwUpdateManagerCmdListUpdateInfoGenerate(uint ProcessId, FWUpdateInfoType FwUpdateInfoType, out bool PartialFlag,
+                                                      out bool BootFirmwareCorruptFlag, out List<List<string>> UpdateInfo,
+                                                      out List<Dictionary<string, string>> FwProperties);
+
+        void FwUpdateManagerCmdListUpdateInfoGenerate(uint ProcessId, FWUpdateInfoType FwUpdateInfoType, out bool PartialFlag,
+                                                      out bool BootFirmwareCorruptFlag, out List<List<string>> UpdateInfo,
+                                                      out List<Dictionary<string, string>> FwProperties, out List<string> UserInfoStrings);
+
+        bool FwUpdateManagerGoldenCodeModeActive(uint ProcessId);
+
+        void FwUpdateManagerCmdBfwRestore(uint ProcessId, string PlatformType, string PlatformName, string PortAddress, string NetClient, string SerialNumber);
     }
 }

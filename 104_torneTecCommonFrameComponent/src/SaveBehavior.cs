@@ -13,6 +13,8 @@ namespace torneTec.Common.FrameComponent {
 		DiscardChanges,
 		None,
 		Nothing,
-		SaveNone
+		SaveNone,
+		// The AUTOSAR compare command line quits without saving under this name.
+		NoSave = NoSaveChanges
 	}
 }

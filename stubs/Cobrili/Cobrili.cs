@@ -21,7 +21,6 @@ namespace Cobrili
         int SetMasterHelpset(string masterHelpsetId, string executable);
     }
 
-    [CoClass(typeof(ApplicationClass))]
     public interface Application : IApplication
     {
     }

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using torneTec.Common.Help;
 using Xunit;
 
-namespace torneTec.Tests.HelpDesk
+namespace torneTec.Tests.Part030
 {
     /// <summary>
     /// HelpDeskFactory hands out the sender, which turns each help call into a dshelpdesk URI and

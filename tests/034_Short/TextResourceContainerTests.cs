@@ -4,7 +4,7 @@ using System.IO;
 using torneTec.Common.MessageResourceHandler;
 using Xunit;
 
-namespace torneTec.Tests.MessageResources
+namespace torneTec.Tests.Part034
 {
     /// <summary>
     /// A text resource container made by the factory finds message texts by module and message id.

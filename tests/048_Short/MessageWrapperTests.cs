@@ -4,7 +4,7 @@ using torneTec.Common.MessageHandler;
 using torneTec.Common.MessageHandler.MessageWrapper;
 using Xunit;
 
-namespace torneTec.Tests.MessageWrapper
+namespace torneTec.Tests.Part048
 {
     /// <summary>
     /// The message wrapper of a module writes product messages through the message handler to the

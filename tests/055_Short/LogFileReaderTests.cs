@@ -4,7 +4,7 @@ using System.Linq;
 using torneTec.Common.MessageHandler.Logging;
 using Xunit;
 
-namespace torneTec.Tests.MessageHandlerLogging
+namespace torneTec.Tests.Part055
 {
     /// <summary>
     /// A log file in the exchange format is read back through the reader factory, with each

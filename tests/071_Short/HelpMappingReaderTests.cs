@@ -8,7 +8,7 @@ using torneTec.Common.Help.HelpAbsLayerHelper;
 using torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller;
 using Xunit;
 
-namespace torneTec.Tests.HelpMapping
+namespace torneTec.Tests.Part071
 {
     /// <summary>
     /// Reads help mapping files (HelpDeskMapping.hmap) of two help releases.

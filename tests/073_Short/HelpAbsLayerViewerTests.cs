@@ -10,7 +10,7 @@ using Google.Protobuf;
 using torneTec.Common.Help.Grpc.HandlerToViewer;
 using Xunit;
 
-namespace torneTec.Tests.HelpAbsLayerViewer
+namespace torneTec.Tests.Part073
 {
     /// <summary>
     /// Starts the help viewer (HelpAbsLayerViewer.exe) and sends help requests to its

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 
-namespace torneTec.Tests.HelpAbsLayerViewer
+namespace torneTec.Tests.Part073
 {
     /// <summary>
     /// Starts a help program (Windows Forms) under Mono, inside xvfb-run when no display is set,

@@ -5,10 +5,10 @@ using System.IO;
 using System.Threading;
 using Grpc.Core;
 using torneTec.Common.Help.HelpInstallerHandler.Grpc;
-using torneTec.Tests.HelpAbsLayerViewer;
+using torneTec.Tests.Part073;
 using Xunit;
 
-namespace torneTec.Tests.HelpInstallerHandler
+namespace torneTec.Tests.Part075
 {
     /// <summary>
     /// Starts the help installer handler (HelpInstallerHandler.exe -q -l LOGFILE) and orders help

@@ -4,7 +4,7 @@ using System.Linq;
 using Jaldevia;
 using Xunit;
 
-namespace torneTec.Tests.Jaldevia
+namespace torneTec.Tests.Part079
 {
     /// <summary>
     /// Builds a full-text index from a few help topics and searches it through LuceneAccessor.

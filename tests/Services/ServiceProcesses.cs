@@ -43,7 +43,7 @@ namespace Services.Tests
             return broker;
         }
 
-        internal static Process Start(string dllPath, string workingDirectory, string installationManagerDataDirectory = null)
+        internal static Process Start(string dllPath, string workingDirectory, string installationManagerDataDirectory = null, string argument = null)
         {
             var startInfo = new ProcessStartInfo("dotnet")
             {
@@ -54,6 +54,10 @@ namespace Services.Tests
             // and of the services that the broker starts.
             startInfo.Environment["TORNETEC_IM_DATA_DIRECTORY"] = installationManagerDataDirectory ?? Path.Combine(workingDirectory, "data");
             startInfo.ArgumentList.Add(dllPath);
+            if (argument != null)
+            {
+                startInfo.ArgumentList.Add(argument);
+            }
             return Process.Start(startInfo);
         }
 

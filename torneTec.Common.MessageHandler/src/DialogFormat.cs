@@ -16,6 +16,13 @@ namespace torneTec.Common.MessageHandler
         DisplayContinue = 0x5,
         BrowserNoDialog = 0x6,
         LogWindow = 0x7,
+        Close = 0x8,
+        OkCancel = 0x9,
+        RetryCancel = 0xA,
+        RetryIgnoreAbort = 0xB,
+        YesNoCancel = 0xC,
+        LogFile = 0xD,
+        LogView = 0xE,
         MessageDialog = 0x100,
         ShowInOutputWindow = 0x200,
         ShowInErrorList = 0x400

@@ -14,6 +14,7 @@ namespace torneTec.Common.MessageHandler
         void AddChildMessage(IMessage child);
         string GetMessageText(CultureInfo culture);
         string GetHelpFile(CultureInfo culture);
+        DialogResultCode DefaultButton { get; set; }
     }
 
     public interface IMessageData

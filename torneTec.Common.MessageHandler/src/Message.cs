@@ -21,6 +21,7 @@ namespace torneTec.Common.MessageHandler
         }
 
         public DateTime Time { get; }
+        public DialogResultCode DefaultButton { get; set; }
         public MessageInfoCode MessageCode { get; }
         public IList<object> Parameters { get; }
         public IMessageData Data => this;

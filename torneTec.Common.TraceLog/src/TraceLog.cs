@@ -16,6 +16,10 @@ namespace torneTec.Common.TraceLog
         Error,
         Critical,
         None,
+        L_DEBUG = Debug,
+        L_INFO = Information,
+        L_WARN = Warning,
+        L_ERROR = Error,
     }
 
     /// <summary>

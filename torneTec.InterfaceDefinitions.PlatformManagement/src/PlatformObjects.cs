@@ -1,6 +1,8 @@
 // Part of the product's platform management interface definitions
 // (torneTec.InterfaceDefinitions.PlatformManagement), missing from the sources; written from its
 // callers: the platform objects that platform management hands to the firmware update engine.
+using System.Collections.Generic;
+
 namespace torneTec.InterfaceDefinitions.PlatformManagement
 {
     /// <summary>A registered platform or board.</summary>
@@ -19,5 +21,40 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     /// <summary>The platform management that registers and finds platforms.</summary>
     public interface IPlatformManagementCoordinator
     {
+        IFeatureManager FeatureManager { get; }
+        IPlatformObjectManager PlatformObjectManager { get; }
+    }
+
+    /// <summary>The feature side of the platform management (transactions and the like).</summary>
+    public interface IFeatureManager
+    {
+        IPlatformManagementCoordinator Coordinator { get; }
+    }
+
+    /// <summary>The registry of the platforms known to the platform management.</summary>
+    public interface IPlatformObjectManager
+    {
+        IEnumerable<IPlatformObject> GetRegisteredPlatforms();
+    }
+
+    /// <summary>A platform made of member platforms (processing units, boards).</summary>
+    public interface IMultiprocessorPlatform
+    {
+        List<IPlatformObjectBase> Platforms { get; }
+    }
+
+    public enum TransactionType
+    {
+        FirmwareUpdate
+    }
+
+    /// <summary>
+    /// Platforms taking part in a transaction are reserved for it, so that other tools leave them
+    /// alone until the transaction ends.
+    /// </summary>
+    public interface ITransactionState
+    {
+        bool BeginTransaction(TransactionType type, IEnumerable<string> platformNames);
+        void EndTransaction(TransactionType type, IEnumerable<string> platformNames);
     }
 }

@@ -21,6 +21,11 @@ public class AdvancedEnumerator<T> : IAdvancedEnumerator<T>
             ?? throw new ArgumentNullException(nameof(enumerator));
     }
 
+    public AdvancedEnumerator(IEnumerable<T> enumerable)
+        : this((enumerable ?? throw new ArgumentNullException(nameof(enumerable))).GetEnumerator())
+    {
+    }
+
     public bool MoveNext()
     {
         HasCurrent = enumerator.MoveNext();

@@ -18,6 +18,14 @@ public class ConsoleStartupBehavior : IStartupBehavior
 
     public TimeSpan TimeoutThreshold { get; } = TimeSpan.FromSeconds(30);
 
+    /// <summary>
+    /// Starts further instances from the running program's own file.
+    /// </summary>
+    public ConsoleStartupBehavior()
+        : this(Assembly.GetEntryAssembly()?.Location ?? Process.GetCurrentProcess().MainModule.FileName)
+    {
+    }
+
     public ConsoleStartupBehavior(string applicationFile)
     {
         this.applicationFile = applicationFile;

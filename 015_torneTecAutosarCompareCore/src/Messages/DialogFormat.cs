@@ -48,7 +48,16 @@ namespace torneTec.AutosarCompare.Core.Messages
         /// <summary>
         /// Message box with multi-line GUI containing an International button, displaying Show Log
         /// </summary>
-        LogView
+        LogView,
+
+        // Spellings that the components' message lists use: a plain message box with OK, and the
+        // log-only messages (shown only when displayed) with Close.
+        OKOnly = OK,
+        POPUP = OK,
+        Short = OK,
+        Medium = OK,
+        LOG = Close,
+        NoDialog = Close
     }
 
     /// <summary>

@@ -43,6 +43,13 @@ namespace torneTec.AutosarCompare.Core.Messages
         /// <summary>
         /// An advice message.
         /// </summary>
-        Advice
+        Advice,
+
+        // Spellings that the components' message lists use for the same severities.
+        INFORMATION = Info,
+        Information = Info,
+        WARNING = Warning,
+        ERROR = Error,
+        Fatal = SevereError
     }
 }

@@ -13,7 +13,7 @@ internal class UICoreMessages
     /// the next.
     /// </summary>
     private static AppMessage CreateCouldNotApplySettingsErrorMessage()
-        => new ( messageId:100 ,decimalId:200 ,index:2 ,"UICore" , Severity.Error,DialogFormat.OkCancel);
+        => new ( 100 ,200 ,2 ,"UICore" , Severity.Error,DialogFormat.OkCancel);
 
     /// <summary>
     ///     Could not apply changes of the {0} from settings. The changes will be rejected.

@@ -284,7 +284,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(AclPermission));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(AclPermission));
 					_typeDescriptor.XsdName = "ACL-PERMISSION";
 					_typeDescriptor.QualifiedName = "AclPermission";
 					_typeDescriptor.Description = "This meta class represents the ability to represent permissions granted on objects in an AUTOSAR model.";

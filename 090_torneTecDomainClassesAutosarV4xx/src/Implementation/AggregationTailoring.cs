@@ -235,7 +235,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new Implementation.TypeDescriptor(typeof( AggregationTailoring)) ;
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof( AggregationTailoring)) ;
 					_typeDescriptor.XsdName = "AGGREGATION-TAILORING";
 					_typeDescriptor.QualifiedName = "AggregationTailoring";
 					_typeDescriptor.Description = "Tailoring of aggregations in the AUTOSAR meta-model";

@@ -172,7 +172,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // build a descriptor, and the last assignment wins.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(Annotation));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(Annotation));
           _typeDescriptor.XsdName = "ANNOTATION";
           _typeDescriptor.QualifiedName = "Annotation";
           _typeDescriptor.Description = @"This is a plain annotation which does not have further formal data.";

@@ -78,7 +78,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(AnyServiceInstanceIdObject));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(AnyServiceInstanceIdObject));
           _typeDescriptor.XsdName = "AnyServiceInstanceIdObject";
           // QualifiedName is the simple type's name, not the wrapper class name used for XsdName.
           _typeDescriptor.QualifiedName = "AnyServiceInstanceId";

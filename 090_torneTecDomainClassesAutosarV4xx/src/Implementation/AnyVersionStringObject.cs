@@ -78,7 +78,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(AnyVersionStringObject));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(AnyVersionStringObject));
           _typeDescriptor.XsdName = "AnyVersionStringObject";
           // QualifiedName names the wrapped simple type, AnyVersionString.
           _typeDescriptor.QualifiedName = "AnyVersionString";

@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // A value that fails the positive-integer facets is only reported to the
                 // validator; it is still stored, so the model may hold a non-conforming index.
-                if (!global::torneTec.DomainClasses.Autosar.Foundation.Implementation.DomainClassHelpers.CheckPositiveIntegerFacets(value))
+                if (!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(
                         this,

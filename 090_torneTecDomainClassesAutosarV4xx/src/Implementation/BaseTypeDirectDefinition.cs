@@ -40,7 +40,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // stored, so invalid sizes round-trip unchanged. The message path comes from the
                 // nearest referrable ancestor.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-                    Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "BaseTypeSize", value));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "BaseTypeSize", value));
                 _baseTypeSize = value;
             }
         }
@@ -56,7 +56,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as BaseTypeSize: the value is reported if it is not a positive integer
                 // but is kept anyway.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-                    Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "MaxBaseTypeSize", value));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "MaxBaseTypeSize", value));
                 _maxBaseTypeSize = value;
             }
         }
@@ -85,7 +85,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Alignment follows the same positive-integer check, which reports but does not
                 // reject.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-                    Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "MemAlignment", value));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "MemAlignment", value));
                 _memAlignment = value;
             }
         }
@@ -99,7 +99,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             get
             {
                 if (!HasByteOrder)
-                    throw new Autosar.Foundation.AutosarPropertyValueNotSetException("Getter for optional property 'BaseTypeDirectDefinition.ByteOrder' failed. A value must be assigned first.");
+                    throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException("Getter for optional property 'BaseTypeDirectDefinition.ByteOrder' failed. A value must be assigned first.");
                 return _byteOrder;
             }
             set
@@ -135,7 +135,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Checked against the native-declaration string facets. A failure is reported but
                 // does not block the assignment.
                 if (!DomainClassHelpers.CheckNativeDeclarationStringFacets(value))
-                    Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "NativeDeclaration", value));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "NativeDeclaration", value));
                 _nativeDeclaration = value;
             }
         }
@@ -159,7 +159,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(BaseTypeDirectDefinition));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(BaseTypeDirectDefinition));
                     _typeDescriptor.XsdName = "BASE-TYPE-DIRECT-DEFINITION";
                     _typeDescriptor.QualifiedName = "BaseTypeDirectDefinition";
                     _typeDescriptor.Description = "This BaseType is defined directly (as opposite to a derived BaseType)";
@@ -277,31 +277,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             base.WriteElementsAsXml(xmlWriter);
             if (_baseTypeSize != null)
             {
-                xmlWriter.WriteStartElement("BASE-TYPE-SIZE", V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("BASE-TYPE-SIZE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(BaseTypeSize);
                 xmlWriter.WriteEndElement();
             }
             if (_maxBaseTypeSize != null)
             {
-                xmlWriter.WriteStartElement("MAX-BASE-TYPE-SIZE", V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("MAX-BASE-TYPE-SIZE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(MaxBaseTypeSize);
                 xmlWriter.WriteEndElement();
             }
             if (_baseTypeEncoding != null)
             {
-                xmlWriter.WriteStartElement("BASE-TYPE-ENCODING", V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("BASE-TYPE-ENCODING", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(BaseTypeEncoding);
                 xmlWriter.WriteEndElement();
             }
             if (_memAlignment != null)
             {
-                xmlWriter.WriteStartElement("MEM-ALIGNMENT", V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("MEM-ALIGNMENT", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(MemAlignment);
                 xmlWriter.WriteEndElement();
             }
             if (HasByteOrder)
             {
-                xmlWriter.WriteStartElement("BYTE-ORDER", V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("BYTE-ORDER", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 // Enum member names use underscores where the XML value uses hyphens, for example
                 // "A_B" is written as "A-B". Reading reverses this.
                 xmlWriter.WriteString(ByteOrder.ToString().Replace("_", "-"));
@@ -309,7 +309,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             if (_nativeDeclaration != null)
             {
-                xmlWriter.WriteStartElement("NATIVE-DECLARATION", V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NATIVE-DECLARATION", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(NativeDeclaration);
                 xmlWriter.WriteEndElement();
             }

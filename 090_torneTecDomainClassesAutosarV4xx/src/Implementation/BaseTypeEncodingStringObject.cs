@@ -49,11 +49,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						"type. Note, that choice elements cannot be pure simple types.";
 					_typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = "valid";
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IBaseTypeEncodingStringObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IBaseTypeEncodingStringObjectHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 					// Reuses the "Value" descriptor from the interface helper so both report the
 					// same property metadata.
-					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IBaseTypeEncodingStringObjectHelper.TypeDescriptor.PropertyDescriptors["Value"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IBaseTypeEncodingStringObjectHelper.TypeDescriptor.PropertyDescriptors["Value"]);
 				}
 				return _typeDescriptor;
 			}

@@ -70,9 +70,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Empty collections are not visited. Reading the properties here can still create
             // empty collections.
             if (visitor.CurrentLevel <= visitor.MaxLevel && ((System.Collections.Generic.ICollection<IDocumentationObjectRef>)CustomSpecificationRefs).Count > 0)
-                ((Autosar.Foundation.IAutosarObjectBase)CustomSpecificationRefs).AcceptVisitor(visitor, "CustomSpecificationRefs");
+                ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)CustomSpecificationRefs).AcceptVisitor(visitor, "CustomSpecificationRefs");
             if (visitor.CurrentLevel <= visitor.MaxLevel && ((System.Collections.Generic.ICollection<ISdgDefObjectRef>)CustomSdgDefRefs).Count > 0)
-                ((Autosar.Foundation.IAutosarObjectBase)CustomSdgDefRefs).AcceptVisitor(visitor, "CustomSdgDefRefs");
+                ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)CustomSdgDefRefs).AcceptVisitor(visitor, "CustomSdgDefRefs");
             // This must undo the increment above, or sibling objects visited later would see the
             // wrong depth.
             visitor.CurrentLevel--;
@@ -90,7 +90,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(Baseline));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(Baseline));
                     _typeDescriptor.XsdName = "BASELINE";
                     _typeDescriptor.QualifiedName = "Baseline";
                     _typeDescriptor.Description = "Specification of the baseline of the AUTOSAR standard this Data Exchange Point relates to. The baseline is specified by listing the AUTOSAR products and their revisions. Custom defined functionality and deviations to the standard can be provided as well. All references to specification elements in this Data Exchange Point refer to specification elements that are part of this specification baseline.";
@@ -193,14 +193,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // output.
             if (StandardRevisions.Count > 0)
             {
-                xmlWriter.WriteStartElement("STANDARD-REVISIONS", V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("STANDARD-REVISIONS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 global::System.Collections.Generic.IEnumerator<System.String> enumerator_StandardRevisions = StandardRevisions.GetEnumerator();
                 while (enumerator_StandardRevisions.MoveNext())
                 {
                     System.String item = enumerator_StandardRevisions.Current;
                     // Each revision gets its own child element inside the wrapper, one per list
                     // entry, in list order.
-                    xmlWriter.WriteStartElement("STANDARD-REVISION", V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("STANDARD-REVISION", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     xmlWriter.WriteString(item);
                     xmlWriter.WriteEndElement();
                 }
@@ -208,28 +208,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             if (((System.Collections.Generic.ICollection<IDocumentationObjectRef>)CustomSpecificationRefs).Count > 0)
             {
-                xmlWriter.WriteStartElement("CUSTOM-SPECIFICATION-REFS", V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("CUSTOM-SPECIFICATION-REFS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 global::System.Collections.Generic.IEnumerator<IDocumentationObjectRef> enumerator_CustomSpecificationRefs = ((System.Collections.Generic.IEnumerable<IDocumentationObjectRef>)CustomSpecificationRefs).GetEnumerator();
                 while (enumerator_CustomSpecificationRefs.MoveNext())
                 {
                     IDocumentationObjectRef item = enumerator_CustomSpecificationRefs.Current;
                     // The wrapper element is written here. The reference writes only its own
                     // content and attributes inside it.
-                    xmlWriter.WriteStartElement("CUSTOM-SPECIFICATION-REF", V4xx.XmlFormatHelpers.ArNamespaceUrl);
-                    ((Autosar.Foundation.IXmlFormat)item).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteStartElement("CUSTOM-SPECIFICATION-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)item).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 xmlWriter.WriteEndElement();
             }
             if (((System.Collections.Generic.ICollection<ISdgDefObjectRef>)CustomSdgDefRefs).Count > 0)
             {
-                xmlWriter.WriteStartElement("CUSTOM-SDG-DEF-REFS", V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("CUSTOM-SDG-DEF-REFS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 global::System.Collections.Generic.IEnumerator<ISdgDefObjectRef> enumerator_CustomSdgDefRefs = ((System.Collections.Generic.IEnumerable<ISdgDefObjectRef>)CustomSdgDefRefs).GetEnumerator();
                 while (enumerator_CustomSdgDefRefs.MoveNext())
                 {
                     ISdgDefObjectRef item = enumerator_CustomSdgDefRefs.Current;
-                    xmlWriter.WriteStartElement("CUSTOM-SDG-DEF-REF", V4xx.XmlFormatHelpers.ArNamespaceUrl);
-                    ((Autosar.Foundation.IXmlFormat)item).WriteAsXml(xmlWriter);
+                    xmlWriter.WriteStartElement("CUSTOM-SDG-DEF-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)item).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 xmlWriter.WriteEndElement();
@@ -284,7 +284,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             // AddNew creates the reference already attached to this collection. It
                             // then reads its own content from the current start tag.
                             IDocumentationObjectRef value_1 = CustomSpecificationRefs.AddNew();
-                            ((Autosar.Foundation.IXmlFormat)value_1).ReadFromXml(xmlReader);
+                            ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)value_1).ReadFromXml(xmlReader);
                             // This steps past the REF element's end tag, assuming ReadFromXml
                             // leaves the reader on that end tag.
                             xmlReader.Read();
@@ -309,7 +309,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             // Same pattern as the specification references: attach first, then
                             // fill from XML.
                             ISdgDefObjectRef value_2 = CustomSdgDefRefs.AddNew();
-                            ((Autosar.Foundation.IXmlFormat)value_2).ReadFromXml(xmlReader);
+                            ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)value_2).ReadFromXml(xmlReader);
                             xmlReader.Read();
                         }
                         else if (xmlReader.NodeType == System.Xml.XmlNodeType.EndElement && xmlReader.LocalName == "CUSTOM-SDG-DEF-REFS")

@@ -138,7 +138,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     torneTec.DomainClasses.Autosar.V4xx.Implementation.StateManagementActionList._typeDescriptor.QualifiedName = "StateManagementActionList";
                     torneTec.DomainClasses.Autosar.V4xx.Implementation.StateManagementActionList._typeDescriptor.Description = "This meta-class represents the ability to define an action list that is ass" +
                         "ociated with a state of a state machine. [LifeCycleStatus = DRAFT!!!]";
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.StateManagementActionList._typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarIdentifiableObject.TypeDescriptor;
+                    torneTec.DomainClasses.Autosar.V4xx.Implementation.StateManagementActionList._typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject.TypeDescriptor;
                     torneTec.DomainClasses.Autosar.V4xx.Implementation.StateManagementActionList._typeDescriptor.LifeCycleStatus = "draft";
                     torneTec.DomainClasses.Autosar.V4xx.Implementation.StateManagementActionList._typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IStateManagementActionListHelper.TypeDescriptor);
                     torneTec.DomainClasses.Autosar.V4xx.Implementation.StateManagementActionList._typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
@@ -255,7 +255,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             if ((this.ActionItems.Count > 0)) {
                 // The wrapper element is written only when there is at least one item, so an empty
                 // list leaves no ACTION-ITEMS element at all.
-                xmlWriter.WriteStartElement("ACTION-ITEMS", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("ACTION-ITEMS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 System.Collections.Generic.IEnumerator<IStateManagementActionList_ActionItem> ienum = this.ActionItems.GetEnumerator();
                 // moveOn is true only while the enumerator still points at an unwritten item; the
                 // Count check above means the first MoveNext succeeds.
@@ -269,35 +269,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     // e.g. Nm, Sleep, Nm needs two outer passes.
                     while ((ienum.Current is IStateManagementNmActionItem)) {
                         IStateManagementNmActionItem element = ((IStateManagementNmActionItem)(ienum.Current));
-                        xmlWriter.WriteStartElement("STATE-MANAGEMENT-NM-ACTION-ITEM", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("STATE-MANAGEMENT-NM-ACTION-ITEM", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         element.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         moveOn = ienum.MoveNext();
                     }
                     while ((ienum.Current is IStateManagementSetFunctionGroupStateActionItem)) {
                         IStateManagementSetFunctionGroupStateActionItem element = ((IStateManagementSetFunctionGroupStateActionItem)(ienum.Current));
-                        xmlWriter.WriteStartElement("STATE-MANAGEMENT-SET-FUNCTION-GROUP-STATE-ACTION-ITEM", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("STATE-MANAGEMENT-SET-FUNCTION-GROUP-STATE-ACTION-ITEM", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         element.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         moveOn = ienum.MoveNext();
                     }
                     while ((ienum.Current is IStateManagementSleepActionItem)) {
                         IStateManagementSleepActionItem element = ((IStateManagementSleepActionItem)(ienum.Current));
-                        xmlWriter.WriteStartElement("STATE-MANAGEMENT-SLEEP-ACTION-ITEM", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("STATE-MANAGEMENT-SLEEP-ACTION-ITEM", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         element.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         moveOn = ienum.MoveNext();
                     }
                     while ((ienum.Current is IStateManagementStateMachineActionItem)) {
                         IStateManagementStateMachineActionItem element = ((IStateManagementStateMachineActionItem)(ienum.Current));
-                        xmlWriter.WriteStartElement("STATE-MANAGEMENT-STATE-MACHINE-ACTION-ITEM", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("STATE-MANAGEMENT-STATE-MACHINE-ACTION-ITEM", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         element.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         moveOn = ienum.MoveNext();
                     }
                     while ((ienum.Current is IStateManagementSyncActionItem)) {
                         IStateManagementSyncActionItem element = ((IStateManagementSyncActionItem)(ienum.Current));
-                        xmlWriter.WriteStartElement("STATE-MANAGEMENT-SYNC-ACTION-ITEM", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("STATE-MANAGEMENT-SYNC-ACTION-ITEM", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         element.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         moveOn = ienum.MoveNext();
@@ -308,7 +308,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             // Written last and only when set, matching the order in which ReadElementsFromXml
             // looks for it.
             if ((this.AffectedStateIref != null)) {
-                xmlWriter.WriteStartElement("AFFECTED-STATE-IREF", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("AFFECTED-STATE-IREF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 this.AffectedStateIref.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }

@@ -149,17 +149,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.Description = @"Represents an asynchronous procedure call point via the BSW Scheduler.";
           _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarReferrableObject.TypeDescriptor;
           _typeDescriptor.LifeCycleStatus = @"valid";
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IBswAsynchronousServerCallPointHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IBswModuleCallPointHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IAutosarReferrableObjectHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswAsynchronousServerCallPointHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleCallPointHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
           // Property descriptors are shared with the interface helpers' descriptors by name, so
           // these keys must match the names used there.
-          _typeDescriptor.PropertyDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.IBswModuleCallPointHelper.TypeDescriptor.PropertyDescriptors["ContextLimitationRefs"] );
-          _typeDescriptor.PropertyDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"] );
-          _typeDescriptor.PropertyDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.IBswAsynchronousServerCallPointHelper.TypeDescriptor.PropertyDescriptors["CalledEntryRef"] );
+          _typeDescriptor.PropertyDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleCallPointHelper.TypeDescriptor.PropertyDescriptors["ContextLimitationRefs"] );
+          _typeDescriptor.PropertyDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"] );
+          _typeDescriptor.PropertyDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswAsynchronousServerCallPointHelper.TypeDescriptor.PropertyDescriptors["CalledEntryRef"] );
         }
 
         return _typeDescriptor;
@@ -506,11 +506,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.QualifiedName = @"BswAsynchronousServerCallPointObjectRef";
           _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor;
           _typeDescriptor.LifeCycleStatus = @"valid";
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IBswAsynchronousServerCallPointObjectRefHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswAsynchronousServerCallPointObjectRefHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IRefHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IBswAsynchronousServerCallPointObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswAsynchronousServerCallPointObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
           _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
         }
 

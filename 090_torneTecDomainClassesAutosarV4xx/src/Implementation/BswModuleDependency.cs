@@ -435,7 +435,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// already been cleared.
 				this.TargetModuleRefs.Clear();
 				IEnumerator<IBswModuleDescriptionRefConditional> enumerator = (value as IEnumerable<IBswModuleDescriptionRefConditional>).GetEnumerator();
-				torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleDescriptionRefConditional obj;
+				torneTec.DomainClasses.Autosar.V4xx.IBswModuleDescriptionRefConditional obj;
 				while (enumerator.MoveNext())
 				{
 					obj = enumerator.Current;
@@ -446,7 +446,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				this.RequiredEntrys.Clear();
 				IEnumerator<IBswModuleEntryRefConditional> enumerator = (value as IEnumerable<IBswModuleEntryRefConditional>).GetEnumerator();
-				torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleEntryRefConditional obj;
+				torneTec.DomainClasses.Autosar.V4xx.IBswModuleEntryRefConditional obj;
 				while (enumerator.MoveNext())
 				{
 					obj = enumerator.Current;
@@ -457,7 +457,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				this.ExpectedCallbacks.Clear();
 				IEnumerator<IBswModuleEntryRefConditional> enumerator = (value as IEnumerable<IBswModuleEntryRefConditional>).GetEnumerator();
-				torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleEntryRefConditional obj;
+				torneTec.DomainClasses.Autosar.V4xx.IBswModuleEntryRefConditional obj;
 				while (enumerator.MoveNext())
 				{
 					obj = enumerator.Current;
@@ -468,7 +468,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				this.ServiceItems.Clear();
 				IEnumerator<IBswModuleDependency_ServiceItem> enumerator = (value as IEnumerable<IBswModuleDependency_ServiceItem>).GetEnumerator();
-				torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleDependency_ServiceItem obj;
+				torneTec.DomainClasses.Autosar.V4xx.IBswModuleDependency_ServiceItem obj;
 				while (enumerator.MoveNext())
 				{
 					obj = enumerator.Current;
@@ -551,7 +551,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.ExpectedCallbacks.DeleteChild(objectToBeDeleted);
 				return;
 			}
-			if (objectToBeDeleted == null || objectToBeDeleted is torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleDependency_ServiceItem && this.ServiceItems.Contains(objectToBeDeleted as IBswModuleDependency_ServiceItem))
+			if (objectToBeDeleted == null || objectToBeDeleted is torneTec.DomainClasses.Autosar.V4xx.IBswModuleDependency_ServiceItem && this.ServiceItems.Contains(objectToBeDeleted as IBswModuleDependency_ServiceItem))
 			{
 				this.ServiceItems.DeleteChild(objectToBeDeleted);
 				return;

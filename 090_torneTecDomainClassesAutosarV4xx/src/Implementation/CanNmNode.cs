@@ -1345,14 +1345,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// Float64ToString is used so that the text round-trips through ReadContentAsDouble
 				// when read back.
 				xmlWriter.WriteStartElement("NM-MSG-CYCLE-OFFSET", XmlFormatHelpers.ArNamespaceUrl);
-				xmlWriter.WriteString(Foundation.Implementation.DomainClassHelpers.Float64ToString(NmMsgCycleOffset));
+				xmlWriter.WriteString(torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.Float64ToString(NmMsgCycleOffset));
 				xmlWriter.WriteEndElement();
 			}
 			// NmMsgReducedTime
 			if (HasNmMsgReducedTime)
 			{
 				xmlWriter.WriteStartElement("NM-MSG-REDUCED-TIME", XmlFormatHelpers.ArNamespaceUrl);
-				xmlWriter.WriteString(Foundation.Implementation.DomainClassHelpers.Float64ToString(NmMsgReducedTime));
+				xmlWriter.WriteString(torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.Float64ToString(NmMsgReducedTime));
 				xmlWriter.WriteEndElement();
 			}
 			// NmRangeConfig

@@ -364,7 +364,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
       if (this.VariationPoint != null)
       {
-        xmlWriter.WriteStartElement("VARIATION-POINT", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         this.VariationPoint.WriteAsXml(xmlWriter);
         xmlWriter.WriteEndElement();
       }
@@ -372,18 +372,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // TargetPath is what keeps an unset reference out of the output.
       if (this.CommunicationClusterRef != null && !string.IsNullOrEmpty(this.CommunicationClusterRef.TargetPath))
       {
-        xmlWriter.WriteStartElement("COMMUNICATION-CLUSTER-REF", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("COMMUNICATION-CLUSTER-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         this.CommunicationClusterRef.WriteAsXml(xmlWriter);
         xmlWriter.WriteEndElement();
       }
       if (this.TpAddresss.Count > 0)
       {
-        xmlWriter.WriteStartElement("TP-ADDRESSS", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("TP-ADDRESSS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         // A cast to the concrete class is done for each item, so an item that implements only the
         // interface would throw here.
         foreach (CanTpAddress tpAddresss in this.TpAddresss)
         {
-          xmlWriter.WriteStartElement("CAN-TP-ADDRESS", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("CAN-TP-ADDRESS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           tpAddresss.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -391,10 +391,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.TpChannels.Count > 0)
       {
-        xmlWriter.WriteStartElement("TP-CHANNELS", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("TP-CHANNELS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         foreach (CanTpChannel tpChannels in this.TpChannels)
         {
-          xmlWriter.WriteStartElement("CAN-TP-CHANNEL", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("CAN-TP-CHANNEL", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           tpChannels.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -402,10 +402,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.TpConnections.Count > 0)
       {
-        xmlWriter.WriteStartElement("TP-CONNECTIONS", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("TP-CONNECTIONS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         foreach (CanTpConnection tpConnections in this.TpConnections)
         {
-          xmlWriter.WriteStartElement("CAN-TP-CONNECTION", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("CAN-TP-CONNECTION", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           tpConnections.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -413,10 +413,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.TpEcus.Count > 0)
       {
-        xmlWriter.WriteStartElement("TP-ECUS", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("TP-ECUS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         foreach (CanTpEcu tpEcus in this.TpEcus)
         {
-          xmlWriter.WriteStartElement("CAN-TP-ECU", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("CAN-TP-ECU", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           tpEcus.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -424,10 +424,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.TpNodes.Count > 0)
       {
-        xmlWriter.WriteStartElement("TP-NODES", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("TP-NODES", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         foreach (CanTpNode tpNodes in this.TpNodes)
         {
-          xmlWriter.WriteStartElement("CAN-TP-NODE", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("CAN-TP-NODE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           tpNodes.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }

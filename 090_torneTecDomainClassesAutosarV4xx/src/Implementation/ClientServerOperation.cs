@@ -46,7 +46,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // reported to the validator, so loading and editing never reject the text.
             set
             {
-                if (!(torneTec.DomainClasses.Autosar.V4xx.Implementation.DomainClassHelpers.CheckBooleanFacets(value)))
+                if (!(torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckBooleanFacets(value)))
                 {
                     torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.ElementPath, "DiagArgIntegrity", value));
                 }
@@ -68,7 +68,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             set
             {
-                if (!(torneTec.DomainClasses.Autosar.V4xx.Implementation.DomainClassHelpers.CheckBooleanFacets(value)))
+                if (!(torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckBooleanFacets(value)))
                 {
                     torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.ElementPath, "FireAndForget", value));
                 }

@@ -293,7 +293,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.XsdName = @"CLIENT-SERVER-OPERATION-BLUEPRINT-MAPPING";
                     _typeDescriptor.QualifiedName = "ClientServerOperationBlueprintMapping";
                     _typeDescriptor.Description = @"This class describes a specific mapping between a ClientServerOperation in a ClientServerInterface blueprint and a BswModuleEntry blueprint.";
-                    _typeDescriptor.BaseTypeDescriptor = Implementation.AutosarObject.TypeDescriptor;
+                    _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
                     _typeDescriptor.LifeCycleStatus = "valid";
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(IClientServerOperationBlueprintMappingHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectHelper.TypeDescriptor);

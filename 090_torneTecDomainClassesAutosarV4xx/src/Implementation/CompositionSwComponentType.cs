@@ -514,7 +514,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       base.WriteElementsAsXml(xmlWriter);
       if (this.VariationPoint != null)
       {
-        xmlWriter.WriteStartElement("VARIATION-POINT", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         this.VariationPoint.WriteAsXml(xmlWriter);
         xmlWriter.WriteEndElement();
       }
@@ -523,7 +523,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // element in the output.
       if (this.BlueprintPolicys.Count > 0)
       {
-        xmlWriter.WriteStartElement("BLUEPRINT-POLICYS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("BLUEPRINT-POLICYS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         System.Collections.Generic.IEnumerator<global::torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprint_BlueprintPolicy> enumerator = this.BlueprintPolicys.GetEnumerator();
         // Elements are written in runs by their concrete type. The outer loop repeats while an
         // inner run has advanced the enumerator, so any mix of policy types keeps the stored
@@ -537,7 +537,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           while (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicyList)
           {
             global::torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicyList blueprintPolicyList = (global::torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicyList)enumerator.Current;
-            xmlWriter.WriteStartElement("BLUEPRINT-POLICY-LIST", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+            xmlWriter.WriteStartElement("BLUEPRINT-POLICY-LIST", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
             blueprintPolicyList.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
             hasNext = enumerator.MoveNext();
@@ -545,7 +545,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           while (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicyNotModifiable)
           {
             global::torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicyNotModifiable blueprintPolicyNotModifiable = (global::torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicyNotModifiable)enumerator.Current;
-            xmlWriter.WriteStartElement("BLUEPRINT-POLICY-NOT-MODIFIABLE", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+            xmlWriter.WriteStartElement("BLUEPRINT-POLICY-NOT-MODIFIABLE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
             blueprintPolicyNotModifiable.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
             hasNext = enumerator.MoveNext();
@@ -553,7 +553,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           while (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicySingle)
           {
             global::torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicySingle blueprintPolicySingle = (global::torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicySingle)enumerator.Current;
-            xmlWriter.WriteStartElement("BLUEPRINT-POLICY-SINGLE", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+            xmlWriter.WriteStartElement("BLUEPRINT-POLICY-SINGLE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
             blueprintPolicySingle.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
             hasNext = enumerator.MoveNext();
@@ -566,20 +566,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // writes an empty SHORT-NAME-PATTERN element.
       if (this._shortNamePattern != null)
       {
-        xmlWriter.WriteStartElement("SHORT-NAME-PATTERN", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("SHORT-NAME-PATTERN", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         xmlWriter.WriteString(this.ShortNamePattern);
         xmlWriter.WriteEndElement();
       }
 
       if (this.SwComponentDocumentations.Count > 0)
       {
-        xmlWriter.WriteStartElement("SW-COMPONENT-DOCUMENTATIONS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("SW-COMPONENT-DOCUMENTATIONS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         // The casts to concrete implementation classes assume that every element in the collection
         // is an instance of that class. Another implementation of the interface would throw an
         // InvalidCastException here.
         foreach (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.SwComponentDocumentation v in this.SwComponentDocumentations)
         {
-          xmlWriter.WriteStartElement("SW-COMPONENT-DOCUMENTATION", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("SW-COMPONENT-DOCUMENTATION", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           v.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -588,10 +588,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.ConsistencyNeedss.Count > 0)
       {
-        xmlWriter.WriteStartElement("CONSISTENCY-NEEDSS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("CONSISTENCY-NEEDSS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         foreach (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ConsistencyNeeds v in this.ConsistencyNeedss)
         {
-          xmlWriter.WriteStartElement("CONSISTENCY-NEEDS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("CONSISTENCY-NEEDS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           v.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -600,7 +600,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.Ports.Count > 0)
       {
-        xmlWriter.WriteStartElement("PORTS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("PORTS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         // Ports are written the same way as blueprint policies: in runs by concrete type, keeping
         // the collection order.
         System.Collections.Generic.IEnumerator<global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentType_Port> enumerator = this.Ports.GetEnumerator();
@@ -611,7 +611,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           while (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.IPPortPrototype)
           {
             global::torneTec.DomainClasses.Autosar.V4xx.IPPortPrototype pPortPrototype = (global::torneTec.DomainClasses.Autosar.V4xx.IPPortPrototype)enumerator.Current;
-            xmlWriter.WriteStartElement("P-PORT-PROTOTYPE", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+            xmlWriter.WriteStartElement("P-PORT-PROTOTYPE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
             pPortPrototype.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
             hasNext = enumerator.MoveNext();
@@ -619,7 +619,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           while (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.IPrPortPrototype)
           {
             global::torneTec.DomainClasses.Autosar.V4xx.IPrPortPrototype prPortPrototype = (global::torneTec.DomainClasses.Autosar.V4xx.IPrPortPrototype)enumerator.Current;
-            xmlWriter.WriteStartElement("PR-PORT-PROTOTYPE", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+            xmlWriter.WriteStartElement("PR-PORT-PROTOTYPE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
             prPortPrototype.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
             hasNext = enumerator.MoveNext();
@@ -627,7 +627,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           while (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.IRPortPrototype)
           {
             global::torneTec.DomainClasses.Autosar.V4xx.IRPortPrototype rPortPrototype = (global::torneTec.DomainClasses.Autosar.V4xx.IRPortPrototype)enumerator.Current;
-            xmlWriter.WriteStartElement("R-PORT-PROTOTYPE", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+            xmlWriter.WriteStartElement("R-PORT-PROTOTYPE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
             rPortPrototype.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
             hasNext = enumerator.MoveNext();
@@ -638,10 +638,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.PortGroups.Count > 0)
       {
-        xmlWriter.WriteStartElement("PORT-GROUPS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("PORT-GROUPS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         foreach (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.PortGroup v in this.PortGroups)
         {
-          xmlWriter.WriteStartElement("PORT-GROUP", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("PORT-GROUP", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           v.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -650,10 +650,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.SwcMappingConstraintRefs.Count > 0)
       {
-        xmlWriter.WriteStartElement("SWC-MAPPING-CONSTRAINT-REFS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("SWC-MAPPING-CONSTRAINT-REFS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         foreach (global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentMappingConstraintsObjectRef v in this.SwcMappingConstraintRefs)
         {
-          xmlWriter.WriteStartElement("SWC-MAPPING-CONSTRAINT-REF", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("SWC-MAPPING-CONSTRAINT-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           v.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -662,10 +662,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.UnitGroupRefs.Count > 0)
       {
-        xmlWriter.WriteStartElement("UNIT-GROUP-REFS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("UNIT-GROUP-REFS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         foreach (global::torneTec.DomainClasses.Autosar.V4xx.IUnitGroupObjectRef v in this.UnitGroupRefs)
         {
-          xmlWriter.WriteStartElement("UNIT-GROUP-REF", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("UNIT-GROUP-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           v.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -674,10 +674,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.Components.Count > 0)
       {
-        xmlWriter.WriteStartElement("COMPONENTS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("COMPONENTS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         foreach (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.SwComponentPrototype v in this.Components)
         {
-          xmlWriter.WriteStartElement("SW-COMPONENT-PROTOTYPE", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("SW-COMPONENT-PROTOTYPE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           v.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -686,7 +686,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.Connectors.Count > 0)
       {
-        xmlWriter.WriteStartElement("CONNECTORS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("CONNECTORS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         // Connectors are written in runs by concrete type, like ports.
         System.Collections.Generic.IEnumerator<global::torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentType_Connector> enumerator = this.Connectors.GetEnumerator();
         bool hasNext = enumerator.MoveNext();
@@ -696,7 +696,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           while (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.IAssemblySwConnector)
           {
             global::torneTec.DomainClasses.Autosar.V4xx.IAssemblySwConnector assemblySwConnector = (global::torneTec.DomainClasses.Autosar.V4xx.IAssemblySwConnector)enumerator.Current;
-            xmlWriter.WriteStartElement("ASSEMBLY-SW-CONNECTOR", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+            xmlWriter.WriteStartElement("ASSEMBLY-SW-CONNECTOR", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
             assemblySwConnector.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
             hasNext = enumerator.MoveNext();
@@ -704,7 +704,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           while (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.IDelegationSwConnector)
           {
             global::torneTec.DomainClasses.Autosar.V4xx.IDelegationSwConnector delegationSwConnector = (global::torneTec.DomainClasses.Autosar.V4xx.IDelegationSwConnector)enumerator.Current;
-            xmlWriter.WriteStartElement("DELEGATION-SW-CONNECTOR", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+            xmlWriter.WriteStartElement("DELEGATION-SW-CONNECTOR", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
             delegationSwConnector.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
             hasNext = enumerator.MoveNext();
@@ -712,7 +712,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           while (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.IPassThroughSwConnector)
           {
             global::torneTec.DomainClasses.Autosar.V4xx.IPassThroughSwConnector passThroughSwConnector = (global::torneTec.DomainClasses.Autosar.V4xx.IPassThroughSwConnector)enumerator.Current;
-            xmlWriter.WriteStartElement("PASS-THROUGH-SW-CONNECTOR", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+            xmlWriter.WriteStartElement("PASS-THROUGH-SW-CONNECTOR", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
             passThroughSwConnector.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
             hasNext = enumerator.MoveNext();
@@ -723,10 +723,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.ConstantValueMappingRefs.Count > 0)
       {
-        xmlWriter.WriteStartElement("CONSTANT-VALUE-MAPPING-REFS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("CONSTANT-VALUE-MAPPING-REFS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         foreach (global::torneTec.DomainClasses.Autosar.V4xx.IConstantSpecificationMappingSetObjectRef v in this.ConstantValueMappingRefs)
         {
-          xmlWriter.WriteStartElement("CONSTANT-VALUE-MAPPING-REF", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("CONSTANT-VALUE-MAPPING-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           v.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -735,10 +735,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.DataTypeMappingRefs.Count > 0)
       {
-        xmlWriter.WriteStartElement("DATA-TYPE-MAPPING-REFS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("DATA-TYPE-MAPPING-REFS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         foreach (global::torneTec.DomainClasses.Autosar.V4xx.IDataTypeMappingSetObjectRef v in this.DataTypeMappingRefs)
         {
-          xmlWriter.WriteStartElement("DATA-TYPE-MAPPING-REF", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("DATA-TYPE-MAPPING-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           v.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -747,10 +747,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (this.InstantiationRteEventPropss.Count > 0)
       {
-        xmlWriter.WriteStartElement("INSTANTIATION-RTE-EVENT-PROPSS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("INSTANTIATION-RTE-EVENT-PROPSS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         foreach (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.InstantiationTimingEventProps v in this.InstantiationRteEventPropss)
         {
-          xmlWriter.WriteStartElement("INSTANTIATION-TIMING-EVENT-PROPS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+          xmlWriter.WriteStartElement("INSTANTIATION-TIMING-EVENT-PROPS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
           v.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
@@ -761,7 +761,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // skip it. The element is written only when a target path is set.
       if (this.PhysicalDimensionMappingRef != null && !String.IsNullOrEmpty(this.PhysicalDimensionMappingRef.TargetPath))
       {
-        xmlWriter.WriteStartElement("PHYSICAL-DIMENSION-MAPPING-REF", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteStartElement("PHYSICAL-DIMENSION-MAPPING-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
         this.PhysicalDimensionMappingRef.WriteAsXml(xmlWriter);
         xmlWriter.WriteEndElement();
       }
@@ -1191,39 +1191,39 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.LifeCycleStatus = "valid";
 
           // Implemented AUTOSAR interfaces.
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentTypeHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentTypeHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAtpTypeHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.GalroDorElementHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprintHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IPackageableElementHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprintableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ICollectableElementHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAtpClassifierHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IIdentifiableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IMultilanguageReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAutosarReferrableObjectHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICompositionSwComponentTypeHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwComponentTypeHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpTypeHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.GalroDorElementHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPackageableElementHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprintableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICollectableElementHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpClassifierHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
           // Attribute descriptors
           // Association descriptors
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["BlueprintPolicys"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["ShortNamePattern"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["SwComponentDocumentations"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["ConsistencyNeedss"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["Ports"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["PortGroups"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["SwcMappingConstraintRefs"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["UnitGroupRefs"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["Components"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["Connectors"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["ConstantValueMappingRefs"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["DataTypeMappingRefs"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["InstantiationRteEventPropss"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["PhysicalDimensionMappingRef"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["BlueprintPolicys"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["ShortNamePattern"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["SwComponentDocumentations"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["ConsistencyNeedss"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["Ports"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["PortGroups"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["SwcMappingConstraintRefs"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["UnitGroupRefs"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICompositionSwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["Components"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICompositionSwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["Connectors"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICompositionSwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["ConstantValueMappingRefs"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICompositionSwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["DataTypeMappingRefs"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICompositionSwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["InstantiationRteEventPropss"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICompositionSwComponentTypeHelper.TypeDescriptor.PropertyDescriptors["PhysicalDimensionMappingRef"]);
 
         }
 

@@ -496,7 +496,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				// The "as" cast turns a value of the wrong type into null, which clears the
 				// property instead of throwing.
-				this.VariationPoint = value as torneTec.DomainClasses.Autosar.V4xx.Implementation.IVariationPoint;
+				this.VariationPoint = value as torneTec.DomainClasses.Autosar.V4xx.IVariationPoint;
 				return true;
 			}
 			else if (propertyName == "BlueprintPolicys")
@@ -504,7 +504,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// Replaces the whole collection: existing policies are removed before the new
 				// items are added.
 				this.BlueprintPolicys.Clear();
-				foreach (torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprint_BlueprintPolicy item in (value as System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprint_BlueprintPolicy>))
+				foreach (torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprint_BlueprintPolicy item in (value as System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprint_BlueprintPolicy>))
 				{
 					this.BlueprintPolicys.Add(item);
 				}
@@ -528,12 +528,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 			else if (propertyName == "CompuInternalToPhys")
 			{
-				this.CompuInternalToPhys = value as torneTec.DomainClasses.Autosar.V4xx.Implementation.ICompu;
+				this.CompuInternalToPhys = value as torneTec.DomainClasses.Autosar.V4xx.ICompu;
 				return true;
 			}
 			else if (propertyName == "CompuPhysToInternal")
 			{
-				this.CompuPhysToInternal = value as torneTec.DomainClasses.Autosar.V4xx.Implementation.ICompu;
+				this.CompuPhysToInternal = value as torneTec.DomainClasses.Autosar.V4xx.ICompu;
 				return true;
 			}
 			// False tells the caller that no property of this name exists on this class or its
@@ -560,7 +560,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 			// A null argument matches this first branch and returns from it. A non-null child is
 			// removed from the first container that holds it.
-			if (((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.Implementation.IShortNameFragment)))
+			if (((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment)))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
 				return;
@@ -590,7 +590,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				return;
 			}
 
-			if (((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.Implementation.IAnnotation)))
+			if (((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAnnotation)))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
 				return;
@@ -602,7 +602,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				return;
 			}
 
-			if (((objectToBeDeleted == null) || this.BlueprintPolicys.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprint_BlueprintPolicy)))
+			if (((objectToBeDeleted == null) || this.BlueprintPolicys.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprint_BlueprintPolicy)))
 			{
 				this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
 				return;
@@ -648,7 +648,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// name picked by the item's concrete type. Each inner loop takes a run of
 				// consecutive items of one type, so a list, single, list sequence comes out in
 				// that same order rather than grouped by type.
-				using (System.Collections.Generic.IEnumerator<torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprint_BlueprintPolicy> enumator = this.BlueprintPolicys.GetEnumerator())
+				using (System.Collections.Generic.IEnumerator<torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprint_BlueprintPolicy> enumator = this.BlueprintPolicys.GetEnumerator())
 				{
 					bool readData = enumator.MoveNext();
 					while (readData)
@@ -657,25 +657,25 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						// loops advanced the enumerator. The last MoveNext that returns false ends
 						// both levels.
 						readData = false;
-						while (enumator.Current is torneTec.DomainClasses.Autosar.V4xx.Implementation.IBlueprintPolicyList)
+						while (enumator.Current is torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicyList)
 						{
-							torneTec.DomainClasses.Autosar.V4xx.Implementation.IBlueprintPolicyList obj = (torneTec.DomainClasses.Autosar.V4xx.Implementation.IBlueprintPolicyList)enumator.Current;
+							torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicyList obj = (torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicyList)enumator.Current;
 							xmlWriter.WriteStartElement("BLUEPRINT-POLICY-LIST", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();
 							readData = enumator.MoveNext();
 						}
-						while (enumator.Current is torneTec.DomainClasses.Autosar.V4xx.Implementation.IBlueprintPolicyNotModifiable)
+						while (enumator.Current is torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicyNotModifiable)
 						{
-							torneTec.DomainClasses.Autosar.V4xx.Implementation.IBlueprintPolicyNotModifiable obj = (torneTec.DomainClasses.Autosar.V4xx.Implementation.IBlueprintPolicyNotModifiable)enumator.Current;
+							torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicyNotModifiable obj = (torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicyNotModifiable)enumator.Current;
 							xmlWriter.WriteStartElement("BLUEPRINT-POLICY-NOT-MODIFIABLE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();
 							readData = enumator.MoveNext();
 						}
-						while (enumator.Current is torneTec.DomainClasses.Autosar.V4xx.Implementation.IBlueprintPolicySingle)
+						while (enumator.Current is torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicySingle)
 						{
-							torneTec.DomainClasses.Autosar.V4xx.Implementation.IBlueprintPolicySingle obj = (torneTec.DomainClasses.Autosar.V4xx.Implementation.IBlueprintPolicySingle)enumator.Current;
+							torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicySingle obj = (torneTec.DomainClasses.Autosar.V4xx.IBlueprintPolicySingle)enumator.Current;
 							xmlWriter.WriteStartElement("BLUEPRINT-POLICY-SINGLE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();

@@ -144,13 +144,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.LifeCycleStatus = "valid";
                     // Remark: IConsumedServiceInstanceObjectRef and IRef not considered as IAutosarReferrableObject 
 
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IConsumedServiceInstanceObjectRefHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IConsumedServiceInstanceObjectRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                     // Property descriptors are taken from the interface helpers by name, so
                     // renaming Dest or BlueprintValue there breaks this lookup.
-                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IConsumedServiceInstanceObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IConsumedServiceInstanceObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
                     _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
                 }
                 return _typeDescriptor;

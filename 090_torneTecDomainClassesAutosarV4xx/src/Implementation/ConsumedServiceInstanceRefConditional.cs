@@ -171,11 +171,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.LifeCycleStatus = "valid";
                     // Remark: IConsumedServiceInstanceRefConditional not considered as IAutosarReferrableObject 
 
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IConsumedServiceInstanceRefConditionalHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IConsumedServiceInstanceRefConditionalHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor);
-                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IConsumedServiceInstanceRefConditionalHelper.TypeDescriptor.PropertyDescriptors["ConsumedServiceInstanceRef"]);
-                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IConsumedServiceInstanceRefConditionalHelper.TypeDescriptor.PropertyDescriptors["ConsumedServiceInstanceRef"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
                 }
                 return _typeDescriptor;
             }

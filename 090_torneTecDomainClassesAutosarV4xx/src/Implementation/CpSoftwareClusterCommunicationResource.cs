@@ -487,7 +487,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // enumerable of dependencies makes the foreach throw after the clear, leaving it
                 // empty.
                 this.DependentResources.Clear();
-                foreach (torneTec.DomainClasses.Autosar.V4xx.Implementation.IRoleBasedResourceDependency item in value as System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.Implementation.IRoleBasedResourceDependency>)
+                foreach (torneTec.DomainClasses.Autosar.V4xx.IRoleBasedResourceDependency item in value as System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.IRoleBasedResourceDependency>)
                 {
                     this.DependentResources.Add(item);
                 }
@@ -511,13 +511,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
             if (propertyName == "ComProps")
             {
-                this.ComProps = value as torneTec.DomainClasses.Autosar.V4xx.Implementation.IDataComProps;
+                this.ComProps = value as torneTec.DomainClasses.Autosar.V4xx.IDataComProps;
                 return true;
             }
 
             if (propertyName == "CommunicationResourceProps")
             {
-                this.CommunicationResourceProps = value as torneTec.DomainClasses.Autosar.V4xx.Implementation.ICpSoftwareClusterCommunicationResource_CommunicationResourceProps;
+                this.CommunicationResourceProps = value as torneTec.DomainClasses.Autosar.V4xx.ICpSoftwareClusterCommunicationResource_CommunicationResourceProps;
                 return true;
             }
 
@@ -577,7 +577,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return;
             }
 
-            if ((objectToBeDeleted == null) || (this.DependentResources.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.Implementation.IRoleBasedResourceDependency)))
+            if ((objectToBeDeleted == null) || (this.DependentResources.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IRoleBasedResourceDependency)))
             {
                 this.DependentResources.DeleteChild(objectToBeDeleted);
                 return;
@@ -615,7 +615,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (this.DependentResources.Count > 0)
             {
                 xmlWriter.WriteStartElement("DEPENDENT-RESOURCES", XmlFormatHelpers.ArNamespaceUrl);
-                foreach (RoleBasedResourceDependency item in ((System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.Implementation.IRoleBasedResourceDependency>)this.DependentResources))
+                foreach (RoleBasedResourceDependency item in ((System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.IRoleBasedResourceDependency>)this.DependentResources))
                 {
                     xmlWriter.WriteStartElement("ROLE-BASED-RESOURCE-DEPENDENCY", XmlFormatHelpers.ArNamespaceUrl);
                     item.WriteAsXml(xmlWriter);

@@ -193,7 +193,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (propertyName == "Dest")
             {
                 // A direct cast: a null or wrong-type value throws, unlike the string properties.
-                this.Dest = (torneTec.DomainClasses.Autosar.V4xx.Implementation.CpSoftwareClusterCommunicationResourceSubtypesEnum)value;
+                this.Dest = (torneTec.DomainClasses.Autosar.V4xx.CpSoftwareClusterCommunicationResourceSubtypesEnum)value;
                 return true;
             }
 
@@ -242,7 +242,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // filled, and others are left to the base.
             if (xmlReader.LocalName == "DEST")
             {
-                torneTec.DomainClasses.Autosar.V4xx.Implementation.CpSoftwareClusterCommunicationResourceSubtypesEnum value;
+                torneTec.DomainClasses.Autosar.V4xx.CpSoftwareClusterCommunicationResourceSubtypesEnum value;
                 // If parsing fails, Dest keeps its previous value; the helper receives this object
                 // and the property name.
                 if (torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out value, this, "Dest"))

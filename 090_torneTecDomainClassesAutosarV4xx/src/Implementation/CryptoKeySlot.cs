@@ -295,7 +295,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.XsdName = @"CRYPTO-KEY-SLOT";
                     _typeDescriptor.QualifiedName = @"CryptoKeySlot";
                     _typeDescriptor.Description = @"This meta-class represents the ability to define a concrete key to be used for a crypto operation.";
-                    _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarIdentifiableObject.TypeDescriptor;
+                    _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject.TypeDescriptor;
                     _typeDescriptor.LifeCycleStatus = @"valid";
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(ICryptoKeySlotHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(IIdentifiableHelper.TypeDescriptor);

@@ -1,3 +1,4 @@
+using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using System;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;

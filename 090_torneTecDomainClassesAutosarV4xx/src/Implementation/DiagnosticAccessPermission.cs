@@ -123,7 +123,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // callers never see null, but every access creates the collection.
                 if (_authenticationRoleRefs == null)
                 {
-                    _authenticationRoleRefs = new torneTec.DomainClasses.Autosar.V4xx.DiagnosticAuthRoleObjectRefCollection(this);
+                    _authenticationRoleRefs = new torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticAuthRoleObjectRefCollection(this);
                 }
                 return _authenticationRoleRefs;
             }
@@ -138,7 +138,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_diagnosticSessionRefs == null)
                 {
-                    _diagnosticSessionRefs = new torneTec.DomainClasses.Autosar.V4xx.DiagnosticSessionObjectRefCollection(this);
+                    _diagnosticSessionRefs = new torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticSessionObjectRefCollection(this);
                 }
                 return _diagnosticSessionRefs;
             }
@@ -155,7 +155,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The reference is created on demand with this element as owner. That is why
                     // readers and writers below check TargetPath rather than null.
-                    _environmentalConditionRef = new torneTec.DomainClasses.Autosar.V4xx.DiagnosticEnvironmentalConditionObjectRef(this);
+                    _environmentalConditionRef = new torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticEnvironmentalConditionObjectRef(this);
                 }
                 return _environmentalConditionRef;
             }
@@ -170,7 +170,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_securityLevelRefs == null)
                 {
-                    _securityLevelRefs = new torneTec.DomainClasses.Autosar.V4xx.DiagnosticSecurityLevelObjectRefCollection(this);
+                    _securityLevelRefs = new torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticSecurityLevelObjectRefCollection(this);
                 }
                 return _securityLevelRefs;
             }
@@ -187,7 +187,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Created on demand like the environmental condition reference, with this
                     // element as owner.
-                    _sovdLockRef = new torneTec.DomainClasses.Autosar.V4xx.DiagnosticSovdLockObjectRef(this);
+                    _sovdLockRef = new torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticSovdLockObjectRef(this);
                 }
                 return _sovdLockRef;
             }
@@ -386,27 +386,27 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // to this descriptor below.
                     _typeDescriptor.BaseTypeDescriptor = AutosarIdentifiableObject.TypeDescriptor;
                     _typeDescriptor.LifeCycleStatus = "valid";
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IDiagnosticAccessPermissionHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IDiagnosticCommonElementHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.GalroDorElementHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IPackageableElementHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.ICollectableElementHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IIdentifiableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IMultilanguageReferrableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IReferrableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticAccessPermissionHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticCommonElementHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.GalroDorElementHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPackageableElementHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICollectableElementHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarReferrableObjectHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IHasVariationPointHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
                     // The descriptor objects added here are the ones already owned by the
                     // interface helpers. The names used for lookup must match those handled by
                     // GetPropertyValue and SetPropertyValue.
-                    _typeDescriptor.PropertyDescriptors.Add(V4xx.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
-                    _typeDescriptor.PropertyDescriptors.Add(V4xx.IDiagnosticAccessPermissionHelper.TypeDescriptor.PropertyDescriptors["AuthenticationEnabled"]);
-                    _typeDescriptor.PropertyDescriptors.Add(V4xx.IDiagnosticAccessPermissionHelper.TypeDescriptor.PropertyDescriptors["AuthenticationRoleRefs"]);
-                    _typeDescriptor.PropertyDescriptors.Add(V4xx.IDiagnosticAccessPermissionHelper.TypeDescriptor.PropertyDescriptors["DiagnosticSessionRefs"]);
-                    _typeDescriptor.PropertyDescriptors.Add(V4xx.IDiagnosticAccessPermissionHelper.TypeDescriptor.PropertyDescriptors["EnvironmentalConditionRef"]);
-                    _typeDescriptor.PropertyDescriptors.Add(V4xx.IDiagnosticAccessPermissionHelper.TypeDescriptor.PropertyDescriptors["SecurityLevelRefs"]);
-                    _typeDescriptor.PropertyDescriptors.Add(V4xx.IDiagnosticAccessPermissionHelper.TypeDescriptor.PropertyDescriptors["SovdLockRef"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticAccessPermissionHelper.TypeDescriptor.PropertyDescriptors["AuthenticationEnabled"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticAccessPermissionHelper.TypeDescriptor.PropertyDescriptors["AuthenticationRoleRefs"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticAccessPermissionHelper.TypeDescriptor.PropertyDescriptors["DiagnosticSessionRefs"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticAccessPermissionHelper.TypeDescriptor.PropertyDescriptors["EnvironmentalConditionRef"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticAccessPermissionHelper.TypeDescriptor.PropertyDescriptors["SecurityLevelRefs"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticAccessPermissionHelper.TypeDescriptor.PropertyDescriptors["SovdLockRef"]);
                 }
                 return _typeDescriptor;
             }
@@ -641,24 +641,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Write element of type IVariationPoint.
             if (VariationPoint != null)
             {
-                xmlWriter.WriteStartElement("VARIATION-POINT", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 ((global::torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)VariationPoint).WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             // Write property of type IDiagnosticAuthRoleProxy.
             if (AuthenticationEnabled != null)
             {
-                xmlWriter.WriteStartElement("AUTHENTICATION-ENABLED", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("AUTHENTICATION-ENABLED", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 ((global::torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)AuthenticationEnabled).WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             // Write collection property of type IDiagnosticAuthRoleObjectRef.
             if (AuthenticationRoleRefs.Count > 0 )
             {
-                xmlWriter.WriteStartElement("AUTHENTICATION-ROLE-REFS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("AUTHENTICATION-ROLE-REFS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 foreach (var item in AuthenticationRoleRefs)
                 {
-                    xmlWriter.WriteStartElement("AUTHENTICATION-ROLE-REF", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("AUTHENTICATION-ROLE-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     ((global::torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)item).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -667,10 +667,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Write collection property of type IDiagnosticSessionObjectRef.
             if (DiagnosticSessionRefs.Count > 0 )
             {
-                xmlWriter.WriteStartElement("DIAGNOSTIC-SESSION-REFS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("DIAGNOSTIC-SESSION-REFS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 foreach (var item in DiagnosticSessionRefs)
                 {
-                    xmlWriter.WriteStartElement("DIAGNOSTIC-SESSION-REF", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("DIAGNOSTIC-SESSION-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     ((global::torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)item).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -679,17 +679,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Write property of type IDiagnosticEnvironmentalConditionObjectRef.
             if (EnvironmentalConditionRef != null && !string.IsNullOrEmpty(EnvironmentalConditionRef.TargetPath))
             {
-                xmlWriter.WriteStartElement("ENVIRONMENTAL-CONDITION-REF", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("ENVIRONMENTAL-CONDITION-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 ((global::torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)EnvironmentalConditionRef).WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             // Write collection property of type IDiagnosticSecurityLevelObjectRef.
             if (SecurityLevelRefs.Count > 0 )
             {
-                xmlWriter.WriteStartElement("SECURITY-LEVEL-REFS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("SECURITY-LEVEL-REFS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 foreach (var item in SecurityLevelRefs)
                 {
-                    xmlWriter.WriteStartElement("SECURITY-LEVEL-REF", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("SECURITY-LEVEL-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     ((global::torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)item).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -700,7 +700,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // As with the environmental condition, the lazily created reference is written
                 // only when TargetPath is non-empty.
-                xmlWriter.WriteStartElement("SOVD-LOCK-REF", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("SOVD-LOCK-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 ((global::torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)SovdLockRef).WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }

@@ -147,13 +147,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.QualifiedName = "DiagnosticClearConditionGroupObjectRef";
 					// The base descriptor is linked so that inherited properties are known to code
 					// that walks the descriptor chain.
-					_typeDescriptor.BaseTypeDescriptor = Implementation.AutosarObjectRef.TypeDescriptor; 
+					_typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor; 
 					_typeDescriptor.LifeCycleStatus = "valid";
                 
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IDiagnosticClearConditionGroupObjectRefHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Implementation.IAutosarObjectRefHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Implementation.IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
                 
 					// Only Dest and BlueprintValue are listed here; inherited properties come

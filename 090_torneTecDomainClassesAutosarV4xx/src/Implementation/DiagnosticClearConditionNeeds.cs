@@ -257,7 +257,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IMultilanguageReferrableHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IReferrableHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarReferrableObjectHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Implementation.IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
                 
 					// Only the three diagnostic-capability properties are added here; identifiable

@@ -144,13 +144,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor = new TypeDescriptor(typeof(DiagnosticClearConditionObjectRef));
 					_typeDescriptor.XsdName = "DiagnosticClearConditionObjectRef"; 
 					_typeDescriptor.QualifiedName = "DiagnosticClearConditionObjectRef";
-					_typeDescriptor.BaseTypeDescriptor = Implementation.AutosarObjectRef.TypeDescriptor; 
+					_typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor; 
 					_typeDescriptor.LifeCycleStatus = "valid";
                 
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IDiagnosticClearConditionObjectRefHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Implementation.IAutosarObjectRefHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Implementation.IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
                 
 					_typeDescriptor.PropertyDescriptors.Add(IDiagnosticClearConditionObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);

@@ -704,7 +704,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           xmlReader.Read();
           XmlFormatUtilities.CheckTextNode(xmlReader, this, "SERVICE-KIND");
-          torneTec.DomainClasses.Autosar.V4xx.Implementation.ServiceProviderEnum serviceKind;
+          torneTec.DomainClasses.Autosar.V4xx.ServiceProviderEnum serviceKind;
           // Hyphens are mapped back to underscores before parsing. If parsing fails, ServiceKind
           // stays unset and the error is left to TryParseEnum.
           if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out serviceKind, this, "ServiceKind"))

@@ -1188,10 +1188,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((propertyName == "DiagnosticAddresses"))
             {
                 this.DiagnosticAddresses.Clear();
-                IEnumerator<torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticCommonPropsContent_DiagnosticAddresse> enumerator1 = (value as IEnumerable<torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticCommonPropsContent_DiagnosticAddresse>).GetEnumerator();
+                IEnumerator<torneTec.DomainClasses.Autosar.V4xx.IDiagnosticCommonPropsContent_DiagnosticAddresse> enumerator1 = (value as IEnumerable<torneTec.DomainClasses.Autosar.V4xx.IDiagnosticCommonPropsContent_DiagnosticAddresse>).GetEnumerator();
                 while (enumerator1.MoveNext())
                 {
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticCommonPropsContent_DiagnosticAddresse copiedItem = enumerator1.Current;
+                    torneTec.DomainClasses.Autosar.V4xx.IDiagnosticCommonPropsContent_DiagnosticAddresse copiedItem = enumerator1.Current;
                     this.DiagnosticAddresses.Add(copiedItem);
                 }
                 return true;
@@ -1381,7 +1381,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return;
             }
             if (((objectToBeDeleted == null) 
-                        || (this.DiagnosticAddresses.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticCommonPropsContent_DiagnosticAddresse)))))
+                        || (this.DiagnosticAddresses.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IDiagnosticCommonPropsContent_DiagnosticAddresse)))))
             {
                 ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.DiagnosticAddresses)).DeleteChild(objectToBeDeleted);
                 return;
@@ -1442,7 +1442,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (((this.DebounceAlgorithmPropss.Count > 0)))
             {
                 xmlWriter.WriteStartElement("DEBOUNCE-ALGORITHM-PROPSS", XmlFormatHelpers.ArNamespaceUrl);
-                IEnumerator<torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticDebounceAlgorithmProps> enumerator5 = ((IEnumerable<torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticDebounceAlgorithmProps>)(this.DebounceAlgorithmPropss)).GetEnumerator();
+                IEnumerator<torneTec.DomainClasses.Autosar.V4xx.IDiagnosticDebounceAlgorithmProps> enumerator5 = ((IEnumerable<torneTec.DomainClasses.Autosar.V4xx.IDiagnosticDebounceAlgorithmProps>)(this.DebounceAlgorithmPropss)).GetEnumerator();
                 while (enumerator5.MoveNext())
                 {
                     // The cast to the concrete class assumes every item in this collection is a
@@ -1465,7 +1465,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (((this.DiagnosticAddresses.Count > 0)))
             {
                 xmlWriter.WriteStartElement("DIAGNOSTIC-ADDRESSES", XmlFormatHelpers.ArNamespaceUrl);
-                IEnumerator<torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticCommonPropsContent_DiagnosticAddresse> enumerator6 = ((IEnumerable<torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticCommonPropsContent_DiagnosticAddresse>)(this.DiagnosticAddresses)).GetEnumerator();
+                IEnumerator<torneTec.DomainClasses.Autosar.V4xx.IDiagnosticCommonPropsContent_DiagnosticAddresse> enumerator6 = ((IEnumerable<torneTec.DomainClasses.Autosar.V4xx.IDiagnosticCommonPropsContent_DiagnosticAddresse>)(this.DiagnosticAddresses)).GetEnumerator();
                 // Every address is written directly inside DIAGNOSTIC-ADDRESSES under a tag chosen
                 // by its runtime interface, with no per-item wrapper. The reader dispatches on
                 // those same three tag names.
@@ -1533,7 +1533,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (((this.ExternalAuthentications.Count > 0)))
             {
                 xmlWriter.WriteStartElement("EXTERNAL-AUTHENTICATIONS", XmlFormatHelpers.ArNamespaceUrl);
-                IEnumerator<torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticExternalAuthenticationIdentification> enumerator7 = ((IEnumerable<torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticExternalAuthenticationIdentification>)(this.ExternalAuthentications)).GetEnumerator();
+                IEnumerator<torneTec.DomainClasses.Autosar.V4xx.IDiagnosticExternalAuthenticationIdentification> enumerator7 = ((IEnumerable<torneTec.DomainClasses.Autosar.V4xx.IDiagnosticExternalAuthenticationIdentification>)(this.ExternalAuthentications)).GetEnumerator();
                 while (enumerator7.MoveNext())
                 {
                     // As above, every item is assumed to be the concrete
@@ -1691,10 +1691,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     XmlFormatUtilities.CheckTextNode(xmlReader, this, "CLEAR-DTC-LIMITATION");
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticClearDtcLimitationEnum enumValue;
+                    torneTec.DomainClasses.Autosar.V4xx.DiagnosticClearDtcLimitationEnum enumValue;
                     // '-' is mapped back to '_' to match the enum member names. When TryParseEnum
                     // fails, the property is left unset, so HasClearDtcLimitation stays false.
-                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticClearDtcLimitationEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue, this, "ClearDtcLimitation"))
+                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticClearDtcLimitationEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue, this, "ClearDtcLimitation"))
                     {
                         this.ClearDtcLimitation = enumValue;
                     }
@@ -1746,8 +1746,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     XmlFormatUtilities.CheckTextNode(xmlReader, this, "DEFAULT-ENDIANNESS");
-                    torneTec.DomainClasses.Autosar.Foundation.ByteOrderEnum enumValue2;
-                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.Foundation.ByteOrderEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue2, this, "DefaultEndianness"))
+                    torneTec.DomainClasses.Autosar.V4xx.ByteOrderEnum enumValue2;
+                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.ByteOrderEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue2, this, "DefaultEndianness"))
                     {
                         this.DefaultEndianness = enumValue2;
                     }
@@ -1817,8 +1817,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     XmlFormatUtilities.CheckTextNode(xmlReader, this, "ENVIRONMENT-DATA-CAPTURE");
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticDataCaptureEnum enumValue3;
-                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticDataCaptureEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue3, this, "EnvironmentDataCapture"))
+                    torneTec.DomainClasses.Autosar.V4xx.DiagnosticDataCaptureEnum enumValue3;
+                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticDataCaptureEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue3, this, "EnvironmentDataCapture"))
                     {
                         this.EnvironmentDataCapture = enumValue3;
                     }
@@ -1832,8 +1832,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     XmlFormatUtilities.CheckTextNode(xmlReader, this, "EVENT-COMBINATION-REPORTING-BEHAVIOR");
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticEventCombinationReportingBehaviorEnum enumValue4;
-                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticEventCombinationReportingBehaviorEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue4, this, "EventCombinationReportingBehavior"))
+                    torneTec.DomainClasses.Autosar.V4xx.DiagnosticEventCombinationReportingBehaviorEnum enumValue4;
+                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticEventCombinationReportingBehaviorEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue4, this, "EventCombinationReportingBehavior"))
                     {
                         this.EventCombinationReportingBehavior = enumValue4;
                     }
@@ -1847,8 +1847,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     XmlFormatUtilities.CheckTextNode(xmlReader, this, "EVENT-DISPLACEMENT-STRATEGY");
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticEventDisplacementStrategyEnum enumValue5;
-                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticEventDisplacementStrategyEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue5, this, "EventDisplacementStrategy"))
+                    torneTec.DomainClasses.Autosar.V4xx.DiagnosticEventDisplacementStrategyEnum enumValue5;
+                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticEventDisplacementStrategyEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue5, this, "EventDisplacementStrategy"))
                     {
                         this.EventDisplacementStrategy = enumValue5;
                     }
@@ -1915,8 +1915,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     XmlFormatUtilities.CheckTextNode(xmlReader, this, "MEMORY-ENTRY-STORAGE-TRIGGER");
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticMemoryEntryStorageTriggerEnum enumValue6;
-                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticMemoryEntryStorageTriggerEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue6, this, "MemoryEntryStorageTrigger"))
+                    torneTec.DomainClasses.Autosar.V4xx.DiagnosticMemoryEntryStorageTriggerEnum enumValue6;
+                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticMemoryEntryStorageTriggerEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue6, this, "MemoryEntryStorageTrigger"))
                     {
                         this.MemoryEntryStorageTrigger = enumValue6;
                     }
@@ -1930,8 +1930,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     XmlFormatUtilities.CheckTextNode(xmlReader, this, "OCCURRENCE-COUNTER-PROCESSING");
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticOccurrenceCounterProcessingEnum enumValue7;
-                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticOccurrenceCounterProcessingEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue7, this, "OccurrenceCounterProcessing"))
+                    torneTec.DomainClasses.Autosar.V4xx.DiagnosticOccurrenceCounterProcessingEnum enumValue7;
+                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticOccurrenceCounterProcessingEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue7, this, "OccurrenceCounterProcessing"))
                     {
                         this.OccurrenceCounterProcessing = enumValue7;
                     }
@@ -2002,8 +2002,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     XmlFormatUtilities.CheckTextNode(xmlReader, this, "STATUS-BIT-HANDLING-TEST-FAILED-SINCE-LAST-CLEAR");
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticStatusBitHandlingTestFailedSinceLastClearEnum enumValue8;
-                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticStatusBitHandlingTestFailedSinceLastClearEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue8, this, "StatusBitHandlingTestFailedSinceLastClear"))
+                    torneTec.DomainClasses.Autosar.V4xx.DiagnosticStatusBitHandlingTestFailedSinceLastClearEnum enumValue8;
+                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticStatusBitHandlingTestFailedSinceLastClearEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue8, this, "StatusBitHandlingTestFailedSinceLastClear"))
                     {
                         this.StatusBitHandlingTestFailedSinceLastClear = enumValue8;
                     }
@@ -2028,8 +2028,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     XmlFormatUtilities.CheckTextNode(xmlReader, this, "TYPE-OF-DTC-SUPPORTED");
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticTypeOfDtcSupportedEnum enumValue9;
-                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticTypeOfDtcSupportedEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue9, this, "TypeOfDtcSupported"))
+                    torneTec.DomainClasses.Autosar.V4xx.DiagnosticTypeOfDtcSupportedEnum enumValue9;
+                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticTypeOfDtcSupportedEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue9, this, "TypeOfDtcSupported"))
                     {
                         this.TypeOfDtcSupported = enumValue9;
                     }
@@ -2043,8 +2043,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     XmlFormatUtilities.CheckTextNode(xmlReader, this, "TYPE-OF-EVENT-COMBINATION-SUPPORTED");
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticEventCombinationBehaviorEnum enumValue10;
-                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticEventCombinationBehaviorEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue10, this, "TypeOfEventCombinationSupported"))
+                    torneTec.DomainClasses.Autosar.V4xx.DiagnosticEventCombinationBehaviorEnum enumValue10;
+                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticEventCombinationBehaviorEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue10, this, "TypeOfEventCombinationSupported"))
                     {
                         this.TypeOfEventCombinationSupported = enumValue10;
                     }
@@ -2058,10 +2058,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     XmlFormatUtilities.CheckTextNode(xmlReader, this, "TYPE-OF-FREEZE-FRAME-RECORD-NUMERATION");
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticTypeOfFreezeFrameRecordNumerationEnum enumValue11;
+                    torneTec.DomainClasses.Autosar.V4xx.DiagnosticTypeOfFreezeFrameRecordNumerationEnum enumValue11;
                     // The text is parsed as is, with no '-' to '_' swap, to mirror how the writer
                     // emits this one enum. Keep both sides consistent.
-                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticTypeOfFreezeFrameRecordNumerationEnum>(xmlReader.ReadContentAsString(), out enumValue11, this, "TypeOfFreezeFrameRecordNumeration"))
+                    if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticTypeOfFreezeFrameRecordNumerationEnum>(xmlReader.ReadContentAsString(), out enumValue11, this, "TypeOfFreezeFrameRecordNumeration"))
                     {
                         this.TypeOfFreezeFrameRecordNumeration = enumValue11;
                     }

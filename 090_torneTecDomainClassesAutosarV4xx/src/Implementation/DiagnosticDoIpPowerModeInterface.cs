@@ -489,7 +489,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				else
 				{
 					// A non-null value that is not a ServiceProviderEnum makes this cast throw.
-					ServiceKind = (torneTec.DomainClasses.Autosar.V4xx.Implementation.ServiceProviderEnum)value;
+					ServiceKind = (torneTec.DomainClasses.Autosar.V4xx.ServiceProviderEnum)value;
 				}
 				return true;
 			}

@@ -136,7 +136,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             base.WriteElementsAsXml(xmlWriter);
             if (HasInitialEventStatus)
             {
-                xmlWriter.WriteStartElement("INITIAL-EVENT-STATUS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("INITIAL-EVENT-STATUS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 // This mirrors the reader: underscores in the enum name become hyphens in the XML
                 // value, so a value read in is written back out the same way.
                 xmlWriter.WriteString(InitialEventStatus.ToString().Replace("_", "-"));
@@ -145,7 +145,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Only null is skipped here. An empty string is still written as an empty element.
             if (_dtcStatusMask != null)
             {
-                xmlWriter.WriteStartElement("DTC-STATUS-MASK", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("DTC-STATUS-MASK", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(DtcStatusMask);
                 xmlWriter.WriteEndElement();
             }

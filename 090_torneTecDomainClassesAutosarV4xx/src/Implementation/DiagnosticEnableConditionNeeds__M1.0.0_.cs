@@ -49,7 +49,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
            {
                if (this._audiences == null)
                {
-                   this._audiences = new System.Collections.Generic.List<torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticAudienceEnum>();
+                   this._audiences = new System.Collections.Generic.List<torneTec.DomainClasses.Autosar.V4xx.DiagnosticAudienceEnum>();
                }
                return _audiences;
            }
@@ -327,7 +327,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    // enum, the foreach throws NullReferenceException with the list already
                    // emptied.
                    this.Audiences.Clear();
-                   foreach (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticAudienceEnum item in value as System.Collections.Generic.IEnumerable<global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticAudienceEnum>)
+                   foreach (torneTec.DomainClasses.Autosar.V4xx.DiagnosticAudienceEnum item in value as System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.DiagnosticAudienceEnum>)
                        this.Audiences.Add(item);
                    break;
                case "DiagRequirement":
@@ -346,7 +346,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    }
                    // Any other value must be a boxed EventAcceptanceStatusEnum, or the cast
                    // throws.
-                   this.InitialStatus = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.EventAcceptanceStatusEnum)(value);
+                   this.InitialStatus = (torneTec.DomainClasses.Autosar.V4xx.EventAcceptanceStatusEnum)(value);
                    break;
                default:
                    return false;
@@ -412,7 +412,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
            if (this.Audiences.Count > 0)
            {
                xmlWriter.WriteStartElement("AUDIENCES", XmlFormatHelpers.ArNamespaceUrl);
-               foreach (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticAudienceEnum item in this.Audiences)
+               foreach (torneTec.DomainClasses.Autosar.V4xx.DiagnosticAudienceEnum item in this.Audiences)
                {
                    xmlWriter.WriteStartElement("AUDIENCE", XmlFormatHelpers.ArNamespaceUrl);
                    // Enum names are written with hyphens in place of underscores, and the reader
@@ -470,10 +470,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                        {
                            // Moves past the AUDIENCE start tag onto its text content.
                            xmlReader.Read();
-                           global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticAudienceEnum _AudiencesValue;
+                           torneTec.DomainClasses.Autosar.V4xx.DiagnosticAudienceEnum _AudiencesValue;
                            // Values that fail to parse are skipped, with the failure reported
                            // through TryParseEnum. The remaining items are still read.
-                           if (global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.TryParseEnum<global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out _AudiencesValue, this, "Audiences"))
+                           if (global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out _AudiencesValue, this, "Audiences"))
                                Audiences.Add(_AudiencesValue);
                            // Advances past the AUDIENCE end tag to the next sibling.
                            xmlReader.Read();
@@ -523,10 +523,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                    xmlReader.Read();
                    global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "INITIAL-STATUS");
-                   global::torneTec.DomainClasses.Autosar.V4xx.Implementation.EventAcceptanceStatusEnum _InitialStatusValue;
+                   torneTec.DomainClasses.Autosar.V4xx.EventAcceptanceStatusEnum _InitialStatusValue;
                    // If parsing fails, HasInitialStatus stays unchanged, so an invalid value is
                    // not recorded as present.
-                   if (global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.TryParseEnum<global::torneTec.DomainClasses.Autosar.V4xx.Implementation.EventAcceptanceStatusEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out _InitialStatusValue, this, "InitialStatus"))
+                   if (global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.EventAcceptanceStatusEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out _InitialStatusValue, this, "InitialStatus"))
                        InitialStatus = _InitialStatusValue;
                }
                xmlReader.Read();

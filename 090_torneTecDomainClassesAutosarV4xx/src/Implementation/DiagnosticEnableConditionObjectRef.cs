@@ -41,7 +41,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     {
       get
       {
-        if (this.Dest != Implementation.DiagnosticEnableConditionSubtypesEnum.DIAGNOSTIC_ENABLE_CONDITION)
+        if (this.Dest != torneTec.DomainClasses.Autosar.V4xx.DiagnosticEnableConditionSubtypesEnum.DIAGNOSTIC_ENABLE_CONDITION)
         {
           return null;
         }
@@ -56,7 +56,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         // The cast to IAutosarReferrableObject throws InvalidCastException if the assigned
         // condition does not also implement that interface.
-        this.TargetAsReferrable = (Autosar.Foundation.IAutosarReferrableObject)value;
+        this.TargetAsReferrable = (torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject)value;
         // Dest is reset after the target is stored, so the getter then returns the same object
         // that was set here.
         this.Dest = DiagnosticEnableConditionSubtypesEnum.DIAGNOSTIC_ENABLE_CONDITION;
@@ -81,7 +81,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // build one. The last one stored wins.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticEnableConditionObjectRef))
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticEnableConditionObjectRef))
           {
             XsdName = "DiagnosticEnableConditionObjectRef",
             QualifiedName = "DiagnosticEnableConditionObjectRef",

@@ -668,7 +668,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           xmlReader.Read();
           XmlFormatUtilities.CheckTextNode(xmlReader, this, "CLEAR-DTC-LIMITATION");
-          torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticClearDtcLimitationEnum tmpValue;
+          torneTec.DomainClasses.Autosar.V4xx.DiagnosticClearDtcLimitationEnum tmpValue;
           if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out tmpValue, this, "ClearDtcLimitation"))
           {
             ClearDtcLimitation = tmpValue;
@@ -692,7 +692,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           xmlReader.Read();
           XmlFormatUtilities.CheckTextNode(xmlReader, this, "EVENT-DISPLACEMENT-STRATEGY");
-          torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticEventDisplacementStrategyEnum tmpValue;
+          torneTec.DomainClasses.Autosar.V4xx.DiagnosticEventDisplacementStrategyEnum tmpValue;
           if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out tmpValue, this, "EventDisplacementStrategy"))
           {
             EventDisplacementStrategy = tmpValue;
@@ -716,7 +716,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           xmlReader.Read();
           XmlFormatUtilities.CheckTextNode(xmlReader, this, "MEMORY-ENTRY-STORAGE-TRIGGER");
-          torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticMemoryEntryStorageTriggerEnum tmpValue;
+          torneTec.DomainClasses.Autosar.V4xx.DiagnosticMemoryEntryStorageTriggerEnum tmpValue;
           if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out tmpValue, this, "MemoryEntryStorageTrigger"))
           {
             MemoryEntryStorageTrigger = tmpValue;
@@ -730,7 +730,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           xmlReader.Read();
           XmlFormatUtilities.CheckTextNode(xmlReader, this, "STATUS-BIT-HANDLING-TEST-FAILED-SINCE-LAST-CLEAR");
-          torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticStatusBitHandlingTestFailedSinceLastClearEnum tmpValue;
+          torneTec.DomainClasses.Autosar.V4xx.DiagnosticStatusBitHandlingTestFailedSinceLastClearEnum tmpValue;
           if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out tmpValue, this, "StatusBitHandlingTestFailedSinceLastClear"))
           {
             StatusBitHandlingTestFailedSinceLastClear = tmpValue;
@@ -754,7 +754,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           xmlReader.Read();
           XmlFormatUtilities.CheckTextNode(xmlReader, this, "TYPE-OF-FREEZE-FRAME-RECORD-NUMERATION");
-          torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticTypeOfFreezeFrameRecordNumerationEnum tmpValue;
+          torneTec.DomainClasses.Autosar.V4xx.DiagnosticTypeOfFreezeFrameRecordNumerationEnum tmpValue;
           if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString(), out tmpValue, this, "TypeOfFreezeFrameRecordNumeration"))
           {
             TypeOfFreezeFrameRecordNumeration = tmpValue;

@@ -642,11 +642,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           xmlReader.Read();
           XmlFormatUtilities.CheckTextNode(xmlReader, this, "TYPE");
-          V4xx.Implementation.DiagnosticOperationCycleTypeEnum enumValue;
+          torneTec.DomainClasses.Autosar.V4xx.DiagnosticOperationCycleTypeEnum enumValue;
           // Enum member names use underscores where the XML text uses hyphens, so the text is
           // converted before parsing; WriteElementsAsXml applies the reverse replacement. If
           // parsing fails, Type and HasType stay unchanged.
-          if( XmlFormatUtilities.TryParseEnum<V4xx.Implementation.DiagnosticOperationCycleTypeEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue, this, "Type") )
+          if( XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticOperationCycleTypeEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue, this, "Type") )
           {
             Type = enumValue;
           }

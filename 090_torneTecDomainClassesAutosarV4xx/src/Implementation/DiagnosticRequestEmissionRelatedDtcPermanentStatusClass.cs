@@ -101,7 +101,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
 				else
 				{
-					throw new Autosar.Foundation.AutosarPropertyValueNotSetException(
+					throw new torneTec.DomainClasses.Autosar.Foundation.AutosarPropertyValueNotSetException(
 						"Getter for optional property '" + "DiagnosticRequestEmissionRelatedDtcPermanentStatusClass.AccessPermissionValidity" +
 						"' failed. A value must be assigned first.");
 				}
@@ -205,19 +205,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// the same depth.
 			visitor.CurrentLevel++;
 			if (visitor.CurrentLevel <= visitor.MaxLevel && ((System.Collections.Generic.ICollection<IShortNameFragment>) ShortNameFragments).Count > 0)
-				((Autosar.Foundation.IAutosarObjectBase)ShortNameFragments).AcceptVisitor(visitor, "ShortNameFragments");
+				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)ShortNameFragments).AcceptVisitor(visitor, "ShortNameFragments");
 			if (visitor.CurrentLevel <= visitor.MaxLevel && LongName != null)
-				((Autosar.Foundation.IAutosarObjectBase)LongName).AcceptVisitor(visitor, "LongName");
+				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)LongName).AcceptVisitor(visitor, "LongName");
 			if (visitor.CurrentLevel <= visitor.MaxLevel && Desc != null)
-				((Autosar.Foundation.IAutosarObjectBase)Desc).AcceptVisitor(visitor, "Desc");
+				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)Desc).AcceptVisitor(visitor, "Desc");
 			if (visitor.CurrentLevel <= visitor.MaxLevel && AdminData != null)
-				((Autosar.Foundation.IAutosarObjectBase)AdminData).AcceptVisitor(visitor, "AdminData");
+				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)AdminData).AcceptVisitor(visitor, "AdminData");
 			if (visitor.CurrentLevel <= visitor.MaxLevel && Introduction != null)
-				((Autosar.Foundation.IAutosarObjectBase)Introduction).AcceptVisitor(visitor, "Introduction");
+				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)Introduction).AcceptVisitor(visitor, "Introduction");
 			if (visitor.CurrentLevel <= visitor.MaxLevel && ((System.Collections.Generic.ICollection<IAnnotation>) Annotations).Count > 0)
-				((Autosar.Foundation.IAutosarObjectBase)Annotations).AcceptVisitor(visitor, "Annotations");
+				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)Annotations).AcceptVisitor(visitor, "Annotations");
 			if (visitor.CurrentLevel <= visitor.MaxLevel && VariationPoint != null)
-				((Autosar.Foundation.IAutosarObjectBase)VariationPoint).AcceptVisitor(visitor, "VariationPoint");
+				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)VariationPoint).AcceptVisitor(visitor, "VariationPoint");
 			// The lazy getter always returns a reference, so this branch always visits
 			// AccessPermissionRef and creates it if it did not exist.
 			if (visitor.CurrentLevel <= visitor.MaxLevel && AccessPermissionRef != null)

@@ -287,14 +287,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The elements are written in schema order, reference first, and
                     // ReadElementsFromXml expects the same order.
-                    xmlWriter.WriteStartElement("DIAGNOSTIC-SERVICE-INSTANCE-REF", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("DIAGNOSTIC-SERVICE-INSTANCE-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     DiagnosticServiceInstanceRef.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
             }
             if (this.VariationPoint != null)
             {
-                xmlWriter.WriteStartElement("VARIATION-POINT", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 this.VariationPoint.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }

@@ -678,7 +678,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             base.WriteElementsAsXml(xmlWriter);
             if (this.VariationPoint != null)
             {
-                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 this.VariationPoint.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -688,7 +688,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!string.IsNullOrEmpty(this.ProviderSoftwareClusterRef.TargetPath) == true)
                 {
-                    xmlWriter.WriteStartElement("PROVIDER-SOFTWARE-CLUSTER-REF", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("PROVIDER-SOFTWARE-CLUSTER-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     this.ProviderSoftwareClusterRef.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -697,7 +697,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!string.IsNullOrEmpty(this.RequesterSoftwareClusterRef.TargetPath) == true)
                 {
-                    xmlWriter.WriteStartElement("REQUESTER-SOFTWARE-CLUSTER-REF", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("REQUESTER-SOFTWARE-CLUSTER-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     this.RequesterSoftwareClusterRef.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -706,7 +706,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // whenever they are present.
             if (this.AccessedDataPrototypeIref != null)
             {
-                xmlWriter.WriteStartElement("ACCESSED-DATA-PROTOTYPE-IREF", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("ACCESSED-DATA-PROTOTYPE-IREF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 this.AccessedDataPrototypeIref.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -714,7 +714,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!string.IsNullOrEmpty(this.DiagnosticDataElementRef.TargetPath) == true)
                 {
-                    xmlWriter.WriteStartElement("DIAGNOSTIC-DATA-ELEMENT-REF", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("DIAGNOSTIC-DATA-ELEMENT-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     this.DiagnosticDataElementRef.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -723,7 +723,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!string.IsNullOrEmpty(this.DiagnosticParameterRef.TargetPath) == true)
                 {
-                    xmlWriter.WriteStartElement("DIAGNOSTIC-PARAMETER-REF", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("DIAGNOSTIC-PARAMETER-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     this.DiagnosticParameterRef.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -732,7 +732,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!string.IsNullOrEmpty(this.MappedBswServiceDependencyRef.TargetPath) == true)
                 {
-                    xmlWriter.WriteStartElement("MAPPED-BSW-SERVICE-DEPENDENCY-REF", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("MAPPED-BSW-SERVICE-DEPENDENCY-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     this.MappedBswServiceDependencyRef.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -741,26 +741,26 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!string.IsNullOrEmpty(this.MappedFlatSwcServiceDependencyRef.TargetPath) == true)
                 {
-                    xmlWriter.WriteStartElement("MAPPED-FLAT-SWC-SERVICE-DEPENDENCY-REF", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("MAPPED-FLAT-SWC-SERVICE-DEPENDENCY-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     this.MappedFlatSwcServiceDependencyRef.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
             }
             if (this.MappedSwcServiceDependencyInSystemIref != null)
             {
-                xmlWriter.WriteStartElement("MAPPED-SWC-SERVICE-DEPENDENCY-IN-SYSTEM-IREF", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("MAPPED-SWC-SERVICE-DEPENDENCY-IN-SYSTEM-IREF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 this.MappedSwcServiceDependencyInSystemIref.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (this.MappedSwcServiceDependencyIref != null)
             {
-                xmlWriter.WriteStartElement("MAPPED-SWC-SERVICE-DEPENDENCY-IREF", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("MAPPED-SWC-SERVICE-DEPENDENCY-IREF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 this.MappedSwcServiceDependencyIref.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
             if (this.ParameterElementAccess != null)
             {
-                xmlWriter.WriteStartElement("PARAMETER-ELEMENT-ACCESS", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("PARAMETER-ELEMENT-ACCESS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 this.ParameterElementAccess.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -768,7 +768,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!string.IsNullOrEmpty(this.ServiceInstanceRef.TargetPath) == true)
                 {
-                    xmlWriter.WriteStartElement("SERVICE-INSTANCE-REF", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("SERVICE-INSTANCE-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     this.ServiceInstanceRef.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }

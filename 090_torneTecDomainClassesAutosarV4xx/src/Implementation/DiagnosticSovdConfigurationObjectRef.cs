@@ -115,11 +115,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.Description = @"Object reference class. Valid target types are:     DiagnosticSovdConfigurationBulkData     DiagnosticSovdConfigurationParameter";
                     _typeDescriptor.BaseTypeDescriptor = global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor;
                     _typeDescriptor.LifeCycleStatus = "valid";
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSovdConfigurationObjectRefHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticSovdConfigurationObjectRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-                    _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSovdConfigurationObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticSovdConfigurationObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
                     _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
                 }
                 return _typeDescriptor;

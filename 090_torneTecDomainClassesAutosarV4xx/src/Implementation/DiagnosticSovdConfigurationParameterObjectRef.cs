@@ -85,11 +85,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.QualifiedName = "DiagnosticSovdConfigurationParameterObjectRef";
                     _typeDescriptor.BaseTypeDescriptor = global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor;
                     _typeDescriptor.LifeCycleStatus = "valid";
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSovdConfigurationParameterObjectRefHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticSovdConfigurationParameterObjectRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-                    _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSovdConfigurationParameterObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticSovdConfigurationParameterObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
                     _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
                 }
                 return _typeDescriptor;

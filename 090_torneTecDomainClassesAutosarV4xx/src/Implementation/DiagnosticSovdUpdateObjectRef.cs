@@ -201,7 +201,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // A direct cast is used, so a value that is not a boxed
                     // DiagnosticSovdUpdateSubtypesEnum, including null, throws instead of
                     // returning false.
-                    this.Dest = (torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticSovdUpdateSubtypesEnum)value;
+                    this.Dest = (torneTec.DomainClasses.Autosar.V4xx.DiagnosticSovdUpdateSubtypesEnum)value;
                     return true;
                 }
                 if (propertyName == "BlueprintValue")

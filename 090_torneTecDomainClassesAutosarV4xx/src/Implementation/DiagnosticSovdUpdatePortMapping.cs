@@ -339,33 +339,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = @"candidate";
 
-						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSovdUpdatePortMappingHelper.TypeDescriptor);
-						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSwMappingHelper.TypeDescriptor);
-						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticMappingHelper.TypeDescriptor);
-						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticCommonElementHelper.TypeDescriptor);
-						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.GalroDorElementHelper.TypeDescriptor);
-						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IPackageableElementHelper.TypeDescriptor);
-						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ICollectableElementHelper.TypeDescriptor);
-						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IIdentifiableHelper.TypeDescriptor);
-						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IMultilanguageReferrableHelper.TypeDescriptor);
-						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IReferrableHelper.TypeDescriptor);
-						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IAutosarReferrableObjectHelper.TypeDescriptor);
+						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticSovdUpdatePortMappingHelper.TypeDescriptor);
+						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticSwMappingHelper.TypeDescriptor);
+						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticMappingHelper.TypeDescriptor);
+						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticCommonElementHelper.TypeDescriptor);
+						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.GalroDorElementHelper.TypeDescriptor);
+						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPackageableElementHelper.TypeDescriptor);
+						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICollectableElementHelper.TypeDescriptor);
+						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
 						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
-						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor);
+						_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
 
 						// Property descriptors are borrowed from the interface helpers by name, so
 						// each name must exist in that helper's descriptor.
-						_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
+						_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
 
 
 
-						_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticMappingHelper.TypeDescriptor.PropertyDescriptors["ProviderSoftwareClusterRef"]);
-						_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticMappingHelper.TypeDescriptor.PropertyDescriptors["RequesterSoftwareClusterRef"]);
+						_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticMappingHelper.TypeDescriptor.PropertyDescriptors["ProviderSoftwareClusterRef"]);
+						_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticMappingHelper.TypeDescriptor.PropertyDescriptors["RequesterSoftwareClusterRef"]);
 
-						_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSovdUpdatePortMappingHelper.TypeDescriptor.PropertyDescriptors["PPortPrototypeInExecutableIref"]);
-						_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSovdUpdatePortMappingHelper.TypeDescriptor.PropertyDescriptors["ProcessRef"]);
-						_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSovdUpdatePortMappingHelper.TypeDescriptor.PropertyDescriptors["ServiceInstanceRef"]);
+						_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticSovdUpdatePortMappingHelper.TypeDescriptor.PropertyDescriptors["PPortPrototypeInExecutableIref"]);
+						_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticSovdUpdatePortMappingHelper.TypeDescriptor.PropertyDescriptors["ProcessRef"]);
+						_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticSovdUpdatePortMappingHelper.TypeDescriptor.PropertyDescriptors["ServiceInstanceRef"]);
 				}
 
 				return _typeDescriptor;

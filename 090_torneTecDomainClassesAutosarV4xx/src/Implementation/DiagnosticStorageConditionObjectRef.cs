@@ -77,9 +77,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// The stored referrable is handed back only when Dest names the storage-condition
 				// subtype; for any other Dest value the getter yields null even if a target is
 				// held.
-				if (Dest == torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticStorageConditionSubtypesEnum.DIAGNOSTIC_STORAGE_CONDITION)
+				if (Dest == torneTec.DomainClasses.Autosar.V4xx.DiagnosticStorageConditionSubtypesEnum.DIAGNOSTIC_STORAGE_CONDITION)
 				{
-					return this.TargetAsReferrable as global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticStorageCondition;
+					return this.TargetAsReferrable as torneTec.DomainClasses.Autosar.V4xx.IDiagnosticStorageCondition;
 				}
 				return null;
 			}
@@ -88,7 +88,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// Storing the target also forces Dest to the one subtype this reference knows, so
 				// a later Target read returns the object instead of null.
 				this.TargetAsReferrable = (global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject)value;
-				Dest = torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticStorageConditionSubtypesEnum.DIAGNOSTIC_STORAGE_CONDITION;
+				Dest = torneTec.DomainClasses.Autosar.V4xx.DiagnosticStorageConditionSubtypesEnum.DIAGNOSTIC_STORAGE_CONDITION;
 			}
 		}
 
@@ -195,7 +195,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				case "Dest":
 					// A direct cast: a value that is null or of another type throws instead of
 					// returning false.
-					Dest = (torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticStorageConditionSubtypesEnum)value;
+					Dest = (torneTec.DomainClasses.Autosar.V4xx.DiagnosticStorageConditionSubtypesEnum)value;
 					return true;
 				case "BlueprintValue":
 					// A value that is not a string is stored as null, and true is still returned.
@@ -242,7 +242,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			base.ReadAttributesFromXml(xmlReader);
 			if (xmlReader.LocalName == "DEST")
 			{
-				torneTec.DomainClasses.Autosar.V4xx.Implementation.DiagnosticStorageConditionSubtypesEnum enumValue;
+				torneTec.DomainClasses.Autosar.V4xx.DiagnosticStorageConditionSubtypesEnum enumValue;
 				// Hyphens are turned back into underscores before parsing. When parsing fails,
 				// Dest keeps its previous value, and the failure is left to TryParseEnum, which is
 				// given this object and the property name.

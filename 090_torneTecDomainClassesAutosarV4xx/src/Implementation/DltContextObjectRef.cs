@@ -112,12 +112,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor = new TypeDescriptor(typeof(DltContextObjectRef));
 					_typeDescriptor.XsdName = "DltContextObjectRef";
 					_typeDescriptor.QualifiedName = "DltContextObjectRef";
-					_typeDescriptor.BaseTypeDescriptor = Implementation.AutosarObjectRef.TypeDescriptor;
+					_typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = "valid";
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IDltContextObjectRefHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectRefHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Implementation.IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 					_typeDescriptor.PropertyDescriptors.Add(IDltContextObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
 					_typeDescriptor.PropertyDescriptors.Add(IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
 				}

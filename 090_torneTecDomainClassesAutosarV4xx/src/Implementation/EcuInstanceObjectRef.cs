@@ -104,11 +104,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       _typeDescriptor.QualifiedName = @"EcuInstanceObjectRef";
       _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor;
       _typeDescriptor.LifeCycleStatus = @"valid";
-      _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IEcuInstanceObjectRefHelper.TypeDescriptor);
+      _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IEcuInstanceObjectRefHelper.TypeDescriptor);
       _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
       _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IRefHelper.TypeDescriptor);
       _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-      _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IEcuInstanceObjectRefHelper.TypeDescriptor.PropertyDescriptors[@"Dest"]);
+      _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IEcuInstanceObjectRefHelper.TypeDescriptor.PropertyDescriptors[@"Dest"]);
       _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IRefHelper.TypeDescriptor.PropertyDescriptors[@"BlueprintValue"]);
     }
         return _typeDescriptor;

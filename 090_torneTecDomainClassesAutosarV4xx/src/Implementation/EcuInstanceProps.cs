@@ -130,11 +130,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       _typeDescriptor.Description = @"This element describes additional properties of the EcuInstance that may vary in different Variants of the Ecu. [LifeCycleStatus = REMOVED!!!]";
       _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
       _typeDescriptor.LifeCycleStatus = @"removed";
-      _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IEcuInstancePropsHelper.TypeDescriptor);
+      _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IEcuInstancePropsHelper.TypeDescriptor);
       _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-      _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor);
-      _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IEcuInstancePropsHelper.TypeDescriptor.PropertyDescriptors[@"DiagnosticAddress"]);
-      _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors[@"VariationPoint"]);
+      _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
+      _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IEcuInstancePropsHelper.TypeDescriptor.PropertyDescriptors[@"DiagnosticAddress"]);
+      _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors[@"VariationPoint"]);
     }
         return _typeDescriptor;
       }

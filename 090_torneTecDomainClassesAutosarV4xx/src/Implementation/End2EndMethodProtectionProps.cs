@@ -617,7 +617,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (this.HasDataUpdatePeriod)
             {
                 xmlWriter.WriteStartElement("DATA-UPDATE-PERIOD", XmlFormatHelpers.ArNamespaceUrl);
-                xmlWriter.WriteString(DomainClasses.Autosar.Foundation.DomainClassHelpers.Float64ToString(this.DataUpdatePeriod));
+                xmlWriter.WriteString(torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.Float64ToString(this.DataUpdatePeriod));
                 xmlWriter.WriteEndElement();
             }
             // A reference without a target path is omitted, since the getter always creates an

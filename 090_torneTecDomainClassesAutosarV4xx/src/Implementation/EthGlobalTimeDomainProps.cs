@@ -80,7 +80,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // A value that fails the MAC address check is reported to the validator but is still
             // stored. GetAncestor must find a referrable ancestor, or building the message path
             // fails.
-            if( DomainClasses.Autosar.V4xx.Implementation.DomainClassHelpers.CheckMacAddressStringFacets((string)value) == false )
+            if( torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckMacAddressStringFacets((string)value) == false )
             {
                FoundationMain.Validator.SubmitMessage(
                   this,
@@ -170,7 +170,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             // The value is checked against the positive integer facets. As with the address, a
             // failing value is reported and then stored anyway.
-            if( DomainClasses.Autosar.V4xx.Implementation.DomainClassHelpers.CheckPositiveIntegerFacets((string)value) == false )
+            if( torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckPositiveIntegerFacets((string)value) == false )
             {
                FoundationMain.Validator.SubmitMessage(
                   this,

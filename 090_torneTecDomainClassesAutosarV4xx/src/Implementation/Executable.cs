@@ -700,7 +700,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 			if (ImplementationPropss.Count > 0)
 			{
 				xmlWriter.WriteStartElement("IMPLEMENTATION-PROPSS", XmlFormatHelpers.ArNamespaceUrl);
-				foreach (Implementation.IExecutableLoggingImplementationProps element in ImplementationPropss)
+				foreach (torneTec.DomainClasses.Autosar.V4xx.IExecutableLoggingImplementationProps element in ImplementationPropss)
 				{
 					// The cast to the concrete class requires every item in the collection to be
 					// of that type; any other implementation of the interface throws here.
@@ -754,7 +754,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 			if (TraceSwitchConfigurations.Count > 0)
 			{
 				xmlWriter.WriteStartElement("TRACE-SWITCH-CONFIGURATIONS", XmlFormatHelpers.ArNamespaceUrl);
-				foreach (Implementation.ITraceSwitchConfiguration element in TraceSwitchConfigurations)
+				foreach (torneTec.DomainClasses.Autosar.V4xx.ITraceSwitchConfiguration element in TraceSwitchConfigurations)
 				{
 					Implementation.TraceSwitchConfiguration concreteElement = (Implementation.TraceSwitchConfiguration) element;
 					xmlWriter.WriteStartElement("TRACE-SWITCH-CONFIGURATION", XmlFormatHelpers.ArNamespaceUrl);

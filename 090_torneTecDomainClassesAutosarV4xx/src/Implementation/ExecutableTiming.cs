@@ -410,7 +410,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // the descriptors of the base class and the interfaces.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(ExecutableTiming));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ExecutableTiming));
                     _typeDescriptor.XsdName = @"EXECUTABLE-TIMING";
                     _typeDescriptor.QualifiedName = @"ExecutableTiming";
                     _typeDescriptor.Description = "This meta-class represents the timing view for one or more executables. [LifeCycleStatus = DRAFT!!!]";

@@ -353,7 +353,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(FlexrayFrameTriggering));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(FlexrayFrameTriggering));
           _typeDescriptor.XsdName = "FLEXRAY-FRAME-TRIGGERING";
           _typeDescriptor.QualifiedName = "FlexrayFrameTriggering";
           _typeDescriptor.Description = "FlexRay specific attributes to the FrameTriggering";

@@ -178,15 +178,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.BaseTypeDescriptor = global::torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = "valid";
 					
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPointHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAttributeValueVariationPointHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IFormulaExpressionHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IFloatValueVariationPointHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAttributeValueVariationPointHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IFormulaExpressionHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-					_typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAttributeValueVariationPointHelper.TypeDescriptor.PropertyDescriptors["BindingTime"]);
-					_typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAttributeValueVariationPointHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
-					_typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAttributeValueVariationPointHelper.TypeDescriptor.PropertyDescriptors["Sd"]);
-					_typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAttributeValueVariationPointHelper.TypeDescriptor.PropertyDescriptors["ShortLabel"]);
-					_typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPointHelper.TypeDescriptor.PropertyDescriptors["MixedContentItems"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAttributeValueVariationPointHelper.TypeDescriptor.PropertyDescriptors["BindingTime"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAttributeValueVariationPointHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAttributeValueVariationPointHelper.TypeDescriptor.PropertyDescriptors["Sd"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAttributeValueVariationPointHelper.TypeDescriptor.PropertyDescriptors["ShortLabel"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IFloatValueVariationPointHelper.TypeDescriptor.PropertyDescriptors["MixedContentItems"]);
 				}
 				return _typeDescriptor;
 			}
@@ -382,7 +382,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					while (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.ISwSystemconstSyscStringObjectRef)
 					{
 						global::torneTec.DomainClasses.Autosar.V4xx.ISwSystemconstSyscStringObjectRef currentIasSwSysconstSyscStringObjRef = ((global::torneTec.DomainClasses.Autosar.V4xx.ISwSystemconstSyscStringObjectRef)(enumerator.Current));
-						xmlWriter.WriteStartElement("SYSC-STRING-REF", torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+						xmlWriter.WriteStartElement("SYSC-STRING-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
 						((global::torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)currentIasSwSysconstSyscStringObjRef).WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 						hasMoved = enumerator.MoveNext();
@@ -390,14 +390,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					while (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.ISwSystemconstSyscObjectRef)
 					{
 						global::torneTec.DomainClasses.Autosar.V4xx.ISwSystemconstSyscObjectRef currentIasSwSysconstSyscObjRef = ((global::torneTec.DomainClasses.Autosar.V4xx.ISwSystemconstSyscObjectRef)(enumerator.Current));
-						xmlWriter.WriteStartElement("SYSC-REF", torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+						xmlWriter.WriteStartElement("SYSC-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
 						((global::torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)currentIasSwSysconstSyscObjRef).WriteAsXml(xmlWriter);
 						xmlWriter.WriteEndElement();
 						hasMoved = enumerator.MoveNext();
 					}
-					while (enumerator.Current is global::torneTec.DomainClasses.Autosar.Foundation.IStringObject)
+					while (enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.IStringObject)
 					{
-						global::torneTec.DomainClasses.Autosar.Foundation.IStringObject currentForStringObj = ((global::torneTec.DomainClasses.Autosar.Foundation.IStringObject)(enumerator.Current));
+						torneTec.DomainClasses.Autosar.V4xx.IStringObject currentForStringObj = ((torneTec.DomainClasses.Autosar.V4xx.IStringObject)(enumerator.Current));
 						// Text items are written as bare character data with no wrapping element,
 						// which makes the element's content mixed.
 						xmlWriter.WriteString(currentForStringObj.Value);

@@ -110,7 +110,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		{
 			// The string item starts with whatever Value the factory gives it, and the XML reader
 			// assigns its value right after this returns.
-			global::torneTec.DomainClasses.Autosar.Foundation.IStringObject result = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateStringObject();
+			torneTec.DomainClasses.Autosar.V4xx.IStringObject result = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateStringObject();
 			this.Add(result);
 			return result;
 		}

@@ -164,13 +164,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				// Elements go out in schema order, TP-ADDRESS before TP-TECHNOLOGY, which is the
 				// order the reader expects them in.
-				xmlWriter.WriteStartElement("TP-ADDRESS", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+				xmlWriter.WriteStartElement("TP-ADDRESS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
 				xmlWriter.WriteString(this.TpAddress);
 				xmlWriter.WriteEndElement();
 			}
 			if (this._tpTechnology != null)
 			{
-				xmlWriter.WriteStartElement("TP-TECHNOLOGY", global::torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+				xmlWriter.WriteStartElement("TP-TECHNOLOGY", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
 				xmlWriter.WriteString(this.TpTechnology);
 				xmlWriter.WriteEndElement();
 			}

@@ -392,7 +392,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           xmlReader.Read();
         
           XmlFormatUtilities.CheckTextNode(xmlReader, this, "REQUEST-METHOD");
-          torneTec.DomainClasses.Autosar.V4xx.Implementation.RequestMethodEnum inner;
+          torneTec.DomainClasses.Autosar.V4xx.RequestMethodEnum inner;
           // If the text does not parse, the property stays unset and the problem is left to
           // TryParseEnum to report.
           if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString(), out inner, this, "RequestMethod"))

@@ -285,17 +285,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                _typeDescriptor.LifeCycleStatus = "valid"; //$NON-NLS-1$
 
                // Implemented interfaces
-               _typeDescriptor.RealizedInterfaceDescriptors.Add( V4xx.IHwAttributeDefHelper.TypeDescriptor );
-               _typeDescriptor.RealizedInterfaceDescriptors.Add( V4xx.IIdentifiableHelper.TypeDescriptor );
-               _typeDescriptor.RealizedInterfaceDescriptors.Add( V4xx.IMultilanguageReferrableHelper.TypeDescriptor );
-               _typeDescriptor.RealizedInterfaceDescriptors.Add( V4xx.IReferrableHelper.TypeDescriptor );
-               _typeDescriptor.RealizedInterfaceDescriptors.Add( V4xx.IAutosarReferrableObjectHelper.TypeDescriptor );
+               _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IHwAttributeDefHelper.TypeDescriptor );
+               _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor );
+               _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor );
+               _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor );
+               _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor );
                _typeDescriptor.RealizedInterfaceDescriptors.Add( Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor );
 
                // Attributes
-               _typeDescriptor.PropertyDescriptors.Add( V4xx.IHwAttributeDefHelper.TypeDescriptor.PropertyDescriptors[ "HwAttributeLiterals" ] );
-               _typeDescriptor.PropertyDescriptors.Add( V4xx.IHwAttributeDefHelper.TypeDescriptor.PropertyDescriptors[ "IsRequired" ] );
-               _typeDescriptor.PropertyDescriptors.Add( V4xx.IHwAttributeDefHelper.TypeDescriptor.PropertyDescriptors[ "UnitRef" ] );
+               _typeDescriptor.PropertyDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IHwAttributeDefHelper.TypeDescriptor.PropertyDescriptors[ "HwAttributeLiterals" ] );
+               _typeDescriptor.PropertyDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IHwAttributeDefHelper.TypeDescriptor.PropertyDescriptors[ "IsRequired" ] );
+               _typeDescriptor.PropertyDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IHwAttributeDefHelper.TypeDescriptor.PropertyDescriptors[ "UnitRef" ] );
 
             }
             return _typeDescriptor;
@@ -403,7 +403,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild( null ); // recursively delete any contained children
             objectToBeDeleted.IsDeleted = true;
          }
-         if ( objectToBeDeleted == null || ShortNameFragments.Contains( objectToBeDeleted as Foundation.IShortNameFragment ) )
+         if ( objectToBeDeleted == null || ShortNameFragments.Contains( objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment ) )
          {
             ShortNameFragments.DeleteChild( objectToBeDeleted ); return;
          }

@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The field must be assigned before any realized-interface or property lookup
                     // below. The self-reference two lines down re-enters this getter, and it ends
                     // only because the field is already non-null at that point.
-                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarDataType)));
+                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IAutosarDataType)));
                     _typeDescriptor.XsdName = "IAutosarDataType";
                     _typeDescriptor.QualifiedName = "AutosarDataType";
                     _typeDescriptor.Description = "Abstract base class for user defined AUTOSAR data types for software.";

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-referencing Add below, so the re-entrant call
                     // returns this instance instead of recursing without end.
-                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarDataTypeObjectRef)));
+                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IAutosarDataTypeObjectRef)));
                     _typeDescriptor.XsdName = "IAutosarDataTypeObjectRef";
                     _typeDescriptor.QualifiedName = "AutosarDataTypeRef";
                     _typeDescriptor.Description = "Interface for object reference. Valid target types are:     ApplicationArrayDataType     ApplicationAssocMapDataType     ApplicationDeferredDataType     ApplicationPrimitiveDataType     ApplicationRecordDataType     CustomCppImplementationDataType     ImplementationDataType     StdCppImplementationDataType";

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-referencing Add below, so that call returns this
                     // instance rather than recursing.
-                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarDataTypeRefConditional)));
+                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IAutosarDataTypeRefConditional)));
                     _typeDescriptor.XsdName = "IAutosarDataTypeRefConditional";
                     _typeDescriptor.QualifiedName = "AutosarDataTypeRefConditional";
                     _typeDescriptor.Description = "This element was generated/modified due to an atpVariation stereotype.";

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-referencing Add below, which would otherwise
                     // re-enter this getter without end.
-                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarEngineeringObject)));
+                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IAutosarEngineeringObject)));
                     _typeDescriptor.XsdName = "IAutosarEngineeringObject";
                     _typeDescriptor.QualifiedName = "AutosarEngineeringObject";
                     _typeDescriptor.Description = "This denotes an engineering object being part of the process. It is a specialization of the abstract class EngineeringObject for usage within AUTOSAR.";

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-referencing Add below, so the re-entrant getter
                     // call returns this instance.
-                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosar)));
+                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IAutosar)));
                     _typeDescriptor.XsdName = "IAutosar";
                     _typeDescriptor.QualifiedName = "AUTOSAR";
                     _typeDescriptor.Description = "Root element of an AUTOSAR description, also the root element in corresponding XML documents.";

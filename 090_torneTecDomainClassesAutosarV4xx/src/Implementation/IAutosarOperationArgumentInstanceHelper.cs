@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-referencing Add below, so the recursive getter call
                     // finds it non-null.
-                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarOperationArgumentInstance)));
+                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IAutosarOperationArgumentInstance)));
                     _typeDescriptor.XsdName = "IAutosarOperationArgumentInstance";
                     _typeDescriptor.QualifiedName = "AutosarOperationArgumentInstance";
                     _typeDescriptor.Description = "This class represents a reference to an argument instance. This way it is possible to reference an argument instance in the occurrence expression formula. The argument instance can target to one of the following arguments: * a whole argument used in an operation of a PortPrototype with ClientServerInterface * an element inside of a composite argument used in an operation of a PortPrototype with ClientServerInterface";

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-referencing Add below, so the re-entrant getter
                     // call returns this instance.
-                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarOperationArgumentInstanceObjectRef)));
+                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IAutosarOperationArgumentInstanceObjectRef)));
                     _typeDescriptor.XsdName = "IAutosarOperationArgumentInstanceObjectRef";
                     _typeDescriptor.QualifiedName = "AutosarOperationArgumentInstanceRef";
                     _typeDescriptor.Description = "Interface for object reference. Valid target types are:     AutosarOperationArgumentInstance";

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-referencing Add below, so the recursive getter call
                     // stops at this instance.
-                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarParameterRef)));
+                    _typeDescriptor = (new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IAutosarParameterRef)));
                     _typeDescriptor.XsdName = "IAutosarParameterRef";
                     _typeDescriptor.QualifiedName = "AutosarParameterRef";
                     _typeDescriptor.Description = "This class represents a reference to a parameter within AUTOSAR which can be one of the following use cases: localParameter: * localParameter which is used as whole (e.g. sharedAxis for curve) autosarVariable: * a parameter provided via PortPrototype which is used as whole (e.g. parameterAccess) * an element inside of a composite local parameter typed by ApplicationDatatype (e.g. sharedAxis for a curve) * an element inside of a composite parameter provided via Port and typed by ApplicationDatatype (e.g. sharedAxis for a curve) autosarParameterInImplDatatype: * an element inside of a composite local parameter typed by ImplementationDatatype * an element inside of a composite parameter provided via PortPrototype and typed by ImplementationDatatype";

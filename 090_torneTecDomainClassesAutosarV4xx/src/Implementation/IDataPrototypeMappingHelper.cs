@@ -20,7 +20,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // The field is assigned before any Add below runs. The self-reference on the first
           // RealizedInterfaceDescriptors line then reads this half-built instance instead of
           // re-entering this block and recursing without end. Keep the assignment first.
-          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDataPrototypeMapping));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDataPrototypeMapping));
           _typeDescriptor.XsdName = @"IDataPrototypeMapping";
           // XsdName keeps the interface-style name, while QualifiedName drops the leading "I" to
           // match the meta-model class name.

@@ -17,7 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // Assigned before the RealizedInterfaceDescriptors calls, so the self-reference below
           // resolves to this instance rather than recursing.
-          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDataPrototypeObjectRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDataPrototypeObjectRef));
           _typeDescriptor.XsdName = @"IDataPrototypeObjectRef";
           _typeDescriptor.QualifiedName = @"DataPrototypeRef";
           _typeDescriptor.Description = @"Interface for object reference. Valid target types are:     ApplicationArrayElement     ApplicationAssocMapElement     ApplicationRecordElement     ArgumentDataPrototype     Field     ParameterDataPrototype     PersistencyDataElement     VariableDataPrototype";

@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (_typeDescriptor == null)
         {
           // The field is set first so that the self-referencing Add below returns this instance.
-          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDataPrototypeReference));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDataPrototypeReference));
           _typeDescriptor.XsdName = @"IDataPrototypeReference";
           _typeDescriptor.QualifiedName = @"DataPrototypeReference";
           _typeDescriptor.Description = @"This meta-class provides the ability to reference a DataPrototype.";

@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (_typeDescriptor == null)
         {
           // The field is set first so that the self-referencing Add below sees this instance.
-          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDataPrototypeTransformationProps));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDataPrototypeTransformationProps));
           _typeDescriptor.XsdName = @"IDataPrototypeTransformationProps";
           _typeDescriptor.QualifiedName = @"DataPrototypeTransformationProps";
           _typeDescriptor.Description = @"DataPrototypeTransformationProps allows to set the attributes for the different TransformationTechnologies that are DataPrototype specific.";

@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (_typeDescriptor == null)
         {
           // Assigned before the Adds, so the self-reference below does not re-enter this block.
-          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDataPrototypeTransformationPropsIdent));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDataPrototypeTransformationPropsIdent));
           _typeDescriptor.XsdName = @"IDataPrototypeTransformationPropsIdent";
           _typeDescriptor.QualifiedName = @"DataPrototypeTransformationPropsIdent";
           // The short name matters when the props are split across files. This element is what

@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (_typeDescriptor == null)
         {
           // Assigned before the Adds, so the self-reference below does not recurse.
-          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDataPrototypeTransformationProps_DataProtototypeInPortInterfaceRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDataPrototypeTransformationProps_DataProtototypeInPortInterfaceRef));
           // XsdName and QualifiedName are identical here and keep the misspelling. Correcting it
           // would break matching of that spelling.
           _typeDescriptor.XsdName = @"IDataPrototypeTransformationProps_DataProtototypeInPortInterfaceRef";

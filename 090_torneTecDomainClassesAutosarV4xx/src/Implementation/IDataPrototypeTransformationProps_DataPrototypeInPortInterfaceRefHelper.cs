@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // The field is assigned first so that the self-reference below returns this instance
           // instead of recursing.
-          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDataPrototypeTransformationProps_DataPrototypeInPortInterfaceRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDataPrototypeTransformationProps_DataPrototypeInPortInterfaceRef));
           _typeDescriptor.XsdName = @"IDataPrototypeTransformationProps_DataPrototypeInPortInterfaceRef";
           _typeDescriptor.QualifiedName = @"IDataPrototypeTransformationProps_DataPrototypeInPortInterfaceRef";
           _typeDescriptor.Description = @"Interface for the elements in a choice collection. Valid element types are:     DataPrototypeInPortInterfaceRef     ImplementationDataTypeElementInPortInterfaceRef";

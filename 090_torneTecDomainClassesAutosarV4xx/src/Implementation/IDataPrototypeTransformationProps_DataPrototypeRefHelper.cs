@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (_typeDescriptor == null)
         {
           // Assigned before the Adds, so the self-reference below resolves without recursion.
-          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDataPrototypeTransformationProps_DataPrototypeRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDataPrototypeTransformationProps_DataPrototypeRef));
           _typeDescriptor.XsdName = @"IDataPrototypeTransformationProps_DataPrototypeRef";
           _typeDescriptor.QualifiedName = @"IDataPrototypeTransformationProps_DataPrototypeRef";
           _typeDescriptor.Description = @"Interface for the elements in a choice collection. Valid element types are:     DataPrototypeWithApplicationDataTypeInSystemRef     ImplementationDataTypeElementInSystemRef";

@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // read therefore returns this partly built instance instead of starting the
                     // build over. If this assignment moved below that read, the getter would call
                     // itself until the stack overflows.
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticExtendedDataRecord));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticExtendedDataRecord));
                     _typeDescriptor.XsdName = "IDiagnosticExtendedDataRecord";
                     _typeDescriptor.QualifiedName = "DiagnosticExtendedDataRecord";
                     _typeDescriptor.Description = "Description of an extended data record.";

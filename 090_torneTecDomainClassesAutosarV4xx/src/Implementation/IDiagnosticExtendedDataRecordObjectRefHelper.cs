@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-reference below, so that the nested read returns
                     // this instance rather than recursing.
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticExtendedDataRecordObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticExtendedDataRecordObjectRef));
                     _typeDescriptor.XsdName = "IDiagnosticExtendedDataRecordObjectRef";
                     // The qualified name ends in "Ref" while the XSD name ends in "ObjectRef". The
                     // two are not derived from each other, so each must be set on its own.

@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-reference below, so that the nested read ends
                     // instead of recursing.
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticExtendedDataRecordRefConditional));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticExtendedDataRecordRefConditional));
                     _typeDescriptor.XsdName = "IDiagnosticExtendedDataRecordRefConditional";
                     _typeDescriptor.QualifiedName = "DiagnosticExtendedDataRecordRefConditional";
                     _typeDescriptor.Description = "This element was generated/modified due to an atpVariation stereotype.";

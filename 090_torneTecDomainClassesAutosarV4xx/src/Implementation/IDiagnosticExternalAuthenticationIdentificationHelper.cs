@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-reference below, so that the nested read returns
                     // this instance.
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticExternalAuthenticationIdentification));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticExternalAuthenticationIdentification));
                     _typeDescriptor.XsdName = "IDiagnosticExternalAuthenticationIdentification";
                     _typeDescriptor.QualifiedName = "DiagnosticExternalAuthenticationIdentification";
                     _typeDescriptor.Description = "This meta-class represents the ability to support the authentication of diagnostic clients.";

@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-reference below, so that the nested read returns
                     // this instance.
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticExternalAuthenticationInterface));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticExternalAuthenticationInterface));
                     _typeDescriptor.XsdName = "IDiagnosticExternalAuthenticationInterface";
                     _typeDescriptor.QualifiedName = "DiagnosticExternalAuthenticationInterface";
                     _typeDescriptor.Description = "This meta-class represents the ability to implement a focused PortInterface for handling the diagnostic client authentication (i.e. convey the Authentication state to the Diagnostic Server instance of the DM) on the adaptive platform.";

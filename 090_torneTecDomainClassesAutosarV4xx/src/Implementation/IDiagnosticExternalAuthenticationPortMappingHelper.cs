@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-reference below, so that the nested read returns
                     // this instance.
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticExternalAuthenticationPortMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticExternalAuthenticationPortMapping));
                     _typeDescriptor.XsdName = "IDiagnosticExternalAuthenticationPortMapping";
                     _typeDescriptor.QualifiedName = "DiagnosticExternalAuthenticationPortMapping";
                     _typeDescriptor.Description = "This mapping class identifies the PortPrototype in the application software that handles the external authentication.";

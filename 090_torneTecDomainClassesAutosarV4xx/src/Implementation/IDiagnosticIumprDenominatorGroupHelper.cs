@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // The field must be set before any RealizedInterfaceDescriptors.Add call. The next
                // lines read TypeDescriptor again, and that read has to find this instance rather
                // than build a new one without end.
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticIumprDenominatorGroup));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticIumprDenominatorGroup));
                _typeDescriptor.XsdName = "IDiagnosticIumprDenominatorGroup";
                _typeDescriptor.QualifiedName = "DiagnosticIumprDenominatorGroup";
                _typeDescriptor.Description = @"This meta-class represents the ability to model a IUMPR denominator groups.";
@@ -47,7 +47,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               _typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
 
               {
-                 Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
+                 torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
                  pd.Name = "IumprRefs";
                  pd.XsdName = "IUMPR-REFS";
                  pd.QualifiedName = "DiagnosticIumprDenominatorGroup.iumpr";

@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // The field must be assigned before the Add calls below. The self-reference at the
                // top of the interface list reads this getter again and must get this same instance
                // back.
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticIumprGroup));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticIumprGroup));
                _typeDescriptor.XsdName = "IDiagnosticIumprGroup";
                _typeDescriptor.QualifiedName = "DiagnosticIumprGroup";
                _typeDescriptor.Description = @"This meta-class represents the ability to model a IUMPR groups.";
@@ -49,7 +49,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                  // GroupIdentifier is still described so that models carrying it can be read, but
                  // it is marked removed. IumprGroupIdentifiers below carries the identifier
                  // instead.
-                 Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
+                 torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
                  pd.Name = "GroupIdentifier";
                  pd.XsdName = "GROUP-IDENTIFIER";
                  pd.QualifiedName = "DiagnosticIumprGroup.groupIdentifier";
@@ -67,7 +67,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               {
                  // This property replaces GroupIdentifier. It is unbounded because resolving the
                  // variation turned the single value into one entry per variant.
-                 Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
+                 torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
                  pd.Name = "IumprGroupIdentifiers";
                  pd.XsdName = "IUMPR-GROUP-IDENTIFIERS";
                  pd.QualifiedName = "DiagnosticIumprGroup.iumprGroupIdentifier";
@@ -85,7 +85,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                  pd.LifeCycleStatus = "valid";
               } 
               {
-                 Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
+                 torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
                  // This has the same shape as IumprRefs on the denominator group: unbounded
                  // references split by the iumpr key.
                  pd.Name = "IumprRefs";

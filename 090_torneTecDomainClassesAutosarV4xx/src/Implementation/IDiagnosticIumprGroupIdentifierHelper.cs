@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field must be assigned before the Add calls. The self-reference below
                // re-enters this getter and must find it set.
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticIumprGroupIdentifier));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticIumprGroupIdentifier));
                _typeDescriptor.XsdName = "IDiagnosticIumprGroupIdentifier";
                _typeDescriptor.QualifiedName = "DiagnosticIumprGroupIdentifier";
                _typeDescriptor.Description = @"This meta-class provides the ability to the define the group identifier for an IumprGroup.";
@@ -38,7 +38,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               {
                  // No type descriptor is added, so GroupId is described as a plain value rather
                  // than a reference or an aggregate.
-                 Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
+                 torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
                  pd.Name = "GroupId";
                  pd.XsdName = "GROUP-ID";
                  pd.QualifiedName = "DiagnosticIumprGroupIdentifier.groupId";

@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field must be assigned before the Add calls. Reading TypeDescriptor again
                // inside this block would otherwise recurse without end.
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticIumpr));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticIumpr));
                _typeDescriptor.XsdName = "IDiagnosticIumpr";
                _typeDescriptor.QualifiedName = "DiagnosticIumpr";
                // Example: if a fault could have been found 30 times and the conditions were
@@ -45,7 +45,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               _typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
 
               {
-                 Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
+                 torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
                  // There is at most one event reference, held through an object-ref type. It is
                  // optional, with lower multiplicity 0.
                  pd.Name = "EventRef";
@@ -59,7 +59,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               } // pd
                
               {
-                 Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
+                 torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
                  // No type descriptor is added, so the ratio kind is a plain single value. It may
                  // be absent.
                  pd.Name = "RatioKind";

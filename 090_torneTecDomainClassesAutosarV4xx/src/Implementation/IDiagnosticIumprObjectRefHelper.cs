@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field must be assigned before the Add calls, because the self-reference below
                // re-enters this getter.
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticIumprObjectRef));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticIumprObjectRef));
                _typeDescriptor.XsdName = "IDiagnosticIumprObjectRef";
                // The qualified name ends in Ref, not ObjectRef, so it differs from the XSD name.
                _typeDescriptor.QualifiedName = "DiagnosticIumprRef";
@@ -39,7 +39,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
               {
-                 Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
+                 torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
                  // DEST has no qualified name, unlike the other properties in these descriptors.
                  pd.Name = "Dest";
                  pd.XsdName = "DEST";

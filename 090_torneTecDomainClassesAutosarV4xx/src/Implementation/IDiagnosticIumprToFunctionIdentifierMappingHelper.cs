@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field must be assigned before the Add calls. The self-reference below
                // re-enters this getter and must get this instance back.
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticIumprToFunctionIdentifierMapping));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticIumprToFunctionIdentifierMapping));
                _typeDescriptor.XsdName = "IDiagnosticIumprToFunctionIdentifierMapping";
                _typeDescriptor.QualifiedName = "DiagnosticIumprToFunctionIdentifierMapping";
                _typeDescriptor.Description = @"This meta-class represents the ability to associate a DiagnosticFunctionIdentifier with a DiagnosticIumpr.";
@@ -49,7 +49,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               {
                  // The function identifier is a single optional reference held through an
                  // object-ref type.
-                 Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
+                 torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
                  pd.Name = "FunctionIdentifierRef";
                  pd.XsdName = "FUNCTION-IDENTIFIER-REF";
                  pd.QualifiedName = "DiagnosticIumprToFunctionIdentifierMapping.functionIdentifier";
@@ -63,7 +63,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               } // pd
                
               {
-                 Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
+                 torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor pd = _typeDescriptor.PropertyDescriptors.AddNew();
                  // This is a single IUMPR reference, unlike the unbounded IumprRefs lists on the
                  // two group types. A mapping links one IUMPR to one function identifier.
                  pd.Name = "IumprRef";

@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// gets this same partly built instance instead of re-entering the build.
 				if ((_typeDescriptor is null))
 				{
-					_typeDescriptor = new global::torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticStorageConditionNeeds));
+					_typeDescriptor = new global::torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticStorageConditionNeeds));
 					_typeDescriptor.XsdName = "IDiagnosticStorageConditionNeeds";
 					_typeDescriptor.QualifiedName = "DiagnosticStorageConditionNeeds";
 					_typeDescriptor.Description = "This meta-class represents the needs of a software-component to provide the capability to set a storage condition.";

@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// through the getter.
 				if ((_typeDescriptor is null))
 				{
-					_typeDescriptor = new global::torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticStorageConditionObjectRef));
+					_typeDescriptor = new global::torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticStorageConditionObjectRef));
 					_typeDescriptor.XsdName = "IDiagnosticStorageConditionObjectRef";
 					_typeDescriptor.QualifiedName = "DiagnosticStorageConditionRef";
 					_typeDescriptor.Description = "Interface for object reference. Valid target types are:     DiagnosticStorageCondition";

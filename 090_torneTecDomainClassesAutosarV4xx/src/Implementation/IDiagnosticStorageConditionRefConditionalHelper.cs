@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// The field is set before the self-add, which reads it through the getter.
 				if ((_typeDescriptor is null))
 				{
-					_typeDescriptor = new global::torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticStorageConditionRefConditional));
+					_typeDescriptor = new global::torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticStorageConditionRefConditional));
 					_typeDescriptor.XsdName = "IDiagnosticStorageConditionRefConditional";
 					_typeDescriptor.QualifiedName = "DiagnosticStorageConditionRefConditional";
 					_typeDescriptor.Description = "This element was generated/modified due to an atpVariation stereotype.";

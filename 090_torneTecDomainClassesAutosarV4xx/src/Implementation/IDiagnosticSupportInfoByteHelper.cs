@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// The field is assigned before the self-add below reads it back.
 				if ((_typeDescriptor is null))
 				{
-					_typeDescriptor = new global::torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticSupportInfoByte));
+					_typeDescriptor = new global::torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSupportInfoByte));
 					_typeDescriptor.XsdName = "IDiagnosticSupportInfoByte";
 					_typeDescriptor.QualifiedName = "DiagnosticSupportInfoByte";
 					_typeDescriptor.Description = "This meta-class defines the support information (typically byte A) to declare the usability of the DataElements within the so-called packeted PIDs (e.g. PID$68).";

@@ -13,7 +13,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// The field must be set before the self-add below reads it back.
 				if ((_typeDescriptor is null))
 				{
-					_typeDescriptor = new global::torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticTestIdentifier));
+					_typeDescriptor = new global::torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticTestIdentifier));
 					_typeDescriptor.XsdName = "IDiagnosticTestIdentifier";
 					_typeDescriptor.QualifiedName = "DiagnosticTestIdentifier";
 					_typeDescriptor.Description = "This meta-class represents the ability to create a diagnostic test identifier.";

@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // The field is assigned before any interface or property is added, so a lookup that
             // comes back to this getter during the build gets the half-built instance and does not
             // recurse without end.
-            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticTroubleCodeProps));
+            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticTroubleCodeProps));
             _typeDescriptor.XsdName = "IDiagnosticTroubleCodeProps"; // xsd name
             _typeDescriptor.QualifiedName = "DiagnosticTroubleCodeProps"; // qn name
             _typeDescriptor.Description = @"This element defines common Dtc properties that can be reused by different DTCs.";

@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             // The field is assigned before the self-reference below, so the getter returns this
             // instance rather than recursing.
-            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticTroubleCodePropsObjectRef));
+            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticTroubleCodePropsObjectRef));
             _typeDescriptor.XsdName = "IDiagnosticTroubleCodePropsObjectRef"; // xsd name
             _typeDescriptor.QualifiedName = "DiagnosticTroubleCodePropsRef"; // qn name
             // The description flattens the summary's line break into spaces.

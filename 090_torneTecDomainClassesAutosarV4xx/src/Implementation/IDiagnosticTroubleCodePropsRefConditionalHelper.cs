@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           if (_typeDescriptor == null)
           {
             // The field is set first so that the self-entry on the next lines does not rebuild.
-            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticTroubleCodePropsRefConditional));
+            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticTroubleCodePropsRefConditional));
             _typeDescriptor.XsdName = "IDiagnosticTroubleCodePropsRefConditional"; // xsd name
             _typeDescriptor.QualifiedName = "DiagnosticTroubleCodePropsRefConditional"; // qn name
             _typeDescriptor.Description = @"This element was generated/modified due to an atpVariation stereotype.";

@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             // The field is assigned before the self-reference so that the getter returns the
             // in-progress instance.
-            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticTroubleCodeRefConditional));
+            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IDiagnosticTroubleCodeRefConditional));
             _typeDescriptor.XsdName = "IDiagnosticTroubleCodeRefConditional"; // xsd name
             _typeDescriptor.QualifiedName = "DiagnosticTroubleCodeRefConditional"; // qn name
             _typeDescriptor.Description = @"This element was generated/modified due to an atpVariation stereotype.";

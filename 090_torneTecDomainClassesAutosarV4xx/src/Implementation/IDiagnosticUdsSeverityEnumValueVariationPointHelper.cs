@@ -60,7 +60,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
             ipmd.TypeDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwSystemconstSyscStringObjectRefHelper.TypeDescriptor );
             ipmd.TypeDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwSystemconstSyscObjectRefHelper.TypeDescriptor );
-            ipmd.TypeDescriptors.Add( torneTec.DomainClasses.Autosar.Foundation.Implementation.IStringObjectHelper.TypeDescriptor );
+            ipmd.TypeDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IStringObjectHelper.TypeDescriptor );
 
             ipmd.LowerMultiplicity = 0;
             // A lower bound of 0 and an upper bound of int.MaxValue mean the collection may be

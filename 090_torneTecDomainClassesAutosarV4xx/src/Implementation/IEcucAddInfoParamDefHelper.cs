@@ -17,7 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (_typeDescriptor == null)
             {
                // Type descriptor for IEcucAddInfoParamDef.
-               _typeDescriptor = new TypeDescriptor(typeof(Implementation.IEcucAddInfoParamDef))
+               _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IEcucAddInfoParamDef))
                {
                   XsdName = "IEcucAddInfoParamDef",
                   QualifiedName = "EcucAddInfoParamDef",

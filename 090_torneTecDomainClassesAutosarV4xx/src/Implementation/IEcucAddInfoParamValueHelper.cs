@@ -17,7 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (_typeDescriptor == null)
             {
                // Type descriptor for IEcucAddInfoParamValue.
-               _typeDescriptor = new TypeDescriptor(typeof(Implementation.IEcucAddInfoParamValue))
+               _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IEcucAddInfoParamValue))
                {
                   XsdName = "IEcucAddInfoParamValue",
                   QualifiedName = "EcucAddInfoParamValue",

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (_typeDescriptor == null)
             {
                // Type descriptor for IEcucBooleanParamDef.
-               _typeDescriptor = new TypeDescriptor(typeof(Implementation.IEcucBooleanParamDef))
+               _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IEcucBooleanParamDef))
                {
                   XsdName = "IEcucBooleanParamDef",
                   QualifiedName = "EcucBooleanParamDef",

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (_typeDescriptor == null)
             {
                // Type descriptor for IEcucChoiceContainerDef.
-               _typeDescriptor = new TypeDescriptor(typeof(Implementation.IEcucChoiceContainerDef))
+               _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IEcucChoiceContainerDef))
                {
                   XsdName = "IEcucChoiceContainerDef",
                   QualifiedName = "EcucChoiceContainerDef",

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (_typeDescriptor == null)
             {
                // Type descriptor for IEcucChoiceReferenceDef.
-               _typeDescriptor = new TypeDescriptor(typeof(Implementation.IEcucChoiceReferenceDef))
+               _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IEcucChoiceReferenceDef))
                {
                   XsdName = "IEcucChoiceReferenceDef",
                   QualifiedName = "EcucChoiceReferenceDef",

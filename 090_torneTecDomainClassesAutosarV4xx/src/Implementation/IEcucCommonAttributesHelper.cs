@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (_typeDescriptor == null)
             {
                // Type descriptor for IEcucCommonAttributes.
-               _typeDescriptor = new TypeDescriptor(typeof(Implementation.IEcucCommonAttributes))
+               _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IEcucCommonAttributes))
                {
                   XsdName = "IEcucCommonAttributes",
                   QualifiedName = "EcucCommonAttributes",

@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                         "ttern matches.";
                     _typeDescriptor.IsInterface = true;
                     _typeDescriptor.LifeCycleStatus = "valid";
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.GalroDorElementHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.GalroDorElementHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                     // Action has no type descriptor attached.
                     global::torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor action = _typeDescriptor.PropertyDescriptors.AddNew();

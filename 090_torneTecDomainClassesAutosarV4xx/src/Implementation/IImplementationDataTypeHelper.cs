@@ -17,7 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
              // instead of recursing without end.
              if ( (object)(_typeDescriptor) == null ) 
              {
-                 _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IImplementationDataType) );
+                 _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof(torneTec.DomainClasses.Autosar.V4xx.IImplementationDataType) );
                  _typeDescriptor.XsdName = "IImplementationDataType";
                  _typeDescriptor.QualifiedName = "ImplementationDataType";
                  _typeDescriptor.Description = "Describes a reusable data type on the implementation level. This will typically correspond to a typedef in C-code.";

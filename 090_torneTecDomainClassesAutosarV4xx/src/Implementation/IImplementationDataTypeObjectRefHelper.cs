@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
              // rather than recursing, and there is no thread synchronization.
              if ( (object)(_typeDescriptor) == null ) 
              {
-                 _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IImplementationDataTypeObjectRef) );
+                 _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof(torneTec.DomainClasses.Autosar.V4xx.IImplementationDataTypeObjectRef) );
                  _typeDescriptor.XsdName = "IImplementationDataTypeObjectRef";
                  _typeDescriptor.QualifiedName = "ImplementationDataTypeRef";
                  _typeDescriptor.Description = "Interface for object reference. Valid target types are:     ImplementationDataType";

@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
              // lookups see this instance; no lock guards concurrent first access.
              if ( (object)(_typeDescriptor) == null ) 
              {
-                 _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IImplementationDataTypeSubElementRef) );
+                 _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof(torneTec.DomainClasses.Autosar.V4xx.IImplementationDataTypeSubElementRef) );
                  _typeDescriptor.XsdName = "IImplementationDataTypeSubElementRef";
                  _typeDescriptor.QualifiedName = "ImplementationDataTypeSubElementRef";
                  _typeDescriptor.Description = "This meta-class represents the specialization of SubElementMapping with respect to ImplementationDataTypes.";

@@ -18,7 +18,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
              // several threads is unsynchronized.
              if ( (object)(_typeDescriptor) == null ) 
              {
-                 _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IImplementationElementInParameterInstanceRef) );
+                 _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof(torneTec.DomainClasses.Autosar.V4xx.IImplementationElementInParameterInstanceRef) );
                  _typeDescriptor.XsdName = "IImplementationElementInParameterInstanceRef";
                  _typeDescriptor.QualifiedName = "ImplementationElementInParameterInstanceRef";
                  _typeDescriptor.Description = "Describes a reference to a particular ImplementationDataTypeElement instance in the context of a given ParameterDataPrototype. Thus it refers to a particular element in the implementation description of a software data structure. Use Case: The RTE generator publishes its generated structure of calibration parameters in its BSW module description using the \"constantMemory\" role of ParameterDataPrototypes. Each ParameterDataPrototype describes a group of single calibration parameters. In order to point to these single parameters, this \"instance ref\" is needed. Note that this class follows the pattern of an InstanceRef but is not implemented based on the abstract classes because the ImplementationDataType isnt either, especially because ImplementationDataTypeElement isnt derived from AtpPrototype.";

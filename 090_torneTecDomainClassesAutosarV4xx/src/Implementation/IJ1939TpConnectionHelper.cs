@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     // self-registration below reads the property again, and it then gets this
                     // instance instead of starting another build. If the assignment came after
                     // those calls, the getter would recurse without end.
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IJ1939TpConnection));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IJ1939TpConnection));
                     // The schema name keeps the interface prefix, while the qualified name drops
                     // it. Code that looks descriptors up must use whichever of the two it was
                     // written against.

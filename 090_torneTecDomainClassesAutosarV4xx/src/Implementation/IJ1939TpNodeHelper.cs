@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 // The field is assigned before any other step, so the self-reference below returns
                 // the same instance and does not rebuild.
                 if ((_typeDescriptor == null)) {
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IJ1939TpNode));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IJ1939TpNode));
                     _typeDescriptor.XsdName = "IJ1939TpNode";
                     _typeDescriptor.QualifiedName = "J1939TpNode";
                     _typeDescriptor.Description = "TP Node (Sender or Receiver) provides the TP Address and the connection to the Topology description.";

@@ -12,7 +12,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         public static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor TypeDescriptor {
             get {
                 if ((_typeDescriptor == null)) {
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IJ1939TpNodeObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IJ1939TpNodeObjectRef));
                     _typeDescriptor.XsdName = "IJ1939TpNodeObjectRef";
                     // The qualified name ends in "Ref", unlike the C# type name "ObjectRef".
                     _typeDescriptor.QualifiedName = "J1939TpNodeRef";

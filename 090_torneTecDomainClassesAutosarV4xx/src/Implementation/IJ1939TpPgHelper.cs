@@ -14,7 +14,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 // The field is set before the self-reference below, which keeps the nested read
                 // from rebuilding.
                 if ((_typeDescriptor == null)) {
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IJ1939TpPg));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IJ1939TpPg));
                     _typeDescriptor.XsdName = "IJ1939TpPg";
                     _typeDescriptor.QualifiedName = "J1939TpPg";
                     _typeDescriptor.Description = "A J1939TpPg represents one J1939 message (parameter group, PG) identified by the PGN (parameter group number) that can be received or transmitted via J1939Tp.";

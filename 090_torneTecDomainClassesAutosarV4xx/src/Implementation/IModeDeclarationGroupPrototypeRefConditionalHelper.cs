@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
           {
-            Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+            torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
             propertyDescriptor.Name = @"ModeDeclarationGroupPrototypeRef";
             propertyDescriptor.XsdName = @"MODE-DECLARATION-GROUP-PROTOTYPE-REF";
             propertyDescriptor.QualifiedName = @"ModeDeclarationGroupPrototype";

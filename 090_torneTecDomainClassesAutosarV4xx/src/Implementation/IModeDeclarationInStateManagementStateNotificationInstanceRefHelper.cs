@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IAtpInstanceRefHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
           {
-            Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+            torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
             // This is the context part of the instance reference, typed as a reference to a
             // ModeDeclarationGroupPrototype.
             propertyDescriptor.Name = @"ContextModeDeclarationGroupPrototypeRef";
@@ -49,7 +49,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             propertyDescriptor.LifeCycleStatus = @"draft";
           }
           {
-            Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+            torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
             // This is the target part of the instance reference, typed as a reference to a single
             // ModeDeclaration.
             propertyDescriptor.Name = @"TargetModeDeclarationRef";

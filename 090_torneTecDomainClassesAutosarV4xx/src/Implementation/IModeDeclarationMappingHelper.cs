@@ -38,7 +38,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarReferrableObjectHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
           {
-            Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+            torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
             // The plural name and XML tag follow the many-valued multiplicity set below.
             propertyDescriptor.Name = @"FirstModeRefs";
             propertyDescriptor.XsdName = @"FIRST-MODE-REFS";
@@ -54,7 +54,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             propertyDescriptor.LifeCycleStatus = @"valid";
           }
           {
-            Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+            torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
             // Single-valued counterpart of FirstModeRefs. A mapping with several first modes still
             // has at most one second mode, e.g. three first modes mapped to one second mode.
             propertyDescriptor.Name = @"SecondModeRef";

@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// added. The next lines read this helper's own TypeDescriptor, and the helpers
 					// they call may read it again. Because the field is already non-null, those
 					// reads return this partly built instance instead of recursing without end.
-					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISeparateSignalPath));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ISeparateSignalPath));
 					_typeDescriptor.XsdName = @"ISeparateSignalPath";
 					_typeDescriptor.QualifiedName = @"SeparateSignalPath";
 					_typeDescriptor.Description = @"The SeparateSignalPath describes that two SwcToSwcSignals and/or SwcToSwcOperationArguments shall not take the same way (Signal Path) in the topology (e.g. Redundancy). This means that the signals are not allowed to share even a single physical channel in their path.";

@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The field is assigned before the self-reference on the realized-interface
 					// list is added. This lets the nested read of TypeDescriptor return this
 					// instance rather than start another build.
-					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISequenceCounterMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ISequenceCounterMapping));
 					_typeDescriptor.XsdName = @"ISequenceCounterMapping";
 					_typeDescriptor.QualifiedName = @"SequenceCounterMapping";
 					_typeDescriptor.Description = @"The purpose of sequence counters is to map a response to the correct request of a known client. The SequenceCounter is mapped to the requestGroup and to the responseGroup.";

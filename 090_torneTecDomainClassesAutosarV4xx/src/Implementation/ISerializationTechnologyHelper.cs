@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The field is assigned before the realized interfaces are added. The
 					// self-reference on the next list, and any helper that refers back to this
 					// type, then sees a non-null descriptor instead of recursing.
-					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISerializationTechnology));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ISerializationTechnology));
 					_typeDescriptor.XsdName = @"ISerializationTechnology";
 					_typeDescriptor.QualifiedName = @"SerializationTechnology";
 					// The text is stored exactly as given, including its escaped markup. Anything

@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// Assigning the field first lets the self-reference below resolve to this
 					// instance. It also covers the read from ISerializationTechnologyHelper if
 					// that helper reaches back here.
-					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISerializationTechnologyObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ISerializationTechnologyObjectRef));
 					_typeDescriptor.XsdName = @"ISerializationTechnologyObjectRef";
 					_typeDescriptor.QualifiedName = @"SerializationTechnologyRef";
 					_typeDescriptor.Description = @"Interface for object reference. Valid target types are:     SerializationTechnology";

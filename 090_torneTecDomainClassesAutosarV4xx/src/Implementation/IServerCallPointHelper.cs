@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The field is assigned before the realized interfaces are filled. This way
 					// the self-reference and any cycle back through base helpers return this
 					// instance instead of looping.
-					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IServerCallPoint));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IServerCallPoint));
 					_typeDescriptor.XsdName = @"IServerCallPoint";
 					_typeDescriptor.QualifiedName = @"ServerCallPoint";
 					_typeDescriptor.Description = @"If a RunnableEntity owns a ServerCallPoint it is entitled to invoke a particular ClientServerOperation of a specific RPortPrototype of the corresponding AtomicSwComponentType";

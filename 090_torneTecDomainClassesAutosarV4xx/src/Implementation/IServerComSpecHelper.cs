@@ -20,7 +20,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned first so that the self-reference and any helper
 					// reading this type back during construction see a non-null instance.
-					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IServerComSpec));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IServerComSpec));
 					_typeDescriptor.XsdName = @"IServerComSpec";
 					_typeDescriptor.QualifiedName = @"ServerComSpec";
 					// The description is stored as given, with its CP and AP restriction markers

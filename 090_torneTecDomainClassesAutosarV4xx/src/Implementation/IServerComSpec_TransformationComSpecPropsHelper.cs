@@ -20,7 +20,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is set before the realized interfaces are added, so the
 					// self-reference below returns this instance.
-					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IServerComSpec_TransformationComSpecProps));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IServerComSpec_TransformationComSpecProps));
 					_typeDescriptor.XsdName = @"IServerComSpec_TransformationComSpecProps";
 					// The qualified name is the interface name itself, not a model-element name
 					// like the other descriptors.

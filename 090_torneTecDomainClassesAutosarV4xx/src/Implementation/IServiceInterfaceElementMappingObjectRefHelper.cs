@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // self-reference in the interface list then reads this same property and finds
                     // the field already set, so the getter returns this partly built instance
                     // instead of recursing forever.
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IServiceInterfaceElementMappingObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IServiceInterfaceElementMappingObjectRef));
                     _typeDescriptor.XsdName = "IServiceInterfaceElementMappingObjectRef";
                     _typeDescriptor.QualifiedName = "ServiceInterfaceElementMappingRef";
                     _typeDescriptor.Description = "Interface for object reference. Valid target types are:     ServiceInterfaceEventMapping     ServiceInterfaceFieldMapping     ServiceInterfaceMethodMapping     ServiceInterfaceTriggerMapping";

@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The assignment comes first so the self-add below, and any helper that reads
                     // this property back during the build, get this instance rather than starting
                     // a second build.
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IServiceInterfaceElementSecureComConfig));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IServiceInterfaceElementSecureComConfig));
                     _typeDescriptor.XsdName = "IServiceInterfaceElementSecureComConfig";
                     _typeDescriptor.QualifiedName = "ServiceInterfaceElementSecureComConfig";
                     _typeDescriptor.Description = "This element allows to secure the communication of the referenced ServiceInterface element.";

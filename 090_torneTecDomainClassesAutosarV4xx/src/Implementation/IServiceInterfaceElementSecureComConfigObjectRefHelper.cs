@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is set before the self-add so that the recursive read of this
                     // property returns the new instance instead of re-entering the build.
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IServiceInterfaceElementSecureComConfigObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IServiceInterfaceElementSecureComConfigObjectRef));
                     _typeDescriptor.XsdName = "IServiceInterfaceElementSecureComConfigObjectRef";
                     _typeDescriptor.QualifiedName = "ServiceInterfaceElementSecureComConfigRef";
                     _typeDescriptor.Description = "Interface for object reference. Valid target types are:     ServiceInterfaceElementSecureComConfig";

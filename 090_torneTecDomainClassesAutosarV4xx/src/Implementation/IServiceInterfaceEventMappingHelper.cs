@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The assignment comes before the interface list because the list starts with
                     // this same property. Reading it back must find the field already set.
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IServiceInterfaceEventMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IServiceInterfaceEventMapping));
                     _typeDescriptor.XsdName = "IServiceInterfaceEventMapping";
                     _typeDescriptor.QualifiedName = "ServiceInterfaceEventMapping";
                     _typeDescriptor.Description = "This meta-class allows to define a mapping between events of ServiceInterfaces that are mapped to each other by the ServiceInterfaceMapping.";

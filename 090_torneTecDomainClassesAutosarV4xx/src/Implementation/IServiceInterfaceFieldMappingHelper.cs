@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is assigned first so the self-reference that starts the interface
                     // list resolves to this instance and does not recurse.
-                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IServiceInterfaceFieldMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IServiceInterfaceFieldMapping));
                     _typeDescriptor.XsdName = "IServiceInterfaceFieldMapping";
                     _typeDescriptor.QualifiedName = "ServiceInterfaceFieldMapping";
                     _typeDescriptor.Description = "This meta-class allows to define a mapping between fields of ServiceInterfaces that are mapped to each other by the ServiceInterfaceMapping.";

@@ -616,7 +616,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // unconsumed.
             if (this.VariationPoint != null)
             {
-                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 this.VariationPoint.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -625,7 +625,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // direction is left out entirely rather than written as its default member.
             if (HasCommunicationDirection)
             {
-                xmlWriter.WriteStartElement("COMMUNICATION-DIRECTION", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("COMMUNICATION-DIRECTION", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 // The enum member name is written as it is. The reader parses the text with
                 // TryParseEnum, so renaming a member changes the file format.
                 xmlWriter.WriteString(this.CommunicationDirection.ToString());
@@ -636,7 +636,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // still produces an empty element.
             if (_communicationMode != null)
             {
-                xmlWriter.WriteStartElement("COMMUNICATION-MODE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("COMMUNICATION-MODE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.CommunicationMode);
                 xmlWriter.WriteEndElement();
             }
@@ -645,10 +645,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // collection is still empty, so the written output is the same.
             if (ContainedISignalIPduGroupRefs.Count > 0)
             {
-                xmlWriter.WriteStartElement("CONTAINED-I-SIGNAL-I-PDU-GROUP-REFS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("CONTAINED-I-SIGNAL-I-PDU-GROUP-REFS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 foreach (V4xx.IISignalIPduGroupObjectRef item in this.ContainedISignalIPduGroupRefs)
                 {
-                    xmlWriter.WriteStartElement("CONTAINED-I-SIGNAL-I-PDU-GROUP-REF", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("CONTAINED-I-SIGNAL-I-PDU-GROUP-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     item.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -658,13 +658,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
             if (ISignalIPdus.Count > 0)
             {
-                xmlWriter.WriteStartElement("I-SIGNAL-I-PDUS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("I-SIGNAL-I-PDUS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 // The foreach casts each item to the concrete ISignalIPduRefConditional class. An
                 // item of another type that implements the interface throws InvalidCastException
                 // here.
                 foreach (V4xx.Implementation.ISignalIPduRefConditional item in this.ISignalIPdus)
                 {
-                    xmlWriter.WriteStartElement("I-SIGNAL-I-PDU-REF-CONDITIONAL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("I-SIGNAL-I-PDU-REF-CONDITIONAL", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     item.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -674,12 +674,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
             if (NmPdus.Count > 0)
             {
-                xmlWriter.WriteStartElement("NM-PDUS", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-PDUS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 // The foreach casts each item to the concrete NmPduRefConditional class. Any other
                 // implementation of the interface throws InvalidCastException here.
                 foreach (V4xx.Implementation.NmPduRefConditional item in this.NmPdus)
                 {
-                    xmlWriter.WriteStartElement("NM-PDU-REF-CONDITIONAL", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("NM-PDU-REF-CONDITIONAL", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     item.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }

@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field must be assigned before the realized-interface list is filled,
                     // because the self-reference below reads this same property again.
-                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.Foundation.IUserDefinedTransformationProps));
+                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IUserDefinedTransformationProps));
                     _typeDescriptor.XsdName = "IUserDefinedTransformationProps";
                     _typeDescriptor.QualifiedName = "UserDefinedTransformationProps";
                     _typeDescriptor.Description = "The class UserDefinedTransformationProps specifies specific configuration properties of a user defined serializer.";

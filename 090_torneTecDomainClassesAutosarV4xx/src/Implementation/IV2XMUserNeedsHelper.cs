@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field must be assigned before the realized-interface list is filled,
                     // because the self-reference below reads this same property again.
-                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.Foundation.IV2XMUserNeeds));
+                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IV2XMUserNeeds));
                     _typeDescriptor.XsdName = "IV2XMUserNeeds";
                     _typeDescriptor.QualifiedName = "V2xMUserNeeds";
                     _typeDescriptor.Description = "This meta-class represents the ability to express service needs for the V2x management.";

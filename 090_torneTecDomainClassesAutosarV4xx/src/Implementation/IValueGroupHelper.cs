@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field must be set before anything reads TypeDescriptor again, both in
                     // the realized list and in the ChoiceItems types below.
-                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.Foundation.IValueGroup));
+                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IValueGroup));
                     _typeDescriptor.XsdName = "IValueGroup";
                     _typeDescriptor.QualifiedName = "ValueGroup";
                     _typeDescriptor.Description = "This element enables values to be grouped. It can be used to perform row and column-orientated groupings, so that these can be rendered properly e.g. as a table.";

@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigning the field first lets the self-reference below return this instance
                     // instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.Foundation.IValueGroup_ChoiceItem));
+                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IValueGroup_ChoiceItem));
                     _typeDescriptor.XsdName = "IValueGroup_ChoiceItem";
                     // Here the qualified name keeps the leading I, unlike most descriptors in this
                     // set.

@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigning the field first lets the self-reference below return this instance
                     // instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.Foundation.IValueList));
+                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IValueList));
                     _typeDescriptor.XsdName = "IValueList";
                     _typeDescriptor.QualifiedName = "IValueList";
                     _typeDescriptor.Description = "This is a generic list of numerical values.";

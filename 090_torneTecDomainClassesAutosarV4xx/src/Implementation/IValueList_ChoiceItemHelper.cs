@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigning the field first lets the self-reference below return this instance
                     // instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.Foundation.IValueList_ChoiceItem));
+                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IValueList_ChoiceItem));
                     _typeDescriptor.XsdName = "IValueList_ChoiceItem";
                     // Here the qualified name keeps the leading I, as the XSD name does.
                     _typeDescriptor.QualifiedName = "IValueList_ChoiceItem";

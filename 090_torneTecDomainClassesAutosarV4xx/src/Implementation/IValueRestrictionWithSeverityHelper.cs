@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigning the field first lets the self-reference below return this instance
                     // instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.Foundation.IValueRestrictionWithSeverity));
+                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IValueRestrictionWithSeverity));
                     _typeDescriptor.XsdName = "IValueRestrictionWithSeverity";
                     _typeDescriptor.QualifiedName = "ValueRestrictionWithSeverity";
                     _typeDescriptor.Description = "Specifies valid values of primitive data types. A value is valid if all rules defined by this ValueRestriction evaluate to true.";

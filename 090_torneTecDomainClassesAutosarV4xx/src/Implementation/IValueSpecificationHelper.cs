@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigning the field first lets the self-reference below return this instance
                     // instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.Foundation.IValueSpecification));
+                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IValueSpecification));
                     _typeDescriptor.XsdName = "IValueSpecification";
                     _typeDescriptor.QualifiedName = "ValueSpecification";
                     _typeDescriptor.Description = "Base class for expressions leading to a value which can be used to initialize a data object.";

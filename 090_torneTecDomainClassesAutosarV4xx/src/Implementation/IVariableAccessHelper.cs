@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field must be set before the self-reference below, which otherwise would
                     // rebuild the descriptor without end.
-                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.Foundation.IVariableAccess));
+                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IVariableAccess));
                     _typeDescriptor.XsdName = "IVariableAccess";
                     _typeDescriptor.QualifiedName = "VariableAccess";
                     _typeDescriptor.Description = "The presence of a VariableAccess implies that a RunnableEntity needs access to a VariableDataPrototype. The kind of access is specified by the role in which the class is used.";

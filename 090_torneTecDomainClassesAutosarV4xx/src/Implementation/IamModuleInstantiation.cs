@@ -51,7 +51,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          get { return _localComAccessControlEnabled; }
          set
          {
-            if (!torneTec.DomainClasses.Autosar.Foundation.Implementation.DomainClassHelpers.CheckBooleanFacets(value))
+            if (!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckBooleanFacets(value))
             {
                torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(ElementPath, "LocalComAccessControlEnabled", value));
             }
@@ -68,7 +68,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          get { return _remoteAccessControlEnabled; }
          set
          {
-            if (!torneTec.DomainClasses.Autosar.Foundation.Implementation.DomainClassHelpers.CheckBooleanFacets(value))
+            if (!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckBooleanFacets(value))
             {
                torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(ElementPath, "RemoteAccessControlEnabled", value));
             }
@@ -360,7 +360,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (GrantRefs.Count > 0)
          {
             xmlWriter.WriteStartElement("GRANT-REFS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
-            foreach (torneTec.DomainClasses.Autosar.V4xx.Implementation.IGrantObjectRef refItem in GrantRefs)
+            foreach (torneTec.DomainClasses.Autosar.V4xx.IGrantObjectRef refItem in GrantRefs)
             {
                xmlWriter.WriteStartElement("GRANT-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                refItem.WriteAsXml(xmlWriter);

@@ -1,3 +1,4 @@
+using torneTec.DomainClasses.Autosar.Foundation.Validation;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;

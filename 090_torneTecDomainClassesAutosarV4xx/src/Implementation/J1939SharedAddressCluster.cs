@@ -208,7 +208,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// links it to the base type's descriptor.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(J1939SharedAddressCluster));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(J1939SharedAddressCluster));
 					_typeDescriptor.XsdName = "J-1939-SHARED-ADDRESS-CLUSTER";
 					_typeDescriptor.QualifiedName = "J1939SharedAddressCluster";
 					_typeDescriptor.Description = "This meta-class represents the ability to identify several J1939Clusters that share a common address space for the routing of messages";

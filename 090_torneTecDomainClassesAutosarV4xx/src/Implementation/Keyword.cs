@@ -382,7 +382,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // empty element.
             if (this._abbrName != null)
             {
-                xmlWriter.WriteStartElement("ABBR-NAME", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("ABBR-NAME", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.AbbrName);
                 xmlWriter.WriteEndElement();
             }
@@ -391,10 +391,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // wrapper.
             if (this.Classifications.Count > 0)
             {
-                xmlWriter.WriteStartElement("CLASSIFICATIONS", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("CLASSIFICATIONS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 foreach (string item in this.Classifications)
                 {
-                    xmlWriter.WriteStartElement("CLASSIFICATION", Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("CLASSIFICATION", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     xmlWriter.WriteString(item);
                     xmlWriter.WriteEndElement();
                 }

@@ -183,7 +183,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Created on first access, so the collection is never null and reading it always
                 // allocates one.
                 if (_choiceItems == null) {
-                    _choiceItems = new Autosar.V4xx.Implementation.LabeledItem_ChoiceItemsCollection(this);
+                    _choiceItems = new torneTec.DomainClasses.Autosar.V4xx.Implementation.LabeledItem_ChoiceItemsCollection(this);
                 }
                 return _choiceItems;
             }

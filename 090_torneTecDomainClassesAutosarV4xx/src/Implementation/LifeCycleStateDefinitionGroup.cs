@@ -302,7 +302,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       
          if (propertyName == "VariationPoint")
          {
-            VariationPoint = value as torneTec.DomainClasses.Autosar.V4xx.Implementation.IVariationPoint;
+            VariationPoint = value as torneTec.DomainClasses.Autosar.V4xx.IVariationPoint;
             return true;
             
          }
@@ -310,7 +310,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (propertyName == "BlueprintPolicys")
          {
             BlueprintPolicys.Clear();
-                           foreach (torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprint_BlueprintPolicy var in (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>))
+                           foreach (torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprint_BlueprintPolicy var in (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>))
                {
                   BlueprintPolicys.Add(var);
                }
@@ -325,7 +325,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (propertyName == "LcStates")
          {
             LcStates.Clear();
-                           foreach (torneTec.DomainClasses.Autosar.V4xx.Implementation.ILifeCycleState var in (value as IEnumerable<ILifeCycleState>))
+                           foreach (torneTec.DomainClasses.Autosar.V4xx.ILifeCycleState var in (value as IEnumerable<ILifeCycleState>))
                {
                   LcStates.Add(var);
                }

@@ -248,7 +248,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// members are skipped.
 			visitor.CurrentLevel++;
 
-			if( (visitor.CurrentLevel <= visitor.MaxLevel) && (((System.Collections.Generic.ICollection<torneTec.DomainClasses.Autosar.Foundation.IShortNameFragment>)ShortNameFragments).Count > 0) )
+			if( (visitor.CurrentLevel <= visitor.MaxLevel) && (((System.Collections.Generic.ICollection<torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment>)ShortNameFragments).Count > 0) )
 			{
 				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(ShortNameFragments)).AcceptVisitor( visitor, "ShortNameFragments" );
 			}
@@ -273,7 +273,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(Introduction)).AcceptVisitor( visitor, "Introduction" );
 			}
 
-			if( (visitor.CurrentLevel <= visitor.MaxLevel) && (((System.Collections.Generic.ICollection<torneTec.DomainClasses.Autosar.Foundation.IAnnotation>)Annotations).Count > 0) )
+			if( (visitor.CurrentLevel <= visitor.MaxLevel) && (((System.Collections.Generic.ICollection<torneTec.DomainClasses.Autosar.V4xx.IAnnotation>)Annotations).Count > 0) )
 			{
 				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(Annotations)).AcceptVisitor( visitor, "Annotations" );
 			}

@@ -591,7 +591,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
                     }
                     // A direct cast is used, so a value that is not this enum type, including a
                     // boxed int, throws InvalidCastException.
-                    TrustedPlatformExecutableLaunchBehavior = (torneTec.DomainClasses.Autosar.V4xx.Implementation.TrustedPlatformExecutableLaunchBehaviorEnum)value;
+                    TrustedPlatformExecutableLaunchBehavior = (torneTec.DomainClasses.Autosar.V4xx.TrustedPlatformExecutableLaunchBehaviorEnum)value;
                     return true;
             }
             return false;

@@ -1,3 +1,4 @@
+using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 {
    using System;

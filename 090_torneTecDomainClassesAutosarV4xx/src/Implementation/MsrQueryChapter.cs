@@ -546,7 +546,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // A value that does not parse leaves Break unset. The object and property name are
                 // passed so the failure can be attributed to them.
-                if (XmlFormatUtilities.TryParseEnum<V4xx.Implementation.ChapterEnumBreak>(xmlReader.ReadContentAsString().Replace("-", "_"), out ChapterEnumBreak _break, this, "Break"))
+                if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.ChapterEnumBreak>(xmlReader.ReadContentAsString().Replace("-", "_"), out ChapterEnumBreak _break, this, "Break"))
                 {
                     this.Break = _break;
                 }
@@ -557,7 +557,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (xmlReader.LocalName == "KEEP-WITH-PREVIOUS")
             {
                 // As with BREAK, a value that does not parse leaves KeepWithPrevious unset.
-                if (XmlFormatUtilities.TryParseEnum<V4xx.Implementation.KeepWithPreviousEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out KeepWithPreviousEnum keepWithPrevious, this, "KeepWithPrevious"))
+                if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.KeepWithPreviousEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out KeepWithPreviousEnum keepWithPrevious, this, "KeepWithPrevious"))
                 {
                     this.KeepWithPrevious = keepWithPrevious;
                 }

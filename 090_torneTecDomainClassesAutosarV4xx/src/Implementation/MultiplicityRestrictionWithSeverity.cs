@@ -329,16 +329,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.Description = "Restriction that specifies the valid number of occurrences of an element in the current context.";
 					_typeDescriptor.BaseTypeDescriptor = Foundation.Implementation.AutosarObject.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = "valid";
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IMultiplicityRestrictionWithSeverityHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IRestrictionWithSeverityHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IAbstractMultiplicityRestrictionHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultiplicityRestrictionWithSeverityHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRestrictionWithSeverityHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAbstractMultiplicityRestrictionHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 					// Names here must match the cases in GetPropertyValue and SetPropertyValue for
 					// generic tools to reach the properties.
-					_typeDescriptor.PropertyDescriptors.Add(V4xx.IRestrictionWithSeverityHelper.TypeDescriptor.PropertyDescriptors["Severity"]);
-					_typeDescriptor.PropertyDescriptors.Add(V4xx.IAbstractMultiplicityRestrictionHelper.TypeDescriptor.PropertyDescriptors["LowerMultiplicity"]);
-					_typeDescriptor.PropertyDescriptors.Add(V4xx.IAbstractMultiplicityRestrictionHelper.TypeDescriptor.PropertyDescriptors["UpperMultiplicity"]);
-					_typeDescriptor.PropertyDescriptors.Add(V4xx.IAbstractMultiplicityRestrictionHelper.TypeDescriptor.PropertyDescriptors["UpperMultiplicityInfinite"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRestrictionWithSeverityHelper.TypeDescriptor.PropertyDescriptors["Severity"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAbstractMultiplicityRestrictionHelper.TypeDescriptor.PropertyDescriptors["LowerMultiplicity"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAbstractMultiplicityRestrictionHelper.TypeDescriptor.PropertyDescriptors["UpperMultiplicity"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAbstractMultiplicityRestrictionHelper.TypeDescriptor.PropertyDescriptors["UpperMultiplicityInfinite"]);
 				}
 				return _typeDescriptor;
 			}
@@ -477,7 +477,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			base.WriteElementsAsXml(xmlWriter);
 			if (this.HasSeverity)
 			{
-				xmlWriter.WriteStartElement("SEVERITY", torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+				xmlWriter.WriteStartElement("SEVERITY", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
 				xmlWriter.WriteString(Severity.ToString());
 				xmlWriter.WriteEndElement();
 			}
@@ -486,21 +486,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// is still written as an empty element.
 			if (_lowerMultiplicity != null)
 			{
-				xmlWriter.WriteStartElement("LOWER-MULTIPLICITY", torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+				xmlWriter.WriteStartElement("LOWER-MULTIPLICITY", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
 				xmlWriter.WriteString(LowerMultiplicity);
 				xmlWriter.WriteEndElement();
 			}
 
 			if (_upperMultiplicity != null)
 			{
-				xmlWriter.WriteStartElement("UPPER-MULTIPLICITY", torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+				xmlWriter.WriteStartElement("UPPER-MULTIPLICITY", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
 				xmlWriter.WriteString(UpperMultiplicity);
 				xmlWriter.WriteEndElement();
 			}
 
 			if (_upperMultiplicityInfinite != null)
 			{
-				xmlWriter.WriteStartElement("UPPER-MULTIPLICITY-INFINITE", torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+				xmlWriter.WriteStartElement("UPPER-MULTIPLICITY-INFINITE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
 				xmlWriter.WriteString(UpperMultiplicityInfinite);
 				xmlWriter.WriteEndElement();
 			}

@@ -1007,7 +1007,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.Foundation.IShortNameFragment))
+            if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
                 return;
@@ -1071,7 +1071,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // An empty collection writes no wrapper element at all, rather than an empty one.
             if (this.BusDependentNmEcus.Count > 0)
             {
-                xmlWriter.WriteStartElement("BUS-DEPENDENT-NM-ECUS", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("BUS-DEPENDENT-NM-ECUS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 foreach (torneTec.DomainClasses.Autosar.V4xx.INmEcu_BusDependentNmEcu busDependentNmEcu in this.BusDependentNmEcus)
                 {
                     // Each entry is wrapped in a tag named for its bus type. The reader relies on
@@ -1079,7 +1079,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     if (busDependentNmEcu is torneTec.DomainClasses.Autosar.V4xx.ICanNmEcu)
                     {
                         torneTec.DomainClasses.Autosar.V4xx.ICanNmEcu canNmEcu = (torneTec.DomainClasses.Autosar.V4xx.ICanNmEcu)busDependentNmEcu;
-                        xmlWriter.WriteStartElement("CAN-NM-ECU", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("CAN-NM-ECU", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)canNmEcu).WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         continue;
@@ -1087,7 +1087,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     if (busDependentNmEcu is torneTec.DomainClasses.Autosar.V4xx.IFlexrayNmEcu)
                     {
                         torneTec.DomainClasses.Autosar.V4xx.IFlexrayNmEcu flexrayNmEcu = (torneTec.DomainClasses.Autosar.V4xx.IFlexrayNmEcu)busDependentNmEcu;
-                        xmlWriter.WriteStartElement("FLEXRAY-NM-ECU", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("FLEXRAY-NM-ECU", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)flexrayNmEcu).WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         continue;
@@ -1095,7 +1095,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     if (busDependentNmEcu is torneTec.DomainClasses.Autosar.V4xx.IJ1939NmEcu)
                     {
                         torneTec.DomainClasses.Autosar.V4xx.IJ1939NmEcu j1939NmEcu = (torneTec.DomainClasses.Autosar.V4xx.IJ1939NmEcu)busDependentNmEcu;
-                        xmlWriter.WriteStartElement("J-1939-NM-ECU", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("J-1939-NM-ECU", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)j1939NmEcu).WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         continue;
@@ -1103,7 +1103,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     if (busDependentNmEcu is torneTec.DomainClasses.Autosar.V4xx.IUdpNmEcu)
                     {
                         torneTec.DomainClasses.Autosar.V4xx.IUdpNmEcu udpNmEcu = (torneTec.DomainClasses.Autosar.V4xx.IUdpNmEcu)busDependentNmEcu;
-                        xmlWriter.WriteStartElement("UDP-NM-ECU", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("UDP-NM-ECU", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)udpNmEcu).WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         continue;
@@ -1115,28 +1115,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // variant.
             if (this.BusSpecificNmEcu != null)
             {
-                xmlWriter.WriteStartElement("BUS-SPECIFIC-NM-ECU", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("BUS-SPECIFIC-NM-ECU", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 if (this.BusSpecificNmEcu is torneTec.DomainClasses.Autosar.V4xx.Implementation.CanNmEcu)
                 {
-                    xmlWriter.WriteStartElement("CAN-NM-ECU", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("CAN-NM-ECU", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)this.BusSpecificNmEcu).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if (this.BusSpecificNmEcu is torneTec.DomainClasses.Autosar.V4xx.Implementation.FlexrayNmEcu)
                 {
-                    xmlWriter.WriteStartElement("FLEXRAY-NM-ECU", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("FLEXRAY-NM-ECU", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)this.BusSpecificNmEcu).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if (this.BusSpecificNmEcu is torneTec.DomainClasses.Autosar.V4xx.Implementation.J1939NmEcu)
                 {
-                    xmlWriter.WriteStartElement("J-1939-NM-ECU", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("J-1939-NM-ECU", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)this.BusSpecificNmEcu).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 if (this.BusSpecificNmEcu is torneTec.DomainClasses.Autosar.V4xx.Implementation.UdpNmEcu)
                 {
-                    xmlWriter.WriteStartElement("UDP-NM-ECU", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("UDP-NM-ECU", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)this.BusSpecificNmEcu).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
@@ -1146,7 +1146,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // only when it points somewhere, so an unset reference leaves no element behind.
             if (this.EcuInstanceRef != null && !String.IsNullOrEmpty(this.EcuInstanceRef.TargetPath))
             {
-                xmlWriter.WriteStartElement("ECU-INSTANCE-REF", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("ECU-INSTANCE-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)this.EcuInstanceRef).WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -1154,19 +1154,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // omitted, while an empty string still writes an empty element.
             if (this._nmBusSynchronizationEnabled != null)
             {
-                xmlWriter.WriteStartElement("NM-BUS-SYNCHRONIZATION-ENABLED", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-BUS-SYNCHRONIZATION-ENABLED", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.NmBusSynchronizationEnabled);
                 xmlWriter.WriteEndElement();
             }
             if (this._nmComControlEnabled != null)
             {
-                xmlWriter.WriteStartElement("NM-COM-CONTROL-ENABLED", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-COM-CONTROL-ENABLED", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.NmComControlEnabled);
                 xmlWriter.WriteEndElement();
             }
             if (this.NmCoordinator != null)
             {
-                xmlWriter.WriteStartElement("NM-COORDINATOR", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-COORDINATOR", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)this.NmCoordinator).WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -1175,67 +1175,67 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // nothing is written.
             if (this.HasNmCycletimeMainFunction == true)
             {
-                xmlWriter.WriteStartElement("NM-CYCLETIME-MAIN-FUNCTION", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
-                xmlWriter.WriteString( torneTec.DomainClasses.Autosar.Foundation.Implementation.DomainClassHelpers.Float64ToString(this.NmCycletimeMainFunction));
+                xmlWriter.WriteStartElement("NM-CYCLETIME-MAIN-FUNCTION", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteString( torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.Float64ToString(this.NmCycletimeMainFunction));
                 xmlWriter.WriteEndElement();
             }
             if (this._nmMultipleChannelsEnabled != null)
             {
-                xmlWriter.WriteStartElement("NM-MULTIPLE-CHANNELS-ENABLED", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-MULTIPLE-CHANNELS-ENABLED", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.NmMultipleChannelsEnabled);
                 xmlWriter.WriteEndElement();
             }
             if (this._nmNodeDetectionEnabled != null)
             {
-                xmlWriter.WriteStartElement("NM-NODE-DETECTION-ENABLED", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-NODE-DETECTION-ENABLED", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.NmNodeDetectionEnabled);
                 xmlWriter.WriteEndElement();
             }
             if (this._nmNodeIdEnabled != null)
             {
-                xmlWriter.WriteStartElement("NM-NODE-ID-ENABLED", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-NODE-ID-ENABLED", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.NmNodeIdEnabled);
                 xmlWriter.WriteEndElement();
             }
             if (this._nmPassiveModeEnabled != null)
             {
-                xmlWriter.WriteStartElement("NM-PASSIVE-MODE-ENABLED", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-PASSIVE-MODE-ENABLED", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.NmPassiveModeEnabled);
                 xmlWriter.WriteEndElement();
             }
             if (this._nmPduRxIndicationEnabled != null)
             {
-                xmlWriter.WriteStartElement("NM-PDU-RX-INDICATION-ENABLED", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-PDU-RX-INDICATION-ENABLED", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.NmPduRxIndicationEnabled);
                 xmlWriter.WriteEndElement();
             }
             if (this._nmRemoteSleepIndEnabled != null)
             {
-                xmlWriter.WriteStartElement("NM-REMOTE-SLEEP-IND-ENABLED", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-REMOTE-SLEEP-IND-ENABLED", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.NmRemoteSleepIndEnabled);
                 xmlWriter.WriteEndElement();
             }
             if (this._nmRepeatMsgIndEnabled != null)
             {
-                xmlWriter.WriteStartElement("NM-REPEAT-MSG-IND-ENABLED", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-REPEAT-MSG-IND-ENABLED", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.NmRepeatMsgIndEnabled);
                 xmlWriter.WriteEndElement();
             }
             if (this._nmStateChangeIndEnabled != null)
             {
-                xmlWriter.WriteStartElement("NM-STATE-CHANGE-IND-ENABLED", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-STATE-CHANGE-IND-ENABLED", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.NmStateChangeIndEnabled);
                 xmlWriter.WriteEndElement();
             }
             if (this._nmUserDataEnabled != null)
             {
-                xmlWriter.WriteStartElement("NM-USER-DATA-ENABLED", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("NM-USER-DATA-ENABLED", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 xmlWriter.WriteString(this.NmUserDataEnabled);
                 xmlWriter.WriteEndElement();
             }
             if (this.VariationPoint != null)
             {
-                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)this.VariationPoint).WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }

@@ -167,16 +167,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.QualifiedName = "OperationArgumentInComponentInstanceRef";
 					_typeDescriptor.BaseTypeDescriptor = AutosarObject.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = "valid";
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IAtpInstanceRefHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpInstanceRefHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-					_typeDescriptor.PropertyDescriptors.Add(V4xx.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["BaseRef"]); // (BaseRef)
-					_typeDescriptor.PropertyDescriptors.Add(V4xx.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["ContextComponentRefs"]); // (ContextComponentRefs)
-					_typeDescriptor.PropertyDescriptors.Add(V4xx.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["ContextPortPrototypeRef"]); // (ContextPortPrototypeRef)
-					_typeDescriptor.PropertyDescriptors.Add(V4xx.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["ContextOperationRef"]); // (ContextOperationRef)
-					_typeDescriptor.PropertyDescriptors.Add(V4xx.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["RootArgumentDataPrototypeRef"]); // (RootArgumentDataPrototypeRef)
-					_typeDescriptor.PropertyDescriptors.Add(V4xx.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["ContextDataPrototypeRefs"]); // (ContextDataPrototypeRefs)
-					_typeDescriptor.PropertyDescriptors.Add(V4xx.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["TargetDataPrototypeRef"]); // (TargetDataPrototypeRef)
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["BaseRef"]); // (BaseRef)
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["ContextComponentRefs"]); // (ContextComponentRefs)
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["ContextPortPrototypeRef"]); // (ContextPortPrototypeRef)
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["ContextOperationRef"]); // (ContextOperationRef)
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["RootArgumentDataPrototypeRef"]); // (RootArgumentDataPrototypeRef)
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["ContextDataPrototypeRefs"]); // (ContextDataPrototypeRefs)
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IOperationArgumentInComponentInstanceRefHelper.TypeDescriptor.PropertyDescriptors["TargetDataPrototypeRef"]); // (TargetDataPrototypeRef)
 				}
 				return _typeDescriptor;
 			}

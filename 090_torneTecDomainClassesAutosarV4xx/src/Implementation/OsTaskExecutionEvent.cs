@@ -379,7 +379,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             //------------- Short name fragments ------------- 
-            if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.Foundation.IShortNameFragment))
+            if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
                 return;

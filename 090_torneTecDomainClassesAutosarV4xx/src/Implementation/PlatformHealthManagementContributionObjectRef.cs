@@ -5,7 +5,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
 using IPlatformHealthManagementContributionObjectRefHelper = torneTec.DomainClasses.Autosar.V4xx.Implementation.IPlatformHealthManagementContributionObjectRefHelper;
-using IRefHelper = torneTec.DomainClasses.Autosar.V4xx.IRefHelper;
+using IRefHelper = torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper;
 
 using IAutosarObjectHelper = torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper;
 using IAutosarObjectRefHelper = torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper;

@@ -111,7 +111,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// so two threads racing here may each build a descriptor.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(PrmCharMinTypMax));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PrmCharMinTypMax));
 					_typeDescriptor.XsdName = "PRM-CHAR-MIN-TYP-MAX";
 					_typeDescriptor.QualifiedName = "PrmCharMinTypMax";
 					_typeDescriptor.Description = "This metaclass represents the characteristics of a parameter as minimal, typical maximum value.";

@@ -166,7 +166,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(PrmCharNumericalContents));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PrmCharNumericalContents));
 					_typeDescriptor.XsdName = "PRM-CHAR-NUMERICAL-CONTENTS";
 					_typeDescriptor.QualifiedName = "PrmCharNumericalContents";
 					_typeDescriptor.Description = "This metaclass represents the fact that it is a numerical parameter.";

@@ -65,7 +65,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(PrmCharTextualContents));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PrmCharTextualContents));
 					_typeDescriptor.XsdName = "PRM-CHAR-TEXTUAL-CONTENTS";
 					_typeDescriptor.QualifiedName = "PrmCharTextualContents";
 					_typeDescriptor.Description = "This metaclass represents the fact that it is a textual parameter.";

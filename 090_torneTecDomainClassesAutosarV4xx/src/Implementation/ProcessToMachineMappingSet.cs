@@ -262,23 +262,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				    _typeDescriptor.BaseTypeDescriptor = AutosarIdentifiableObject.TypeDescriptor;
 				    _typeDescriptor.LifeCycleStatus = "valid";
 
-				    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IProcessToMachineMappingSetHelper.TypeDescriptor);
-				    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IUploadableDeploymentElementHelper.TypeDescriptor);
-				    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IUploadablePackageElementHelper.TypeDescriptor);
-				    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.GalroDorElementHelper.TypeDescriptor);
-				    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IPackageableElementHelper.TypeDescriptor);
-				    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.ICollectableElementHelper.TypeDescriptor);
-				    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IIdentifiableHelper.TypeDescriptor);
-				    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IMultilanguageReferrableHelper.TypeDescriptor);
-				    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IReferrableHelper.TypeDescriptor);
-				    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IAutosarReferrableObjectHelper.TypeDescriptor);
+				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IProcessToMachineMappingSetHelper.TypeDescriptor);
+				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IUploadableDeploymentElementHelper.TypeDescriptor);
+				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IUploadablePackageElementHelper.TypeDescriptor);
+				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.GalroDorElementHelper.TypeDescriptor);
+				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPackageableElementHelper.TypeDescriptor);
+				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICollectableElementHelper.TypeDescriptor);
+				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
 				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-				    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IHasVariationPointHelper.TypeDescriptor);
+				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
 
 				    // Only the two properties declared by this class are listed. Their descriptors
 				    // are shared with the interface helpers rather than copied.
-				    _typeDescriptor.PropertyDescriptors.Add(V4xx.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
-				    _typeDescriptor.PropertyDescriptors.Add(V4xx.IProcessToMachineMappingSetHelper.TypeDescriptor.PropertyDescriptors["ProcessToMachineMappings"]);
+				    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
+				    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IProcessToMachineMappingSetHelper.TypeDescriptor.PropertyDescriptors["ProcessToMachineMappings"]);
 			    }
 
 			    return _typeDescriptor;
@@ -431,7 +431,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		    if (this.VariationPoint != null)
 		    {
-		        xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+		        xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
 		        this.VariationPoint.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
 		    }
@@ -440,14 +440,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		    // leaves the collection empty.
 		    if (this.ProcessToMachineMappings.Count > 0)
 		    {
-		        xmlWriter.WriteStartElement("PROCESS-TO-MACHINE-MAPPINGS", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl); 
+		        xmlWriter.WriteStartElement("PROCESS-TO-MACHINE-MAPPINGS", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl); 
                 System.Collections.Generic.IEnumerator<V4xx.IProcessToMachineMapping> enumProcessToMachineMappings = this.ProcessToMachineMappings.GetEnumerator();
                 while (enumProcessToMachineMappings.MoveNext())
                 {
                     // The cast to the concrete class throws for any other implementation of the
                     // mapping interface stored in the collection.
                     ProcessToMachineMapping el = (ProcessToMachineMapping)enumProcessToMachineMappings.Current;
-                    xmlWriter.WriteStartElement("PROCESS-TO-MACHINE-MAPPING", torneTec.DomainClasses.Autosar.Foundation.Implementation.XmlFormatHelpers.ArNamespaceUrl);
+                    xmlWriter.WriteStartElement("PROCESS-TO-MACHINE-MAPPING", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     el.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }

@@ -299,21 +299,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.Description = "Rough estimation of the heap usage.";
           _typeDescriptor.BaseTypeDescriptor = global::torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject.TypeDescriptor;
           _typeDescriptor.LifeCycleStatus = "valid";
-          _typeDescriptor.RealizedInterfaceDescriptors.Add( global::torneTec.DomainClasses.Autosar.V4xx.IRoughEstimateHeapUsageHelper.TypeDescriptor );
-          _typeDescriptor.RealizedInterfaceDescriptors.Add( global::torneTec.DomainClasses.Autosar.V4xx.IHeapUsageHelper.TypeDescriptor );
-          _typeDescriptor.RealizedInterfaceDescriptors.Add( global::torneTec.DomainClasses.Autosar.V4xx.IIdentifiableHelper.TypeDescriptor );
-          _typeDescriptor.RealizedInterfaceDescriptors.Add( global::torneTec.DomainClasses.Autosar.V4xx.IMultilanguageReferrableHelper.TypeDescriptor );
-          _typeDescriptor.RealizedInterfaceDescriptors.Add( global::torneTec.DomainClasses.Autosar.V4xx.IReferrableHelper.TypeDescriptor );
-          _typeDescriptor.RealizedInterfaceDescriptors.Add( global::torneTec.DomainClasses.Autosar.V4xx.IAutosarReferrableObjectHelper.TypeDescriptor );
+          _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IRoughEstimateHeapUsageHelper.TypeDescriptor );
+          _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IHeapUsageHelper.TypeDescriptor );
+          _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor );
+          _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor );
+          _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor );
+          _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor );
           _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor );
-          _typeDescriptor.RealizedInterfaceDescriptors.Add( global::torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor );
+          _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor );
           // Only the properties this type adds are registered here. Inherited properties come
           // through BaseTypeDescriptor.
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IHeapUsageHelper.TypeDescriptor.PropertyDescriptors["HardwareConfiguration"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IHeapUsageHelper.TypeDescriptor.PropertyDescriptors["HwElementRef"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IHeapUsageHelper.TypeDescriptor.PropertyDescriptors["SoftwareContext"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
-          _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IRoughEstimateHeapUsageHelper.TypeDescriptor.PropertyDescriptors["MemoryConsumption"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHeapUsageHelper.TypeDescriptor.PropertyDescriptors["HardwareConfiguration"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHeapUsageHelper.TypeDescriptor.PropertyDescriptors["HwElementRef"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHeapUsageHelper.TypeDescriptor.PropertyDescriptors["SoftwareContext"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
+          _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRoughEstimateHeapUsageHelper.TypeDescriptor.PropertyDescriptors["MemoryConsumption"]);
 
         }
         return _typeDescriptor;

@@ -69,7 +69,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // build a descriptor, and the last assignment wins.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(SdgClassObjectRef))
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SdgClassObjectRef))
                     {
                         XsdName = "SdgClassObjectRef",
                         QualifiedName = "SdgClassObjectRef",

@@ -83,7 +83,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             where TSub : class, ISdgClass_Attribute
         {
             // The returned view wraps this collection and exposes only the items of type TSub.
-            return new Autosar.Foundation.Implementation
+            return new torneTec.DomainClasses.Autosar.Foundation.Implementation
                 .AutosarObjectChoiceSubcollection<TSub, ISdgClass_Attribute>(this);
         }
 

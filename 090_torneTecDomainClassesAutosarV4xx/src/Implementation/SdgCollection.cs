@@ -36,7 +36,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     while (it.MoveNext())
                     {
-                        Autosar.Foundation.IAutosarReferrableObject res = it.Current[shortName];
+                        torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject res = it.Current[shortName];
                         if (res != null)
                             return res;
                     }

@@ -38,7 +38,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
             get
             {   // use collections
-                Autosar.Foundation.IAutosarReferrableObject res;
+                torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject res;
                 // Name lookup is delegated to the choice items collection; null when nothing
                 // matches.
                 res = ChoiceItems[shortName];
@@ -77,7 +77,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(SdgContents))
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SdgContents))
                     {
                         XsdName = "SDG-CONTENTS",
                         QualifiedName = "SdgContents",

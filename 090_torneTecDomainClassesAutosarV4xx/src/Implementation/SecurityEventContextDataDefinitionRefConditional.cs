@@ -228,13 +228,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          // created reference is not written.
          if ((SecurityEventContextDataDefinitionRef != null) && !string.IsNullOrEmpty(SecurityEventContextDataDefinitionRef.TargetPath))
          {
-            xmlWriter.WriteStartElement("SECURITY-EVENT-CONTEXT-DATA-DEFINITION-REF", torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+            xmlWriter.WriteStartElement("SECURITY-EVENT-CONTEXT-DATA-DEFINITION-REF", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
             ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)(SecurityEventContextDataDefinitionRef)).WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
          }
          if (VariationPoint != null)
          {
-            xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V4xx.XmlFormatHelpers.ArNamespaceUrl);
+            xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
             ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)(VariationPoint)).WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
          }

@@ -319,7 +319,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             base.WriteElementsAsXml(xmlWriter);
             if (this.VariationPoint != null)
             {
-                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("VARIATION-POINT", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 VariationPoint.WriteAsXml(xmlWriter);
                 xmlWriter.WriteEndElement();
             }
@@ -327,7 +327,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             // leaves the collection empty.
             if (this.ServiceInstances.Count > 0)
             {
-                xmlWriter.WriteStartElement("SERVICE-INSTANCES", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                xmlWriter.WriteStartElement("SERVICE-INSTANCES", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                 IEnumerator<IServiceInstanceCollectionSet_ServiceInstance> enumerator = this.ServiceInstances.GetEnumerator();
                 // An empty enumeration skips the loop, although the Count check above already
                 // prevents that case.
@@ -345,7 +345,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     while (enumerator.Current is IConsumedServiceInstance)
                     {
                         IConsumedServiceInstance element = (IConsumedServiceInstance)enumerator.Current;
-                        xmlWriter.WriteStartElement("CONSUMED-SERVICE-INSTANCE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("CONSUMED-SERVICE-INSTANCE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         element.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         enumerationFinished = !enumerator.MoveNext();
@@ -353,7 +353,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     while (enumerator.Current is IDdsCpConsumedServiceInstance)
                     {
                         IDdsCpConsumedServiceInstance element = (IDdsCpConsumedServiceInstance)enumerator.Current;
-                        xmlWriter.WriteStartElement("DDS-CP-CONSUMED-SERVICE-INSTANCE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("DDS-CP-CONSUMED-SERVICE-INSTANCE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         element.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         enumerationFinished = !enumerator.MoveNext();
@@ -361,7 +361,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     while (enumerator.Current is IDdsCpProvidedServiceInstance)
                     {
                         IDdsCpProvidedServiceInstance element = (IDdsCpProvidedServiceInstance)enumerator.Current;
-                        xmlWriter.WriteStartElement("DDS-CP-PROVIDED-SERVICE-INSTANCE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("DDS-CP-PROVIDED-SERVICE-INSTANCE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         element.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         enumerationFinished = !enumerator.MoveNext();
@@ -369,7 +369,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     while (enumerator.Current is IProvidedServiceInstance)
                     {
                         IProvidedServiceInstance element = (IProvidedServiceInstance)enumerator.Current;
-                        xmlWriter.WriteStartElement("PROVIDED-SERVICE-INSTANCE", torneTec.DomainClasses.Autosar.Foundation.XmlFormatHelpers.ArNamespaceUrl);
+                        xmlWriter.WriteStartElement("PROVIDED-SERVICE-INSTANCE", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                         element.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         enumerationFinished = !enumerator.MoveNext();

@@ -122,7 +122,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IServiceMethodDeploymentObjectRefHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectRefHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Implementation.IAutosarObjectHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
           _typeDescriptor.PropertyDescriptors.Add(IServiceMethodDeploymentObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
           _typeDescriptor.PropertyDescriptors.Add(IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);

@@ -281,7 +281,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     }
                     else
                     {
-                        this.L = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.LEnum) value;
+                        this.L = (torneTec.DomainClasses.Autosar.V4xx.LEnum) value;
                     }
 
                     return true;
@@ -384,17 +384,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         var moveNext = false;
                         // The type tests run in a fixed order. An item that implements several of
                         // these interfaces is written under the first matching tag only.
-                        if (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IBr)
+                        if (enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.IBr)
                         {
-                            var childElement = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IBr) enumerator.Current;
+                            var childElement = (torneTec.DomainClasses.Autosar.V4xx.IBr) enumerator.Current;
                             xmlWriter.WriteStartElement(@"BR", XmlFormatHelpers.ArNamespaceUrl);
                             ((IXmlFormat) childElement).WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
                             moveNext = enumerator.MoveNext();
                         }
-                        else if (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ISlOverviewParagraph)
+                        else if (enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.ISlOverviewParagraph)
                         {
-                            var childElement = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ISlOverviewParagraph) enumerator.Current;
+                            var childElement = (torneTec.DomainClasses.Autosar.V4xx.ISlOverviewParagraph) enumerator.Current;
                             // A nested overview paragraph is written as an FT element, which is
                             // the tag the reader maps back to AddNewSlOverviewParagraph.
                             xmlWriter.WriteStartElement(@"FT", XmlFormatHelpers.ArNamespaceUrl);
@@ -402,73 +402,73 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             xmlWriter.WriteEndElement();
                             moveNext = enumerator.MoveNext();
                         }
-                        else if (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ITraceableObjectRef)
+                        else if (enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.ITraceableObjectRef)
                         {
-                            var childElement = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ITraceableObjectRef) enumerator.Current;
+                            var childElement = (torneTec.DomainClasses.Autosar.V4xx.ITraceableObjectRef) enumerator.Current;
                             xmlWriter.WriteStartElement(@"TRACE-REF", XmlFormatHelpers.ArNamespaceUrl);
                             ((IXmlFormat) childElement).WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
                             moveNext = enumerator.MoveNext();
                         }
-                        else if (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ITt)
+                        else if (enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.ITt)
                         {
-                            var childElement = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ITt) enumerator.Current;
+                            var childElement = (torneTec.DomainClasses.Autosar.V4xx.ITt) enumerator.Current;
                             xmlWriter.WriteStartElement(@"TT", XmlFormatHelpers.ArNamespaceUrl);
                             ((IXmlFormat) childElement).WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
                             moveNext = enumerator.MoveNext();
                         }
-                        else if (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IXref)
+                        else if (enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.IXref)
                         {
-                            var childElement = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IXref) enumerator.Current;
+                            var childElement = (torneTec.DomainClasses.Autosar.V4xx.IXref) enumerator.Current;
                             xmlWriter.WriteStartElement(@"XREF", XmlFormatHelpers.ArNamespaceUrl);
                             ((IXmlFormat) childElement).WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
                             moveNext = enumerator.MoveNext();
                         }
-                        else if (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IXrefTarget)
+                        else if (enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.IXrefTarget)
                         {
-                            var childElement = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IXrefTarget) enumerator.Current;
+                            var childElement = (torneTec.DomainClasses.Autosar.V4xx.IXrefTarget) enumerator.Current;
                             xmlWriter.WriteStartElement(@"XREF-TARGET", XmlFormatHelpers.ArNamespaceUrl);
                             ((IXmlFormat) childElement).WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
                             moveNext = enumerator.MoveNext();
                         }
-                        else if (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IEmphasisText)
+                        else if (enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.IEmphasisText)
                         {
-                            var childElement = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IEmphasisText) enumerator.Current;
+                            var childElement = (torneTec.DomainClasses.Autosar.V4xx.IEmphasisText) enumerator.Current;
                             xmlWriter.WriteStartElement(@"E", XmlFormatHelpers.ArNamespaceUrl);
                             ((IXmlFormat) childElement).WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
                             moveNext = enumerator.MoveNext();
                         }
-                        else if (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ISupscriptSupObject)
+                        else if (enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.ISupscriptSupObject)
                         {
-                            var childElement = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ISupscriptSupObject) enumerator.Current;
+                            var childElement = (torneTec.DomainClasses.Autosar.V4xx.ISupscriptSupObject) enumerator.Current;
                             xmlWriter.WriteStartElement(@"SUP", XmlFormatHelpers.ArNamespaceUrl);
                             ((IXmlFormat) childElement).WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
                             moveNext = enumerator.MoveNext();
                         }
-                        else if (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ISupscriptSubObject)
+                        else if (enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.ISupscriptSubObject)
                         {
-                            var childElement = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.ISupscriptSubObject) enumerator.Current;
+                            var childElement = (torneTec.DomainClasses.Autosar.V4xx.ISupscriptSubObject) enumerator.Current;
                             xmlWriter.WriteStartElement(@"SUB", XmlFormatHelpers.ArNamespaceUrl);
                             ((IXmlFormat) childElement).WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
                             moveNext = enumerator.MoveNext();
                         }
-                        else if (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IIndexEntry)
+                        else if (enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.IIndexEntry)
                         {
-                            var childElement = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IIndexEntry) enumerator.Current;
+                            var childElement = (torneTec.DomainClasses.Autosar.V4xx.IIndexEntry) enumerator.Current;
                             xmlWriter.WriteStartElement(@"IE", XmlFormatHelpers.ArNamespaceUrl);
                             ((IXmlFormat) childElement).WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
                             moveNext = enumerator.MoveNext();
                         }
-                        else if (enumerator.Current is global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IStringObject)
+                        else if (enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.IStringObject)
                         {
-                            var childElement = (global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IStringObject) enumerator.Current;
+                            var childElement = (torneTec.DomainClasses.Autosar.V4xx.IStringObject) enumerator.Current;
                             // Plain text is written as an escaped text node with no wrapping
                             // element. Adjacent string items therefore merge into one text run
                             // when the document is read back.
@@ -502,7 +502,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Attribute > Internationalized 'LE.L'
             if (xmlReader.LocalName == @"L")
             {
-                global::torneTec.DomainClasses.Autosar.V4xx.Implementation.LEnum enumValue;
+                torneTec.DomainClasses.Autosar.V4xx.LEnum enumValue;
                 // Hyphens are turned back into underscores to match the enum member names. When
                 // parsing fails, L stays unset, and the failure is handled by TryParseEnum with
                 // this object and the "L" name as context.

@@ -505,7 +505,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.Description = "Describes the behavior of an event which occurs occasionally or singularly.";
                     // The base descriptor is linked so that inherited properties are found through
                     // the base chain, not listed again here.
-                    _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarIdentifiableObject.TypeDescriptor;
+                    _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject.TypeDescriptor;
                     _typeDescriptor.LifeCycleStatus = "valid";
 
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(ISporadicEventTriggeringHelper.TypeDescriptor);
@@ -698,7 +698,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // the short name fragments, so the null checks in the later branches never decide
             // anything. A non-null object is matched here only if the fragment collection contains
             // it.
-            if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.Foundation.IShortNameFragment))
+            if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
                 return;
@@ -728,7 +728,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return;
             }
             
-            if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.Foundation.IAnnotation))
+            if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
                 return;

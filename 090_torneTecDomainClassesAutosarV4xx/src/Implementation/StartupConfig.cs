@@ -405,7 +405,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Built on first access and then cached for all instances.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(Autosar.V4xx.Implementation.StartupConfig));
+                    _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.StartupConfig));
                     _typeDescriptor.XsdName = "STARTUP-CONFIG";
                     _typeDescriptor.QualifiedName = "StartupConfig";
                     _typeDescriptor.Description = "This meta-class represents a reusable startup configuration for processes..";

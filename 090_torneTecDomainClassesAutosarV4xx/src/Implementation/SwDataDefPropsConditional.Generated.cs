@@ -219,7 +219,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // reported to the validator, so bad input never throws here.
             set
             {
-                if(!global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DomainClassHelpers.CheckAlignmentTypeFacets(value))
+                if(!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckAlignmentTypeFacets(value))
                 {
                     // The message path is built from the nearest referrable ancestor. The setter
                     // therefore depends on GetAncestor finding one when the check fails.
@@ -450,7 +450,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // As with SwAlignment, a failed display-format check is reported but does not
                 // reject the value.
-                if(!global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DomainClassHelpers.CheckDisplayFormatStringFacets(value))
+                if(!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckDisplayFormatStringFacets(value))
                 {
                     global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "DisplayFormat", value));
                 }
@@ -543,7 +543,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // The check against native-declaration facets reports failures only; the value is
                 // stored regardless.
-                if(!global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DomainClassHelpers.CheckNativeDeclarationStringFacets(value))
+                if(!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckNativeDeclarationStringFacets(value))
                 {
                     global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "AdditionalNativeTypeQualifier", value));
                 }
@@ -563,7 +563,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // Kept as a string so that any text form passing or failing the numerical check
                 // survives a read/write round trip unchanged.
-                if(!global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DomainClassHelpers.CheckNumericalValueFacets(value))
+                if(!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckNumericalValueFacets(value))
                 {
                     global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "SwIntendedResolution", value));
                 }
@@ -838,7 +838,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // The value is kept as text and checked against the boolean facets. A failure is
                 // reported, and the string is still stored.
-                if(!global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DomainClassHelpers.CheckBooleanFacets(value))
+                if(!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckBooleanFacets(value))
                 {
                     global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "SwIsVirtual", value));
                 }
@@ -1844,7 +1844,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     xmlWriter.WriteStartElement("STEP-SIZE", global::torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
                     // The shared helper formats the number, so written numbers do not depend on
                     // this method's own choice of culture or format.
-                    xmlWriter.WriteString(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.DomainClassHelpers.Float64ToString(this.StepSize));
+                    xmlWriter.WriteString(torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.Float64ToString(this.StepSize));
                     xmlWriter.WriteEndElement();
             }
             // An empty collection writes no wrapper element at all, rather than an empty one.

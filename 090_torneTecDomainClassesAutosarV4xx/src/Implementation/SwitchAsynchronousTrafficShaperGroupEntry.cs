@@ -326,7 +326,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             // Child elements go in the AUTOSAR namespace from the format helpers, so readers
             // matching by namespace find them.
-            xmlWriter.WriteStartElement(@"MAXIMUM-RESIDENCE-TIME", V4xx.XmlFormatHelpers.ArNamespaceUrl);
+            xmlWriter.WriteStartElement(@"MAXIMUM-RESIDENCE-TIME", torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers.ArNamespaceUrl);
             xmlWriter.WriteString(MaximumResidenceTime);
             xmlWriter.WriteEndElement();
          }

@@ -364,7 +364,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // There is no locking, so two threads may build it concurrently.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(TcpTp));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(TcpTp));
                     _typeDescriptor.XsdName = "TCP-TP";
                     _typeDescriptor.QualifiedName = "TcpTp";
                     _typeDescriptor.Description = "Content Model for TCP configuration.";

@@ -282,7 +282,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // A value of the wrong type becomes null through the cast and so clears the
                 // variation point, yet true is still returned.
-                VariationPoint = value as torneTec.DomainClasses.Autosar.Foundation.IVariationPoint;;
+                VariationPoint = value as torneTec.DomainClasses.Autosar.V4xx.IVariationPoint;;
                 return true;
             }
             return false;

@@ -405,7 +405,7 @@ public class TdEventServiceInstanceField :
             // locked, so concurrent first calls may each build one, and the last write wins.
             if (_typeDescriptor == null)
             {
-               _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof (TdEventServiceInstanceField));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (TdEventServiceInstanceField));
                _typeDescriptor.XsdName = "TD-EVENT-SERVICE-INSTANCE-FIELD";
                _typeDescriptor.QualifiedName = "TDEventServiceInstanceField";
                _typeDescriptor.Description = "This is used to describe timing description events related to fields of a service. [LifeCycleStatus = DRAFT!!!]";

@@ -442,7 +442,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // first calls may each build one; the last assignment wins.
                 if (_typeDescriptor == null)
                 {
-                        _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(TdEventServiceInstanceMethod));
+                        _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(TdEventServiceInstanceMethod));
                         _typeDescriptor.XsdName = "TD-EVENT-SERVICE-INSTANCE-METHOD";
                         _typeDescriptor.QualifiedName = "TDEventServiceInstanceMethod";
                         _typeDescriptor.Description = "This is used to describe timing description events related to methods of a service. [LifeCycleStatus = DRAFT!!!]";

@@ -813,11 +813,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                xmlReader.Read();
                XmlFormatUtilities.CheckTextNode(xmlReader, this, @"TD-EVENT-VARIABLE-DATA-PROTOTYPE-TYPE");
-               torneTec.DomainClasses.Autosar.V4xx.Implementation.TdEventVariableDataPrototypeTypeEnum value;
+               torneTec.DomainClasses.Autosar.V4xx.TdEventVariableDataPrototypeTypeEnum value;
                // Hyphens are turned back into underscores to match the enum member names. A text
                // that does not parse leaves the property unset rather than throwing, since the
                // assignment only happens on success.
-               if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.Implementation.TdEventVariableDataPrototypeTypeEnum>(xmlReader.ReadContentAsString().Replace(@"-", @"_"), out value, this, @"TdEventVariableDataPrototypeType") == true)
+               if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.TdEventVariableDataPrototypeTypeEnum>(xmlReader.ReadContentAsString().Replace(@"-", @"_"), out value, this, @"TdEventVariableDataPrototypeType") == true)
                {
                   TdEventVariableDataPrototypeType = value;
                }

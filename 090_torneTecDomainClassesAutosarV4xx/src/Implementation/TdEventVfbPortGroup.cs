@@ -363,7 +363,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             if ((propertyName == "VariationPoint"))
             {
-                this.VariationPoint = (value as torneTec.DomainClasses.Autosar.V4xx.Implementation.IVariationPoint);
+                this.VariationPoint = (value as torneTec.DomainClasses.Autosar.V4xx.IVariationPoint);
                 return true;
             }
             // ClockReferenceRef has only a getter that creates the object on demand, so it cannot
@@ -374,12 +374,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             if ((propertyName == "OccurrenceExpression"))
             {
-                this.OccurrenceExpression = (value as torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventOccurrenceExpression);
+                this.OccurrenceExpression = (value as torneTec.DomainClasses.Autosar.V4xx.ITdEventOccurrenceExpression);
                 return true;
             }
             if ((propertyName == "ComponentIref"))
             {
-                this.ComponentIref = (value as torneTec.DomainClasses.Autosar.V4xx.Implementation.IComponentInCompositionInstanceRef);
+                this.ComponentIref = (value as torneTec.DomainClasses.Autosar.V4xx.IComponentInCompositionInstanceRef);
                 return true;
             }
             // This replaces the whole list: it is cleared before the new items are added. The
@@ -388,8 +388,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((propertyName == "TdEventVfbPortRefs"))
             {
                 this.TdEventVfbPortRefs.Clear();
-                torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventVfbPortObjectRef elem;
-                System.Collections.Generic.IEnumerator<torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventVfbPortObjectRef> enumerator = (value as System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventVfbPortObjectRef>).GetEnumerator();
+                torneTec.DomainClasses.Autosar.V4xx.ITdEventVfbPortObjectRef elem;
+                System.Collections.Generic.IEnumerator<torneTec.DomainClasses.Autosar.V4xx.ITdEventVfbPortObjectRef> enumerator = (value as System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.ITdEventVfbPortObjectRef>).GetEnumerator();
                 while (enumerator.MoveNext())
                 {
                     elem = enumerator.Current;
@@ -413,7 +413,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // A null argument means delete every child: each branch below matches null, but the
             // first one returns, so only the short name fragments are reached on that path.
             if (((objectToBeDeleted == null) 
-                        || this.ShortNameFragments.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.Implementation.IShortNameFragment))))
+                        || this.ShortNameFragments.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))))
             {
                 ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.ShortNameFragments)).DeleteChild(objectToBeDeleted);
                 return;
@@ -443,7 +443,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return;
             }
             if (((objectToBeDeleted == null) 
-                        || this.Annotations.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.Implementation.IAnnotation))))
+                        || this.Annotations.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAnnotation))))
             {
                 ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.Annotations)).DeleteChild(objectToBeDeleted);
                 return;
@@ -512,10 +512,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((this.TdEventVfbPortRefs.Count > 0))
             {
                 xmlWriter.WriteStartElement("TD-EVENT-VFB-PORT-REFS", XmlFormatHelpers.ArNamespaceUrl);
-                System.Collections.Generic.IEnumerator<torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventVfbPortObjectRef> enumerator = ((System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventVfbPortObjectRef>)(this.TdEventVfbPortRefs)).GetEnumerator();
+                System.Collections.Generic.IEnumerator<torneTec.DomainClasses.Autosar.V4xx.ITdEventVfbPortObjectRef> enumerator = ((System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.ITdEventVfbPortObjectRef>)(this.TdEventVfbPortRefs)).GetEnumerator();
                 while (enumerator.MoveNext())
                 {
-                    torneTec.DomainClasses.Autosar.V4xx.Implementation.ITdEventVfbPortObjectRef item = enumerator.Current;
+                    torneTec.DomainClasses.Autosar.V4xx.ITdEventVfbPortObjectRef item = enumerator.Current;
                     xmlWriter.WriteStartElement("TD-EVENT-VFB-PORT-REF", XmlFormatHelpers.ArNamespaceUrl);
                     ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)(item)).WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();

@@ -188,14 +188,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.Description = "Defines the configuration of the time synchronisation server. [LifeCycleStatus = OBSOLETE!!!]";
 					_typeDescriptor.BaseTypeDescriptor = AutosarReferrableObject.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = "obsolete";
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ITimeSyncServerConfigurationHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IReferrableHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IAutosarReferrableObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ITimeSyncServerConfigurationHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ITimeSyncServerConfigurationHelper.TypeDescriptor.PropertyDescriptors["Priority"]);
-					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ITimeSyncServerConfigurationHelper.TypeDescriptor.PropertyDescriptors["SyncInterval"]);
-					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ITimeSyncServerConfigurationHelper.TypeDescriptor.PropertyDescriptors["TimeSyncServerIdentifier"]);
-					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ITimeSyncServerConfigurationHelper.TypeDescriptor.PropertyDescriptors["TimeSyncTechnology"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ITimeSyncServerConfigurationHelper.TypeDescriptor.PropertyDescriptors["Priority"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ITimeSyncServerConfigurationHelper.TypeDescriptor.PropertyDescriptors["SyncInterval"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ITimeSyncServerConfigurationHelper.TypeDescriptor.PropertyDescriptors["TimeSyncServerIdentifier"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ITimeSyncServerConfigurationHelper.TypeDescriptor.PropertyDescriptors["TimeSyncTechnology"]);
 				}
 				return _typeDescriptor;
 			}

@@ -105,11 +105,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.QualifiedName = "TimeSyncServerConfigurationObjectRef";
 					_typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = "valid";
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ITimeSyncServerConfigurationObjectRefHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ITimeSyncServerConfigurationObjectRefHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ITimeSyncServerConfigurationObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
+					_typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ITimeSyncServerConfigurationObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
 					_typeDescriptor.PropertyDescriptors.Add(IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
 				}
 				return _typeDescriptor;

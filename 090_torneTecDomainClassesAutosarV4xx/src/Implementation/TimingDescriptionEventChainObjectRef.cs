@@ -109,9 +109,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 					// Implemented interfaces.
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(ITimingDescriptionEventChainObjectRefHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Implementation.IAutosarObjectRefHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Implementation.IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
 					// Properties.
 					_typeDescriptor.PropertyDescriptors.Add(ITimingDescriptionEventChainObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);

@@ -505,7 +505,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// Unboxing cast. The value must be a boxed TimingDescriptionEventSubtypesEnum. An
 				// int or another enum type throws InvalidCastException, and null throws
 				// NullReferenceException.
-				Dest = (Autosar.V4xx.TimingDescriptionEventSubtypesEnum)value;
+				Dest = (torneTec.DomainClasses.Autosar.V4xx.TimingDescriptionEventSubtypesEnum)value;
 				return true;
 			}
 			case "BlueprintValue":
@@ -552,7 +552,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 			case "DEST":
 			{
-				Autosar.V4xx.TimingDescriptionEventSubtypesEnum tmpDest;
+				torneTec.DomainClasses.Autosar.V4xx.TimingDescriptionEventSubtypesEnum tmpDest;
 				// Reverses the hyphenation done on write, so "TD-EVENT-I-PDU" parses back to
 				// TD_EVENT_I_PDU. If parsing fails, Dest keeps its previous value. The call gets
 				// this object and "Dest" as context.

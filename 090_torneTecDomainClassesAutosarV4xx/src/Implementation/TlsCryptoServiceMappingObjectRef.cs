@@ -64,7 +64,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
          get
          {
-            if(Dest == DomainClasses.Autosar.V4xx.Implementation.TlsCryptoServiceMappingSubtypesEnum.TLS_CRYPTO_SERVICE_MAPPING)
+            if(Dest == torneTec.DomainClasses.Autosar.V4xx.TlsCryptoServiceMappingSubtypesEnum.TLS_CRYPTO_SERVICE_MAPPING)
             {
                return TargetAsReferrable as ITlsCryptoServiceMapping;
             }
@@ -75,7 +75,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // A null value clears the target but still sets Dest. Setting the target always
             // overwrites Dest.
             TargetAsReferrable = (IAutosarReferrableObject)value;
-            Dest = DomainClasses.Autosar.V4xx.Implementation.TlsCryptoServiceMappingSubtypesEnum.TLS_CRYPTO_SERVICE_MAPPING;
+            Dest = torneTec.DomainClasses.Autosar.V4xx.TlsCryptoServiceMappingSubtypesEnum.TLS_CRYPTO_SERVICE_MAPPING;
          }
       }
 

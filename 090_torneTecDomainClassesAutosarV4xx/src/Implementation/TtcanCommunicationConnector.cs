@@ -443,32 +443,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject.TypeDescriptor;
                     _typeDescriptor.LifeCycleStatus = "valid";
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(
-                        torneTec.DomainClasses.Autosar.V4xx.ITtcanCommunicationConnectorHelper.TypeDescriptor);
+                        torneTec.DomainClasses.Autosar.V4xx.Implementation.ITtcanCommunicationConnectorHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(
-                        torneTec.DomainClasses.Autosar.V4xx.IAbstractCanCommunicationConnectorHelper.TypeDescriptor);
+                        torneTec.DomainClasses.Autosar.V4xx.Implementation.IAbstractCanCommunicationConnectorHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(
-                        torneTec.DomainClasses.Autosar.V4xx.ICommunicationConnectorHelper.TypeDescriptor);
+                        torneTec.DomainClasses.Autosar.V4xx.Implementation.ICommunicationConnectorHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(
-                        torneTec.DomainClasses.Autosar.V4xx.IIdentifiableHelper.TypeDescriptor);
+                        torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(
-                        torneTec.DomainClasses.Autosar.V4xx.IMultilanguageReferrableHelper.TypeDescriptor);
+                        torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(
-                        torneTec.DomainClasses.Autosar.V4xx.IReferrableHelper.TypeDescriptor);
+                        torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(
-                        torneTec.DomainClasses.Autosar.V4xx.IAutosarReferrableObjectHelper.TypeDescriptor);
+                        torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(
                         torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(
-                        torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor);
+                        torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
                     // Property descriptors are shared with the interface helper descriptors, not
                     // copied, so both refer to the same definitions.
-                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ICommunicationConnectorHelper.TypeDescriptor.PropertyDescriptors["CommControllerRef"]);
-                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ICommunicationConnectorHelper.TypeDescriptor.PropertyDescriptors["CreateEcuWakeupSource"]);
-                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ICommunicationConnectorHelper.TypeDescriptor.PropertyDescriptors["DynamicPncToChannelMappingEnabled"]);
-                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ICommunicationConnectorHelper.TypeDescriptor.PropertyDescriptors["EcuCommPortInstances"]);
-                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ICommunicationConnectorHelper.TypeDescriptor.PropertyDescriptors["PncFilterArrayMasks"]);
-                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.ICommunicationConnectorHelper.TypeDescriptor.PropertyDescriptors["PncGatewayType"]);
-                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICommunicationConnectorHelper.TypeDescriptor.PropertyDescriptors["CommControllerRef"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICommunicationConnectorHelper.TypeDescriptor.PropertyDescriptors["CreateEcuWakeupSource"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICommunicationConnectorHelper.TypeDescriptor.PropertyDescriptors["DynamicPncToChannelMappingEnabled"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICommunicationConnectorHelper.TypeDescriptor.PropertyDescriptors["EcuCommPortInstances"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICommunicationConnectorHelper.TypeDescriptor.PropertyDescriptors["PncFilterArrayMasks"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICommunicationConnectorHelper.TypeDescriptor.PropertyDescriptors["PncGatewayType"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
                 }
 
                 return _typeDescriptor;

@@ -339,28 +339,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // descriptor is built before this one.
                     _typeDescriptor.BaseTypeDescriptor = global::torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject.TypeDescriptor;
                     _typeDescriptor.LifeCycleStatus = "valid";
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IUcmMasterModuleInstantiationHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IUcmModuleInstantiationHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.INonOsModuleInstantiationHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAdaptiveModuleInstantiationHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAtpStructureElementHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAtpClassifierHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IAtpFeatureHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IIdentifiableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IMultilanguageReferrableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IReferrableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IUcmMasterModuleInstantiationHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IUcmModuleInstantiationHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.INonOsModuleInstantiationHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAdaptiveModuleInstantiationHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpStructureElementHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpClassifierHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpFeatureHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarReferrableObjectHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                     // The property descriptors are borrowed from the interface helpers rather than
                     // created here. Their names must match the strings used in GetPropertyValue
                     // and SetPropertyValue.
-                    _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IUcmModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["Identifier"]);
-                    _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IUcmModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["MaxBlockSize"]);
-                    _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IUcmModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["Version"]);
-                    _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IUcmMasterModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["BlockInconsistent"]);
-                    _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IUcmMasterModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["ServiceBusy"]);
-                    _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IUcmMasterModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["UcmNotAvailableOnTheNetwork"]);
-                    _typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.IUcmMasterModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["UpdateSessionRejected"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IUcmModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["Identifier"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IUcmModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["MaxBlockSize"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IUcmModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["Version"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IUcmMasterModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["BlockInconsistent"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IUcmMasterModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["ServiceBusy"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IUcmMasterModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["UcmNotAvailableOnTheNetwork"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IUcmMasterModuleInstantiationHelper.TypeDescriptor.PropertyDescriptors["UpdateSessionRejected"]);
                 }
                 return _typeDescriptor;
             }

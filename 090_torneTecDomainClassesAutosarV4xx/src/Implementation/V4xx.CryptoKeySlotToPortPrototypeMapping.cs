@@ -285,7 +285,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(CryptoKeySlotToPortPrototypeMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(CryptoKeySlotToPortPrototypeMapping));
                     _typeDescriptor.XsdName = "CRYPTO-KEY-SLOT-TO-PORT-PROTOTYPE-MAPPING";
                     _typeDescriptor.QualifiedName = "CryptoKeySlotToPortPrototypeMapping";
                     _typeDescriptor.Description = "This meta-class represents the ability to define a mapping between a CryptoKeySlot on target-configuration level to a given PortPrototype that is typed by a CryptoKeySlotInterface.";

@@ -142,7 +142,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new Autosar.Foundation.Implementation.TypeDescriptor(typeof(CryptoKeySlotUsageDesign));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(CryptoKeySlotUsageDesign));
                     _typeDescriptor.XsdName = "CRYPTO-KEY-SLOT-USAGE-DESIGN";
                     _typeDescriptor.QualifiedName = "CryptoKeySlotUsageDesign";
                     _typeDescriptor.Description = "This meta-class represents the concrete usage (on design level) of a cryptographic key.";

@@ -332,7 +332,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "COMPARE-TYPE");
-                    V4xx.Implementation.SoftwareClusterDependencyOperatorEnum enumValueOfCompareType;
+                    torneTec.DomainClasses.Autosar.V4xx.SoftwareClusterDependencyOperatorEnum enumValueOfCompareType;
                     // XML values use hyphens where the enum names use underscores; an unknown
                     // value leaves CompareType unset and is reported by TryParseEnum.
                     if (torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValueOfCompareType, this, "CompareType"))
@@ -603,10 +603,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         // of parts, because a null or other type makes the cast yield null and
                         // GetEnumerator throw.
                         this.Parts.Clear();
-                        System.Collections.Generic.IEnumerator<V4xx.Implementation.ISoftwareClusterDependencyFormula_Part> enumerator = (value as System.Collections.Generic.IEnumerable<V4xx.Implementation.ISoftwareClusterDependencyFormula_Part>).GetEnumerator();
+                        System.Collections.Generic.IEnumerator<torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyFormula_Part> enumerator = (value as System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyFormula_Part>).GetEnumerator();
                         while (enumerator.MoveNext())
                         {
-                            V4xx.Implementation.ISoftwareClusterDependencyFormula_Part element = enumerator.Current;
+                            torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyFormula_Part element = enumerator.Current;
                             this.Parts.Add(element);
                         }
                     }
@@ -664,7 +664,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((this.Parts.Count > 0))
             {
                 xmlWriter.WriteStartElement("PARTS", XmlFormatHelpers.ArNamespaceUrl);
-                System.Collections.Generic.IEnumerator<V4xx.Implementation.ISoftwareClusterDependencyFormula_Part> enumerator = this.Parts.GetEnumerator();
+                System.Collections.Generic.IEnumerator<torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyFormula_Part> enumerator = this.Parts.GetEnumerator();
                 bool isMoveNext = enumerator.MoveNext();
                 // The outer loop re-enters the typed inner loops until neither advances; each
                 // inner loop writes consecutive parts of one kind, so mixed sequences such as
@@ -677,18 +677,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     isMoveNext = false;
                     // After the enumerator is exhausted, Current no longer matches either kind,
                     // which is what stops both inner loops.
-                    while ((enumerator.Current is V4xx.Implementation.ISoftwareClusterDependencyCompareCondition))
+                    while ((enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyCompareCondition))
                     {
-                        V4xx.Implementation.ISoftwareClusterDependencyCompareCondition typedElement = ((V4xx.Implementation.ISoftwareClusterDependencyCompareCondition)(enumerator.Current));
+                        torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyCompareCondition typedElement = ((torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyCompareCondition)(enumerator.Current));
                         xmlWriter.WriteStartElement("SOFTWARE-CLUSTER-DEPENDENCY-COMPARE-CONDITION", XmlFormatHelpers.ArNamespaceUrl);
                         ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)(typedElement)).WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
                         isMoveNext = enumerator.MoveNext();
                     }
 
-                    while ((enumerator.Current is V4xx.Implementation.ISoftwareClusterDependencyFormula))
+                    while ((enumerator.Current is torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyFormula))
                     {
-                        V4xx.Implementation.ISoftwareClusterDependencyFormula typedElement = ((V4xx.Implementation.ISoftwareClusterDependencyFormula)(enumerator.Current));
+                        torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyFormula typedElement = ((torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyFormula)(enumerator.Current));
                         xmlWriter.WriteStartElement("SOFTWARE-CLUSTER-DEPENDENCY-FORMULA", XmlFormatHelpers.ArNamespaceUrl);
                         ((torneTec.DomainClasses.Autosar.Foundation.IXmlFormat)(typedElement)).WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
@@ -725,7 +725,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "OPERATOR");
-                    V4xx.Implementation.SoftwareClusterDependencyLogicalOperatorEnum enumValueOfOperator;
+                    torneTec.DomainClasses.Autosar.V4xx.SoftwareClusterDependencyLogicalOperatorEnum enumValueOfOperator;
                     // Hyphens in the XML value become underscores to match the enum names; an
                     // unknown value leaves Operator unset.
                     if (torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValueOfOperator, this, "Operator"))
@@ -828,14 +828,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         public new torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyCompareCondition AddNewSoftwareClusterDependencyCompareCondition()
         {
-            V4xx.Implementation.ISoftwareClusterDependencyCompareCondition newElement = V4xx.V4xxMain.Factory.CreateSoftwareClusterDependencyCompareCondition();
+            torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyCompareCondition newElement = V4xx.V4xxMain.Factory.CreateSoftwareClusterDependencyCompareCondition();
             this.Add(newElement);
             return newElement;
         }
 
         public new torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyFormula AddNewSoftwareClusterDependencyFormula()
         {
-            V4xx.Implementation.ISoftwareClusterDependencyFormula newElement = V4xx.V4xxMain.Factory.CreateSoftwareClusterDependencyFormula();
+            torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyFormula newElement = V4xx.V4xxMain.Factory.CreateSoftwareClusterDependencyFormula();
             this.Add(newElement);
             return newElement;
         }

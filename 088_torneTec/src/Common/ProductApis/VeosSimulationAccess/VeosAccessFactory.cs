@@ -40,7 +40,7 @@ public sealed class VeosAccessFactory : IVeosAccessFactory
     /// <summary>
     /// Gets the singleton instance of the \ref VeosSimulationAccess.IVeosAccessFactory interface.
     /// </summary>
-    public static IVeosAccessFactory Instance => instance ??= new VeosAccessFactory();
+    public static VeosAccessFactory Instance => instance ??= new VeosAccessFactory();
 
     /// <inheritdoc/>
     public Messages.Severity MinimalSeverity { get; set; } = Messages.Severity.Info;

@@ -26,7 +26,7 @@ internal class Connector
     private readonly Version veosVersion;
     private ISimulatorClient? currentSimulatorClient;
     private Thread? reconnectingThread;
-    private ConnectSettings? settings;
+    private ConnectSettings settings;
 
     public Connector(VeosAccess veosAccess, ClientData clientData, Version veosVersion)
     {

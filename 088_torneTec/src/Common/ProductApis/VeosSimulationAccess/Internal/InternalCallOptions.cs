@@ -1,5 +1,4 @@
 using torneTec.Common.ProductApis.VeosSimulationAccess.Internal.Helpers;
-using torneTec.Common.ProductApis.VeosSimulationAccess.Internal.ProtocolBuffer;
 using torneTec.Common.ProductApis.VeosSimulationAccess.Messages;
 using torneTec.Common.ProductApis.VeosSimulationAccess.Simulation;
 

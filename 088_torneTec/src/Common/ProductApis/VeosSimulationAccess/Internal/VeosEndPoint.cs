@@ -1,5 +1,4 @@
 using Google.Protobuf.Collections;
-using Rtp = torneTec.Common.ProductApis.VeosSimulationAccess.Internal.ProtocolBuffer;
 
 namespace torneTec.Common.ProductApis.VeosSimulationAccess.Internal;
 

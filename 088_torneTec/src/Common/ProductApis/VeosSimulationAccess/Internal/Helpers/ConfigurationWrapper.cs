@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 
 using torneTec.Common.ProductApis.VeosSimulationAccess.Simulation;
-using torneTec.Veos.Simulator.SharedDataDefinitions.PathProvider;
 
 namespace torneTec.Common.ProductApis.VeosSimulationAccess.Internal.Helpers;
 

@@ -3,7 +3,6 @@ using System.Net;
 using System.Text;
 
 using torneTec.Common.ProductApis.VeosSimulationAccess.Exceptions;
-using torneTec.Common.ProductApis.VeosSimulationAccess.Internal.HealthCheck;
 
 namespace torneTec.Common.ProductApis.VeosSimulationAccess.Internal.Helpers;
 

@@ -37,7 +37,7 @@ namespace torneTec.Common.ProductApis.VeosSimulationAccess.Internal.Helpers
         /// Compares only major and minor, so 5.1.3 and 5.1.0 count as equal, while 5.1 and 5.2 do
         /// not.
         /// </summary>
-        public static bool EqualsNearly(this Version version, Version other)
+        public static bool EqualsNearly(Version version, Version other)
         {
             return version.ToString(2).Equals(other.ToString(2));
         }

@@ -7,6 +7,8 @@ using static torneTec.Veos.Contracts.VeosConnectionService.VeosConnectionService
 
 namespace torneTec.Common.ProductApis.VeosSimulationAccess.Internal.Helpers.Grpc;
 
+using CallOptions = global::Grpc.Core.CallOptions;
+
 /// <summary>
 /// Wraps one gRPC channel to the simulation service on a single host; the client identity is
 /// converted once and sent with every request.

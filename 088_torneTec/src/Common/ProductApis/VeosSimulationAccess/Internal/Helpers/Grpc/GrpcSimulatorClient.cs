@@ -13,7 +13,14 @@ using Google.Protobuf.WellKnownTypes;
 
 using Grpc.Core;
 
+
+using SimulationSetting = torneTec.Veos.Contracts.VeosKernel.SimulationSetting;
+using SimulationSettings = torneTec.Common.ProductApis.VeosSimulationAccess.Internal.Simulation.SimulationSettings;
+using SimulationState = torneTec.Common.ProductApis.VeosSimulationAccess.Simulation.SimulationState;
+
 namespace torneTec.Common.ProductApis.VeosSimulationAccess.Internal.Helpers.Grpc;
+
+using CallOptions = global::Grpc.Core.CallOptions;
 
 /// <summary>
 /// gRPC implementation of the simulator client. One instance owns one channel and at most one
@@ -96,7 +103,7 @@ internal class GrpcSimulatorClient : ISimulatorClient
         // The callbacks thread is started only when the server version nearly equals the expected
         // one. Otherwise the connection succeeds but no events are received after the connect
         // response.
-        if (version.EqualsNearly(veosVersion))
+        if (Utilities.EqualsNearly(version, veosVersion))
         {
             callbacksThread = new Thread(DoHandlingCallbacks) { IsBackground = true, Name = callbacksThreadName };
             // The same reader is passed on, so the thread continues with the event that follows

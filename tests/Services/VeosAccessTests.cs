@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using torneTec.Common.ProductApis.VeosSimulationAccess;
+using torneTec.Common.ProductApis.VeosSimulationAccess.Simulation;
+using torneTec.Veos.Simulator.SharedDataDefinitions;
+using Xunit;
+
+namespace Services.Tests
+{
+    /// <summary>
+    /// Part 088 against the simulator stand-in (stubs/VeosSimulator) on 127.0.0.1.
+    /// </summary>
+    [Collection("Services")]
+    public class VeosAccessTests
+    {
+        [Fact]
+        public void ScanConnectPreLoadLoadAndStartReportTheStateEvents()
+        {
+            var version = new Version(26, 1);
+            string standIn = Path.Combine(ServiceProcesses.RepositoryRoot, "stubs", "VeosSimulator", "bin", "Debug", "net10.0", "VeosSimulator");
+            // The simulator of this computer is found through its configuration, as installed
+            // (below the shared tornetec folder, which the installation creates).
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "tornetec"));
+            Assert.True(SharedVeosEnvironment.WriteConfig(version, new GenericVeosSimulatorSettings { Version = version, ExecutablePath = standIn, RootDirectoryPath = Path.GetDirectoryName(standIn) }));
+            string work = Directory.CreateTempSubdirectory("veos").FullName;
+            var simulator = ServiceProcesses.Start(standIn + ".dll", work, null, version.ToString());
+            try
+            {
+                ServiceProcesses.WaitFor(() => Listens(SharedVeosEnvironment.ServicePort) && Listens(SharedVeosEnvironment.DefaultSimulatorPort), "the simulator stand-in");
+                var factory = IVeosAccessFactory.Instance;
+
+                var endPoint = Assert.Single(factory.ScanForVeosEndPoints(version).EndPoints);
+                Assert.Equal(version, endPoint.Version);
+
+                var access = factory.CreateVeosAccess(IPAddress.Loopback, version);
+                var started = new ManualResetEventSlim();
+                access.Simulation.Started += (sender, e) => started.Set();
+                access.Connect();
+                string osaFile = Path.Combine(work, "Demo.osa");
+                File.WriteAllBytes(osaFile, new byte[100000]);
+
+                Assert.Equal("Demo", access.Simulation.PreLoad(osaFile).Name);
+                access.Simulation.Load();
+                Assert.True(access.Simulation.Start().StateChanged);
+                Assert.True(started.Wait(TimeSpan.FromSeconds(20)));
+                Assert.False(access.Simulation.Start().StateChanged);
+                access.Disconnect();
+            }
+            finally
+            {
+                ServiceProcesses.Stop(simulator);
+            }
+        }
+
+        private static bool Listens(int port)
+        {
+            try
+            {
+                using var client = new TcpClient();
+                client.Connect(IPAddress.Loopback, port);
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+    }
+}
