@@ -368,6 +368,12 @@ namespace torneTec.SessionManager.Licensing
             }
         }
 
+        /// <summary>The remote context for the container's own (universal) firm code.</summary>
+        internal CallResult GetRemoteContextBuffer(out string context) => GetRemoteContextBuffer(FirmCode, out context);
+
+        /// <summary>The remote context for the firm code of the items from before the universal firm code.</summary>
+        internal CallResult GetRemoteContextBufferOverAllPreUfcItems(out string context) => GetRemoteContextBuffer((uint)Constants.TeldevelKeyFirmCode, out context);
+
         internal CallResult SetRemoteUpdateBuffer(string update) => SetRemoteUpdateBuffer(update, out _);
 
         /// <summary>Applies a remote update (from the licence portal) to the container.</summary>

@@ -524,7 +524,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
             {
                 if (value == true)
                 {
-                    optionMemory.Add(Options.AttribList, true);
+                    optionMemory[Options.AttribList] = true;
                 }
                 else
                 {

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation
    /// <summary>
    /// Utility class for Xml formatting
    /// </summary>
-   public class XmlFormatUtilities
+   public static class XmlFormatUtilities
    {
       /// <summary>
       /// Tries to parse an string representation of an enum value and submits a data validation error EnumValueOutOfRange if this fails.
@@ -18,7 +18,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation
       /// <param name="element">Autosar element containing the value</param>
       /// <param name="propertyName">Name of the property with the value</param>
       /// <returns></returns>
-      public static bool TryParseEnum<TEnum> (string enumValueAsString, out TEnum enumValue, IAutosarObjectBase element, string propertyName) where TEnum : struct
+      public static bool TryParseEnum<TEnum> (this string enumValueAsString, out TEnum enumValue, IAutosarObjectBase element, string propertyName) where TEnum : struct
       {
          // Enum.TryParse accepts member names case-sensitively and also accepts numeric strings.
          if ( Enum.TryParse( enumValueAsString, out enumValue ) )
@@ -52,7 +52,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation
          return false;
       }
 
-      public static void HandleUnexpectedXmlNode(XmlReader xmlReader, IAutosarObject currentObject, string parentNodeQualifiedName)
+      public static void HandleUnexpectedXmlNode(this XmlReader xmlReader, IAutosarObject currentObject, string parentNodeQualifiedName)
       {
          // Line and column are passed only when the reader tracks line info. Otherwise the
          // factory's -1 defaults leave the location out of the text.
@@ -94,7 +94,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation
          xmlReader.Read();
       }
 
-      public static void CheckTextNode(XmlReader xmlReader, IAutosarObject currentObject, string parentNodeQualifiedName)
+      public static void CheckTextNode(this XmlReader xmlReader, IAutosarObject currentObject, string parentNodeQualifiedName)
       {
          // check for text that is correctly being handled in the ReadElementsFromXml method
          if ( xmlReader.NodeType == XmlNodeType.Text )

@@ -6,7 +6,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
-  public class DomainClassHelpers
+  public static class DomainClassHelpers
   {
     /// <summary>
     /// Invariant culture keeps '.' as the decimal separator for both parsing and writing, whatever
@@ -569,7 +569,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
       if (AxisIndexTypeRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckBooleanFacets(string value)
+    public static bool CheckBooleanFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
@@ -628,7 +628,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
       if (IdentifierSimpleRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckIntegerFacets(string value)
+    public static bool CheckIntegerFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
@@ -699,7 +699,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
       if (NumericalValueRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckPositiveIntegerFacets(string value)
+    public static bool CheckPositiveIntegerFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
@@ -813,7 +813,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// 1234.5 fits in five digits and comes back as "1234.5", while 1.23456 needs the configured
     /// format.
     /// </summary>
-    public static string Float64ToString(double item)
+    public static string Float64ToString(this double item)
     {
       if (double.IsNaN(item) || double.IsPositiveInfinity(item) || double.IsNegativeInfinity(item))
         return XmlConvert.ToString(item);

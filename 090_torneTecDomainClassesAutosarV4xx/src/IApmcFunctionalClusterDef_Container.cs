@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IApmcFunctionalClusterDef_Container of the AUTOSAR model.
     /// </summary>
-    public interface IApmcFunctionalClusterDef_Container : IAutosarObject
+    public interface IApmcFunctionalClusterDef_Container : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

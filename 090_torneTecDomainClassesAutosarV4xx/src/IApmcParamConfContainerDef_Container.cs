@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IApmcParamConfContainerDef_Container of the AUTOSAR model.
     /// </summary>
-    public interface IApmcParamConfContainerDef_Container : IAutosarObject
+    public interface IApmcParamConfContainerDef_Container : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

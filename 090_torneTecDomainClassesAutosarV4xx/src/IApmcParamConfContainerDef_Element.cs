@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IApmcParamConfContainerDef_Element of the AUTOSAR model.
     /// </summary>
-    public interface IApmcParamConfContainerDef_Element : IAutosarObject
+    public interface IApmcParamConfContainerDef_Element : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

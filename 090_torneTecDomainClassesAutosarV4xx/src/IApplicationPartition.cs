@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IApplicationPartition of the AUTOSAR model.
     /// </summary>
-    public interface IApplicationPartition : IAutosarObject
+    public interface IApplicationPartition : IAutosarObject, IIdentifiable, IReferrable, GalroDorPackage_Element, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IBlueprintPolicySingle of the AUTOSAR model.
     /// </summary>
-    public interface IBlueprintPolicySingle : IBlueprintPolicyModifiable, IBlueprintPolicy, IAutosarObject
+    public interface IBlueprintPolicySingle : IBlueprintPolicyModifiable, IBlueprintPolicy, IAutosarObject, IAtpBlueprint_BlueprintPolicy
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IBswInternalBehavior_Entity of the AUTOSAR model.
     /// </summary>
-    public interface IBswInternalBehavior_Entity : IAutosarObject
+    public interface IBswInternalBehavior_Entity : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

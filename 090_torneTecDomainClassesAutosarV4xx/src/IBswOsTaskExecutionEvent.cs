@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IBswOsTaskExecutionEvent of the AUTOSAR model.
     /// </summary>
-    public interface IBswOsTaskExecutionEvent : IBswScheduleEvent, IBswEvent, IAbstractEvent, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
+    public interface IBswOsTaskExecutionEvent : IBswScheduleEvent, IBswEvent, IAbstractEvent, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint, IBswInternalBehavior_Event
     {
     }
 }

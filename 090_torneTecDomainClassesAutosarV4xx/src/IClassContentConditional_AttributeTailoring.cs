@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IClassContentConditional_AttributeTailoring of the AUTOSAR model.
     /// </summary>
-    public interface IClassContentConditional_AttributeTailoring : IAutosarObject
+    public interface IClassContentConditional_AttributeTailoring : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

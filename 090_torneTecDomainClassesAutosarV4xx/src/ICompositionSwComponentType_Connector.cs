@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface ICompositionSwComponentType_Connector of the AUTOSAR model.
     /// </summary>
-    public interface ICompositionSwComponentType_Connector : IAutosarObject
+    public interface ICompositionSwComponentType_Connector : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IDataFormatTailoring_ClassTailoring of the AUTOSAR model.
     /// </summary>
-    public interface IDataFormatTailoring_ClassTailoring : IAutosarObject
+    public interface IDataFormatTailoring_ClassTailoring : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IDevelopmentError of the AUTOSAR model.
     /// </summary>
-    public interface IDevelopmentError : ITracedFailure, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
+    public interface IDevelopmentError : ITracedFailure, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint, IErrorTracerNeeds_TracedFailure
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IDiagnosticDataIdentifierGenericInterface of the AUTOSAR model.
     /// </summary>
-    public interface IDiagnosticDataIdentifierGenericInterface : IAutosarObject
+    public interface IDiagnosticDataIdentifierGenericInterface : IAutosarObject, GalroDorPackage_Element, IAtpBlueprint, IIdentifiable, IReferrable, IPortInterface, IAtpBlueprintable
     {
     }
 }

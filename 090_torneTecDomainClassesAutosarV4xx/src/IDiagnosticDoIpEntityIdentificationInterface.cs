@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IDiagnosticDoIpEntityIdentificationInterface of the AUTOSAR model.
     /// </summary>
-    public interface IDiagnosticDoIpEntityIdentificationInterface : IDiagnosticPortInterface, IPortInterface, IAtpType, GalroDorElement, IAtpBlueprint, IPackageableElement, IAtpBlueprintable, ICollectableElement, IHasVariationPoint, IAtpClassifier, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
+    public interface IDiagnosticDoIpEntityIdentificationInterface : IDiagnosticPortInterface, IPortInterface, IAtpType, GalroDorElement, IAtpBlueprint, IPackageableElement, IAtpBlueprintable, ICollectableElement, IHasVariationPoint, IAtpClassifier, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, GalroDorPackage_Element
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IDiagnosticDoIpGroupIdentificationPortMapping of the AUTOSAR model.
     /// </summary>
-    public interface IDiagnosticDoIpGroupIdentificationPortMapping : IAbstractDoIpPortMapping, IDiagnosticSwMapping, IDiagnosticMapping, IDiagnosticCommonElement, GalroDorElement, IPackageableElement, ICollectableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
+    public interface IDiagnosticDoIpGroupIdentificationPortMapping : IAbstractDoIpPortMapping, IDiagnosticSwMapping, IDiagnosticMapping, IDiagnosticCommonElement, GalroDorElement, IPackageableElement, ICollectableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint, GalroDorPackage_Element
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IDiagnosticEnvironmentalCondition_ModeElement of the AUTOSAR model.
     /// </summary>
-    public interface IDiagnosticEnvironmentalCondition_ModeElement : IAutosarObject
+    public interface IDiagnosticEnvironmentalCondition_ModeElement : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

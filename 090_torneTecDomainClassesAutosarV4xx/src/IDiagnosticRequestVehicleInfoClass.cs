@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IDiagnosticRequestVehicleInfoClass of the AUTOSAR model.
     /// </summary>
-    public interface IDiagnosticRequestVehicleInfoClass : IDiagnosticServiceClass, IDiagnosticCommonElement, GalroDorElement, IPackageableElement, ICollectableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
+    public interface IDiagnosticRequestVehicleInfoClass : IDiagnosticServiceClass, IDiagnosticCommonElement, GalroDorElement, IPackageableElement, ICollectableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint, GalroDorPackage_Element
     {
     }
 }

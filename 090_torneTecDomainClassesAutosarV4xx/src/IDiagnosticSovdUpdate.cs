@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IDiagnosticSovdUpdate of the AUTOSAR model.
     /// </summary>
-    public interface IDiagnosticSovdUpdate : IAutosarObject
+    public interface IDiagnosticSovdUpdate : IAutosarObject, GalroDorPackage_Element, IIdentifiable, IReferrable, IDiagnosticCommonElement, IAutosarReferrableObject
     {
     }
 }

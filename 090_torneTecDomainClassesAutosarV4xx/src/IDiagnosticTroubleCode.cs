@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IDiagnosticTroubleCode of the AUTOSAR model.
     /// </summary>
-    public interface IDiagnosticTroubleCode : IAutosarObject
+    public interface IDiagnosticTroubleCode : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IEcuInstance_CommController of the AUTOSAR model.
     /// </summary>
-    public interface IEcuInstance_CommController : IAutosarObject
+    public interface IEcuInstance_CommController : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

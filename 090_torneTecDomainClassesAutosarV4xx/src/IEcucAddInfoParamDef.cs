@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IEcucAddInfoParamDef of the AUTOSAR model.
     /// </summary>
-    public interface IEcucAddInfoParamDef : IEcucParameterDef, IEcucCommonAttributes, IEcucDefinitionElement, IAtpDefinition, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
+    public interface IEcucAddInfoParamDef : IEcucParameterDef, IEcucCommonAttributes, IEcucDefinitionElement, IAtpDefinition, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IEcucParamConfContainerDef_Parameter, IEcucDestinationUriPolicy_Parameter
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IEcucDestinationUriPolicy_Container of the AUTOSAR model.
     /// </summary>
-    public interface IEcucDestinationUriPolicy_Container : IAutosarObject
+    public interface IEcucDestinationUriPolicy_Container : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

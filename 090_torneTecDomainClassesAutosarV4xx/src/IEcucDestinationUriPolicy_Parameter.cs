@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IEcucDestinationUriPolicy_Parameter of the AUTOSAR model.
     /// </summary>
-    public interface IEcucDestinationUriPolicy_Parameter : IAutosarObject
+    public interface IEcucDestinationUriPolicy_Parameter : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

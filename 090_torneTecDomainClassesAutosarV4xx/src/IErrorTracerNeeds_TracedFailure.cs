@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IErrorTracerNeeds_TracedFailure of the AUTOSAR model.
     /// </summary>
-    public interface IErrorTracerNeeds_TracedFailure : IAutosarObject
+    public interface IErrorTracerNeeds_TracedFailure : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IExternalTriggeringPointIdent of the AUTOSAR model.
     /// </summary>
-    public interface IExternalTriggeringPointIdent : IAutosarObject
+    public interface IExternalTriggeringPointIdent : IAutosarObject, IAbstractAccessPoint, IAtpFeature, IIdentifiable, IReferrable, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IGlobalTimeDomain_GlobalTimeMaster of the AUTOSAR model.
     /// </summary>
-    public interface IGlobalTimeDomain_GlobalTimeMaster : IAutosarObject
+    public interface IGlobalTimeDomain_GlobalTimeMaster : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

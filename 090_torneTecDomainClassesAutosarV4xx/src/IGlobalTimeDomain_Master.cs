@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IGlobalTimeDomain_Master of the AUTOSAR model.
     /// </summary>
-    public interface IGlobalTimeDomain_Master : IAutosarObject
+    public interface IGlobalTimeDomain_Master : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

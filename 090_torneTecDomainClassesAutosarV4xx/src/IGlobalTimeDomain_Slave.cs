@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IGlobalTimeDomain_Slave of the AUTOSAR model.
     /// </summary>
-    public interface IGlobalTimeDomain_Slave : IAutosarObject
+    public interface IGlobalTimeDomain_Slave : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IIdsmContextProviderInterface of the AUTOSAR model.
     /// </summary>
-    public interface IIdsmContextProviderInterface : IAutosarObject
+    public interface IIdsmContextProviderInterface : IAutosarObject, GalroDorPackage_Element, IAtpBlueprint, IIdentifiable, IReferrable, IPortInterface, IAtpBlueprintable
     {
     }
 }

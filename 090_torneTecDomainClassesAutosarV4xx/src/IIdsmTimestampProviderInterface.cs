@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IIdsmTimestampProviderInterface of the AUTOSAR model.
     /// </summary>
-    public interface IIdsmTimestampProviderInterface : IAutosarObject
+    public interface IIdsmTimestampProviderInterface : IAutosarObject, GalroDorPackage_Element, IAtpBlueprint, IIdentifiable, IReferrable, IPortInterface, IAtpBlueprintable
     {
     }
 }

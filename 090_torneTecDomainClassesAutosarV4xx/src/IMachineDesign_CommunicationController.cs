@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IMachineDesign_CommunicationController of the AUTOSAR model.
     /// </summary>
-    public interface IMachineDesign_CommunicationController : IAutosarObject
+    public interface IMachineDesign_CommunicationController : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IMachine_ModuleInstantiation of the AUTOSAR model.
     /// </summary>
-    public interface IMachine_ModuleInstantiation : IAutosarObject
+    public interface IMachine_ModuleInstantiation : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

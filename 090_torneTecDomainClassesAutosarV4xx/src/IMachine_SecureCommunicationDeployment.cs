@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IMachine_SecureCommunicationDeployment of the AUTOSAR model.
     /// </summary>
-    public interface IMachine_SecureCommunicationDeployment : IAutosarObject
+    public interface IMachine_SecureCommunicationDeployment : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

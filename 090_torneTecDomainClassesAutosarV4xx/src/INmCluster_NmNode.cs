@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface INmCluster_NmNode of the AUTOSAR model.
     /// </summary>
-    public interface INmCluster_NmNode : IAutosarObject
+    public interface INmCluster_NmNode : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IPersistencyFileRequiredComSpec of the AUTOSAR model.
     /// </summary>
-    public interface IPersistencyFileRequiredComSpec : IAbstractPersistencyRequireComSpec, IRPortComSpec, IAutosarObject
+    public interface IPersistencyFileRequiredComSpec : IAbstractPersistencyRequireComSpec, IRPortComSpec, IAutosarObject, IAbstractRequiredPortPrototype_RequiredComSpec, IPortPrototypeBlueprint_RequiredComSpec
     {
     }
 }

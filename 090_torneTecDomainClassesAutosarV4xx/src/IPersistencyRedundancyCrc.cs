@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IPersistencyRedundancyCrc of the AUTOSAR model.
     /// </summary>
-    public interface IPersistencyRedundancyCrc : IPersistencyRedundancyChecksum, IPersistencyRedundancyHandling, IAutosarObject
+    public interface IPersistencyRedundancyCrc : IPersistencyRedundancyChecksum, IPersistencyRedundancyHandling, IAutosarObject, IPersistencyInterface_RedundancyHandling, IPersistencyDeployment_RedundancyHandling
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IPncMappingIdent of the AUTOSAR model.
     /// </summary>
-    public interface IPncMappingIdent : IAutosarObject
+    public interface IPncMappingIdent : IAutosarObject, IReferrable, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IProvidedUserDefinedServiceInstance of the AUTOSAR model.
     /// </summary>
-    public interface IProvidedUserDefinedServiceInstance : IAutosarObject
+    public interface IProvidedUserDefinedServiceInstance : IAutosarObject, IUploadableDesignElement, GalroDorPackage_Element, IProvidedApServiceInstance, IReferrable, IIdentifiable, IUploadablePackageElement, IAdaptivePlatformServiceInstance
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IPskIdentityToKeySlotMapping of the AUTOSAR model.
     /// </summary>
-    public interface IPskIdentityToKeySlotMapping : IXmlFormat, IAutosarObjectBase
+    public interface IPskIdentityToKeySlotMapping : IXmlFormat, IAutosarObjectBase, IIdentifiable, IReferrable
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IQueuedSenderComSpec of the AUTOSAR model.
     /// </summary>
-    public interface IQueuedSenderComSpec : ISenderComSpec, IPPortComSpec, IAutosarObject
+    public interface IQueuedSenderComSpec : ISenderComSpec, IPPortComSpec, IAutosarObject, IAbstractProvidedPortPrototype_ProvidedComSpec, IPortPrototypeBlueprint_ProvidedComSpec
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IReferenceTailoring_TypeTailoring of the AUTOSAR model.
     /// </summary>
-    public interface IReferenceTailoring_TypeTailoring : IAutosarObject
+    public interface IReferenceTailoring_TypeTailoring : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

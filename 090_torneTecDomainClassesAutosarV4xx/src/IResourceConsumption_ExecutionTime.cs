@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IResourceConsumption_ExecutionTime of the AUTOSAR model.
     /// </summary>
-    public interface IResourceConsumption_ExecutionTime : IAutosarObject
+    public interface IResourceConsumption_ExecutionTime : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

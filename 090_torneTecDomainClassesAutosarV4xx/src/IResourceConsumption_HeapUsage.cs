@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IResourceConsumption_HeapUsage of the AUTOSAR model.
     /// </summary>
-    public interface IResourceConsumption_HeapUsage : IAutosarObject
+    public interface IResourceConsumption_HeapUsage : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

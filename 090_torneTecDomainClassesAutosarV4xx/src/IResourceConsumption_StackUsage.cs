@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IResourceConsumption_StackUsage of the AUTOSAR model.
     /// </summary>
-    public interface IResourceConsumption_StackUsage : IAutosarObject
+    public interface IResourceConsumption_StackUsage : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

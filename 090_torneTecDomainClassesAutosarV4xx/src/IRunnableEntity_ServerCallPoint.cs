@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IRunnableEntity_ServerCallPoint of the AUTOSAR model.
     /// </summary>
-    public interface IRunnableEntity_ServerCallPoint : IAutosarObject
+    public interface IRunnableEntity_ServerCallPoint : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

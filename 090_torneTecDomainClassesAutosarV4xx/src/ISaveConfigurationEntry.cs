@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface ISaveConfigurationEntry of the AUTOSAR model.
     /// </summary>
-    public interface ISaveConfigurationEntry : ILinConfigurationEntry, IScheduleTableEntry, IAutosarObject
+    public interface ISaveConfigurationEntry : ILinConfigurationEntry, IScheduleTableEntry, IAutosarObject, ILinScheduleTable_TableEntry
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface ISdgClass_Attribute of the AUTOSAR model.
     /// </summary>
-    public interface ISdgClass_Attribute : IAutosarObject
+    public interface ISdgClass_Attribute : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface ISdgForeignReference of the AUTOSAR model.
     /// </summary>
-    public interface ISdgForeignReference : ISdgAbstractForeignReference, ISdgElementWithGid, ISdgAttribute, IIdentifiable, IMultilanguageReferrable, IAbstractMultiplicityRestriction, IReferrable, IAutosarReferrableObject, IAutosarObject
+    public interface ISdgForeignReference : ISdgAbstractForeignReference, ISdgElementWithGid, ISdgAttribute, IIdentifiable, IMultilanguageReferrable, IAbstractMultiplicityRestriction, IReferrable, IAutosarReferrableObject, IAutosarObject, ISdgClass_Attribute
     {
     }
 }

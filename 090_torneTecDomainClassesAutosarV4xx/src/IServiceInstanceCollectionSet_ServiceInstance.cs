@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IServiceInstanceCollectionSet_ServiceInstance of the AUTOSAR model.
     /// </summary>
-    public interface IServiceInstanceCollectionSet_ServiceInstance : IAutosarObject
+    public interface IServiceInstanceCollectionSet_ServiceInstance : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

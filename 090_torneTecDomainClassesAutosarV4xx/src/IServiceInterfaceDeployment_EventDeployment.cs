@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IServiceInterfaceDeployment_EventDeployment of the AUTOSAR model.
     /// </summary>
-    public interface IServiceInterfaceDeployment_EventDeployment : IAutosarObject
+    public interface IServiceInterfaceDeployment_EventDeployment : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

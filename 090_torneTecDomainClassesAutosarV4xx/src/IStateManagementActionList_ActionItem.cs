@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IStateManagementActionList_ActionItem of the AUTOSAR model.
     /// </summary>
-    public interface IStateManagementActionList_ActionItem : IAutosarObject
+    public interface IStateManagementActionList_ActionItem : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IStateManagementErrorCompareRule of the AUTOSAR model.
     /// </summary>
-    public interface IStateManagementErrorCompareRule : IAutosarObject
+    public interface IStateManagementErrorCompareRule : IAutosarObject, IStateManagementCompareFormula_Part
     {
     }
 }

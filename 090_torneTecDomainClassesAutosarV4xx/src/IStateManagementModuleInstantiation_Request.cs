@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IStateManagementModuleInstantiation_Request of the AUTOSAR model.
     /// </summary>
-    public interface IStateManagementModuleInstantiation_Request : IAutosarObject
+    public interface IStateManagementModuleInstantiation_Request : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface ISupscriptSubObject of the AUTOSAR model.
     /// </summary>
-    public interface ISupscriptSubObject : ISupscriptObject, IAutosarObject
+    public interface ISupscriptSubObject : ISupscriptObject, IAutosarObject, ISlParagraph_MixedContentItem, ISlOverviewParagraph_MixedContentItem, IIndexEntry_MixedContentItem, ILLongName_MixedContentItem, ILParagraph_MixedContentItem, IEmphasisText_MixedContentItem, ISingleLanguageUnitNames_MixedContentItem, ISingleLanguageLongName_MixedContentItem, ILOverviewParagraph_MixedContentItem
     {
     }
 }

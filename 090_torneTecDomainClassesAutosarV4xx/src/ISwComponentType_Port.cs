@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface ISwComponentType_Port of the AUTOSAR model.
     /// </summary>
-    public interface ISwComponentType_Port : IAutosarObject
+    public interface ISwComponentType_Port : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface ISyncTimeBaseMgrUserNeeds of the AUTOSAR model.
     /// </summary>
-    public interface ISyncTimeBaseMgrUserNeeds : IAutosarObject
+    public interface ISyncTimeBaseMgrUserNeeds : IAutosarObject, IIdentifiable, IReferrable, IServiceNeeds, IBswModuleDependency_ServiceItem, ISwcServiceDependency_ServiceNeeds, IBswServiceDependency_ServiceNeeds
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface ITimingExtension_TimingGuarantee of the AUTOSAR model.
     /// </summary>
-    public interface ITimingExtension_TimingGuarantee : IAutosarObject
+    public interface ITimingExtension_TimingGuarantee : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface ITimingExtension_TimingRequirement of the AUTOSAR model.
     /// </summary>
-    public interface ITimingExtension_TimingRequirement : IAutosarObject
+    public interface ITimingExtension_TimingRequirement : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface ITriggerToSignalMapping of the AUTOSAR model.
     /// </summary>
-    public interface ITriggerToSignalMapping : IDataMapping, IAutosarObject, IHasVariationPoint
+    public interface ITriggerToSignalMapping : IDataMapping, IAutosarObject, IHasVariationPoint, ISystemMapping_DataMapping
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IUdpNmClusterCoupling of the AUTOSAR model.
     /// </summary>
-    public interface IUdpNmClusterCoupling : INmClusterCoupling, IAutosarObject, IHasVariationPoint
+    public interface IUdpNmClusterCoupling : INmClusterCoupling, IAutosarObject, IHasVariationPoint, INmConfig_NmClusterCoupling
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IUdpNmEcu of the AUTOSAR model.
     /// </summary>
-    public interface IUdpNmEcu : IBusspecificNmEcu, IAutosarObject
+    public interface IUdpNmEcu : IBusspecificNmEcu, IAutosarObject, INmEcu_BusSpecificNmEcu, INmEcu_BusDependentNmEcu
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IUserDefinedGlobalTimeSlave of the AUTOSAR model.
     /// </summary>
-    public interface IUserDefinedGlobalTimeSlave : IAutosarObject
+    public interface IUserDefinedGlobalTimeSlave : IAutosarObject, IGlobalTimeDomain_Slave, IReferrable, IGlobalTimeSlave, IIdentifiable
     {
     }
 }

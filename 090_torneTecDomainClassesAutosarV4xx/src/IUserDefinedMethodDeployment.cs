@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IUserDefinedMethodDeployment of the AUTOSAR model.
     /// </summary>
-    public interface IUserDefinedMethodDeployment : IAutosarObject
+    public interface IUserDefinedMethodDeployment : IAutosarObject, IServiceInterfaceDeployment_MethodDeployment, IServiceMethodDeployment, IIdentifiable, IReferrable, IAutosarReferrableObject
     {
     }
 }

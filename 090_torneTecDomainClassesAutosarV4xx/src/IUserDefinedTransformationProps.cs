@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IUserDefinedTransformationProps of the AUTOSAR model.
     /// </summary>
-    public interface IUserDefinedTransformationProps : ITransformationProps, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
+    public interface IUserDefinedTransformationProps : ITransformationProps, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, ITransformationPropsSet_TransformationProps
     {
     }
 }

@@ -10,6 +10,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 		/// Both references are get-only; setting either by name on the mapping throws instead of
 		/// replacing it.
 		/// </summary>
+		new IApplicationPartitionObjectRef ApplicationPartitionRef { get; }
+		new ICpSoftwareClusterResourceObjectRef ResourceRef { get; }
 	}
 
 	public partial class ICpSoftwareClusterResourceToApplicationPartitionMappingHelper

@@ -26,7 +26,7 @@ namespace torneTec.SessionManager
         {
             RootDirectory = InstallationSetServer.NormalizePath(rootDirectory);
             this.description = description;
-            products = description.Elements("Product").Select(p => new InstalledProduct(p)).ToList();
+            products = description.Elements("Product").Select(p => new InstalledProduct(p, RootDirectory)).ToList();
         }
 
         /// <summary>The set described in the folder, or null when the folder holds no description.</summary>
@@ -142,10 +142,13 @@ namespace torneTec.SessionManager
     public class InstalledProduct : IProduct
     {
         private readonly XElement description;
+        private readonly string setRootDirectory;
 
-        internal InstalledProduct(XElement description)
+        internal InstalledProduct(XElement description, string setRootDirectory)
         {
             this.description = description;
+            this.setRootDirectory = setRootDirectory;
+            EncryptedArchives = description.Elements("EncryptedArchive").Select(a => new EncryptedArchive(a, setRootDirectory)).ToList();
         }
 
         private string Text(string name) => (string)description.Attribute(name) ?? string.Empty;
@@ -164,7 +167,39 @@ namespace torneTec.SessionManager
         public string InstallationUser => Text("InstallationUser");
         public IEnumerable<IProductExtension> ProductExtensions => Enumerable.Empty<IProductExtension>();
 
+        /// <summary>The product's folder: its RootDirectory attribute (relative to the set's root), else the set's root.</summary>
+        public string RootDirectory => Path.Combine(setRootDirectory, Text("RootDirectory"));
+
+        /// <summary>The product's <c>&lt;EncryptedArchive SourcePath="..." TargetFolderPath="..." State="DecryptionAllowed, ..."/&gt;</c> elements.</summary>
+        public List<EncryptedArchive> EncryptedArchives { get; }
+
+        IEnumerable<IEncryptedArchive> IProduct.EncryptedArchives => EncryptedArchives;
+
         public string CreateVersionString() =>
             string.IsNullOrEmpty(Version) ? $"{MajorVersion}.{MinorVersion}.{MaintenanceVersion}.{BuildVersion}" : Version;
+    }
+
+    /// <summary>An encrypted archive of a product, as the product's description lists it (paths relative to the set's root).</summary>
+    public class EncryptedArchive : IEncryptedArchive
+    {
+        private readonly XElement description;
+        private readonly string setRootDirectory;
+
+        internal EncryptedArchive(XElement description, string setRootDirectory)
+        {
+            this.description = description;
+            this.setRootDirectory = setRootDirectory;
+        }
+
+        private string Text(string name) => (string)description.Attribute(name) ?? string.Empty;
+
+        public string SourcePath => Path.Combine(setRootDirectory, Text("SourcePath"));
+        public string TargetFolderPath => Path.Combine(setRootDirectory, Text("TargetFolderPath"));
+        public string SourceVersion => Text("SourceVersion");
+        public string TargetVersion => Text("TargetVersion");
+        public string ExtractionDate => Text("ExtractionDate");
+
+        public EncryptedArchiveState State =>
+            Enum.TryParse(Text("State"), out EncryptedArchiveState state) ? state : EncryptedArchiveState.None;
     }
 }

@@ -13,7 +13,7 @@ namespace torneTec.SessionManager
     /// <c>&lt;config folder&gt;/InstallationSets.xml</c> (<c>&lt;InstallationSets&gt;&lt;InstallationSet RootDirectory="..."/&gt;</c>),
     /// and each root folder describes its set in <c>InstallationSet.xml</c>.
     /// </summary>
-    public class InstallationSetServer : ISessionManager, IServiceProvider, IAppExtensionQuery
+    public class InstallationSetServer : ISessionManager, IServiceProvider, IAppExtensionQuery, Interfaces.Internal.IMatlabIntegrationSupport
     {
         private static InstallationSetServer instance;
         private readonly List<InstallationSet> installationSets = new List<InstallationSet>();
@@ -105,6 +105,19 @@ namespace torneTec.SessionManager
                 return diagnostics ?? (diagnostics = new Services.Diagnostics(this));
             }
             return null;
+        }
+
+        /// <summary>
+        /// The folders of the products of the installation sets integrated into the MATLAB
+        /// installation (preferred set first), separated by ";"; empty when none is integrated.
+        /// </summary>
+        public string GetProductConfigPath(string matlabPath)
+        {
+            return string.Join(";", Services.MatlabIntegrationManager.Instance.GetIntegratedInstallationRoots(matlabPath)
+                .Select(GetInstallationSet)
+                .Where(set => set != null)
+                .SelectMany(set => set.Products.Select(product => product.RootDirectory))
+                .Distinct(StringComparer.OrdinalIgnoreCase));
         }
 
         public IEnumerable<IAppExtension> GetAppExtensionsCompatibleWithApplication(string applicationUniqueName, Version applicationVersion)

@@ -42,6 +42,10 @@ namespace Services.Tests
                 string osaFile = Path.Combine(work, "Demo.osa");
                 File.WriteAllBytes(osaFile, new byte[100000]);
 
+                // Nothing is pre-loaded yet: the simulator's fault reaches the caller.
+                var refused = Assert.Throws<torneTec.Common.ProductApis.VeosSimulationAccess.Exceptions.VeosAccessException>(() => access.Simulation.Load());
+                Assert.Contains("No pre-loaded application", refused.Message);
+
                 Assert.Equal("Demo", access.Simulation.PreLoad(osaFile).Name);
                 access.Simulation.Load();
                 Assert.True(access.Simulation.Start().StateChanged);

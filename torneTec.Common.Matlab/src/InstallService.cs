@@ -24,6 +24,26 @@ namespace torneTec.Common.Matlab
         /// <summary>Release name, e.g. "R2023a".</summary>
         string MatlabRelease { get; }
         bool IsNative64Bit { get; }
+        /// <summary>Full version, e.g. "9.14.0.2206163".</summary>
+        string MatlabVersionLong { get; }
+        /// <summary>True when the root is on this computer (no network path).</summary>
+        bool IsLocalInstallation { get; }
+        /// <summary>Versions of the toolboxes, from their Contents.m ("% Version x"), else empty.</summary>
+        string RealTimeWorkshopVersionLong { get; }
+        string SimulinkVersionLong { get; }
+        string StateflowVersionLong { get; }
+        /// <summary>True when the root still holds the MATLAB installation.</summary>
+        bool VerifyMatlabInstallation();
+        /// <summary>The folders of MATLAB's default search path (toolbox/local/pathdef.m).</summary>
+        IList<string> GetMatlabSearchPaths();
+    }
+
+    /// <summary>Finds MATLAB installations.</summary>
+    public interface IMatlabQuery
+    {
+        IList<string> GetLocalMatlabInstallations(MatlabPlatformFilter filter);
+        /// <summary>Root of the MATLAB registered as automation server, or null.</summary>
+        string ActiveMatlab();
     }
 
     /// <summary>
@@ -47,7 +67,48 @@ namespace torneTec.Common.Matlab
                 Path.GetFullPath(matlabRootPath),
                 parts.Length >= 2 ? parts[0] + "." + parts[1] : version,
                 (string)root.Element("release") ?? string.Empty,
+                version,
                 !string.Equals((string)root.Element("arch"), "win32", StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>A query over the MATLAB installations of this computer.</summary>
+        public IMatlabQuery CreateMatlabQuery() => new MatlabQuery(this);
+
+        private class MatlabQuery : IMatlabQuery
+        {
+            private readonly InstallServiceProvider provider;
+
+            internal MatlabQuery(InstallServiceProvider provider) => this.provider = provider;
+
+            public IList<string> GetLocalMatlabInstallations(MatlabPlatformFilter filter) => this.provider.FindMatlabInstallations(filter);
+
+            /// <summary>Reads the server that the class Matlab.Application is registered with (HKCR).</summary>
+            public string ActiveMatlab()
+            {
+                using (var classes = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.ClassesRoot, Microsoft.Win32.RegistryView.Default))
+                using (var clsidKey = classes.OpenSubKey(@"Matlab.Application\CLSID"))
+                {
+                    if (!(clsidKey?.GetValue(string.Empty) is string clsid))
+                    {
+                        return null;
+                    }
+                    using (var serverKey = classes.OpenSubKey(@"CLSID\" + clsid + @"\LocalServer32"))
+                    {
+                        if (!(serverKey?.GetValue(string.Empty) is string server))
+                        {
+                            return null;
+                        }
+                        // "<root>\bin\win64\matlab.exe /Automation": the root is above bin.
+                        string exe = server.Split(new[] { " /" }, StringSplitOptions.None)[0].Trim('"', ' ');
+                        string dir = Path.GetDirectoryName(exe);
+                        while (dir != null && !string.Equals(Path.GetFileName(dir), "bin", StringComparison.OrdinalIgnoreCase))
+                        {
+                            dir = Path.GetDirectoryName(dir);
+                        }
+                        return dir == null ? null : Path.GetDirectoryName(dir);
+                    }
+                }
+            }
         }
 
         /// <summary>
@@ -81,8 +142,9 @@ namespace torneTec.Common.Matlab
 
         private class InstallService : IInstallService
         {
-            internal InstallService(string root, string versionShort, string release, bool isNative64Bit)
+            internal InstallService(string root, string versionShort, string release, string versionLong, bool isNative64Bit)
             {
+                MatlabVersionLong = versionLong;
                 MatlabRootFullPath = root;
                 MatlabVersionShort = versionShort;
                 MatlabRelease = release;
@@ -93,6 +155,38 @@ namespace torneTec.Common.Matlab
             public string MatlabVersionShort { get; }
             public string MatlabRelease { get; }
             public bool IsNative64Bit { get; }
+            public string MatlabVersionLong { get; }
+            public bool IsLocalInstallation => !MatlabRootFullPath.StartsWith(@"\\") && !MatlabRootFullPath.StartsWith("//");
+            public string RealTimeWorkshopVersionLong => ToolboxVersion("rtw");
+            public string SimulinkVersionLong => ToolboxVersion("simulink");
+            public string StateflowVersionLong => ToolboxVersion("stateflow");
+
+            public bool VerifyMatlabInstallation() => File.Exists(Path.Combine(MatlabRootFullPath, "VersionInfo.xml"));
+
+            public IList<string> GetMatlabSearchPaths()
+            {
+                string pathdef = Path.Combine(MatlabRootFullPath, "toolbox", "local", "pathdef.m");
+                if (!File.Exists(pathdef))
+                {
+                    return new List<string>();
+                }
+                return System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(pathdef), @"matlabroot,'([^']*)'")
+                    .Cast<System.Text.RegularExpressions.Match>()
+                    .SelectMany(m => m.Groups[1].Value.Split(new[] { ';', ':' }, StringSplitOptions.RemoveEmptyEntries))
+                    .Select(part => MatlabRootFullPath + part)
+                    .ToList();
+            }
+
+            private string ToolboxVersion(string toolbox)
+            {
+                string contents = Path.Combine(MatlabRootFullPath, "toolbox", toolbox, "Contents.m");
+                if (!File.Exists(contents))
+                {
+                    return string.Empty;
+                }
+                var match = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(contents), @"Version\s+(\S+)");
+                return match.Success ? match.Groups[1].Value : string.Empty;
+            }
         }
     }
 }

@@ -65,6 +65,12 @@ namespace torneTec.SessionManager.Interfaces
         string InstallationUser { get; }
         IEnumerable<IProductExtension> ProductExtensions { get; }
         string CreateVersionString();
+
+        /// <summary>Root folder of the product in its installation set.</summary>
+        string RootDirectory { get; }
+
+        /// <summary>The encrypted archives the product ships; none gives an empty sequence.</summary>
+        IEnumerable<IEncryptedArchive> EncryptedArchives { get; }
     }
 
     /// <summary>A maintenance extension (hotfix, patch, service pack, add-on) of a product.</summary>

@@ -22,6 +22,11 @@ namespace torneTec.SessionManager.Interfaces.Support
         Python,
         Manifest,
         CYREVIK,
+        // Categories of the AUTOSAR compare and help plug-ins (part 118).
+        ApplicationProcessingStateInformation,
+        InstallationInformation,
+        ConfigurationAndDataSettings,
+        Cobrili,
     }
 
     /// <summary>One piece of support information.</summary>

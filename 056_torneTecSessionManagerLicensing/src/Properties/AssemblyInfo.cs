@@ -9,3 +9,4 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("InstallationManager")]
 [assembly: InternalsVisibleTo("InstallationManager.Console")]
 [assembly: InternalsVisibleTo("Tests")]
+[assembly: InternalsVisibleTo("torneTec.SupportManager")]

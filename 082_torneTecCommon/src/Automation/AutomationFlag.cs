@@ -12,7 +12,6 @@ namespace torneTec.Common.Automation
         [ThreadStatic]
         private static bool? threadValue;
         private static volatile bool processValue;
-        private static volatile bool isVisible = true;
 
         private readonly bool? previous;
         private bool disposed;
@@ -41,16 +40,6 @@ namespace torneTec.Common.Automation
         {
             get => threadValue ?? processValue;
             set => processValue = value;
-        }
-
-        /// <summary>
-        /// Whether the application is visible to the user (false when automation started it
-        /// hidden).
-        /// </summary>
-        public static bool IsVisible
-        {
-            get => isVisible;
-            set => isVisible = value;
         }
 
         /// <summary>

@@ -303,7 +303,7 @@ public IClassContentConditionalCollection ClassContents {
         // can build more than one descriptor before one wins.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(AbstractClassTailoring));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(AbstractClassTailoring));
           _typeDescriptor.XsdName = "ABSTRACT-CLASS-TAILORING";
           _typeDescriptor.QualifiedName = "AbstractClassTailoring";
           _typeDescriptor.Description = "Tailoring of abstract classes in the AUTOSAR meta-model";

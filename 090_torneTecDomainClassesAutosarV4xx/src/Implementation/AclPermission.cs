@@ -303,7 +303,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					interfaces.Add(IMultilanguageReferrableHelper.TypeDescriptor);
 					interfaces.Add(IReferrableHelper.TypeDescriptor);
 					interfaces.Add(IAutosarReferrableObjectHelper.TypeDescriptor);
-					interfaces.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+					interfaces.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 					ICollection<IPropertyDescriptor> properties = _typeDescriptor.PropertyDescriptors;
 					// The property descriptors are taken from the interface helpers that declare
 					// these properties, so the metadata has one source per property.

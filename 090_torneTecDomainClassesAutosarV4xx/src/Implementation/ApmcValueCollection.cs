@@ -266,7 +266,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // synchronized, so concurrent first reads may each build one.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(ApmcValueCollection))
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ApmcValueCollection))
                     {
                         XsdName = "APMC-VALUE-COLLECTION",
                         QualifiedName = "ApmcValueCollection",

@@ -195,7 +195,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // synchronized.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(ApplicabilityInfo))
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ApplicabilityInfo))
                     {
                         XsdName = "APPLICABILITY-INFO",
                         QualifiedName = "ApplicabilityInfo",

@@ -236,30 +236,30 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         
           // The base descriptor supplies the inherited properties. Only the four properties added
           // by this class are listed below, each taken from the interface helper that defines it.
-          targetDescriptor.BaseTypeDescriptor = Autosar.V4xx.Implementation.AutosarIdentifiableObject.TypeDescriptor;
+          targetDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject.TypeDescriptor;
           targetDescriptor.LifeCycleStatus = "draft";
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IApplicationDeferredDataTypeHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IApplicationDataTypeHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarDataTypeHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAtpTypeHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.GalroDorElementHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAtpBlueprintableHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IPackageableElementHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.ICollectableElementHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAtpClassifierHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);        
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
-          targetDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IApplicationDeferredDataTypeHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IApplicationDataTypeHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarDataTypeHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpTypeHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.GalroDorElementHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprintableHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPackageableElementHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICollectableElementHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpClassifierHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);        
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+          targetDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
           // The names used here must match the names handled in GetPropertyValue and
           // SetPropertyValue.
-          targetDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["BlueprintPolicys"]);        
-          targetDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["ShortNamePattern"]);
-          targetDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
-          targetDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IAutosarDataTypeHelper.TypeDescriptor.PropertyDescriptors["SwDataDefProps"]);
+          targetDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["BlueprintPolicys"]);        
+          targetDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["ShortNamePattern"]);
+          targetDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
+          targetDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarDataTypeHelper.TypeDescriptor.PropertyDescriptors["SwDataDefProps"]);
         }
         return _typeDescriptor;
       }

@@ -192,14 +192,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.BaseTypeDescriptor = AutosarIdentifiableObject.TypeDescriptor;
                     _typeDescriptor.LifeCycleStatus = @"valid";
 
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IArtifactLocatorHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IArtifactLocatorHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-                    _typeDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IArtifactLocatorHelper.TypeDescriptor.PropertyDescriptors["RepresentedModelElementRef"]);
-                    _typeDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IArtifactLocatorHelper.TypeDescriptor.PropertyDescriptors["Uri"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IArtifactLocatorHelper.TypeDescriptor.PropertyDescriptors["RepresentedModelElementRef"]);
+                    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IArtifactLocatorHelper.TypeDescriptor.PropertyDescriptors["Uri"]);
                 }
                 return _typeDescriptor;
             }

@@ -163,7 +163,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.XsdName = "BASE-TYPE-DIRECT-DEFINITION";
                     _typeDescriptor.QualifiedName = "BaseTypeDirectDefinition";
                     _typeDescriptor.Description = "This BaseType is defined directly (as opposite to a derived BaseType)";
-                    _typeDescriptor.BaseTypeDescriptor = Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
+                    _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
                     _typeDescriptor.LifeCycleStatus = "valid";
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(IBaseTypeDefinitionHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(IBaseTypeDirectDefinitionHelper.TypeDescriptor);
@@ -328,7 +328,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     // This reports a node that is not text before its content is read as a string.
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "BASE-TYPE-SIZE");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "BASE-TYPE-SIZE");
                     BaseTypeSize = xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
@@ -338,7 +338,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!(xmlReader.IsEmptyElement))
                 {
                     xmlReader.Read();
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "MAX-BASE-TYPE-SIZE");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "MAX-BASE-TYPE-SIZE");
                     MaxBaseTypeSize = xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
@@ -348,7 +348,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!(xmlReader.IsEmptyElement))
                 {
                     xmlReader.Read();
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "BASE-TYPE-ENCODING");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "BASE-TYPE-ENCODING");
                     BaseTypeEncoding = xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
@@ -358,7 +358,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!(xmlReader.IsEmptyElement))
                 {
                     xmlReader.Read();
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "MEM-ALIGNMENT");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "MEM-ALIGNMENT");
                     MemAlignment = xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
@@ -368,10 +368,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!(xmlReader.IsEmptyElement))
                 {
                     xmlReader.Read();
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "BYTE-ORDER");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "BYTE-ORDER");
                     // Hyphens become underscores again to match the enum member names. If parsing
                     // fails, ByteOrder stays as it was and HasByteOrder is not set by this read.
-                    if (Autosar.Foundation.XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out ByteOrderEnum value_2, this, "ByteOrder"))
+                    if (torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out ByteOrderEnum value_2, this, "ByteOrder"))
                         ByteOrder = value_2;
                 }
                 // This moves past the end tag, or past the empty element, onto the next sibling.
@@ -382,7 +382,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!(xmlReader.IsEmptyElement))
                 {
                     xmlReader.Read();
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "NATIVE-DECLARATION");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "NATIVE-DECLARATION");
                     NativeDeclaration = xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();

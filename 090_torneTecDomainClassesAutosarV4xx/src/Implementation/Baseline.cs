@@ -94,7 +94,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.XsdName = "BASELINE";
                     _typeDescriptor.QualifiedName = "Baseline";
                     _typeDescriptor.Description = "Specification of the baseline of the AUTOSAR standard this Data Exchange Point relates to. The baseline is specified by listing the AUTOSAR products and their revisions. Custom defined functionality and deviations to the standard can be provided as well. All references to specification elements in this Data Exchange Point refer to specification elements that are part of this specification baseline.";
-                    _typeDescriptor.BaseTypeDescriptor = Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
+                    _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
                     _typeDescriptor.LifeCycleStatus = "valid";
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(IBaselineHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
@@ -265,7 +265,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         else if (xmlReader.NodeType == System.Xml.XmlNodeType.EndElement && xmlReader.LocalName == "STANDARD-REVISIONS")
                             break;
                         else
-                            Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, "STANDARD-REVISIONS");
+                            torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, "STANDARD-REVISIONS");
                     }
                 }
                 // This moves past the wrapper's end tag, or past the empty element, onto the next
@@ -292,7 +292,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         else if (xmlReader.NodeType == System.Xml.XmlNodeType.EndElement && xmlReader.LocalName == "CUSTOM-SPECIFICATION-REFS")
                             break;
                         else
-                            Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, "CUSTOM-SPECIFICATION-REFS");
+                            torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, "CUSTOM-SPECIFICATION-REFS");
                     }
                 }
                 xmlReader.Read();
@@ -315,7 +315,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         else if (xmlReader.NodeType == System.Xml.XmlNodeType.EndElement && xmlReader.LocalName == "CUSTOM-SDG-DEF-REFS")
                             break;
                         else
-                            Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, "CUSTOM-SDG-DEF-REFS");
+                            torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, "CUSTOM-SDG-DEF-REFS");
                     }
                 }
                 xmlReader.Read();

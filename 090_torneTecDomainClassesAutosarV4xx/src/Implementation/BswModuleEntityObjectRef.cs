@@ -120,7 +120,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{
 					// constructing the ITypedescriptor instance and all dependent ITypeDescriptors is done delayed
-					_typeDescriptor = new TypeDescriptor(typeof (BswModuleEntityObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (BswModuleEntityObjectRef));
 					_typeDescriptor.XsdName = "BswModuleEntityObjectRef";
 					_typeDescriptor.QualifiedName = "BswModuleEntityObjectRef";
 					_typeDescriptor.Description = "Object reference class. Valid target types are:     BswCalledEntity     BswInterruptEntity     BswSchedulableEntity";

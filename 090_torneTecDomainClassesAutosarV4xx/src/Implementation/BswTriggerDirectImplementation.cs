@@ -261,7 +261,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         // The descriptor is built once, on first access, and then shared by every instance.
         get {
             if (_typeDescriptor == null) {
-                _typeDescriptor = new TypeDescriptor(typeof (BswTriggerDirectImplementation));
+                _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (BswTriggerDirectImplementation));
                 _typeDescriptor.XsdName = "BSW-TRIGGER-DIRECT-IMPLEMENTATION";
                 _typeDescriptor.QualifiedName = "BswTriggerDirectImplementation"; 
 				_typeDescriptor.Description = "Specifies a released trigger to be directly implemented via OS calls, for example in a Complex Driver module.";         
@@ -773,7 +773,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
     static public ITypeDescriptor TypeDescriptor {
         get {
             if (_typeDescriptor == null) {
-                _typeDescriptor = new TypeDescriptor(typeof (BswVariableAccess));
+                _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (BswVariableAccess));
                 _typeDescriptor.XsdName = "BSW-VARIABLE-ACCESS";
                 _typeDescriptor.QualifiedName = "BswVariableAccess"; 
 				_typeDescriptor.Description = "The presence of a BswVariableAccess implies that a BswModuleEntity needs access to a VariableDataPrototype via the BSW Scheduler. The kind of access is specified by the role in which the class is used.";         

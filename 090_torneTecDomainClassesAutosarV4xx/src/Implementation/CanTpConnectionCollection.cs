@@ -83,7 +83,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     {
       // The object is built by the shared factory rather than by a constructor, so any
       // factory-level setup applies to it.
-      var value = Autosar.V4xx.V4xxMain.Factory.CreateCanTpConnection();
+      var value = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateCanTpConnection();
       Add( value );
       return value;
     }

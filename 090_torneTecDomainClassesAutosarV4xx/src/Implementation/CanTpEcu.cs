@@ -152,7 +152,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <returns>the created object</returns>
     public IVariationPoint CreateVariationPoint()
     {
-      VariationPoint = Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
+      VariationPoint = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
       return VariationPoint;
     }
 

@@ -81,7 +81,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     {
       // The new element comes from the shared factory and is attached through Add, so its parent
       // is set.
-      var value = Autosar.V4xx.V4xxMain.Factory.CreateCanTpEcu();
+      var value = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateCanTpEcu();
       Add( value );
       return value;
     }

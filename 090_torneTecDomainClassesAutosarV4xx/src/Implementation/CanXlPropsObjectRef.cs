@@ -145,7 +145,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(CanXlPropsObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(CanXlPropsObjectRef));
 					_typeDescriptor.XsdName = "CanXlPropsObjectRef";
 					_typeDescriptor.QualifiedName = "CanXlPropsObjectRef";
 					_typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

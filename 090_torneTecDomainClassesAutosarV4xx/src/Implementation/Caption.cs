@@ -176,7 +176,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(Caption));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(Caption));
 					_typeDescriptor.XsdName = "CAPTION";
 					_typeDescriptor.QualifiedName = "Caption";
 					_typeDescriptor.Description = "This meta-class represents the ability to express a caption which is a title, and a shortName.";

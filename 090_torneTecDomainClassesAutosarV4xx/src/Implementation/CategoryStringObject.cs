@@ -104,7 +104,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(CategoryStringObject));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(CategoryStringObject));
 					_typeDescriptor.XsdName = "CategoryStringObject";
 					_typeDescriptor.QualifiedName = "CategoryString";
 					_typeDescriptor.Description = "This class wraps a value of simple type CategoryString as an object. For example, this class is needed in choice collections to provide a unique element type. Note, that choice elements cannot be pure simple types.";

@@ -60,7 +60,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         public static ITypeDescriptor TypeDescriptor {
             get {
                 if (_typeDescriptor == null) {
-                    _typeDescriptor = new TypeDescriptor(typeof(CompuMethodObjectRef)) {
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(CompuMethodObjectRef)) {
                         XsdName = "CompuMethodObjectRef",
                         QualifiedName = "CompuMethodObjectRef",
                         BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor,

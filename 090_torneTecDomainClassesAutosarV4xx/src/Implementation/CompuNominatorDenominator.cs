@@ -53,7 +53,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         public static ITypeDescriptor TypeDescriptor {
             get {
                 if (_typeDescriptor == null) {
-                    _typeDescriptor = new TypeDescriptor(typeof(CompuNominatorDenominator)) {
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(CompuNominatorDenominator)) {
                         XsdName = "COMPU-NOMINATOR-DENOMINATOR",
                         QualifiedName = "CompuNominatorDenominator",
                         Description = "This class represents the ability to express a polynomial either as Nominator or as Denominator.",

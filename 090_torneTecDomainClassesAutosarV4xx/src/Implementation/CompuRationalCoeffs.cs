@@ -76,7 +76,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         public static ITypeDescriptor TypeDescriptor {
             get {
                 if (_typeDescriptor == null) {
-                    _typeDescriptor = new TypeDescriptor(typeof(CompuRationalCoeffs)) {
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(CompuRationalCoeffs)) {
                         XsdName = "COMPU-RATIONAL-COEFFS",
                         QualifiedName = "CompuRationalCoeffs",
                         Description = "This meta-class represents the ability to express a rational function by specifying the coefficients of nominator and denominator.",

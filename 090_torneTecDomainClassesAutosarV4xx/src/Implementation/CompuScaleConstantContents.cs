@@ -56,7 +56,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         public static ITypeDescriptor TypeDescriptor {
             get {
                 if (_typeDescriptor == null) {
-                    _typeDescriptor = new TypeDescriptor(typeof(CompuScaleConstantContents)) {
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(CompuScaleConstantContents)) {
                         XsdName = "COMPU-SCALE-CONSTANT-CONTENTS",
                         QualifiedName = "CompuScaleConstantContents",
                         Description = "This meta-class represents the fact that a particular scale of the computation method is constant.",

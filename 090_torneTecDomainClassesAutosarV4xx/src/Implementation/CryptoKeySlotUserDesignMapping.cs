@@ -219,7 +219,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if(_typeDescriptor == null)
         {
           // Create type descriptor
-          _typeDescriptor = new TypeDescriptor(typeof(CryptoKeySlotUserDesignMapping));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(CryptoKeySlotUserDesignMapping));
           _typeDescriptor.XsdName = "CRYPTO-KEY-SLOT-USER-DESIGN-MAPPING";
           _typeDescriptor.QualifiedName = "CryptoKeySlotUserDesignMapping";
           _typeDescriptor.Description = "This meta-class represents the ability to map a CryptoKeySlotUserDesign (on the system design level) to a Executable (on the application design level).";

@@ -106,7 +106,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if(_typeDescriptor == null)
         {
           // Create type descriptor
-          _typeDescriptor = new TypeDescriptor(typeof(CryptoKeySlotUserDesignObjectRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(CryptoKeySlotUserDesignObjectRef));
           _typeDescriptor.XsdName = "CryptoKeySlotUserDesignObjectRef";
           _typeDescriptor.QualifiedName = "CryptoKeySlotUserDesignObjectRef";
           _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

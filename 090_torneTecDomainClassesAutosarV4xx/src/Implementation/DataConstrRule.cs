@@ -179,7 +179,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// here is the order reflective tools see.
 				if ( _typeDescriptor == null )
 				{
-					_typeDescriptor = new TypeDescriptor( typeof( DataConstrRule ) );
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof( DataConstrRule ) );
 
 					_typeDescriptor.XsdName = "DATA-CONSTR-RULE";
 

@@ -222,7 +222,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ( _typeDescriptor == null )
 				{
-					_typeDescriptor = new TypeDescriptor( typeof( DataDumpEntry ) );
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof( DataDumpEntry ) );
 
 					_typeDescriptor.XsdName = "DATA-DUMP-ENTRY";
 

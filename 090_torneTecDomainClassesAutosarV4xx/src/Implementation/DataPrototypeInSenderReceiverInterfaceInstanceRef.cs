@@ -185,7 +185,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // check and the build are not locked, so two threads reading it first at the same
                 // time can each build one.
                 if (_typeDescriptor == null) {
-                    _typeDescriptor = new TypeDescriptor(typeof(DataPrototypeInSenderReceiverInterfaceInstanceRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DataPrototypeInSenderReceiverInterfaceInstanceRef));
                     _typeDescriptor.XsdName = "DATA-PROTOTYPE-IN-SENDER-RECEIVER-INTERFACE-INSTANCE-REF";
                     _typeDescriptor.QualifiedName = "DataPrototypeInSenderReceiverInterfaceInstanceRef";
                     // The chain to the base descriptor lets lookups fall back to the properties

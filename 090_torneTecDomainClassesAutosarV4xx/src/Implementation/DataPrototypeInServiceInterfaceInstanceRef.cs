@@ -179,7 +179,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // The descriptor is built once and cached in a static field without locking, so
                 // the first concurrent reads can build it more than once.
                 if (_typeDescriptor == null) {
-                    _typeDescriptor = new TypeDescriptor(typeof(DataPrototypeInServiceInterfaceInstanceRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DataPrototypeInServiceInterfaceInstanceRef));
                     _typeDescriptor.XsdName = "DATA-PROTOTYPE-IN-SERVICE-INTERFACE-INSTANCE-REF";
                     _typeDescriptor.QualifiedName = "DataPrototypeInServiceInterfaceInstanceRef";
                     _typeDescriptor.BaseTypeDescriptor = AutosarObject.TypeDescriptor;

@@ -312,7 +312,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
                 if (_typeDescriptor == null)
                 {
-				    _typeDescriptor = new TypeDescriptor(typeof(DataWriteCompletedEvent));
+				    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DataWriteCompletedEvent));
 				    _typeDescriptor.XsdName = "DATA-WRITE-COMPLETED-EVENT";
 				    _typeDescriptor.QualifiedName = "DataWriteCompletedEvent";
 				    _typeDescriptor.Description = "This event is raised when an implicit write access was successful or an error occurred.";

@@ -100,7 +100,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
                 if (_typeDescriptor == null)
                 {
-				    _typeDescriptor = new TypeDescriptor(typeof(DateObject));
+				    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DateObject));
 				    _typeDescriptor.XsdName = "DateObject";
 				    _typeDescriptor.QualifiedName = "Date";
 				    _typeDescriptor.Description = "This class wraps a value of simple type Date as an object. For example, this class is needed in choice collections to provide a unique element type. Note, that choice elements cannot be pure simple types.";

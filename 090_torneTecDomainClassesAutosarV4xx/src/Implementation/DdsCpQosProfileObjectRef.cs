@@ -87,7 +87,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(DdsCpQosProfileObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DdsCpQosProfileObjectRef));
 					_typeDescriptor.XsdName = "DdsCpQosProfileObjectRef";
 					_typeDescriptor.QualifiedName = "DdsCpQosProfileObjectRef";
 					_typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

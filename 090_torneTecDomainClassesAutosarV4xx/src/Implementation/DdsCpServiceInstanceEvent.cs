@@ -150,7 +150,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(DdsCpServiceInstanceEvent));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DdsCpServiceInstanceEvent));
 					_typeDescriptor.XsdName = "DDS-CP-SERVICE-INSTANCE-EVENT";
 					_typeDescriptor.QualifiedName = "DdsCpServiceInstanceEvent";
 					_typeDescriptor.Description = "This element represents an event as part of the Provided Service Instance. [LifeCycleStatus = CANDIDATE!!!]";

@@ -114,7 +114,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// access may build it more than once.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof (DdsHistory));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (DdsHistory));
 					_typeDescriptor.XsdName = "DDS-HISTORY";
 					_typeDescriptor.QualifiedName = "DdsHistory";
 					_typeDescriptor.Description = "Describes the DDS HISTORY QoS policy. [LifeCycleStatus = CANDIDATE!!!]";

@@ -90,7 +90,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// build.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof (DdsLatencyBudget));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (DdsLatencyBudget));
 					_typeDescriptor.XsdName = "DDS-LATENCY-BUDGET";
 					_typeDescriptor.QualifiedName = "DdsLatencyBudget";
 					_typeDescriptor.Description = "Describes the DDS LATENCY_BUDGET QoS policy. [LifeCycleStatus = CANDIDATE!!!]";

@@ -88,7 +88,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// Built once on first access and cached; the first build is not locked.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof (DdsLifespan));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (DdsLifespan));
 					_typeDescriptor.XsdName = "DDS-LIFESPAN";
 					_typeDescriptor.QualifiedName = "DdsLifespan";
 					_typeDescriptor.Description = "Describes the DDS LIFESPAN QoS policy. [LifeCycleStatus = CANDIDATE!!!]";

@@ -117,7 +117,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// Built once and cached for the type; no locking guards the first build.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof (DdsLiveliness));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (DdsLiveliness));
 					_typeDescriptor.XsdName = "DDS-LIVELINESS";
 					_typeDescriptor.QualifiedName = "DdsLiveliness";
 					_typeDescriptor.Description = "Describes the DDS LIVELINESS QoS policy. [LifeCycleStatus = CANDIDATE!!!]";

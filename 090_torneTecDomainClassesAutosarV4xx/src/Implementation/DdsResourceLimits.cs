@@ -136,11 +136,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.XsdName = "DDS-RESOURCE-LIMITS";
 					_typeDescriptor.QualifiedName = "DdsResourceLimits";
 					_typeDescriptor.Description = "Describes the DDS RESOURCE_LIMITS QoS policy. [LifeCycleStatus = CANDIDATE!!!]";
-					_typeDescriptor.BaseTypeDescriptor = Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
+					_typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = "candidate";
 					// register all realized interfaces
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IDdsResourceLimitsHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 					// register all properties
 					_typeDescriptor.PropertyDescriptors.Add(IDdsResourceLimitsHelper.TypeDescriptor.PropertyDescriptors["MaxInstances"]);
 					_typeDescriptor.PropertyDescriptors.Add(IDdsResourceLimitsHelper.TypeDescriptor.PropertyDescriptors["MaxSamples"]);

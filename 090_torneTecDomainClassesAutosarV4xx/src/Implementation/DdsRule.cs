@@ -283,11 +283,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.XsdName = "DDS-RULE";
 					_typeDescriptor.QualifiedName = "DdsRule";
 					_typeDescriptor.Description = "Configuration of a DDS firewall rule [LifeCycleStatus = CANDIDATE!!!]";
-					_typeDescriptor.BaseTypeDescriptor = Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
+					_typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = "candidate";
 					// register all realized interfaces
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IDdsRuleHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 					// register all properties
 					_typeDescriptor.PropertyDescriptors.Add(IDdsRuleHelper.TypeDescriptor.PropertyDescriptors["AppId"]);
 					_typeDescriptor.PropertyDescriptors.Add(IDdsRuleHelper.TypeDescriptor.PropertyDescriptors["HostId"]);

@@ -417,7 +417,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // first calls may each build one and only the last one is kept.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.DdsSecureGovernance));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.DdsSecureGovernance));
           _typeDescriptor.XsdName = "DDS-SECURE-GOVERNANCE";
           _typeDescriptor.QualifiedName = "DdsSecureGovernance";
           _typeDescriptor.Description = "Configuration of DDS Security for all applications joining a specific set of DDS Domains. [LifeCycleStatus = CANDIDATE!!!]";

@@ -225,7 +225,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(DiagnosticServiceValidationMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticServiceValidationMapping));
 					
 					_typeDescriptor.XsdName = "DIAGNOSTIC-SERVICE-VALIDATION-MAPPING";
 					_typeDescriptor.QualifiedName = "DiagnosticServiceValidationMapping";
@@ -551,7 +551,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(DiagnosticServiceValidationMappingObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticServiceValidationMappingObjectRef));
 
 					_typeDescriptor.XsdName = "DiagnosticServiceValidationMappingObjectRef";
 					_typeDescriptor.QualifiedName = "DiagnosticServiceValidationMappingObjectRef";

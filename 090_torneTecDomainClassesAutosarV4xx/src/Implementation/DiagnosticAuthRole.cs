@@ -237,7 +237,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(DiagnosticAuthRole));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticAuthRole));
                     _typeDescriptor.XsdName = "DIAGNOSTIC-AUTH-ROLE";
                     _typeDescriptor.QualifiedName = "DiagnosticAuthRole";
                     _typeDescriptor.Description = "This meta-class represents the ability to specify an authentication role that can be used to deliver fine-grained access rights.";

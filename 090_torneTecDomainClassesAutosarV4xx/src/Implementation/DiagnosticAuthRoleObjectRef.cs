@@ -97,7 +97,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(DiagnosticAuthRoleObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticAuthRoleObjectRef));
                     _typeDescriptor.XsdName = "DiagnosticAuthRoleObjectRef";
                     _typeDescriptor.QualifiedName = "DiagnosticAuthRoleObjectRef";
                     _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

@@ -367,7 +367,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IMultilanguageReferrableHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IReferrableHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarReferrableObjectHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
           // These property descriptors are taken from the interface helpers, so the names must
           // match the keys those helpers register.

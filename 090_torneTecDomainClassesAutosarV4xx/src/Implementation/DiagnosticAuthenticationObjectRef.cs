@@ -270,7 +270,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // first calls may each build one, and the last assignment wins.
             if (_typeDescriptor == null)
             {
-               _typeDescriptor = new TypeDescriptor(typeof(DiagnosticAuthenticationObjectRef));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticAuthenticationObjectRef));
                _typeDescriptor.XsdName = "DiagnosticAuthenticationObjectRef";
                _typeDescriptor.QualifiedName = "DiagnosticAuthenticationObjectRef";
                _typeDescriptor.Description = "Object reference class. Valid target types are: " +

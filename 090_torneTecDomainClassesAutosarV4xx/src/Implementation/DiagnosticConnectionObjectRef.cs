@@ -130,7 +130,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// instances; the check is not locked, so two threads may each build one.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(DiagnosticConnectionObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticConnectionObjectRef));
 					_typeDescriptor.XsdName = "DiagnosticConnectionObjectRef";
 					_typeDescriptor.QualifiedName = "DiagnosticConnectionObjectRef";
 					_typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

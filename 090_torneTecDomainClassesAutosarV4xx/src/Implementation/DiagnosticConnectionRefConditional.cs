@@ -161,7 +161,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(DiagnosticConnectionRefConditional));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticConnectionRefConditional));
 					_typeDescriptor.XsdName = "DIAGNOSTIC-CONNECTION-REF-CONDITIONAL";
 					_typeDescriptor.QualifiedName = "DiagnosticConnection";
 					_typeDescriptor.Description = "This element was generated/modified due to an atpVariation stereotype.";

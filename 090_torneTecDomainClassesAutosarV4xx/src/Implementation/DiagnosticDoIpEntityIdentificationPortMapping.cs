@@ -328,7 +328,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // field is kept.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(DiagnosticDoIpEntityIdentificationPortMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticDoIpEntityIdentificationPortMapping));
                     _typeDescriptor.XsdName = "DIAGNOSTIC-DO-IP-ENTITY-IDENTIFICATION-PORT-MAPPING";
                     _typeDescriptor.QualifiedName = "DiagnosticDoIpEntityIdentificationPortMapping";
                     _typeDescriptor.Description = "This mapping class identifies the PortPrototype in the application software that handles the DoIP identity identification.";

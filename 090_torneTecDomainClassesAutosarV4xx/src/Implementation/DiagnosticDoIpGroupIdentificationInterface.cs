@@ -271,7 +271,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         public IVariationPoint CreateVariationPoint()
         {
             // Always replaces any existing variation point with a fresh one from the factory.
-            this.VariationPoint = Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
+            this.VariationPoint = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
             return VariationPoint;
         }
 
@@ -282,7 +282,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         public IBooleanValueVariationPoint CreateIsService()
         {
             // Always replaces any existing IsService value with a fresh one from the factory.
-            this.IsService = Autosar.V4xx.V4xxMain.Factory.CreateBooleanValueVariationPoint();
+            this.IsService = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateBooleanValueVariationPoint();
             return IsService;
         }
 

@@ -340,7 +340,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (null == _typeDescriptor)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(DiagnosticDoIpPowerModePortMapping));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticDoIpPowerModePortMapping));
           _typeDescriptor.XsdName = "DIAGNOSTIC-DO-IP-POWER-MODE-PORT-MAPPING";
           _typeDescriptor.QualifiedName = "DiagnosticDoIpPowerModePortMapping";
           _typeDescriptor.Description = "This mapping class identifies the PortPrototype in the application software that handles the DoIP power mode.";

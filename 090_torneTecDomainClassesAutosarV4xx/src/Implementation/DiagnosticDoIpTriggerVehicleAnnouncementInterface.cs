@@ -235,7 +235,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
          // Goes through the property setter so the new instance gets this object as its parent.
          // Any previous variation point is replaced.
-         VariationPoint = Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
+         VariationPoint = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
          return this.VariationPoint;
          }
       /// <summary>
@@ -246,7 +246,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
          // Goes through the property setter so the new instance gets this object as its parent.
          // Any previous IsService value is replaced.
-         IsService = Autosar.V4xx.V4xxMain.Factory.CreateBooleanValueVariationPoint();
+         IsService = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateBooleanValueVariationPoint();
          return this.IsService;
          }
       #endregion
@@ -345,30 +345,30 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                _typeDescriptor.RecommendedPackage = "DiagnosticPortInterfaces";
                // Touching the base descriptor here starts its lazy initialization if it has not
                // already run.
-               _typeDescriptor.BaseTypeDescriptor = Autosar.V4xx.Implementation.AutosarIdentifiableObject.TypeDescriptor;
+               _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.V4xx.Implementation.AutosarIdentifiableObject.TypeDescriptor;
                _typeDescriptor.LifeCycleStatus = "valid";
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IDiagnosticDoIpTriggerVehicleAnnouncementInterfaceHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IDiagnosticPortInterfaceHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IPortInterfaceHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAtpTypeHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.GalroDorElementHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IPackageableElementHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAtpBlueprintableHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.ICollectableElementHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAtpClassifierHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-               _typeDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
-               _typeDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["BlueprintPolicys"]);
-               _typeDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["ShortNamePattern"]);
-               _typeDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IPortInterfaceHelper.TypeDescriptor.PropertyDescriptors["IsService"]);
-               _typeDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IPortInterfaceHelper.TypeDescriptor.PropertyDescriptors["Namespaces"]);
-               _typeDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IPortInterfaceHelper.TypeDescriptor.PropertyDescriptors["ServiceKind"]);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticDoIpTriggerVehicleAnnouncementInterfaceHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDiagnosticPortInterfaceHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPortInterfaceHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpTypeHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.GalroDorElementHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPackageableElementHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprintableHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICollectableElementHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpClassifierHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+               _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
+               _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["BlueprintPolicys"]);
+               _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["ShortNamePattern"]);
+               _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPortInterfaceHelper.TypeDescriptor.PropertyDescriptors["IsService"]);
+               _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPortInterfaceHelper.TypeDescriptor.PropertyDescriptors["Namespaces"]);
+               _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPortInterfaceHelper.TypeDescriptor.PropertyDescriptors["ServiceKind"]);
             }
             return _typeDescriptor;
          }

@@ -226,7 +226,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Built once and cached in a static field; the check-then-assign is not locked.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(DiagnosticEcuResetClass));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticEcuResetClass));
                     _typeDescriptor.XsdName = "DIAGNOSTIC-ECU-RESET-CLASS";
                     _typeDescriptor.QualifiedName = "DiagnosticEcuResetClass";
                     _typeDescriptor.Description = "This meta-class contains attributes shared by all instances of the \"Ecu Reset\" diagnostic service.";

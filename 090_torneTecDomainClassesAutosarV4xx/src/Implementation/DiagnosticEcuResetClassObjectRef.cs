@@ -95,7 +95,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(DiagnosticEcuResetClassObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticEcuResetClassObjectRef));
                     _typeDescriptor.XsdName = "DiagnosticEcuResetClassObjectRef";
                     _typeDescriptor.QualifiedName = "DiagnosticEcuResetClassObjectRef";
                     _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

@@ -85,13 +85,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             XsdName = "DiagnosticEnableConditionObjectRef",
             QualifiedName = "DiagnosticEnableConditionObjectRef",
-            BaseTypeDescriptor = Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor,
+            BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor,
             LifeCycleStatus = "valid"
           };
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IDiagnosticEnableConditionObjectRefHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
           _typeDescriptor.PropertyDescriptors.Add(IDiagnosticEnableConditionObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
           _typeDescriptor.PropertyDescriptors.Add(IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
         }
@@ -178,7 +178,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // If parsing fails, Dest keeps its previous value, which defaults to
           // DIAGNOSTIC_ENABLE_CONDITION. The object and property name are passed so the failure
           // can be reported against this reference.
-          if (Autosar.Foundation.XmlFormatUtilities.TryParseEnum<DiagnosticEnableConditionSubtypesEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out destValue, this, "Dest"))
+          if (torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.TryParseEnum<DiagnosticEnableConditionSubtypesEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out destValue, this, "Dest"))
           {
             this.Dest = destValue;
           }

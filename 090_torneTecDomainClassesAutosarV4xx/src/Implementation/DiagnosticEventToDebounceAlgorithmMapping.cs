@@ -272,7 +272,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // instance of this class shares.
             if (null == _typeDescriptor)
             {
-               _typeDescriptor = new TypeDescriptor(typeof(DiagnosticEventToDebounceAlgorithmMapping));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticEventToDebounceAlgorithmMapping));
                _typeDescriptor.XsdName = "DIAGNOSTIC-EVENT-TO-DEBOUNCE-ALGORITHM-MAPPING";
                _typeDescriptor.QualifiedName = "DiagnosticEventToDebounceAlgorithmMapping";
                _typeDescriptor.Description = "Defines which Debounce Algorithm is applicable for a DiagnosticEvent.";

@@ -263,7 +263,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // instances share it.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(DiagnosticEventToOperationCycleMapping));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticEventToOperationCycleMapping));
           _typeDescriptor.XsdName = "DIAGNOSTIC-EVENT-TO-OPERATION-CYCLE-MAPPING";
           _typeDescriptor.QualifiedName = "DiagnosticEventToOperationCycleMapping";
           _typeDescriptor.Description = "Defines which OperationCycle is applicable for a DiagnosticEvent.";

@@ -146,7 +146,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // same time may each build a descriptor.
         if (_typeDescriptor is null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(DiagnosticFunctionInhibitSource));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticFunctionInhibitSource));
           _typeDescriptor.XsdName = @"DIAGNOSTIC-FUNCTION-INHIBIT-SOURCE";
           _typeDescriptor.QualifiedName = @"DiagnosticFunctionInhibitSource";
           _typeDescriptor.Description = @"This meta-class represents the ability to define an inhibition source in the context of the Fim configuration.";

@@ -263,7 +263,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     #region Construct type description
 
-                    _typeDescriptor = new TypeDescriptor(typeof(DiagnosticInfoType));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticInfoType));
                     _typeDescriptor.XsdName = "DIAGNOSTIC-INFO-TYPE";
                     _typeDescriptor.QualifiedName = "DiagnosticInfoType";
                     _typeDescriptor.Description = @"This meta-class represents the ability to model an OBD info type.";

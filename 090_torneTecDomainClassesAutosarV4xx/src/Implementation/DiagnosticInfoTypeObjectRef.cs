@@ -143,7 +143,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
                     // Unlike the info type, XsdName here is the class name and not a hyphenated
                     // XML tag.
-                    _typeDescriptor = new TypeDescriptor(typeof(DiagnosticInfoTypeObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticInfoTypeObjectRef));
                     _typeDescriptor.XsdName = "DiagnosticInfoTypeObjectRef";
                     _typeDescriptor.QualifiedName = "DiagnosticInfoTypeObjectRef";
                     

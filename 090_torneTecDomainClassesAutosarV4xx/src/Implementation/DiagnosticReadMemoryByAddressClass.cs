@@ -192,7 +192,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// first calls may each build a descriptor.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(DiagnosticReadMemoryByAddressClass));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticReadMemoryByAddressClass));
 					_typeDescriptor.XsdName = "DIAGNOSTIC-READ-MEMORY-BY-ADDRESS-CLASS";
 					_typeDescriptor.QualifiedName = "DiagnosticReadMemoryByAddressClass";
 					_typeDescriptor.Description = "This meta-class contains attributes shared by all instances of the \"Read Memory by Address\" diagnostic service.";

@@ -84,7 +84,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(DiagnosticReadMemoryByAddressClassObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticReadMemoryByAddressClassObjectRef));
                     _typeDescriptor.XsdName = "DiagnosticReadMemoryByAddressClassObjectRef";
                     _typeDescriptor.QualifiedName = "DiagnosticReadMemoryByAddressClassObjectRef";
                     _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

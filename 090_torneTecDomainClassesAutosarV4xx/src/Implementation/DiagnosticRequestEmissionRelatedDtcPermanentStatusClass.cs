@@ -183,7 +183,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// </summary>
 		public IVariationPoint CreateVariationPoint()
 		{
-			VariationPoint = Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
+			VariationPoint = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
 			return VariationPoint;
 		}
 

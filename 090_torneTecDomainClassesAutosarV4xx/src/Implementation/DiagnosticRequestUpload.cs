@@ -289,7 +289,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(DiagnosticRequestUpload));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticRequestUpload));
 					_typeDescriptor.XsdName = "DIAGNOSTIC-REQUEST-UPLOAD";
 					_typeDescriptor.QualifiedName = "DiagnosticRequestUpload";
 					_typeDescriptor.Description = "This represents an instance of the \"Request Upload\" diagnostic service.";

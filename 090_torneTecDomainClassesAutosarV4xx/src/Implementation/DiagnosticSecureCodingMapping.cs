@@ -233,7 +233,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (_typeDescriptor == null)
             {
-               _typeDescriptor = new TypeDescriptor(typeof(DiagnosticSecureCodingMapping));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticSecureCodingMapping));
                _typeDescriptor.XsdName = "DIAGNOSTIC-SECURE-CODING-MAPPING";
                _typeDescriptor.QualifiedName = "DiagnosticSecureCodingMapping";
                _typeDescriptor.Description = "This meta-class acts a mapping element to select diagnostic service instances that are used in the secure coding procedure. Besides, there are already defined diagnostic capabilities they furthermore have a additional semantics that is used during the secure coding process. In particular, this class references write data by identifier instances that mandatory require a secure coding and this class references a diagnostic routine control that is used to provide the signature and to persist the data in non-volatile memory.";

@@ -219,7 +219,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         public IVariationPoint CreateVariationPoint()
         {
 #pragma warning disable IDE0008
-            this.VariationPoint = Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
+            this.VariationPoint = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
 #pragma warning restore IDE0008
             return this.VariationPoint;
         }
@@ -234,7 +234,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         public IBooleanValueVariationPoint CreateIsService()
         {
 #pragma warning disable IDE0008
-            this.IsService = Autosar.V4xx.V4xxMain.Factory.CreateBooleanValueVariationPoint();
+            this.IsService = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateBooleanValueVariationPoint();
 #pragma warning restore IDE0008
             return this.IsService;
         }

@@ -113,7 +113,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // reading it for the first time may each build one.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(DiagnosticSovdLockObjectRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticSovdLockObjectRef));
           _typeDescriptor.XsdName = "DiagnosticSovdLockObjectRef";
           _typeDescriptor.QualifiedName = "DiagnosticSovdLockObjectRef"; 
           _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

@@ -208,7 +208,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(DiagnosticSovdLog));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticSovdLog));
           _typeDescriptor.XsdName = "DIAGNOSTIC-SOVD-LOG";
           _typeDescriptor.QualifiedName = "DiagnosticSovdLog";
           _typeDescriptor.Description = "This meta-class represents a \"Log\" SOVD service instance. [LifeCycleStatus = CANDIDATE!!!]";

@@ -134,7 +134,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// may each build a descriptor.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(DiagnosticWriteDataByIdentifierObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticWriteDataByIdentifierObjectRef));
 					_typeDescriptor.XsdName = @"DiagnosticWriteDataByIdentifierObjectRef";
 					_typeDescriptor.QualifiedName = @"DiagnosticWriteDataByIdentifierObjectRef";
 					_typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

@@ -265,7 +265,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(DiagnosticWriteMemoryByAddress));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticWriteMemoryByAddress));
 					_typeDescriptor.XsdName = @"DIAGNOSTIC-WRITE-MEMORY-BY-ADDRESS";
 					_typeDescriptor.QualifiedName = @"DiagnosticWriteMemoryByAddress";
 					_typeDescriptor.Description = @"This represents an instance of the ""Write Memory by Address"" diagnostic service.";

@@ -226,7 +226,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// one, and the last one written wins.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(DiagnosticWriteMemoryByAddressClass));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticWriteMemoryByAddressClass));
 					_typeDescriptor.XsdName = "DIAGNOSTIC-WRITE-MEMORY-BY-ADDRESS-CLASS";
 					_typeDescriptor.QualifiedName = "DiagnosticWriteMemoryByAddressClass";
 					_typeDescriptor.Description = "This meta-class contains attributes shared by all instances of the \"Write Memory by Address\" diagnostic service.";

@@ -107,7 +107,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(DiagnosticWriteMemoryByAddressClassObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticWriteMemoryByAddressClassObjectRef));
 					_typeDescriptor.XsdName = "DiagnosticWriteMemoryByAddressClassObjectRef";
 					_typeDescriptor.QualifiedName = "DiagnosticWriteMemoryByAddressClassObjectRef";
 					_typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

@@ -132,7 +132,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof (DoIpLogicTargetAddressProps));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (DoIpLogicTargetAddressProps));
                     _typeDescriptor.XsdName = @"DO-IP-LOGIC-TARGET-ADDRESS-PROPS";
                     _typeDescriptor.QualifiedName = @"DoIpLogicTargetAddressProps";
                     _typeDescriptor.Description = @"This meta-class acts as a target for references to the DoIpLogicTargetAddress and collects DoIpLogicTargetAddress specific settings.";

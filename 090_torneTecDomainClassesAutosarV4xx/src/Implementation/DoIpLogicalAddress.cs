@@ -152,7 +152,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof (DoIpLogicalAddress));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (DoIpLogicalAddress));
                     _typeDescriptor.XsdName = @"DO-IP-LOGICAL-ADDRESS";
                     _typeDescriptor.QualifiedName = @"DoIpLogicalAddress";
                     _typeDescriptor.Description = @"This meta-class describes the DoIP logical address.";

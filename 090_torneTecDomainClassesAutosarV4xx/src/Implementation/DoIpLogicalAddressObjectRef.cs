@@ -80,7 +80,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof (DoIpLogicalAddressObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (DoIpLogicalAddressObjectRef));
                     _typeDescriptor.XsdName = @"DoIpLogicalAddressObjectRef";
                     _typeDescriptor.QualifiedName = @"DoIpLogicalAddressObjectRef";
                     _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

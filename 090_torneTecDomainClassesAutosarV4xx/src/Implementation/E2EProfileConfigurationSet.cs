@@ -132,7 +132,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
                 if (_typeDescriptor == null)
 			    {
-				    _typeDescriptor = new TypeDescriptor(typeof(E2EProfileConfigurationSet)) {XsdName = "E-2-E-PROFILE-CONFIGURATION-SET", QualifiedName = "E2EProfileConfigurationSet", BaseTypeDescriptor = AutosarIdentifiableObject.TypeDescriptor, LifeCycleStatus = "valid", Description = "This meta-class represents the ability to aggregate a collection of "
+				    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(E2EProfileConfigurationSet)) {XsdName = "E-2-E-PROFILE-CONFIGURATION-SET", QualifiedName = "E2EProfileConfigurationSet", BaseTypeDescriptor = AutosarIdentifiableObject.TypeDescriptor, LifeCycleStatus = "valid", Description = "This meta-class represents the ability to aggregate a collection of "
 					+ "E2EProfileConfigurations.", RecommendedPackage = "E2EProfileConfigurationSets" };
 				    _typeDescriptor.RealizedInterfaceDescriptors.Add(IE2EProfileConfigurationSetHelper.TypeDescriptor);
 				    _typeDescriptor.RealizedInterfaceDescriptors.Add(IUploadableDesignElementHelper.TypeDescriptor);

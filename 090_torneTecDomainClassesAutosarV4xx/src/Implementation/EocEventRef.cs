@@ -210,7 +210,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		{
 			// The setter links the new reference to this object as its parent, and any existing
 			// reference is replaced.
-			this.ComponentIref = Autosar.V4xx.V4xxMain.Factory.CreateComponentInCompositionInstanceRef();
+			this.ComponentIref = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateComponentInCompositionInstanceRef();
 			return this.ComponentIref;
 		}
 

@@ -89,7 +89,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(EthIpPropsObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(EthIpPropsObjectRef));
                     _typeDescriptor.XsdName = "EthIpPropsObjectRef";
                     _typeDescriptor.QualifiedName = "EthIpPropsObjectRef";
                     _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

@@ -135,7 +135,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // instance; the check and assignment are not synchronized.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(EthernetClusterObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(EthernetClusterObjectRef));
                     _typeDescriptor.XsdName = "EthernetClusterObjectRef";
                     _typeDescriptor.QualifiedName = "EthernetClusterObjectRef";
                     _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

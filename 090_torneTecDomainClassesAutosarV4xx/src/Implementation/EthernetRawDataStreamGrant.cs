@@ -243,7 +243,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor is null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(EthernetRawDataStreamGrant));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(EthernetRawDataStreamGrant));
           _typeDescriptor.XsdName = "ETHERNET-RAW-DATA-STREAM-GRANT";
           _typeDescriptor.QualifiedName = "EthernetRawDataStreamGrant";
           _typeDescriptor.Description = "This meta-class represents the ability to define the IAM configuration for a EthernetRawDataStream on target-configuration level. [LifeCycleStatus = CANDIDATE!!!]";

@@ -106,7 +106,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor is null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(EthernetRawDataStreamLocalEndpointConfig));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(EthernetRawDataStreamLocalEndpointConfig));
           _typeDescriptor.XsdName = "ETHERNET-RAW-DATA-STREAM-LOCAL-ENDPOINT-CONFIG";
           _typeDescriptor.QualifiedName = "EthernetRawDataStreamLocalEndpointConfig";
           // This text comes from the meta model and names the remote endpoint, while the class and

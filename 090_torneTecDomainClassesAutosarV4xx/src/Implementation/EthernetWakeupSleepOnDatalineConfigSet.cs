@@ -236,7 +236,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(EthernetWakeupSleepOnDatalineConfigSet)); 
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(EthernetWakeupSleepOnDatalineConfigSet)); 
                     _typeDescriptor.XsdName = "ETHERNET-WAKEUP-SLEEP-ON-DATALINE-CONFIG-SET"; 
                     _typeDescriptor.QualifiedName = "EthernetWakeupSleepOnDatalineConfigSet"; 
                     _typeDescriptor.Description = @"This meta-class is the main element that aggregates different config set regarding the ethernet wakeup and sleep on data line."; 

@@ -306,7 +306,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (null == _typeDescriptor)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(FlexrayTpConfig));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(FlexrayTpConfig));
 					_typeDescriptor.XsdName = "FLEXRAY-TP-CONFIG";
 					_typeDescriptor.QualifiedName = "FlexrayTpConfig";
 					_typeDescriptor.Description = "This element defines exactly one FlexRay ISO TP Configuration. One FlexRayTpConfig element shall be created for each FlexRay Network in the System that uses FlexRay Iso Tp.";

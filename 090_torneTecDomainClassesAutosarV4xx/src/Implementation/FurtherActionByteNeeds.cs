@@ -116,7 +116,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// shares one descriptor.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(FurtherActionByteNeeds));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(FurtherActionByteNeeds));
 					_typeDescriptor.XsdName = "FURTHER-ACTION-BYTE-NEEDS";
 					_typeDescriptor.QualifiedName = "FurtherActionByteNeeds";
 					_typeDescriptor.Description = "The FurtherActionByteNeeds indicates that the software-component is able to provide the \"further action byte\" to the DoIp Service Component.";

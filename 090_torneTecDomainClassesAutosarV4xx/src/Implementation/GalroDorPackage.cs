@@ -60,7 +60,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // added. That order matters because the steps below read TypeDescriptor on this
                // same class. If the assignment came later, those reads would find the field still
                // null, start construction again, and recurse without end.
-               _typeDescriptor = new TypeDescriptor(typeof(GalroDorPackage));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(GalroDorPackage));
                // XsdName uses the interface name as written, while QualifiedName carries the model
                // name. The two can differ, so lookups by either key must use the matching
                // property.

@@ -138,7 +138,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // An invalid value is only reported and is still stored, so the getter and the XML
                 // writer can return text that breaks the pattern. Null is passed to the check too.
-                if (!DomainClassHelpers.CheckBooleanFacets(value)) Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(ElementPath, "IsSystemWideGlobalTimeMaster", value));
+                if (!DomainClassHelpers.CheckBooleanFacets(value)) torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(ElementPath, "IsSystemWideGlobalTimeMaster", value));
                 _isSystemWideGlobalTimeMaster = (value);
             }
         }

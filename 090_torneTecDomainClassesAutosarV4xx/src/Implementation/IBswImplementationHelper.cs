@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The field is assigned before any other helper is touched, so later lookups,
                     // including this type's own at the first interface entry, get this same partly
                     // built instance instead of recursing without end.
-                    _typeDescriptor = new TypeDescriptor(typeof(IBswImplementation));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBswImplementation));
                     _typeDescriptor.XsdName = "IBswImplementation";
                     _typeDescriptor.QualifiedName = "BswImplementation";
                     _typeDescriptor.Description = "Contains the implementation specific information in addition to the generic specification (BswModuleDescription and BswBehavior). It is possible to have several different BswImplementations referring to the same BswBehavior.";

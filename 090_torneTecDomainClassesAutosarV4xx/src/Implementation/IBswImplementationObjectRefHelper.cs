@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-reference below, so the recursive lookup finds the
                     // stored descriptor and ends.
-                    _typeDescriptor = new TypeDescriptor(typeof(IBswImplementationObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBswImplementationObjectRef));
                     _typeDescriptor.XsdName = "IBswImplementationObjectRef";
                     _typeDescriptor.QualifiedName = "BswImplementationRef";
                     _typeDescriptor.Description = "Interface for object reference. Valid target types are:\r\n    BswImplementation";

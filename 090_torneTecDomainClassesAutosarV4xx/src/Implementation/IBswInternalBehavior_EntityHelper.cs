@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The qualified name equals the interface name, since this choice group has no
                     // model class of its own.
-                    _typeDescriptor = new TypeDescriptor(typeof(IBswInternalBehavior_Entity));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBswInternalBehavior_Entity));
                     _typeDescriptor.XsdName = "IBswInternalBehavior_Entity";
                     _typeDescriptor.QualifiedName = "IBswInternalBehavior_Entity";
                     // Entries of this choice may be any one of the three listed entity kinds.

@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (_typeDescriptor == null)
                 {
                     // Like the entity group, this choice interface is its own qualified name.
-                    _typeDescriptor = new TypeDescriptor(typeof(IBswInternalBehavior_Event));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBswInternalBehavior_Event));
                     _typeDescriptor.XsdName = "IBswInternalBehavior_Event";
                     _typeDescriptor.QualifiedName = "IBswInternalBehavior_Event";
                     // The twelve event kinds accepted in this choice. Keep the list in step with

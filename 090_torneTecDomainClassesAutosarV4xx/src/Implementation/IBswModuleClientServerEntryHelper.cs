@@ -36,10 +36,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // Adds this descriptor to its own interface list, so a lookup by realized interface also
           // matches the type itself.
           _typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
 
           // Property descriptors are kept in the order they are added. Each one pairs a domain
           // property Name with its XML element XsdName.
@@ -48,7 +48,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           d0.XsdName = "ENCAPSULATED-ENTRY-REF";
           d0.QualifiedName = "BswModuleClientServerEntry.encapsulatedEntry";
           d0.Description = "The underlying BswModuleEntry.";
-          d0.TypeDescriptors.Add(Autosar.V4xx.Implementation.IBswModuleEntryObjectRefHelper.TypeDescriptor);
+          d0.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleEntryObjectRefHelper.TypeDescriptor);
           // A multiplicity of 0..1 makes the reference optional: it may be absent, but it may
           // occur at most once.
           d0.LowerMultiplicity = 0;

@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // Self-reference, resolved by the early assignment of the field.
           _typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
           // DEST is the only property and sets no QualifiedName.
@@ -40,7 +40,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           d0.Description = "Attribute DEST.";
           // The target is described by IBswModuleClientServerEntryHelper, so building this
           // descriptor also forces that one to build.
-          d0.TypeDescriptors.Add(Autosar.V4xx.Implementation.IBswModuleClientServerEntryHelper.TypeDescriptor);
+          d0.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IBswModuleClientServerEntryHelper.TypeDescriptor);
           // A multiplicity of 1..1 means every reference must carry exactly one DEST.
           d0.LowerMultiplicity = 1;
           d0.UpperMultiplicity = 1;

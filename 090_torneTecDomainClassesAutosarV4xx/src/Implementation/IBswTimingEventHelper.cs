@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(IBswTimingEvent));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBswTimingEvent));
 					_typeDescriptor.XsdName = "IBswTimingEvent";
 					_typeDescriptor.QualifiedName = "BswTimingEvent";
 					_typeDescriptor.Description = "A recurring BswEvent driven by a time period.";

@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(IBswTriggerDirectImplementation));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBswTriggerDirectImplementation));
 					_typeDescriptor.XsdName = "IBswTriggerDirectImplementation";
 					_typeDescriptor.QualifiedName = "BswTriggerDirectImplementation";
 					_typeDescriptor.Description = "Specifies a released trigger to be directly implemented via OS calls, for example in a Complex Driver module.";

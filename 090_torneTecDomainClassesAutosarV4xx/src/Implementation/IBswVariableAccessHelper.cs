@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(IBswVariableAccess));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBswVariableAccess));
 					_typeDescriptor.XsdName = "IBswVariableAccess";
 					_typeDescriptor.QualifiedName = "BswVariableAccess";
 					_typeDescriptor.Description = "The presence of a BswVariableAccess implies that a BswModuleEntity needs access to a VariableDataPrototype via the BSW Scheduler. The kind of access is specified by the role in which the class is used.";

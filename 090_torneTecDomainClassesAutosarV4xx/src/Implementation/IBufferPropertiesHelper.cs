@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(IBufferProperties));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBufferProperties));
 					_typeDescriptor.XsdName = "IBufferProperties";
 					_typeDescriptor.QualifiedName = "BufferProperties";
 					_typeDescriptor.Description = "Configuration of the buffer properties the transformer needs to work.";

@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(IBuildActionEntity));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBuildActionEntity));
 					_typeDescriptor.XsdName = "IBuildActionEntity";
 					_typeDescriptor.QualifiedName = "BuildActionEntity";
 					_typeDescriptor.Description = "This meta-class represents the ability to describe a build action entity which might be specialized to environments as well as to individual build actions.";

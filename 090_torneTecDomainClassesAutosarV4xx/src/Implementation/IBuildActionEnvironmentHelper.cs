@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(IBuildActionEnvironment));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBuildActionEnvironment));
 					_typeDescriptor.XsdName = "IBuildActionEnvironment";
 					_typeDescriptor.QualifiedName = "BuildActionEnvironment";
 					_typeDescriptor.Description = "This meta-class represents the ability to specify a build action environment.";

@@ -35,7 +35,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(IBuildActionEnvironmentObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBuildActionEnvironmentObjectRef));
 					_typeDescriptor.XsdName = "IBuildActionEnvironmentObjectRef";
 					_typeDescriptor.QualifiedName = "BuildActionEnvironmentRef";
 					_typeDescriptor.Description = "Interface for object reference. Valid target types are:     BuildActionEnvironment";

@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // instance.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(IBuildAction));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBuildAction));
           _typeDescriptor.XsdName = @"IBuildAction";
           _typeDescriptor.QualifiedName = @"BuildAction";
           _typeDescriptor.Description = @"This meta-class represents the ability to specify a build action.";

@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // build separate instances.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(IBuildActionInvocator));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBuildActionInvocator));
           _typeDescriptor.XsdName = @"IBuildActionInvocator";
           _typeDescriptor.QualifiedName = @"BuildActionInvocator";
           _typeDescriptor.Description = @"This meta-class represents the ability to specify the invocation of a task in a build action.";

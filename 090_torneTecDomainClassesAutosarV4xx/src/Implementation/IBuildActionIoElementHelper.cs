@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // each construct an instance.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(IBuildActionIoElement));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBuildActionIoElement));
           _typeDescriptor.XsdName = @"IBuildActionIoElement";
           _typeDescriptor.QualifiedName = @"BuildActionIoElement";
           _typeDescriptor.Description = @"This meta-class represents the ability to specify the input/output entities of a BuildAction.";

@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // The descriptor is built on first access with no locking, and is shared afterwards.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(IBuildActionManifest));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBuildActionManifest));
           _typeDescriptor.XsdName = @"IBuildActionManifest";
           _typeDescriptor.QualifiedName = @"BuildActionManifest";
           _typeDescriptor.Description = @"This meta-class represents the ability to specify a manifest for processing artifacts. An example use case is the processing of ECUC parameter values.";

@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // duplicates.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(IBuildActionManifestObjectRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBuildActionManifestObjectRef));
           _typeDescriptor.XsdName = @"IBuildActionManifestObjectRef";
           _typeDescriptor.QualifiedName = @"BuildActionManifestRef";
           _typeDescriptor.Description = @"Interface for object reference. Valid target types are:     BuildActionManifest";

@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The field is assigned before any property is set, because the self-add below
                     // reads TypeDescriptor again. That read finds the field non-null and returns
                     // this same, half-built object instead of recursing without end.
-                    _typeDescriptor = new TypeDescriptor(typeof(IBusMirrorChannelMappingIp));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBusMirrorChannelMappingIp));
 
                     _typeDescriptor.XsdName = @"IBusMirrorChannelMappingIp";
                     _typeDescriptor.QualifiedName = @"BusMirrorChannelMappingIp";

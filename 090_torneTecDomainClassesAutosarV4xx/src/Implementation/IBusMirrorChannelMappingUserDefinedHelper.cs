@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before anything else so that the self-add below gets back this
                     // instance rather than starting another build.
-                    _typeDescriptor = new TypeDescriptor(typeof(IBusMirrorChannelMappingUserDefined));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBusMirrorChannelMappingUserDefined));
 
                     _typeDescriptor.XsdName = @"IBusMirrorChannelMappingUserDefined";
                     _typeDescriptor.QualifiedName = @"BusMirrorChannelMappingUserDefined";

@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Set before the self-add and the property blocks, which read the field
                     // through the getter.
-                    _typeDescriptor = new TypeDescriptor(typeof(IBusMirrorLinPidToCanIdMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBusMirrorLinPidToCanIdMapping));
 
                     _typeDescriptor.XsdName = @"IBusMirrorLinPidToCanIdMapping";
                     _typeDescriptor.QualifiedName = @"BusMirrorLinPidToCanIdMapping";

@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (_typeDescriptor == null)
                 {
                     // Assigned first so that the self-add on line 195 returns this same instance.
-                    _typeDescriptor = new TypeDescriptor(typeof(IBusspecificNmEcu));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IBusspecificNmEcu));
 
                     _typeDescriptor.XsdName = @"IBusspecificNmEcu";
                     _typeDescriptor.QualifiedName = @"BusspecificNmEcu";

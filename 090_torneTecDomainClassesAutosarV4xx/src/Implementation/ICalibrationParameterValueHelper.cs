@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field must be set before the self-add and the property blocks, because
                     // each of them reads TypeDescriptor and would otherwise start a new build.
-                    _typeDescriptor = new TypeDescriptor(typeof(ICalibrationParameterValue));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ICalibrationParameterValue));
 
                     _typeDescriptor.XsdName = @"ICalibrationParameterValue";
                     _typeDescriptor.QualifiedName = @"CalibrationParameterValue";

@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-add on line 418 and before the property block,
                     // which reads ICalibrationParameterValueHelper and may build it on the spot.
-                    _typeDescriptor = new TypeDescriptor(typeof(ICalibrationParameterValueSet));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ICalibrationParameterValueSet));
 
                     _typeDescriptor.XsdName = @"ICalibrationParameterValueSet";
                     _typeDescriptor.QualifiedName = @"CalibrationParameterValueSet";

@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before it is filled, because the self-add on line 234 reads the
                     // field back through the getter.
-                    _typeDescriptor = new TypeDescriptor(typeof(ICalibrationParameterValue_ApplInitValue));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ICalibrationParameterValue_ApplInitValue));
 
                     _typeDescriptor.XsdName = @"ICalibrationParameterValue_ApplInitValue";
                     _typeDescriptor.QualifiedName = @"ICalibrationParameterValue_ApplInitValue";

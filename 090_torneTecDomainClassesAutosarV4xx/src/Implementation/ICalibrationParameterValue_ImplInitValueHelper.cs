@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned first so that the self-add on line 275 returns this instance
                     // instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(ICalibrationParameterValue_ImplInitValue));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ICalibrationParameterValue_ImplInitValue));
 
                     _typeDescriptor.XsdName = @"ICalibrationParameterValue_ImplInitValue";
                     // As with the ApplInitValue wrapper, the qualified name is the interface name

@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // self-reference a few lines down re-enters this getter, finds the field
                     // already set and gets back this half-built descriptor instead of recursing
                     // without end.
-                    _typeDescriptor = new TypeDescriptor(typeof(IClientServerPrimitiveTypeMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IClientServerPrimitiveTypeMapping));
                     _typeDescriptor.XsdName = "IClientServerPrimitiveTypeMapping";
                     _typeDescriptor.QualifiedName = "ClientServerPrimitiveTypeMapping";
                     _typeDescriptor.Description = "Mapping of an argument with a primitive datatype to a signal.";

@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // Assign before adding any descriptors. The record type mapping helper reads
                     // this getter again while this one is still being built, and the cycle stops
                     // only because this field is already non-null.
-                    _typeDescriptor = new TypeDescriptor(typeof(IClientServerRecordElementMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IClientServerRecordElementMapping));
                     _typeDescriptor.XsdName = "IClientServerRecordElementMapping";
                     _typeDescriptor.QualifiedName = "ClientServerRecordElementMapping";
                     _typeDescriptor.Description = "Mapping of a primitive record element to a SystemSignal. " +

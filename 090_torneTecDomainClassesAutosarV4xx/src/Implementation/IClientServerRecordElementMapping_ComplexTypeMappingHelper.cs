@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-reference below, so that re-entering this getter
                     // returns this instance rather than recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(IClientServerRecordElementMapping_ComplexTypeMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IClientServerRecordElementMapping_ComplexTypeMapping));
                     _typeDescriptor.XsdName = "IClientServerRecordElementMapping_ComplexTypeMapping";
                     _typeDescriptor.QualifiedName = "IClientServerRecordElementMapping_ComplexTypeMapping";
                     _typeDescriptor.Description = "Interface for the elements in a choice collection. Valid element types are: " +

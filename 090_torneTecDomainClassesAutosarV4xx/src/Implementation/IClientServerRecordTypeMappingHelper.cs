@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // Must be stored before the helpers below are touched.
                     // IClientServerRecordElementMappingHelper refers back to this getter, and the
                     // field being set is what stops the mutual recursion.
-                    _typeDescriptor = new TypeDescriptor(typeof(IClientServerRecordTypeMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IClientServerRecordTypeMapping));
                     _typeDescriptor.XsdName = "IClientServerRecordTypeMapping";
                     _typeDescriptor.QualifiedName = "ClientServerRecordTypeMapping";
                     _typeDescriptor.Description = "If the ApplicationCompositeDataType is a Record, the \"RecordTypeMapping\" will be used.";

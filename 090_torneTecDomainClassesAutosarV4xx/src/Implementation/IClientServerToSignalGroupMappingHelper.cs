@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Stored first, because the self-reference in RealizedInterfaceDescriptors
                     // re-enters this getter.
-                    _typeDescriptor = new TypeDescriptor(typeof(IClientServerToSignalGroupMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IClientServerToSignalGroupMapping));
                     _typeDescriptor.XsdName = "IClientServerToSignalGroupMapping";
                     _typeDescriptor.QualifiedName = "ClientServerToSignalGroupMapping";
                     _typeDescriptor.Description = "This mapping is deprecated and will be removed in future. It is replaced by the ClientServerToSignalMapping. " +

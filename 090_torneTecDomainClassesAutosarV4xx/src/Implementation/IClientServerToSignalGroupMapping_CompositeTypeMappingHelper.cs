@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the self-reference so that the re-entrant read returns this
                     // object.
-                    _typeDescriptor = new TypeDescriptor(typeof(IClientServerToSignalGroupMapping_CompositeTypeMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IClientServerToSignalGroupMapping_CompositeTypeMapping));
                     _typeDescriptor.XsdName = "IClientServerToSignalGroupMapping_CompositeTypeMapping";
                     _typeDescriptor.QualifiedName = "IClientServerToSignalGroupMapping_CompositeTypeMapping";
                     _typeDescriptor.Description = "Interface for the elements in a choice collection. Valid element types are: " +

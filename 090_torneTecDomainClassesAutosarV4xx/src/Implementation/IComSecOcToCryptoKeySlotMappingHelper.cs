@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{ 
 					//!!!Code-Generator specific code - do not play with it
-					_typeDescriptor = new TypeDescriptor(typeof (IComSecOcToCryptoKeySlotMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (IComSecOcToCryptoKeySlotMapping));
 					_typeDescriptor.XsdName= @"IComSecOcToCryptoKeySlotMapping";
 					_typeDescriptor.QualifiedName = @"ComSecOcToCryptoKeySlotMapping";
 					_typeDescriptor.Description = @"This meta-class maps the ServiceElementSecureComConfig defined in the COM deployment to the CryptoKeySlot defined in the Crypto Stack.";

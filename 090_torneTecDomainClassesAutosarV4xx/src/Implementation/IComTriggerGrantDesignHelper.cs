@@ -20,7 +20,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{ 
 					//!!!Code-Generator specific code - do not play with it
-					_typeDescriptor = new TypeDescriptor(typeof (IComTriggerGrantDesign));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (IComTriggerGrantDesign));
 					_typeDescriptor.XsdName= @"IComTriggerGrantDesign";
 					_typeDescriptor.QualifiedName = @"ComTriggerGrantDesign";
 					_typeDescriptor.Description = @"This meta-class represents the ability to define a Grant for a ServiceInterface.trigger.";

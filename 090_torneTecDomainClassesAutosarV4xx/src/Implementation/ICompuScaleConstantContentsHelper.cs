@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{ 
 					//!!!Code-Generator specific code - do not play with it
-					_typeDescriptor = new TypeDescriptor(typeof (ICompuScaleConstantContents));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (ICompuScaleConstantContents));
 					_typeDescriptor.XsdName= @"ICompuScaleConstantContents";
 					_typeDescriptor.QualifiedName = @"CompuScaleConstantContents";
 					_typeDescriptor.Description = @"This meta-class represents the fact that a particular scale of the computation method is constant.";

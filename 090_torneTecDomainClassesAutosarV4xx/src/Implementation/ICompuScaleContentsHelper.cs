@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{ 
 					//!!!Code-Generator specific code - do not play with it
-					_typeDescriptor = new TypeDescriptor(typeof (ICompuScaleContents));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (ICompuScaleContents));
 					_typeDescriptor.XsdName= @"ICompuScaleContents";
 					_typeDescriptor.QualifiedName = @"CompuScaleContents";
 					_typeDescriptor.Description = @"This abstract meta-class represents the content of one particular scale.";

@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{ 
 					//!!!Code-Generator specific code - do not play with it
-					_typeDescriptor = new TypeDescriptor(typeof (ICompuScale));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (ICompuScale));
 					_typeDescriptor.XsdName= @"ICompuScale";
 					_typeDescriptor.QualifiedName = @"CompuScale";
 					_typeDescriptor.Description = @"This meta-class represents the ability to specify one segment of a segmented computation method.";

@@ -20,7 +20,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{ 
 					//!!!Code-Generator specific code - do not play with it
-					_typeDescriptor = new TypeDescriptor(typeof (ICompuScaleRationalFormula));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (ICompuScaleRationalFormula));
 					_typeDescriptor.XsdName= @"ICompuScaleRationalFormula";
 					_typeDescriptor.QualifiedName = @"CompuScaleRationalFormula";
 					_typeDescriptor.Description = @"This meta-class represents the fact that the computation in this scale is represented as rational term.";

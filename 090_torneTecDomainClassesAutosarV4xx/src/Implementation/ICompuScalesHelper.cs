@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{ 
 					//!!!Code-Generator specific code - do not play with it
-					_typeDescriptor = new TypeDescriptor(typeof (ICompuScales));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (ICompuScales));
 					_typeDescriptor.XsdName= @"ICompuScales";
 					_typeDescriptor.QualifiedName = @"CompuScales";
 					_typeDescriptor.Description = @"This meta-class represents the ability to stepwise express a computation method.";

@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// starting again.
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(ICryptoKeySlotUsageDesignMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ICryptoKeySlotUsageDesignMapping));
 					_typeDescriptor.XsdName = "ICryptoKeySlotUsageDesignMapping";
 					_typeDescriptor.QualifiedName = "CryptoKeySlotUsageDesignMapping";
 					_typeDescriptor.Description = "This meta-class represents the ability to map a CryptoKeySlotUsageDesign (on the system design level) to a PortPrototype (on the application design level).";

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(ICryptoKeySlotUsageDesignObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ICryptoKeySlotUsageDesignObjectRef));
 					_typeDescriptor.XsdName = "ICryptoKeySlotUsageDesignObjectRef";
 					_typeDescriptor.QualifiedName = "CryptoKeySlotUsageDesignRef";
 					_typeDescriptor.Description = "Interface for object reference. Valid target types are:     CryptoKeySlotUsageDesign";

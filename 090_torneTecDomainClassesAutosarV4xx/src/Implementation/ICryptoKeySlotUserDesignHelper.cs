@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(ICryptoKeySlotUserDesign));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ICryptoKeySlotUserDesign));
 					_typeDescriptor.XsdName = "ICryptoKeySlotUserDesign";
 					_typeDescriptor.QualifiedName = "CryptoKeySlotUserDesign";
 					_typeDescriptor.Description = "This meta-class represents an abstracted user (application) of a crypto key slot on design level.";

@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(ICryptoKeySlotUserDesignMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ICryptoKeySlotUserDesignMapping));
 					_typeDescriptor.XsdName = "ICryptoKeySlotUserDesignMapping";
 					_typeDescriptor.QualifiedName = "CryptoKeySlotUserDesignMapping";
 					// The Description says Executable, but the second reference registered below

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(ICryptoKeySlotUserDesignObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ICryptoKeySlotUserDesignObjectRef));
 					_typeDescriptor.XsdName = "ICryptoKeySlotUserDesignObjectRef";
 					_typeDescriptor.QualifiedName = "CryptoKeySlotUserDesignRef";
 					_typeDescriptor.Description = "Interface for object reference. Valid target types are:     CryptoKeySlotUserDesign";

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(ICryptoModuleInstantiation));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ICryptoModuleInstantiation));
 					_typeDescriptor.XsdName = "ICryptoModuleInstantiation";
 					_typeDescriptor.QualifiedName = "CryptoModuleInstantiation";
 					_typeDescriptor.Description = "This meta-class defines the configuration for the Crypto stack on a specific machine.";

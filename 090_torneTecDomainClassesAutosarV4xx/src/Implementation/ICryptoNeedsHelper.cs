@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ((_typeDescriptor == null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(ICryptoNeeds));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ICryptoNeeds));
 					_typeDescriptor.XsdName = "ICryptoNeeds";
 					_typeDescriptor.QualifiedName = "CryptoNeeds";
 					_typeDescriptor.Description = "Specifies the abstract needs on the configuration of Crypto.";

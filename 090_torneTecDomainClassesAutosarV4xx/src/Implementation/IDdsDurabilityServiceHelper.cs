@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // The new descriptor is stored in the field before anything else runs. This is what
                // lets the self-reference below read TypeDescriptor without building a second copy
                // or recursing forever.
-               _typeDescriptor = new TypeDescriptor(typeof(IDdsDurabilityService));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDdsDurabilityService));
                _typeDescriptor.XsdName = @"IDdsDurabilityService";
                _typeDescriptor.QualifiedName = @"DdsDurabilityService";
                _typeDescriptor.Description = @"Describes the DDS DURABILITY_SERVICE QoS policy.";

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // The descriptor is assigned before it is populated. The self-reference and the
                // calls into other helpers, which may in turn read this one, therefore see the
                // existing instance instead of starting a new build.
-               _typeDescriptor = new TypeDescriptor(typeof(IDdsEventDeployment));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDdsEventDeployment));
                _typeDescriptor.XsdName = @"IDdsEventDeployment";
                _typeDescriptor.QualifiedName = @"DdsEventDeployment";
                _typeDescriptor.Description = @"DDS configuration settings for an Event.";

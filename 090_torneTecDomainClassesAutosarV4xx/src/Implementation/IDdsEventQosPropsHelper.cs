@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is set before the realized interfaces are read, so the self-reference
                // resolves to this same instance.
-               _typeDescriptor = new TypeDescriptor(typeof(IDdsEventQosProps));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDdsEventQosProps));
                _typeDescriptor.XsdName = @"IDdsEventQosProps";
                _typeDescriptor.QualifiedName = @"DdsEventQosProps";
                _typeDescriptor.Description = @"Configuration properties of the Event using DDS as the underlying network binding.";

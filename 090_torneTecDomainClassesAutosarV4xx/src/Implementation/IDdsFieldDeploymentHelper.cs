@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is assigned first, so the self-reference and nested helper calls reuse
                // this instance instead of recursing.
-               _typeDescriptor = new TypeDescriptor(typeof(IDdsFieldDeployment));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDdsFieldDeployment));
                _typeDescriptor.XsdName = @"IDdsFieldDeployment";
                _typeDescriptor.QualifiedName = @"DdsFieldDeployment";
                _typeDescriptor.Description = @"DDS configuration settings for a Field.";

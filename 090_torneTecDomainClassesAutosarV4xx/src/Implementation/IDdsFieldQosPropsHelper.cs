@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is assigned before the interface list is filled, so the self-reference
                // returns this same object.
-               _typeDescriptor = new TypeDescriptor(typeof(IDdsFieldQosProps));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDdsFieldQosProps));
                _typeDescriptor.XsdName = @"IDdsFieldQosProps";
                _typeDescriptor.QualifiedName = @"DdsFieldQosProps";
                _typeDescriptor.Description = @"Configuration properties of the Field interaction when using DDS as the underlying network binding.";

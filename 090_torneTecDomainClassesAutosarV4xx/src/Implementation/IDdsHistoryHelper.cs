@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The assignment must come before the self-reference below. Otherwise the getter
                // would call itself with the field still null.
-               _typeDescriptor = new TypeDescriptor(typeof(IDdsHistory));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDdsHistory));
                _typeDescriptor.XsdName = @"IDdsHistory";
                _typeDescriptor.QualifiedName = @"DdsHistory";
                _typeDescriptor.Description = @"Describes the DDS HISTORY QoS policy.";

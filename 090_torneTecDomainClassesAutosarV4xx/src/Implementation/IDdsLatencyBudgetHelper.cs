@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (_typeDescriptor == null)
             {
                // The field is set first, so the self-reference below reuses this instance.
-               _typeDescriptor = new TypeDescriptor(typeof(IDdsLatencyBudget));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDdsLatencyBudget));
                _typeDescriptor.XsdName = @"IDdsLatencyBudget";
                _typeDescriptor.QualifiedName = @"DdsLatencyBudget";
                _typeDescriptor.Description = @"Describes the DDS LATENCY_BUDGET QoS policy.";

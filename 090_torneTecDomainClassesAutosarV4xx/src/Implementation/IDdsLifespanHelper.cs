@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is assigned before the self-reference reads TypeDescriptor, which
                // prevents endless recursion.
-               _typeDescriptor = new TypeDescriptor(typeof(IDdsLifespan));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDdsLifespan));
                _typeDescriptor.XsdName = @"IDdsLifespan";
                _typeDescriptor.QualifiedName = @"DdsLifespan";
                _typeDescriptor.Description = @"Describes the DDS LIFESPAN QoS policy.";

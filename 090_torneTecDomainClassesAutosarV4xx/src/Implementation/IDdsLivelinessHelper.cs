@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (_typeDescriptor == null)
             {
                // The field is set first, so the self-reference below returns this same instance.
-               _typeDescriptor = new TypeDescriptor(typeof(IDdsLiveliness));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDdsLiveliness));
                _typeDescriptor.XsdName = @"IDdsLiveliness";
                _typeDescriptor.QualifiedName = @"DdsLiveliness";
                _typeDescriptor.Description = @"Describes the DDS LIVELINESS QoS policy.";

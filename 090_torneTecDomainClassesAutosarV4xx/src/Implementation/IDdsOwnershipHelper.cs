@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is assigned before population, so the self-reference reuses this
                // instance rather than recursing.
-               _typeDescriptor = new TypeDescriptor(typeof(IDdsOwnership));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDdsOwnership));
                _typeDescriptor.XsdName = @"IDdsOwnership";
                _typeDescriptor.QualifiedName = @"DdsOwnership";
                _typeDescriptor.Description = @"Describes the DDS OWNERSHIP QoS policy.";

@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The field is assigned before the interface list is filled, so the
                     // self-reference added below reads this same instance instead of recursing
                     // into another build.
-                    _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticDynamicDataIdentifier));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticDynamicDataIdentifier));
                     _typeDescriptor.XsdName = "IDiagnosticDynamicDataIdentifier";
                     _typeDescriptor.QualifiedName = "DiagnosticDynamicDataIdentifier";
                     // The trailing empty string adds nothing; the description matches the class

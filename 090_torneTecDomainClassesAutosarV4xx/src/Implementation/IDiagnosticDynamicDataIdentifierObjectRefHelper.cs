@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned first so that the self-reference below returns this instance while
                     // it is still being filled.
-                    _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticDynamicDataIdentifierObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticDynamicDataIdentifierObjectRef));
                     _typeDescriptor.XsdName = "IDiagnosticDynamicDataIdentifierObjectRef";
                     // The qualified name ends in Ref, not ObjectRef, unlike the XSD name above it.
                     _typeDescriptor.QualifiedName = "DiagnosticDynamicDataIdentifierRef";

@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Set before the interface list below, because adding TypeDescriptor reads
                     // this field back.
-                    _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticEcuInstanceProps));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticEcuInstanceProps));
                     _typeDescriptor.XsdName = "IDiagnosticEcuInstanceProps";
                     _typeDescriptor.QualifiedName = "DiagnosticEcuInstanceProps";
                     _typeDescriptor.Description = "This meta-class represents the ability to model properties that are specific for a given EcuInstance " +

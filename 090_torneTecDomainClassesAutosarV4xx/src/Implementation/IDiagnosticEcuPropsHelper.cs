@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the list is filled so the self-entry added below reads this
                     // instance.
-                    _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticEcuProps));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticEcuProps));
                     _typeDescriptor.XsdName = "IDiagnosticEcuProps";
                     _typeDescriptor.QualifiedName = "DiagnosticEcuProps";
                     _typeDescriptor.Description = "This meta-class is defined to gather diagnostic-related properties that apply in the scope of " +

@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned first so the self-reference added below returns this same instance
                     // while it is being built.
-                    _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticEcuResetClass));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticEcuResetClass));
                     _typeDescriptor.XsdName = "IDiagnosticEcuResetClass";
                     _typeDescriptor.QualifiedName = "DiagnosticEcuResetClass";
                     _typeDescriptor.Description = "This meta-class contains attributes shared by all instances of the \"Ecu Reset\" diagnostic service" +

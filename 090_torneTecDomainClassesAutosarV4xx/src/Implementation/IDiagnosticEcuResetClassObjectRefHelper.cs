@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the list is filled so that the self-reference below does not
                     // trigger a second build.
-                    _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticEcuResetClassObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticEcuResetClassObjectRef));
                     _typeDescriptor.XsdName = "IDiagnosticEcuResetClassObjectRef";
                     // The qualified name drops "Object" from the type name, giving
                     // DiagnosticEcuResetClassRef.

@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigned before the list is filled so that the self-entry reads back this
                     // same instance.
-                    _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticEcuReset));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticEcuReset));
                     _typeDescriptor.XsdName = "IDiagnosticEcuReset";
                     _typeDescriptor.QualifiedName = "DiagnosticEcuReset";
                     _typeDescriptor.Description = "This represents an instance of the \"ECU Reset\" diagnostic service.";

@@ -276,7 +276,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (_typeDescriptor == null)
                 {
                     //************* Initialize TypeDescriptor Instance *************
-                    _typeDescriptor = new TypeDescriptor(typeof(DiagnosticJ1939ExpandedFreezeFrame));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(DiagnosticJ1939ExpandedFreezeFrame));
                     _typeDescriptor.XsdName = "DIAGNOSTIC-J-1939-EXPANDED-FREEZE-FRAME";
                     _typeDescriptor.QualifiedName = "DiagnosticJ1939ExpandedFreezeFrame";
                     _typeDescriptor.Description = "This meta-class represents the ability to model an expanded J1939 Freeze Frame.";

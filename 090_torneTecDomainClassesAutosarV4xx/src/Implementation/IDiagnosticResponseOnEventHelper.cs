@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // The next lines read this same property again, and that nested read must find a
                // non-null field so it returns this instance instead of building another one
                // without end.
-               _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticResponseOnEvent));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticResponseOnEvent));
                _typeDescriptor.XsdName = "IDiagnosticResponseOnEvent";
                _typeDescriptor.QualifiedName = "DiagnosticResponseOnEvent";
                _typeDescriptor.Description = "This represents an instance of the \"Response on Event\" diagnostic service.";

@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is assigned before the interface list so that the self-lookup just
                // below returns this instance rather than recursing.
-               _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticResponseOnEventNeeds));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticResponseOnEventNeeds));
                _typeDescriptor.XsdName = "IDiagnosticResponseOnEventNeeds";
                _typeDescriptor.QualifiedName = "DiagnosticResponseOnEventNeeds";
                _typeDescriptor.Description = "This meta-class indicates a service use-case for the diagnostic service ResponseOnEvent.";

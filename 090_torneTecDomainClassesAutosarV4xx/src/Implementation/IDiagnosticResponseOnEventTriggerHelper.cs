@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field must be set before the interface list is filled, because the
                // self-reference below reads this same property.
-               _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticResponseOnEventTrigger));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticResponseOnEventTrigger));
                _typeDescriptor.XsdName = "IDiagnosticResponseOnEventTrigger";
                _typeDescriptor.QualifiedName = "DiagnosticResponseOnEventTrigger";
                _typeDescriptor.Description = "This represents the ability to further specify the events that are associated with the execution of the diagnostic service.";

@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is stored before the interface list so that the self-reference returns
                // this instance instead of recursing.
-               _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticRoutineControlClass));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticRoutineControlClass));
                _typeDescriptor.XsdName = "IDiagnosticRoutineControlClass";
                _typeDescriptor.QualifiedName = "DiagnosticRoutineControlClass";
                _typeDescriptor.Description = "This meta-class contains attributes shared by all instances of the \"Routine Control\" diagnostic service.";

@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is assigned first so that the self-reference in the interface list does
                // not recurse.
-               _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticRoutineControlClassObjectRef));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticRoutineControlClassObjectRef));
                _typeDescriptor.XsdName = "IDiagnosticRoutineControlClassObjectRef";
                _typeDescriptor.QualifiedName = "DiagnosticRoutineControlClassRef";
                _typeDescriptor.Description = "Interface for object reference. Valid target types are:     DiagnosticRoutineControlClass";

@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is stored before the interface list because the self-reference below
                // reads this same property.
-               _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticRoutineControl));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticRoutineControl));
                _typeDescriptor.XsdName = "IDiagnosticRoutineControl";
                _typeDescriptor.QualifiedName = "DiagnosticRoutineControl";
                _typeDescriptor.Description = "This represents an instance of the \"Routine Control\" diagnostic service.";

@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is assigned before the interface list so that the self-reference
                // returns this instance rather than recursing.
-               _typeDescriptor = new TypeDescriptor(typeof(IDiagnosticRoutineGenericInterface));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticRoutineGenericInterface));
                _typeDescriptor.XsdName = "IDiagnosticRoutineGenericInterface";
                _typeDescriptor.QualifiedName = "DiagnosticRoutineGenericInterface";
                _typeDescriptor.Description = "This meta-class represents the ability to implement a generic Routine-focused PortInterface for diagnostics on the adaptive platform.";

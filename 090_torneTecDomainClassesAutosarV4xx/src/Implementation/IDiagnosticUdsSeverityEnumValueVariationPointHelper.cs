@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          ITypeDescriptor itd = new TypeDescriptor(typeof(IDiagnosticUdsSeverityEnumValueVariationPoint));
+          ITypeDescriptor itd = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticUdsSeverityEnumValueVariationPoint));
 
           // The field is assigned before the interfaces are added, so the recursive TypeDescriptor
           // read just below returns this same instance and does not loop forever.

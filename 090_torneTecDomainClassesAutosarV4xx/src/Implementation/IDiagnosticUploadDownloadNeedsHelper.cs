@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          ITypeDescriptor itd = new TypeDescriptor(typeof(IDiagnosticUploadDownloadNeeds));
+          ITypeDescriptor itd = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticUploadDownloadNeeds));
 
           // The field is cached before the self-reference below, which keeps the recursive getter
           // call from starting a second build.

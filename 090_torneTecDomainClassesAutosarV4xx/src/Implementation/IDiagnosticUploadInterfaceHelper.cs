@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          ITypeDescriptor itd = new TypeDescriptor(typeof(IDiagnosticUploadInterface));
+          ITypeDescriptor itd = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticUploadInterface));
 
           // The field is set before the interfaces are added, because the self-reference and any
           // cyclic helper references need to see the partly built instance rather than null.

@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          ITypeDescriptor itd = new TypeDescriptor(typeof(IDiagnosticValueNeeds));
+          ITypeDescriptor itd = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticValueNeeds));
 
           // The field is assigned before the members are added, so the reference helper for DEST
           // can read back this same descriptor without recursing.

@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          ITypeDescriptor itd = new TypeDescriptor(typeof(IDiagnosticValueNeedsObjectRef));
+          ITypeDescriptor itd = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticValueNeedsObjectRef));
 
           // The field is cached before DEST reaches out to the target helper, so a cycle back to
           // this descriptor returns the instance instead of recursing.

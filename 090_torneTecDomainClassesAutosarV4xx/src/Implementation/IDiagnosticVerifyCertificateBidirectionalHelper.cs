@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          ITypeDescriptor itd = new TypeDescriptor(typeof(IDiagnosticVerifyCertificateBidirectional));
+          ITypeDescriptor itd = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDiagnosticVerifyCertificateBidirectional));
 
           // The field is assigned before the self-reference, so the recursive getter call returns
           // this instance.

@@ -39,7 +39,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       			// The field is assigned before the interface list and properties are filled in, so
       			// a reentrant read of TypeDescriptor during setup sees a partly built descriptor
       			// instead of recursing forever.
-      			_typeDescriptor = new TypeDescriptor(typeof(IDoIpInstantiation));
+      			_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDoIpInstantiation));
       			_typeDescriptor.XsdName = "IDoIpInstantiation";
       			_typeDescriptor.QualifiedName = "DoIpInstantiation";
       			_typeDescriptor.Description = "This meta-class defines the attributes for the DoIP configuration on a specific machine.";

@@ -39,7 +39,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       		{
       			// The field is set before the rest of the setup so that the self reference added
       			// below returns this instance rather than recursing.
-      			_typeDescriptor = new TypeDescriptor(typeof(IDoIpInterface));
+      			_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDoIpInterface));
       			_typeDescriptor.XsdName = "IDoIpInterface";
       			_typeDescriptor.QualifiedName = "DoIpInterface";
       			_typeDescriptor.Description = "A logical interface over which the DoIP Node is able to communicate via DoIP independently from other existing DoIpInterfaces.";

@@ -35,7 +35,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       		{
       			// Setting the field first lets the self reference below return this object instead
       			// of calling the getter again endlessly.
-      			_typeDescriptor = new TypeDescriptor(typeof(IDoIpLogicAddress));
+      			_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDoIpLogicAddress));
       			_typeDescriptor.XsdName = "IDoIpLogicAddress";
       			_typeDescriptor.QualifiedName = "DoIpLogicAddress";
       			_typeDescriptor.Description = "The logical DoIP address.";

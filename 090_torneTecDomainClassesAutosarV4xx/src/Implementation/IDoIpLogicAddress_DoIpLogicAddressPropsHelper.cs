@@ -36,7 +36,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       	{
       		if (_typeDescriptor == null)
       		{
-      			_typeDescriptor = new TypeDescriptor(typeof(IDoIpLogicAddress_DoIpLogicAddressProps));
+      			_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IDoIpLogicAddress_DoIpLogicAddressProps));
       			_typeDescriptor.XsdName = "IDoIpLogicAddress_DoIpLogicAddressProps";
       			_typeDescriptor.QualifiedName = "IDoIpLogicAddress_DoIpLogicAddressProps";
       			_typeDescriptor.Description = "Interface for the elements in a choice collection. Valid element types are:     DoIpLogicTargetAddressProps     DoIpLogicTesterAddressProps";

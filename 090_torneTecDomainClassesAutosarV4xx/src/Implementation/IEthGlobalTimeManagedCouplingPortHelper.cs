@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The descriptor is assigned to the field before any interface or property is
                     // added, so a re-entrant read of TypeDescriptor during the steps below gets
                     // this same, still incomplete instance instead of recursing forever.
-                    _typeDescriptor = new TypeDescriptor(typeof(IEthGlobalTimeManagedCouplingPort))
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthGlobalTimeManagedCouplingPort))
                     {
                           XsdName = "IEthGlobalTimeManagedCouplingPort", 
                           QualifiedName = "EthGlobalTimeManagedCouplingPort", 

@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         	    {
                     // The field is set before the interface and property steps, so nested helpers
                     // that lead back here get this instance instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(IEthIpProps))
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthIpProps))
                     {
                           XsdName = "IEthIpProps", 
                           QualifiedName = "EthIpProps", 

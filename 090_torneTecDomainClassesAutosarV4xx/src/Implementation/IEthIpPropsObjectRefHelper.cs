@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         	    {
                     // The field is set before the Dest property step, because building the target
                     // type's descriptor may lead back to this one.
-                    _typeDescriptor = new TypeDescriptor(typeof(IEthIpPropsObjectRef))
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthIpPropsObjectRef))
                     {
                           XsdName = "IEthIpPropsObjectRef", 
                           QualifiedName = "EthIpPropsRef", 

@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         	    {
                     // The field is assigned before the steps below, so a re-entrant read during
                     // their setup sees this instance instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(IEthTcpIpIcmpProps))
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthTcpIpIcmpProps))
                     {
                           XsdName = "IEthTcpIpIcmpProps", 
                           QualifiedName = "EthTcpIpIcmpProps", 

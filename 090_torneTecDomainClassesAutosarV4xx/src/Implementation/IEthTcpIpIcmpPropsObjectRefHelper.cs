@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         	    {
                     // It is assigned before Dest is set up, so a chain of helpers that leads back
                     // here gets this same instance.
-                    _typeDescriptor = new TypeDescriptor(typeof(IEthTcpIpIcmpPropsObjectRef))
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthTcpIpIcmpPropsObjectRef))
                     {
                           XsdName = "IEthTcpIpIcmpPropsObjectRef", 
                           QualifiedName = "EthTcpIpIcmpPropsRef", 

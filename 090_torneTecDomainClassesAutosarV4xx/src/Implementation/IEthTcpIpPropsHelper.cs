@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         	    {
                     // The field is set before the steps below so that re-entrant reads of
                     // TypeDescriptor return this instance.
-                    _typeDescriptor = new TypeDescriptor(typeof(IEthTcpIpProps))
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthTcpIpProps))
                     {
                           XsdName = "IEthTcpIpProps", 
                           QualifiedName = "EthTcpIpProps", 

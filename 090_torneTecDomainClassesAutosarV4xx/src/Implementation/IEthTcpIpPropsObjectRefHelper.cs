@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         	    {
                     // It is assigned before the Dest step, which reads IEthTcpIpPropsHelper and
                     // may lead back to this one.
-                    _typeDescriptor = new TypeDescriptor(typeof(IEthTcpIpPropsObjectRef))
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthTcpIpPropsObjectRef))
                     {
                           XsdName = "IEthTcpIpPropsObjectRef", 
                           QualifiedName = "EthTcpIpPropsRef", 

@@ -37,7 +37,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// first entry reads this same property again, and that re-entrant read has to
 					// find a non-null field. If it did not, the getter would recurse until the
 					// stack overflows.
-					_typeDescriptor = new TypeDescriptor(typeof(IEthernetRawDataStreamMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthernetRawDataStreamMapping));
 					_typeDescriptor.XsdName = "IEthernetRawDataStreamMapping";
 					_typeDescriptor.QualifiedName = "EthernetRawDataStreamMapping";
 					_typeDescriptor.Description = "This meta-class serves as the abstract bases class for the ability to map a PortPrototype to a Ethernet-based communication channel.";

@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned first so that the self-registration two steps below
 					// reads back this instance instead of recursing without end.
-					_typeDescriptor = new TypeDescriptor(typeof(IEthernetRawDataStreamMappingObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthernetRawDataStreamMappingObjectRef));
 					_typeDescriptor.XsdName = "IEthernetRawDataStreamMappingObjectRef";
 					_typeDescriptor.QualifiedName = "EthernetRawDataStreamMappingRef";
 					_typeDescriptor.Description = "Interface for object reference. Valid target types are:     EthernetRawDataStreamClientMapping     EthernetRawDataStreamServerMapping";

@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// Assigned before the interface list is filled, because the first entry is
 					// this property itself. A re-entrant read must see a non-null field to avoid
 					// endless recursion.
-					_typeDescriptor = new TypeDescriptor(typeof(IEthernetRawDataStreamRemoteClientConfig));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthernetRawDataStreamRemoteClientConfig));
 					_typeDescriptor.XsdName = "IEthernetRawDataStreamRemoteClientConfig";
 					_typeDescriptor.QualifiedName = "EthernetRawDataStreamRemoteClientConfig";
 					_typeDescriptor.Description = "This meta-class has the ability to act as a wrapper for the configuration of the remote server in the context of a raw data stream client mapping.";

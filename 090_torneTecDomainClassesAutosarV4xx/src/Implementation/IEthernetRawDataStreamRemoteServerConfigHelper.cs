@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The assignment must precede the interface list. Its first entry reads this
 					// same property, and that read must return the instance under construction.
-					_typeDescriptor = new TypeDescriptor(typeof(IEthernetRawDataStreamRemoteServerConfig));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthernetRawDataStreamRemoteServerConfig));
 					_typeDescriptor.XsdName = "IEthernetRawDataStreamRemoteServerConfig";
 					_typeDescriptor.QualifiedName = "EthernetRawDataStreamRemoteServerConfig";
 					_typeDescriptor.Description = "This meta-class has the ability to act as a wrapper for the configuration of the remote server in the context of a raw data stream client mapping.";

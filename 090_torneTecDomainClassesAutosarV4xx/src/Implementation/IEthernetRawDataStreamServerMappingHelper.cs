@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Assigned before anything else reads it. The interface list starts with this
 					// very property, and would recurse forever if the field were still null.
-					_typeDescriptor = new TypeDescriptor(typeof(IEthernetRawDataStreamServerMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthernetRawDataStreamServerMapping));
 					_typeDescriptor.XsdName = "IEthernetRawDataStreamServerMapping";
 					_typeDescriptor.QualifiedName = "EthernetRawDataStreamServerMapping";
 					_typeDescriptor.Description = "This meta-class represents the ability to map a server PortPrototype to a Ethernet-based communication channel.";

@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is set before the self-registering interface entry below, which
 					// reads this property and must see the new instance.
-					_typeDescriptor = new TypeDescriptor(typeof(IEthernetVlanTranslationTable));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEthernetVlanTranslationTable));
 					_typeDescriptor.XsdName = "IEthernetVlanTranslationTable";
 					_typeDescriptor.QualifiedName = "EthernetVlanTranslationTable";
 					_typeDescriptor.Description = "This element defines one ingress Vlan translation entry in which the IngressVlanID from the incoming frame is replaced by the TranslatedVlanID.";

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	         {
 	            // The XsdName keeps the interface name, while the QualifiedName drops the leading
 	            // I.
-	            _typeDescriptor = new TypeDescriptor(typeof(IFloatValueVariationPoint));
+	            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFloatValueVariationPoint));
 	            _typeDescriptor.XsdName = "IFloatValueVariationPoint";
 	            _typeDescriptor.QualifiedName = "FloatValueVariationPoint";
 	            _typeDescriptor.Description = "This class represents an attribute value variation point for Float attributes. Note that this class might be used in the extended meta-model only";

@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	         // does not recurse.
 	         if (_typeDescriptor == null)
 	         {
-	            _typeDescriptor = new TypeDescriptor(typeof(IFloatValueVariationPoint_MixedContentItem));
+	            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFloatValueVariationPoint_MixedContentItem));
 	            _typeDescriptor.XsdName = "IFloatValueVariationPoint_MixedContentItem";
 	            _typeDescriptor.QualifiedName = "IFloatValueVariationPoint_MixedContentItem";
 	            _typeDescriptor.Description = "Interface for the elements in a choice collection. Valid element types are:     SwSystemconstSyscStringSyscStringObjectRef     SwSystemconstSyscSyscObjectRef     StringObject";

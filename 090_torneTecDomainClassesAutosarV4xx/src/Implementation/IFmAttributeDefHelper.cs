@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	         // getter then returns the partly built descriptor instead of recursing.
 	         if (_typeDescriptor == null)
 	         {
-	            _typeDescriptor = new TypeDescriptor(typeof(IFmAttributeDef));
+	            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFmAttributeDef));
 	            _typeDescriptor.XsdName = "IFmAttributeDef";
 	            _typeDescriptor.QualifiedName = "FMAttributeDef";
 	            _typeDescriptor.Description = "This metaclass represents the ability to define attributes for a feature.";

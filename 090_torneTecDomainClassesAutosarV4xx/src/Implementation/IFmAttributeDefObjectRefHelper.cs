@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	         {
 	            // The QualifiedName here is FmAttributeDefRef, which differs from the XsdName as
 	            // well as from the interface name.
-	            _typeDescriptor = new TypeDescriptor(typeof(IFmAttributeDefObjectRef));
+	            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFmAttributeDefObjectRef));
 	            _typeDescriptor.XsdName = "IFmAttributeDefObjectRef";
 	            _typeDescriptor.QualifiedName = "FmAttributeDefRef";
 	            _typeDescriptor.Description = "Interface for object reference. Valid target types are:     FmAttributeDef";

@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	            
 	         if (_typeDescriptor == null)
 	         {
-	            _typeDescriptor = new TypeDescriptor(typeof(IFmAttributeValue));
+	            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFmAttributeValue));
 	            _typeDescriptor.XsdName = "IFmAttributeValue";
 	            _typeDescriptor.QualifiedName = "FMAttributeValue";
 	            _typeDescriptor.Description = "This defines a value for the attribute that is referred to in the role definition.";

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	         {
 	            // The field is set before the referenced helpers are read, so cyclic lookups
 	            // return this partly built instance.
-	            _typeDescriptor = new TypeDescriptor(typeof(IFmConditionByFeaturesAndAttributes));
+	            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFmConditionByFeaturesAndAttributes));
 	            _typeDescriptor.XsdName = "IFmConditionByFeaturesAndAttributes";
 	            _typeDescriptor.QualifiedName = "FMConditionByFeaturesAndAttributes";
 	            _typeDescriptor.Description = "A boolean expression that has the syntax of the AUTOSAR formula language but uses only references to features or feature attributes (not system constants) as operands.";

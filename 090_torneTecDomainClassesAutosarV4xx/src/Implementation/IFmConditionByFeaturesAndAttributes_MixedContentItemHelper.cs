@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	            
 	         if (_typeDescriptor == null)
 	         {
-	            _typeDescriptor = new TypeDescriptor(typeof(IFmConditionByFeaturesAndAttributes_MixedContentItem));
+	            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFmConditionByFeaturesAndAttributes_MixedContentItem));
 	            _typeDescriptor.XsdName = "IFmConditionByFeaturesAndAttributes_MixedContentItem";
 	            _typeDescriptor.QualifiedName = "IFmConditionByFeaturesAndAttributes_MixedContentItem";
 	            _typeDescriptor.Description = "Interface for the elements in a choice collection. Valid element types are:     FmAttributeDefAttributeObjectRef     FmFeatureFeatureObjectRef     StringObject";

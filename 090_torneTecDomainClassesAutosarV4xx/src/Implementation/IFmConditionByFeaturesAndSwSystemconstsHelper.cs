@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	         {
 	            // The field is assigned before the helper getters run, so a lookup that comes back
 	            // here gets this partly built object.
-	            _typeDescriptor = new TypeDescriptor(typeof(IFmConditionByFeaturesAndSwSystemconsts));
+	            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFmConditionByFeaturesAndSwSystemconsts));
 	            _typeDescriptor.XsdName = "IFmConditionByFeaturesAndSwSystemconsts";
 	            _typeDescriptor.QualifiedName = "FMConditionByFeaturesAndSwSystemconsts";
 	            _typeDescriptor.Description = "A boolean expression that has the syntax of the AUTOSAR formula language and may use references to features or system constants as operands.";

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	            
 	         if (_typeDescriptor == null)
 	         {
-	            _typeDescriptor = new TypeDescriptor(typeof(IFmConditionByFeaturesAndSwSystemconsts_MixedContentItem));
+	            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFmConditionByFeaturesAndSwSystemconsts_MixedContentItem));
 	            _typeDescriptor.XsdName = "IFmConditionByFeaturesAndSwSystemconsts_MixedContentItem";
 	            _typeDescriptor.QualifiedName = "IFmConditionByFeaturesAndSwSystemconsts_MixedContentItem";
 	            _typeDescriptor.Description = "Interface for the elements in a choice collection. Valid element types are:     SwSystemconstSyscStringSyscStringObjectRef     SwSystemconstSyscSyscObjectRef     FmFeatureFeatureObjectRef     StringObject";

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	         {
 	            // This holds only the decomposition's own properties. The parent feature is not
 	            // referenced here.
-	            _typeDescriptor = new TypeDescriptor(typeof(IFmFeatureDecomposition));
+	            _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFmFeatureDecomposition));
 	            _typeDescriptor.XsdName = "IFmFeatureDecomposition";
 	            _typeDescriptor.QualifiedName = "FMFeatureDecomposition";
 	            _typeDescriptor.Description = "A FMFeatureDecomposition describes dependencies between a list of features and their parent feature (i.e., the FMFeature that aggregates the FMFeatureDecomposition). The kind of dependency is defined by the attribute category.";

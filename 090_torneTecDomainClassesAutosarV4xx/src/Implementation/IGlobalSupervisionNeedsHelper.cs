@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is assigned before any interface is added, so the self-reference
                     // below returns this instance instead of recursing without end.
-                    _typeDescriptor = new TypeDescriptor(typeof(IGlobalSupervisionNeeds));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalSupervisionNeeds));
                     _typeDescriptor.XsdName = "IGlobalSupervisionNeeds";
                     _typeDescriptor.QualifiedName = "GlobalSupervisionNeeds";
                     _typeDescriptor.Description = "Specifies the abstract needs on the configuration of the Watchdog Manager to get ac" +

@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is assigned first, so the self-reference added below returns this
                     // partly built instance instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(IGlobalSupervisionObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalSupervisionObjectRef));
                     _typeDescriptor.XsdName = "IGlobalSupervisionObjectRef";
                     _typeDescriptor.QualifiedName = "GlobalSupervisionRef";
                     _typeDescriptor.Description = "Interface for object reference. Valid target types are:     GlobalSupervision";

@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is assigned before the self-reference below, so that read returns
                     // this instance instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeCanMaster));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeCanMaster));
                     _typeDescriptor.XsdName = "IGlobalTimeCanMaster";
                     _typeDescriptor.QualifiedName = "GlobalTimeCanMaster";
                     _typeDescriptor.Description = "This represents the specialization of the GlobalTimeMaster for the CAN communicatio" +

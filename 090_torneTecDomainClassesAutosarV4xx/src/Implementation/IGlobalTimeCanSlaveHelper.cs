@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is assigned before the self-reference below, so that read returns
                     // this instance instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeCanSlave));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeCanSlave));
                     _typeDescriptor.XsdName = "IGlobalTimeCanSlave";
                     _typeDescriptor.QualifiedName = "GlobalTimeCanSlave";
                     _typeDescriptor.Description = "This represents the specialization of the GlobalTimeSlave for the CAN communication" +

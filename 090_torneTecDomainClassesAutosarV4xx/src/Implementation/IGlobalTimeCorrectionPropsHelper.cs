@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is assigned before the self-reference below, so that read returns
                     // this instance instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeCorrectionProps));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeCorrectionProps));
                     _typeDescriptor.XsdName = "IGlobalTimeCorrectionProps";
                     _typeDescriptor.QualifiedName = "GlobalTimeCorrectionProps";
                     _typeDescriptor.Description = "This meta-class defines the attributes for rate and offset correction.";

@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is assigned before the self-reference below, so that read returns
                     // this instance instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeCouplingPortProps));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeCouplingPortProps));
                     _typeDescriptor.XsdName = "IGlobalTimeCouplingPortProps";
                     _typeDescriptor.QualifiedName = "GlobalTimeCouplingPortProps";
                     _typeDescriptor.Description = "Defines properties for the usage of the CouplingPort in the scope of Global Time S" +

@@ -35,7 +35,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // The field must be assigned before the interface list is filled. The
                // self-reference below then reads this field and does not build a second
                // descriptor.
-               _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeDomainRefConditional));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeDomainRefConditional));
                _typeDescriptor.XsdName = @"IGlobalTimeDomainRefConditional";
                _typeDescriptor.QualifiedName = @"GlobalTimeDomainRefConditional";
                _typeDescriptor.Description = @"This element was generated/modified due to an atpVariation stereotype.";

@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is assigned before the self-reference below, so that read returns
                     // this instance instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeDomain_GlobalTimeDomainProperty));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeDomain_GlobalTimeDomainProperty));
                     _typeDescriptor.XsdName = "IGlobalTimeDomain_GlobalTimeDomainProperty";
                     _typeDescriptor.QualifiedName = "IGlobalTimeDomain_GlobalTimeDomainProperty";
                     _typeDescriptor.Description = "Interface for the elements in a choice collection. Valid element types are:     CanGlobalTimeDomainProps     EthGlobalTimeDomainProps     FrGlobalTimeDomainProps";

@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is assigned before the self-reference below, so that read returns
                     // this instance instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeDomain_GlobalTimeDomainProps));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeDomain_GlobalTimeDomainProps));
                     _typeDescriptor.XsdName = "IGlobalTimeDomain_GlobalTimeDomainProps";
                     // The qualified name keeps the interface form; the element types and realized
                     // interfaces match the GlobalTimeDomainProperty choice.

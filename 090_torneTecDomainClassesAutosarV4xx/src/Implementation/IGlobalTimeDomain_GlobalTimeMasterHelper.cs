@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is assigned before the self-reference below, so that read returns
                     // this instance instead of recursing.
-                    _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeDomain_GlobalTimeMaster));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeDomain_GlobalTimeMaster));
                     _typeDescriptor.XsdName = "IGlobalTimeDomain_GlobalTimeMaster";
                     // The qualified name keeps the interface form, since this describes a choice
                     // slot rather than a concrete element.

@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is assigned before any helper is read. The self-reference on the next
                // lines then resolves to this object.
-               _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeEthMaster));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeEthMaster));
                _typeDescriptor.XsdName = @"IGlobalTimeEthMaster";
                _typeDescriptor.QualifiedName = @"GlobalTimeEthMaster";
                _typeDescriptor.Description = @"This represents the specialization of the GlobalTimeMaster for Ethernet communication.";

@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // The field is assigned before the realised interface list refers to
                // TypeDescriptor. That reference then returns this object instead of building
                // another.
-               _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeEthSlave));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeEthSlave));
                _typeDescriptor.XsdName = @"IGlobalTimeEthSlave";
                _typeDescriptor.QualifiedName = @"GlobalTimeEthSlave";
                _typeDescriptor.Description = @"This represents the specialization of the GlobalTimeSlave for Ethernet communication.";

@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // This assignment must come first. The self-reference below reads the field instead
                // of re-entering this block.
-               _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeFrMaster));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeFrMaster));
                _typeDescriptor.XsdName = @"IGlobalTimeFrMaster";
                _typeDescriptor.QualifiedName = @"GlobalTimeFrMaster";
                _typeDescriptor.Description = @"This represents the specialization of the GlobalTimeMaster for Flexray communication.";

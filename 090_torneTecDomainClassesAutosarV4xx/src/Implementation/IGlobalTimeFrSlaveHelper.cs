@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is assigned before the interface list is filled. The self-entry then
                // points to this same descriptor.
-               _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeFrSlave));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeFrSlave));
                _typeDescriptor.XsdName = @"IGlobalTimeFrSlave";
                _typeDescriptor.QualifiedName = @"GlobalTimeFrSlave";
                _typeDescriptor.Description = @"This represents the specialization of the GlobalTimeSlave for Flexray communication.";

@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The field is set before TypeDescriptor is read again in the interface list.
                // Without this order, the self-reference would start a second build.
-               _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeGateway));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeGateway));
                _typeDescriptor.XsdName = @"IGlobalTimeGateway";
                _typeDescriptor.QualifiedName = @"GlobalTimeGateway";
                _typeDescriptor.Description = @"This represents the ability to define a time gateway for establishing a global time domain over several communication clusters.";

@@ -35,7 +35,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // The field is assigned first, so the self-reference below returns this object. A
                // specialised master helper reading this property during its own build also gets a
                // finished descriptor back.
-               _typeDescriptor = new TypeDescriptor(typeof(IGlobalTimeMaster));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IGlobalTimeMaster));
                _typeDescriptor.XsdName = @"IGlobalTimeMaster";
                _typeDescriptor.QualifiedName = @"GlobalTimeMaster";
                _typeDescriptor.Description = @"This represents the generic concept of a global time master.";

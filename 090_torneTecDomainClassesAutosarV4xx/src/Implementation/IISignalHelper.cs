@@ -40,7 +40,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// that refer back to this type during their own setup get this same instance.
 					// There is no lock: two threads reaching the null check together can each
 					// build a descriptor, and the last write wins.
-					_typeDescriptor = new TypeDescriptor(typeof(IISignal));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IISignal));
 					// XsdName carries the interface name, while QualifiedName carries the model
 					// class name without the leading "I"; lookups by model name must use
 					// QualifiedName.

@@ -35,7 +35,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Assigned before configuration so re-entrant reads see this instance rather
 					// than starting a second build.
-					_typeDescriptor = new TypeDescriptor(typeof(IISignalIPduGroup));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IISignalIPduGroup));
 					_typeDescriptor.XsdName = "IISignalIPduGroup";
 					_typeDescriptor.QualifiedName = "ISignalIPduGroup";
 					_typeDescriptor.Description = "The AUTOSAR COM Layer is able to start and to stop sending and receiving configurable groups of I-Pdus during runtime. An ISignalIPduGroup contains either ISignalIPdus or ISignalIPduGroups.";

@@ -35,7 +35,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The field is assigned before any interface is added, so the self-reference
 					// below returns this same partly built instance instead of recursing without
 					// end.
-					_typeDescriptor = new TypeDescriptor(typeof(IIdsmRateLimitation));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIdsmRateLimitation));
 
 					_typeDescriptor.XsdName = @"IIdsmRateLimitation";
 

@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Assigned before the self-reference below, so the nested read of
 					// TypeDescriptor returns this instance rather than recursing.
-					_typeDescriptor = new TypeDescriptor(typeof(IIdsmRateLimitationObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIdsmRateLimitationObjectRef));
 
 					_typeDescriptor.XsdName = @"IIdsmRateLimitationObjectRef";
 

@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Assigned before the self-reference below, so the nested read returns this
 					// instance rather than recursing.
-					_typeDescriptor = new TypeDescriptor(typeof(IIdsmSignatureSupportAp));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIdsmSignatureSupportAp));
 
 					_typeDescriptor.XsdName = @"IIdsmSignatureSupportAp";
 

@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The field is assigned before the interface list is filled, so the
 					// self-reference a few lines down returns this same unfinished object instead
 					// of recursing.
-					_typeDescriptor = new TypeDescriptor(typeof(IIeee1722RawDataStreamProducerInterface));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIeee1722RawDataStreamProducerInterface));
 					_typeDescriptor.XsdName = "IIeee1722RawDataStreamProducerInterface";
 					_typeDescriptor.QualifiedName = "IEEE1722RawDataStreamProducerInterface";
 					_typeDescriptor.Description = "This meta-class represents the necessary capabilities for IEEE1722 raw data streaming on the producer side, i.e. the streaming of data that do not undergo any serialization.";

@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Assigning the field first is what lets the self-reference in the interface
 					// list below return instead of recursing forever.
-					_typeDescriptor = new TypeDescriptor(typeof(IIeee1722RawDataStreamProducerMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIeee1722RawDataStreamProducerMapping));
 					_typeDescriptor.XsdName = "IIeee1722RawDataStreamProducerMapping";
 					_typeDescriptor.QualifiedName = "IEEE1722RawDataStreamProducerMapping";
 					_typeDescriptor.Description = "This meta-class represents the ability to map a producer PortPrototype to an Ethernet-Mac-layer IEEE1722 based communication.";

@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is set before the interface list is built so that the
 					// self-reference below resolves to this same instance.
-					_typeDescriptor = new TypeDescriptor(typeof(IIeee1722TpAafConnection));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIeee1722TpAafConnection));
 					_typeDescriptor.XsdName = "IIeee1722TpAafConnection";
 					_typeDescriptor.QualifiedName = "IEEE1722TpAafConnection";
 					_typeDescriptor.Description = "AV IEEE1722Tp AAF connection.";

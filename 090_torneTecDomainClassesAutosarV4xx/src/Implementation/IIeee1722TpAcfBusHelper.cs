@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned first so the self-reference in the list below gets
 					// this instance back instead of recursing.
-					_typeDescriptor = new TypeDescriptor(typeof(IIeee1722TpAcfBus));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIeee1722TpAcfBus));
 					_typeDescriptor.XsdName = "IIeee1722TpAcfBus";
 					_typeDescriptor.QualifiedName = "IEEE1722TpAcfBus";
 					_typeDescriptor.Description = "Abstract class to define various busses to be transported over a IEEE1722TP ACF connection.";

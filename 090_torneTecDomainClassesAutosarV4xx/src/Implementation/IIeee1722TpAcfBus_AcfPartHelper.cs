@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Unlike the other helpers, the qualified name here repeats the interface
 					// name, since this choice type has no separate model name.
-					_typeDescriptor = new TypeDescriptor(typeof(IIeee1722TpAcfBus_AcfPart));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIeee1722TpAcfBus_AcfPart));
 					_typeDescriptor.XsdName = "IIeee1722TpAcfBus_AcfPart";
 					_typeDescriptor.QualifiedName = "IIeee1722TpAcfBus_AcfPart";
 					_typeDescriptor.Description = "Interface for the elements in a choice collection. Valid element types are:     Ieee1722TpAcfCanPart     Ieee1722TpAcfLinPart";

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{
 					// create the interface descriptor object
-					_typeDescriptor = new TypeDescriptor(typeof(IImplementation));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IImplementation));
 					// The XSD name matches the interface name exactly. The qualified name drops
 					// the leading "I", so lookups by model name use "Implementation".
 					_typeDescriptor.XsdName = @"IImplementation";

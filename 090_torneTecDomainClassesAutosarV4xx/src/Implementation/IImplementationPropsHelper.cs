@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{
 					// create the interface descriptor object
-					_typeDescriptor = new TypeDescriptor(typeof(IImplementationProps));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IImplementationProps));
 					_typeDescriptor.XsdName = @"IImplementationProps";
 					_typeDescriptor.QualifiedName = @"ImplementationProps";
 					_typeDescriptor.Description = @"Defines a symbol to be used as (depending on the concrete case) either a complete replacement or a prefix when generating code artifacts.";

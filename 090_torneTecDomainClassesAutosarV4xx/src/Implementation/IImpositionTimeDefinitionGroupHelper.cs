@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{
 					// create the interface descriptor object
-					_typeDescriptor = new TypeDescriptor(typeof(IImpositionTimeDefinitionGroup));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IImpositionTimeDefinitionGroup));
 					_typeDescriptor.XsdName = @"IImpositionTimeDefinitionGroup";
 					_typeDescriptor.QualifiedName = @"ImpositionTimeDefinitionGroup";
 					_typeDescriptor.Description = @"This meta class represents the ability to define the imposition times and properties of one particular imposition time.";

@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{
 					// create the interface descriptor object
-					_typeDescriptor = new TypeDescriptor(typeof(IImpositionTimeDefinitionGroupObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IImpositionTimeDefinitionGroupObjectRef));
 					_typeDescriptor.XsdName = @"IImpositionTimeDefinitionGroupObjectRef";
 					// The qualified name ends in "Ref", not "ObjectRef", so it does not follow the
 					// interface name.

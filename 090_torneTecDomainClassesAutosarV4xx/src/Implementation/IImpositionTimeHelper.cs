@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{
 					// create the interface descriptor object
-					_typeDescriptor = new TypeDescriptor(typeof(IImpositionTime));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IImpositionTime));
 					_typeDescriptor.XsdName = @"IImpositionTime";
 					_typeDescriptor.QualifiedName = @"ImpositionTime";
 					_typeDescriptor.Description = @"This meta class represents one particular imposition time.";

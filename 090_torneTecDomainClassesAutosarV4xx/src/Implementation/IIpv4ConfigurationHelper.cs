@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // The field is assigned before the realized interfaces are added, so the self-reference
           // on the first of them returns this object instead of recursing.
-          _typeDescriptor = new TypeDescriptor(typeof(IIpv4Configuration)); // $CodeRuleAbortSpecificIndexerRuleChecking = Helper Zuweisung (case ignored)
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIpv4Configuration)); // $CodeRuleAbortSpecificIndexerRuleChecking = Helper Zuweisung (case ignored)
                                                                             // $CodeRuleAbortSpecificIndexerRuleChecking : generated Code (case ignored)
           _typeDescriptor.XsdName = @"IIpv4Configuration";
           _typeDescriptor.QualifiedName = @"Ipv4Configuration";

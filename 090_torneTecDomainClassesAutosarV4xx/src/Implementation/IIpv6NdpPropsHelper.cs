@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // The field must be assigned before the self-reference below. Then the nested read
                // of IIpv6NdpPropsHelper.TypeDescriptor sees a non-null field and returns this same
                // object instead of starting the build again without end.
-               _typeDescriptor = new TypeDescriptor(typeof(IIpv6NdpProps));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIpv6NdpProps));
                // XsdName keeps the interface's own "I" prefix, while QualifiedName uses the
                // meta-class name without it.
                _typeDescriptor.XsdName = "IIpv6NdpProps";

@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // Assigned before the self-reference below, so the nested read returns this
                // instance instead of rebuilding it again and again.
-               _typeDescriptor = new TypeDescriptor(typeof(IIpv6Props));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIpv6Props));
                _typeDescriptor.XsdName = "IIpv6Props";
                _typeDescriptor.QualifiedName = "Ipv6Props";
                _typeDescriptor.Description = "This meta-class specifies the configuration options for IPv6.";

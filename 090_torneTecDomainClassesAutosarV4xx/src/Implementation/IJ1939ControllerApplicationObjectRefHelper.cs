@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// partly filled instance instead of starting a second build.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof (IJ1939ControllerApplicationObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (IJ1939ControllerApplicationObjectRef));
 					_typeDescriptor.XsdName = "IJ1939ControllerApplicationObjectRef";
 					// The XSD name keeps the interface name, but the qualified name drops the
 					// "Object" part. Lookups by schema name and by model name use different keys.

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// any path that comes back here sees the cached instance.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof (IJ1939ControllerApplicationToJ1939NmNodeMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (IJ1939ControllerApplicationToJ1939NmNodeMapping));
 					_typeDescriptor.XsdName = "IJ1939ControllerApplicationToJ1939NmNodeMapping";
 					_typeDescriptor.QualifiedName = "J1939ControllerApplicationToJ1939NmNodeMapping";
 					_typeDescriptor.Description = "This meta-class represents the ability to map a J1939ControllerApplication to a J1939NmNode. Note that this is similar but not identical to the mapping of SwComponentPrototypes to EcuInstances; for J1939 the semantics of an EcuInstance itself is basically replaced by a J1939NmNode.";

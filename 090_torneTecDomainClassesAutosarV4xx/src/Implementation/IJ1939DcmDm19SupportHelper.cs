@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// This type declares no properties of its own. Everything it offers comes from
 					// the realized interfaces added below.
-					_typeDescriptor = new TypeDescriptor(typeof (IJ1939DcmDm19Support));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (IJ1939DcmDm19Support));
 					_typeDescriptor.XsdName = "IJ1939DcmDm19Support";
 					_typeDescriptor.QualifiedName = "J1939DcmDm19Support";
 					_typeDescriptor.Description = "The software-component provides information about calibration verification numbers for inclusion in DM19";

@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof (IJ1939DcmIPdu));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (IJ1939DcmIPdu));
 					_typeDescriptor.XsdName = "IJ1939DcmIPdu";
 					_typeDescriptor.QualifiedName = "J1939DcmIPdu";
 					_typeDescriptor.Description = "Represents the IPdus handled by J1939Dcm.";

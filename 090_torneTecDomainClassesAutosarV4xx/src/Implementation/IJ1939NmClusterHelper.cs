@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof (IJ1939NmCluster));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (IJ1939NmCluster));
 					_typeDescriptor.XsdName = "IJ1939NmCluster";
 					_typeDescriptor.QualifiedName = "J1939NmCluster";
 					_typeDescriptor.Description = "J1939 specific NmCluster attributes";

@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// This descriptor declares no properties and only two realized interfaces
 					// besides itself. Unlike the node and cluster, it is not listed as
 					// identifiable or referrable.
-					_typeDescriptor = new TypeDescriptor(typeof (IJ1939NmEcu));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (IJ1939NmEcu));
 					_typeDescriptor.XsdName = "IJ1939NmEcu";
 					_typeDescriptor.QualifiedName = "J1939NmEcu";
 					_typeDescriptor.Description = "J1939 NmEcu specific attributes.";

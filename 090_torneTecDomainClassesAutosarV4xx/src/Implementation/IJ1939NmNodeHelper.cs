@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The field is set before the NodeName property reads IJ1939NodeNameHelper. A
 					// cycle back to this type through that helper would get this same partly built
 					// instance.
-					_typeDescriptor = new TypeDescriptor(typeof (IJ1939NmNode));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (IJ1939NmNode));
 					_typeDescriptor.XsdName = "IJ1939NmNode";
 					_typeDescriptor.QualifiedName = "J1939NmNode";
 					_typeDescriptor.Description = "J1939 specific NM Node attributes.";

@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The field is assigned first, so that reading IJ1939NmNodeHelper below cannot
 					// cause a second build of this descriptor if that helper ever refers back
 					// here.
-					_typeDescriptor = new TypeDescriptor(typeof (IJ1939NmNodeObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (IJ1939NmNodeObjectRef));
 					_typeDescriptor.XsdName = "IJ1939NmNodeObjectRef";
 					_typeDescriptor.QualifiedName = "J1939NmNodeRef";
 					_typeDescriptor.Description = "Interface for object reference. Valid target types are:     J1939NmNode";

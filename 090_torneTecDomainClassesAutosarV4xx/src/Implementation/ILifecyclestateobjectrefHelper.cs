@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The field is assigned before any property is set, so a read of
 					// TypeDescriptor during the rest of this block returns this instance instead
 					// of starting a second build.
-					_typeDescriptor = new TypeDescriptor(typeof(ILifeCycleStateObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ILifeCycleStateObjectRef));
 					_typeDescriptor.XsdName = "ILifeCycleStateObjectRef";
 					_typeDescriptor.QualifiedName = "LifeCycleStateRef";
 					_typeDescriptor.Description = "Interface for object reference. Valid target types are:     LifeCycleState";

@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Assigning the field before anything else means a nested call back into
 					// TypeDescriptor returns this partly built instance.
-					_typeDescriptor = new TypeDescriptor(typeof(ILimit));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ILimit));
 					_typeDescriptor.XsdName = "ILimit";
 					_typeDescriptor.QualifiedName = "LimitValueVariationPoint";
 					_typeDescriptor.Description = "This class represents the ability to express a numerical limit. Note that this is in fact a NumericalValuationPoint but has the additional attribute intervalType. Note that the xml.name is \"LIMIT\" for backward compatibility reasons.";

@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is set first so the self-reference below finds a non-null field
 					// and does not recurse.
-					_typeDescriptor = new TypeDescriptor(typeof(ILimit_MixedContentItem));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ILimit_MixedContentItem));
 					_typeDescriptor.XsdName = "ILimit_MixedContentItem";
 					_typeDescriptor.QualifiedName = "ILimit_MixedContentItem";
 					_typeDescriptor.Description = "Interface for the elements in a choice collection. Valid element types are:     SwSystemconstSyscStringSyscStringObjectRef     SwSystemconstSyscSyscObjectRef     StringObject";

@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned before anything else so the self-add below sees a
 					// non-null field.
-					_typeDescriptor = new TypeDescriptor(typeof(ILimitValue));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ILimitValue));
 					_typeDescriptor.XsdName = "ILimitValue";
 					_typeDescriptor.QualifiedName = "Limit";
 					_typeDescriptor.Description = "This class represents the ability to express a numerical limit. Note that this is in fact a NumericalVariationPoint but has the additional attribute intervalType.";

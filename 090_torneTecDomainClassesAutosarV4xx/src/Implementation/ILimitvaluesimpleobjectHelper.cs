@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is set first, which ends the recursion from the self-reference
 					// that follows.
-					_typeDescriptor = new TypeDescriptor(typeof(ILimitValueSimpleObject));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ILimitValueSimpleObject));
 					_typeDescriptor.XsdName = "ILimitValueSimpleObject";
 					_typeDescriptor.QualifiedName = "LimitValueSimple";
 					_typeDescriptor.Description = "This class wraps a value of simple type LimitValueSimple as an object. For example, this class is needed in choice collections to provide a unique element type. Note, that choice elements cannot be pure simple types.";

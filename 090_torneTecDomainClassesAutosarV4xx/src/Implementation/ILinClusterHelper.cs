@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned first so the self-reference and any nested helper that
 					// refers back here return this instance.
-					_typeDescriptor = new TypeDescriptor(typeof(ILinCluster));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ILinCluster));
 					_typeDescriptor.XsdName = "ILinCluster";
 					_typeDescriptor.QualifiedName = "LinCluster";
 					_typeDescriptor.Description = "LIN specific attributes";

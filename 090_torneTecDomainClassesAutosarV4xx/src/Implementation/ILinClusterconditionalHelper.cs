@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned first so the self-add below does not rebuild the
 					// descriptor.
-					_typeDescriptor = new TypeDescriptor(typeof(ILinClusterConditional));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ILinClusterConditional));
 					_typeDescriptor.XsdName = "ILinClusterConditional";
 					_typeDescriptor.QualifiedName = "LinClusterConditional";
 					_typeDescriptor.Description = "This element was generated/modified due to an atpVariation stereotype.";

@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is set before the parent lookups, because the self-add reads
 					// TypeDescriptor again.
-					_typeDescriptor = new TypeDescriptor(typeof(ILinClusterContent));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ILinClusterContent));
 					_typeDescriptor.XsdName = "ILinClusterContent";
 					_typeDescriptor.QualifiedName = "LinClusterContent";
 					_typeDescriptor.Description = "This element was generated/modified due to an atpVariation stereotype.";

@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is set before the realized interfaces are added; the self-add
 					// below depends on it being non-null to avoid recursion.
-					_typeDescriptor = new TypeDescriptor(typeof(ILinCommunicationConnector));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ILinCommunicationConnector));
 					_typeDescriptor.XsdName = "ILinCommunicationConnector";
 					_typeDescriptor.QualifiedName = "LinCommunicationConnector";
 					_typeDescriptor.Description = "LIN bus specific communication connector attributes.";

@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned first so the self-add below returns this instance
 					// instead of recursing.
-					_typeDescriptor = new TypeDescriptor(typeof(ILinCommunicationControllerContent));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ILinCommunicationControllerContent));
 					_typeDescriptor.XsdName = "ILinCommunicationControllerContent";
 					_typeDescriptor.QualifiedName = "LinCommunicationController";
 					_typeDescriptor.Description = "This element was generated/modified due to an atpVariation stereotype.";

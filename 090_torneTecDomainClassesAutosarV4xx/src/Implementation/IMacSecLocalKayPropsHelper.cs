@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The field must be assigned before the self-reference below. Otherwise
 					// reading IMacSecLocalKayPropsHelper.TypeDescriptor would find null again and
 					// recurse without end.
-					_typeDescriptor = new TypeDescriptor(typeof(IMacSecLocalKayProps));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IMacSecLocalKayProps));
 					_typeDescriptor.XsdName = "IMacSecLocalKayProps";
 					_typeDescriptor.QualifiedName = "MacSecLocalKayProps";
 					_typeDescriptor.Description = "Configuration of the MAC Security Key Agreement Entity (KaY).";

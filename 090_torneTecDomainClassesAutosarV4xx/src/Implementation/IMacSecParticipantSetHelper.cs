@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Assigned before the self-reference below so that re-entering the getter
 					// returns this instance instead of recursing.
-					_typeDescriptor = new TypeDescriptor(typeof(IMacSecParticipantSet));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IMacSecParticipantSet));
 					_typeDescriptor.XsdName = "IMacSecParticipantSet";
 					_typeDescriptor.QualifiedName = "MacSecParticipantSet";
 					_typeDescriptor.Description = "Collection of MACsec Kay Participants on an Ethernet Link.";

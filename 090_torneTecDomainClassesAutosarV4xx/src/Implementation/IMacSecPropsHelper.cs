@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Must be set before the self-reference below, or re-entering the getter would
 					// rebuild without end.
-					_typeDescriptor = new TypeDescriptor(typeof(IMacSecProps));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IMacSecProps));
 					_typeDescriptor.XsdName = "IMacSecProps";
 					_typeDescriptor.QualifiedName = "MacSecProps";
 					_typeDescriptor.Description = "This meta-class allows to configure MACsec (Media access control security) and the MKA (MACsec Key Agreement) for the CouplingPort (PHY).";

@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Assigned before the self-reference below so that re-entering the getter
 					// returns this instance instead of recursing.
-					_typeDescriptor = new TypeDescriptor(typeof(IMap));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IMap));
 					_typeDescriptor.XsdName = "IMap";
 					_typeDescriptor.QualifiedName = "Map";
 					_typeDescriptor.Description = "Image maps enable authors to specify regions of an image or object and assign a specific action to each region (e.g., retrieve a document, run a program, etc.) When the region is activated by the user, the action is executed. The class follows the html approach and is intended to support interactive documents.";

@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Must be set before the self-reference below so that re-entry returns this
 					// instance.
-					_typeDescriptor = new TypeDescriptor(typeof(IMappingConstraint));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IMappingConstraint));
 					_typeDescriptor.XsdName = "IMappingConstraint";
 					_typeDescriptor.QualifiedName = "MappingConstraint";
 					_typeDescriptor.Description = "Different constraints that may be used to limit the mapping of SW components to applicable ECUs, Partitions or Cores depending on the mappingScope attribute.";

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // self-registration would re-enter this branch.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(IPOperationInAtomicSwcInstanceRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPOperationInAtomicSwcInstanceRef));
           _typeDescriptor.XsdName = "IPOperationInAtomicSwcInstanceRef";
           _typeDescriptor.QualifiedName = "POperationInAtomicSwcInstanceRef";
           _typeDescriptor.Description = "Interface for class POperationInAtomicSwcInstanceRef.";

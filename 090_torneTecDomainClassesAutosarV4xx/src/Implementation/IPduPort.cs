@@ -430,7 +430,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// so changes made to the descriptor affect every IPduPort.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(IPduPort));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPduPort));
 					_typeDescriptor.XsdName = "I-PDU-PORT";
 					_typeDescriptor.QualifiedName = "IPduPort";
 					_typeDescriptor.Description = "Connectors reception or send port on the referenced channel referenced by a PduTriggering.";

@@ -127,7 +127,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(IPduPortObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPduPortObjectRef));
 					// The XSD name equals the class name here, unlike IPduPort, which uses its XML
 					// element name.
 					_typeDescriptor.XsdName = "IPduPortObjectRef";

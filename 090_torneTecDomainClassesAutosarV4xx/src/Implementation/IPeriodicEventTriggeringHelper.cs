@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // The field must be assigned before any realized-interface helper is touched. Line 37
           // reads this same property again, and that nested read must find the field already set,
           // or the getter would recurse without end.
-          _typeDescriptor = new TypeDescriptor(typeof(IPeriodicEventTriggering));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPeriodicEventTriggering));
           _typeDescriptor.XsdName = "IPeriodicEventTriggering";
           _typeDescriptor.QualifiedName = "PeriodicEventTriggering";
           _typeDescriptor.Description = "Describes the behavior of an event with a strict periodic occurrence pattern, given by [ARMetaClassRole{period}{PeriodicEventTriggering}]. Additionally, it is possible to soften the strictness of the periodic occurrence behavior by specifying a [ARMetaClassRole{jitter}{PeriodicEventTriggering}], so that there can be a deviation from the [ARMetaClassRole{period}{PeriodicEventTriggering}] up to the size of the [ARMetaClassRole{jitter}{PeriodicEventTriggering}].";

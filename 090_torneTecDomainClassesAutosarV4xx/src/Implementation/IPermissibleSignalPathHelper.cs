@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // This assignment has to come before line 117, which reads TypeDescriptor again and
           // relies on the field already being set.
-          _typeDescriptor = new TypeDescriptor(typeof(IPermissibleSignalPath));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPermissibleSignalPath));
           _typeDescriptor.XsdName = "IPermissibleSignalPath";
           _typeDescriptor.QualifiedName = "PermissibleSignalPath";
           _typeDescriptor.Description = "The PermissibleSignalPath describes the way a data element shall take in the topology. The path is described by ordered references to PhysicalChannels. If more than one PermissibleSignalPath is defined for the same signal/operation attributes, any of them can be chosen. Such a signal path can be a constraint for the communication matrix . This path describes that one data element should take path A (e.g. 1. CAN channel, 2. LIN channel) and not path B (1. CAN channel, FlexRay channel A). This has an effect on the frame generation and the frame path.";

@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // IPersistencyDataElementObjectRefHelper reads this property while building its Dest
           // target. Assigning the field first lets such a cycle return the partly built instance
           // instead of recursing.
-          _typeDescriptor = new TypeDescriptor(typeof(IPersistencyDataElement));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPersistencyDataElement));
           _typeDescriptor.XsdName = "IPersistencyDataElement";
           _typeDescriptor.QualifiedName = "PersistencyDataElement";
           _typeDescriptor.Description = "This meta-class represents the ability to formally specify a piece of data that is subject to persistency in the context of the enclosing PersistencyKeyValueStorageInterface. PersistencyDataElement represents also a key-value pair of the deployed PersistencyKeyValueStorage and provides an initial value.";

@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // and any nested cycles finite.
         if(_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(IPersistencyDataElementObjectRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPersistencyDataElementObjectRef));
           _typeDescriptor.XsdName = "IPersistencyDataElementObjectRef";
           _typeDescriptor.QualifiedName = "PersistencyDataElementRef";
           _typeDescriptor.Description = "Interface for object reference. Valid target types are:     PersistencyDataElement";

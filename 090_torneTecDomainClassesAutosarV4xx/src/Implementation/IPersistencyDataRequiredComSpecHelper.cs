@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if(_typeDescriptor == null)
         {
           // This assignment must precede line 339, which reads this same property again.
-          _typeDescriptor = new TypeDescriptor(typeof(IPersistencyDataRequiredComSpec));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPersistencyDataRequiredComSpec));
           _typeDescriptor.XsdName = "IPersistencyDataRequiredComSpec";
           _typeDescriptor.QualifiedName = "PersistencyDataRequiredComSpec";
           _typeDescriptor.Description = "This meta-class represents the ability to define port-specific attributes for supporting use cases of data persistency on the required side.";

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // instance.
         if(_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(IPersistencyDataRequiredComSpec_InitValue));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPersistencyDataRequiredComSpec_InitValue));
           _typeDescriptor.XsdName = "IPersistencyDataRequiredComSpec_InitValue";
           // The qualified name matches the interface name here, unlike the named meta-class
           // descriptors, which drop the leading I.

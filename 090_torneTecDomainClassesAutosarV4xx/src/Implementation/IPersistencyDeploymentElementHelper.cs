@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The field is assigned before any further setup so that the self-reference
                     // below finds a non-null descriptor. Reordering this would make the getter
                     // recurse without end.
-                    _typeDescriptor = new TypeDescriptor(typeof(IPersistencyDeploymentElement));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPersistencyDeploymentElement));
                     _typeDescriptor.XsdName = "IPersistencyDeploymentElement";
                     _typeDescriptor.QualifiedName = "PersistencyDeploymentElement";
                     _typeDescriptor.Description = "This abstract meta-class serves as a base class for concrete classes representing different aspects of elements of a [ARMetaClass{PersistencyDeployment}].";

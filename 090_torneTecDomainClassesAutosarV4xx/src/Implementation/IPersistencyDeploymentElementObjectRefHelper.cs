@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigning the field first lets the self-reference below return this instance
                     // instead of re-entering construction.
-                    _typeDescriptor = new TypeDescriptor(typeof(IPersistencyDeploymentElementObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPersistencyDeploymentElementObjectRef));
                     _typeDescriptor.XsdName = "IPersistencyDeploymentElementObjectRef";
                     _typeDescriptor.QualifiedName = "PersistencyDeploymentElementRef";
                     _typeDescriptor.Description = "Interface for object reference. Valid target types are:     PersistencyFile     PersistencyKeyValuePair";

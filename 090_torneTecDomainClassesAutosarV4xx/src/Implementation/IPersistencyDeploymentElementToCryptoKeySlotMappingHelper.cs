@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigning the field first lets the self-reference below return this same
                     // object instead of re-entering this branch.
-                    _typeDescriptor = new TypeDescriptor(typeof(IPersistencyDeploymentElementToCryptoKeySlotMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPersistencyDeploymentElementToCryptoKeySlotMapping));
                     _typeDescriptor.XsdName = "IPersistencyDeploymentElementToCryptoKeySlotMapping";
                     _typeDescriptor.QualifiedName = "PersistencyDeploymentElementToCryptoKeySlotMapping";
                     _typeDescriptor.Description = "This meta-class represents the ability to define a mapping between the PersistencyDeploymentElement and a CryptoKeySlot.";

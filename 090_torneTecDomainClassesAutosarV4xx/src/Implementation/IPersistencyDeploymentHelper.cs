@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is set before the self-reference below, which otherwise would
                     // recurse without end.
-                    _typeDescriptor = new TypeDescriptor(typeof(IPersistencyDeployment));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPersistencyDeployment));
                     _typeDescriptor.XsdName = "IPersistencyDeployment";
                     _typeDescriptor.QualifiedName = "PersistencyDeployment";
                     _typeDescriptor.Description = "This abstract meta-class serves as a base class for concrete classes representing different aspects of persistency.";

@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // Assigning the field before the self-reference below makes the recursive call
                     // return this instance.
-                    _typeDescriptor = new TypeDescriptor(typeof(IPersistencyDeploymentObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPersistencyDeploymentObjectRef));
                     _typeDescriptor.XsdName = "IPersistencyDeploymentObjectRef";
                     _typeDescriptor.QualifiedName = "PersistencyDeploymentRef";
                     _typeDescriptor.Description = "Interface for object reference. Valid target types are:     PersistencyFileStorage     PersistencyKeyValueStorage";

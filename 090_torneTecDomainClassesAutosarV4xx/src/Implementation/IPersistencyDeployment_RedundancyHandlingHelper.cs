@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // Lazy build. Assigning the field before any helper read keeps the self-reference finite.
         if(_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(IPersistencyDeployment_RedundancyHandling));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPersistencyDeployment_RedundancyHandling));
           _typeDescriptor.XsdName = "IPersistencyDeployment_RedundancyHandling";
           // The qualified name repeats the interface name, as with the other choice collection
           // descriptors.

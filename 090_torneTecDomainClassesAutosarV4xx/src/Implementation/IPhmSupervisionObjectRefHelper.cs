@@ -30,7 +30,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{
 					// create the type descriptor for interface 'IPhmSupervisionObjectRef'
-					_typeDescriptor = new TypeDescriptor(typeof(IPhmSupervisionObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPhmSupervisionObjectRef));
 					_typeDescriptor.XsdName = "IPhmSupervisionObjectRef";
 					_typeDescriptor.QualifiedName = "PhmSupervisionRef";
 					_typeDescriptor.Description = "Interface for object reference. Valid target types are:     AliveSupervision     DeadlineSupervision     LogicalSupervision     NoCheckpointSupervision     NoSupervision";

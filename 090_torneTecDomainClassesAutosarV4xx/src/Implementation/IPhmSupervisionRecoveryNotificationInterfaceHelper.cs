@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{
 					// create the type descriptor for interface 'IPhmSupervisionRecoveryNotificationInterface'
-					_typeDescriptor = new TypeDescriptor(typeof(IPhmSupervisionRecoveryNotificationInterface));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPhmSupervisionRecoveryNotificationInterface));
 					_typeDescriptor.XsdName = "IPhmSupervisionRecoveryNotificationInterface";
 					_typeDescriptor.QualifiedName = "PhmSupervisionRecoveryNotificationInterface";
 					_typeDescriptor.Description = "This meta-class represents a PortInterface that can be taken for implementing a PHM Supervision notification.";

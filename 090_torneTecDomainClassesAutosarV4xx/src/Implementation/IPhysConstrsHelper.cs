@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{
 					// create the type descriptor for interface 'IPhysConstrs'
-					_typeDescriptor = new TypeDescriptor(typeof(IPhysConstrs));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPhysConstrs));
 					_typeDescriptor.XsdName = "IPhysConstrs";
 					_typeDescriptor.QualifiedName = "PhysConstrs";
 					_typeDescriptor.Description = "This meta-class represents the ability to express physical constraints. Therefore it has (in opposite to InternalConstrs) a reference to a Unit.";

@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{
 					// create the type descriptor for interface 'IPhysicalChannel'
-					_typeDescriptor = new TypeDescriptor(typeof(IPhysicalChannel));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPhysicalChannel));
 					_typeDescriptor.XsdName = "IPhysicalChannel";
 					_typeDescriptor.QualifiedName = "PhysicalChannel";
 					// The description mixes text for two platform variants, marked by begin and

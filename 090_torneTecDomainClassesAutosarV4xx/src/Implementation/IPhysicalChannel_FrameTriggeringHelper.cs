@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (_typeDescriptor == null)
 				{
 					// create the type descriptor for interface 'IPhysicalChannel_FrameTriggering'
-					_typeDescriptor = new TypeDescriptor(typeof(IPhysicalChannel_FrameTriggering));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPhysicalChannel_FrameTriggering));
 					_typeDescriptor.XsdName = "IPhysicalChannel_FrameTriggering";
 					_typeDescriptor.QualifiedName = "IPhysicalChannel_FrameTriggering";
 					_typeDescriptor.Description = "Interface for the elements in a choice collection. Valid element types are:     CanFrameTriggering     EthernetFrameTriggering     FlexrayFrameTriggering     LinFrameTriggering";

@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // forever.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof (IPncMappingIdent));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (IPncMappingIdent));
           _typeDescriptor.XsdName = "IPncMappingIdent";
           _typeDescriptor.QualifiedName = "PncMappingIdent";
           _typeDescriptor.Description = "This meta-class is created to add the ability to become the target of a reference to the non-Referrable PncMapping.";

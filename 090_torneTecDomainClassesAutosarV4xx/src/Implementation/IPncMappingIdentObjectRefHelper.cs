@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // Moving the assignment below the Add calls would recurse without end.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(IPncMappingIdentObjectRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPncMappingIdentObjectRef));
           _typeDescriptor.XsdName = "IPncMappingIdentObjectRef";
           _typeDescriptor.QualifiedName = "PncMappingIdentRef";
           _typeDescriptor.Description = "Interface for object reference. Valid target types are:     PncMappingIdent";

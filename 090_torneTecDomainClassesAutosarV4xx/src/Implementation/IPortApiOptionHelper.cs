@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // self-reference from recursing.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(IPortApiOption));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPortApiOption));
           _typeDescriptor.XsdName = "IPortApiOption";
           _typeDescriptor.QualifiedName = "PortAPIOption";
           _typeDescriptor.Description = "Options how to generate the signatures of calls for an AtomicSwComponentType in order to communicate over a PortPrototype (for calls into a RunnableEntity as well as for calls from a RunnableEntity to the PortPrototype).";

@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // Assigning the field first lets the self-registration on line 309 return this instance.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(IPortDefinedArgumentBlueprint));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IPortDefinedArgumentBlueprint));
           _typeDescriptor.XsdName = "IPortDefinedArgumentBlueprint";
           _typeDescriptor.QualifiedName = "PortDefinedArgumentBlueprint";
           _typeDescriptor.Description = "This class describes a Blueprint of a PortDefinedArgument which needs to be defined in the SwcInternalBehavior of the component implementing the server of the ClientServerInterface.";

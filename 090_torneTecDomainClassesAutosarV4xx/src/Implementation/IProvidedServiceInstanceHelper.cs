@@ -37,7 +37,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// other helpers may read it back while they are being built. Because the field
 					// is already non-null, those reads return this partly built instance instead
 					// of re-entering the constructor branch without end.
-					_typeDescriptor = new TypeDescriptor(typeof(IProvidedServiceInstance));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IProvidedServiceInstance));
 					_typeDescriptor.XsdName = "IProvidedServiceInstance";
 					_typeDescriptor.QualifiedName = "ProvidedServiceInstance";
 					_typeDescriptor.Description = "Service instances that are provided by the ECU that is connected via the ApplicationEndpoint to a CommunicationConnector.";

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The field is assigned before the self-reference on the realized interface
 					// line below. That self-read therefore returns this instance instead of
 					// recursing.
-					_typeDescriptor = new TypeDescriptor(typeof(IProvidedServiceInstanceObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IProvidedServiceInstanceObjectRef));
 					_typeDescriptor.XsdName = "IProvidedServiceInstanceObjectRef";
 					_typeDescriptor.QualifiedName = "ProvidedServiceInstanceRef";
 					_typeDescriptor.Description = "Interface for object reference. Valid target types are:     ProvidedServiceInstance";

@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned first so that the self-reference below returns this
 					// instance.
-					_typeDescriptor = new TypeDescriptor(typeof(IProvidedServiceInstanceRefConditional));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IProvidedServiceInstanceRefConditional));
 					_typeDescriptor.XsdName = "IProvidedServiceInstanceRefConditional";
 					_typeDescriptor.QualifiedName = "ProvidedServiceInstanceRefConditional";
 					_typeDescriptor.Description = "This element was generated/modified due to an atpVariation stereotype.";

@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned before the realized-interface list, which includes
 					// this same helper, so that the self-read returns this instance.
-					_typeDescriptor = new TypeDescriptor(typeof(IProvidedServiceInstanceToSwClusterDesignPPortPrototypeMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IProvidedServiceInstanceToSwClusterDesignPPortPrototypeMapping));
 					_typeDescriptor.XsdName = "IProvidedServiceInstanceToSwClusterDesignPPortPrototypeMapping";
 					_typeDescriptor.QualifiedName = "ProvidedServiceInstanceToSwClusterDesignPPortPrototypeMapping";
 					_typeDescriptor.Description = "This concrete meta-class represents the ability to assign a transport-layer-dependent ProvidedServiceInstance to a PPortPrototype in the context of the SoftwareClusterDesign. With this mapping it is possible to define the list of provided and required AdaptivePlatformServiceInstances in the scope of the SoftwareClusterDesign.";

@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is set first so that the self-reference in the realized-interface
 					// list does not re-enter the initialization.
-					_typeDescriptor = new TypeDescriptor(typeof(ISecureComProps));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISecureComProps));
 					_typeDescriptor.XsdName = "ISecureComProps";
 					_typeDescriptor.QualifiedName = "SecureComProps";
 					_typeDescriptor.Description = "This meta-class defines a communication security protocol and its configuration settings.";

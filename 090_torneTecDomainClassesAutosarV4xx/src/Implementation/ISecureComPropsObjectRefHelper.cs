@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned before the self-reference below so that reading
 					// TypeDescriptor again returns this instance.
-					_typeDescriptor = new TypeDescriptor(typeof(ISecureComPropsObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISecureComPropsObjectRef));
 					_typeDescriptor.XsdName = "ISecureComPropsObjectRef";
 					_typeDescriptor.QualifiedName = "SecureComPropsRef";
 					_typeDescriptor.Description = "Interface for object reference. Valid target types are:     DdsSecureComProps     SecOcSecureComProps     TlsSecureComProps";

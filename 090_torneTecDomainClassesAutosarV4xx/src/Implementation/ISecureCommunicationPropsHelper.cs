@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// RealizedInterfaceDescriptors line reads TypeDescriptor again; because the
 					// field is already non-null, that read returns this instance instead of
 					// recursing.
-					_typeDescriptor = new TypeDescriptor(typeof(ISecureCommunicationProps));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISecureCommunicationProps));
 					_typeDescriptor.XsdName = "ISecureCommunicationProps";
 					_typeDescriptor.QualifiedName = "SecureCommunicationProps";
 					_typeDescriptor.Description = "This meta-class contains configuration settings that are specific for an individual SecuredIPdu.";

@@ -21,7 +21,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Assigned before the realized-interface list is filled, so the self-reference
 					// below returns this instance rather than recursing.
-					_typeDescriptor = new TypeDescriptor(typeof(ISecureCommunicationPropsSet));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISecureCommunicationPropsSet));
 					_typeDescriptor.XsdName = "ISecureCommunicationPropsSet";
 					_typeDescriptor.QualifiedName = "SecureCommunicationPropsSet";
 					_typeDescriptor.Description = "Collection of properties used to configure SecuredIPdus.";

@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // The field must be assigned before any RealizedInterfaceDescriptors.Add call. The
           // self-reference below then reads this non-null field instead of entering the build
           // again, which would otherwise recurse without end.
-          _typeDescriptor = new TypeDescriptor(typeof(ISignalBasedMethodToISignalTriggeringMapping));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISignalBasedMethodToISignalTriggeringMapping));
           _typeDescriptor.XsdName = "ISignalBasedMethodToISignalTriggeringMapping";
           // QualifiedName drops the leading "I" that XsdName and the interface type carry. Both
           // forms are kept as they stand.

@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // Assigned before the self-reference below, so the recursive read of TypeDescriptor
           // returns this object instead of building again.
-          _typeDescriptor = new TypeDescriptor(typeof(ISignalBasedTriggerToISignalTriggeringMapping));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISignalBasedTriggerToISignalTriggeringMapping));
           _typeDescriptor.XsdName = "ISignalBasedTriggerToISignalTriggeringMapping";
           _typeDescriptor.QualifiedName = "SignalBasedTriggerToISignalTriggeringMapping";
           _typeDescriptor.Description = @"This meta-class defines the mapping of a ServiceInterface trigger to an ISignalTriggering.";

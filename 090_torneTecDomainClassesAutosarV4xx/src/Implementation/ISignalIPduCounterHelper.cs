@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (_typeDescriptor == null)
         {
           // Set before the self-reference so the nested getter read returns this instance.
-          _typeDescriptor = new TypeDescriptor(typeof(ISignalIPduCounter));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISignalIPduCounter));
           _typeDescriptor.XsdName = "ISignalIPduCounter";
           _typeDescriptor.QualifiedName = "SignalIPduCounter";
           _typeDescriptor.Description = @"A PduCounter is included in a predefined set of Pdus and used to ensure that a sequence of Pdus is maintained. The counter is incremented when a Pdu is transmitted. The receivers check if the received Pdu is the next one in sequence.";

@@ -77,7 +77,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>Creates a new VariationPoint instance and assigns it to the VariationPoint property.</summary>
     public IVariationPoint CreateVariationPoint()
     {
-      this.VariationPoint = Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
+      this.VariationPoint = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
       return this.VariationPoint;
     }
 

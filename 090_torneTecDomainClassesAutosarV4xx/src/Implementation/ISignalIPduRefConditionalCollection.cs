@@ -68,7 +68,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <returns>New ISignalIPduRefConditional instance.</returns>
     public IISignalIPduRefConditional AddNew()
     {
-      IISignalIPduRefConditional result = Autosar.V4xx.V4xxMain.Factory.CreateISignalIPduRefConditional();
+      IISignalIPduRefConditional result = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateISignalIPduRefConditional();
       this.Add(result);
       return result;
     }

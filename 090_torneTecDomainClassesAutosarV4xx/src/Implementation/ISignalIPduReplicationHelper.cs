@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (_typeDescriptor == null)
         {
           // Assigned before the self-reference so the recursive read does not build again.
-          _typeDescriptor = new TypeDescriptor(typeof(ISignalIPduReplication));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISignalIPduReplication));
           _typeDescriptor.XsdName = "ISignalIPduReplication";
           _typeDescriptor.QualifiedName = "SignalIPduReplication";
           _typeDescriptor.Description = @"PduReplication is a form of redundancy where the data content of one ISignalIPdu (source) is transmitted inside a set of replica ISignalIPdus. These ISignalIPdus (copies) have different Pdu IDs, identical PduCounters, identical data content and are transmitted with the same frequency.";

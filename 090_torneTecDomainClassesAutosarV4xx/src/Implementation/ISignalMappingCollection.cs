@@ -68,7 +68,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <returns>New ISignalMapping instance.</returns>
     public IISignalMapping AddNew()
     {
-      IISignalMapping result = Autosar.V4xx.V4xxMain.Factory.CreateISignalMapping();
+      IISignalMapping result = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateISignalMapping();
       this.Add(result);
       return result;
     }

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (_typeDescriptor == null)
         {
           // Set before the self-reference so the nested read returns this instance.
-          _typeDescriptor = new TypeDescriptor(typeof(ISignalPathConstraint));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISignalPathConstraint));
           _typeDescriptor.XsdName = "ISignalPathConstraint";
           _typeDescriptor.QualifiedName = "SignalPathConstraint";
           _typeDescriptor.Description = @"Additional guidelines for the System Generator, which specific way a signal between two Software Components should take in the network without defining in which frame and with which timing it is transmitted.";

@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (_typeDescriptor == null)
         {
           // Assigned before the self-reference so the recursive read does not rebuild.
-          _typeDescriptor = new TypeDescriptor(typeof(ISignalServiceTranslationElementProps));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISignalServiceTranslationElementProps));
           _typeDescriptor.XsdName = "ISignalServiceTranslationElementProps";
           _typeDescriptor.QualifiedName = "SignalServiceTranslationElementProps";
           _typeDescriptor.Description = @"Defined translation properties for individual mapped elements.";

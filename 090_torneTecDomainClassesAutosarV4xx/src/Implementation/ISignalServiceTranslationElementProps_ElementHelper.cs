@@ -27,7 +27,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // QualifiedName keeps the leading "I" and the _Element suffix, because this interface
           // exists for the choice collection.
-          _typeDescriptor = new TypeDescriptor(typeof(ISignalServiceTranslationElementProps_Element));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISignalServiceTranslationElementProps_Element));
           _typeDescriptor.XsdName = "ISignalServiceTranslationElementProps_Element";
           _typeDescriptor.QualifiedName = "ISignalServiceTranslationElementProps_Element";
           // Lists the two reference types that may stand in the choice.

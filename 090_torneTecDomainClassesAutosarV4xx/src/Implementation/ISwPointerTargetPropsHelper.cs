@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is assigned before line 229 reads this same property, so the
                     // self-reference resolves to this instance.
-                    _typeDescriptor = new TypeDescriptor(typeof(ISwPointerTargetProps));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISwPointerTargetProps));
                     _typeDescriptor.XsdName = "ISwPointerTargetProps";
                     _typeDescriptor.QualifiedName = "SwPointerTargetProps";
                     _typeDescriptor.Description = @"This element defines, that the data object (which is specified by the aggregating element) contains a reference to another data object or to a function in the CPU code. This corresponds to a pointer in the C-language. The attributes of this element describe the category and the detailed properties of the target which is either a data description or a function signature.";

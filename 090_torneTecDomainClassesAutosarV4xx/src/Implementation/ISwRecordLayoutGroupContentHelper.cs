@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field must be set before line 367 reads this same property, or the
                     // getter would rebuild the descriptor without end.
-                    _typeDescriptor = new TypeDescriptor(typeof(ISwRecordLayoutGroupContent));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISwRecordLayoutGroupContent));
                     _typeDescriptor.XsdName = "ISwRecordLayoutGroupContent";
                     _typeDescriptor.QualifiedName = "ISwRecordLayoutGroupContent";
                     _typeDescriptor.Description = "This is the contents of a RecordLayout which is inserted for every iteration. Note that since this is atpMixed, multiple properties can be inserted for each iteration.";

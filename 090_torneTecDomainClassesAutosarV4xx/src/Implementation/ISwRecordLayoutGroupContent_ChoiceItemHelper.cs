@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // 330, which keeps that lookup from re-entering this block.
                 if ((_typeDescriptor == null))
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(ISwRecordLayoutGroupContent_ChoiceItem));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISwRecordLayoutGroupContent_ChoiceItem));
                     _typeDescriptor.XsdName = "ISwRecordLayoutGroupContent_ChoiceItem";
                     _typeDescriptor.QualifiedName = "ISwRecordLayoutGroupContent_ChoiceItem";
                     _typeDescriptor.Description = "Interface for the elements in a choice collection. Valid element types are:     SwRecordLayoutObjectRef     SwRecordLayoutV     SwRecordLayoutGroup";

@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // property, so the self-reference does not recurse.
                 if ((_typeDescriptor == null))
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(ISwRecordLayoutGroup_ChoiceItem));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISwRecordLayoutGroup_ChoiceItem));
                     _typeDescriptor.XsdName = "ISwRecordLayoutGroup_ChoiceItem";
                     // The qualified name keeps the leading "I" and matches the XsdName, unlike the
                     // reference interfaces above.

@@ -33,11 +33,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // The list holds the type itself first, then its ancestors from the most specific to the
           // most general. Each helper in the list is built on its first read, so its own
           // descriptor is complete before it is added here.
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.ISwitchFlowMeteringEntryHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwitchFlowMeteringEntryHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
           // All six properties are optional single values, with lower bound 0 and upper bound 1.
           // An absent element is therefore valid, and a second occurrence exceeds the bound. The

@@ -25,9 +25,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.Description = "Interface for object reference. Valid target types are:     SwitchFlowMeteringEntry";
           _typeDescriptor.IsInterface = true;
           _typeDescriptor.LifeCycleStatus = "valid";
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.ISwitchFlowMeteringEntryObjectRefHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwitchFlowMeteringEntryObjectRefHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
           // Dest has bounds 1 to 1, so a reference without a target is invalid. It is the only
           // required property in these files.
@@ -37,7 +37,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwitchFlowMeteringEntryObjectRefHelper_Prop_Dest.Description = "Attribute DEST.";
           // Reading this property triggers the full build of the flow metering entry descriptor,
           // if that has not already happened.
-          ISwitchFlowMeteringEntryObjectRefHelper_Prop_Dest.TypeDescriptors.Add(Autosar.V4xx.Implementation.ISwitchFlowMeteringEntryHelper.TypeDescriptor);
+          ISwitchFlowMeteringEntryObjectRefHelper_Prop_Dest.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwitchFlowMeteringEntryHelper.TypeDescriptor);
           ISwitchFlowMeteringEntryObjectRefHelper_Prop_Dest.LowerMultiplicity = 1;
           ISwitchFlowMeteringEntryObjectRefHelper_Prop_Dest.UpperMultiplicity = 1;
           ISwitchFlowMeteringEntryObjectRefHelper_Prop_Dest.LifeCycleStatus = "valid";

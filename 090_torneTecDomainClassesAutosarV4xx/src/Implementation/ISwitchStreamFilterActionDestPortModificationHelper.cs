@@ -24,11 +24,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.Description = "Defines the action to modify the destination port(s) determined by the frame forwarding process for an particular Ethernet frame. Either the egress destination of an Ethernet frame is extended or overwritten.";
           _typeDescriptor.IsInterface = true;
           _typeDescriptor.LifeCycleStatus = "candidate";
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.ISwitchStreamFilterActionDestPortModificationHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwitchStreamFilterActionDestPortModificationHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
           // Upper bound int.MaxValue marks an unbounded list. Any number of coupling-port
           // references is accepted, including none, because the lower bound is 0.
@@ -37,7 +37,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwitchStreamFilterActionDestPortModificationHelper_Prop_EgressPortRefs.XsdName = "EGRESS-PORT-REFS";
           ISwitchStreamFilterActionDestPortModificationHelper_Prop_EgressPortRefs.QualifiedName = "SwitchStreamFilterActionDestPortModification.egressPort";
           ISwitchStreamFilterActionDestPortModificationHelper_Prop_EgressPortRefs.Description = "Reference to the egress ports used as the target of the filter action to modify the egress port. [LifeCycleStatus = CANDIDATE!!!]";
-          ISwitchStreamFilterActionDestPortModificationHelper_Prop_EgressPortRefs.TypeDescriptors.Add(Autosar.V4xx.Implementation.ICouplingPortObjectRefHelper.TypeDescriptor);
+          ISwitchStreamFilterActionDestPortModificationHelper_Prop_EgressPortRefs.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICouplingPortObjectRefHelper.TypeDescriptor);
           ISwitchStreamFilterActionDestPortModificationHelper_Prop_EgressPortRefs.LowerMultiplicity = 0;
           ISwitchStreamFilterActionDestPortModificationHelper_Prop_EgressPortRefs.UpperMultiplicity = int.MaxValue;
           ISwitchStreamFilterActionDestPortModificationHelper_Prop_EgressPortRefs.LifeCycleStatus = "candidate";

@@ -24,11 +24,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.Description = "Defines a Stream Filter Entry.";
           _typeDescriptor.IsInterface = true;
           _typeDescriptor.LifeCycleStatus = "candidate";
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.ISwitchStreamFilterEntryHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwitchStreamFilterEntryHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
           // Each ...Ref property is typed by a reference descriptor rather than the target
           // descriptor. Building this descriptor therefore also builds the ATS, flow metering and
@@ -38,7 +38,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwitchStreamFilterEntryHelper_Prop_AsynchronousTrafficShaperRef.XsdName = "ASYNCHRONOUS-TRAFFIC-SHAPER-REF";
           ISwitchStreamFilterEntryHelper_Prop_AsynchronousTrafficShaperRef.QualifiedName = "SwitchStreamFilterEntry.asynchronousTrafficShaper";
           ISwitchStreamFilterEntryHelper_Prop_AsynchronousTrafficShaperRef.Description = "Reference to the Asynchronous Traffic Shaper (ATS). [LifeCycleStatus = CANDIDATE!!!]";
-          ISwitchStreamFilterEntryHelper_Prop_AsynchronousTrafficShaperRef.TypeDescriptors.Add(Autosar.V4xx.Implementation.ICouplingPortAsynchronousTrafficShaperObjectRefHelper.TypeDescriptor);
+          ISwitchStreamFilterEntryHelper_Prop_AsynchronousTrafficShaperRef.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICouplingPortAsynchronousTrafficShaperObjectRefHelper.TypeDescriptor);
           ISwitchStreamFilterEntryHelper_Prop_AsynchronousTrafficShaperRef.LowerMultiplicity = 0;
           ISwitchStreamFilterEntryHelper_Prop_AsynchronousTrafficShaperRef.UpperMultiplicity = 1;
           ISwitchStreamFilterEntryHelper_Prop_AsynchronousTrafficShaperRef.LifeCycleStatus = "candidate";
@@ -57,7 +57,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwitchStreamFilterEntryHelper_Prop_FlowMeteringRef.XsdName = "FLOW-METERING-REF";
           ISwitchStreamFilterEntryHelper_Prop_FlowMeteringRef.QualifiedName = "SwitchStreamFilterEntry.flowMetering";
           ISwitchStreamFilterEntryHelper_Prop_FlowMeteringRef.Description = "Reference to a Flow Metering Entry. [LifeCycleStatus = CANDIDATE!!!]";
-          ISwitchStreamFilterEntryHelper_Prop_FlowMeteringRef.TypeDescriptors.Add(Autosar.V4xx.Implementation.ISwitchFlowMeteringEntryObjectRefHelper.TypeDescriptor);
+          ISwitchStreamFilterEntryHelper_Prop_FlowMeteringRef.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwitchFlowMeteringEntryObjectRefHelper.TypeDescriptor);
           ISwitchStreamFilterEntryHelper_Prop_FlowMeteringRef.LowerMultiplicity = 0;
           ISwitchStreamFilterEntryHelper_Prop_FlowMeteringRef.UpperMultiplicity = 1;
           ISwitchStreamFilterEntryHelper_Prop_FlowMeteringRef.LifeCycleStatus = "candidate";
@@ -76,7 +76,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwitchStreamFilterEntryHelper_Prop_StreamGateRef.XsdName = "STREAM-GATE-REF";
           ISwitchStreamFilterEntryHelper_Prop_StreamGateRef.QualifiedName = "SwitchStreamFilterEntry.streamGate";
           ISwitchStreamFilterEntryHelper_Prop_StreamGateRef.Description = "Reference to a Stream Gate Entry. [LifeCycleStatus = CANDIDATE!!!]";
-          ISwitchStreamFilterEntryHelper_Prop_StreamGateRef.TypeDescriptors.Add(Autosar.V4xx.Implementation.ISwitchStreamGateEntryObjectRefHelper.TypeDescriptor);
+          ISwitchStreamFilterEntryHelper_Prop_StreamGateRef.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwitchStreamGateEntryObjectRefHelper.TypeDescriptor);
           ISwitchStreamFilterEntryHelper_Prop_StreamGateRef.LowerMultiplicity = 0;
           ISwitchStreamFilterEntryHelper_Prop_StreamGateRef.UpperMultiplicity = 1;
           ISwitchStreamFilterEntryHelper_Prop_StreamGateRef.LifeCycleStatus = "candidate";
@@ -88,7 +88,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwitchStreamFilterEntryHelper_Prop_StreamIdentificationHandleRefs.XsdName = "STREAM-IDENTIFICATION-HANDLE-REFS";
           ISwitchStreamFilterEntryHelper_Prop_StreamIdentificationHandleRefs.QualifiedName = "SwitchStreamFilterEntry.streamIdentificationHandle";
           ISwitchStreamFilterEntryHelper_Prop_StreamIdentificationHandleRefs.Description = "Reference to the SwitchStreamIdentifications this StreamFilterEntry applies to. [LifeCycleStatus = CANDIDATE!!!]";
-          ISwitchStreamFilterEntryHelper_Prop_StreamIdentificationHandleRefs.TypeDescriptors.Add(Autosar.V4xx.Implementation.ISwitchStreamIdentificationObjectRefHelper.TypeDescriptor);
+          ISwitchStreamFilterEntryHelper_Prop_StreamIdentificationHandleRefs.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwitchStreamIdentificationObjectRefHelper.TypeDescriptor);
           ISwitchStreamFilterEntryHelper_Prop_StreamIdentificationHandleRefs.LowerMultiplicity = 0;
           ISwitchStreamFilterEntryHelper_Prop_StreamIdentificationHandleRefs.UpperMultiplicity = int.MaxValue;
           ISwitchStreamFilterEntryHelper_Prop_StreamIdentificationHandleRefs.LifeCycleStatus = "candidate";

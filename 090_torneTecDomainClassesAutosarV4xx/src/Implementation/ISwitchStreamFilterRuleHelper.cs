@@ -24,11 +24,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.Description = "SwitchStreamIdentification";
           _typeDescriptor.IsInterface = true;
           _typeDescriptor.LifeCycleStatus = "candidate";
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.ISwitchStreamFilterRuleHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwitchStreamFilterRuleHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
           // All three rule kinds are optional and single-valued. Each is typed directly by the
           // descriptor of its rule element, not by a reference, so the rule data is held inline.
@@ -37,7 +37,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwitchStreamFilterRuleHelper_Prop_DataLinkLayerRule.XsdName = "DATA-LINK-LAYER-RULE";
           ISwitchStreamFilterRuleHelper_Prop_DataLinkLayerRule.QualifiedName = "SwitchStreamFilterRule.dataLinkLayerRule";
           ISwitchStreamFilterRuleHelper_Prop_DataLinkLayerRule.Description = "Definition of a filter rule on the data link layer. [LifeCycleStatus = CANDIDATE!!!]";
-          ISwitchStreamFilterRuleHelper_Prop_DataLinkLayerRule.TypeDescriptors.Add(Autosar.V4xx.Implementation.IStreamFilterRuleDataLinkLayerHelper.TypeDescriptor);
+          ISwitchStreamFilterRuleHelper_Prop_DataLinkLayerRule.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IStreamFilterRuleDataLinkLayerHelper.TypeDescriptor);
           ISwitchStreamFilterRuleHelper_Prop_DataLinkLayerRule.LowerMultiplicity = 0;
           ISwitchStreamFilterRuleHelper_Prop_DataLinkLayerRule.UpperMultiplicity = 1;
           ISwitchStreamFilterRuleHelper_Prop_DataLinkLayerRule.LifeCycleStatus = "candidate";
@@ -46,7 +46,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwitchStreamFilterRuleHelper_Prop_Ieee1722TpRule.XsdName = "IEEE-1722-TP-RULE";
           ISwitchStreamFilterRuleHelper_Prop_Ieee1722TpRule.QualifiedName = "SwitchStreamFilterRule.ieee1722TpRule";
           ISwitchStreamFilterRuleHelper_Prop_Ieee1722TpRule.Description = "Definition of a filter rule for IEEE1722Tp. [LifeCycleStatus = CANDIDATE!!!]";
-          ISwitchStreamFilterRuleHelper_Prop_Ieee1722TpRule.TypeDescriptors.Add(Autosar.V4xx.Implementation.IStreamFilterIeee1722TpHelper.TypeDescriptor);
+          ISwitchStreamFilterRuleHelper_Prop_Ieee1722TpRule.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IStreamFilterIeee1722TpHelper.TypeDescriptor);
           ISwitchStreamFilterRuleHelper_Prop_Ieee1722TpRule.LowerMultiplicity = 0;
           ISwitchStreamFilterRuleHelper_Prop_Ieee1722TpRule.UpperMultiplicity = 1;
           ISwitchStreamFilterRuleHelper_Prop_Ieee1722TpRule.LifeCycleStatus = "candidate";
@@ -55,7 +55,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwitchStreamFilterRuleHelper_Prop_IpTpRule.XsdName = "IP-TP-RULE";
           ISwitchStreamFilterRuleHelper_Prop_IpTpRule.QualifiedName = "SwitchStreamFilterRule.ipTpRule";
           ISwitchStreamFilterRuleHelper_Prop_IpTpRule.Description = "Definition of a filter rule IP and TP. [LifeCycleStatus = CANDIDATE!!!]";
-          ISwitchStreamFilterRuleHelper_Prop_IpTpRule.TypeDescriptors.Add(Autosar.V4xx.Implementation.IStreamFilterRuleIpTpHelper.TypeDescriptor);
+          ISwitchStreamFilterRuleHelper_Prop_IpTpRule.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IStreamFilterRuleIpTpHelper.TypeDescriptor);
           ISwitchStreamFilterRuleHelper_Prop_IpTpRule.LowerMultiplicity = 0;
           ISwitchStreamFilterRuleHelper_Prop_IpTpRule.UpperMultiplicity = 1;
           ISwitchStreamFilterRuleHelper_Prop_IpTpRule.LifeCycleStatus = "candidate";

@@ -24,11 +24,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.Description = "Defines a Asynchronous Traffic Shapter (ATS) Group for a switch.";
           _typeDescriptor.IsInterface = true;
           _typeDescriptor.LifeCycleStatus = "candidate";
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.ISwitchStreamGateEntryHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
-          _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ISwitchStreamGateEntryHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
           // Internal Priority Value is the only property of this entry. It is optional and
           // single-valued, and it selects the traffic class.

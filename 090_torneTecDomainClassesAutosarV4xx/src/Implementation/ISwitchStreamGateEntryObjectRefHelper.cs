@@ -29,7 +29,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The field is assigned before any helper is read. Line 33 reads this helper's
                     // own TypeDescriptor, and because the field is already set it gets back this
                     // half-built instance instead of recursing without end.
-                    _typeDescriptor = new TypeDescriptor(typeof(ISwitchStreamGateEntryObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISwitchStreamGateEntryObjectRef));
                     _typeDescriptor.XsdName = "ISwitchStreamGateEntryObjectRef";
                     _typeDescriptor.QualifiedName = "SwitchStreamGateEntryRef";
                     _typeDescriptor.Description = "Interface for object reference. Valid target types are:     SwitchStreamGateEntry";

@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The field must be assigned before the RealizedInterfaceDescriptors are
                     // added. Line 80 reads this same property, and it must see a non-null field so
                     // that it returns the current instance instead of re-entering this block.
-                    _typeDescriptor = new TypeDescriptor(typeof(ISwitchStreamIdentification));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISwitchStreamIdentification));
                     _typeDescriptor.XsdName = "ISwitchStreamIdentification";
                     _typeDescriptor.QualifiedName = "SwitchStreamIdentification";
                     _typeDescriptor.Description = "SwitchStreamIdentification";

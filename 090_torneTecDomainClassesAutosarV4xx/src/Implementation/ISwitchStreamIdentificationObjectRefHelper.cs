@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The field is set first so that the self-lookup on line 182 returns this
                     // instance instead of rebuilding it.
-                    _typeDescriptor = new TypeDescriptor(typeof(ISwitchStreamIdentificationObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ISwitchStreamIdentificationObjectRef));
                     _typeDescriptor.XsdName = "ISwitchStreamIdentificationObjectRef";
                     _typeDescriptor.QualifiedName = "SwitchStreamIdentificationRef";
                     _typeDescriptor.Description = "Interface for object reference. Valid target types are:     SwitchStreamIdentification";

@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned before any property is set, so the self-reference
 					// below returns this instance instead of re-entering construction without end.
-					_typeDescriptor = new TypeDescriptor(typeof(ITdEventServiceInstanceEvent));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ITdEventServiceInstanceEvent));
 					_typeDescriptor.XsdName = "ITdEventServiceInstanceEvent";
 					_typeDescriptor.QualifiedName = "TDEventServiceInstanceEvent";
 					_typeDescriptor.Description = @"This is used to describe timing description events related to events of a service.";

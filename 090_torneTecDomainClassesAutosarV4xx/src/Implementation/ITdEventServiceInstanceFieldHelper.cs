@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field must be assigned before the self-reference below, which reads it
 					// back instead of building a second descriptor.
-					_typeDescriptor = new TypeDescriptor(typeof(ITdEventServiceInstanceField));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ITdEventServiceInstanceField));
 					_typeDescriptor.XsdName = "ITdEventServiceInstanceField";
 					_typeDescriptor.QualifiedName = "TDEventServiceInstanceField";
 					_typeDescriptor.Description = @"This is used to describe timing description events related to fields of a service.";

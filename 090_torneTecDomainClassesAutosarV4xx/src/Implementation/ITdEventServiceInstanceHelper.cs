@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Assigned before the self-reference below, so that call returns this instance
 					// rather than constructing again.
-					_typeDescriptor = new TypeDescriptor(typeof(ITdEventServiceInstance));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ITdEventServiceInstance));
 					_typeDescriptor.XsdName = "ITdEventServiceInstance";
 					_typeDescriptor.QualifiedName = "TDEventServiceInstance";
 					_typeDescriptor.Description = @"This is the abstract parent class to describe specific timing description event types for service-oriented communication.";

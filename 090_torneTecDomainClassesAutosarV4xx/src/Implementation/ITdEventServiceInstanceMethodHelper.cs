@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned first so that the self-reference below reads it back
 					// instead of recursing.
-					_typeDescriptor = new TypeDescriptor(typeof(ITdEventServiceInstanceMethod));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ITdEventServiceInstanceMethod));
 					_typeDescriptor.XsdName = "ITdEventServiceInstanceMethod";
 					_typeDescriptor.QualifiedName = "TDEventServiceInstanceMethod";
 					_typeDescriptor.Description = @"This is used to describe timing description events related to methods of a service.";

@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Assigned before the self-reference below, which would otherwise re-enter
 					// this getter without end.
-					_typeDescriptor = new TypeDescriptor(typeof(ITdEventSwc));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ITdEventSwc));
 					_typeDescriptor.XsdName = "ITdEventSwc";
 					_typeDescriptor.QualifiedName = "TDEventSwc";
 					_typeDescriptor.Description = @"This is the abstract parent class to describe timing events at Software Component (SW-C) level.";

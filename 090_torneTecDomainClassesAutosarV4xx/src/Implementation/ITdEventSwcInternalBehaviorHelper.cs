@@ -23,7 +23,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field must be set before the self-reference below; that call reads it
 					// back instead of constructing a second descriptor.
-					_typeDescriptor = new TypeDescriptor(typeof(ITdEventSwcInternalBehavior));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ITdEventSwcInternalBehavior));
 					_typeDescriptor.XsdName = "ITdEventSwcInternalBehavior";
 					_typeDescriptor.QualifiedName = "TDEventSwcInternalBehavior";
 					_typeDescriptor.Description = @"This is used to describe timing events related to the SwcInternalBehavior of an AtomicSwComponentType.";

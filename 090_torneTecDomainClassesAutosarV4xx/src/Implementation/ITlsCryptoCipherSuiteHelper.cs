@@ -43,10 +43,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(ITlsCryptoCipherSuiteHelper.TypeDescriptor);
                     // The remaining entries list the base interfaces this type realizes, each
                     // taken from its own helper.
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                     // Each AddNew call appends one property descriptor. The properties are added
                     // in alphabetical order of Name, and a new property should keep that order.
@@ -55,7 +55,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor.XsdName = "AUTHENTICATION-REF";
                     propertyDescriptor.QualifiedName = "TlsCryptoCipherSuite.authentication";
                     propertyDescriptor.Description = "This reference identifies the crypto service primitive for the generation and verification of MACs.";
-                    propertyDescriptor.TypeDescriptors.Add(Autosar.V4xx.Implementation.ICryptoServicePrimitiveObjectRefHelper.TypeDescriptor);
+                    propertyDescriptor.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICryptoServicePrimitiveObjectRefHelper.TypeDescriptor);
                     // Lower 0 and upper 1 mean the property is optional and holds at most one
                     // value.
                     propertyDescriptor.LowerMultiplicity = 0;
@@ -66,7 +66,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor2.XsdName = "CERTIFICATE-REF";
                     propertyDescriptor2.QualifiedName = "TlsCryptoCipherSuite.certificate";
                     propertyDescriptor2.Description = "This reference identifies the applicable local certificate.";
-                    propertyDescriptor2.TypeDescriptors.Add(Autosar.V4xx.Implementation.ICryptoServiceCertificateObjectRefHelper.TypeDescriptor);
+                    propertyDescriptor2.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICryptoServiceCertificateObjectRefHelper.TypeDescriptor);
                     propertyDescriptor2.LowerMultiplicity = 0;
                     propertyDescriptor2.UpperMultiplicity = 1;
                     propertyDescriptor2.LifeCycleStatus = "valid";
@@ -93,7 +93,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor5.XsdName = "ELLIPTIC-CURVE-REFS";
                     propertyDescriptor5.QualifiedName = "TlsCryptoCipherSuite.ellipticCurve";
                     propertyDescriptor5.Description = "This references point to the properties of elliptic curves.";
-                    propertyDescriptor5.TypeDescriptors.Add(Autosar.V4xx.Implementation.ICryptoEllipticCurvePropsObjectRefHelper.TypeDescriptor);
+                    propertyDescriptor5.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICryptoEllipticCurvePropsObjectRefHelper.TypeDescriptor);
                     propertyDescriptor5.LowerMultiplicity = 0;
                     // int.MaxValue serves as "no upper limit", so this reference list may hold any
                     // number of entries, including none.
@@ -106,7 +106,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor6.Description = "This reference identifies the crypto service primitive for the execution of encryption.";
                     // Both the encryption and authentication references point at crypto service
                     // primitive references, so they share one target descriptor.
-                    propertyDescriptor6.TypeDescriptors.Add(Autosar.V4xx.Implementation.ICryptoServicePrimitiveObjectRefHelper.TypeDescriptor);
+                    propertyDescriptor6.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICryptoServicePrimitiveObjectRefHelper.TypeDescriptor);
                     propertyDescriptor6.LowerMultiplicity = 0;
                     propertyDescriptor6.UpperMultiplicity = 1;
                     propertyDescriptor6.LifeCycleStatus = "valid";
@@ -115,7 +115,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor7.XsdName = "KEY-EXCHANGE-AUTHENTICATION-REFS";
                     propertyDescriptor7.QualifiedName = "TlsCryptoCipherSuite.keyExchangeAuthentication";
                     propertyDescriptor7.Description = "This reference identifies the crypto service primitives for the generation and verification of signatures during the key exchange algorithm.";
-                    propertyDescriptor7.TypeDescriptors.Add(Autosar.V4xx.Implementation.ICryptoServicePrimitiveObjectRefHelper.TypeDescriptor);
+                    propertyDescriptor7.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICryptoServicePrimitiveObjectRefHelper.TypeDescriptor);
                     propertyDescriptor7.LowerMultiplicity = 0;
                     propertyDescriptor7.UpperMultiplicity = int.MaxValue;
                     propertyDescriptor7.LifeCycleStatus = "valid";
@@ -124,7 +124,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor8.XsdName = "KEY-EXCHANGE-REFS";
                     propertyDescriptor8.QualifiedName = "TlsCryptoCipherSuite.keyExchange";
                     propertyDescriptor8.Description = "This reference identifies the individual (i.e. per cipher suite) crypto service primitive for the execution of key exchange during the handshake phase.";
-                    propertyDescriptor8.TypeDescriptors.Add(Autosar.V4xx.Implementation.ICryptoServicePrimitiveObjectRefHelper.TypeDescriptor);
+                    propertyDescriptor8.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICryptoServicePrimitiveObjectRefHelper.TypeDescriptor);
                     propertyDescriptor8.LowerMultiplicity = 0;
                     propertyDescriptor8.UpperMultiplicity = int.MaxValue;
                     propertyDescriptor8.LifeCycleStatus = "valid";
@@ -135,7 +135,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The description text repeats the REMOVED marker so that tools showing only
                     // the description still warn users.
                     propertyDescriptor9.Description = "This reference identifies the applicable cryptographic key if the handshake is based on the existence of a pre-shared key (PSK) [LifeCycleStatus = REMOVED!!!]";
-                    propertyDescriptor9.TypeDescriptors.Add(Autosar.V4xx.Implementation.ICryptoServiceKeyObjectRefHelper.TypeDescriptor);
+                    propertyDescriptor9.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICryptoServiceKeyObjectRefHelper.TypeDescriptor);
                     propertyDescriptor9.LowerMultiplicity = 0;
                     propertyDescriptor9.UpperMultiplicity = 1;
                     // The property stays described with status "removed", so existing models that
@@ -158,7 +158,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor11.Description = "The aggregated TlsCryptoCipherSuiteProps provide details for the TLS Cipher Suite.";
                     // Reading the Props helper may build that descriptor now. This is how the
                     // cipher suite and its props descriptors are linked.
-                    propertyDescriptor11.TypeDescriptors.Add(Autosar.V4xx.Implementation.ITlsCryptoCipherSuitePropsHelper.TypeDescriptor);
+                    propertyDescriptor11.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ITlsCryptoCipherSuitePropsHelper.TypeDescriptor);
                     propertyDescriptor11.LowerMultiplicity = 0;
                     propertyDescriptor11.UpperMultiplicity = 1;
                     propertyDescriptor11.LifeCycleStatus = "valid";
@@ -167,7 +167,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor12.XsdName = "PSK-IDENTITY";
                     propertyDescriptor12.QualifiedName = "TlsCryptoCipherSuite.pskIdentity";
                     propertyDescriptor12.Description = "Pre-shared key identity shared during the handshake among the communication parties, to establish a TLS connection if the handshake is based on the existence of a pre-shared key.";
-                    propertyDescriptor12.TypeDescriptors.Add(Autosar.V4xx.Implementation.ITlsPskIdentityHelper.TypeDescriptor);
+                    propertyDescriptor12.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ITlsPskIdentityHelper.TypeDescriptor);
                     propertyDescriptor12.LowerMultiplicity = 0;
                     propertyDescriptor12.UpperMultiplicity = 1;
                     propertyDescriptor12.LifeCycleStatus = "valid";
@@ -176,7 +176,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor13.XsdName = "REMOTE-CERTIFICATE-REF";
                     propertyDescriptor13.QualifiedName = "TlsCryptoCipherSuite.remoteCertificate";
                     propertyDescriptor13.Description = "This reference identifies the applicable remote certificate.";
-                    propertyDescriptor13.TypeDescriptors.Add(Autosar.V4xx.Implementation.ICryptoServiceCertificateObjectRefHelper.TypeDescriptor);
+                    propertyDescriptor13.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICryptoServiceCertificateObjectRefHelper.TypeDescriptor);
                     propertyDescriptor13.LowerMultiplicity = 0;
                     propertyDescriptor13.UpperMultiplicity = 1;
                     propertyDescriptor13.LifeCycleStatus = "valid";
@@ -187,7 +187,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor14.Description = "This reference points to the properties of a TLS Signature Scheme.";
                     // Like the elliptic curve, key exchange and key exchange authentication
                     // references, this list has no upper limit.
-                    propertyDescriptor14.TypeDescriptors.Add(Autosar.V4xx.Implementation.ICryptoSignatureSchemeObjectRefHelper.TypeDescriptor);
+                    propertyDescriptor14.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICryptoSignatureSchemeObjectRefHelper.TypeDescriptor);
                     propertyDescriptor14.LowerMultiplicity = 0;
                     propertyDescriptor14.UpperMultiplicity = int.MaxValue;
                     propertyDescriptor14.LifeCycleStatus = "valid";

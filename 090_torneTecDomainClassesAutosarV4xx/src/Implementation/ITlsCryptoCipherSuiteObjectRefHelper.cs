@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.LifeCycleStatus = "valid";
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(ITlsCryptoCipherSuiteObjectRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                     Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
                     propertyDescriptor.Name = "Dest";
@@ -42,7 +42,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor.Description = "Attribute DEST.";
                     // Reading the cipher suite helper may build that whole descriptor, including
                     // the Props descriptor it links to.
-                    propertyDescriptor.TypeDescriptors.Add(Autosar.V4xx.Implementation.ITlsCryptoCipherSuiteHelper.TypeDescriptor);
+                    propertyDescriptor.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ITlsCryptoCipherSuiteHelper.TypeDescriptor);
                     // Lower and upper both 1, so every reference must carry exactly one
                     // destination.
                     propertyDescriptor.LowerMultiplicity = 1;

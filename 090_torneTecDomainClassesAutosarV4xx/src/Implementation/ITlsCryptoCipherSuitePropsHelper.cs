@@ -31,10 +31,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.IsInterface = true;
                     _typeDescriptor.LifeCycleStatus = "valid";
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(ITlsCryptoCipherSuitePropsHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                     Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
                     propertyDescriptor.Name = "TcpIpTlsUseSecurityExtensionForceEncryptThenMac";

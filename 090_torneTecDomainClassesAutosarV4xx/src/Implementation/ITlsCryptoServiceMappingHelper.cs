@@ -34,12 +34,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // This type also realizes the general crypto service mapping interface and the
                     // variation point interface (line 291), unlike the cipher suite type.
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(ICryptoServiceMappingHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
                     Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
                     propertyDescriptor.Name = "KeyExchangeRefs";
                     propertyDescriptor.XsdName = "KEY-EXCHANGE-REFS";
@@ -47,7 +47,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // Key exchange primitives listed here apply to every aggregated cipher suite.
                     // A single cipher suite can add its own through its KeyExchangeRefs.
                     propertyDescriptor.Description = "This reference identifies the shared(i.e. applicable for each of the aggregated cipher suites) crypto service primitive for the execution of key exchange during the handshake phase.";
-                    propertyDescriptor.TypeDescriptors.Add(Autosar.V4xx.Implementation.ICryptoServicePrimitiveObjectRefHelper.TypeDescriptor);
+                    propertyDescriptor.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICryptoServicePrimitiveObjectRefHelper.TypeDescriptor);
                     propertyDescriptor.LowerMultiplicity = 0;
                     propertyDescriptor.UpperMultiplicity = int.MaxValue;
                     propertyDescriptor.LifeCycleStatus = "valid";
@@ -58,7 +58,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor2.Description = "This aggregation represents the collection of supported cipher suites.";
                     // This is an aggregation, not a reference: it holds cipher suites directly,
                     // with no upper limit.
-                    propertyDescriptor2.TypeDescriptors.Add(Autosar.V4xx.Implementation.ITlsCryptoCipherSuiteHelper.TypeDescriptor);
+                    propertyDescriptor2.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ITlsCryptoCipherSuiteHelper.TypeDescriptor);
                     propertyDescriptor2.LowerMultiplicity = 0;
                     propertyDescriptor2.UpperMultiplicity = int.MaxValue;
                     propertyDescriptor2.LifeCycleStatus = "valid";

@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.LifeCycleStatus = "valid";
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(ITlsCryptoServiceMappingObjectRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                     Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
                     propertyDescriptor.Name = "Dest";
@@ -40,7 +40,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptor.Description = "Attribute DEST.";
                     // Reading the mapping helper may build the cipher suite and props descriptors
                     // as well.
-                    propertyDescriptor.TypeDescriptors.Add(Autosar.V4xx.Implementation.ITlsCryptoServiceMappingHelper.TypeDescriptor);
+                    propertyDescriptor.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ITlsCryptoServiceMappingHelper.TypeDescriptor);
                     // Exactly one destination is required on every mapping reference.
                     propertyDescriptor.LowerMultiplicity = 1;
                     propertyDescriptor.UpperMultiplicity = 1;

@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field is assigned before the self-add, so that read returns this
 					// instance rather than recursing.
-					_typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ITlsDeployment));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ITlsDeployment));
 					_typeDescriptor.XsdName = "ITlsDeployment";
 					_typeDescriptor.QualifiedName = "TlsDeployment";
 					_typeDescriptor.Description = @"The meta-class represents the ability to define a deployment of the TLS communication protocol configuration settings to crypto module entities.";

@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The field must be assigned before anything reads TypeDescriptor again. The
 					// next lines add TypeDescriptor to its own list, and that read has to find a
 					// non-null field. Otherwise the getter would call itself without end.
-					_typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ITlsIamRemoteSubject));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ITlsIamRemoteSubject));
 					// XsdName keeps the interface name with its "I" prefix. QualifiedName uses the
 					// model name without the prefix, so the two values differ by design.
 					_typeDescriptor.XsdName = "ITlsIamRemoteSubject";

@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field must be assigned before the self-reference below, because that
 					// read of TypeDescriptor has to find the cached instance.
-					_typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ITlsJobMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ITlsJobMapping));
 					_typeDescriptor.XsdName = "ITlsJobMapping";
 					_typeDescriptor.QualifiedName = "TlsJobMapping";
 					_typeDescriptor.Description = @"This meta-class allows to map a TlsJobRequirement to a concrete crypto job that will fulfill the JobRequirement. The crypto job represents a call to a specific routine that implements a crypto function and that uses a specific key and refers to a specific primitive as a formal representation of the crypto algorithm.";

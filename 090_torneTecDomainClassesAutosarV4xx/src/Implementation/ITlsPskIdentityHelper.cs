@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field must be set before TypeDescriptor is read again two lines below.
 					// That read returns this same instance.
-					_typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ITlsPskIdentity));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ITlsPskIdentity));
 					_typeDescriptor.XsdName = "ITlsPskIdentity";
 					_typeDescriptor.QualifiedName = "TlsPskIdentity";
 					_typeDescriptor.Description = @"This element is used to describe the pre-shared key shared during the handshake among the communication parties, to establish a TLS connection if the handshake is based on the existence of a pre-shared key.";

@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field has to be assigned before the self-add below. Otherwise that read
 					// of TypeDescriptor would build the descriptor again, without end.
-					_typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ITlsSecureComProps));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ITlsSecureComProps));
 					_typeDescriptor.XsdName = "ITlsSecureComProps";
 					_typeDescriptor.QualifiedName = "TlsSecureComProps";
 					_typeDescriptor.Description = @"Configuration of the Transport Layer Security protocol (TLS).";

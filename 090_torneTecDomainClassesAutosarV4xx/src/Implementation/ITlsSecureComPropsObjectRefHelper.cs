@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The field must be assigned before the self-add below reads TypeDescriptor
 					// again.
-					_typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ITlsSecureComPropsObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.ITlsSecureComPropsObjectRef));
 					_typeDescriptor.XsdName = "ITlsSecureComPropsObjectRef";
 					// The qualified name ends in "Ref", while the XsdName ends in "ObjectRef".
 					_typeDescriptor.QualifiedName = "TlsSecureComPropsRef";

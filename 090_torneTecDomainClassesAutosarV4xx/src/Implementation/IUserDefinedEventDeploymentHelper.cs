@@ -34,11 +34,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// self-reference below return this instance rather than starting another
 					// build.
 					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IUserDefinedEventDeployment));
-					((TypeDescriptor)_typeDescriptor).XsdName = "IUserDefinedEventDeployment";
-					((TypeDescriptor)_typeDescriptor).QualifiedName = "UserDefinedEventDeployment";
-					((TypeDescriptor)_typeDescriptor).Description = "UserDefined configuration settings for an Event.";
-					((TypeDescriptor)_typeDescriptor).IsInterface = true;
-					((TypeDescriptor)_typeDescriptor).LifeCycleStatus = "valid";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).XsdName = "IUserDefinedEventDeployment";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).QualifiedName = "UserDefinedEventDeployment";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).Description = "UserDefined configuration settings for an Event.";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).IsInterface = true;
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).LifeCycleStatus = "valid";
 					// The own type is listed first, followed by the base interfaces from the most
 					// specific to the most general.
 					_typeDescriptor.RealizedInterfaceDescriptors.Add((torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor)TypeDescriptor);

@@ -35,11 +35,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// self-reference added below reads this same instance instead of recursing
 					// into a new build.
 					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IUserDefinedEventDeployment_EventReceptionDefaultValue));
-					((TypeDescriptor)_typeDescriptor).XsdName = "IUserDefinedEventDeployment_EventReceptionDefaultValue";
-					((TypeDescriptor)_typeDescriptor).QualifiedName = "IUserDefinedEventDeployment_EventReceptionDefaultValue";
-					((TypeDescriptor)_typeDescriptor).Description = "Interface for the elements in a choice collection. Valid element types are:     ApplicationAssocMapValueSpecification     ApplicationRuleBasedValueSpecification     ApplicationValueSpecification     ArrayValueSpecification     CompositeRuleBasedValueSpecification     ConstantReference     NotAvailableValueSpecification     NumericalRuleBasedValueSpecification     NumericalValueSpecification     RecordValueSpecification     ReferenceValueSpecification     TextValueSpecification";
-					((TypeDescriptor)_typeDescriptor).IsInterface = true;
-					((TypeDescriptor)_typeDescriptor).LifeCycleStatus = "valid";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).XsdName = "IUserDefinedEventDeployment_EventReceptionDefaultValue";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).QualifiedName = "IUserDefinedEventDeployment_EventReceptionDefaultValue";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).Description = "Interface for the elements in a choice collection. Valid element types are:     ApplicationAssocMapValueSpecification     ApplicationRuleBasedValueSpecification     ApplicationValueSpecification     ArrayValueSpecification     CompositeRuleBasedValueSpecification     ConstantReference     NotAvailableValueSpecification     NumericalRuleBasedValueSpecification     NumericalValueSpecification     RecordValueSpecification     ReferenceValueSpecification     TextValueSpecification";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).IsInterface = true;
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).LifeCycleStatus = "valid";
 					// The descriptor lists itself as the first realized interface; consumers
 					// walking this list see the element's own type as well as its bases.
 					_typeDescriptor.RealizedInterfaceDescriptors.Add((torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor)TypeDescriptor);

@@ -33,11 +33,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The field is set before the lists are filled, so the self-entry and any
 					// descriptor that refers back to this type get this instance.
 					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IUserDefinedFieldDeployment));
-					((TypeDescriptor)_typeDescriptor).XsdName = "IUserDefinedFieldDeployment";
-					((TypeDescriptor)_typeDescriptor).QualifiedName = "UserDefinedFieldDeployment";
-					((TypeDescriptor)_typeDescriptor).Description = "UserDefined configuration settings for a Field.";
-					((TypeDescriptor)_typeDescriptor).IsInterface = true;
-					((TypeDescriptor)_typeDescriptor).LifeCycleStatus = "valid";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).XsdName = "IUserDefinedFieldDeployment";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).QualifiedName = "UserDefinedFieldDeployment";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).Description = "UserDefined configuration settings for a Field.";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).IsInterface = true;
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).LifeCycleStatus = "valid";
 					// The own descriptor is the first realized interface, then the chain of
 					// inherited interfaces.
 					_typeDescriptor.RealizedInterfaceDescriptors.Add((torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor)TypeDescriptor);

@@ -33,11 +33,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// Assigning before the list is filled lets the self-reference on the next line
 					// read this same object.
 					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IUserDefinedGlobalTimeMaster));
-					((TypeDescriptor)_typeDescriptor).XsdName = "IUserDefinedGlobalTimeMaster";
-					((TypeDescriptor)_typeDescriptor).QualifiedName = "UserDefinedGlobalTimeMaster";
-					((TypeDescriptor)_typeDescriptor).Description = "This represents the specialization of the GlobalTimeMaster for user defined communication.";
-					((TypeDescriptor)_typeDescriptor).IsInterface = true;
-					((TypeDescriptor)_typeDescriptor).LifeCycleStatus = "valid";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).XsdName = "IUserDefinedGlobalTimeMaster";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).QualifiedName = "UserDefinedGlobalTimeMaster";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).Description = "This represents the specialization of the GlobalTimeMaster for user defined communication.";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).IsInterface = true;
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).LifeCycleStatus = "valid";
 					// The own type comes first, then the general master interface and its
 					// inherited base interfaces.
 					_typeDescriptor.RealizedInterfaceDescriptors.Add((torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor)TypeDescriptor);

@@ -33,11 +33,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// Assigning before the list is filled lets the self-reference on the next line
 					// read this same object.
 					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IUserDefinedGlobalTimeSlave));
-					((TypeDescriptor)_typeDescriptor).XsdName = "IUserDefinedGlobalTimeSlave";
-					((TypeDescriptor)_typeDescriptor).QualifiedName = "UserDefinedGlobalTimeSlave";
-					((TypeDescriptor)_typeDescriptor).Description = "This represents the specialization of the GlobalTimeSlave for user defined communication.";
-					((TypeDescriptor)_typeDescriptor).IsInterface = true;
-					((TypeDescriptor)_typeDescriptor).LifeCycleStatus = "valid";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).XsdName = "IUserDefinedGlobalTimeSlave";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).QualifiedName = "UserDefinedGlobalTimeSlave";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).Description = "This represents the specialization of the GlobalTimeSlave for user defined communication.";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).IsInterface = true;
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).LifeCycleStatus = "valid";
 					// The own type comes first, then the general slave interface and its inherited
 					// base interfaces.
 					_typeDescriptor.RealizedInterfaceDescriptors.Add((torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor)TypeDescriptor);

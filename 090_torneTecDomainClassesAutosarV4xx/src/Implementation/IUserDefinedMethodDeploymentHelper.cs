@@ -33,11 +33,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// Assigned before the list is filled, so the self-entry below uses this
 					// instance.
 					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IUserDefinedMethodDeployment));
-					((TypeDescriptor)_typeDescriptor).XsdName = "IUserDefinedMethodDeployment";
-					((TypeDescriptor)_typeDescriptor).QualifiedName = "UserDefinedMethodDeployment";
-					((TypeDescriptor)_typeDescriptor).Description = "UserDefined configuration settings for a Method.";
-					((TypeDescriptor)_typeDescriptor).IsInterface = true;
-					((TypeDescriptor)_typeDescriptor).LifeCycleStatus = "valid";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).XsdName = "IUserDefinedMethodDeployment";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).QualifiedName = "UserDefinedMethodDeployment";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).Description = "UserDefined configuration settings for a Method.";
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).IsInterface = true;
+					((torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor)_typeDescriptor).LifeCycleStatus = "valid";
 					// The own type is listed first, then the service method deployment interface
 					// and its base interfaces.
 					_typeDescriptor.RealizedInterfaceDescriptors.Add((torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor)TypeDescriptor);

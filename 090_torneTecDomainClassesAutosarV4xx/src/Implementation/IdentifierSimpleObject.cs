@@ -104,7 +104,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			  // synchronized, so concurrent first reads can each build one.
 			  if (_typeDescriptor == null)
 			  {
-				  _typeDescriptor = new TypeDescriptor(typeof(IdentifierSimpleObject));
+				  _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IdentifierSimpleObject));
 				  _typeDescriptor.XsdName = "IdentifierSimpleObject";
 				  // The qualified name is the simple type's name, not the wrapper class name.
 				  _typeDescriptor.QualifiedName = "IdentifierSimple";

@@ -442,7 +442,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			  {
 				  // The descriptor is created lazily without locking, the same pattern as the
 				  // other types.
-				  _typeDescriptor = new TypeDescriptor(typeof(IdraleZaElementObjectRef));
+				  _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IdraleZaElementObjectRef));
 				  _typeDescriptor.XsdName = "IdraleZaElementObjectRef";
 				  _typeDescriptor.QualifiedName = "IdraleZaElementObjectRef";
 				  _typeDescriptor.Description = "Object reference class. Valid target types are:     IdsmInstance     IdsmProperties     SecurityEventContextDataDefinition     SecurityEventContextMappingApplication     SecurityEventContextMappingBswModule     SecurityEventContextMappingCommConnector     SecurityEventContextMappingFunctionalCluster     SecurityEventDefinition     SecurityEventFilterChain     SecurityEventReportInstanceDefinition     SecurityEventReportInstanceValue";

@@ -137,7 +137,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
             // The descriptor is built once on first access and cached in a static field; two
             // threads racing here may each build one, and the last assignment wins.
-            get { return _typeDescriptor ?? (_typeDescriptor = new TypeDescriptor(typeof(IdraleZaElementRefConditional))
+            get { return _typeDescriptor ?? (_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IdraleZaElementRefConditional))
             {
                 XsdName = "IDS-COMMON-ELEMENT-REF-CONDITIONAL",
                 QualifiedName = "IdraleZaElement",

@@ -171,7 +171,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// </summary>
         public static ITypeDescriptor TypeDescriptor
         {
-            get { return _typeDescriptor ?? (_typeDescriptor = new TypeDescriptor(typeof(IdsDesign))
+            get { return _typeDescriptor ?? (_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IdsDesign))
             {
                 XsdName = "IDS-DESIGN",
                 QualifiedName = "IdsDesign",

@@ -186,7 +186,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // access, more than one instance may be created, and the last assignment is the one kept.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IdsMgrNeeds));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Implementation.IdsMgrNeeds));
           _typeDescriptor.XsdName = "IDS-MGR-NEEDS";
           _typeDescriptor.QualifiedName = "IdsMgrNeeds";
           _typeDescriptor.Description = "This meta-class is used to indicate that the enclosing SwcServiceDependency represents a service use case for the Intrusion Detection System Manager. [LifeCycleStatus = DRAFT!!!]";

@@ -378,7 +378,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// all instances share.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(IdsmQualifiedEventReceiverInterface));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IdsmQualifiedEventReceiverInterface));
 
 					// initialize metaProperties
 					_typeDescriptor.XsdName = "IDSM-QUALIFIED-EVENT-RECEIVER-INTERFACE";

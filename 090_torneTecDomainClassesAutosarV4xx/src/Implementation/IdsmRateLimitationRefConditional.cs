@@ -159,7 +159,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // return the cached object.
         if (_typeDescriptor == null)
 				{
-          _typeDescriptor = new TypeDescriptor(typeof (IdsmRateLimitationRefConditional));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (IdsmRateLimitationRefConditional));
 					_typeDescriptor.XsdName = "IDSM-RATE-LIMITATION-REF-CONDITIONAL";
           _typeDescriptor.QualifiedName = "IdsmRateLimitation";
           _typeDescriptor.Description = @"This element was generated/modified due to an atpVariation stereotype.";

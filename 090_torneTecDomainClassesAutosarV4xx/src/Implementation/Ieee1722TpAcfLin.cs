@@ -312,7 +312,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               // RealizedInterfaceDescriptors and PropertyDescriptors are filled once, when the
               // descriptor is first built; later calls return the cached object.
-              _typeDescriptor = new TypeDescriptor( typeof(Ieee1722TpAcfLin) );
+              _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof(Ieee1722TpAcfLin) );
               _typeDescriptor.XsdName = "IEEE-1722-TP-ACF-LIN";
               _typeDescriptor.QualifiedName = "IEEE1722TpAcfLin";
               _typeDescriptor.Description = "ACF IEEE1722Tp bus used for LIN transport. [LifeCycleStatus = CANDIDATE!!!]";

@@ -283,7 +283,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // one, and the last write wins.
             if (_typeDescriptor == null)
             {
-               _typeDescriptor = new TypeDescriptor(typeof(Ieee1722TpAcfLinPart)); 
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(Ieee1722TpAcfLinPart)); 
                _typeDescriptor.XsdName = @"IEEE-1722-TP-ACF-LIN-PART"; 
                _typeDescriptor.QualifiedName = @"IEEE1722TpAcfLinPart"; 
                _typeDescriptor.Description = @"Definition of one LIN part transported over the IEEE1722Tp channel. [LifeCycleStatus = CANDIDATE!!!]"; 

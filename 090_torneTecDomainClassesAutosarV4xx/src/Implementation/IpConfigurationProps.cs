@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // The field is assigned first so that the self-reference among the realized interfaces
           // returns this instance.
-          _typeDescriptor = new TypeDescriptor(typeof(IIpv4ArpProps)); // $CodeRuleAbortSpecificIndexerRuleChecking = Helper Zuweisung (case ignored)
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIpv4ArpProps)); // $CodeRuleAbortSpecificIndexerRuleChecking = Helper Zuweisung (case ignored)
                                                                        // $CodeRuleAbortSpecificIndexerRuleChecking : generated Code (case ignored)
           _typeDescriptor.XsdName = @"IIpv4ArpProps";
           _typeDescriptor.QualifiedName = @"Ipv4ArpProps";
@@ -102,7 +102,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // The field is assigned before the self-reference below, so the getter returns this
           // instance rather than recursing.
-          _typeDescriptor = new TypeDescriptor(typeof(IIpv4AutoIpProps)); // $CodeRuleAbortSpecificIndexerRuleChecking = Helper Zuweisung (case ignored)
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIpv4AutoIpProps)); // $CodeRuleAbortSpecificIndexerRuleChecking = Helper Zuweisung (case ignored)
                                                                           // $CodeRuleAbortSpecificIndexerRuleChecking : generated Code (case ignored)
           _typeDescriptor.XsdName = @"IIpv4AutoIpProps";
           _typeDescriptor.QualifiedName = @"Ipv4AutoIpProps";

@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // The field is assigned before any other step so that the self-reference below and any
           // helper that points back here get this same, partly built descriptor. If this
           // assignment moved after those calls, the getter would recurse without end.
-          _typeDescriptor = new TypeDescriptor(typeof(IIpSecRule)); // $CodeRuleAbortSpecificIndexerRuleChecking = Helper Zuweisung (case ignored)
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIpSecRule)); // $CodeRuleAbortSpecificIndexerRuleChecking = Helper Zuweisung (case ignored)
                                                                     // $CodeRuleAbortSpecificIndexerRuleChecking : generated Code (case ignored)
           _typeDescriptor.XsdName = @"IIpSecRule";
           // The qualified name follows the schema model's spelling, IPSecRule. It is not the .NET
@@ -241,7 +241,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // The field is assigned first so that the self-reference below, and the rule descriptor
           // it points to, resolve to this instance without recursing.
-          _typeDescriptor = new TypeDescriptor(typeof(IIpSecRuleObjectRef)); // $CodeRuleAbortSpecificIndexerRuleChecking = Helper Zuweisung (case ignored)
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIpSecRuleObjectRef)); // $CodeRuleAbortSpecificIndexerRuleChecking = Helper Zuweisung (case ignored)
                                                                              // $CodeRuleAbortSpecificIndexerRuleChecking : generated Code (case ignored)
           _typeDescriptor.XsdName = @"IIpSecRuleObjectRef";
           _typeDescriptor.QualifiedName = @"IpSecRuleRef";

@@ -108,7 +108,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// same time could each build one, and the last assignment wins.
 				if (object.ReferenceEquals(_typeDescriptor, null))
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(LPlainText));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(LPlainText));
 					_typeDescriptor.XsdName = "L-PLAIN-TEXT";
 					_typeDescriptor.QualifiedName = "LPlainText";
 					_typeDescriptor.Description = "This represents plain string in one particular language. The language is denoted in the attribute l.";

@@ -97,7 +97,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // threads may each build a descriptor on first access.
         if (_typeDescriptor == null)
         {
-      _typeDescriptor = new TypeDescriptor(typeof(LVerbatim));
+      _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(LVerbatim));
           _typeDescriptor.XsdName = "L-VERBATIM";
           _typeDescriptor.QualifiedName = "LVerbatim";
           _typeDescriptor.Description = "MixedContentForVerbatim in one particular language. The language is denoted in the attribute l.";

@@ -254,7 +254,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // Built once and cached in a static field without locking, so two threads on first
           // access may each build a descriptor and one instance is kept.
-          _typeDescriptor = new TypeDescriptor(typeof(Limit));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(Limit));
 
           #region Basic attributes of this type
 

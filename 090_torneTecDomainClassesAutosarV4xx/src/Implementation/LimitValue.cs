@@ -103,7 +103,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(LimitValue));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(LimitValue));
 
           #region Basic attributes of this type
 

@@ -763,7 +763,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 							// Every unexpected node goes to the shared handler. The loop relies on
 							// that handler advancing the reader; otherwise this loop would never
 							// end.
-							Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, @"COMM-CONNECTORS");
+							torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, @"COMM-CONNECTORS");
 						}
 					}
 				}
@@ -806,7 +806,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 						}
 						else
 						{
-							Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, @"FRAME-TRIGGERINGS");
+							torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, @"FRAME-TRIGGERINGS");
 						}
 					}
 				}
@@ -830,7 +830,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 						}
 						else
 						{
-							Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, @"I-SIGNAL-TRIGGERINGS");
+							torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, @"I-SIGNAL-TRIGGERINGS");
 						}
 					}
 				}
@@ -854,7 +854,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 						}
 						else
 						{
-							Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, @"MANAGED-PHYSICAL-CHANNEL-REFS");
+							torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, @"MANAGED-PHYSICAL-CHANNEL-REFS");
 						}
 					}
 				}
@@ -878,7 +878,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 						}
 						else
 						{
-							Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, @"PDU-TRIGGERINGS");
+							torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, @"PDU-TRIGGERINGS");
 						}
 					}
 				}
@@ -898,7 +898,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 				{
 					xmlReader.Read();
 					// The reader must be on a text node before its content is parsed as a double.
-					Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, @"BUS-IDLE-TIMEOUT-PERIOD");
+					torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, @"BUS-IDLE-TIMEOUT-PERIOD");
 					// The text is parsed by the XmlReader using XML number rules, which do not
 					// depend on the current culture. Assigning it through the property also sets
 					// HasBusIdleTimeoutPeriod. An empty element leaves the flag unchanged.
@@ -924,7 +924,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 						}
 						else
 						{
-							Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, @"SCHEDULE-TABLES");
+							torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, @"SCHEDULE-TABLES");
 						}
 					}
 				}

@@ -272,7 +272,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(LogAndTraceMessageCollectionSet));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(LogAndTraceMessageCollectionSet));
           _typeDescriptor.XsdName = "LOG-AND-TRACE-MESSAGE-COLLECTION-SET";
           _typeDescriptor.QualifiedName = "LogAndTraceMessageCollectionSet";
           _typeDescriptor.Description = @"Collection of DltMessages";

@@ -106,7 +106,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(LogAndTraceMessageCollectionSetObjectRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(LogAndTraceMessageCollectionSetObjectRef));
           _typeDescriptor.XsdName = "LogAndTraceMessageCollectionSetObjectRef";
           _typeDescriptor.QualifiedName = "LogAndTraceMessageCollectionSetObjectRef";
           _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

@@ -60,7 +60,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-      _typeDescriptor = new TypeDescriptor(typeof(MacAddressStringObject));
+      _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(MacAddressStringObject));
           _typeDescriptor.XsdName = "MacAddressStringObject";
           // The qualified name MacAddressString differs from the XSD name MacAddressStringObject;
           // callers looking types up by name must use the right one.

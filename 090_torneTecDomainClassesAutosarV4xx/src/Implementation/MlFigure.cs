@@ -491,7 +491,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // The static descriptor is built on first use and then reused for every instance.
             if (_typeDescriptor == null)
             {
-               _typeDescriptor = new TypeDescriptor(typeof(MlFigure));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(MlFigure));
                _typeDescriptor.XsdName = "ML-FIGURE";
                _typeDescriptor.QualifiedName = "MlFigure";
                _typeDescriptor.Description = "This metaclass represents the ability to embed a figure.";

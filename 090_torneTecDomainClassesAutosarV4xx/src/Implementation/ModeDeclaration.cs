@@ -275,7 +275,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// build a descriptor, and the last assignment wins.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(ModeDeclaration));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ModeDeclaration));
 					_typeDescriptor.XsdName = "MODE-DECLARATION";
 					_typeDescriptor.QualifiedName = "ModeDeclaration";
 					_typeDescriptor.Description = "Declaration of one Mode. The name and semantics of a specific mode is not defined in the meta-model.";

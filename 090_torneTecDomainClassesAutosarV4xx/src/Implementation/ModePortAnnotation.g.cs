@@ -142,7 +142,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(ModePortAnnotation));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ModePortAnnotation));
 
                     _typeDescriptor.XsdName = "MODE-PORT-ANNOTATION";
 

@@ -100,7 +100,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // two threads may each build one on first use.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(MultiLanguageOverviewParagraph));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(MultiLanguageOverviewParagraph));
                     _typeDescriptor.XsdName = "MULTI-LANGUAGE-OVERVIEW-PARAGRAPH";
                     _typeDescriptor.QualifiedName = "MultiLanguageOverviewParagraph";
                     _typeDescriptor.Description = @"This is the content of a multilingual paragraph in an overview item.";

@@ -243,7 +243,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(MultiLanguageParagraph));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(MultiLanguageParagraph));
                     _typeDescriptor.XsdName = "MULTI-LANGUAGE-PARAGRAPH";
                     _typeDescriptor.QualifiedName = "MultiLanguageParagraph";
                     _typeDescriptor.Description = @"This is the content model of a multilingual paragraph in a documentation.";

@@ -85,7 +85,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Built lazily and cached statically, with no locking.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(MultiLanguagePlainText));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(MultiLanguagePlainText));
                     _typeDescriptor.XsdName = "MULTI-LANGUAGE-PLAIN-TEXT";
                     _typeDescriptor.QualifiedName = "MultiLanguagePlainText";
                     _typeDescriptor.Description = @"This is a multilingual plaint Text.It is intended to be rendered as a paragraph.";

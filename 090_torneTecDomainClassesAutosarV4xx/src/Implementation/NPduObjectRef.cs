@@ -91,7 +91,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // not synchronized.
             if ( _typeDescriptor == null )
             {
-               _typeDescriptor = new TypeDescriptor( typeof( NPduObjectRef ) );
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof( NPduObjectRef ) );
                _typeDescriptor.XsdName = "NPduObjectRef";
                _typeDescriptor.QualifiedName = "NPduObjectRef";
 

@@ -77,7 +77,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // all instances.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(NetworkSegmentIdentification));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(NetworkSegmentIdentification));
           _typeDescriptor.XsdName = "NETWORK-SEGMENT-IDENTIFICATION";
           _typeDescriptor.QualifiedName = "NetworkSegmentIdentification";
           _typeDescriptor.Description = @"This meta-class represents the ability to identify the PhysicalChannel on a system scope in a numerical way. One possible application of this approach is the Time Validation.";

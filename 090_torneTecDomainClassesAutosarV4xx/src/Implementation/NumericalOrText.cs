@@ -141,7 +141,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if ( _typeDescriptor == null )
             {
-               _typeDescriptor = new TypeDescriptor( typeof( NumericalOrText ) );
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof( NumericalOrText ) );
                _typeDescriptor.XsdName = "NUMERICAL-OR-TEXT";
                _typeDescriptor.QualifiedName = "NumericalOrText";
                _typeDescriptor.Description = @"This meta-class represents the ability to yield either a numerical or a string. A typical use case is that two or more instances of this meta-class are aggregated with a VariationPoint where some instances yield strings while other instances yield numerical depending on the resolution of the binding expression.";

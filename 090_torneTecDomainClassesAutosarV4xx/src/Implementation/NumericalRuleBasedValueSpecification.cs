@@ -160,7 +160,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if ( _typeDescriptor == null )
             {
-               _typeDescriptor = new TypeDescriptor( typeof( NumericalRuleBasedValueSpecification ) );
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof( NumericalRuleBasedValueSpecification ) );
                _typeDescriptor.XsdName = "NUMERICAL-RULE-BASED-VALUE-SPECIFICATION";
                _typeDescriptor.QualifiedName = "NumericalRuleBasedValueSpecification";
                _typeDescriptor.Description = @"This meta-class is used to support a rule-based initialization approach for data types with an array-nature (ImplementationDataType of category ARRAY).";

@@ -697,7 +697,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // assignment wins.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(NvBlockNeeds));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(NvBlockNeeds));
                     _typeDescriptor.XsdName = "NV-BLOCK-NEEDS";
                     _typeDescriptor.QualifiedName = "NvBlockNeeds";
 					_typeDescriptor.Description = "Specifies the abstract needs on the configuration of a single NVRAM Block.";

@@ -79,7 +79,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof (PduTriggeringObjectRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (PduTriggeringObjectRef));
           _typeDescriptor.XsdName = "PduTriggeringObjectRef";
           _typeDescriptor.QualifiedName = "PduTriggeringObjectRef";
           _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

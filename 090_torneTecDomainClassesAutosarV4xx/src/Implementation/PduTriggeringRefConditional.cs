@@ -112,7 +112,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof (PduTriggeringRefConditional));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (PduTriggeringRefConditional));
           _typeDescriptor.XsdName = "PDU-TRIGGERING-REF-CONDITIONAL";
           _typeDescriptor.QualifiedName = "PduTriggering";
           _typeDescriptor.Description = "This element was generated/modified due to an atpVariation stereotype.";

@@ -262,7 +262,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The descriptor lists the interfaces and properties used by name-based
 					// property access. VariationPoint comes from IHasVariationPoint, and the three
 					// references come from this type's own interface.
-					_typeDescriptor = new TypeDescriptor(typeof(PersistencyDeploymentToDltLogSinkMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PersistencyDeploymentToDltLogSinkMapping));
 					_typeDescriptor.XsdName = "PERSISTENCY-DEPLOYMENT-TO-DLT-LOG-SINK-MAPPING";
 					_typeDescriptor.QualifiedName = "PersistencyDeploymentToDltLogSinkMapping";
 					_typeDescriptor.Description = "This meta-class represents the ability to define a mapping between the PersistencyDeployment and a DltLogSink.";

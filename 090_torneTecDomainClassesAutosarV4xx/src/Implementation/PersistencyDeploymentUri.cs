@@ -73,7 +73,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(PersistencyDeploymentUri));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PersistencyDeploymentUri));
 					_typeDescriptor.XsdName = "PERSISTENCY-DEPLOYMENT-URI";
 					_typeDescriptor.QualifiedName = "PersistencyDeploymentUri";
 					_typeDescriptor.Description = "This meta-class represents the ability to contain URIs relevant for the persistency deployment.";

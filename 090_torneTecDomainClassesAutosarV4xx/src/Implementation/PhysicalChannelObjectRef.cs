@@ -312,7 +312,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // and the last assignment is the one kept.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(PhysicalChannelObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PhysicalChannelObjectRef));
                     _typeDescriptor.XsdName = "PhysicalChannelObjectRef";
                     _typeDescriptor.QualifiedName = "PhysicalChannelObjectRef";
                     _typeDescriptor.Description = "Object reference class. Valid target types are:     CanPhysicalChannel     EthernetPhysicalChannel     FlexrayPhysicalChannel     LinPhysicalChannel     TtcanPhysicalChannel     UserDefinedPhysicalChannel";

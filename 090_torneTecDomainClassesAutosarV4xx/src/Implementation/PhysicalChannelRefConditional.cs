@@ -190,7 +190,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(PhysicalChannelRefConditional));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PhysicalChannelRefConditional));
                     // XsdName is the XML element name, while QualifiedName is a different, shorter
                     // name. The two are not interchangeable.
                     _typeDescriptor.XsdName = "PHYSICAL-CHANNEL-REF-CONDITIONAL";

@@ -123,7 +123,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // locked, so two threads calling it for the first time may each build one.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(PlatformHealthManagementContribution));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PlatformHealthManagementContribution));
                     _typeDescriptor.XsdName = "PLATFORM-HEALTH-MANAGEMENT-CONTRIBUTION";
                     _typeDescriptor.QualifiedName = "PlatformHealthManagementContribution";
                     _typeDescriptor.Description = "This element defines a contribution to the Platform Health Management.";

@@ -619,7 +619,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// The descriptor is built once on first access and then shared by all instances.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(PncMapping));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PncMapping));
 					_typeDescriptor.XsdName = "PNC-MAPPING";
 					_typeDescriptor.QualifiedName = "PncMapping";
 					_typeDescriptor.Description = "begin restrict to CP Describes a mapping between one or several Virtual Function Clusters onto Partial Network Clusters. A Virtual Function Cluster is realized by a PortGroup. A Partial Network Cluster is realized by one or more IPduGroups. end restrict to CP begin restrict to AP Describes a mapping between one or several Virtual Function Clusters onto Partial Network Clusters. A Virtual Function Cluster is realized by a PortGroup. A Partial Network Cluster is realized by one or more ServiceInstances. end restrict to AP";

@@ -505,7 +505,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // Built once and cached. The realized interfaces and property descriptors are
                     // appended in a fixed order, and that order is the order in which metadata
                     // consumers list them.
-                    _typeDescriptor = new TypeDescriptor(typeof (PortElementToCommunicationResourceMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (PortElementToCommunicationResourceMapping));
                     _typeDescriptor.XsdName = "PORT-ELEMENT-TO-COMMUNICATION-RESOURCE-MAPPING";
                     _typeDescriptor.QualifiedName = "PortElementToCommunicationResourceMapping";
                     _typeDescriptor.Description = "This meta class maps a communication resource to CP Software Clusters. In this case the kind of PortPrototype specified whether the Software Cluster has to provide or to require the resource.";

@@ -119,7 +119,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // Built lazily on first access and cached in a static field; concurrent first calls may
           // each build a descriptor.
-          _typeDescriptor = new TypeDescriptor(typeof(PrimitiveAttributeTailoringObjectRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PrimitiveAttributeTailoringObjectRef));
           _typeDescriptor.XsdName = "PrimitiveAttributeTailoringObjectRef";
           _typeDescriptor.QualifiedName = "PrimitiveAttributeTailoringObjectRef";
           _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

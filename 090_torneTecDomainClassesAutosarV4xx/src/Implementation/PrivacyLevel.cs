@@ -125,7 +125,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(PrivacyLevel));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PrivacyLevel));
           _typeDescriptor.XsdName = "PRIVACY-LEVEL";
           _typeDescriptor.QualifiedName = "PrivacyLevel";
           _typeDescriptor.Description = "This meta-class defines the Privacy Level for a Log and Trace content.";

@@ -115,13 +115,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.XsdName = "PRM-CHAR-MIN-TYP-MAX";
 					_typeDescriptor.QualifiedName = "PrmCharMinTypMax";
 					_typeDescriptor.Description = "This metaclass represents the characteristics of a parameter as minimal, typical maximum value.";
-					_typeDescriptor.BaseTypeDescriptor = Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
+					_typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = "valid";
 					
 					// Interfaces
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IPrmCharMinTypMaxHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IPrmCharNumericalValueHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
 					// Properties
 					_typeDescriptor.PropertyDescriptors.Add(IPrmCharMinTypMaxHelper.TypeDescriptor.PropertyDescriptors["Min"]);

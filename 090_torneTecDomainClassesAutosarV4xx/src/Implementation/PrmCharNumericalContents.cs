@@ -170,7 +170,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.XsdName = "PRM-CHAR-NUMERICAL-CONTENTS";
 					_typeDescriptor.QualifiedName = "PrmCharNumericalContents";
 					_typeDescriptor.Description = "This metaclass represents the fact that it is a numerical parameter.";
-					_typeDescriptor.BaseTypeDescriptor = Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
+					_typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = "valid";
 					
 					// Interfaces
@@ -178,7 +178,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IPrmCharAbsTolHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IPrmCharMinTypMaxHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IPrmCharContentsHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
 					// Properties
 					_typeDescriptor.PropertyDescriptors.Add(IPrmCharAbsTolHelper.TypeDescriptor.PropertyDescriptors["Abs"]);

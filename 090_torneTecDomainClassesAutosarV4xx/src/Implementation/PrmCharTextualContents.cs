@@ -69,13 +69,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.XsdName = "PRM-CHAR-TEXTUAL-CONTENTS";
 					_typeDescriptor.QualifiedName = "PrmCharTextualContents";
 					_typeDescriptor.Description = "This metaclass represents the fact that it is a textual parameter.";
-					_typeDescriptor.BaseTypeDescriptor = Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
+					_typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor;
 					_typeDescriptor.LifeCycleStatus = "valid";
 					
 					// Interfaces
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IPrmCharTextualContentsHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IPrmCharContentsHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
 					// Properties
 					_typeDescriptor.PropertyDescriptors.Add(IPrmCharTextualContentsHelper.TypeDescriptor.PropertyDescriptors["Text"]);

@@ -278,7 +278,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // descriptor, and the last assignment wins.
                 if ((_typeDescriptor == null))
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(ProcessDesignToMachineDesignMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ProcessDesignToMachineDesignMapping));
                     _typeDescriptor.XsdName = "PROCESS-DESIGN-TO-MACHINE-DESIGN-MAPPING";
                     _typeDescriptor.QualifiedName = "ProcessDesignToMachineDesignMapping";
                     _typeDescriptor.Description = "This element is used in the design phase to predefine a mapping of a process to a " +

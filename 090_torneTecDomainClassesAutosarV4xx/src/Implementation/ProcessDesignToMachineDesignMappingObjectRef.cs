@@ -120,7 +120,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Lazily built and shared by all instances, without locking.
                 if ((_typeDescriptor == null))
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(ProcessDesignToMachineDesignMappingObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ProcessDesignToMachineDesignMappingObjectRef));
                     _typeDescriptor.XsdName = "ProcessDesignToMachineDesignMappingObjectRef";
                     _typeDescriptor.QualifiedName = "ProcessDesignToMachineDesignMappingObjectRef";
                     _typeDescriptor.BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor;

@@ -112,7 +112,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // by all instances.
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(RptServicePointObjectRef));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(RptServicePointObjectRef));
           _typeDescriptor.XsdName = "RptServicePointObjectRef";
           _typeDescriptor.QualifiedName = "RptServicePointObjectRef";
 

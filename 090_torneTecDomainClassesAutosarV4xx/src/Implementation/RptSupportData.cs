@@ -167,7 +167,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(RptSupportData));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(RptSupportData));
           _typeDescriptor.XsdName = "RPT-SUPPORT-DATA";
           _typeDescriptor.QualifiedName = "RptSupportData";
           _typeDescriptor.Description = "Root element for rapid prototyping support data related to one Implementation artifact on an ECU, in particular the RTE. The rapid prototyping support data may reference to elements provided for McSupportData.";

@@ -73,13 +73,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         XsdName = "SdgClassObjectRef",
                         QualifiedName = "SdgClassObjectRef",
-                        BaseTypeDescriptor = Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor,
+                        BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef.TypeDescriptor,
                         LifeCycleStatus = "valid"
                     };
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(ISdgClassObjectRefHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                     // Property descriptors are taken from the helper descriptors, so the names
                     // here must match the keys used in GetPropertyValue and SetPropertyValue.
                     _typeDescriptor.PropertyDescriptors.Add(ISdgClassObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
@@ -174,7 +174,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 SdgClassSubtypesEnum dest;
                 // Unparsable text leaves Dest unchanged; TryParseEnum receives this object and the
                 // property name.
-                if (Autosar.Foundation.XmlFormatUtilities.TryParseEnum<SdgClassSubtypesEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out dest, this, "Dest"))
+                if (torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.TryParseEnum<SdgClassSubtypesEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out dest, this, "Dest"))
                     Dest = dest;
             }
             else if (xmlReader.LocalName == "BLUEPRINT-VALUE")

@@ -82,11 +82,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         XsdName = "SDG-CONTENTS",
                         QualifiedName = "SdgContents",
                         Description = "This meta-class represents the possible contents of a special data group. It can be an arbitrary mix of references, of primitive special data and nested special data groups.",
-                        BaseTypeDescriptor = Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor,
+                        BaseTypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject.TypeDescriptor,
                         LifeCycleStatus = "valid"
                     };
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(ISdgContentsHelper.TypeDescriptor);
-                    _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                     _typeDescriptor.PropertyDescriptors.Add(ISdgContentsHelper.TypeDescriptor.PropertyDescriptors["ChoiceItems"]);
                 }
 

@@ -150,7 +150,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(SecOcDeployment));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SecOcDeployment));
 
           _typeDescriptor.XsdName = "SEC-OC-DEPLOYMENT";
           _typeDescriptor.QualifiedName = "SecOcDeployment";

@@ -137,7 +137,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (_typeDescriptor == null)
         {
-          _typeDescriptor = new TypeDescriptor(typeof(SecOcJobMapping));
+          _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SecOcJobMapping));
 
           _typeDescriptor.XsdName = "SEC-OC-JOB-MAPPING";
           _typeDescriptor.QualifiedName = "SecOcJobMapping";

@@ -201,7 +201,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // descriptor and the last one is kept.
                 if(_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(SecOcJobRequirement));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SecOcJobRequirement));
                     _typeDescriptor.XsdName = "SEC-OC-JOB-REQUIREMENT";
                     _typeDescriptor.QualifiedName = "SecOcJobRequirement";
                     _typeDescriptor.Description = "Requirements for the cryptographic job that need to be executed.";

@@ -117,7 +117,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if(_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(SecOcJobRequirementObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SecOcJobRequirementObjectRef));
                     _typeDescriptor.XsdName = "SecOcJobRequirementObjectRef";
                     _typeDescriptor.QualifiedName = "SecOcJobRequirementObjectRef";
                     _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

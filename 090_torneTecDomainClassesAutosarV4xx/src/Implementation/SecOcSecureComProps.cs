@@ -385,7 +385,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// synchronised, so concurrent first access may build it more than once.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(SecOcSecureComProps));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SecOcSecureComProps));
 					_typeDescriptor.XsdName = "SEC-OC-SECURE-COM-PROPS";
 					_typeDescriptor.QualifiedName = "SecOcSecureComProps";
 					_typeDescriptor.Description = @"Configuration of AUTOSAR SecOC.";

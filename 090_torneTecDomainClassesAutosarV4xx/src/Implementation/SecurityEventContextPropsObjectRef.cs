@@ -123,7 +123,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // one.
                 if( _typeDescriptor == null )
                 {      
-                    _typeDescriptor = new TypeDescriptor( typeof(SecurityEventContextPropsObjectRef) );
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof(SecurityEventContextPropsObjectRef) );
                     _typeDescriptor.XsdName = "SecurityEventContextPropsObjectRef";
                     _typeDescriptor.QualifiedName = "SecurityEventContextPropsObjectRef";
                     _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

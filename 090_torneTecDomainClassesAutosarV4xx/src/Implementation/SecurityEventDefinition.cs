@@ -300,7 +300,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {      
                     // The XSD name is the XML tag of this element; the candidate life cycle status
                     // is recorded both in the description text and in LifeCycleStatus.
-                    _typeDescriptor = new TypeDescriptor( typeof(SecurityEventDefinition) );
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor( typeof(SecurityEventDefinition) );
                     _typeDescriptor.XsdName = "SECURITY-EVENT-DEFINITION";
                     _typeDescriptor.QualifiedName = "SecurityEventDefinition";
                     _typeDescriptor.Description = "This meta-class defines a security-related event as part of the intrusion detection system. [LifeCycleStatus = CANDIDATE!!!]";

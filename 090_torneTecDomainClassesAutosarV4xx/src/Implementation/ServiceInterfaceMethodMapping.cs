@@ -255,7 +255,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // reaching it at the same time could each build a descriptor.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(ServiceInterfaceMethodMapping));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ServiceInterfaceMethodMapping));
                     
                     _typeDescriptor.XsdName = "SERVICE-INTERFACE-METHOD-MAPPING";
                      _typeDescriptor.QualifiedName = "ServiceInterfaceMethodMapping";

@@ -98,7 +98,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(ServiceInterfaceObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(ServiceInterfaceObjectRef));
                     
                     _typeDescriptor.XsdName = "ServiceInterfaceObjectRef";
                      _typeDescriptor.QualifiedName = "ServiceInterfaceObjectRef";

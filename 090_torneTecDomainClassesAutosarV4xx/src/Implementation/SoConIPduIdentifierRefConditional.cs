@@ -104,7 +104,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		public static new ITypeDescriptor TypeDescriptor {
 			get {
 				if (_typeDescriptor == null) {
-					_typeDescriptor = new TypeDescriptor(typeof(SoConIPduIdentifierRefConditional));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SoConIPduIdentifierRefConditional));
 					_typeDescriptor.XsdName = @"SO-CON-I-PDU-IDENTIFIER-REF-CONDITIONAL";
 					_typeDescriptor.QualifiedName = @"SoConIPduIdentifier";
 					_typeDescriptor.Description = @"This element was generated/modified due to an atpVariation stereotype.";

@@ -146,7 +146,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // first reads may each build one and the last assignment wins.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(SomeipEventGroupObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SomeipEventGroupObjectRef));
                     _typeDescriptor.XsdName = "SomeipEventGroupObjectRef";
                     _typeDescriptor.QualifiedName = "SomeipEventGroupObjectRef";
                     _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

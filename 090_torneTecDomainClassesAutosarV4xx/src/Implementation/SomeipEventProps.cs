@@ -152,7 +152,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(SomeipEventProps));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SomeipEventProps));
                     _typeDescriptor.XsdName = "SOMEIP-EVENT-PROPS";
                     _typeDescriptor.QualifiedName = "SomeipEventProps";
                     _typeDescriptor.Description = "This meta-class allows to set configuration options for an event in the provided service instance.";

@@ -59,7 +59,7 @@ public class SupscriptSupObject : SupscriptObject, ILLongName_MixedContentItem, 
       // can each build a descriptor and the later write wins.
       if (_typeDescriptor == null)
       {
-        _typeDescriptor = new TypeDescriptor(typeof(SupscriptSupObject));
+        _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SupscriptSupObject));
 
         // Set type describing properties
         _typeDescriptor.XsdName = "SupscriptSupObject";

@@ -246,7 +246,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // code only take effect for a fresh process.
             if (_typeDescriptor == null)
             {
-                _typeDescriptor = new TypeDescriptor(typeof(SwAxisType));
+                _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SwAxisType));
                 _typeDescriptor.XsdName = "SW-AXIS-TYPE";
                 _typeDescriptor.QualifiedName = "SwAxisType";
                 _typeDescriptor.Description = "This meta-class represents a specific axis calculation strategy. No formal specification is given, due to the fact that it is possible to use arbitrary algorithms for calculating axis-points. Instead, the algorithm is described verbally but the parameters are specified formally with respect to their names and constraints. As a result, SwAxisType mainly reserves appropriate keywords.";

@@ -90,7 +90,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             if (_typeDescriptor == null)
             {
-                _typeDescriptor = new TypeDescriptor(typeof(SwAxisTypeObjectRef));
+                _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SwAxisTypeObjectRef));
                 _typeDescriptor.XsdName = "SwAxisTypeObjectRef";
                 _typeDescriptor.QualifiedName = "SwAxisTypeObjectRef";
                 _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

@@ -370,7 +370,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // The construction is not locked, so concurrent first calls may each build one.
             if (_typeDescriptor == null)
             {
-               _typeDescriptor = new TypeDescriptor(typeof(SwRecordLayoutGroup));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SwRecordLayoutGroup));
                _typeDescriptor.XsdName = @"SW-RECORD-LAYOUT-GROUP";
                _typeDescriptor.QualifiedName = @"SwRecordLayoutGroup";
                _typeDescriptor.Description = "Specifies how a record layout is set up. Using SwRecordLayoutGroup it recursively models iterations through axis values. The subelement swRecordLayoutGroupContentType may reference other SwRecordLayouts, SwRecordLayoutVs and SwRecordLayoutGroups for the modeled record layout.";

@@ -182,7 +182,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// guarded against concurrent first calls.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(SwSystemconstValue));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SwSystemconstValue));
 					_typeDescriptor.XsdName = "SW-SYSTEMCONST-VALUE";
 					_typeDescriptor.QualifiedName = "SwSystemconstValue";
 					_typeDescriptor.Description = "This meta-class assigns a particular value to a system constant.";

@@ -185,7 +185,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 		public IVariationPoint CreateVariationPoint()
 		{
-			this.VariationPoint = Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
+			this.VariationPoint = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
 			return this.VariationPoint;
 		}
 		

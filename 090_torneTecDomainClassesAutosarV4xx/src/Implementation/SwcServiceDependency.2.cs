@@ -242,7 +242,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // so two threads reading it concurrently could each build a descriptor.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(SwcServiceDependencyInCompositionInstanceRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SwcServiceDependencyInCompositionInstanceRef));
                     _typeDescriptor.XsdName = @"SWC-SERVICE-DEPENDENCY-IN-COMPOSITION-INSTANCE-REF";
                     _typeDescriptor.QualifiedName = @"SwcServiceDependencyInCompositionInstanceRef";
                     // This type is marked removed. The description and LifeCycleStatus both carry
@@ -540,7 +540,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(SwcServiceDependencyInSystemInstanceRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SwcServiceDependencyInSystemInstanceRef));
                     _typeDescriptor.XsdName = @"SWC-SERVICE-DEPENDENCY-IN-SYSTEM-INSTANCE-REF";
                     _typeDescriptor.QualifiedName = @"SwcServiceDependencyInSystemInstanceRef";
                     _typeDescriptor.BaseTypeDescriptor = AutosarObject.TypeDescriptor;

@@ -276,7 +276,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // stored is kept.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof (SwitchStreamFilterRule));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (SwitchStreamFilterRule));
                     _typeDescriptor.XsdName = "SWITCH-STREAM-FILTER-RULE";
                     _typeDescriptor.QualifiedName = "SwitchStreamFilterRule";
                     _typeDescriptor.Description = "SwitchStreamIdentification [LifeCycleStatus = CANDIDATE!!!]";

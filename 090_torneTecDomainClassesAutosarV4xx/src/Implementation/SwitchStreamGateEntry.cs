@@ -186,7 +186,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // descriptor.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof (SwitchStreamGateEntry));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (SwitchStreamGateEntry));
                     _typeDescriptor.XsdName = "SWITCH-STREAM-GATE-ENTRY";
                     _typeDescriptor.QualifiedName = "SwitchStreamGateEntry";
                     _typeDescriptor.Description = "Defines a Asynchronous Traffic Shapter (ATS) Group for a switch. [LifeCycleStatus = CANDIDATE!!!]";

@@ -316,7 +316,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(SwitchStreamIdentification));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(SwitchStreamIdentification));
 					_typeDescriptor.XsdName = "SWITCH-STREAM-IDENTIFICATION";
 					_typeDescriptor.QualifiedName = "SwitchStreamIdentification";
 					_typeDescriptor.Description = "SwitchStreamIdentification [LifeCycleStatus = CANDIDATE!!!]";

@@ -272,7 +272,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
          // The new instance replaces any existing variation point through the setter, which also
          // links this object as its parent.
-         VariationPoint = Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
+         VariationPoint = torneTec.DomainClasses.Autosar.V4xx.V4xxMain.Factory.CreateVariationPoint();
          return VariationPoint;
       } // CreateVariationPoint()
 

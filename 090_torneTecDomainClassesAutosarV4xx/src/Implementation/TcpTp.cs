@@ -150,8 +150,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The element path is taken from the nearest referrable ancestor, so this
                     // needs the instance to sit under one when an invalid value is set.
-                    Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
-                        Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
+                        torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
                             GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
                             "KeepAliveProbesMax", value));
                 }
@@ -206,8 +206,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // "true" or "1", survives a round trip through XML.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
-                        Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
+                        torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
                             GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
                             "KeepAlives", value));
                 }
@@ -228,8 +228,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
-                        Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
+                        torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
                             GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
                             "NaglesAlgorithm", value));
                 }
@@ -252,8 +252,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
-                        Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
+                        torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
                             GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
                             "ReceiveWindowMin", value));
                 }
@@ -661,7 +661,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // This moves from the start tag onto the text content so that CheckTextNode
                     // and ReadContentAsDouble see the value itself.
                     xmlReader.Read();
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "KEEP-ALIVE-INTERVAL");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "KEEP-ALIVE-INTERVAL");
                     // ReadContentAsDouble leaves the reader on the end tag, and assigning through
                     // the property also sets HasKeepAliveInterval to true.
                     KeepAliveInterval = xmlReader.ReadContentAsDouble();
@@ -675,7 +675,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!xmlReader.IsEmptyElement)
                 {
                     xmlReader.Read();
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "KEEP-ALIVE-PROBES-MAX");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "KEEP-ALIVE-PROBES-MAX");
                     // Assigning through the property runs the facet check, so a malformed value
                     // read from XML is reported to the validator but still stored.
                     KeepAliveProbesMax = (string)xmlReader.ReadContentAsString();
@@ -687,7 +687,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!xmlReader.IsEmptyElement)
                 {
                     xmlReader.Read();
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "KEEP-ALIVE-TIME");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "KEEP-ALIVE-TIME");
                     KeepAliveTime = xmlReader.ReadContentAsDouble();
                 }
                 xmlReader.Read();
@@ -697,7 +697,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!xmlReader.IsEmptyElement)
                 {
                     xmlReader.Read();
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "KEEP-ALIVES");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "KEEP-ALIVES");
                     KeepAlives = (string)xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
@@ -707,7 +707,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!xmlReader.IsEmptyElement)
                 {
                     xmlReader.Read();
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "NAGLES-ALGORITHM");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "NAGLES-ALGORITHM");
                     NaglesAlgorithm = (string)xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
@@ -717,7 +717,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!xmlReader.IsEmptyElement)
                 {
                     xmlReader.Read();
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "RECEIVE-WINDOW-MIN");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "RECEIVE-WINDOW-MIN");
                     ReceiveWindowMin = (string)xmlReader.ReadContentAsString();
                 }
                 xmlReader.Read();
@@ -727,7 +727,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!xmlReader.IsEmptyElement)
                 {
                     xmlReader.Read();
-                    Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "TCP-RETRANSMISSION-TIMEOUT");
+                    torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.CheckTextNode(xmlReader, this, "TCP-RETRANSMISSION-TIMEOUT");
                     TcpRetransmissionTimeout = xmlReader.ReadContentAsDouble();
                 }
                 xmlReader.Read();

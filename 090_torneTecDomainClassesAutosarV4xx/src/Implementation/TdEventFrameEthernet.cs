@@ -419,7 +419,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(TdEventFrameEthernet));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(TdEventFrameEthernet));
                     _typeDescriptor.XsdName = "TD-EVENT-FRAME-ETHERNET";
                     _typeDescriptor.QualifiedName = "TDEventFrameEthernet";
                     _typeDescriptor.Description =

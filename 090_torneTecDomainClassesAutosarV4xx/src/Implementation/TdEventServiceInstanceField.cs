@@ -423,7 +423,7 @@ public class TdEventServiceInstanceField :
                _typeDescriptor.RealizedInterfaceDescriptors.Add(IMultilanguageReferrableHelper.TypeDescriptor);
                _typeDescriptor.RealizedInterfaceDescriptors.Add(IReferrableHelper.TypeDescriptor);
                _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarReferrableObjectHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                _typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
 
                // ADD PROPERTY DESCRIPTORS

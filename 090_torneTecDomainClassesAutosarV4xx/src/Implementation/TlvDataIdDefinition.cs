@@ -197,7 +197,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// assignment wins.
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof (TlvDataIdDefinition));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (TlvDataIdDefinition));
 					_typeDescriptor.XsdName = "TLV-DATA-ID-DEFINITION"; 
 					_typeDescriptor.QualifiedName = "TlvDataIdDefinition"; 
 					_typeDescriptor.Description = "This meta-class represents the ability to define the tlvDataId."; 

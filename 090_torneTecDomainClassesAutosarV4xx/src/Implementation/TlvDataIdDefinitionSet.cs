@@ -249,7 +249,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof (TlvDataIdDefinitionSet));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof (TlvDataIdDefinitionSet));
 					_typeDescriptor.XsdName = "TLV-DATA-ID-DEFINITION-SET"; 
 					_typeDescriptor.QualifiedName = "TlvDataIdDefinitionSet"; 
 					_typeDescriptor.Description = "This meta-class acts as a container of TlvDataIdDefinitions to be used in a given context"; 

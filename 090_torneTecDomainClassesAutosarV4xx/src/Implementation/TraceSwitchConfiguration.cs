@@ -103,7 +103,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(TraceSwitchConfiguration));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(TraceSwitchConfiguration));
 					_typeDescriptor.XsdName = @"TRACE-SWITCH-CONFIGURATION";
 					_typeDescriptor.QualifiedName = @"TraceSwitchConfiguration";
 					_typeDescriptor.Description = @"This class maps a DltMessage to a trace switch type. [LifeCycleStatus = DRAFT!!!]";

@@ -246,7 +246,7 @@ public class TraceableTable : AutosarIdentifiableObject, ITraceableTable
 			// shared with the interface descriptors rather than copied.
 			if (_typeDescriptor == null)
 			{
-				_typeDescriptor = new TypeDescriptor(typeof(TraceableTable));
+				_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(TraceableTable));
 				_typeDescriptor.XsdName = "TRACEABLE-TABLE";
 				_typeDescriptor.QualifiedName = "TraceableTable";
 				_typeDescriptor.Description = "This meta-class represents a table which can be referenced in order to establish requirements tracing. It supports specific kinds of tracing such as requirements / constraints. The following approach applies: * [ARMetaClassRole{shortName}{Referrable}]: represents the tag for tracing * [ARMetaClassRole{longName}{MultilanguageReferrable}]: represents the headline * [ARMetaClassRole{category}{Identifiable}]: represents the kind of the tagged table";

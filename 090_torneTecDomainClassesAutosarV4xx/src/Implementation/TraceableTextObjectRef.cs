@@ -103,7 +103,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new TypeDescriptor(typeof(TraceableTextObjectRef));
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(TraceableTextObjectRef));
 					_typeDescriptor.XsdName = @"TraceableTextObjectRef";
 					_typeDescriptor.QualifiedName = @"TraceableTextObjectRef";
 					_typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;

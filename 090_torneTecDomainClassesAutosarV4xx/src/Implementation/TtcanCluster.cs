@@ -209,7 +209,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (_typeDescriptor == null)
                 {
                     _typeDescriptor =
-                            new TypeDescriptor(typeof(TtcanCluster));
+                            new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(TtcanCluster));
                     _typeDescriptor.XsdName = "TTCAN-CLUSTER";
                     _typeDescriptor.QualifiedName = "TtcanCluster";
                     _typeDescriptor.Description = "TTCAN bus specific cluster attributes.";

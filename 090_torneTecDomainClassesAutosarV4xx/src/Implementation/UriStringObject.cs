@@ -101,7 +101,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (_typeDescriptor != null)
                     return _typeDescriptor;
 
-                _typeDescriptor = new TypeDescriptor(typeof(UriStringObject));
+                _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(UriStringObject));
                 // Implicitly Introduced Type
                 _typeDescriptor.XsdName = "UriStringObject";
                 // QualifiedName is "UriString", which differs from the class name because this

@@ -100,7 +100,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (_typeDescriptor != null)
                     return _typeDescriptor;
 
-                _typeDescriptor = new TypeDescriptor(typeof(Url));
+                _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(Url));
                 _typeDescriptor.XsdName = "URL";
                 _typeDescriptor.QualifiedName = "Url";
                 _typeDescriptor.Description = "This meta-class specifies an Uniform Resource Locator (URL).";

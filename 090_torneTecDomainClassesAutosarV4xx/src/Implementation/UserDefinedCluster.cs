@@ -283,7 +283,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (_typeDescriptor != null)
                     return _typeDescriptor;
 
-                _typeDescriptor = new TypeDescriptor(typeof(UserDefinedCluster));
+                _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(UserDefinedCluster));
                 _typeDescriptor.XsdName = "USER-DEFINED-CLUSTER";
                 _typeDescriptor.QualifiedName = "UserDefinedCluster";
                 _typeDescriptor.Description = "This element allows the modeling of arbitrary Communication Clusters (e.g. bus systems that are not supported by AUTOSAR).";

@@ -135,7 +135,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // instance.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = new TypeDescriptor(typeof(UserDefinedMethodDeployment));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(UserDefinedMethodDeployment));
                     _typeDescriptor.XsdName = "USER-DEFINED-METHOD-DEPLOYMENT";
                     _typeDescriptor.QualifiedName = "UserDefinedMethodDeployment";
                     _typeDescriptor.Description = "UserDefined configuration settings for a Method.";

@@ -121,12 +121,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               _typeDescriptor.QualifiedName = "PPortInCompositionInstanceRef";
               _typeDescriptor.BaseTypeDescriptor = AutosarObject.TypeDescriptor;
               _typeDescriptor.LifeCycleStatus = "valid";
-              _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IPPortInCompositionInstanceRefHelper.TypeDescriptor);
-              _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IPortInCompositionTypeInstanceRefHelper.TypeDescriptor);
-              _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IAtpInstanceRefHelper.TypeDescriptor);
+              _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPPortInCompositionInstanceRefHelper.TypeDescriptor);
+              _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPortInCompositionTypeInstanceRefHelper.TypeDescriptor);
+              _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAtpInstanceRefHelper.TypeDescriptor);
               _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectHelper.TypeDescriptor);
-              _typeDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IPPortInCompositionInstanceRefHelper.TypeDescriptor.PropertyDescriptors["ContextComponentRef"]);
-              _typeDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IPPortInCompositionInstanceRefHelper.TypeDescriptor.PropertyDescriptors["TargetPPortRef"]);
+              _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPPortInCompositionInstanceRefHelper.TypeDescriptor.PropertyDescriptors["ContextComponentRef"]);
+              _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPPortInCompositionInstanceRefHelper.TypeDescriptor.PropertyDescriptors["TargetPPortRef"]);
             }
 
             return _typeDescriptor;

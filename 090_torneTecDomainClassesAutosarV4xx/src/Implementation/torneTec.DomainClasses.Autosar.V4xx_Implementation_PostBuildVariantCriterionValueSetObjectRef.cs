@@ -127,12 +127,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               // to AutosarObjectRef.
               _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;
               _typeDescriptor.LifeCycleStatus = "valid";
-              _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IPostBuildVariantCriterionValueSetObjectRefHelper.TypeDescriptor);
+              _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPostBuildVariantCriterionValueSetObjectRefHelper.TypeDescriptor);
               _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectRefHelper.TypeDescriptor);
-              _typeDescriptor.RealizedInterfaceDescriptors.Add(Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
+              _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
               _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectHelper.TypeDescriptor);
-              _typeDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IPostBuildVariantCriterionValueSetObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
-              _typeDescriptor.PropertyDescriptors.Add(Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
+              _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPostBuildVariantCriterionValueSetObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
+              _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
             }
 
             return _typeDescriptor;

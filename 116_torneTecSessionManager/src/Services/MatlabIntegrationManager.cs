@@ -73,6 +73,10 @@ namespace torneTec.SessionManager.Services
 
         public IList<string> GetMatlabInstallations(MatlabPlatformFilter filter) => new InstallServiceProvider().FindMatlabInstallations(filter);
 
+        /// <summary>The installation roots integrated into the MATLAB installation, the preferred one first.</summary>
+        public IEnumerable<string> GetIntegratedInstallationRoots(string matlabRoot) =>
+            integrations.Where(i => Same(i.MatlabRoot, matlabRoot)).OrderByDescending(i => i.Preferred).Select(i => i.InstallationRoot).ToList();
+
         public bool IsIntegrated(string installationRoot, string matlabRoot) => Find(installationRoot, matlabRoot) != null;
 
         public bool IsPreferredMatlabInstallation(string installationRoot, string matlabRoot) => Find(installationRoot, matlabRoot)?.Preferred == true;

@@ -3,7 +3,6 @@ using System.IO;
 using torneTec.SessionManager.Interfaces;
 using torneTec.SessionManager.Interfaces.Support;
 using torneTec.SessionManager.LegacyHelper.NetStandard;
-using torneTec.SupportManager.Configuration;
 using torneTec.SupportManager.Properties;
 
 namespace torneTec.SupportManager.InformationProvider.InstallationSettings

@@ -4,7 +4,6 @@ using torneTec.SessionManager.Configuration;
 using torneTec.SessionManager.InstallationExtensions;
 using torneTec.SessionManager.Interfaces;
 using torneTec.SessionManager.Interfaces.Support;
-using torneTec.SupportManager.Configuration;
 using torneTec.SupportManager.Properties;
 using torneTec.SupportManager.Services;
 using System.IO;

@@ -130,7 +130,7 @@ namespace torneTec.SupportManager.InformationProvider.License
                         try
                         {
                             var callResult = container.GetRemoteContextBufferOverAllPreUfcItems(out string contextString);
-                            if (callResult.Type != CallResultType.Success)
+                            if (callResult.Type != CallResultType.Ok)
                             {
                                 SessionManagerLogging.WriteErrorLogEntry(GetType(), "Could not generate context (for pre UFC items) for CmContainer '" + container.SerialNumber + "'.", "CollectNow");
                                 // A failed pre-UFC call skips this container completely, including
@@ -158,7 +158,7 @@ namespace torneTec.SupportManager.InformationProvider.License
                         try
                         {
                             var callResult = container.GetRemoteContextBuffer(out string contextString);
-                            if (callResult.Type != CallResultType.Success)
+                            if (callResult.Type != CallResultType.Ok)
                             {
                                 SessionManagerLogging.WriteErrorLogEntry(GetType(), "Could not generate context for CmContainer '" + container.SerialNumber + "'.", "CollectNow");
                                 // A failed UFC call is logged, and the loop simply moves to the
