@@ -93,7 +93,7 @@ namespace torneTec.InstallationManager
 		protected override void RegisterTypes(IContainerRegistry containerRegistry)
 		{
 			SessionManagerLogging.WriteInfoLogEntry( GetType() , "Start." , nameof( RegisterTypes ) );
-			RunningProgramsManager.Instance.SetWhiteList( XDocument.Parse( Resources.ExecutableWhiteList ) ); //The usage of XDocument needs reference to System.Xml.Linq in project.
+			RunningProgramsManager.Instance.SetWhiteList( XDocument.Parse( torneTec.InstallationManager.Properties.Resources.ExecutableWhiteList ) ); //The usage of XDocument needs reference to System.Xml.Linq in project.
 
 			// This is set before TryGainWriteAccess and LogCurrentState so both run under the
 			// configured setting.

@@ -37,5 +37,18 @@ namespace com.teldevel.cps.rt
 			// Pointer size, so this reflects the process, not the OS.
 			return IntPtr.Size == 8;
 		}
+
+		// The names the loader calls these checks by.
+		public static bool cY4PyUfSTqf_ksn() => IsWindows();
+
+		public static bool xx() => IsLinux();
+
+		public static bool bGF1WiJ4PXYRK() => IsMacOs();
+
+		public static bool ao8PE0IR2JzKW() => Is64BitProcess();
+
+		public static bool WsuoFg5zn_k() => IsArm32();
+
+		public static bool xw() => IsArm64();
 	}
 }

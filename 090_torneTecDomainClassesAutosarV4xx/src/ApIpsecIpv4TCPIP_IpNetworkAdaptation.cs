@@ -888,7 +888,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// 
 	/// </summary>
 	/// <remarks>The documentation is generated from &lt;see file="IIpv4Configuration.xml" path="Documentation/Usage/*" /&gt;</remarks>
-	public interface IIpv4Configuration : INetworkEndpointAddress
+	public interface IIpv4Configuration : INetworkEndpointAddress, INetworkEndpoint_NetworkEndpointAddresse
 	{
 		#region Properties
 
@@ -1261,7 +1261,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// 
 	/// </summary>
 	/// <remarks>The documentation is generated from &lt;see file="IIpv4Rule.xml" path="Documentation/Usage/*" /&gt;</remarks>
-	public interface IIpv4Rule : INetworkLayerRule
+	public interface IIpv4Rule : INetworkLayerRule, IFirewallRule_NetworkLayerRule
 	{
 		#region Properties
 
@@ -1442,7 +1442,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// 
 	/// </summary>
 	/// <remarks>The documentation is generated from &lt;see file="IIpv6Configuration.xml" path="Documentation/Usage/*" /&gt;</remarks>
-	public interface IIpv6Configuration : INetworkEndpointAddress
+	public interface IIpv6Configuration : INetworkEndpointAddress, INetworkEndpoint_NetworkEndpointAddresse
 	{
 		#region Properties
 
@@ -2222,7 +2222,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// 
 	/// </summary>
 	/// <remarks>The documentation is generated from &lt;see file="IIpv6Rule.xml" path="Documentation/Usage/*" /&gt;</remarks>
-	public interface IIpv6Rule : INetworkLayerRule
+	public interface IIpv6Rule : INetworkLayerRule, IFirewallRule_NetworkLayerRule
 	{
 		#region Properties
 
@@ -2480,7 +2480,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// 
 	/// </summary>
 	/// <remarks>The documentation is generated from &lt;see file="IJ1939Cluster.xml" path="Documentation/Usage/*" /&gt;</remarks>
-	public interface IJ1939Cluster : IAbstractCanCluster
+	public interface IJ1939Cluster : IAbstractCanCluster, GalroDorPackage_Element, torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject, ICommunicationCluster, IFibexElement, IIdentifiable, IReferrable, IUploadableDesignElement, IUploadablePackageElement
 	{
 		#region Properties
 
@@ -2800,7 +2800,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// 
 	/// </summary>
 	/// <remarks>The documentation is generated from &lt;see file="IJ1939NmCluster.xml" path="Documentation/Usage/*" /&gt;</remarks>
-	public interface IJ1939NmCluster : INmCluster
+	public interface IJ1939NmCluster : INmCluster, INmConfig_NmCluster
 	{
 		#region Properties
 

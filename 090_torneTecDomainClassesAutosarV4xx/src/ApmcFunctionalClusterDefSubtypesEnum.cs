@@ -5,5 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public enum ApmcFunctionalClusterDefSubtypesEnum
     {
+        APMC_FUNCTIONAL_CLUSTER_DEF,
     }
 }

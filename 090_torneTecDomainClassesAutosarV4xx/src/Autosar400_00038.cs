@@ -403,7 +403,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// </summary>
     public interface ISoAdRoutingGroup :
         torneTec.DomainClasses.Autosar.Foundation.IAutosarObject,
-        IFibexElement
+        IFibexElement, GalroDorPackage_Element, torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject, IIdentifiable, IReferrable
     {
         /// <summary>
         /// Gets/sets value of AttributeProperty

@@ -308,7 +308,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     // --- interfaces for element type IComManagementMapping ---------------------
     
     public partial interface IComManagementMapping : torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject,
-        IHasVariationPoint
+        IHasVariationPoint, IIdentifiable, IReferrable
     {
 
         IISignalIPduGroupObjectRefCollection ComManagementGroupRefs { get; }
@@ -376,7 +376,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     // --- interfaces for element type IComMgrUserNeeds ---------------------
     
     public partial interface IComMgrUserNeeds : torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject,
-        IServiceNeeds
+        IServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeeds, ISwcServiceDependency_ServiceNeeds
     {
 
         /// <summary>

@@ -208,7 +208,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// This represents the additional type CouplingPortAsynchronousTrafficShaperObjectRef in namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
-    public interface ICouplingPortAsynchronousTrafficShaperObjectRef : IAutosarObject, IRef
+    public interface ICouplingPortAsynchronousTrafficShaperObjectRef : IAutosarObject, IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         /// <summary>
         /// This represents the dest attribute of type CouplingPortAsynchronousTrafficShaperSubtypesEnum
@@ -463,7 +463,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// This represents the additional type CouplingPortFifoObjectRef in namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
-    public interface ICouplingPortFifoObjectRef : IAutosarObject, IRef
+    public interface ICouplingPortFifoObjectRef : IAutosarObject, IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         /// <summary>
         /// This represents the dest attribute of type CouplingPortFifoSubtypesEnum
@@ -479,7 +479,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// This represents the additional type CouplingPortObjectRef in namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
-    public interface ICouplingPortObjectRef : IAutosarObject, IRef
+    public interface ICouplingPortObjectRef : IAutosarObject, IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         /// <summary>
         /// This represents the dest attribute of type CouplingPortSubtypesEnum
@@ -612,7 +612,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This represents the additional type CouplingPortSchedulerObjectRef in namespace torneTec.DomainClasses.Autosar.V4xx
     /// This is a reference to CouplingPortScheduler instances.
     /// </summary>
-    public interface ICouplingPortSchedulerObjectRef : IAutosarObject, IRef
+    public interface ICouplingPortSchedulerObjectRef : IAutosarObject, IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         /// <summary>
         /// This represents the dest attribute of type CouplingPortSchedulerSubtypesEnum
@@ -818,7 +818,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// The element determines the target type of this reference. Possible types are:
     /// CpSoftwareClusterCommunicationResource
     /// </summary>
-    public interface ICpSoftwareClusterCommunicationResourceObjectRef : IAutosarObject, IRef
+    public interface ICpSoftwareClusterCommunicationResourceObjectRef : IAutosarObject, IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         /// <summary>
         /// This represents the dest attribute of type CpSoftwareClusterCommunicationResourceSubtypesEnum
@@ -867,7 +867,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This element determines the target type of this reference. Possible types are:
     /// CpSoftwareCluster
     /// </summary>
-    public interface ICpSoftwareClusterObjectRef : IAutosarObject, IRef
+    public interface ICpSoftwareClusterObjectRef : IAutosarObject, IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         /// <summary>
         /// This represents the dest attribute of type CpSoftwareClusterSubtypesEnum

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     ///   Specifies an AUTOSAR package. This may group packageable elements.
     ///   Base: AtpBlueprint
     /// </summary>
-    public interface GalroDorPackage : IAutosarObject, IAutosarObjectBase, System.IComparable, IXmlFormat, IIdentifiable, IAutosarReferrableObject, IReferrable, IMultilanguageReferrable, IAtpBlueprint, ICollectableElement, IAtpBlueprintable, IAutosarPackageFoundation, IHasVariationPoint
+    public interface GalroDorPackage : IAutosarObject, IAutosarObjectBase, System.IComparable, IXmlFormat, IIdentifiable, IAutosarReferrableObject, IReferrable, IMultilanguageReferrable, IAtpBlueprint, ICollectableElement, IAtpBlueprintable, IAutosarPackageFoundation, IHasVariationPoint, GalroDorPackage_Element
     {
 
         /// <summary>

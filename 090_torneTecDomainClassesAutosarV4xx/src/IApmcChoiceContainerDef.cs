@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
    /// Container definition whose children are alternative containers listed in Choices, rather than
    /// parameters.
    /// </summary>
-   public interface IApmcChoiceContainerDef : IApmcContainerDef, IApmcParamConfContainerDef_Container, IApmcFunctionalClusterDef_Container
+   public interface IApmcChoiceContainerDef : IApmcContainerDef, IApmcParamConfContainerDef_Container, IApmcFunctionalClusterDef_Container, IIdentifiable, IReferrable
    {
       // Subcollections
       IApmcParamConfContainerDefCollection Choices { get; }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IBswModuleDependency_ServiceItem of the AUTOSAR model.
     /// </summary>
-    public interface IBswModuleDependency_ServiceItem : IAutosarObject
+    public interface IBswModuleDependency_ServiceItem : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IBswModuleEntity_CallPoint of the AUTOSAR model.
     /// </summary>
-    public interface IBswModuleEntity_CallPoint : IAutosarObject
+    public interface IBswModuleEntity_CallPoint : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

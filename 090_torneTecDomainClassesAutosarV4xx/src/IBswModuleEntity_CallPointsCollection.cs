@@ -1,3 +1,4 @@
+using System;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
@@ -7,5 +8,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface IBswModuleEntity_CallPointsCollection : IAutosarObjectCollection<IBswModuleEntity_CallPoint>
     {
+        IBswAsynchronousServerCallPoint AddNewBswAsynchronousServerCallPoint(String shortName = null);
+
+        IBswAsynchronousServerCallResultPoint AddNewBswAsynchronousServerCallResultPoint(String shortName = null);
+
+        IBswDirectCallPoint AddNewBswDirectCallPoint(String shortName = null);
+
+        IBswSynchronousServerCallPoint AddNewBswSynchronousServerCallPoint(String shortName = null);
     }
 }

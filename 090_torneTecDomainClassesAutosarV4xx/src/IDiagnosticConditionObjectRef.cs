@@ -4,7 +4,7 @@ using System;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
 	/// <summary>A Diagnostic­Condition­Object­Ref ers to a Diagnostic­Condition.</summary>
-	public interface IDiagnosticConditionObjectRef : IAutosarObject, IRef
+	public interface IDiagnosticConditionObjectRef : IAutosarObject, IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
 	{
 		/// <summary>Reference to the supported DiagnosticCondition.</summary>
 		DiagnosticConditionSubtypesEnum Dest { get; set; }

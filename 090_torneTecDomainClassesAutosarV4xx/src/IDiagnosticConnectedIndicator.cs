@@ -4,7 +4,7 @@ using System;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
 	/// <summary>A list of DiagnosticIndicators to be activated in this operation cycle. The order of the indicators in the array defines the order of processing and thus also the behavior in case of conflicting requests.</summary>
-	public interface IDiagnosticConnectedIndicator : IAutosarObject, IHasVariationPoint
+	public interface IDiagnosticConnectedIndicator : IAutosarObject, IHasVariationPoint, torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject, IIdentifiable, IReferrable
 	{
 		/// <summary>Defines the criteria for activating and deactivating the Indicator. The usage of the indicator may affect the behavior at the crossing of the CounterThreshold .</summary>
 		DiagnosticConnectedIndicatorBehaviorEnum Behavior { get; set; }

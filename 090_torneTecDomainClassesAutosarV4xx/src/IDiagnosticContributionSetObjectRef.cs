@@ -4,7 +4,7 @@ using System;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
 	/// <summary>Diagnostic­Contribution­Set­Object­Ref ers to a Diagnostic­Contributions­Set.</summary>
-	public interface IDiagnosticContributionSetObjectRef : IAutosarObject, IRef
+	public interface IDiagnosticContributionSetObjectRef : IAutosarObject, IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
 	{
 		/// <summary>variant stype reference to a DiagnosticContributionSet</summary>
 		DiagnosticContributionSetSubtypesEnum Dest { get; set; }

@@ -4,7 +4,7 @@ using System;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
 	/// <summary>Diagnostic­Data­Transfer­Class­Object­Ref ers to a Diagnostic­Data­Transfer­Class.</summary>
-	public interface IDiagnosticDataTransferClassObjectRef : IAutosarObject, IRef
+	public interface IDiagnosticDataTransferClassObjectRef : IAutosarObject, IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
 	{
 		/// <summary>relative reference of a DiagnosticDataTransferClass .</summary>
 		DiagnosticDataTransferClassSubtypesEnum Dest { get; set; }

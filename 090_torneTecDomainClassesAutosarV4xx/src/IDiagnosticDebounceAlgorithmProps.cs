@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
 	/// <summary>Specify the data needed by concrete Debounce Algorithms.</summary>
-	public interface IDiagnosticDebounceAlgorithmProps : IAutosarObject, IHasVariationPoint
+	public interface IDiagnosticDebounceAlgorithmProps : IAutosarObject, IHasVariationPoint, torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject, IIdentifiable, IReferrable
 	{
 		/// <summary>Specifics of a debounce algorithm.</summary>
 		IDiagnosticDebounceAlgorithmProps_DebounceAlgorithm DebounceAlgorithm { get; set; }

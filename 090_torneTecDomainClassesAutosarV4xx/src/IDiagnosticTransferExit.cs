@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// Tags: atp.recommendedPackage=DiagnosticMemoryByAddresss
 	///
 	/// </summary>
-	public partial interface IDiagnosticTransferExit : IDiagnosticMemoryByAddress, GalroDorPackage_Element
+	public partial interface IDiagnosticTransferExit : IDiagnosticMemoryByAddress, GalroDorPackage_Element, IDiagnosticCommonElement, IDiagnosticServiceInstance, IIdentifiable, IReferrable
 	{
 		/// <summary>
 		/// contained element TransferExitClassRef

@@ -3,7 +3,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Class to define the needs for Routing Activation with Authentication, that means they are initiated by an alive or not supported DoIp entity
     /// </summary>
-    public partial interface IDoIpRoutingActivationAuthenticationNeeds : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IIdentifiable, IServiceNeeds, IDoIpServiceNeeds
+    public partial interface IDoIpRoutingActivationAuthenticationNeeds : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IIdentifiable, IServiceNeeds, IDoIpServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeeds, ISwcServiceDependency_ServiceNeeds
     {
         /// <summary>
         /// Gets or sets "DataLengthRequest"

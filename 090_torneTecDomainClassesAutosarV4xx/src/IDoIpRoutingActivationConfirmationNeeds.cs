@@ -3,7 +3,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Class to define the needs for Routing Activation confirmations
     /// </summary>
-    public partial interface IDoIpRoutingActivationConfirmationNeeds : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IIdentifiable, IServiceNeeds, IDoIpServiceNeeds
+    public partial interface IDoIpRoutingActivationConfirmationNeeds : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IIdentifiable, IServiceNeeds, IDoIpServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeeds, ISwcServiceDependency_ServiceNeeds
     {
         /// <summary>
         /// Gets or sets "DataLengthRequest"

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// This class specifies Service needs for DtcStatusChangeNotificationInterface
     /// </summary>
-    public partial interface IDtcStatusChangeNotificationNeeds : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IIdentifiable, IDiagnosticCapabilityElement, IServiceNeeds
+    public partial interface IDtcStatusChangeNotificationNeeds : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, IIdentifiable, IDiagnosticCapabilityElement, IServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeeds, ISwcServiceDependency_ServiceNeeds
     {
         /// <summary>
         /// Gets or sets "DtcFormatType"

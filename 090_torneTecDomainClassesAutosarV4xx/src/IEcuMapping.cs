@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   /// Maps an ECU instance onto a hardware element, together with its controller and port mappings.
   /// </summary>
   public interface IEcuMapping : IAutosarObject, 
-    IMultilanguageReferrable, IHasVariationPoint
+    IMultilanguageReferrable, IHasVariationPoint, IIdentifiable
   {
     #region Methods
 

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   /// Named partition of an ECU.
   /// </summary>
   public interface IEcuPartition : IAutosarObject, 
-    IMultilanguageReferrable
+    IMultilanguageReferrable, IIdentifiable
   {
     #region Methods
 

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
   /// Configured container instance holding parameters, references and nested containers.
   /// </summary>
   public interface IEcucContainerValue : IAutosarObject, 
-    IEcucIndexableValue, IMultilanguageReferrable, IHasVariationPoint
+    IEcucIndexableValue, IMultilanguageReferrable, IHasVariationPoint, IIdentifiable
   {
     #region Methods
 

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IEcucParamConfContainerDef_Parameter of the AUTOSAR model.
     /// </summary>
-    public interface IEcucParamConfContainerDef_Parameter : IAutosarObject
+    public interface IEcucParamConfContainerDef_Parameter : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IEcucParamConfContainerDef_Reference of the AUTOSAR model.
     /// </summary>
-    public interface IEcucParamConfContainerDef_Reference : IAutosarObject
+    public interface IEcucParamConfContainerDef_Reference : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

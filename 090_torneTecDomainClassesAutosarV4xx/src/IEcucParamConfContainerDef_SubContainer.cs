@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Interface IEcucParamConfContainerDef_SubContainer of the AUTOSAR model.
     /// </summary>
-    public interface IEcucParamConfContainerDef_SubContainer : IAutosarObject
+    public interface IEcucParamConfContainerDef_SubContainer : IAutosarObject, IAutosarReferrableObject
     {
     }
 }

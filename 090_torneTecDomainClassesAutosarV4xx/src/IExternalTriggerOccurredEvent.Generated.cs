@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Event raised when an external trigger occurs, set by a trigger instance reference.
     /// </summary>
-    public interface IExternalTriggerOccurredEvent: IRteEvent, ISwcInternalBehavior_Event
+    public interface IExternalTriggerOccurredEvent: IRteEvent, ISwcInternalBehavior_Event, IAtpFeature
     {
         IRTriggerInAtomicSwcInstanceRef TriggerIref { get; set; }
 

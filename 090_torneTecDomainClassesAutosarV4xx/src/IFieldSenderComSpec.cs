@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// <summary>
 	/// Specifies sender-trigger ports and their attributes concerning the communication with other software components.
 	/// </summary>
-	public interface IFieldSenderComSpec : ISenderComSpec
+	public interface IFieldSenderComSpec : ISenderComSpec, IAbstractProvidedPortPrototype_ProvidedComSpec, IPortPrototypeBlueprint_ProvidedComSpec
 	{
 		#region General
 

@@ -3,7 +3,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	using torneTec.DomainClasses.Autosar.Foundation;
 	
 	
-	public partial interface IFlexrayArTpNodeObjectRef : IRef
+	public partial interface IFlexrayArTpNodeObjectRef : IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
 	{
 		#region Properties
 		

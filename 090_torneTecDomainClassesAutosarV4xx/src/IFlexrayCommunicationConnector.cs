@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	
 	
 	// Semantics: This element extends the definition of a CommunicationConnector by FlexRay specific attributes. It provides physical parameters of the connection between the CommunicationController and the bus.
-	public partial interface IFlexrayCommunicationConnector : ICommunicationConnector, IEcuInstance_Connector, IMachineDesign_CommunicationConnector
+	public partial interface IFlexrayCommunicationConnector : ICommunicationConnector, IEcuInstance_Connector, IMachineDesign_CommunicationConnector, IIdentifiable, IReferrable
 	{
 		// Semantics: nm ready sleep time
 		// Multiplicity: 0..1

@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	
 	
 	// Semantics: Defines the mapping of one specific I-PDU to a Flexray Frame on Flexray channels.
-	public partial interface IFlexrayFrameTriggering : IPhysicalChannel_FrameTriggering
+	public partial interface IFlexrayFrameTriggering : IPhysicalChannel_FrameTriggering, IFrameTriggering, IIdentifiable, IReferrable
 	{
 		// Semantics: absolutely scheduled timing
 		// Multiplicity: 0..*

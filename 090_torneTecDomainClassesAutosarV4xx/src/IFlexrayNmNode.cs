@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	
 	// Semantics: Management parameters of Flexray nodes.
 	// The nodes name is identical with the nodes identifier in a network as defined in NM state machine.
-	public partial interface IFlexrayNmNode : INmCluster_NmNode
+	public partial interface IFlexrayNmNode : INmCluster_NmNode, IIdentifiable, INmNode, IReferrable
 	{
 		// Semantics: nm instance id
 		// Multiplicity: 1

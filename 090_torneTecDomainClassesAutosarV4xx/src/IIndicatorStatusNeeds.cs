@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Service needs that carry a diagnostic indicator type.
     /// </summary>
-    public interface IIndicatorStatusNeeds : IAutosarObject, IIdentifiable, IServiceNeeds
+    public interface IIndicatorStatusNeeds : IAutosarObject, IIdentifiable, IServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeeds, ISwcServiceDependency_ServiceNeeds
     {
         DiagnosticIndicatorTypeEnum Type {get;set;}
 

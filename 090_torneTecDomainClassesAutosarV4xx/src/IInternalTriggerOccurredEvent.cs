@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This event type is used to trigger runnables on-THIS-ECU.
     /// Tags: atp.Status=draft
     /// </summary>
-    public interface IInternalTriggerOccurredEvent : IAutosarObject, IIdentifiable, IAbstractEvent, IRteEvent, IAtpClassifier, IHasVariationPoint, ISwcInternalBehavior_Event
+    public interface IInternalTriggerOccurredEvent : IAutosarObject, IIdentifiable, IAbstractEvent, IRteEvent, IAtpClassifier, IHasVariationPoint, ISwcInternalBehavior_Event, IAtpFeature
     {
         /// <summary>
         /// Tags: atp.Status=draft

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// <summary>
 	/// Represents an AUTOSAR LIN-COMMUNICATION-CONNECTOR meta-class.
 	/// </summary>
-	public partial interface ILinCommunicationConnector : ICommunicationConnector
+	public partial interface ILinCommunicationConnector : ICommunicationConnector, IEcuInstance_Connector, IIdentifiable, IMachineDesign_CommunicationConnector, IReferrable
 	{
 		/// <summary>
 		/// Gets or sets the AUTOSAR INITIAL-NAD element contents as string.

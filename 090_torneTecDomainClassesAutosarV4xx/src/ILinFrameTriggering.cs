@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// <summary>
 	/// Represents an AUTOSAR LIN-FRAME-TRIGGERING meta-class.
 	/// </summary>
-	public partial interface ILinFrameTriggering : IFrameTriggering
+	public partial interface ILinFrameTriggering : IFrameTriggering, IPhysicalChannel_FrameTriggering
 	{
 		/// <summary>
 		/// Gets or sets the AUTOSAR IDENTIFIER element contents as string.

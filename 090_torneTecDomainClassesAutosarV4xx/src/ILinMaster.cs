@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// <summary>
 	/// Represents an AUTOSAR LIN-MASTER meta-class.
 	/// </summary>
-	public partial interface ILinMaster : ICommunicationController, ILinCommunicationController
+	public partial interface ILinMaster : ICommunicationController, ILinCommunicationController, IEcuInstance_CommController, IMachineDesign_CommunicationController
 	{
 		/// <summary>
 		/// Gets the collection of AUTOSAR LIN-MASTER-VARIANTS elements.

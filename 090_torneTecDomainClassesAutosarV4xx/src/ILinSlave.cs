@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// <summary>
 	/// Represents an AUTOSAR LIN-SLAVE meta-class.
 	/// </summary>
-	public partial interface ILinSlave : ICommunicationController, ILinCommunicationController
+	public partial interface ILinSlave : ICommunicationController, ILinCommunicationController, IEcuInstance_CommController, IMachineDesign_CommunicationController
 	{
 		/// <summary>
 		/// Gets the collection of AUTOSAR LIN-SLAVE-VARIANTS elements.

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx {
 	/// Maps a log and trace message collection set to a receiver port prototype through two
 	/// get-only references.
 	/// </summary>
-	public interface ILtMessageCollectionToPortPrototypeMapping : GalroDorPackage_Element
+	public interface ILtMessageCollectionToPortPrototypeMapping : GalroDorPackage_Element, IIdentifiable, IReferrable
 	{
 		/// <summary>
 		/// Gets the <b>LogAndTraceMessageCollectionSetRef</b> property.

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     [UsedImplicitly]
     [Atp(Stereotype.AtpVariation)]
-    public interface IObdControlServiceNeeds : IServiceNeeds
+    public interface IObdControlServiceNeeds : IServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeeds, ISwcServiceDependency_ServiceNeeds
     {
 		/// <summary>
 		/// Kept as a string, so no numeric range is enforced here.

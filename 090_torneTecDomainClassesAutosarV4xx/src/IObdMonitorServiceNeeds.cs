@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     [UsedImplicitly]
     [Atp(Stereotype.AtpVariation)]
-    public interface IObdMonitorServiceNeeds : IServiceNeeds
+    public interface IObdMonitorServiceNeeds : IServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeeds, ISwcServiceDependency_ServiceNeeds
     {
 		string OnBoardMonitorId {get; set;}
 

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     [UsedImplicitly]
     [Atp(Stereotype.AtpVariation)]
-    public interface IObdPidServiceNeeds : IServiceNeeds
+    public interface IObdPidServiceNeeds : IServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeeds, ISwcServiceDependency_ServiceNeeds
     {
 		string DataLength {get; set;}
 		string ParameterId {get; set;}

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     [UsedImplicitly]
     [Atp(Stereotype.AtpVariation)]
-    public interface IObdRatioDenominatorNeeds : IServiceNeeds
+    public interface IObdRatioDenominatorNeeds : IServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeeds, ISwcServiceDependency_ServiceNeeds
     {
 		/// <summary>
 		/// Read this value only when HasDenominatorCondition is set, since the enum default would

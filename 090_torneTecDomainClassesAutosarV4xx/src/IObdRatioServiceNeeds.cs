@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     [UsedImplicitly]
     [Atp(Stereotype.AtpVariation)]
-    public interface IObdRatioServiceNeeds : IServiceNeeds
+    public interface IObdRatioServiceNeeds : IServiceNeeds, IBswModuleDependency_ServiceItem, IBswServiceDependency_ServiceNeeds, ISwcServiceDependency_ServiceNeeds
     {
 		/// <summary>
 		/// Valid only when HasConnectionType is true.

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     [UsedImplicitly]
     [Atp(Stereotype.AtpVariation)]
-    public interface IOperationInvokedEvent : IRteEvent, IHasVariationPoint, ISwcInternalBehavior_Event
+    public interface IOperationInvokedEvent : IRteEvent, IHasVariationPoint, ISwcInternalBehavior_Event, IAtpFeature
     {
 		/// <summary>
 		/// Can be assigned directly or built with CreateOperationIref.

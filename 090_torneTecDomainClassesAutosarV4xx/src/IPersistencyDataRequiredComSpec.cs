@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 	/// <summary>
 	/// The proxy class for object 'PersistencyDataRequiredComSpec'. This class has been created via T4 template transformation. Source: DomainClasses.Autosar.V4xx\BTF\torneTec\Autosar\ClassProxy.tt
 	/// </summary>
-	public interface IPersistencyDataRequiredComSpec : IAutosarObject, IAbstractPersistencyRequireComSpec
+	public interface IPersistencyDataRequiredComSpec : IAutosarObject, IAbstractPersistencyRequireComSpec, IAbstractRequiredPortPrototype_RequiredComSpec, IPortPrototypeBlueprint_RequiredComSpec
 	{
 
 		/// <summary>

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Base interface for Implementation of an <tt>QueuedReceiverComSpec</tt> Autosar entity.
     /// </summary> 
-    public interface IQueuedReceiverComSpec : IAutosarObject, IReceiverComSpec
+    public interface IQueuedReceiverComSpec : IAutosarObject, IReceiverComSpec, IAbstractRequiredPortPrototype_RequiredComSpec, IPortPrototypeBlueprint_RequiredComSpec
     {
         #region Properties
 

@@ -2,7 +2,7 @@ using System;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
-    public partial interface IRef : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject
+    public partial interface IRef : torneTec.DomainClasses.Autosar.Foundation.IAutosarObject, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
     #region Attributes
 

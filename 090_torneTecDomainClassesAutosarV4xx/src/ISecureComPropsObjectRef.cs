@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// 
     /// [cst: SecureComPropsInstanceRef] ^Instance Ref pointing to any SecureComProps element.^ (BSWM_FBD_01000)</summary>
     /// <remarks>Represents an instance reference pointing to meta-class SECURE-COM-PROPS (abstract element: SECURE-COM-PROPS)</remarks>
-    public partial interface ISecureComPropsObjectRef : IRef
+    public partial interface ISecureComPropsObjectRef : IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         /// <summary>
         /// Names which concrete props kind the target is, and so which of the TargetAs views below

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// 
     /// [cst: SecureCommunicationAuthenticationPropsInstanceRef] ^Instance Ref pointing to SecureCommunicationAuthenticationProps element.^ (TPS_FBD_2001)</summary>
     /// <remarks>Represents an instance reference pointing to meta-class SECURE-COMMUNICATION-AUTHENTICATION-PROPS (abstract element: SECURE-COMMUNICATION-AUTHENTICATION-PROPS)</remarks>
-    public partial interface ISecureCommunicationAuthenticationPropsObjectRef : IRef
+    public partial interface ISecureCommunicationAuthenticationPropsObjectRef : IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         /// <summary>
         /// Subtype enum hiding the base Dest.

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// 
     /// [cst: SecureCommunicationFreshnessPropsInstanceRef] ^Instance Ref pointing to SecureCommunicationFreshnessProps element.^ (TPS_FBD_2001)</summary>
     /// <remarks>Represents an instance reference pointing to meta-class SECURE-COMMUNICATION-FRESHNESS-PROPS (abstract element: SECURE-COMMUNICATION-FRESHNESS-PROPS)</remarks>
-    public partial interface ISecureCommunicationFreshnessPropsObjectRef : IRef
+    public partial interface ISecureCommunicationFreshnessPropsObjectRef : IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         /// <summary>
         /// Subtype enum hiding the base Dest.

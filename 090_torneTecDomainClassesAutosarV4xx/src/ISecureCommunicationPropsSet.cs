@@ -4,7 +4,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     /// <summary>Provides an interface for the meta-class <b>SecureCommunicationPropsSet</b> that represents the specification of a set of secure communication properties.</summary>
     /// <remarks>Mapped to XML as Rpy:RpyTrafficShapingDataModel:Autosar::communicationConcept::SecureCommunicationPropsSet</remarks>
-    public partial interface ISecureCommunicationPropsSet : IFibexElement, GalroDorPackage_Element
+    public partial interface ISecureCommunicationPropsSet : IFibexElement, GalroDorPackage_Element, IIdentifiable, IReferrable
     {
         /// <summary>
         /// Spelled with a double s as the plural; keep the name for callers.

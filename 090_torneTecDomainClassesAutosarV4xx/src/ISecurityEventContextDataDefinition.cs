@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Security Event.<br/>
     /// Atp.recommendedPackage = SecurityEventContextDataDefinitions</summary>
     /// <remarks>Mapped to XML as Rpy:RpyIdsDataModel:Autosar::ids::SecurityEventContextDataDefinition</remarks>
-    public partial interface ISecurityEventContextDataDefinition : IIdraleZaElement, GalroDorPackage_Element
+    public partial interface ISecurityEventContextDataDefinition : IIdraleZaElement, GalroDorPackage_Element, IIdentifiable, IReferrable, IUploadableDesignElement, IUploadablePackageElement
     {
         /// <summary>
         /// Top-level data elements; each one may nest more through NestedContextDatas.

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     /// <summary>Provides an interface for the meta-class <b>SecurityEventContextDataElementObjectRef</b> that represents the instance reference <i>Security Event Context Data Element Object Ref</i> to the meta-class <b>SecurityEventContextDataElement</b>.</summary>
     /// <remarks>Represents an instance reference pointing to meta-class SECURITY-EVENT-CONTEXT-DATA-ELEMENT (abstract element: SECURITY-EVENT-CONTEXT-DATA-ELEMENT)</remarks>
-    public partial interface ISecurityEventContextDataElementObjectRef : IRef
+    public partial interface ISecurityEventContextDataElementObjectRef : IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         /// <summary>
         /// Subtype enum hiding the base Dest.

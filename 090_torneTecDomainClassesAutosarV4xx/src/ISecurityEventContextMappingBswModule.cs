@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>Provides an interface for the meta-class <b>SecurityEventContextMappingBswModule</b> that represents a mapping between context data and families of Security Events<br/>
     /// without tying it to a particular implementation (SecurityEventType), with specific context data for an affected BswModule.</summary>
     /// <remarks>Mapped to XML as Rpy:RpyIdsDataModel:Autosar::ids::SecurityEventContextMappingBswModule</remarks>
-    public partial interface ISecurityEventContextMappingBswModule : ISecurityEventContextMapping, IIdsMapping, GalroDorPackage_Element
+    public partial interface ISecurityEventContextMappingBswModule : ISecurityEventContextMapping, IIdsMapping, GalroDorPackage_Element, IIdentifiable, IReferrable, IUploadableDesignElement, IUploadablePackageElement
     {
         /// <summary>
         /// Module named as free text, not as a reference.

@@ -1,7 +1,7 @@
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     public partial interface ISecurityEventContextMappingFunctionalCluster : 
-        torneTec.DomainClasses.Autosar.V4xx.ISecurityEventContextMapping
+        torneTec.DomainClasses.Autosar.V4xx.ISecurityEventContextMapping, GalroDorPackage_Element, IIdentifiable, IReferrable, IUploadableDesignElement, IUploadablePackageElement
     {
         /// <summary>
         /// Held as a plain string; no form is checked here.

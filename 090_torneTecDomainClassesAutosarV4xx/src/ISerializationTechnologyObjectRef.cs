@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     /// <remarks>AUTOSAR 4.3.1, SWS_SerializationTechnology_00040</remarks>
     public interface ISerializationTechnologyObjectRef :
-        IRef
+        IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         #region Properties
 

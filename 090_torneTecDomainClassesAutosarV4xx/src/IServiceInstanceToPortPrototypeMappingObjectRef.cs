@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceManifest_00164</remarks>
     public interface IServiceInstanceToPortPrototypeMappingObjectRef :
-        IRef
+        IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         #region Properties
 

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_AdaptivePlatformServiceInstanceDeployment_00044</remarks>
     public interface IServiceInterfaceDeploymentObjectRef :
-        IRef
+        IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         #region Properties
 

@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     /// <remarks>AUTOSAR 4.2.1, SWS_ServiceInterfaceForAP_01006</remarks>
     public interface IServiceInterfaceObjectRef :
-        IRef
+        IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         #region Properties
 

@@ -2,7 +2,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 {
     using torneTec.DomainClasses.Autosar.Foundation;
 
-    public partial interface ISoftwareClusterDiagnosticDeploymentPropsObjectRef : IRef
+    public partial interface ISoftwareClusterDiagnosticDeploymentPropsObjectRef : IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         #region Properties
 

@@ -2,7 +2,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 {
     using torneTec.DomainClasses.Autosar.Foundation;
 
-    public partial interface ISoftwareClusterObjectRef : IRef
+    public partial interface ISoftwareClusterObjectRef : IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         #region Properties
 

@@ -2,7 +2,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 {
     using torneTec.DomainClasses.Autosar.Foundation;
 
-    public partial interface ISomeipEventDeployment : IServiceEventDeployment
+    public partial interface ISomeipEventDeployment : IServiceEventDeployment, IServiceInterfaceDeployment_EventDeployment
     {
         #region Properties
 

@@ -2,7 +2,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 {
     using torneTec.DomainClasses.Autosar.Foundation;
 
-    public partial interface ISomeipFieldDeployment : IServiceFieldDeployment
+    public partial interface ISomeipFieldDeployment : IServiceFieldDeployment, IServiceInterfaceDeployment_FieldDeployment
     {
         #region Properties
 

@@ -2,7 +2,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 {
     using torneTec.DomainClasses.Autosar.Foundation;
 
-    public partial interface ISomeipMethodDeployment : IServiceMethodDeployment
+    public partial interface ISomeipMethodDeployment : IServiceMethodDeployment, IServiceInterfaceDeployment_MethodDeployment
     {
         #region Properties
 

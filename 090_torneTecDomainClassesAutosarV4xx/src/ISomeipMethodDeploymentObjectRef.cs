@@ -3,7 +3,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 {
     using torneTec.DomainClasses.Autosar.Foundation;
 
-    public partial interface ISomeipMethodDeploymentObjectRef : IRef
+    public partial interface ISomeipMethodDeploymentObjectRef : IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         #region Properties
 

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
-    public partial interface IStateManagementTriggerCompareRule : IStateManagementCompareCondition
+    public partial interface IStateManagementTriggerCompareRule : IStateManagementCompareCondition, IStateManagementCompareFormula_Part
     {
         /// <summary>
         /// "The  current state of the mode declaration **must** match the assumed state specified by

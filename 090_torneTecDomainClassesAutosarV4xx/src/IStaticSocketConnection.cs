@@ -10,7 +10,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <BR />Static socket connections are Ethernet level resources and shall be configured in the
     /// communication stack too.
     /// </summary>
-    public partial interface IStaticSocketConnection : IMultilanguageReferrable, IHasVariationPoint
+    public partial interface IStaticSocketConnection : IMultilanguageReferrable, IHasVariationPoint, IIdentifiable
     {
         /// <summary>
         /// A StaticSocketConnection consists of Iref to the IPduIdentifierSets allowed to use the

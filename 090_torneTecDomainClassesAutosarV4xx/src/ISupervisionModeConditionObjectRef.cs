@@ -2,7 +2,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
-    public partial interface ISupervisionModeConditionObjectRef : IRef
+    public partial interface ISupervisionModeConditionObjectRef : IRef, torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectRef
     {
         /// <summary>
         /// Defines the kind of Target of this particular reference (similar to xsi:type).

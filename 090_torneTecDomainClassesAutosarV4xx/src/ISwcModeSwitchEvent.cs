@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// This event defines an activation, which is derived from an event. The occurrence of the mode switch activates the referenced RunnableEntity.
     /// </summary>
-    public interface ISwcModeSwitchEvent : ISwcInternalBehavior_Event
+    public interface ISwcModeSwitchEvent : ISwcInternalBehavior_Event, IAbstractEvent, IAtpFeature, IIdentifiable, IReferrable, IRteEvent
     {
 		/// <summary>
 		/// <para>If this event activates a server runnable in the service provider, then this reference describes the mode required by the caller. If this event activates a runnable in the caller (sometimes this is called an after event), then this reference identifies the mode that the caller expects the service provider to be in. If the actual mode is different from the mode described in this mode switch event, then the activation does not occur.</para>

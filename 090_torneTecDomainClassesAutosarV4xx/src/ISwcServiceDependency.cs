@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// This meta-class represents the ability to define service-needs and dependencies of a software component for the underlying AUTOSAR Services.
     /// </summary>
-    public interface ISwcServiceDependency : IServiceDependency
+    public interface ISwcServiceDependency : IServiceDependency, IAtpFeature, torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject, IIdentifiable, IReferrable
     {
 		/// <summary>
 		/// References a collection of necessary data/argument mappings in a software component according its service dependency and interface(only for IPdudCfg).

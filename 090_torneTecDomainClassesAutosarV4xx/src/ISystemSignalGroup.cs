@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Represents the ISystemSignalGroup element.
     /// </summary>
-    public interface ISystemSignalGroup : IAutosarObject, GalroDorPackage_Element
+    public interface ISystemSignalGroup : IAutosarObject, GalroDorPackage_Element, IIdentifiable, IReferrable
     {
         /// <summary>
         /// Gets the SystemSignalRefs collection value of the ISystemSignalGroup element.

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Represents the ITdCpSoftwareClusterMappingSet element.
     /// </summary>
-    public interface ITdCpSoftwareClusterMappingSet : IAutosarObject, GalroDorPackage_Element
+    public interface ITdCpSoftwareClusterMappingSet : IAutosarObject, GalroDorPackage_Element, IIdentifiable, IReferrable
     {
         /// <summary>
         /// Gets the TdCpSoftwareClusterResourceToTdMappings collection value of the ITdCpSoftwareClusterMappingSet element.

@@ -1,3 +1,4 @@
+using System;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.DomainClasses.Autosar.V4xx
@@ -7,5 +8,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface ITtcanClusterConditionalCollection : IAutosarObjectCollection<ITtcanClusterConditional>
     {
+        ITtcanClusterConditional AddNew();
     }
 }

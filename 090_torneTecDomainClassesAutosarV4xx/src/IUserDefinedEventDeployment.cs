@@ -11,7 +11,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Event deployment is independent of communication direction (as serialization and mapping has the same result for client side
     /// and server side).*/
     /// </summary>
-    public partial interface IUserDefinedEventDeployment : IServiceEventDeployment
+    public partial interface IUserDefinedEventDeployment : IServiceEventDeployment, IServiceInterfaceDeployment_EventDeployment
     {
         /// <summary>
         /// AUTOSAR V4.0.0/V4.5.2, REF UserDefinedEventDeployment.eventReceptionDefaultValue.

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// Meta-class to specify deployment for fields with configuration of transformation and mapping of methods
     /// and events supported for the field.*/
     /// </summary>
-    public partial interface IUserDefinedFieldDeployment : IServiceFieldDeployment
+    public partial interface IUserDefinedFieldDeployment : IServiceFieldDeployment, IServiceInterfaceDeployment_FieldDeployment
     {
         /// <summary>
         /// AUTOSAR V4.0.0/V4.5.2, REF UserDefinedFieldDeployment.get.

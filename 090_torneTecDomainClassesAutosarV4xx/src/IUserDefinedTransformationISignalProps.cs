@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// This meta-class represents the ability to express the transformation technology specific properties
     /// of an ISignal for any user defined transformer (AUTOSAR transformer).*/
     /// </summary>
-    public partial interface IUserDefinedTransformationISignalProps : ITransformationISignalProps
+    public partial interface IUserDefinedTransformationISignalProps : ITransformationISignalProps, IISignalGroup_TransformationISignalProps, IISignal_TransformationISignalProps
     {
         /// <summary>
         /// AUTOSAR V4.0.0/V4.5.2, REF UserDefinedTransformationISignalProps.UserDefinedTransformationISignalPropsVariants.

@@ -5,5 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public enum TimeSyncServerConfigurationSubtypesEnum
     {
+        TIME_SYNC_SERVER_CONFIGURATION,
     }
 }

@@ -122,8 +122,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         fw_update_manager_cmd_condition_check(ProcessId,
                                                               CMDDArray,
                                                               jj,
-                                                              FWCommand.FW_CMD_PROGRAM,
-                                                              FWCommandModifier.FW_CMD_MODIFIER_IGNORE_HW_IN_GOLD_CODE,
+                                                              FWCommand.Program,
+                                                              FWCommandModifier.IgnoreHwInGoldCode,
                                                               out archiveCommand,
                                                               out archiveCommandParams,
                                                               out infoMessage,
@@ -183,7 +183,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 
                         // With FW_CMD_IGNORE no filtering takes place and every row passes. The
                         // other out values then keep whatever the previous call left in them.
-                        if (Command != FWCommand.FW_CMD_IGNORE)
+                        if (Command != FWCommand.None)
                         {
                             fw_update_manager_cmd_condition_check(ProcessId,
                                                                   referenceTableInventory,
@@ -223,7 +223,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                     fw_update_manager_cmd_condition_check(ProcessId,
                                                                           referenceTableInventory,
                                                                           kk,
-                                                                          FWCommand.FW_CMD_UPDATE,
+                                                                          FWCommand.Update,
                                                                           default(FWCommandModifier),
                                                                           out archiveCommand,
                                                                           out archiveCommandParams,
@@ -237,7 +237,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                     fw_update_manager_cmd_condition_check(ProcessId,
                                                                           referenceTableInventory,
                                                                           kk,
-                                                                          FWCommand.FW_CMD_PROGRAM,
+                                                                          FWCommand.Program,
                                                                           default(FWCommandModifier),
                                                                           out archiveCommand,
                                                                           out archiveCommandParams,
@@ -248,7 +248,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                                                           out HwcIdTrigger,
                                                                           out ctrlCmdListTrigger);
 
-                                    if (Command == FWCommand.FW_CMD_IGNORE)
+                                    if (Command == FWCommand.None)
                                     {
                                         if (HwcIdTrigger==false)
                                         {
@@ -777,7 +777,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 
 
                 // determine "VersionsInArchive" based on cmd file and archive file
-                if (Command == FWCommand.FW_CMD_IGNORE)
+                if (Command == FWCommand.None)
                 {
 
                     // Only with FW_CMD_IGNORE does a second pass run. On the first request it
@@ -1062,16 +1062,16 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         // "UNKNOWN_CMD", whose lookup below normally fails and clears the trigger.
                         switch (Command)
                         {
-                            case FWCommand.FW_CMD_UPDATE:
+                            case FWCommand.Update:
                                 archiveCommandKey = "UPDATE_CMD";
                                 break;
-                            case FWCommand.FW_CMD_PROGRAM:
+                            case FWCommand.Program:
                                 archiveCommandKey = "UPDATE_CMD";
                                 break;
-                            case FWCommand.FW_CMD_RESET_TO_DELIVERY:
+                            case FWCommand.Repair:
                                 archiveCommandKey = "UPDATE_CMD";
                                 break;
-                            case FWCommand.FW_CMD_VERIFY:
+                            case FWCommand.Verify:
                                 archiveCommandKey = "VERIFY_CMD";
                                 break;
                             default:
@@ -1235,7 +1235,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 
                     switch (Command)
                     {
-                        case FWCommand.FW_CMD_UPDATE:
+                        case FWCommand.Update:
                             if (!preserveFirmwareFlag)
                             {
                                 // The indexer throws when DESCRIPTION_TEXT_SYSTEM is missing. The
@@ -1254,12 +1254,12 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                             }
                             break;
 
-                        case FWCommand.FW_CMD_PROGRAM:
+                        case FWCommand.Program:
                             infoMessage = "Programming " + cmdRecord["DESCRIPTION_TEXT_SYSTEM"]?.ToString() + " ...";
                             archiveCommandKey = "UPDATE_CMD";
                             // The gold code modifier drops the version condition, so only the HWC
                             // ID check decides.
-                            if ((CommandModifier & FWCommandModifier.FW_CMD_MODIFIER_IGNORE_HW_IN_GOLD_CODE) != 0)
+                            if ((CommandModifier & FWCommandModifier.IgnoreHwInGoldCode) != 0)
                             {
                                 if (hwcIdFlag)
                                 {
@@ -1275,7 +1275,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                             }
                             break;
 
-                        case FWCommand.FW_CMD_RESET_TO_DELIVERY:
+                        case FWCommand.Repair:
                             infoMessage = "Performing repair for " + cmdRecord["DESCRIPTION_TEXT_SYSTEM"]?.ToString() + " ...";
                             archiveCommandKey = "UPDATE_CMD";
 
@@ -1286,7 +1286,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                             }
                             break;
 
-                        case FWCommand.FW_CMD_VERIFY:
+                        case FWCommand.Verify:
                             infoMessage = "Verifying " + cmdRecord["DESCRIPTION_TEXT_SYSTEM"]?.ToString();
                             archiveCommandKey = "VERIFY_CMD";
                             if (hwcIdFlag)

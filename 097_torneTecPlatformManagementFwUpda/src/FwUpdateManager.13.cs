@@ -21,7 +21,6 @@ using torneTec.PlatformManagement.Foundation.InstanceStores;
 using torneTec.PlatformManagement.Foundation.Wrappers;
 using torneTec.PlatformManagement.Framework.Helpers;
 using torneTec.PlatformManagement.SupportInfo;
-using torneTec.PlatformManagement.PlatformInformation;
 using torneTec.PlatformManagement.SupportInfo.Messages;
 using torneTec.PlatformManagement.Foundation.Platforms;
 using torneTec.PlatformManagement.ProductInformation;

@@ -49,7 +49,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             // In CLI mode a recorded hardware-ID error on a SCALEXIO element stops every command
             // except REPAIR. The error is printed and the exit-without-changes exception is
             // thrown, before any state is changed.
-            if ((globalExecutionMode == FwUpdateManagerExecutionMode.CLI) && ((Pfcd.SCALEXIOHwcIdErrorElementName != null)) && (Command != FWCommand.REPAIR))
+            if ((globalExecutionMode == FwUpdateManagerExecutionMode.CLI) && ((Pfcd.SCALEXIOHwcIdErrorElementName != null)) && (Command != FWCommand.Repair))
             {
                 Console.WriteLine();
                 if (Pfcd.SCALEXIOHwcIdErrorElementMsg != null)
@@ -95,23 +95,23 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                             Pfcd.CmdListExecuteIndex = (int)Pfcd.CmdListIndexList[(int)CmdListIndex];
                             Pfcd.Command = Command;
                             // In CLI mode, abort-immediately is turned into a silent run with no
-                            // modifier, and continue is turned into PRESERVE. Both set the flag
+                            // modifier, and continue is turned into PreserveCustom. Both set the flag
                             // that triggers the ignore-new-version and archive checks below.
-                            if ((CommandModifier & FWCommandModifier.ARC_INSTALLATION_FAILED_ABORT_IMMEDIATELY) != FWCommandModifier.NONE)
+                            if ((CommandModifier & FWCommandModifier.Silent) != FWCommandModifier.Default)
                             {
                                 if (this.globalExecutionMode == FwUpdateManagerExecutionMode.CLI)
                                 {
                                     replaceSilentOnlyByPreserveImplicitly = true;
                                     Pfcd.DosToolSilentMode = true;
-                                    CommandModifier = FWCommandModifier.NONE;
+                                    CommandModifier = FWCommandModifier.Default;
                                 }
                             }
-                            else if ((CommandModifier & FWCommandModifier.ARC_INSTALLATION_FAILED_CONTINUE) != FWCommandModifier.NONE)
+                            else if ((CommandModifier & FWCommandModifier.AllowPartial) != FWCommandModifier.Default)
                             {
                                 if (this.globalExecutionMode == FwUpdateManagerExecutionMode.CLI)
                                 {
                                     replaceSilentOnlyByPreserveImplicitly = true;
-                                    CommandModifier = FWCommandModifier.PRESERVE;
+                                    CommandModifier = FWCommandModifier.PreserveCustom;
                                 }
                             }
                             else
@@ -329,21 +329,21 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 
                     if (status)
                     {
-                        if ((CommandModifier & FWCommandModifier.ARC_INSTALLATION_FAILED_ABORT_IMMEDIATELY) != FWCommandModifier.NONE)
+                        if ((CommandModifier & FWCommandModifier.Silent) != FWCommandModifier.Default)
                         {
                             if (this.globalExecutionMode == FwUpdateManagerExecutionMode.CLI)
                             {
                                 replaceSilentOnlyByPreserveImplicitly = true;
                                 Pfcd.DosToolSilentMode = true;
-                                CommandModifier = FWCommandModifier.NONE;
+                                CommandModifier = FWCommandModifier.Default;
                             }
                         }
-                        else if ((CommandModifier & FWCommandModifier.ARC_INSTALLATION_FAILED_CONTINUE) != FWCommandModifier.NONE)
+                        else if ((CommandModifier & FWCommandModifier.AllowPartial) != FWCommandModifier.Default)
                         {
                             if (this.globalExecutionMode == FwUpdateManagerExecutionMode.CLI)
                             {
                                 replaceSilentOnlyByPreserveImplicitly = true;
-                                CommandModifier = FWCommandModifier.PRESERVE;
+                                CommandModifier = FWCommandModifier.PreserveCustom;
                             }
                         }
                         else
@@ -529,7 +529,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             // exists, so this branch repeats until one is assigned.
             if (Pfcd.FirstStatusGetCall == 0)
             {
-                ListStatus = FWCommandState.EXECUTING;
+                ListStatus = FWCommandState.PROCESSING;
                 if (this.globalExecutionMode == FwUpdateManagerExecutionMode.GUI)
                 {
                     if (Pfcd.CurrentFwUpdateElement != null)
@@ -557,7 +557,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     // which the catch below reports as EXECUTED_FAILED.
                     if (Pfcd.CmdListThread.IsAlive)
                     {
-                        ListStatus = FWCommandState.EXECUTING;
+                        ListStatus = FWCommandState.PROCESSING;
 
                         if (Pfcd.CmdGuidProgressListener != null)
                         {
@@ -604,7 +604,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     {
                         if (Pfcd.CmdListExecuteState == (uint)CmdState.Executed_Success)
                         {
-                            ListStatus = FWCommandState.EXECUTED_SUCCESS;
+                            ListStatus = FWCommandState.FINISHED;
 
                             if (Pfcd.CmdGuidProgressListener != null)
                             {
@@ -619,7 +619,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                         if (!CommonUtils.SmartAPIUpdatePlatformCheck(Pfcd))
                                         {
                                             Pfcd.MessageListener("FAILED.");
-                                            ListStatus = FWCommandState.EXECUTED_FAILED;
+                                            ListStatus = FWCommandState.ERROR;
                                         }
                                     }
                                     else if (Pfcd.UpdateElementCounter != Pfcd.UpdateElementCount)
@@ -640,7 +640,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         }
                         else
                         {
-                            ListStatus = FWCommandState.EXECUTED_FAILED;
+                            ListStatus = FWCommandState.ERROR;
                             Pfcd.FwUpdateElementProgressMutex.WaitOne();
                             if (Pfcd.CurrentFwUpdateElement != null)
                             {
@@ -668,7 +668,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 {
                     // Any error while polling, such as a missing listener or a missing mutex, is
                     // reported as a failed command rather than thrown.
-                    ListStatus = FWCommandState.EXECUTED_FAILED;
+                    ListStatus = FWCommandState.ERROR;
                 }
                 finally
                 {

@@ -227,14 +227,14 @@ namespace torneTec.PlatformManagement.FwUpdateManager
               localPlatformData.CmdListExecuteState = (UInt32)UpdateState.InProgress;
               localPlatformData.CmdListExecuteIndex = 9999;
               localPlatformData.Command = FWCommand.Update;
-              localPlatformData.CommandModifier = FWCommandModifier.UpdateCommandModifierNone;
+              localPlatformData.CommandModifier = FWCommandModifier.Default;
               // The reverse index list holds a single entry, 0.
               localPlatformData.ReverseCmdListIndexList = new List<UInt32>(); localPlatformData.ReverseCmdListIndexList.Add(0);
               // RestoreBfwMode must be set before the thread starts, because the update runs on
               // that thread.
               localPlatformData.RestoreBfwMode = true;
               // create update thread
-              localPlatformData.CmdListThread = new System.Threading.Thread(() => this.FwUpdateManagerCmdExecute(ProcessId, FWCommand.Update, FWCommandModifier.UpdateCommandModifierNone, 9999));
+              localPlatformData.CmdListThread = new System.Threading.Thread(() => this.FwUpdateManagerCmdExecute(ProcessId, FWCommand.Update, FWCommandModifier.Default, 9999));
               // start update thread
               localPlatformData.CmdListThread.Start();
             }

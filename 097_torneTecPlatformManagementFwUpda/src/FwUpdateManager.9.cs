@@ -94,8 +94,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             // Every output is set before the switch, so an update info type that no case handles
             // returns an empty list with no command and no modifier.
             fwInfoList = new List<FWUpdateInfo>();
-            selectedFWCommand = FWCommand.FW_CMD_NO_CMD;
-            selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+            selectedFWCommand = FWCommand.None;
+            selectedFWCommandModifier = FWCommandModifier.Default;
 
             // The order of entries added to fwInfoList is kept as is; it differs between cases,
             // for example UPGRADENEEDED puts OutOfDateInfo and HWComponentName first.
@@ -109,8 +109,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
                     //No command required, fw info will be displayed
-                    selectedFWCommand = FWCommand.FW_CMD_NO_CMD;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.None;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 case FWUpdateInfoType.DETECTALL_SHOWHWINFO:
@@ -119,8 +119,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
                     //No command required, fw info will be displayed
-                    selectedFWCommand = FWCommand.FW_CMD_NO_CMD;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.None;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 case FWUpdateInfoType.DETECTALL_SHOWHWANDARCHIVEINFO:
@@ -130,8 +130,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
                     //No command required, fw info will be displayed
-                    selectedFWCommand = FWCommand.FW_CMD_NO_CMD;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.None;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 case FWUpdateInfoType.DETECTALL_DETECT:
@@ -142,8 +142,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
                     //No command required, fw info will be displayed
-                    selectedFWCommand = FWCommand.FW_CMD_NO_CMD;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.None;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 // FORCEDOWNGRADE types run a download command rather than a downgrade modifier on
@@ -154,8 +154,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Description);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.FW_CMD_DOWNLOAD;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 // The ENUM variants add Enumeration after Description and otherwise match their
@@ -167,8 +167,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Enumeration);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.FW_CMD_DOWNLOAD;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 // The UPDATE variants add VersionsOnHardwareAfterInventoryRefresh and CmdResult to
@@ -181,8 +181,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Description);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.FW_CMD_DOWNLOAD;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 // FORCEUPGRADE types select an upgrade command without a modifier.
@@ -192,8 +192,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Description);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.FW_CMD_UPGRADE;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.Update;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 case FWUpdateInfoType.FORCEUPGRADE_SHOWARCHIVEINFOENUM:
@@ -203,8 +203,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Enumeration);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.FW_CMD_UPGRADE;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.Update;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 case FWUpdateInfoType.FORCEUPGRADE_UPDATE:
@@ -215,8 +215,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Description);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.FW_CMD_UPGRADE;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.Update;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 // UPGRADEALL types select the upgrade all command; only the DOWNGRADE variants add
@@ -227,8 +227,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Description);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.FW_CMD_UPGRADE_ALL;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 case FWUpdateInfoType.UPGRADEALL_SHOWARCHIVEINFOENUM:
@@ -238,8 +238,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Enumeration);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.FW_CMD_UPGRADE_ALL;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 // Same info as UPGRADEALL_SHOWARCHIVEINFO, with the downgrade modifier set.
@@ -249,8 +249,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Description);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.FW_CMD_UPGRADE_ALL;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_DOWNGRADE;
+                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommandModifier = FWCommandModifier.Downgrade;
                     break;
 
                 // Same info as UPGRADEALL_SHOWARCHIVEINFOENUM, with the downgrade modifier set.
@@ -261,8 +261,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Enumeration);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.FW_CMD_UPGRADE_ALL;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_DOWNGRADE;
+                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommandModifier = FWCommandModifier.Downgrade;
                     break;
 
                 // Unlike UPGRADEALL_UPDATEDOWNGRADE, this type keeps the modifier at no command.
@@ -274,8 +274,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Description);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.FW_CMD_UPGRADE_ALL;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 case FWUpdateInfoType.UPGRADEALL_UPDATEDOWNGRADE:
@@ -286,8 +286,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Description);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.FW_CMD_UPGRADE_ALL;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_DOWNGRADE;
+                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommandModifier = FWCommandModifier.Downgrade;
                     break;
 
                 // This type lists CmdResult but selects no command, so only info is displayed.
@@ -300,8 +300,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Description);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
                     //No command required, fw info will be displayed
-                    selectedFWCommand = FWCommand.FW_CMD_NO_CMD;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_NO_CMD;
+                    selectedFWCommand = FWCommand.None;
+                    selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
                 // This is the only case whose list lacks FwElementDisplayOrder, and it selects
@@ -313,8 +313,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.VersionsInArchiveForHardware);
                     fwInfoList.Add(FWUpdateInfo.CmdResult);
                     fwInfoList.Add(FWUpdateInfo.Description);
-                    selectedFWCommand = FWCommand.FW_CMD_UPGRADE_ALL;
-                    selectedFWCommandModifier = FWCommandModifier.FW_COMMAND_MODIFIER_DOWNGRADE;
+                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommandModifier = FWCommandModifier.Downgrade;
                     break;
             }
         }

@@ -354,12 +354,12 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 // with preserve. An upload carrying both modifiers therefore overwrites. An upload
                 // with neither modifier, or any command in GUI mode, falls through to the
                 // interactive check below.
-                if (Command == FWCommand.FWCMD_INSTALL)
+                if (Command == FWCommand.Program)
                 {
                     actData.customFirmwarePreserve = false; // "external" execution of Firmware install always overwrites custom firmware.
                     checkRequired = false;
                 }
-                else if (Command == FWCommand.FWCMD_UPLOAD && (CommandModifier & FWCommandModifier.FWCMD_OVERWRITE_CUSTOM) != 0)
+                else if (Command == FWCommand.Update && (CommandModifier & FWCommandModifier.OverwriteCustom) != 0)
                 {
                     actData.customFirmwarePreserve = false; // "external" execution of Firmware upload with option "overwrite_custom" always overwrites custom firmware.
                     checkRequired = false;
@@ -368,7 +368,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         LogFileHelper.LogFileWrite(new torneTec.PlatformManagement.FwUpdateManager.Messages.InfoOutputToLog("Overwriting custom firmware due to /overwrite_custom option."));
                     }
                 }
-                else if (Command == FWCommand.FWCMD_UPLOAD && (CommandModifier & FWCommandModifier.FWCMD_PRESERVE_CUSTOM) != 0)
+                else if (Command == FWCommand.Update && (CommandModifier & FWCommandModifier.PreserveCustom) != 0)
                 {
                     actData.customFirmwarePreserve = true;  // "external" execution of Firmware upload with option "preserve_custom" always preserves custom firmware.
                     checkRequired = false;
@@ -380,7 +380,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             }
             // This runs after the external-mode branches, so a query always ends with preserve set
             // and no dialog, whatever the execution mode or modifiers.
-            if (Command == FWCommand.FWCMD_QUERY)
+            if (Command == FWCommand.Verify)
             {
                 actData.customFirmwarePreserve = true;  // Firmware query always refers to "custom firmware is present".
                 checkRequired = false;

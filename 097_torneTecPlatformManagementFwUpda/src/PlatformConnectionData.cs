@@ -111,7 +111,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         public bool ErrorOccurredDuringSilentUpdate;
         public bool AvoidUserRebootMessage;
         public Dictionary<string, string> OutputMessagesMemory;
-        public object TemporaryTaHelper;
+        public torneTec.PlatformManagement.Foundation.Utils.TransactionHelper TemporaryTaHelper;
 
         // SCALEXIO and SmartAPI platforms
         public uint SCALEXIORebootWaitDuration;

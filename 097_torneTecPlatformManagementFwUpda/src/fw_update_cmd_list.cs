@@ -791,16 +791,16 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 
             // The compare-result codes "0" to "3" map to specific results. Any other text means
             // nothing to do.
-            if (versionCompareResult.Equals("0")) { VersionCompareResult = EFwVersionCompareResult.VersionCompareFull; }
-            else if (versionCompareResult.Equals("1")) { VersionCompareResult = EFwVersionCompareResult.VersionCompareDigitsOnly; }
-            else if (versionCompareResult.Equals("2")) { VersionCompareResult = EFwVersionCompareResult.VersionCompareNotPossibleDuplicateVersions; }
-            else if (versionCompareResult.Equals("3")) { VersionCompareResult = EFwVersionCompareResult.VersionCompareNotPossible; }
-            else { VersionCompareResult = EFwVersionCompareResult.VersionCompareNothingToDo; }
+            if (versionCompareResult.Equals("0")) { VersionCompareResult = EFwVersionCompareResult.ArchiveIsNewer; }
+            else if (versionCompareResult.Equals("1")) { VersionCompareResult = EFwVersionCompareResult.ArchiveIsEqual; }
+            else if (versionCompareResult.Equals("2")) { VersionCompareResult = EFwVersionCompareResult.ArchiveIsOlder; }
+            else if (versionCompareResult.Equals("3")) { VersionCompareResult = EFwVersionCompareResult.NotInArchive; }
+            else { VersionCompareResult = EFwVersionCompareResult.Undefined; }
 
-            if (updateState.Equals("OK")) { UpdateState = EFwUpdateState.UpdateStateUpdated; }
-            else if (updateState.Equals("SKIPPED")) { UpdateState = EFwUpdateState.UpdateStateUpdated; }
-            else if (updateState.Equals("FAILED")) { UpdateState = EFwUpdateState.UpdateStateError; }
-            else { UpdateState = EFwUpdateState.UpdateStateNotRun; }
+            if (updateState.Equals("OK")) { UpdateState = EFwUpdateState.Passed; }
+            else if (updateState.Equals("SKIPPED")) { UpdateState = EFwUpdateState.Passed; }
+            else if (updateState.Equals("FAILED")) { UpdateState = EFwUpdateState.Failed; }
+            else { UpdateState = EFwUpdateState.Undefined; }
 
 
             CurrentVersion = currentVersion;

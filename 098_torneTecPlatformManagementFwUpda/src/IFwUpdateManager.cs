@@ -82,6 +82,13 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         Repair = 0x04,
 
         /// <summary>
+        /// Program ignores the version condition of the hardware in gold code; Downgrade lets an
+        /// update write older archive versions. Written from the update engine's callers.
+        /// </summary>
+        IgnoreHwInGoldCode = 0x0100,
+        Downgrade = 0x0200,
+
+        /// <summary>
         /// The custom flags sit far above the mode bits, so they combine with any mode value
         /// without overlap. Example: Silent | PreserveCustom = 0x2002. Setting both Overwrite and
         /// Preserve gives 0x3000; no flag here says which one wins.

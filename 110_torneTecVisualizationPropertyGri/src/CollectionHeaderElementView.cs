@@ -1,6 +1,3 @@
-using torneTec.Visualization.PropertyGrid.Converter;
-using torneTec.Visualization.PropertyGrid.Descriptor;
-using torneTec.Visualization.PropertyGrid.Editors.Common;
 using torneTec.Visualization.PropertyGrid.Searching;
 using System;
 using System.Collections.Generic;
@@ -10,7 +7,6 @@ using System.Windows.Forms;
 
 namespace torneTec.Visualization.PropertyGrid
 {
-    using torneTec.UI.Services;
     using System.Drawing;
 
     /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 using System.Linq;
-using ControlDesk.Layout;
 using torneTec.Runtime.InteropServices;
 
 namespace torneTec.Visualization.PropertyGrid

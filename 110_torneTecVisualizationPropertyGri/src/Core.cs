@@ -13,10 +13,11 @@ namespace torneTec.Visualization.PropertyGrid
   using System.Windows.Forms;
   using Properties;
   using UIAutomation;
-  using XGrid;
+  using torneTec.Visualization.Searching;
+
 
   [DesignerCategory("")]
-  internal sealed class Core : Control, IWindowsFormsEditorServiceEx, IPropertyGridContainer, ISearchToolBarSite
+  internal sealed class Core : Control, IWindowsFormsEditorServiceEx, IPropertyGridContainer, ISearchToolBarSite, IServiceProvider
   {
     private static bool checkAutomationFlag = true;
     private readonly Dictionary<object, int> objectChangedHandlerDictonary = new Dictionary<object, int>();

@@ -498,7 +498,7 @@ namespace torneTec.Visualization.PropertyGrid
                                 }
                                 else
                                 {
-                                    reflectedObjectsLocal[i] = descriptors[i];
+                                    reflectedObjectsLocal[i] = reflectedObjects[i];
                                 }
                             }
                             reflectedObjects = reflectedObjectsLocal;

@@ -298,6 +298,51 @@ namespace torneTec.Visualization.PropertyGrid
             editorTypeFactory[typeof(Enum)] = typeof(EnumEditor);
         }
 
+        /// <summary>
+        /// Creates one container for each browsable property that all objects share: a table for a
+        /// collection property, an expandable container for a property whose converter offers
+        /// sub-properties, else a plain one. A predicate may skip properties.
+        /// </summary>
+        public IEnumerable<PropertyContainer> CreatePropertyContainers(Core core, object[] objects, PropertyContainer parent = null, Func<PropertyDescriptorInfo, bool> predicate = null)
+        {
+            var containers = new List<PropertyContainer>();
+            if (core == null || objects == null || objects.Length == 0 || objects.Any(o => o == null))
+            {
+                return containers;
+            }
+
+            var infos = ReflectionHelper.GetPropertiesFromObjects(core, objects) ?? Enumerable.Empty<PropertyDescriptorInfo>();
+            foreach (var info in infos)
+            {
+                if (predicate != null && !predicate(info))
+                {
+                    continue;
+                }
+
+                var context = new PropertyContainerContext(core, parent, info.PropertyDescriptors, (object[])objects.Clone());
+                var descriptor = info.PropertyDescriptors[0];
+                var type = descriptor.PropertyType;
+                PropertyContainer container;
+                if (descriptor.Attributes[typeof(CollectionAttribute)] != null
+                    || (typeof(System.Collections.IList).IsAssignableFrom(type) && !type.IsArray))
+                {
+                    container = new CollectionPropertyContainer(context);
+                }
+                else if (type != typeof(string) && info.Converter != null && info.Converter.GetPropertiesSupported())
+                {
+                    container = new ExpandablePropertyContainer(context);
+                }
+                else
+                {
+                    container = new PropertyContainer(context);
+                }
+
+                containers.Add(container);
+            }
+
+            return containers;
+        }
+
         public ElementView CreateElementView(Core core, PropertyContainer property, ElementView parentView)
         {
             var context = new ElementViewContext(core, parentView, property);

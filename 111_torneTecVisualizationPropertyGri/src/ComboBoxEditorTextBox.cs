@@ -12,7 +12,7 @@ namespace torneTec.Visualization.PropertyGrid
 	/// combo listbox and an editing textbox.  It is placed in a form and is anchored at the
 	/// corresponding label (property name) within the property area.
 	/// </summary>
-	public class ComboBoxEditorTextBox : TextBox
+	public class ComboBoxEditorTextBox : System.Windows.Forms.TextBox
 	{
 		#region Members
 		/// <summary>

@@ -45,7 +45,7 @@ namespace torneTec.Visualization.PropertyGrid
 		/// <summary>
 		/// Gets the text box used to edit the button text.
 		/// </summary>
-		protected abstract TextBox TextBox { get; }
+		protected abstract System.Windows.Forms.TextBox TextBox { get; }
 
 		/// <inheritdoc />
 		public override IPropertyHolder PropertyHolder

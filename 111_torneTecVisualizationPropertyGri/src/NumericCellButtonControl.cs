@@ -12,6 +12,6 @@ namespace torneTec.Visualization.PropertyGrid
         /// <summary>
         /// Each read of this property constructs a separate NumericTextBox instance.
         /// </summary>
-        protected override TextBox TextBox => new NumericTextBox();
+        protected override System.Windows.Forms.TextBox TextBox => new NumericTextBox();
     }
 }

@@ -133,6 +133,35 @@ namespace torneTec.SessionManager
             return false;
         }
 
+        /// <summary>
+        /// Deletes the decrypted content (the target folders) of the encrypted archives of the named
+        /// products (all products when none are named). False when a folder could not be deleted.
+        /// </summary>
+        public bool DeleteDecryptedArchives(IEnumerable<string> productUniqueNames, bool silent)
+        {
+            var names = productUniqueNames?.Where(n => !string.IsNullOrEmpty(n)).ToList() ?? new List<string>();
+            bool result = true;
+            foreach (InstalledProduct product in products.Where(p => names.Count == 0 || names.Contains(p.UniqueName, StringComparer.OrdinalIgnoreCase)))
+            {
+                foreach (EncryptedArchive archive in product.EncryptedArchives)
+                {
+                    try
+                    {
+                        if (Directory.Exists(archive.TargetFolderPath))
+                        {
+                            Directory.Delete(archive.TargetFolderPath, true);
+                        }
+                    }
+                    catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                    {
+                        SessionManagerLogging.WriteExceptionLogEntry(GetType(), !silent, ex);
+                        result = false;
+                    }
+                }
+            }
+            return result;
+        }
+
         bool IInstallationSet.SupportsActivation() => SupportsActivation;
         bool IInstallationSet.HasEncryptedArchives() => HasEncryptedArchives;
         IEnumerable<IProduct> IInstallationSet.Products => products;

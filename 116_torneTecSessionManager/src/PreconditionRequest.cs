@@ -10,8 +10,11 @@ namespace torneTec.SessionManager
     /// reboot, and the right to write (only one process at a time may change installations; the
     /// right is a lock file in the data folder held open by the process that has it).
     /// </summary>
-    public class PreconditionRequest
+    public class PreconditionRequest : System.ComponentModel.INotifyPropertyChanged
     {
+        /// <summary>Raised when a right changes (the write access is gained).</summary>
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
         private static PreconditionRequest instance;
         private static FileStream writeAccessLock;
 
@@ -36,6 +39,7 @@ namespace torneTec.SessionManager
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(WriteAccessLockFile));
                 writeAccessLock = new FileStream(WriteAccessLockFile, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                instance?.PropertyChanged?.Invoke(instance, new System.ComponentModel.PropertyChangedEventArgs(nameof(HasGeneralWriteAccessRight)));
                 return true;
             }
             catch (IOException ex)

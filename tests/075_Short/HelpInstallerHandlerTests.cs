@@ -35,6 +35,8 @@ namespace torneTec.Tests.Part075
             var portFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
                 "torneTec", "38033EBA-3AB8-4483-B347-FFAF55D0B520", "torneTecHelp.HelpInstaller.port");
             Directory.CreateDirectory(Path.GetDirectoryName(portFile));
+            // Jobs left in the shared job file by an earlier run would be taken up first.
+            File.Delete(Path.Combine(Path.GetDirectoryName(portFile), "HelpInstallerJobs.xml"));
             var started = DateTime.Now.AddSeconds(-1);
             handler = HelpProgram.Start("HelpInstallerHandler.exe", $"-q -l \"{log}\"",
                 new Dictionary<string, string> { ["COBRILI_HELPSET_STORAGE"] = storage });

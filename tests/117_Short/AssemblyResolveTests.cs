@@ -16,6 +16,7 @@ namespace Tests.Part117
     /// The test writes a small SessionManager.dll whose initializer records what it is given, and
     /// runs the job in a new application domain whose base folder does not hold that file.
     /// </summary>
+    [Collection("torneTec installation folder")]
     public class AssemblyResolveTests
     {
         private const string BinFolder = "/opt/tornetec/common/installationmanager/bin/";

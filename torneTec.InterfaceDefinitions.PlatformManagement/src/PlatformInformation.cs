@@ -69,6 +69,11 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     /// <summary>A node of a platform's hardware tree.</summary>
     public interface IHardwareNode
     {
+        string Name { get; }
+        string DSNumber { get; }
+        IHardwareNode Parent { get; }
+        IEnumerable<IHardwareProperties> UpdateElements { get; }
+        void RefreshUpdateElements();
         IEnumerable<string> HardwareType { get; }
         IHardwareProperties Properties { get; }
         IEnumerable<IHardwareNode> Children { get; }
@@ -78,6 +83,15 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     public interface IHardwareProperties
     {
         bool TryGetValue(string name, out object value);
+
+        /// <summary>The property of that name, or null.</summary>
+        IHardwareProperty GetProperty(string name);
+    }
+
+    /// <summary>A property of a hardware node; its text is its value.</summary>
+    public interface IHardwareProperty
+    {
+        object Value { get; }
     }
 
     /// <summary>A platform object whose hardware is a tree of nodes.</summary>

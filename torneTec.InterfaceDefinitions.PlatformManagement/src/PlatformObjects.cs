@@ -45,7 +45,17 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
 
     public enum TransactionType
     {
-        FirmwareUpdate
+        FirmwareUpdate,
+        ModifyHardwarePlatform,
+        Write,
+        Test
+    }
+
+    /// <summary>An open transaction of the platform management.</summary>
+    public interface ITransaction
+    {
+        TransactionType Type { get; }
+        IEnumerable<string> PlatformNames { get; }
     }
 
     /// <summary>
@@ -56,5 +66,8 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     {
         bool BeginTransaction(TransactionType type, IEnumerable<string> platformNames);
         void EndTransaction(TransactionType type, IEnumerable<string> platformNames);
+
+        /// <summary>The open transactions that hold any of the platforms.</summary>
+        IEnumerable<ITransaction> GetConflictingTransactions(IEnumerable<string> platformNames);
     }
 }

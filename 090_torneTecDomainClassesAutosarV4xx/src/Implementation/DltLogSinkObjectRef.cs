@@ -115,12 +115,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					typeDescriptor.LifeCycleStatus = "valid";
 					typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IDltLogSinkObjectRefHelper.TypeDescriptor);
 					typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
-					typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IRefHelper.TypeDescriptor);
+					typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
 					typeDescriptor.RealizedInterfaceDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 					// Only Dest and BlueprintValue are declared here; inherited properties come
 					// through the base descriptor.
 					typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.IDltLogSinkObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
-					typeDescriptor.PropertyDescriptors.Add(global::torneTec.DomainClasses.Autosar.Foundation.Implementation.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
+					typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
 					DltLogSinkObjectRef._typeDescriptor = typeDescriptor;
 				}
 				return DltLogSinkObjectRef._typeDescriptor;

@@ -133,12 +133,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // Implemented interfaces
                _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IHwAttributeDefObjectRefHelper.TypeDescriptor );
                _typeDescriptor.RealizedInterfaceDescriptors.Add( Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor );
-               _typeDescriptor.RealizedInterfaceDescriptors.Add( V4xx.IRefHelper.TypeDescriptor );
+               _typeDescriptor.RealizedInterfaceDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor );
                _typeDescriptor.RealizedInterfaceDescriptors.Add( Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor );
 
                // Attributes
                _typeDescriptor.PropertyDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IHwAttributeDefObjectRefHelper.TypeDescriptor.PropertyDescriptors[ "Dest" ] );
-               _typeDescriptor.PropertyDescriptors.Add( V4xx.IRefHelper.TypeDescriptor.PropertyDescriptors[ "BlueprintValue" ] );
+               _typeDescriptor.PropertyDescriptors.Add( torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor.PropertyDescriptors[ "BlueprintValue" ] );
             }
             return _typeDescriptor;
          }

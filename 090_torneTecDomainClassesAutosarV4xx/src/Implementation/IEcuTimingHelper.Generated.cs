@@ -20,7 +20,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // descriptor and the last assignment wins.
             if (_typeDescriptor == null)
             {
-               torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor typeDescriptor = new TypeDescriptor(typeof(IEcuTiming));
+               torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEcuTiming));
                // The field is assigned before the descriptor is filled so that re-entrant reads of
                // TypeDescriptor, including the self-reference below and any helper that refers
                // back to this one, get this instance instead of recursing without end.

@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (_typeDescriptor == null)
             {
-               torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor typeDescriptor = new TypeDescriptor(typeof(IEmphasisText));
+               torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEmphasisText));
                // Assigning the field first lets the self-reference and the item type helpers
                // resolve without recursing back into this builder.
                _typeDescriptor = typeDescriptor;

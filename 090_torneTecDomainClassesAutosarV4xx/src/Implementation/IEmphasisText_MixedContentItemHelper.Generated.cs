@@ -18,7 +18,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (_typeDescriptor == null)
             {
-               torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor typeDescriptor = new TypeDescriptor(typeof(IEmphasisText_MixedContentItem));
+               torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEmphasisText_MixedContentItem));
                // The field is assigned before the interface list is filled, so the self-reference
                // on the following lines returns this instance instead of recursing.
                _typeDescriptor = typeDescriptor;

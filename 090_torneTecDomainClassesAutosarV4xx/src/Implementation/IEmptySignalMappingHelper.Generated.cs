@@ -18,7 +18,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (_typeDescriptor == null)
             {
-               torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor typeDescriptor = new TypeDescriptor(typeof(IEmptySignalMapping));
+               torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEmptySignalMapping));
                // The field is set before the interfaces are added so that the self-reference below
                // returns this instance.
                _typeDescriptor = typeDescriptor;

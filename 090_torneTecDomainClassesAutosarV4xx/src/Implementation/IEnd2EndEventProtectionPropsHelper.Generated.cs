@@ -19,7 +19,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (_typeDescriptor == null)
             {
-               torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor typeDescriptor = new TypeDescriptor(typeof(IEnd2EndEventProtectionProps));
+               torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IEnd2EndEventProtectionProps));
                // The field is assigned before the interfaces are filled, so both the
                // self-reference and any helper that refers back to this one get this instance
                // instead of recursing.

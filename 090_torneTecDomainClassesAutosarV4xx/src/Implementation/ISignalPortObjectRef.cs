@@ -121,10 +121,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISignalPortObjectRef._typeDescriptor.LifeCycleStatus = "valid";
                     ISignalPortObjectRef._typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IISignalPortObjectRefHelper.TypeDescriptor);
                     ISignalPortObjectRef._typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
-                    ISignalPortObjectRef._typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IRefHelper.TypeDescriptor);
+                    ISignalPortObjectRef._typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
                     ISignalPortObjectRef._typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                     ISignalPortObjectRef._typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IISignalPortObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
-                    ISignalPortObjectRef._typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
+                    ISignalPortObjectRef._typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
                 }
 
                 return ISignalPortObjectRef._typeDescriptor;

@@ -197,11 +197,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IProvidedApServiceInstanceObjectRefHelper.TypeDescriptor);
 				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
-				    _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xx.IRefHelper.TypeDescriptor);
+				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor);
 				    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 
 				    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IProvidedApServiceInstanceObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
-				    _typeDescriptor.PropertyDescriptors.Add(V4xx.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
+				    _typeDescriptor.PropertyDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
 			    }
 
 			    return _typeDescriptor;

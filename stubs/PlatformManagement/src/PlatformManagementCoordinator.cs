@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using torneTec.InterfaceDefinitions.PlatformManagement;
 using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
+using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 
 // Stand-in for the product's platform management (the engine that registers and reaches the
 // real-time hardware, not part of the sources). It offers the platforms that a settings file
@@ -12,10 +13,10 @@ using torneTec.InterfaceDefinitions.PlatformManagement.Internal;
 // take part in a transaction are reserved until it ends.
 namespace torneTec.PlatformManagement
 {
-    public class PlatformManagementCoordinator : IPlatformManagementCoordinator, IFeatureManager, IPlatformObjectManager2, ITransactionState
+    public class PlatformManagementCoordinator : IPlatformManagementCoordinator, IFeatureManager, IPlatformObjectManager2, ITransactionState, IPlatformManagementAccess, IPlatformRegisterInfoServer, IRecentHardware
     {
         private readonly List<IPlatformObject> platforms = new List<IPlatformObject>();
-        private readonly HashSet<string> reserved = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, TransactionType> reserved = new Dictionary<string, TransactionType>(StringComparer.OrdinalIgnoreCase);
 
         public static string PlatformsFile
         {
@@ -57,6 +58,28 @@ namespace torneTec.PlatformManagement
         public IPlatformObjectManager PlatformObjectManager => this;
         public IPlatformManagementCoordinator Coordinator => this;
 
+        public IEnumerable<IPlatformObjectBase> RegisteredPlatforms => platforms.ToList();
+
+        /// <summary>Reads the settings file again.</summary>
+        public void RefreshPlatforms()
+        {
+            Connect();
+        }
+
+        /// <summary>The stand-in registers every platform from its settings file; it keeps no recent hardware.</summary>
+        public ICommonPlatform RegisterPlatform(IPlatformRegistrationInfo info)
+        {
+            return null;
+        }
+
+        public IPlatformRegisterInfoServer PlatformRegisterInfoServer => this;
+        public IRecentHardware RecentHardware => this;
+
+        public IEnumerable<IPlatformRegistrationInfo> GetItems(IEnumerable<string> types, bool removeDuplicates)
+        {
+            return Enumerable.Empty<IPlatformRegistrationInfo>();
+        }
+
         public IEnumerable<IPlatformObject> GetRegisteredPlatforms()
         {
             return platforms.ToList();
@@ -70,12 +93,29 @@ namespace torneTec.PlatformManagement
         public bool BeginTransaction(TransactionType type, IEnumerable<string> platformNames)
         {
             List<string> names = platformNames?.ToList() ?? new List<string>();
-            if (names.Any(reserved.Contains))
+            if (names.Any(reserved.ContainsKey))
             {
                 return false;
             }
-            names.ForEach(n => reserved.Add(n));
+            names.ForEach(n => reserved.Add(n, type));
             return true;
+        }
+
+        public IEnumerable<ITransaction> GetConflictingTransactions(IEnumerable<string> platformNames)
+        {
+            return platformNames.Where(reserved.ContainsKey).Select(n => (ITransaction)new Transaction(reserved[n], n)).ToList();
+        }
+
+        private class Transaction : ITransaction
+        {
+            public Transaction(TransactionType type, string platformName)
+            {
+                Type = type;
+                PlatformNames = new[] { platformName };
+            }
+
+            public TransactionType Type { get; }
+            public IEnumerable<string> PlatformNames { get; }
         }
 
         public void EndTransaction(TransactionType type, IEnumerable<string> platformNames)

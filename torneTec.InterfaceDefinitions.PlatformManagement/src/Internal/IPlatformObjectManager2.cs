@@ -8,5 +8,7 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
     public interface IPlatformObjectManager2 : IPlatformObjectManager
     {
         IEnumerable<IPlatformObject> GetRegisteredPlatforms(Func<IPlatformObject, bool> match);
+
+        PlatformInterfaces.IPlatformRegisterInfoServer PlatformRegisterInfoServer { get; }
     }
 }

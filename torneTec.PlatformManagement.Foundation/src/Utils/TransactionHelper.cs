@@ -29,6 +29,12 @@ namespace torneTec.PlatformManagement.Foundation.Utils
             return true;
         }
 
+        /// <summary>The open transactions that hold any of the platforms; none without a transaction state.</summary>
+        public IEnumerable<ITransaction> GetConflictingTransactions(IEnumerable<string> platformNames, object context)
+        {
+            return transactionState?.GetConflictingTransactions(platformNames ?? new string[0]) ?? new ITransaction[0];
+        }
+
         public void FinishTransaction(IEnumerable<string> platformNames, object context)
         {
             List<string> names = new List<string>(platformNames ?? new string[0]);

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.IO;
+using Prism.Ioc;
+using torneTec.InstallationManager.Interfaces;
+using torneTec.SessionManager;
+
+namespace torneTec.InstallationManager
+{
+    /// <summary>Runs an operation in a background worker while the status bar shows it.</summary>
+    internal class BackgroundOperationLauncher : ILaunchBackgroundOperation
+    {
+        private readonly IStatusBar statusBar;
+
+        public BackgroundOperationLauncher(IStatusBar statusBar)
+        {
+            this.statusBar = statusBar;
+        }
+
+        public void StartOperation(string statusBarInfo, bool showProgressBar, bool highlightStatusBar, DoWorkEventHandler doWorkEventHandler, ProgressChangedEventHandler progressChangedEventHandler, RunWorkerCompletedEventHandler runWorkerCompletedEventHandler, object argument)
+        {
+            var worker = new BackgroundWorker { WorkerReportsProgress = progressChangedEventHandler != null };
+            worker.DoWork += doWorkEventHandler;
+            if (progressChangedEventHandler != null)
+            {
+                worker.ProgressChanged += progressChangedEventHandler;
+            }
+            worker.RunWorkerCompleted += (sender, e) =>
+            {
+                this.statusBar.OnFinishedLongRunningTask();
+                this.statusBar.Clear();
+                runWorkerCompletedEventHandler?.Invoke(sender, e);
+            };
+            this.statusBar.AddInfo(statusBarInfo, string.Empty);
+            this.statusBar.IsHighlighted = highlightStatusBar;
+            this.statusBar.OnStartLongRunningTask(showProgressBar);
+            worker.RunWorkerAsync(argument);
+        }
+    }
+
+    /// <summary>What the installation runs the program for (/ExecuteSetupActions): the folders the installation manager writes to.</summary>
+    internal static class SetupActions
+    {
+        /// <summary>Creates the folder of the session manager's log (the data folder's Log).</summary>
+        internal static void CreateLoggingDirectory(bool logErrors)
+        {
+            try
+            {
+                Directory.CreateDirectory(Path.Combine(Constants.ProgramDataTornetecInstallationManagerDataFolder, "Log"));
+            }
+            catch (Exception ex) when (logErrors)
+            {
+                SessionManagerLogging.WriteExceptionLogEntry(typeof(SetupActions), true, ex, nameof(CreateLoggingDirectory));
+            }
+        }
+
+        internal static void Execute()
+        {
+            CreateLoggingDirectory(true);
+            Directory.CreateDirectory(Constants.ProgramDataTornetecInstallationManagerConfigFolder);
+            Directory.CreateDirectory(Constants.ProgramDataTornetecInstallationManagerDataFolder);
+        }
+    }
+
+    internal static class ShellExtensions
+    {
+        /// <summary>The innermost exception.</summary>
+        internal static Exception GetRootException(this Exception exception)
+        {
+            while (exception?.InnerException != null)
+            {
+                exception = exception.InnerException;
+            }
+            return exception;
+        }
+
+        /// <summary>Deconstructs a pair (the framework's own Deconstruct came with .NET Core).</summary>
+        internal static void Deconstruct<TKey, TValue>(this KeyValuePair<TKey, TValue> pair, out TKey key, out TValue value)
+        {
+            key = pair.Key;
+            value = pair.Value;
+        }
+
+        internal static void AddRange<T>(this ObservableCollection<T> collection, IEnumerable<T> items)
+        {
+            foreach (T item in items)
+            {
+                collection.Add(item);
+            }
+        }
+    }
+}

@@ -1,0 +1,130 @@
+// Client support of the generated REST client (OpenAPI generator, generichost library) for torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Client:
+// tokens and their provider, the cookie container and the date converters that its host configuration registers.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Client
+{
+    /// <summary>
+    /// A token that limits how often requests go out; it becomes available again after its timeout.
+    /// </summary>
+    public abstract class TokenBase
+    {
+        private System.Threading.Timer timer;
+
+        internal TimeSpan? Timeout { get; set; }
+
+        internal delegate void TokenBecameAvailableEventHandler(object sender);
+
+        internal event TokenBecameAvailableEventHandler TokenBecameAvailable;
+
+        internal void StartTimer(TimeSpan timeout)
+        {
+            Timeout = timeout;
+            timer = new System.Threading.Timer(_ => TokenBecameAvailable?.Invoke(this), null, timeout, timeout);
+        }
+    }
+
+    /// <summary>
+    /// Hands out the tokens of one kind.
+    /// </summary>
+    public abstract class TokenProvider<TTokenBase> where TTokenBase : TokenBase
+    {
+        protected TTokenBase[] _tokens;
+
+        protected TokenProvider(System.Collections.Generic.IEnumerable<TTokenBase> tokens)
+        {
+            _tokens = tokens.ToArray();
+        }
+
+        internal abstract ValueTask<TTokenBase> GetAsync(string header = "", CancellationToken cancellation = default);
+    }
+
+    /// <summary>
+    /// Holds the cookies shared by the API clients.
+    /// </summary>
+    public sealed class CookieContainer
+    {
+        public System.Net.CookieContainer Value { get; } = new System.Net.CookieContainer();
+    }
+
+    /// <summary>
+    /// Reads and writes DateTime values in the ISO 8601 round-trip format.
+    /// </summary>
+    public class DateTimeJsonConverter : JsonConverter<DateTime>
+    {
+        public override DateTime Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+        {
+            return DateTime.Parse(reader.GetString(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
+        }
+
+        public override void Write(Utf8JsonWriter writer, DateTime value, JsonSerializerOptions options)
+        {
+            writer.WriteStringValue(value.ToString("o", CultureInfo.InvariantCulture));
+        }
+    }
+
+    /// <summary>
+    /// Reads and writes nullable DateTime values in the ISO 8601 round-trip format.
+    /// </summary>
+    public class DateTimeNullableJsonConverter : JsonConverter<DateTime?>
+    {
+        public override DateTime? Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+        {
+            if (reader.TokenType == JsonTokenType.Null)
+            {
+                return null;
+            }
+
+            return DateTime.Parse(reader.GetString(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
+        }
+
+        public override void Write(Utf8JsonWriter writer, DateTime? value, JsonSerializerOptions options)
+        {
+            if (value == null)
+            {
+                writer.WriteNullValue();
+            }
+            else
+            {
+                writer.WriteStringValue(value.Value.ToString("o", CultureInfo.InvariantCulture));
+            }
+        }
+    }
+}
+
+namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Client
+{
+    /// <summary>
+    /// A file sent as a multipart form part.
+    /// </summary>
+    public class FileParameter
+    {
+        public System.IO.Stream Content { get; set; }
+
+        public string Name { get; set; }
+
+        public string ContentType { get; set; }
+    }
+
+    /// <summary>
+    /// Reads and writes date-only values (yyyy-MM-dd).
+    /// </summary>
+    public class OpenAPIDateConverter : JsonConverter<DateTime>
+    {
+        public override DateTime Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+        {
+            return DateTime.ParseExact(reader.GetString(), "yyyy-MM-dd", CultureInfo.InvariantCulture);
+        }
+
+        public override void Write(Utf8JsonWriter writer, DateTime value, JsonSerializerOptions options)
+        {
+            writer.WriteStringValue(value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+        }
+    }
+}

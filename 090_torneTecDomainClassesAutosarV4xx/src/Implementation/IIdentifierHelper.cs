@@ -1,0 +1,32 @@
+namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
+{
+	/// <summary>
+	/// Class that defines IIdentifier and its realized interfaces.
+	/// </summary>
+	public class IIdentifierHelper
+	{
+		/// <summary>
+		/// Cached descriptor, built on first read of TypeDescriptor.
+		/// </summary>
+		private static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor _typeDescriptor;
+
+		/// <summary>
+		/// Type descriptor for IIdentifier.
+		/// </summary>
+		public static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor TypeDescriptor {
+			get {
+				if ((_typeDescriptor == null)) {
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IIdentifier));
+					_typeDescriptor.XsdName = "IIdentifier";
+					_typeDescriptor.QualifiedName = "Identifier";
+					_typeDescriptor.IsInterface = new System.Nullable<bool>(true);
+					_typeDescriptor.LifeCycleStatus = "valid";
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IIdentifierSimpleObjectHelper.TypeDescriptor);
+				}
+				return _typeDescriptor;
+			}
+		}
+	}
+}

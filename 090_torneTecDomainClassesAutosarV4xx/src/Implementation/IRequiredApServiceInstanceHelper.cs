@@ -1,0 +1,42 @@
+namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
+{
+	/// <summary>
+	/// Class that defines IRequiredApServiceInstance and its realized interfaces.
+	/// </summary>
+	public class IRequiredApServiceInstanceHelper
+	{
+		/// <summary>
+		/// Cached descriptor, built on first read of TypeDescriptor.
+		/// </summary>
+		private static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor _typeDescriptor;
+
+		/// <summary>
+		/// Type descriptor for IRequiredApServiceInstance.
+		/// </summary>
+		public static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor TypeDescriptor {
+			get {
+				if ((_typeDescriptor == null)) {
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IRequiredApServiceInstance));
+					_typeDescriptor.XsdName = "IRequiredApServiceInstance";
+					_typeDescriptor.QualifiedName = "RequiredApServiceInstance";
+					_typeDescriptor.IsInterface = new System.Nullable<bool>(true);
+					_typeDescriptor.LifeCycleStatus = "valid";
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IIdentifiableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarReferrableObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IReferrableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IMultilanguageReferrableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IPackageableElementHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(ICollectableElementHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IAdaptivePlatformServiceInstanceHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(GalroDorElementHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IUploadablePackageElementHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(IUploadableDesignElementHelper.TypeDescriptor);
+				}
+				return _typeDescriptor;
+			}
+		}
+	}
+}
