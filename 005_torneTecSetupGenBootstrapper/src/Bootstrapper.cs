@@ -13,6 +13,7 @@ using torneTec.SetupGen.Bootstrapper.CommandLineOptions;
 using torneTec.SetupGen.Bootstrapper.DataStores;
 using torneTec.SetupGen.Bootstrapper.DataStores.Interfaces;
 using torneTec.SetupGen.Bootstrapper.Exceptions;
+using torneTec.SetupGen.Bootstrapper.DataStores.Exceptions;
 using torneTec.SetupGen.Bootstrapper.UserInterface.Forms.Resources;
 using torneTec.SetupGen.Bootstrapper.ErrorStates;
 using torneTec.SetupGen.Bootstrapper.InternalBSFunctions;
@@ -344,7 +345,7 @@ namespace torneTec.SetupGen.Bootstrapper
                             #region Redirect standard output and errors to the console window, if any
                             Logger.Instance.LogTraceMessage("Connecting to parent console ...");
 
-                            torneTec.SetupGen.Helpers.Console.ConnectToParentConsole();
+                            torneTec.SetupGen.Helpers.ParentConsole.ConnectToParentConsole();
 
                             #endregion
                         }

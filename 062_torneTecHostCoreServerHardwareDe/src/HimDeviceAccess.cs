@@ -11,7 +11,6 @@ using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.DsDiscoveryService.V1_
 using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.DsInventoryService.V1_0.Extensions;
 using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Interfaces;
 using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Services;
-using torneTec.Runtime.InterfaceDefinition;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Http;
@@ -102,7 +101,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI
                     .AddPolicyHandler((provider, _) => provider.GetRequiredService<ResiliencePolicies>().GetHttpTimeoutPolicy());
             }
 
-            _ = serviceCollection.AddDsDiscoveryServiceV1_0(configuration =>
+            serviceCollection.AddDsDiscoveryServiceV1_0(configuration =>
             {
                 _ = configuration.AddDsDiscoveryServiceV1_0HttpClients(_ => { }, ConfigureHttpClientBuilder)
                 .ConfigureJsonOptions(options =>
@@ -115,7 +114,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI
                 });
             });
 
-            _ = serviceCollection.AddDsInventoryServiceV1_0(configuration =>
+            serviceCollection.AddDsInventoryServiceV1_0(configuration =>
             {
                 _ = configuration.AddDsInventoryServiceV1_0HttpClients(_ => { }, ConfigureHttpClientBuilder)
                 .ConfigureJsonOptions(options =>
@@ -129,7 +128,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI
                 });
             });
 
-            _ = serviceCollection.AddWellaLiaV1_0(configuration =>
+            serviceCollection.AddWellaLiaV1_0(configuration =>
             {
                 _ = configuration.AddWellaLiaV1_0HttpClients(_ => { }, ConfigureHttpClientBuilder)
                 .ConfigureJsonOptions(options =>
@@ -461,7 +460,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI
                 logger.LogInformation("Created application handle at device '{IpAddress}' with id '{Id}'", firstDeviceHandle.IPAddress, applicationId);
 
                 var operationSequence = await firstDeviceHandle.ApplicationApi.GetOperationSequence(applicationId, "registerMp").ConfigureAwait(false);
-                _ = await firstDeviceHandle.ApplicationApi.ExecuteOperation("registerMp", applicationId, operationSequence).ConfigureAwait(false);
+                await firstDeviceHandle.ApplicationApi.ExecuteOperation("registerMp", applicationId, operationSequence).ConfigureAwait(false);
             }
             catch (Exception e)
             {
@@ -586,7 +585,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI
                 // The operation sequence is fetched from the device and then run under the same
                 // operation name.
                 var operationSequence = await firstHandle.ApplicationApi.GetOperationSequence(applicationId, "load").ConfigureAwait(false);
-                _ = await firstHandle.ApplicationApi.ExecuteOperation("load", applicationId, operationSequence).ConfigureAwait(false);
+                await firstHandle.ApplicationApi.ExecuteOperation("load", applicationId, operationSequence).ConfigureAwait(false);
             }
             catch (Exception e)
             {
@@ -626,7 +625,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI
                 // The application is unloaded before it is deleted; the method returns false even
                 // when the rollback succeeds.
                 var operationSequence = await firstHandle.ApplicationApi.GetOperationSequence(applicationId, "unload").ConfigureAwait(false);
-                _ = await firstHandle.ApplicationApi.ExecuteOperation("unload", applicationId, operationSequence).ConfigureAwait(false);
+                await firstHandle.ApplicationApi.ExecuteOperation("unload", applicationId, operationSequence).ConfigureAwait(false);
                 await firstHandle.ApplicationApi.DeleteApplication(applicationId).ConfigureAwait(false);
                 return false;
             }

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAbstractCanCommunicationController of the AUTOSAR model.
+    /// Abstract class that is used to collect the common TtCAN and CAN Controller attributes.
     /// </summary>
     public interface IAbstractCanCommunicationController : ICommunicationController, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
     {

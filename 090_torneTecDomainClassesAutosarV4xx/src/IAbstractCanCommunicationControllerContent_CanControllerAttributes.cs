@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAbstractCanCommunicationControllerContent_CanControllerAttributes of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: CanControllerConfiguration CanControllerConfigurationRequirements
     /// </summary>
     public interface IAbstractCanCommunicationControllerContent_CanControllerAttributes : IAutosarObject
     {

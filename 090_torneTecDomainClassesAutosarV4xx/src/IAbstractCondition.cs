@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAbstractCondition of the AUTOSAR model.
+    /// A premise upon which the fulfillment of an agreement depends
     /// </summary>
     public interface IAbstractCondition : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAbstractDoIpLogicAddressProps of the AUTOSAR model.
+    /// Abstract meta-class that collects common properties for all specialized DoIpLogicAddressProps.
     /// </summary>
     public interface IAbstractDoIpLogicAddressProps : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

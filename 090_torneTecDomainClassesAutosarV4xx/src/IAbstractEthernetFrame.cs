@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAbstractEthernetFrame of the AUTOSAR model.
+    /// Ethernet specific attributes to the Frame.
     /// </summary>
     public interface IAbstractEthernetFrame : IFrame, IFibexElement, IPackageableElement, ICollectableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
     {

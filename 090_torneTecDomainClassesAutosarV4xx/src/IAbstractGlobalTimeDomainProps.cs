@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAbstractGlobalTimeDomainProps of the AUTOSAR model.
+    /// This abstract class enables a GlobalTimeDomain to specify additional properties.
     /// </summary>
     public interface IAbstractGlobalTimeDomainProps : IAutosarObject, IHasVariationPoint
     {

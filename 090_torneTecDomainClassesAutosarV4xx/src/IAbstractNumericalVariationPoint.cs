@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAbstractNumericalVariationPoint of the AUTOSAR model.
+    /// This is an abstract NumericalValueVariationPoint. It is introduced to support the case that additional attributes are required for particular purposes.
     /// </summary>
     public interface IAbstractNumericalVariationPoint : IAttributeValueVariationPoint, IFormulaExpression, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAbstractRequiredPortPrototype_RequiredComSpec of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: ClientComSpec ModeSwitchReceiverComSpec NonqueuedReceiverComSpec NvRequireComSpec ParameterRequireComSpec PersistencyDataRequiredComSpec PersistencyFileRequiredComSpec QueuedReceiverComSpec
     /// </summary>
     public interface IAbstractRequiredPortPrototype_RequiredComSpec : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAbstractSecurityEventFilter of the AUTOSAR model.
+    /// This meta-class acts as a base class for security event filters.
     /// </summary>
     public interface IAbstractSecurityEventFilter : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

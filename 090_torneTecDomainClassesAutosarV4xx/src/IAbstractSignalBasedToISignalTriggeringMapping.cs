@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAbstractSignalBasedToISignalTriggeringMapping of the AUTOSAR model.
+    /// This meta-class is the common class for all SIgnalBased to ISignalTRiggering mappings.
     /// </summary>
     public interface IAbstractSignalBasedToISignalTriggeringMapping : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAdaptiveModuleInstantiation of the AUTOSAR model.
+    /// This meta-class defines the abstract attributes for the configuration of an adaptive autosar module instance on a specific machine.
     /// </summary>
     public interface IAdaptiveModuleInstantiation : IAtpStructureElement, IAtpClassifier, IAtpFeature, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAggregationTailoring_TypeTailoring of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: AbstractClassTailoring ConcreteClassTailoring
     /// </summary>
     public interface IAggregationTailoring_TypeTailoring : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IAnnotation of the AUTOSAR model.
+    /// This is a plain annotation which does not have further formal data.
     /// </summary>
     public interface IAnnotation : IGeneralAnnotation, IAutosarObject
     {

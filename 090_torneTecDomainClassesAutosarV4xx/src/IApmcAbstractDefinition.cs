@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IApmcAbstractDefinition of the AUTOSAR model.
+    /// This abstract meta-class implements the \"definition\" side of the abstract structure for the machine configuration.
     /// </summary>
     public interface IApmcAbstractDefinition : IApmcDefinitionElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IApmcAbstractInstanceReferenceValue of the AUTOSAR model.
+    /// This abstract meta-class represents the ability to establish a instanceRef (as opposed to flat) reference to model elements out of the context of target-configuration.
     /// </summary>
     public interface IApmcAbstractInstanceReferenceValue : IApmcReferenceValue, IApmcContainerElementValue, IApmcIndexableValue, IApmcAbstractValue, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IApmcAbstractReferenceValue of the AUTOSAR model.
+    /// This abstract meta-class represents the ability to establish a flat (as opposed to an instanceRef) reference to model elements out of the context of target-configuration.
     /// </summary>
     public interface IApmcAbstractReferenceValue : IApmcReferenceValue, IApmcContainerElementValue, IApmcIndexableValue, IApmcAbstractValue, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

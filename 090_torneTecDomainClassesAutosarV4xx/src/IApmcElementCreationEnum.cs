@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IApmcElementCreationEnum of the AUTOSAR model.
+    /// This enumeration defines different approaches for the creation of a model element in the context of the target-configuration.
     /// </summary>
     public interface IApmcElementCreationEnum : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IApmcEnumerationLiteralDef of the AUTOSAR model.
+    /// This meta-class represents an enumerator (or enumeration literal) on the \"definition\" side of the target-configuration.
     /// </summary>
     public interface IApmcEnumerationLiteralDef : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

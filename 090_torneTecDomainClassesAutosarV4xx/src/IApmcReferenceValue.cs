@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IApmcReferenceValue of the AUTOSAR model.
+    /// This meta-class represents a reference on the "value" side of the adaptive platform. The concrete nature of the reference is clarified by a subclass.
     /// </summary>
     public interface IApmcReferenceValue : IApmcContainerElementValue, IApmcIndexableValue, IApmcAbstractValue, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IApplicationAssocMapElement of the AUTOSAR model.
+    /// Describes the properties of the elements of an application map data type.
     /// </summary>
     public interface IApplicationAssocMapElement : IApplicationCompositeElementDataPrototype, IDataPrototype, IAtpPrototype, IAtpFeature, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IApplicationEndpoint_TpConfiguration of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: GenericTp HttpTp Ieee1722Tp RtpTp TcpTp UdpTp
     /// </summary>
     public interface IApplicationEndpoint_TpConfiguration : IAutosarObject
     {

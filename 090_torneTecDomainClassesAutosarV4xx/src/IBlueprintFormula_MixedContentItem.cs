@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBlueprintFormula_MixedContentItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: SwSystemconstSyscStringSyscStringObjectRef SwSystemconstSyscSyscObjectRef EcucQueryObjectRef EcucDefinitionElementEcucObjectRef MultiLanguageVerbatim StringObject
     /// </summary>
     public interface IBlueprintFormula_MixedContentItem : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBlueprintMappingSet_BlueprintMap of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: BlueprintMapping PortInterfaceBlueprintMapping PortPrototypeBlueprintMapping
     /// </summary>
     public interface IBlueprintMappingSet_BlueprintMap : IAutosarObject
     {

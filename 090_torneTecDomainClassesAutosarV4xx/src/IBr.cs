@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBr of the AUTOSAR model.
+    /// This element is the same as function here as in a HTML document i.e. it forces a line break.
     /// </summary>
     public interface IBr : IAutosarObject, ISlParagraph_MixedContentItem, ISlOverviewParagraph_MixedContentItem, ILParagraph_MixedContentItem, ILVerbatim_MixedContentItem, ILOverviewParagraph_MixedContentItem
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBswInternalBehavior_Entity of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are:\r\n BswCalledEntity\r\n BswInterruptEntity\r\n BswSchedulableEntity
     /// </summary>
     public interface IBswInternalBehavior_Entity : IAutosarObject, IAutosarReferrableObject
     {

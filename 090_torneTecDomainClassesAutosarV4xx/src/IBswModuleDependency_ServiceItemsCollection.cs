@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface IBswModuleDependency_ServiceItemsCollection : IAutosarObjectCollection<IBswModuleDependency_ServiceItem>
     {
+        new IBswModuleDependency_ServiceItem this[string shortName] { get; }
+
         IBswMgrNeeds AddNewBswMgrNeeds(string shortName = null);
 
         IChargeManagerNeeds AddNewChargeManagerNeeds(string shortName = null);

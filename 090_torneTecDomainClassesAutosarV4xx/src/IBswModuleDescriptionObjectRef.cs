@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBswModuleDescriptionObjectRef of the AUTOSAR model.
+    /// Interface for object reference. Valid target types are: BswModuleDescription
     /// </summary>
     public interface IBswModuleDescriptionObjectRef : IAutosarObjectRef, IRef, IAutosarObject
     {

@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface IBswModuleDescriptionRefConditionalCollection : IAutosarObjectCollection<IBswModuleDescriptionRefConditional>
     {
+        new IAutosarReferrableObject this[string shortName] { get; }
+
         IBswModuleDescriptionRefConditional AddNew();
     }
 }

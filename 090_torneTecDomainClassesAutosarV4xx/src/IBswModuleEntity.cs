@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBswModuleEntity of the AUTOSAR model.
+    /// Specifies the smallest code fragment which can be described for a BSW module or cluster within AUTOSAR.
     /// </summary>
     public interface IBswModuleEntity : IExecutableEntity, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBswModuleEntity_CallPoint of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: BswAsynchronousServerCallPoint BswAsynchronousServerCallResultPoint BswDirectCallPoint BswSynchronousServerCallPoint
     /// </summary>
     public interface IBswModuleEntity_CallPoint : IAutosarObject, IAutosarReferrableObject
     {

@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface IBswModuleEntity_CallPointsCollection : IAutosarObjectCollection<IBswModuleEntity_CallPoint>
     {
+        new IBswModuleEntity_CallPoint this[string shortName] { get; set; }
+
         IBswAsynchronousServerCallPoint AddNewBswAsynchronousServerCallPoint(String shortName = null);
 
         IBswAsynchronousServerCallResultPoint AddNewBswAsynchronousServerCallResultPoint(String shortName = null);

@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface IBswModuleEntryRefConditionalCollection : IAutosarObjectCollection<IBswModuleEntryRefConditional>
     {
+        new IAutosarReferrableObject this[string shortName] { get; }
+
         IBswModuleEntryRefConditional AddNew();
     }
 }

@@ -4,7 +4,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBswParameterPolicy of the AUTOSAR model.
+    /// The perInstanceParameter for which the BSW Scheduler using this policy.
     /// </summary>
     public interface IBswParameterPolicy : IBswApiOptions, IAutosarObject, IHasVariationPoint
     {

@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface IBswParameterPolicyCollection : IAutosarObjectCollection<IBswParameterPolicy>
     {
+        new IAutosarReferrableObject this[string shortName] { get; }
+
         IBswParameterPolicy AddNew();
     }
 }

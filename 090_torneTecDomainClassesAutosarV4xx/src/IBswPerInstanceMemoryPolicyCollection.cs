@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface IBswPerInstanceMemoryPolicyCollection : IAutosarObjectCollection<IBswPerInstanceMemoryPolicy>
     {
+        new IAutosarReferrableObject this[string shortName] { get; }
+
         IBswPerInstanceMemoryPolicy AddNew();
     }
 }

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBswQueuedDataReceptionPolicy of the AUTOSAR model.
+    /// Reception policy attributes specific for queued receiving.
     /// </summary>
     public interface IBswQueuedDataReceptionPolicy : IBswDataReceptionPolicy, IBswApiOptions, IAutosarObject, IHasVariationPoint
     {

@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface IBswQueuedDataReceptionPolicyCollection : IAutosarObjectCollection<IBswQueuedDataReceptionPolicy>
     {
+        new IAutosarReferrableObject this[string shortName] { get; }
+
         IBswQueuedDataReceptionPolicy AddNew();
     }
 }

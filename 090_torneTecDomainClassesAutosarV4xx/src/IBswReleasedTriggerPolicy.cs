@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBswReleasedTriggerPolicy of the AUTOSAR model.
+    /// The Trigger for which the BSW Scheduler using this policy.
     /// </summary>
     public interface IBswReleasedTriggerPolicy : IBswApiOptions, IAutosarObject, IHasVariationPoint
     {

@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface IBswReleasedTriggerPolicyCollection : IAutosarObjectCollection<IBswReleasedTriggerPolicy>
     {
+        new IAutosarReferrableObject this[string shortName] { get; }
+
         IBswReleasedTriggerPolicy AddNew();
     }
 }

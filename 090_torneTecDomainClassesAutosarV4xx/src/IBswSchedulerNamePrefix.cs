@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBswSchedulerNamePrefix of the AUTOSAR model.
+    /// A prefix to be used in names of generated code artifacts which make up the interface of a BSW module to the BswScheduler.
     /// </summary>
     public interface IBswSchedulerNamePrefix : IImplementationProps, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
     {

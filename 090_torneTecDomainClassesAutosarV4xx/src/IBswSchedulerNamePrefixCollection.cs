@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface IBswSchedulerNamePrefixCollection : IAutosarObjectCollection<IBswSchedulerNamePrefix>
     {
+        new IBswSchedulerNamePrefix this[string shortName] { get; set; }
+
         IBswSchedulerNamePrefix AddNew(string shortName = null);
     }
 }

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBswSchedulerNamePrefixObjectRef of the AUTOSAR model.
+    /// Interface for object reference. Valid target types are: BswSchedulerNamePrefix
     /// </summary>
     public interface IBswSchedulerNamePrefixObjectRef : IAutosarObjectRef, IRef, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBswServiceDependencyIdent of the AUTOSAR model.
+    /// This meta-class is created to add the ability to become the target of a reference to the non-Referrable BswServiceDependency.
     /// </summary>
     public interface IBswServiceDependencyIdent : IIdentCaption, IAtpStructureElement, IAtpClassifier, IAtpFeature, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IBusspecificNmEcu of the AUTOSAR model.
+    /// Busspecific NmEcu attributes.
     /// </summary>
     public interface IBusspecificNmEcu : IAutosarObject
     {

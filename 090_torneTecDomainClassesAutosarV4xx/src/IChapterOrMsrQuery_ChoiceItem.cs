@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IChapterOrMsrQuery_ChoiceItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: Chapter MsrQueryChapter
     /// </summary>
     public interface IChapterOrMsrQuery_ChoiceItem : IAutosarObject
     {

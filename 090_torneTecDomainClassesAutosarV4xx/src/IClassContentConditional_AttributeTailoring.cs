@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IClassContentConditional_AttributeTailoring of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: AggregationTailoring PrimitiveAttributeTailoring ReferenceTailoring
     /// </summary>
     public interface IClassContentConditional_AttributeTailoring : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICommunicationConnector_EcuCommPortInstance of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: Fr
     /// </summary>
     public interface ICommunicationConnector_EcuCommPortInstance : IAutosarObject, IAutosarReferrableObject
     {

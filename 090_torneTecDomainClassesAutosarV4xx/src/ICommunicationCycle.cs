@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICommunicationCycle of the AUTOSAR model.
+    /// The communication cycle where the frame is sent.
     /// </summary>
     public interface ICommunicationCycle : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICompositeRuleBasedValueArgument of the AUTOSAR model.
+    /// This meta-class has the ability to serve as the abstract base class fo
     /// </summary>
     public interface ICompositeRuleBasedValueArgument : IValueSpecification, IAutosarObject, IHasVariationPoint
     {

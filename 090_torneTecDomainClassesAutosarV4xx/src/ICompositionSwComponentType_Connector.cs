@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICompositionSwComponentType_Connector of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: AssemblySwConnector DelegationSwConnector PassThroughSwConnector
     /// </summary>
     public interface ICompositionSwComponentType_Connector : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICompuConstContent of the AUTOSAR model.
+    /// This meta-class represents the fact that the constant value of the computation method can be numerical or textual.
     /// </summary>
     public interface ICompuConstContent : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICompuConst_ChoiceItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: NumericalValueVariationPoint NumericalValueObject VerbatimString
     /// </summary>
     public interface ICompuConst_ChoiceItem : IAutosarObject
     {

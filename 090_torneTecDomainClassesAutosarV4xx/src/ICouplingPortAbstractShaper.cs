@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICouplingPortAbstractShaper of the AUTOSAR model.
+    /// Abstract class for the definition of coupling port shapers.
     /// </summary>
     public interface ICouplingPortAbstractShaper : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICouplingPortDetails_CouplingPortStructuralElement of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: CouplingPortFifo CouplingPortScheduler CouplingPortShaper
     /// </summary>
     public interface ICouplingPortDetails_CouplingPortStructuralElement : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICouplingPortStructuralElement of the AUTOSAR model.
+    /// General class to define structural elements a CouplingPort may consist of.
     /// </summary>
     public interface ICouplingPortStructuralElement : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICpSoftwareClusterCommunicationResourceProps of the AUTOSAR model.
+    /// Communication properties for cross cluster communication.
     /// </summary>
     public interface ICpSoftwareClusterCommunicationResourceProps : IAutosarObject
     {

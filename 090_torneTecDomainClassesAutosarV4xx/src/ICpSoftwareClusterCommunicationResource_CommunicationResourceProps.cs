@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICpSoftwareClusterCommunicationResource_CommunicationResourceProps of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: ClientServerOperationComProps DataComProps
     /// </summary>
     public interface ICpSoftwareClusterCommunicationResource_CommunicationResourceProps : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICpSoftwareClusterResourcePool_Resource of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: CpSoftwareClusterCommunicationResource CpSoftwareClusterServiceResource
     /// </summary>
     public interface ICpSoftwareClusterResourcePool_Resource : IAutosarObject, IAutosarReferrableObject
     {

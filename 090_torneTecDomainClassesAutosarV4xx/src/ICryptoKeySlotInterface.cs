@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICryptoKeySlotInterface of the AUTOSAR model.
+    /// This meta-class provides the ability to define a PortInterface for using and modifying Crypto Key Slots.
     /// </summary>
     public interface ICryptoKeySlotInterface : IAbstractCryptoKeySlotInterface, ICryptoInterface, IPortInterface, IAtpType, GalroDorElement, IAtpBlueprint, IPackageableElement, IAtpBlueprintable, ICollectableElement, IHasVariationPoint, IAtpClassifier, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, GalroDorPackage_Element
     {

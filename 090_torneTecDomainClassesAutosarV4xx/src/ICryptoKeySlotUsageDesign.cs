@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICryptoKeySlotUsageDesign of the AUTOSAR model.
+    /// This meta-class represents the concrete usage (on design level) of a cryptographic key.
     /// </summary>
     public interface ICryptoKeySlotUsageDesign : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ICryptoServiceMapping of the AUTOSAR model.
+    /// This meta-class represents an abstract base class for specializations of crypto service mappings.
     /// </summary>
     public interface ICryptoServiceMapping : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
     {

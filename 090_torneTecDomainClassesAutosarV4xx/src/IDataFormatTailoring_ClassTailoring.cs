@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDataFormatTailoring_ClassTailoring of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: AbstractClassTailoring ConcreteClassTailoring
     /// </summary>
     public interface IDataFormatTailoring_ClassTailoring : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDataPrototypeInPortInterfaceRef_DataPrototypeIref of the AUTOSAR model.
+    /// Interface for class DataPrototypeInPortInterfaceRef_DataPrototypeIref.
     /// </summary>
     public interface IDataPrototypeInPortInterfaceRef_DataPrototypeIref : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDataPrototypeTransformationProps_DataPrototypeInPortInterfaceRef of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: DataPrototypeInPortInterfaceRef ImplementationDataTypeElementInPortInterfaceRef
     /// </summary>
     public interface IDataPrototypeTransformationProps_DataPrototypeInPortInterfaceRef : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDataPrototypeTransformationProps_DataPrototypeRef of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: DataPrototypeWithApplicationDataTypeInSystemRef ImplementationDataTypeElementInSystemRef
     /// </summary>
     public interface IDataPrototypeTransformationProps_DataPrototypeRef : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDelegationSwConnector_InnerPortIref of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: PPortInCompositionInstanceRef RPortInCompositionInstanceRef
     /// </summary>
     public interface IDelegationSwConnector_InnerPortIref : IAutosarObject
     {

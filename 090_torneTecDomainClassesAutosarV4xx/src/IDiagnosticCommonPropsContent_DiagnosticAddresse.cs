@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDiagnosticCommonPropsContent_DiagnosticAddresse of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: SoftwareClusterDoipDiagnosticAddress SoftwareClusterSovdAddress SoftwareClusterUdsDiagnosticAddress
     /// </summary>
     public interface IDiagnosticCommonPropsContent_DiagnosticAddresse : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDiagnosticDebounceAlgorithmProps_DebounceAlgorithm of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: DiagEventDebounceCounterBased DiagEventDebounceMonitorInternal DiagEventDebounceTimeBased
     /// </summary>
     public interface IDiagnosticDebounceAlgorithmProps_DebounceAlgorithm : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDiagnosticEnvConditionFormulaPart of the AUTOSAR model.
+    /// A DiagnosticEnvConditionFormulaPart can either be a atomic condition, e.g. a DiagnosticEnvCompareCondition, or a DiagnosticEnvConditionFormula, again, which allows arbitrary nesting.
     /// </summary>
     public interface IDiagnosticEnvConditionFormulaPart : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDiagnosticEnvDataCondition_CompareValue of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: ApplicationAssocMapValueSpecification ApplicationRuleBasedValueSpecification ApplicationValueSpecification ArrayValueSpecification CompositeRuleBasedValueSpecification ConstantReference NotAvailableValueSpecification NumericalRuleBasedValueSpecification NumericalValueSpecification RecordValueSpecification ReferenceValueSpecification TextValueSpecification
     /// </summary>
     public interface IDiagnosticEnvDataCondition_CompareValue : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDiagnosticEnvironmentalCondition_ModeElement of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: DiagnosticEnvBswModeElement DiagnosticEnvSwcModeElement
     /// </summary>
     public interface IDiagnosticEnvironmentalCondition_ModeElement : IAutosarObject, IAutosarReferrableObject
     {

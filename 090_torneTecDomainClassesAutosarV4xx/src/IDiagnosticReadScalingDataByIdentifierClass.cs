@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDiagnosticReadScalingDataByIdentifierClass of the AUTOSAR model.
+    /// This meta-class contains attributes shared by all instances of the "Read Scaling Data by Identifier" diagnostic service.
     /// </summary>
     public interface IDiagnosticReadScalingDataByIdentifierClass : IDiagnosticServiceClass, IDiagnosticCommonElement, GalroDorElement, IPackageableElement, ICollectableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint, GalroDorPackage_Element
     {

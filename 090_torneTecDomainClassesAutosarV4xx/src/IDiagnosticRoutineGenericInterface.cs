@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDiagnosticRoutineGenericInterface of the AUTOSAR model.
+    /// This meta-class represents the ability to implement a generic Routine-focused PortInterface for diagnostics on the adaptive platform.
     /// </summary>
     public interface IDiagnosticRoutineGenericInterface : IDiagnosticAbstractRoutineInterface, IDiagnosticPortInterface, IPortInterface, IAtpType, GalroDorElement, IAtpBlueprint, IPackageableElement, IAtpBlueprintable, ICollectableElement, IHasVariationPoint, IAtpClassifier, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, GalroDorPackage_Element
     {

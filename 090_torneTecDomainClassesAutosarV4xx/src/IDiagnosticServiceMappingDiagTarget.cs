@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDiagnosticServiceMappingDiagTarget of the AUTOSAR model.
+    /// This meta-class serves as a base class for diagnostics-related targets of subclasses of DiagnosticSwMapping
     /// </summary>
     public interface IDiagnosticServiceMappingDiagTarget : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

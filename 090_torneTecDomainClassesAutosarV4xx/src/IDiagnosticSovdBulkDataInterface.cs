@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDiagnosticSovdBulkDataInterface of the AUTOSAR model.
+    /// This meta-class is used to type a PPortPrototype for implementing the SOVD bulk data transmission.
     /// </summary>
     public interface IDiagnosticSovdBulkDataInterface : IDiagnosticSovdPortInterface, IDiagnosticPortInterface, IPortInterface, IAtpType, GalroDorElement, IAtpBlueprint, IPackageableElement, IAtpBlueprintable, ICollectableElement, IHasVariationPoint, IAtpClassifier, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, GalroDorPackage_Element
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDiagnosticTransmitCertificateInterface of the AUTOSAR model.
+    /// This meta-class represents the ability to implement the transmit-certificate functionality on application software level.
     /// </summary>
     public interface IDiagnosticTransmitCertificateInterface : IAutosarObject, GalroDorPackage_Element, IAtpBlueprint, IReferrable, IIdentifiable, IPortInterface, IAtpBlueprintable
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDiagnosticTroubleCode of the AUTOSAR model.
+    /// A diagnostic trouble code defines a unique identifier that is shown to the diagnostic tester.
     /// </summary>
     public interface IDiagnosticTroubleCode : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IDoIpLogicAddress_DoIpLogicAddressProps of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: DoIpLogicTargetAddressProps DoIpLogicTesterAddressProps
     /// </summary>
     public interface IDoIpLogicAddress_DoIpLogicAddressProps : IAutosarObject, IAutosarReferrableObject
     {

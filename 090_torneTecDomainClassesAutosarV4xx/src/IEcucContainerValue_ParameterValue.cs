@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IEcucContainerValue_ParameterValue of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: EcucAddInfoParamValue EcucNumericalParamValue EcucTextualParamValue
     /// </summary>
     public interface IEcucContainerValue_ParameterValue : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IEcucContainerValue_ReferenceValue of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: EcucInstanceReferenceValue EcucReferenceValue
     /// </summary>
     public interface IEcucContainerValue_ReferenceValue : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IEcucDefinitionElementConfigElementDefLocalObjectRef of the AUTOSAR model.
+    /// This class wraps a value of type EcucDefinitionElementObjectRef as an object. This class is needed in choice collections to provide a unique type for ConfigElementDefLocalRef elements. Note, that choice elements cannot be pure simple types.
     /// </summary>
     public interface IEcucDefinitionElementConfigElementDefLocalObjectRef : IEcucDefinitionElementObjectRef, IAutosarObjectRef, IRef, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IEcucMultiplicityConfigurationClass of the AUTOSAR model.
+    /// Specifies the MultiplicityConfigurationClass of a parameter/reference or a container for each ConfigurationVariant of the EcucModuleDef.
     /// </summary>
     public interface IEcucMultiplicityConfigurationClass : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IEcucParamConfContainerDef_Parameter of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: EcucAddInfoParamDef EcucBooleanParamDef EcucEnumerationParamDef EcucFloatParamDef EcucFunctionNameDef EcucIntegerParamDef EcucLinkerSymbolDef EcucMultilineStringParamDef EcucStringParamDef
     /// </summary>
     public interface IEcucParamConfContainerDef_Parameter : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IEcucQueryExpression_MixedContentItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: EcucDefinitionElementConfigElementDefGlobalConfigElementDefGlobalObjectRef EcucDefinitionElementConfigElementDefLocalConfigElementDefLocalObjectRef StringObject
     /// </summary>
     public interface IEcucQueryExpression_MixedContentItem : IAutosarObject
     {

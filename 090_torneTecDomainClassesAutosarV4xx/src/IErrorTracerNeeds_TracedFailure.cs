@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IErrorTracerNeeds_TracedFailure of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: DevelopmentError RuntimeError TransientFault
     /// </summary>
     public interface IErrorTracerNeeds_TracedFailure : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IExclusiveArea of the AUTOSAR model.
+    /// Prevents an executable entity running in the area from being preempted.
     /// </summary>
     public interface IExclusiveArea : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
     {

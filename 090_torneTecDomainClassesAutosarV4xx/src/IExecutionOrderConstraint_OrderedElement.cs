@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IExecutionOrderConstraint_OrderedElement of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: EocEventRef EocExecutableEntityRef EocExecutableEntityRefGroup
     /// </summary>
     public interface IExecutionOrderConstraint_OrderedElement : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IExternalTriggeringPointIdent of the AUTOSAR model.
+    /// This meta-class has been created to introduce the ability to become referenced int
     /// </summary>
     public interface IExternalTriggeringPointIdent : IAutosarObject, IAbstractAccessPoint, IAtpFeature, IIdentifiable, IReferrable, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IFibexElement of the AUTOSAR model.
+    /// CYREVIK FIBEX elements specifying Communication and Topology.
     /// </summary>
     public interface IFibexElement : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IFirewallRule_TransportLayerRule of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: TcpRule UdpRule
     /// </summary>
     public interface IFirewallRule_TransportLayerRule : IAutosarObject
     {

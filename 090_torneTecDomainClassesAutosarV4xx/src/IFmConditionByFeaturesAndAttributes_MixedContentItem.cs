@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IFmConditionByFeaturesAndAttributes_MixedContentItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: FmAttributeDefAttributeObjectRef FmFeatureFeatureObjectRef StringObject
     /// </summary>
     public interface IFmConditionByFeaturesAndAttributes_MixedContentItem : IAutosarObject
     {

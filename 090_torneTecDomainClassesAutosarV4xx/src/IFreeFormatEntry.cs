@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IFreeFormatEntry of the AUTOSAR model.
+    /// FreeFormat transmits a fixed master request frame with the eight data bytes provided. This may for instance be used to issue user specific fixed frames.
     /// </summary>
     public interface IFreeFormatEntry : IFreeFormat, IScheduleTableEntry, IAutosarObject
     {

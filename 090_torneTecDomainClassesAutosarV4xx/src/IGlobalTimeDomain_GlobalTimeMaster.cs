@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IGlobalTimeDomain_GlobalTimeMaster of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: GlobalTimeCanMaster GlobalTimeEthMaster GlobalTimeFrMaster UserDefinedGlobalTimeMaster
     /// </summary>
     public interface IGlobalTimeDomain_GlobalTimeMaster : IAutosarObject, IAutosarReferrableObject
     {

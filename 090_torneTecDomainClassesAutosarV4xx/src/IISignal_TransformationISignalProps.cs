@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IISignal_TransformationISignalProps of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: EndToEndTransformationISignalProps SomeipTransformationISignalProps UserDefinedTransformationISignalProps
     /// </summary>
     public interface IISignal_TransformationISignalProps : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IIeee1722RawDataStreamMapping of the AUTOSAR model.
+    /// This meta-class serves as the abstract bases class for the ability to map a PortPrototype to an IEEE1722 based communication.
     /// </summary>
     public interface IIeee1722RawDataStreamMapping : IEthernetMacRawDataStreamMapping, IRawDataStreamMapping, IUploadableDeploymentElement, IUploadablePackageElement, GalroDorElement, IPackageableElement, ICollectableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IIndexEntry_MixedContentItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: SupscriptSupObject SupscriptSubObject StringObject
     /// </summary>
     public interface IIndexEntry_MixedContentItem : IAutosarObject
     {

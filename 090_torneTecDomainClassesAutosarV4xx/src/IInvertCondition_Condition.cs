@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IInvertCondition_Condition of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: AggregationCondition InvertCondition PrimitiveAttributeCondition ReferenceCondition TextualCondition
     /// </summary>
     public interface IInvertCondition_Condition : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IJ1939ClusterConditional of the AUTOSAR model.
+    /// This element was generated/modified due to an atpVariation stereotype.
     /// </summary>
     public interface IJ1939ClusterConditional : IJ1939ClusterContent, IAbstractCanClusterContent, ICommunicationClusterContent, IAutosarObject, IHasVariationPoint
     {

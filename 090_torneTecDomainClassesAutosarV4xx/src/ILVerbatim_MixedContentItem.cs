@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ILVerbatim_MixedContentItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: Tt EmphasisText Xref Br StringObject
     /// </summary>
     public interface ILVerbatim_MixedContentItem : IAutosarObject
     {

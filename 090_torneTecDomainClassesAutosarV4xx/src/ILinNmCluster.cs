@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ILinNmCluster of the AUTOSAR model.
+    /// Lin specific NmCluster attributes.
     /// </summary>
     public interface ILinNmCluster : INmCluster, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint, INmConfig_NmCluster
     {

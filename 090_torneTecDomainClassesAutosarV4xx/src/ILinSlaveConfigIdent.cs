@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ILinSlaveConfigIdent of the AUTOSAR model.
+    /// This meta-class is created to add the ability to become the target of a referen
     /// </summary>
     public interface ILinSlaveConfigIdent : IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IMachineDesign_CommunicationController of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: CanCommunicationController EthernetCommunicationController FlexrayCommunicationController LinMaster LinSlave TtcanCommunicationController UserDefinedCommunicationController
     /// </summary>
     public interface IMachineDesign_CommunicationController : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IMachine_SecureCommunicationDeployment of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: SecOcDeployment TlsDeployment
     /// </summary>
     public interface IMachine_SecureCommunicationDeployment : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IMcDataInstanceVarObjectRef of the AUTOSAR model.
+    /// This class wraps a value of type McDataInstanceObjectRef as an object. This class is needed in choice collections to provide a unique type for McDataInstanceVarRef elements. Note, that choice elements cannot be pure simple types.
     /// </summary>
     public interface IMcDataInstanceVarObjectRef : IMcDataInstanceObjectRef, IAutosarObjectRef, IRef, IAutosarObject
     {

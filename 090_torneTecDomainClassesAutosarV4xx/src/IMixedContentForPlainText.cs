@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IMixedContentForPlainText of the AUTOSAR model.
+    /// This represents a plain text which conceptually is handled as mixed contents. It is modeled as such for symmetry reasons.
     /// </summary>
     public interface IMixedContentForPlainText : IWhitespaceControlled, ILanguageSpecific, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IModeAccessPoint_ModeGroupIref of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: PModeGroupInAtomicSwcInstanceRef RModeGroupInAtomicSwcInstanceRef
     /// </summary>
     public interface IModeAccessPoint_ModeGroupIref : IAutosarObject
     {

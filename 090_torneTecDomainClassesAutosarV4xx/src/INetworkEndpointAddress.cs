@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface INetworkEndpointAddress of the AUTOSAR model.
+    /// To build a valid network endpoint address there has to be either one MAC multicast group reference or an ipv4 configuration or an ipv6 configuration.
     /// </summary>
     public interface INetworkEndpointAddress : IAutosarObject
     {

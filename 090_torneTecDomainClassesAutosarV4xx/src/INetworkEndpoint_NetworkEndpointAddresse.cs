@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface INetworkEndpoint_NetworkEndpointAddresse of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: Ipv4Configuration Ipv6Configuration MacMulticastConfiguration
     /// </summary>
     public interface INetworkEndpoint_NetworkEndpointAddresse : IAutosarObject
     {

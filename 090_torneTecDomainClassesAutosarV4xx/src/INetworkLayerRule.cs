@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface INetworkLayerRule of the AUTOSAR model.
+    /// Configuration of filter rules on the Network layer
     /// </summary>
     public interface INetworkLayerRule : IAutosarObject
     {

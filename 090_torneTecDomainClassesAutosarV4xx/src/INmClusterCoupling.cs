@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface INmClusterCoupling of the AUTOSAR model.
+    /// Attributes that are valid for each of the referenced (coupled) clusters.
     /// </summary>
     public interface INmClusterCoupling : IAutosarObject, IHasVariationPoint
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface INmConfig_NmClusterCoupling of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: CanNmClusterCoupling FlexrayNmClusterCoupling UdpNmClusterCoupling
     /// </summary>
     public interface INmConfig_NmClusterCoupling : IAutosarObject
     {

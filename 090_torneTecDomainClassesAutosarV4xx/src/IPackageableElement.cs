@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IPackageableElement of the AUTOSAR model.
+    /// This meta-class specifies the ability to be a member of an AUTOSAR package.
     /// </summary>
     public interface IPackageableElement : GalroDorPackage_Element, ICollectableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IPersistencyInterface_RedundancyHandling of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: PersistencyRedundancyCrc PersistencyRedundancyHash PersistencyRedundancyMOutOfN
     /// </summary>
     public interface IPersistencyInterface_RedundancyHandling : IAutosarObject
     {

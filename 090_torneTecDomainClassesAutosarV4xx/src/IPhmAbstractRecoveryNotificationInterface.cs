@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IPhmAbstractRecoveryNotificationInterface of the AUTOSAR model.
+    /// This abstract meta-class provides the abstract ability to define a PortInterface for the Recovery Notification by Platform Health Management.
     /// </summary>
     public interface IPhmAbstractRecoveryNotificationInterface : IPlatformHealthManagementInterface, IPortInterface, IAtpType, GalroDorElement, IAtpBlueprint, IPackageableElement, IAtpBlueprintable, ICollectableElement, IHasVariationPoint, IAtpClassifier, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IPhmSupervision of the AUTOSAR model.
+    /// Defines explicitly that NO supervision shall be applied for a set of SupervisionCheckpoints.
     /// </summary>
     public interface IPhmSupervision : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IPlatformHealthManagementContribution_HealthChannel of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: HealthChannelExternalStatus HealthChannelSupervision
     /// </summary>
     public interface IPlatformHealthManagementContribution_HealthChannel : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IPortPrototype_SenderReceiverAnnotation of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: ReceiverAnnotation SenderAnnotation
     /// </summary>
     public interface IPortPrototype_SenderReceiverAnnotation : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IPrmCharNumericalValue of the AUTOSAR model.
+    /// This metaclass represents a numercial parameter characteristics.
     /// </summary>
     public interface IPrmCharNumericalValue : IAutosarObject
     {

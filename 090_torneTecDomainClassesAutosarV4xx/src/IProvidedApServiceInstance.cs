@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IProvidedApServiceInstance of the AUTOSAR model.
+    /// This meta-class represents the ability to describe the existence and configuration of a provided service instance in an abstract way.
     /// </summary>
     public interface IProvidedApServiceInstance : IAdaptivePlatformServiceInstance, IUploadableDesignElement, IUploadablePackageElement, GalroDorElement, IPackageableElement, ICollectableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint
     {

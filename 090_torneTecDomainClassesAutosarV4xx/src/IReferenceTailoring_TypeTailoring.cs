@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IReferenceTailoring_TypeTailoring of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: AbstractClassTailoring ConcreteClassTailoring
     /// </summary>
     public interface IReferenceTailoring_TypeTailoring : IAutosarObject, IAutosarReferrableObject
     {

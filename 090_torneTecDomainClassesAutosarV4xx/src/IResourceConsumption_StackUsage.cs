@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IResourceConsumption_StackUsage of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: MeasuredStackUsage RoughEstimateStackUsage WorstCaseStackUsage
     /// </summary>
     public interface IResourceConsumption_StackUsage : IAutosarObject, IAutosarReferrableObject
     {

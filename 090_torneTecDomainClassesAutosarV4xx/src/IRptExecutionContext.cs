@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IRptExecutionContext of the AUTOSAR model.
+    /// Defines an environment for the execution of ExecutableEntites which is qualified by * OSTask * communication buffer usage
     /// </summary>
     public interface IRptExecutionContext : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IRtpTp_TcpUdpConfig of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: TcpTp UdpTp
     /// </summary>
     public interface IRtpTp_TcpUdpConfig : IAutosarObject
     {

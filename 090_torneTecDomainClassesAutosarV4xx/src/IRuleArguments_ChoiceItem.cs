@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IRuleArguments_ChoiceItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: NumericalValueObject NumericalValueVariationPoint VerbatimString NumericalOrText VariationPoint
     /// </summary>
     public interface IRuleArguments_ChoiceItem : IAutosarObject
     {

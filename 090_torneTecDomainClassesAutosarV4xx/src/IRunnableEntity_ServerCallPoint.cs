@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IRunnableEntity_ServerCallPoint of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: AsynchronousServerCallPoint SynchronousServerCallPoint
     /// </summary>
     public interface IRunnableEntity_ServerCallPoint : IAutosarObject, IAutosarReferrableObject
     {

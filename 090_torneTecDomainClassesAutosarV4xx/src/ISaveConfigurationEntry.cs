@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISaveConfigurationEntry of the AUTOSAR model.
+    /// This service is used to notify a slave node to store its configuration.
     /// </summary>
     public interface ISaveConfigurationEntry : ILinConfigurationEntry, IScheduleTableEntry, IAutosarObject, ILinScheduleTable_TableEntry
     {

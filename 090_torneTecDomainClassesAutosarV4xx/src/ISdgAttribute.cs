@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISdgAttribute of the AUTOSAR model.
+    /// Describes the attributes of an Sdg.
     /// </summary>
     public interface ISdgAttribute : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAbstractMultiplicityRestriction, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISdg_ChoiceItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: ReferrableSdxObjectRef ReferrableRefConditional Sd Sdg Sdf
     /// </summary>
     public interface ISdg_ChoiceItem : IAutosarObject
     {

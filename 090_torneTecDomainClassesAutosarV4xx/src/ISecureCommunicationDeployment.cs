@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISecureCommunicationDeployment of the AUTOSAR model.
+    /// The meta-class represents the ability to define a target-configuration of secure communication protocol configuration settings to crypto module entities.
     /// </summary>
     public interface ISecureCommunicationDeployment : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISecurityEventReportInterface of the AUTOSAR model.
+    /// This meta-class provides the ability to define a PortInterface for the reporting of security events in the context of the intrusion detection system.
     /// </summary>
     public interface ISecurityEventReportInterface : IIdsmAbstractPortInterface, IPortInterface, IAtpType, GalroDorElement, IAtpBlueprint, IPackageableElement, IAtpBlueprintable, ICollectableElement, IHasVariationPoint, IAtpClassifier, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISenderRecRecordElementMapping_ComplexTypeMapping of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: SenderRecArrayTypeMapping SenderRecRecordTypeMapping
     /// </summary>
     public interface ISenderRecRecordElementMapping_ComplexTypeMapping : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IServerComSpec_TransformationComSpecProps of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: EndToEndTransformationComSpecProps UserDefinedTransformationComSpecProps
     /// </summary>
     public interface IServerComSpec_TransformationComSpecProps : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IServiceDiscoveryConfiguration of the AUTOSAR model.
+    /// Service Discovery configuration settings for the middleware transport layer.
     /// </summary>
     public interface IServiceDiscoveryConfiguration : ISomeipServiceDiscovery, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IServiceInstanceCollectionSet_ServiceInstance of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: ConsumedServiceInstance DdsCpConsumedServiceInstance DdsCpProvidedServiceInstance ProvidedServiceInstance
     /// </summary>
     public interface IServiceInstanceCollectionSet_ServiceInstance : IAutosarObject, IAutosarReferrableObject
     {

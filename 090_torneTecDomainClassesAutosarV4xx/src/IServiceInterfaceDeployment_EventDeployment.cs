@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IServiceInterfaceDeployment_EventDeployment of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: DdsEventDeployment SomeipEventDeployment UserDefinedEventDeployment
     /// </summary>
     public interface IServiceInterfaceDeployment_EventDeployment : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IServiceInterfaceDeployment_MethodDeployment of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: SomeipMethodDeployment UserDefinedMethodDeployment
     /// </summary>
     public interface IServiceInterfaceDeployment_MethodDeployment : IAutosarObject, IAutosarReferrableObject
     {

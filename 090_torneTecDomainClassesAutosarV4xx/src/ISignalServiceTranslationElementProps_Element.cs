@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISignalServiceTranslationElementProps_Element of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: DataPrototypeInPortInterfaceRef ImplementationDataTypeElementInPortInterfaceRef
     /// </summary>
     public interface ISignalServiceTranslationElementProps_Element : IAutosarObject
     {

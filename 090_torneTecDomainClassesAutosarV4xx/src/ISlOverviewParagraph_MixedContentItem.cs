@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISlOverviewParagraph_MixedContentItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: Br SlOverviewParagraph TraceableTraceObjectRef Tt Xref XrefTarget EmphasisText SupscriptSupObject SupscriptSubObject IndexEntry StringObject
     /// </summary>
     public interface ISlOverviewParagraph_MixedContentItem : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISoftwareClusterDependencyFormulaPart of the AUTOSAR model.
+    /// This meta-class represents an abstract base class for the definition of different formula parts of a SoftwareClusterDependencyFormula.
     /// </summary>
     public interface ISoftwareClusterDependencyFormulaPart : IAutosarObject
     {

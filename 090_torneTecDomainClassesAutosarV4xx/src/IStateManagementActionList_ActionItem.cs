@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IStateManagementActionList_ActionItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: StateManagementNmActionItem StateManagementSetFunctionGroupStateActionItem StateManagementSleepActionItem StateManagementStateMachineActionItem StateManagementSyncActionItem
     /// </summary>
     public interface IStateManagementActionList_ActionItem : IAutosarObject, IAutosarReferrableObject
     {

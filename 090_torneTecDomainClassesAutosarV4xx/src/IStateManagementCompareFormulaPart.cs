@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IStateManagementCompareFormulaPart of the AUTOSAR model.
+    /// A StateManagementCompareFormulaPart can either be a atomic condition, e.g. a StateManagementTriggerCompareRule or StateManagementErrorCompareRule, or a StateManagementCompareFormula again, which allows arbitrary nesting.
     /// </summary>
     public interface IStateManagementCompareFormulaPart : IAutosarObject
     {

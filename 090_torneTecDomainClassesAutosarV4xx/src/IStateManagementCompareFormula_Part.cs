@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IStateManagementCompareFormula_Part of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: StateManagementCompareFormula StateManagementErrorCompareRule StateManagementTriggerCompareRule
     /// </summary>
     public interface IStateManagementCompareFormula_Part : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IStateManagementRequestInterface of the AUTOSAR model.
+    /// This meta-class acts as an abstract base class for state management request interfaces.
     /// </summary>
     public interface IStateManagementRequestInterface : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISubElementMapping_FirstElement of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: ApplicationCompositeDataTypeSubElementRef ImplementationDataTypeSubElementRef
     /// </summary>
     public interface ISubElementMapping_FirstElement : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISubElementRef of the AUTOSAR model.
+    /// This meta-class provides the ability to reference elements of composite data type.
     /// </summary>
     public interface ISubElementRef : IAutosarObject, IHasVariationPoint
     {

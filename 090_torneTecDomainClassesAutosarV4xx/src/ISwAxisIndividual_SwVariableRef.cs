@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISwAxisIndividual_SwVariableRef of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: AutosarVariableRef McDataInstanceVarObjectRef
     /// </summary>
     public interface ISwAxisIndividual_SwVariableRef : IAutosarObject
     {

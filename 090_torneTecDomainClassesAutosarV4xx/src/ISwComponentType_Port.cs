@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISwComponentType_Port of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: PPortPrototype PrPortPrototype RPortPrototype
     /// </summary>
     public interface ISwComponentType_Port : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISwDataDefPropsContent_SwComparisonVariable of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: AutosarVariableRef McDataInstanceVarObjectRef
     /// </summary>
     public interface ISwDataDefPropsContent_SwComparisonVariable : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISwRecordLayoutGroup_ChoiceItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: SwRecordLayoutObjectRef SwRecordLayoutV SwRecordLayoutGroup
     /// </summary>
     public interface ISwRecordLayoutGroup_ChoiceItem : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISymbolicNameProps of the AUTOSAR model.
+    /// This meta-class can be taken to contribute to the creation of symbolic name values.
     /// </summary>
     public interface ISymbolicNameProps : IImplementationProps, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISystemMapping_CryptoServiceMapping of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: SecOcCryptoServiceMapping TlsCryptoServiceMapping
     /// </summary>
     public interface ISystemMapping_CryptoServiceMapping : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ISystemMapping_SignalPathConstraint of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: CommonSignalPath ForbiddenSignalPath PermissibleSignalPath SeparateSignalPath
     /// </summary>
     public interface ISystemMapping_SignalPathConstraint : IAutosarObject
     {

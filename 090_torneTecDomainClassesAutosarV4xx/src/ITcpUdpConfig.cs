@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITcpUdpConfig of the AUTOSAR model.
+    /// Tcp or Udp Transport Protocol Configuration.
     /// </summary>
     public interface ITcpUdpConfig : ITransportProtocolConfiguration, IAutosarObject
     {

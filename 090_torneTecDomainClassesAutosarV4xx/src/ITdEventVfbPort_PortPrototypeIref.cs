@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITdEventVfbPort_PortPrototypeIref of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid
     /// </summary>
     public interface ITdEventVfbPort_PortPrototypeIref : IAutosarObject
     {

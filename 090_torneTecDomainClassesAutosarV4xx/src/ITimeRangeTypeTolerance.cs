@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITimeRangeTypeTolerance of the AUTOSAR model.
+    /// Maximum allowable deviation
     /// </summary>
     public interface ITimeRangeTypeTolerance : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITimeRangeType_Tolerance of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: AbsoluteTolerance RelativeTolerance
     /// </summary>
     public interface ITimeRangeType_Tolerance : IAutosarObject
     {

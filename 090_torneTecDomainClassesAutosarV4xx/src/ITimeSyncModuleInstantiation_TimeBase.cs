@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITimeSyncModuleInstantiation_TimeBase of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: SynchronizedTimeBaseConsumer SynchronizedTimeBaseProvider
     /// </summary>
     public interface ITimeSyncModuleInstantiation_TimeBase : IAutosarObject, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITimingConditionFormula_MixedContentItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: AutosarOperationArgumentInstanceTimingArgumentObjectRef TimingConditionObjectRef TimingDescriptionEventTimingEventObjectRef TimingModeInstanceTimingModeObjectRef AutosarVariableInstanceTimingVariableObjectRef StringObject
     /// </summary>
     public interface ITimingConditionFormula_MixedContentItem : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITimingModeInstance_ModeInstance of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: ModeInBswInstanceRef ModeInSwcInstanceRef
     /// </summary>
     public interface ITimingModeInstance_ModeInstance : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITopic1_ChoiceItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: MsrQueryP1 MsrQueryP2 MultiLanguageParagraph MultiLanguageVerbatim List DefList LabeledList MlFormula MlFigure Note TraceableText StructuredReq Table TraceableTable
     /// </summary>
     public interface ITopic1_ChoiceItem : IAutosarObject
     {

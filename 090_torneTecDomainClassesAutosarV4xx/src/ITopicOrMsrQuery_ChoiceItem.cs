@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITopicOrMsrQuery_ChoiceItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: Topic1 MsrQueryTopic1
     /// </summary>
     public interface ITopicOrMsrQuery_ChoiceItem : IAutosarObject
     {

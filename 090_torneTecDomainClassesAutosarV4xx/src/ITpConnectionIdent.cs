@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITpConnectionIdent of the AUTOSAR model.
+    /// This meta-class is created to add the ability to become the target of a reference to the non-Referrable TpConnection.
     /// </summary>
     public interface ITpConnectionIdent : IReferrable, IAutosarReferrableObject, IAutosarObject
     {

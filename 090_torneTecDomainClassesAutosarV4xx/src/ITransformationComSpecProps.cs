@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITransformationComSpecProps of the AUTOSAR model.
+    /// TransformationComSpecProps holds all the attributes for transformers that are port specific.
     /// </summary>
     public interface ITransformationComSpecProps : IDescribable, IAutosarObject
     {

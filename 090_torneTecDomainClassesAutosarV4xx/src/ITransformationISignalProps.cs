@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITransformationISignalProps of the AUTOSAR model.
+    /// TransformationISignalProps holds all the attributes for the different TransformationTechnologies that are ISignal specific.
     /// </summary>
     public interface ITransformationISignalProps : IDescribable, IAutosarObject
     {

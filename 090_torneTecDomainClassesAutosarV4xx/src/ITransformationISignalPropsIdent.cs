@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITransformationISignalPropsIdent of the AUTOSAR model.
+    /// This meta-class is created to add a shortName to TransformationISignalProps. Please note that the short-name needs to be provided if the splitable mechanism is used and the TransformationISignalProps are distributed over different files.
     /// </summary>
     public interface ITransformationISignalPropsIdent : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITransformationTechnology_TransformationDescription of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: EndToEndTransformationDescription SomeipTransformationDescription UserDefinedTransformationDescription
     /// </summary>
     public interface ITransformationTechnology_TransformationDescription : IAutosarObject
     {

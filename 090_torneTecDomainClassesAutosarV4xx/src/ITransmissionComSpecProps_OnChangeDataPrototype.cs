@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITransmissionComSpecProps_OnChangeDataPrototype of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: DataPrototypeInPortInterfaceRef ImplementationDataTypeElementInPortInterfaceRef
     /// </summary>
     public interface ITransmissionComSpecProps_OnChangeDataPrototype : IAutosarObject
     {

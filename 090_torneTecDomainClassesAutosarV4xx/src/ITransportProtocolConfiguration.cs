@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITransportProtocolConfiguration of the AUTOSAR model.
+    /// Transport Protocol configuration.
     /// </summary>
     public interface ITransportProtocolConfiguration : IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITriggerInExecutableInstanceRef of the AUTOSAR model.
+    /// Interface for class TriggerInExecutableInstanceRef.
     /// </summary>
     public interface ITriggerInExecutableInstanceRef : IAtpInstanceRef, IAutosarObject
     {

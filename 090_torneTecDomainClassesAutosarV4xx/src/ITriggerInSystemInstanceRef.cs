@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITriggerInSystemInstanceRef of the AUTOSAR model.
+    /// Interface for class TriggerInSystemInstanceRef.
     /// </summary>
     public interface ITriggerInSystemInstanceRef : IAtpInstanceRef, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITriggerInterfaceMapping of the AUTOSAR model.
+    /// Defines the mapping of unequal named Triggers in context of two different TriggerInterfaces.
     /// </summary>
     public interface ITriggerInterfaceMapping : IPortInterfaceMapping, IAtpBlueprint, IAtpBlueprintable, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint, IPortInterfaceMappingSet_PortInterfaceMapping
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITriggerMapping of the AUTOSAR model.
+    /// Defines the mapping of two particular unequally named Triggers in the given context.
     /// </summary>
     public interface ITriggerMapping : IAutosarObject
     {

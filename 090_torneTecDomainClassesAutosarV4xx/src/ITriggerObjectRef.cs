@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITriggerObjectRef of the AUTOSAR model.
+    /// Interface for object reference. Valid target types are: Trigger
     /// </summary>
     public interface ITriggerObjectRef : IAutosarObjectRef, IRef, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITriggerPortAnnotation of the AUTOSAR model.
+    /// Annotation to a port used for calibration regarding a certain Trigger.
     /// </summary>
     public interface ITriggerPortAnnotation : IGeneralAnnotation, IAutosarObject
     {

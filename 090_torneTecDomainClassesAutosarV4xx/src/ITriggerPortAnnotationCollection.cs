@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface ITriggerPortAnnotationCollection : IAutosarObjectCollection<ITriggerPortAnnotation>
     {
+        new IAutosarReferrableObject this[string shortName] { get; }
+
         ITriggerPortAnnotation AddNew();
     }
 }

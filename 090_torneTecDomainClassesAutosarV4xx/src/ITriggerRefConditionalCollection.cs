@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface ITriggerRefConditionalCollection : IAutosarObjectCollection<ITriggerRefConditional>
     {
+        new IAutosarReferrableObject this[string shortName] { get; }
+
         ITriggerRefConditional AddNew();
     }
 }

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITtcanAbsolutelyScheduledTiming_CommunicationCycle of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: CycleCounter CycleRepetition
     /// </summary>
     public interface ITtcanAbsolutelyScheduledTiming_CommunicationCycle : IAutosarObject
     {

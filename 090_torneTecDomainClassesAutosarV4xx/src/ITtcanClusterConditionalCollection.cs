@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface ITtcanClusterConditionalCollection : IAutosarObjectCollection<ITtcanClusterConditional>
     {
+        new IAutosarReferrableObject this[string shortName] { get; }
+
         ITtcanClusterConditional AddNew();
     }
 }

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITtcanClusterObjectRef of the AUTOSAR model.
+    /// Interface for object reference. Valid target types are: TtcanCluster
     /// </summary>
     public interface ITtcanClusterObjectRef : IAutosarObjectRef, IRef, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITtcanCommunicationController of the AUTOSAR model.
+    /// TTCAN bus specific communication port attributes.
     /// </summary>
     public interface ITtcanCommunicationController : IAbstractCanCommunicationController, ICommunicationController, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint, IMachineDesign_CommunicationController, IEcuInstance_CommController
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface ITtcanCommunicationControllerConditional of the AUTOSAR model.
+    /// This element was generated/modified due to an atpVariation stereotype.
     /// </summary>
     public interface ITtcanCommunicationControllerConditional : IAbstractCanCommunicationControllerContent, ICommunicationControllerContent, IAutosarObject, IHasVariationPoint
     {

@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface ITtcanCommunicationControllerConditionalCollection : IAutosarObjectCollection<ITtcanCommunicationControllerConditional>
     {
+        new torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject this[string shortName] { get; }
+
         ITtcanCommunicationControllerConditional AddNew();
     }
 }

@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface IUcmDescriptionCollection : IAutosarObjectCollection<IUcmDescription>
     {
+        new IUcmDescription this[string shortName] { get; set; }
+
         IUcmDescription AddNew(System.String shortName = null);
     }
 }

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUcmDescriptionObjectRef of the AUTOSAR model.
+    /// Interface for object reference. Valid target types are: UcmDescription
     /// </summary>
     public interface IUcmDescriptionObjectRef : IAutosarObjectRef, IRef, IAutosarObject
     {

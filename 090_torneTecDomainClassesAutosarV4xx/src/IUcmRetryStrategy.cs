@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUcmRetryStrategy of the AUTOSAR model.
+    /// This meta-class describes the configuration of the retry strategy for a sub-class of UcmModuleImplementation.
     /// </summary>
     public interface IUcmRetryStrategy : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

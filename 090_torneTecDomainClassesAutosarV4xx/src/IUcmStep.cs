@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUcmStep of the AUTOSAR model.
+    /// This meta-class represents one rollout step in which software packages are processed on a specific Ucm.
     /// </summary>
     public interface IUcmStep : IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject
     {

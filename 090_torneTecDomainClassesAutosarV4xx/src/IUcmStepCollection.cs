@@ -8,6 +8,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public interface IUcmStepCollection : IAutosarObjectCollection<IUcmStep>
     {
+        new IUcmStep this[string shortName] { get; set; }
+
         IUcmStep AddNew(string shortName = null);
     }
 }

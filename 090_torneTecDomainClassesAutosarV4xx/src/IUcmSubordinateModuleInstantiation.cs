@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUcmSubordinateModuleInstantiation of the AUTOSAR model.
+    /// This meta-class represents the ability to define the target-configuration of a UCM Subordinate instantiation.
     /// </summary>
     public interface IUcmSubordinateModuleInstantiation : IUcmModuleInstantiation, INonOsModuleInstantiation, IAdaptiveModuleInstantiation, IAtpStructureElement, IAtpClassifier, IAtpFeature, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IMachine_ModuleInstantiation
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUcmToTimeBaseResourceMapping of the AUTOSAR model.
+    /// This meta-class maps the UCM Module Instantiation to the TimeSync Module Instantiation.
     /// </summary>
     public interface IUcmToTimeBaseResourceMapping : IFunctionalClusterInteractsWithFunctionalClusterMapping, IUploadableDeploymentElement, IUploadablePackageElement, GalroDorElement, IPackageableElement, ICollectableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint, GalroDorPackage_Element
     {

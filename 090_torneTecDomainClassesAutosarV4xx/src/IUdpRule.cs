@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUdpRule of the AUTOSAR model.
+    /// Configuration of UDP filter rules.
     /// </summary>
     public interface IUdpRule : ITransportLayerRule, IAutosarObject, IFirewallRule_TransportLayerRule
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUnresolvedReferenceRestrictionWithSeverity of the AUTOSAR model.
+    /// This restriction defines the severity level of unresolved references.
     /// </summary>
     public interface IUnresolvedReferenceRestrictionWithSeverity : IRestrictionWithSeverity, IAutosarObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUserDefinedGlobalTimeMaster of the AUTOSAR model.
+    /// This represents the specialization of the GlobalTimeMaster for user defined communication.
     /// </summary>
     public interface IUserDefinedGlobalTimeMaster : IAutosarObject, IIdentifiable, IReferrable, IGlobalTimeDomain_Master, IGlobalTimeMaster, IGlobalTimeDomain_GlobalTimeMaster
     {

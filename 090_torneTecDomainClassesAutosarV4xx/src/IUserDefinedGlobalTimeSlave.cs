@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUserDefinedGlobalTimeSlave of the AUTOSAR model.
+    /// This represents the specialization of the GlobalTimeSlave for user defined communication.
     /// </summary>
     public interface IUserDefinedGlobalTimeSlave : IAutosarObject, IGlobalTimeDomain_Slave, IReferrable, IGlobalTimeSlave, IIdentifiable
     {

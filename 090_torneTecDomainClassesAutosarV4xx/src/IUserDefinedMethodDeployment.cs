@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUserDefinedMethodDeployment of the AUTOSAR model.
+    /// UserDefined configuration settings for a Method.
     /// </summary>
     public interface IUserDefinedMethodDeployment : IAutosarObject, IServiceInterfaceDeployment_MethodDeployment, IServiceMethodDeployment, IIdentifiable, IReferrable, IAutosarReferrableObject
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUserDefinedServiceInterfaceDeployment of the AUTOSAR model.
+    /// UserDefined configuration settings for a ServiceInterface.
     /// </summary>
     public interface IUserDefinedServiceInterfaceDeployment : IServiceInterfaceDeployment, IUploadableDesignElement, IUploadablePackageElement, GalroDorElement, IPackageableElement, ICollectableElement, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, IHasVariationPoint, GalroDorPackage_Element
     {

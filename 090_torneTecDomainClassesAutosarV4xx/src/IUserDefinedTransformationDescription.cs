@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUserDefinedTransformationDescription of the AUTOSAR model.
+    /// The UserDefinedTransformationDescription is used to specify details and documentation for custom transformers.
     /// </summary>
     public interface IUserDefinedTransformationDescription : ITransformationDescription, IDescribable, IAutosarObject, IHasVariationPoint, ITransformationTechnology_TransformationDescription
     {

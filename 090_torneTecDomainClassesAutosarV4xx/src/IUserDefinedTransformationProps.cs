@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IUserDefinedTransformationProps of the AUTOSAR model.
+    /// The class UserDefinedTransformationProps specifies specific configuration properties of a user defined serializer.
     /// </summary>
     public interface IUserDefinedTransformationProps : ITransformationProps, IIdentifiable, IMultilanguageReferrable, IReferrable, IAutosarReferrableObject, IAutosarObject, ITransformationPropsSet_TransformationProps
     {

@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IValueList_ChoiceItem of the AUTOSAR model.
+    /// Interface for the elements in a choice collection. Valid element types are: NumericalValueVariationPoint NumericalValueObject
     /// </summary>
     public interface IValueList_ChoiceItem : IAutosarObject
     {

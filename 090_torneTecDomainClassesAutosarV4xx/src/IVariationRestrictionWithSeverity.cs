@@ -3,7 +3,7 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.DomainClasses.Autosar.V4xx
 {
     /// <summary>
-    /// Interface IVariationRestrictionWithSeverity of the AUTOSAR model.
+    /// Defines constraints on the usage of variation and on the valid binding
     /// </summary>
     public interface IVariationRestrictionWithSeverity : IRestrictionWithSeverity, IAbstractVariationRestriction, IAutosarObject
     {

@@ -365,7 +365,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 // A zero address means the export is missing. Throwing into the catch only clears
                 // the flag. A local function returning 0 is bound later instead, so
                 // fw_updater_cmd_sequence_start then reports success without any native work.
-                if (pAddr_cdll_fw_updater_cmd_sequence_start == 0)
+                if (pAddr_cdll_fw_updater_cmd_sequence_start == IntPtr.Zero)
                 {
                     throw new BaseFwUpdaterDLLException();
                 }
@@ -380,7 +380,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 pAddr_cdll_fw_updater_cmd_sequence_finish = NativeMethods.GetProcAddress(pDll, "cdll_fw_updater_cmd_sequence_finish");
                 // This is the same pattern for sequence_finish. A missing export leaves the flag
                 // false, and the local function returning 0 is bound instead.
-                if (pAddr_cdll_fw_updater_cmd_sequence_finish == 0)
+                if (pAddr_cdll_fw_updater_cmd_sequence_finish == IntPtr.Zero)
                 {
                     throw new BaseFwUpdaterDLLException();
                 }
@@ -398,7 +398,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 pAddr_cdll_fw_updater_cmd_ds1007ApplicationStop = NativeMethods.GetProcAddress(pDll, "cdll_fw_update_cmd_ds1007ApplicationStop");
                 // This is the same pattern for the application stop export. When it is missing,
                 // fw_updater_cmd_Application_stop succeeds without calling native code.
-                if (pAddr_cdll_fw_updater_cmd_ds1007ApplicationStop == 0)
+                if (pAddr_cdll_fw_updater_cmd_ds1007ApplicationStop == IntPtr.Zero)
                 {
                     throw new BaseFwUpdaterDLLException();
                 }

@@ -537,7 +537,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 							if (FwUpdateManager.CurrentInstance.MsgWrp != null)
 							{
 								torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveDoesNotSupport64Bit());
-								torneTec.Common.MessageHandler.DialogResultCode res = context.Show();
+								torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
 								((IDisposable)context).Dispose();
 								throw new ArcHandlingArcFormatException();
 							}
@@ -553,7 +553,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 							if (FwUpdateManager.CurrentInstance.MsgWrp != null)
 							{
 								torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveDoesNotSupport32Bit());
-								torneTec.Common.MessageHandler.DialogResultCode res = context.Show();
+								torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
 								((IDisposable)context).Dispose();
 								throw new ArcHandlingArcFormatException();
 							}
@@ -569,7 +569,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 							if (FwUpdateManager.CurrentInstance.MsgWrp != null)
 							{
 								torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveConsistencyError());
-								torneTec.Common.MessageHandler.DialogResultCode res = context.Show();
+								torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
 								((IDisposable)context).Dispose();
 								throw new ArcHandlingArcFormatException();
 							}
@@ -588,7 +588,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 							if (FwUpdateManager.CurrentInstance.MsgWrp != null)
 							{
 								torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveFormatOutdated());
-								torneTec.Common.MessageHandler.DialogResultCode res = context.Show();
+								torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
 								((IDisposable)context).Dispose();
 								throw new ArcHandlingArcFormatException();
 							}
@@ -607,7 +607,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 							if (FwUpdateManager.CurrentInstance.MsgWrp != null)
 							{
 								torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveFormatOutdated());
-								torneTec.Common.MessageHandler.DialogResultCode res = context.Show();
+								torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
 								((IDisposable)context).Dispose();
 								throw new ArcHandlingArcFormatException();
 							}
@@ -627,7 +627,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 							if (FwUpdateManager.CurrentInstance.MsgWrp != null)
 							{
 								torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveFormatOutdated());
-								torneTec.Common.MessageHandler.DialogResultCode res = context.Show();
+								torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
 								((IDisposable)context).Dispose();
 								throw new ArcHandlingArcFormatException();
 							}
@@ -652,7 +652,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 								if (FwUpdateManager.CurrentInstance.MsgWrp != null)
 								{
 									torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveFormatOutdated());
-									torneTec.Common.MessageHandler.DialogResultCode res = context.Show();
+									torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
 									((IDisposable)context).Dispose();
 									throw new ArcHandlingArcFormatException();
 								}
@@ -673,7 +673,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 								if (FwUpdateManager.CurrentInstance.MsgWrp != null)
 								{
 									torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveFormatOutdated());
-									torneTec.Common.MessageHandler.DialogResultCode res = context.Show();
+									torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
 									((IDisposable)context).Dispose();
 									throw new ArcHandlingArcFormatException();
 								}
@@ -851,7 +851,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 										if (FwUpdateManager.CurrentInstance.MsgWrp != null)
 										{
 											torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new UnsupportedArchiveFormat());
-											torneTec.Common.MessageHandler.DialogResultCode res = context.Show();
+											torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
 											((IDisposable)context).Dispose();
 											throw new ArcHandlingArcFormatException();
 										}
@@ -1728,7 +1728,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 				// KeyString setting
 				ValueFlag = 1;
 				KeyString = XMLFileString;
-				if (XMLFileString.Contains('[') && XMLFileString.Contains(']'))
+				if (XMLFileString.Contains("[") && XMLFileString.Contains("]"))
 				{
 					// Store enumerable element to the future.
 					String tmpString = XMLFileString.Split('[')[0] + "_COUNT";

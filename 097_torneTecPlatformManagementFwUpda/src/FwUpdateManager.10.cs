@@ -92,7 +92,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             // The selection is rebuilt on every call.
             FWParamDArrayInternal = new List<Dictionary<string, object>>();
 
-            ProcessorConfigurationStatus processorConfigurationStatus = pcd.PlatformConnectionInfo;
+            Dictionary<string, string> processorConfigurationStatus = pcd.PlatformConnectionInfo;
 
             // determine partial flag flag
 

@@ -6,20 +6,16 @@ using System.Net.Sockets;
 using System.Xml.XPath;
 using System.Collections.Generic;
 
-using torneTec.PlatformManagement.PlatformObjects;
 using torneTec.PlatformManagement.Foundation;
 
 using torneTec.InterfaceDefinitions.PlatformManagement;
 using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 
 using torneTec.PlatformManagement.FwUpdateManager.Messages;
-using torneTec.PlatformManagement.FwUpdateManager.FirmwarePackage;
 
-using torneTec.ClibAccessWrapper;
 
 using torneTec.Common.MessageHandler.MessageWrapper;
 
-using Common.DataBase.Configuration;
 using System.Windows.Forms;
 
 namespace torneTec.PlatformManagement.FwUpdateManager

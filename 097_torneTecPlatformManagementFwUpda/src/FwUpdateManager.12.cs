@@ -16,8 +16,6 @@ using torneTec.Common.MessageHandler;
 using torneTec.Common.MessageHandler.MessageWrapper;
 using torneTec.PlatformManagement.Foundation.Utils;
 using torneTec.PlatformManagement.FwUpdateManager.Messages;
-using torneTec.PlatformManagement.FwUpdateManagerCommonDefs;
-using torneTec.PlatformManagement.PlatformObjects;
 using Microsoft.Win32;
 
 
@@ -280,7 +278,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                         IContext context = CurrentInstance.MsgWrp.CreateContext(new PlatformInUpdateMode());
                                         // The dialog result is not used. The dialog only informs
                                         // the user before the exception aborts the load.
-                                        DialogResultCode result = context.Show();
+                                        DialogResultCode result = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
                                         context.Dispose();
                                         throw (new ArcHandlingPlatformStateUndefinedException());
                                     }
@@ -328,7 +326,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                 Thread.Sleep(250);
                                 // Queries the host connection status with timeout 0 and discards
                                 // both results.
-                                Pfcd.BaseFwUpdater.fw_updater_cmd_host_connection_status_get(Pfcd.UpdateServerId, hostName: string.Empty, maxTimeout: 0, downloaderEntryRef: out _, hostConnectionStatus: out _);
+                                Pfcd.BaseFwUpdater.fw_updater_cmd_host_connection_status_get(Pfcd.UpdateServerId, string.Empty, 0, out _, out _);
                                 LogFileHelper.LogFileWrite(new InfoOutputToLog("... firmware update finalization finished."));
                             }
                             else
@@ -544,9 +542,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 ProcessStartInfo terminateProcessStartInfo = new ProcessStartInfo();
                 terminateProcessStartInfo.CreateNoWindow = true;
                 terminateProcessStartInfo.FileName = "taskkill.exe";
-                terminateProcessStartInfo.ArgumentList.Add("/F");
-                terminateProcessStartInfo.ArgumentList.Add("/IM");
-                terminateProcessStartInfo.ArgumentList.Add(Pfcd.updateServerName ?? string.Empty);
+                terminateProcessStartInfo.Arguments = "/F /IM \"" + (Pfcd.updateServerName ?? string.Empty) + "\"";
                 terminateProcessStartInfo.UseShellExecute = false;
                 terminateProcess.StartInfo = terminateProcessStartInfo;
                 terminateProcess.Start();

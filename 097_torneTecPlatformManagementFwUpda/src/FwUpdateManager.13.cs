@@ -7,41 +7,19 @@ using System.Linq;
 using torneTec.InterfaceDefinitions.PlatformManagement.ClibAccess;
 using torneTec.Common.MessageHandler;
 using torneTec.Common.MessageHandler.MessageWrapper;
-using torneTec.InterfaceDefinitions.PlatformManagement.PlatformObjects;
 using System.Diagnostics;
 using System.Threading;
 using torneTec.Common.ClibAccessWrapper;
 using torneTec.PlatformManagement.Foundation;
 using torneTec.PlatformManagement.Foundation.Utils;
-using torneTec.PlatformManagement.Foundation.CompositionFramework;
 using torneTec.PlatformManagement.FwUpdateManager.Messages;
-using torneTec.PlatformManagement.Foundation.Exceptions;
-using torneTec.PlatformManagement.Framework;
-using torneTec.PlatformManagement.Foundation.InstanceStores;
-using torneTec.PlatformManagement.Foundation.Wrappers;
-using torneTec.PlatformManagement.Framework.Helpers;
-using torneTec.PlatformManagement.SupportInfo;
-using torneTec.PlatformManagement.SupportInfo.Messages;
-using torneTec.PlatformManagement.Foundation.Platforms;
-using torneTec.PlatformManagement.ProductInformation;
 using System.Windows.Forms;
-using torneTec.InterfaceDefinitions.PlatformManagement.ScalableIO;
-using torneTec.InterfaceDefinitions.PlatformManagement.Firmware;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using torneTec.PlatformManagement.Foundation.Netstore;
 using System.Net;
-using torneTec.PlatformManagement.ScalableIO;
-using SessionManagerInterfaces;
-using SessionManager;
-using SessionManager.Interfaces;
-using torneTec.Common.MessageHandlerInterfaces;
 using torneTec.Common.ServiceProviderInterfaces;
 using static torneTec.PlatformManagement.FwUpdateManager.FwUpdateManagerConstants;
-using torneTec.PlatformManagement.Framework.PlatformDevices;
 using System.CodeDom.Compiler;
-using torneTec.Common.Api;
-using torneTec.Common.ClibAccessWrapper.CLIBSHARED.ClibDataTypes;
 
 
 namespace torneTec.PlatformManagement.FwUpdateManager
@@ -270,7 +248,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         }
                         // The default button is set to No, so confirming without choosing does not
                         // start the update.
-                        if (context.Show() == DialogResultCode.No)
+                        if (((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None) == DialogResultCode.No)
                         {
                             fwUpdateProcessFlow = false;
                         }

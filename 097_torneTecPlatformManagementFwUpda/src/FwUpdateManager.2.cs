@@ -3,7 +3,6 @@ namespace torneTec.PlatformManagement.FwUpdateManager
     using torneTec.Common.MessageHandler.ComAdapter;
     using torneTec.Common.MessageHandler.MessageWrapper;
     using torneTec.InterfaceDefinitions.PlatformManagement;
-    using torneTec.PlatformManagement.PlatformObjects;
     using torneTec.SessionManager;
     using torneTec.SessionManager.Interfaces;
     using torneTec.SessionManager.Interfaces.Enums;
@@ -109,7 +108,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     {
                         foreach (IProduct prod in set.Products)
                         {
-                            torneTec.SessionManagerInterfaces.IProduct prodX = (torneTec.SessionManagerInterfaces.IProduct)prod;
+                            torneTec.SessionManager.Interfaces.IProduct prodX = (torneTec.SessionManager.Interfaces.IProduct)prod;
                             if (prodX.UniqueName.IndexOf("FwArchive") >= 0)
                             {
                                 string tornetecRcpHilRelease = ReleaseFromRootDirectoryGet(prodX.RootDirectory);

@@ -9,10 +9,8 @@ using System.Threading;
 using torneTec.Common.MessageHandler;
 using torneTec.Common.MessageHandler.ComAdapter;
 using torneTec.Common.MessageHandler.MessageWrapper;
-using torneTec.DsConfiguration.Interfaces;
 
 using torneTec.InterfaceDefinitions.PlatformManagement;
-using torneTec.InterfaceDefinitions.PlatformManagement.Commands;
 using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 using torneTec.PlatformManagement.FwUpdateManager.Messages;
 
@@ -500,7 +498,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                             // Cancel is made the default button so that accepting the dialog by
                             // default does not stop a running application.
                             try { ctx.ContextMessage.DefaultButton = DialogResultCode.Cancel; }  catch  {}
-                            if (ctx.Show() == DialogResultCode.Cancel)
+                            if (((torneTec.Common.MessageHandler.DialogResultCode?)ctx.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None) == DialogResultCode.Cancel)
                               ok = false;
                         }
                     }
@@ -783,7 +781,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                     catch
                                     {
                                     }
-                                    if (longUpdDurCtx.Show() == DialogResultCode.Cancel)
+                                    if (((torneTec.Common.MessageHandler.DialogResultCode?)longUpdDurCtx.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None) == DialogResultCode.Cancel)
                                         retVal = false;
                                 }
                             }

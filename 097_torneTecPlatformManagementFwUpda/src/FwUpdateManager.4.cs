@@ -1,8 +1,6 @@
 using torneTec.InterfaceDefinitions.PlatformManagement;
 using System;
 using System.Collections.Generic;
-using FwUpdateManagerInterfaceCmdTool;
-using torneTec.PlatformManagement.PlatformObjects;
 using torneTec.Common.ServiceProvider;
 using torneTec.Common.MessageHandler.MessageWrapper;
 using torneTec.PlatformManagement.FwUpdateManager.Messages;
@@ -10,15 +8,8 @@ using System.Threading;
 using System.Windows.Forms;
 using torneTec.Platform.Management.Foundation.Settings;
 using torneTec.Common.ClibAccessWrapper;
-using SessionManager;
-using CmnDsConfigurationInterfaces;
 using torneTec.Common.ServiceProviderInterfaces;
-using SessionManager.Interfaces.Communication;
-using SessionManager.Interfaces;
-using SessionManager.Interfaces.ProcessUpdate;
 using static torneTec.Platform.Management.Foundation.Settings.DxSAppSettings;
-using SessionManager.Interfaces.Configuration;
-using SessionManager.Interfaces.GUI;
 using System.Runtime.InteropServices;
 
 namespace torneTec.PlatformManagement.FwUpdateManager
@@ -65,7 +56,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             }
             try
             {
-                Pfcd.CmdListExecuteState = (uint)CmdState.Executing;
+                Pfcd.CmdListExecuteState = (uint)CmdListExecState.CMDDLIST_EXEC_IN_PROGRESS;
                 if (Pfcd.CmdListIndexList != null)
                 {
                     if (Pfcd.PlatformAccessAllowed)
@@ -304,13 +295,13 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             try
             {
                 Pfcd.VersionInfoOnHwChanged = true;
-                Pfcd.CmdListExecuteState = (uint)CmdState.Executing;
+                Pfcd.CmdListExecuteState = (uint)CmdListExecState.CMDDLIST_EXEC_IN_PROGRESS;
                 // The whole-list start sets the index to the all-firmware value, and the worker
                 // below receives 9999 as its index.
                 Pfcd.CmdListExecuteIndex = (int)FWFirmwareIdx.FIRMWAREIDX_ALL;
                 Pfcd.Command = Command;
                 Pfcd.CommandModifier = CommandModifier;
-                Pfcd.CmdListExecuteState = (uint)CmdState.Executing;
+                Pfcd.CmdListExecuteState = (uint)CmdListExecState.CMDDLIST_EXEC_IN_PROGRESS;
                 // Without platform access nothing is started and no exception is raised.
                 // CmdListExecuteState is left as Executing.
                 if (Pfcd.PlatformAccessAllowed)
@@ -602,7 +593,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     }
                     else
                     {
-                        if (Pfcd.CmdListExecuteState == (uint)CmdState.Executed_Success)
+                        if (Pfcd.CmdListExecuteState == (uint)CmdListExecState.CMDDLIST_EXEC_SUCCESS)
                         {
                             ListStatus = FWCommandState.FINISHED;
 

@@ -47,7 +47,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         updateActualArchiveMainDir = false;
                         fwArchiveFoundFlag = false;
 
-                        foreach (torneTec.SessionManagerInterfaces.IProduct baseProduct in installationSet.Products)
+                        foreach (torneTec.SessionManager.Interfaces.IProduct baseProduct in installationSet.Products)
                         {
                             // The match is an ordinal, case-sensitive substring test, so any
                             // unique name containing "FwArchive" qualifies. The first match is
@@ -735,7 +735,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                     {
                                         if (globalExecutionMode == FwUpdateManagerExecutionMode.DOS_MODE)
                                         {
-                                            using (IMessageWrapperLazyContext msgContextScope = CurrentInstance.MsgWrp.CreateLazyContext(new IDS_FW_MANAGER_USER_MESSAGE_CONTEXT()))
+                                            using (IContext msgContextScope = CurrentInstance.MsgWrp.CreateLazyContext(new IDS_FW_MANAGER_USER_MESSAGE_CONTEXT()))
                                             {
                                                 IComParameterList msgParameters = new ComParameterList();
                                                 msgParameters.AddParameter("Selected archive requires VS2010 redistributables.");

@@ -224,7 +224,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
               //
               localPlatformData.VersionInfoOnHwChanged = true;
               // cmd list preparation
-              localPlatformData.CmdListExecuteState = (UInt32)UpdateState.InProgress;
+              localPlatformData.CmdListExecuteState = (UInt32)CmdListExecState.CMDDLIST_EXEC_IN_PROGRESS;
               localPlatformData.CmdListExecuteIndex = 9999;
               localPlatformData.Command = FWCommand.Update;
               localPlatformData.CommandModifier = FWCommandModifier.Default;
@@ -794,13 +794,13 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         System.Windows.Forms.Application.DoEvents();
         // The loop ends on any state other than InProgress. A timeout leaves the state InProgress,
         // which is then handled like a failure.
-        if (updateState != (UInt32)UpdateState.InProgress)
+        if (updateState != (UInt32)CmdListExecState.CMDDLIST_EXEC_IN_PROGRESS)
         {
           break;
         }
       }
       // check if wait exceeds
-      if (updateState != (UInt32)UpdateState.Success)
+      if (updateState != (UInt32)CmdListExecState.CMDDLIST_EXEC_SUCCESS)
       {
           // The error is set only if the update sequence has not already been marked as failed.
           if (!localPlatformData.SCALEXIOUpdateSequenceFailed)
@@ -911,7 +911,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
           var applicationNodes = new List<IPlatformObjectBase>();
           foreach (var app in applicationPlatforms)
           {
-            var dsApps = ((torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces.IMultiprocessorPlatform)app).Platforms.FindAll(z => (z.ProvidedPlatformType == PfmPlatformType.DS1006Mc)).Select(c => c).ToList();
+            var dsApps = ((torneTec.InterfaceDefinitions.PlatformManagement.IMultiprocessorPlatform)app).Platforms.FindAll(z => (z.ProvidedPlatformType == PfmPlatformType.DS1006Mc)).Select(c => c).ToList();
             applicationNodes.AddRange(dsApps);
           }
           mcx = applicationNodes.Where(x => (int)((IPlatformInformation)x).GetPlatformInformation(PlatformInformation.BaseUnitUid) == uid);

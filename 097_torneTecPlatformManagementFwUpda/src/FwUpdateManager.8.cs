@@ -166,7 +166,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             if (CurrentInstance.MsgWrp != null)
             {
                 IContext context = CurrentInstance.MsgWrp.CreateContext(msg);
-                DialogResultCode res = context.Show();
+                DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
                 ((IDisposable)context).Dispose();
             }
             // Pumps the message loop for about 500 ms so the UI catches up after the dialog

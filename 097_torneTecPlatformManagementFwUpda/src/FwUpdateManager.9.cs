@@ -2,8 +2,6 @@
 using System;
 using System.Collections.Generic;
 
-using FwUpdateManagerInterface;
-using FwUpdateManagerInterfaceCmdTool;
 #endregion
 
 namespace torneTec.PlatformManagement.FwUpdateManager

@@ -139,7 +139,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             // skipped for that call.
             try
             {
-                if (this.globalMessageHandlerAccessor != null) this.globalMessageHandlerAccessor.Dispose(true);
+                if (this.globalMessageHandlerAccessor != null) this.globalMessageHandlerAccessor.Dispose();
                 // The C-library access is released through the static CurrentInstance, so it acts
                 // on whichever instance is current, not necessarily on this one.
                 if (CurrentInstance.GlobalClibAccess != null) CurrentInstance.GlobalClibAccess.Dispose();
@@ -193,7 +193,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 
                         foreach (torneTec.SessionManager.Interfaces.IProduct fr in (Prod))
                         {
-                            if (((torneTec.SessionManagerInterfaces.IProduct)fr).UniqueName.IndexOf("FwArchive") >= 0)
+                            if (((torneTec.SessionManager.Interfaces.IProduct)fr).UniqueName.IndexOf("FwArchive") >= 0)
                             {
                                 ArchiveProperty = true;
                                 break;
@@ -208,7 +208,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                             FwManagerSupportInfoString += "<MajorVersion>" + insSet.MajorVersion.ToString() + "</MajorVersion>";
                             FwManagerSupportInfoString += "<MinorVersion>" + insSet.MinorVersion.ToString() + "</MinorVersion>";
                             FwManagerSupportInfoString += "<MaintenanceVersion>" + insSet.MaintenanceVersion.ToString() + "</MaintenanceVersion>";
-                            FwManagerSupportInfoString += "<OperatingSystem>" + insSet.OperatingSystem + "</OperatingSystem>";
+                            FwManagerSupportInfoString += "<OperatingSystem>" + insSet.PlatformType + "</OperatingSystem>";
                             FwManagerSupportInfoString += "<Release>" + insSet.Release + "</Release>";
                             FwManagerSupportInfoString += "<RootDirectory>" + insSet.RootDirectory + "</RootDirectory>";
 
@@ -410,7 +410,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                             }
                             // Only an explicit No keeps the custom firmware. Every other dialog
                             // result leads to overwriting.
-                            if (context.Show() == DialogResultCode.No)
+                            if (((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None) == DialogResultCode.No)
                             {
                                 userAborted = true;
                             }
@@ -545,7 +545,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     {
                         using (IContext context = MsgWrp.CreateContext(new Messages.ControlDeskNGInstanceFound()))
                         {
-                            DialogResultCode userResult = context.Show();
+                            DialogResultCode userResult = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
                         }
                         throw new ArcHandlingOtherPfmInstanceRunning();
                     }
@@ -566,7 +566,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     {
                         using (IContext context = MsgWrp.CreateContext(new Messages.ControlDeskInstanceFound()))
                         {
-                            DialogResultCode userResult = context.Show();
+                            DialogResultCode userResult = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
                         }
                         throw new ArcHandlingOtherPfmInstanceRunning();
                     }
@@ -586,7 +586,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     {
                         using (IContext context = MsgWrp.CreateContext(new Messages.AutomationDeskInstanceFound()))
                         {
-                            DialogResultCode userResult = context.Show();
+                            DialogResultCode userResult = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
                         }
                         throw new ArcHandlingOtherPfmInstanceRunning();
                     }
@@ -606,7 +606,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     {
                         using (IContext context = MsgWrp.CreateContext(new Messages.ModelDeskInstanceFound()))
                         {
-                            DialogResultCode userResult = context.Show();
+                            DialogResultCode userResult = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
                         }
                         throw new ArcHandlingOtherPfmInstanceRunning();
                     }
@@ -626,7 +626,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     {
                         using (IContext context = MsgWrp.CreateContext(new Messages.MotionDeskInstanceFound()))
                         {
-                            DialogResultCode userResult = context.Show();
+                            DialogResultCode userResult = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
                         }
                         throw new ArcHandlingOtherPfmInstanceRunning();
                     }
@@ -646,7 +646,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     {
                         using (IContext context = MsgWrp.CreateContext(new Messages.ConfigurationDeskInstanceFound2()))
                         {
-                            DialogResultCode userResult = context.Show();
+                            DialogResultCode userResult = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
                         }
                         throw new ArcHandlingOtherPfmInstanceRunning();
                     }
@@ -666,7 +666,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     {
                         using (IContext context = MsgWrp.CreateContext(new Messages.FwManagerGuiFound()))
                         {
-                            DialogResultCode userResult = context.Show();
+                            DialogResultCode userResult = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
                         }
                         throw new ArcHandlingOtherPfmInstanceRunning();
                     }
@@ -687,7 +687,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     {
                         using (IContext context = MsgWrp.CreateContext(new Messages.FwManagerCmdFound()))
                         {
-                            DialogResultCode userResult = context.Show();
+                            DialogResultCode userResult = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
                         }
                         throw new ArcHandlingOtherPfmInstanceRunning();
                     }

@@ -1,5 +1,4 @@
 using torneTec.InterfaceDefinitions.PlatformManagement;
-using torneTec.InterfaceDefinitions.PlatformManagement.FwUpdateManager;
 using torneTec.InterfaceDefinitions.PlatformManagement.ClibAccess;
 
 using System;

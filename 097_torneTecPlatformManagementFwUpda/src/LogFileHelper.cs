@@ -217,6 +217,14 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             }
         }
 
+        /// <summary>The modes of LogFileVersionsForUpdateWrite.</summary>
+        internal enum logFileVersionInfoType : uint
+        {
+            Old = 0,
+            New = 1,
+            End = 2
+        }
+
         /// <summary>
         /// This method writes the version numbers of updatable (VS) firmware components and their current
         /// state regarding the update into the log file before and after the execution of a command.

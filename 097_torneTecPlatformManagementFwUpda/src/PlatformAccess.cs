@@ -15,9 +15,10 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         /// entry: the inventory XML, the PHS bus address and the display text. Every branch that
         /// adds to one list also adds to the other two, so the counts always match. The return
         /// value is always 0, and failures are logged or swallowed instead of returned.
-        /// inventoryIncomplete is set only by the Smp1202 branches.
+        /// inventoryIncomplete is set only by the Smp1202 branches. With refresh false the update
+        /// elements of the hardware nodes are read as they are, without refreshing them first.
         /// </summary>
-        internal static UInt32 GetInventoryString(IPlatformObject parentPlatform, IPlatformObjectBase platform, out List<string> XMLInventoryStringList, out List<string> PhsBusAddressList, out List<string> ComponentDescriptionList, out bool inventoryIncomplete, bool silentMode = false)
+        internal static UInt32 GetInventoryString(IPlatformObject parentPlatform, IPlatformObjectBase platform, out List<string> XMLInventoryStringList, out List<string> PhsBusAddressList, out List<string> ComponentDescriptionList, out bool inventoryIncomplete, bool silentMode = false, bool refresh = true)
         {
             object platformProperty;
             IPlatformInformation platformInformation = platform as IPlatformInformation;
@@ -244,7 +245,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                         foreach (IHardwareNode innerActor in hardwareTree.FindNodes((x) => { return x.UpdateElements.Any(); }))
                                         {
                                             string currentBoardName = innerActor.Name;
-                                            innerActor.RefreshUpdateElements();
+                                            if (refresh) innerActor.RefreshUpdateElements();
                                             foreach (IHardwareProperties updateElement in innerActor.UpdateElements)
                                             {
                                                 string progId, modelNo, version, phsBusAddress, elementName;
@@ -328,7 +329,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         {
                             foreach (IHardwareNode innerActor in ds1007HardwareTree.FindNodes((x) => { return x.UpdateElements.Any(); }))
                             {
-                                innerActor.RefreshUpdateElements();
+                                if (refresh) innerActor.RefreshUpdateElements();
                                 foreach (IHardwareProperties updateElement in innerActor.UpdateElements)
                                 {
                                     string currentBoardName = "";
@@ -399,7 +400,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         {
                             foreach (IHardwareNode innerActor in ds1007HardwareTree.FindNodes((x) => { return x.UpdateElements.Any(); }))
                             {
-                                innerActor.RefreshUpdateElements();
+                                if (refresh) innerActor.RefreshUpdateElements();
                                 foreach (IHardwareProperties updateElement in innerActor.UpdateElements)
                                 {
                                     string currentBoardName = "";
@@ -472,7 +473,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         {
                             foreach (IHardwareNode innerActor in ds1202HardwareTree.FindNodes((x) => { return x.UpdateElements.Any(); }))
                             {
-                                innerActor.RefreshUpdateElements();
+                                if (refresh) innerActor.RefreshUpdateElements();
                                 foreach (IHardwareProperties updateElement in innerActor.UpdateElements)
                                 {
                                     string currentBoardName = "";
@@ -841,6 +842,14 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             {
                 // boardType remains empty
             }
+        }
+
+        /// <summary>
+        /// Has the platform check its connection and read its information again, where it can.
+        /// </summary>
+        internal static void RefreshInventory(IPlatformManagementCoordinator pmCoordinator, IPlatformInformation platform)
+        {
+            (platform as IAdvancedPlatformVerification)?.Verify(pmCoordinator);
         }
 
         /// <summary>

@@ -68,7 +68,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         // inventory and command descriptions
         public List<Dictionary<string, object>> InventoryList;
         public List<Dictionary<string, object>> FWParamDArray;
-        public List<Dictionary<string, string>> CMDDArray;
+        public List<Dictionary<string, object>> CMDDArray;
         public bool InventoryIncomplete;
         public bool InventoryConsistencyError;
         public bool VersionInfoOnHwChanged;
@@ -90,7 +90,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         public bool ExecFirst;
         public FWCommand lastSingleCmdCommand;
         public FWCommandModifier lastSingleCmdCommandModifier;
-        public uint lastSingleCmdIdx;
+        public int lastSingleCmdIdx;
         public uint ExpectedUpdateDuration;
         public List<uint> ElementExpectedUpdateDuration;
         public Dictionary<int, uint> CurrentProgressStates;

@@ -9,11 +9,11 @@ namespace torneTec.Visualization.PropertyGrid
     using System.Linq;
     using System.Windows.Forms;
 
-    /// <summary>The context of a category row: the grid and the category's name.</summary>
+    /// <summary>The context of a category row: the grid, its root item as parent and the category's name.</summary>
     internal class CategoryViewContext : ElementViewContext
     {
         public CategoryViewContext(Core core, string name)
-            : base(core, null, null)
+            : base(core, core?.RootItem, null)
         {
             this.Name = name;
         }
@@ -109,7 +109,7 @@ namespace torneTec.Visualization.PropertyGrid
             {
                 e.Graphics.FillRectangle(SystemBrushes.Control, header);
                 var glyph = new Rectangle(header.X, header.Y, header.Height, header.Height);
-                Renderer.DrawGlyph(e.Graphics, glyph, !this.IsExpanded, this.IsSelected);
+                Renderer.DrawGlyph(e.Graphics, glyph, this.IsExpanded, this.IsSelected);
                 var text = new Rectangle(glyph.Right, header.Y, Math.Max(0, header.Width - glyph.Width), header.Height);
                 using (var font = new Font(this.TextFont, FontStyle.Bold))
                 {

@@ -709,7 +709,7 @@ namespace torneTec.Visualization.PropertyGrid
                     Core!.RemoveEditorControl(true);
                     if (e.Modifiers == Keys.Control)
                     {
-                        Core!.UpdateInternalBounds(horizontalOnly: false);
+                        Core!.UpdateInternalBounds(false);
                     }
                     else if (CollectionView!.IndexOfSelectedColumn > -1)
                     {
@@ -725,7 +725,7 @@ namespace torneTec.Visualization.PropertyGrid
                     Core!.RemoveEditorControl(true);
                     if (e.Modifiers == Keys.Control)
                     {
-                        Core!.UpdateInternalBounds(horizontalOnly: false);
+                        Core!.UpdateInternalBounds(false);
                     }
                     else if (CollectionView!.IndexOfSelectedColumn < Cells!.Count - 1)
                     {

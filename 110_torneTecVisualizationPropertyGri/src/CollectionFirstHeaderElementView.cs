@@ -306,7 +306,7 @@ namespace torneTec.Visualization.PropertyGrid
 
             if (Property != null && Property.IsExpandStateChangeable)
             {
-                Renderer!.DrawGlyph(e.Graphics, expandButtonBound, CollectionView!.IsExpanded, false);
+                Renderer.DrawGlyph(e.Graphics, expandButtonBound, CollectionView!.IsExpanded, false);
             }
 
             e.Graphics.DrawLine(SystemPens.Control,

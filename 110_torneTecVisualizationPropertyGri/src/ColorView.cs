@@ -237,12 +237,11 @@ namespace torneTec.Visualization.PropertyGrid
       // The color swatch is a fixed 19 px wide, taken 1 px inside the cell.
       innerRec.Width = 19;
 
-      var renderer = Renderer;
       if (!Property.IsReadOnly)
       {
         // For editable properties the drop-down button is drawn first and the returned rectangle
         // is the area left for content, so the swatch is clipped to it.
-        mainRec = renderer.DrawFlatComboDropDown(paintEventArgs.Graphics, InnerBounds, true);
+        mainRec = Renderer.DrawFlatComboDropDown(paintEventArgs.Graphics, InnerBounds, true);
         innerRec = Rectangle.Intersect(innerRec, mainRec);
       }
 
@@ -252,7 +251,7 @@ namespace torneTec.Visualization.PropertyGrid
         {
           if (Property.IsValueUndefined)
           {
-            renderer.DrawColorRectangle(paintEventArgs.Graphics, innerRec, Color.White, false);
+            Renderer.DrawColorRectangle(paintEventArgs.Graphics, innerRec, Color.White, false);
             Rectangle textRec = new Rectangle(innerRec.X + 4, innerRec.Y + 1, Bounds.Right - innerRec.X + 4, Bounds.Height);
             using (var brush = new SolidBrush(ForegroundColor))
             {
@@ -316,8 +315,7 @@ namespace torneTec.Visualization.PropertyGrid
             // transparent.
             color = Color.FromArgb(255, color);
           }
-          var renderer = Renderer;
-          renderer.DrawColorRectangle(paintEventArgs.Graphics, rec, color, false);
+          Renderer.DrawColorRectangle(paintEventArgs.Graphics, rec, color, false);
         }
       }
     }

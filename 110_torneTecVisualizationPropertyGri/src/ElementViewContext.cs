@@ -11,7 +11,7 @@ namespace torneTec.Visualization.PropertyGrid
         /// <param name="core">The core.</param>
         /// <param name="parent">The parent Item.</param>
         /// <param name="property">The property the item is associated with.</param>
-        public ElementViewContext(Core core, ElementView parent, PropertyContainer property)
+        public ElementViewContext(Core core, ElementView parent = null, PropertyContainer property = null)
         {
             this.Core = core;
             this.Parent = parent;

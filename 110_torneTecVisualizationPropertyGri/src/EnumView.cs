@@ -124,8 +124,7 @@ namespace torneTec.Visualization.PropertyGrid
 
       if (Property.HasSet)
       {
-        var renderer = Renderer;
-        renderer.DrawFlatComboDropDown(e.Graphics, InnerBounds, !Property.IsReadOnly);
+        Renderer.DrawFlatComboDropDown(e.Graphics, InnerBounds, !Property.IsReadOnly);
       }
     }
 

@@ -78,9 +78,8 @@ namespace torneTec.Visualization.PropertyGrid
     protected override void DrawValueContent(PaintEventArgs e)
     {
       //Drop down button rectangle
-      var renderer = Renderer;
 
-      Rectangle rectangle = renderer.DrawFlatComboDropDown(e.Graphics, InnerBounds, !Property.IsReadOnly);
+      Rectangle rectangle = Renderer.DrawFlatComboDropDown(e.Graphics, InnerBounds, !Property.IsReadOnly);
       //draw font
       Font font = Property.Value as Font;
       using (var brush = new SolidBrush(ForegroundColor))

@@ -11,7 +11,7 @@ namespace torneTec.Visualization.PropertyGrid
     {
         private readonly Label label;
         private readonly TextBox textBox;
-        private string text;
+        private string text = string.Empty;
         private string title;
 
         /// <summary>

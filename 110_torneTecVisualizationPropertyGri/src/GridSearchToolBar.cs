@@ -13,7 +13,6 @@ namespace torneTec.Visualization.PropertyGrid
     using SearchToolBar = torneTec.Visualization.SearchToolBar;
     using IWriteSettings = torneTec.Common.Configuration.IWriteSettings;
     using IReadSettings = torneTec.Common.Configuration.IReadSettings;
-    using IWriteReadSettings = torneTec.Common.Configuration.IWriteReadSettings;
     #endregion
 
     /// <summary>

@@ -205,7 +205,7 @@ namespace torneTec.Visualization.PropertyGrid {
             // Handle is read on the UI thread, because automation calls may arrive from other
             // threads.
             if (InvokeRequired) {
-                return Invoke<IntPtr>(new Func<IntPtr>(GetWindowHandle));
+                return this.Invoke<IntPtr>(new Func<IntPtr>(GetWindowHandle));
             }
             return Handle;
         }

@@ -7,22 +7,16 @@ namespace torneTec.Visualization.PropertyGrid
 {
     using System;
     using System.Drawing;
+    using System.Linq;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using torneTec.Visualization.PropertyGrid.Searching;
 
     internal abstract class ValueElementView : ElementView, ISearchPropertyValue
     {
-        private PropertyContainer observedProperty;
-
         protected ValueElementView(ElementViewContext context)
             : base(context)
         {
-            this.observedProperty = this.Property;
-            if (this.observedProperty != null)
-            {
-                this.observedProperty.PropertyValueChanged += this.OnPropertyValueChanged;
-            }
         }
 
         /// <summary>Raised on a right click so that a row or table can supply the menu.</summary>
@@ -67,16 +61,8 @@ namespace torneTec.Visualization.PropertyGrid
             return args.ContextMenuStrip ?? this.Property?.GetCustomContextMenu(p);
         }
 
-        public override void Dispose()
-        {
-            if (this.observedProperty != null)
-            {
-                this.observedProperty.PropertyValueChanged -= this.OnPropertyValueChanged;
-                this.observedProperty = null;
-            }
-
-            base.Dispose();
-        }
+        /// <summary>Whether values can be dropped on the cell (the property has a drop target).</summary>
+        internal bool SupportsDragDrop => this.Property != null && this.Property.SupportsDragDrop && !this.IsReadOnly;
 
         public override void OnMouseDown(MouseEventArgs e)
         {
@@ -150,6 +136,77 @@ namespace torneTec.Visualization.PropertyGrid
             }
         }
 
+        /// <summary>Handler for the value-changed event of the cell's property (its row subscribes it).</summary>
+        internal void PropertyContainer_PropertyValueChanged(object sender, EventArgs e) => this.OnPropertyValueChanged(sender, e);
+
+        internal virtual void OnDragEnter(DragEventArgs e)
+        {
+            var target = this.Property?.CustomDropTarget;
+            if (target != null)
+            {
+                target.OnDragEnter(e);
+                return;
+            }
+
+            e.Effect = this.AcceptsDrop(e) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        internal virtual void OnDragOver(DragEventArgs e)
+        {
+            var target = this.Property?.CustomDropTarget;
+            if (target != null)
+            {
+                target.OnDragOver(e);
+                return;
+            }
+
+            e.Effect = this.AcceptsDrop(e) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        /// <summary>A dropped value in one of the target's formats becomes the property's value.</summary>
+        internal virtual void OnDragDrop(DragEventArgs e)
+        {
+            var target = this.Property?.CustomDropTarget;
+            if (target != null)
+            {
+                target.OnDragDrop(e);
+                return;
+            }
+
+            var formats = this.Property?.SimpleDropTarget?.DataFormats;
+            var format = formats?.FirstOrDefault(f => e.Data.GetDataPresent(f));
+            if (format != null && !this.IsReadOnly)
+            {
+                this.Property.Value = e.Data.GetData(format);
+                this.Invalidate();
+            }
+        }
+
+        internal virtual void OnDragLeave(EventArgs e)
+        {
+            this.Property?.CustomDropTarget?.OnDragLeave(e);
+        }
+
+        /// <summary>
+        /// Draws the image that the property's <see cref="ImageAttribute"/> gives for the value at
+        /// the left of the bounds, vertically centred; returns where it was drawn (empty: no image).
+        /// </summary>
+        internal Rectangle DrawImage(object value, Graphics graphics, Rectangle bounds)
+        {
+            var attribute = this.Property?.ImageAttribute;
+            var image = attribute?.GetImage(value, new TypeDescriptorContext(this.Core, this.Property.PropertyDescriptor, this.Property.ReflectedObjects?.FirstOrDefault()));
+            if (image == null)
+            {
+                return Rectangle.Empty;
+            }
+
+            int height = Math.Min(image.Height, bounds.Height);
+            int width = image.Height > 0 ? image.Width * height / image.Height : image.Width;
+            var imageBounds = new Rectangle(bounds.X + 2, bounds.Y + (bounds.Height - height) / 2, width, height);
+            graphics.DrawImage(image, imageBounds);
+            return imageBounds;
+        }
+
         /// <summary>The property's value changed: the cell is drawn again.</summary>
         internal virtual void OnPropertyValueChanged(object sender, EventArgs eventArgs)
         {
@@ -208,6 +265,30 @@ namespace torneTec.Visualization.PropertyGrid
             editor.FocusedEditControl();
             return true;
         }
+
+        /// <summary>A key typed on the cell opens its editor and starts the text with the key.</summary>
+        protected void SendChar(char keyChar)
+        {
+            if (this.IsReadOnly || char.IsControl(keyChar) || !this.CreateEditorControl(false, true))
+            {
+                return;
+            }
+
+            switch (this.EditControl)
+            {
+                case UITypeEditorContainer container:
+                    container.ForwardTextInput(keyChar);
+                    break;
+                case StringEditor editor:
+                    editor.TextBox.Text = keyChar.ToString();
+                    editor.TextBox.SelectionStart = editor.TextBox.Text.Length;
+                    editor.ValueChanged = true;
+                    break;
+            }
+        }
+
+        private bool AcceptsDrop(DragEventArgs e) =>
+            this.SupportsDragDrop && (this.Property.SimpleDropTarget?.DataFormats?.Any(f => e.Data.GetDataPresent(f)) ?? false);
 
         protected virtual void OnMouseDownInternal(MouseEventArgs e)
         {

@@ -16,6 +16,10 @@ namespace torneTec.Visualization.PropertyGrid
     /// Toggle button that will stay pressed until the 
     /// mouse has been released and pushed again.
     /// </summary>
-    ToggleButton = 1
+    ToggleButton = 1,
+
+    // Names the grid's button view uses.
+    Normal = PushButton,
+    Check = ToggleButton
   }
 }

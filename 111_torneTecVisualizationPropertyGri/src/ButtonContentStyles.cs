@@ -24,6 +24,9 @@ namespace torneTec.Visualization.PropertyGrid
     /// A drop down list is shown that displays the current value and upon drop down all
     /// possible values and all behind the values corresponding icons.
     /// </summary>
-    DropDown = 3
+    DropDown = 3,
+
+    // No button content.
+    None = 4
   }
 }

@@ -22,6 +22,9 @@ namespace torneTec.Visualization.PropertyGrid
     /// <summary>
     /// Binary or Hexadecimal to Decimal
     /// </summary>
-    Converted = 0x2
+    Converted = 0x2,
+
+    // The mode the grid falls back to when no or mixed modes are given.
+    StrongMode = 0x4
   }
 }

@@ -19,6 +19,9 @@ namespace torneTec.Visualization.PropertyGrid
     /// <summary>
     /// Number can be represented in a 10-number system.
     /// </summary>
-    Decimal = 2
+    Decimal = 2,
+
+    // Name the grid uses.
+    Hex = Hexadecimal
   }
 }

@@ -15,7 +15,7 @@ namespace torneTec.Visualization.PropertyGrid
 		/// <summary>
 		/// The text box of the editing control.
 		/// </summary>
-		private TextBox textBox;
+		private System.Windows.Forms.TextBox textBox;
 
 		/// <summary>
 		/// Flag to detect, if a key press event has initiated removing the editor.

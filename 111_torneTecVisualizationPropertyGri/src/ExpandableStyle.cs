@@ -18,6 +18,12 @@ namespace torneTec.Visualization.PropertyGrid
     /// <summary>
     /// Supports hierarchical properties
     /// </summary>
-    Hierarchical = 2
+    Hierarchical = 2,
+
+    // Names the grid uses: Smart hides the group header when it is alone in its category, Always
+    // always flattens it, Never always shows it.
+    Smart = Automatic,
+    Always = Flat,
+    Never = Hierarchical
   }
 }

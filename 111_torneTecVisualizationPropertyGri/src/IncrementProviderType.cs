@@ -15,6 +15,10 @@ namespace torneTec.Visualization.PropertyGrid
     /// The Numeric up down increment is determined within the AxDiscreteController controller,
     /// utilize the associated interpolation property.(Inclements/Period = interpolation).
     /// </summary>
-    DeterminedByProperty = 1
+    DeterminedByProperty = 1,
+
+    // Names the grid uses for the two kinds.
+    Static = DeterminedByValue,
+    Property = DeterminedByProperty
   }
 }

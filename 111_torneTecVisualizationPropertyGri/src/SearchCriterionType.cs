@@ -29,6 +29,11 @@ namespace torneTec.Visualization.PropertyGrid
     /// <summary>
     /// Searches for System.Drawing.Font elements.
     /// </summary>
-    Fonts = 4
+    Fonts = 4,
+
+    // Names the grid's search tool bar uses.
+    PropertyName = Name,
+    PropertyValue = Value,
+    All = NameAndValue
   }
 }

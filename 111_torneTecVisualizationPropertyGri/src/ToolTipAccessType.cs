@@ -13,6 +13,10 @@ namespace torneTec.Visualization.PropertyGrid
     /// <summary>
     /// Tooltip contents are provided by a ToolTip text string property.
     /// </summary>
-    ByText = 1
+    ByText = 1,
+
+    // Names the grid uses.
+    ReadFromReference = ByPropertyInvocation,
+    OwnText = ByText
   }
 }

@@ -24,6 +24,18 @@ namespace torneTec.Visualization.PropertyGrid
     /// <summary>
     /// All entries of the property grid will be collapsed.
     /// </summary>
-    CollapseAll = 3
+    CollapseAll = 3,
+
+    // Names the grid and its tool bar use: the default view opens the quick access categories,
+    // the categorized view shows the top level only, the simple view is collapsed.
+    Default = QuickAccessOnly,
+    AutoHide = QuickAccessOnly,
+    Categorized = TopLevelOnly,
+    ShowTopLevel = TopLevelOnly,
+    Expanded = ExpandAll,
+    Simple = CollapseAll,
+    List = 4,
+    Collections = 5,
+    FlattenedCategorized = 6
   }
 }

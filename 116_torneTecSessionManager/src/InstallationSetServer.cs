@@ -104,6 +104,10 @@ namespace torneTec.SessionManager
             {
                 return diagnostics ?? (diagnostics = new Services.Diagnostics(this));
             }
+            if (serviceType == typeof(torneTec.Common.Matlab.IMatlabIntegrationInfo))
+            {
+                return new Services.MatlabIntegrationInfo();
+            }
             return null;
         }
 
@@ -118,6 +122,11 @@ namespace torneTec.SessionManager
                 .Where(set => set != null)
                 .SelectMany(set => set.Products.Select(product => product.RootDirectory))
                 .Distinct(StringComparer.OrdinalIgnoreCase));
+        }
+
+        public IEnumerable<IAppExtension> GetAllAppExtensions()
+        {
+            return installationSets.SelectMany(set => set.AppExtensions);
         }
 
         public IEnumerable<IAppExtension> GetAppExtensionsCompatibleWithApplication(string applicationUniqueName, Version applicationVersion)

@@ -77,6 +77,8 @@ namespace torneTec.SupportManager
             return new ISupportInformation[]
             {
                 new AvailableSoftwareUpdates(),
+                new AppExtensionsInformation(supportManager),
+                new EncryptedArchivesState(supportManager),
                 new ConfigFiles(supportManager),
                 new AdditionalConfigFiles(),
                 new InstallationManagerLogFiles(),
@@ -93,6 +95,7 @@ namespace torneTec.SupportManager
                 new CmContainers(),
                 new AvailableLicenses(),
                 new PlatformManagementFiles(),
+                new InstalledMatlabVersions(supportManager, matlab),
                 new MatlabPaths(matlab),
                 new ActiveMatlabAutomationServer(matlab),
                 new MatlabIntegrationFiles(),

@@ -126,5 +126,17 @@ namespace Tests.InstallationSetArchiveTests
             Assert.Contains("is encrypted: decryption is not available", refused.Exception.Message);
             Assert.False(Directory.Exists(Target(string.Empty)));
         }
+
+        [Fact]
+        public void AnArchiveOfAnotherInstanceIsRefused()
+        {
+            IArchiveAdvanced foreign = ((IInstallationSetArchivesAdvanced)Archives(PlainArchive(F("a.txt", "a")))).AllArchives(null).Single();
+            var archives = (IInstallationSetArchivesAdvanced)Archives(PlainArchive(F("a.txt", "a")));
+
+            var exception = Assert.Throws<torneTec.InstallationSetArchive.Exceptions.DSDecryptAPIException>(() => archives.PerformExtraction(foreign, false));
+            Assert.IsType<InvalidDataException>(exception.InnerException);
+            Assert.Contains("Model.dsar", exception.Message);
+            Assert.False(File.Exists(Target("a.txt")));
+        }
     }
 }

@@ -36,11 +36,6 @@ namespace torneTec.Tests.DeploymentToolSet
             Environment.SetEnvironmentVariable("WINDOWSINSTALLER_PRODUCTS", Products);
             Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             Chmod(Path.Combine(bin, "torneTec.InstallationManagerConnection.exe"));
-            // The patch list is read beside the tool set assembly, which the test runner may have
-            // shadow-copied.
-            var resources = Path.Combine(Path.GetDirectoryName(typeof(torneTec.SetupGen.DeploymentToolSet.Core.DTS).Assembly.Location), "Resources");
-            Directory.CreateDirectory(resources);
-            File.Copy(Path.Combine(bin, "Resources", "PatchInformation.dat"), Path.Combine(resources, "PatchInformation.dat"), true);
 
             Directory.CreateDirectory(Dvd);
             File.WriteAllText(Path.Combine(Dvd, "DVDInfo.xml"),

@@ -38,9 +38,26 @@ namespace torneTec.Common.Matlab
         IList<string> GetMatlabSearchPaths();
     }
 
+    /// <summary>Which installation sets are integrated into which MATLAB installations.</summary>
+    public interface IMatlabIntegrationInfo
+    {
+        /// <summary>Reads the integrations (no changes are made through this object).</summary>
+        void InitializeForReadAccess();
+        /// <summary>The MATLAB roots that have an integration.</summary>
+        IList<string> MatlabInstallations { get; }
+        /// <summary>The installation set roots that have an integration.</summary>
+        IList<string> InstallationSets { get; }
+        bool IsIntegrated(string installationSet, string matlabRoot);
+    }
+
     /// <summary>Finds MATLAB installations.</summary>
     public interface IMatlabQuery
     {
+        /// <summary>
+        /// The MATLAB that an installation of the classic series was installed for: the classic
+        /// series kept no record of it that this build can read, so there is none (false).
+        /// </summary>
+        bool GetMatlabInstallationForClassicTornetecInstallation(string installationRoot, out string matlabRoot);
         IList<string> GetLocalMatlabInstallations(MatlabPlatformFilter filter);
         /// <summary>Root of the MATLAB registered as automation server, or null.</summary>
         string ActiveMatlab();
@@ -71,6 +88,10 @@ namespace torneTec.Common.Matlab
                 !string.Equals((string)root.Element("arch"), "win32", StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>The integration information that the session manager serves (GetService), or null.</summary>
+        public IMatlabIntegrationInfo CreateMatlabIntegrationInfo(IServiceProvider sessionManager) =>
+            sessionManager?.GetService(typeof(IMatlabIntegrationInfo)) as IMatlabIntegrationInfo;
+
         /// <summary>A query over the MATLAB installations of this computer.</summary>
         public IMatlabQuery CreateMatlabQuery() => new MatlabQuery(this);
 
@@ -81,6 +102,12 @@ namespace torneTec.Common.Matlab
             internal MatlabQuery(InstallServiceProvider provider) => this.provider = provider;
 
             public IList<string> GetLocalMatlabInstallations(MatlabPlatformFilter filter) => this.provider.FindMatlabInstallations(filter);
+
+            public bool GetMatlabInstallationForClassicTornetecInstallation(string installationRoot, out string matlabRoot)
+            {
+                matlabRoot = null;
+                return false;
+            }
 
             /// <summary>Reads the server that the class Matlab.Application is registered with (HKCR).</summary>
             public string ActiveMatlab()

@@ -21,6 +21,7 @@ namespace torneTec.Common.MessageHandler
         DsInformation = Information,
         ERROR = Error,
         DsError = Error,
-        Fine = Success
+        Fine = Success,
+        OkCancel = Question
     }
 }

@@ -11,18 +11,11 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess
     }
 
     /// <summary>
-    /// Raised when the inventory of a device changed.
-    /// </summary>
-    public class InventoryEventArgs : EventArgs
-    {
-    }
-
-    /// <summary>
     /// Reads and writes the inventory of a device.
     /// </summary>
     public interface IInventoryControl
     {
-        event EventHandler<InventoryEventArgs> OnInventoryStatusChanged;
+        event EventHandler<Export.InventoryEventArgs> OnInventoryStatusChanged;
 
         IInventorySession CreateSession();
 
@@ -151,40 +144,6 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess
         public uint FileType { get; set; }
 
         public string Checksum { get; set; }
-    }
-
-    /// <summary>
-    /// A file to load beside an application process.
-    /// </summary>
-    public class AdditionalFileConfiguration
-    {
-        public string SourceFilePath { get; set; }
-
-        public string TargetFileName { get; set; }
-
-        public string Description { get; set; }
-
-        public uint TypeOfFile { get; set; }
-
-        public string Checksum { get; set; }
-    }
-
-    /// <summary>
-    /// One application process to register on a device, with its files.
-    /// </summary>
-    public class ApplicationProcessConfiguration
-    {
-        public ApplicationInfo ApplicationInfo { get; set; }
-
-        public uint Number { get; set; }
-
-        public int? FiuCheck { get; set; }
-
-        public int? FiuLicense { get; set; }
-
-        public List<string> IoResources { get; set; } = new List<string>();
-
-        public List<AdditionalFileConfiguration> AdditionalFiles { get; set; } = new List<AdditionalFileConfiguration>();
     }
 
     /// <summary>
@@ -333,4 +292,10 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess
 
 namespace torneTec.HostCoreServer.HardwareDeviceAccess.Export
 {
+    /// <summary>
+    /// Raised when the inventory of a device changed.
+    /// </summary>
+    public class InventoryEventArgs : EventArgs
+    {
+    }
 }

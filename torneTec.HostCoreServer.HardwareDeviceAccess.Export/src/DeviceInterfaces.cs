@@ -27,8 +27,6 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess
 
         ulong RegisterNewApplication(string applicationName, string applicationPath, DateTime buildTime, ApplicationTarget target, IEnumerable<IHimDeviceHandle> deviceHandles);
 
-        bool LoadApplication(long applicationId, IDictionary<IHimDeviceHandle, List<ApplicationProcessConfiguration>> deviceHandlesToApplicationProcesses, ApplicationProgressCallback progressCallback = null);
-
         Task<IEnumerable<IBasicDeviceLinkInfo>> FindDeviceLinksAsync(IEnumerable<IHimFilter> filters);
 
         Task<HimDeviceInfo> GetDeviceInfoAsync(IBasicDeviceLinkInfo basicDeviceLinkInfo);
@@ -40,8 +38,6 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess
         Task LoadApplicationAsync(IEnumerable<uint> applicationIds, IEnumerable<IHimDeviceHandle> deviceHandles, IEnumerable<IHimAccessRestrictionHandle> restrictionHandles, IEnumerable<string> paths, ApplicationTarget target, ApplicationProgressCallback progressCallback = null);
 
         Task<ulong> RegisterNewApplicationAsync(string applicationName, string applicationPath, DateTime buildTime, ApplicationTarget target, IEnumerable<IHimDeviceHandle> deviceHandles);
-
-        Task<bool> LoadApplicationAsync(long applicationId, IDictionary<IHimDeviceHandle, List<ApplicationProcessConfiguration>> deviceHandlesToApplicationProcesses, IProgress<ApplicationProgress> progress = null, CancellationToken cancellationToken = default);
     }
 
     /// <summary>

@@ -52,6 +52,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         Smp1202Ds1202,
         Vpc2600,
         Vps2600,
-        ES5XXHW
+        ES5XXHW,
+        // A platform entry as such, and a real-time application registered as a platform.
+        PLATFORM,
+        Application
     }
 }

@@ -59,6 +59,19 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         PandAAvailable
     }
 
+    public enum PfmPlugState
+    {
+        Undefined,
+        Plugged,
+        Unplugged
+    }
+
+    /// <summary>A platform that checks its connection and refreshes its information.</summary>
+    public interface IAdvancedPlatformVerification
+    {
+        void Verify(object context);
+    }
+
     /// <summary>A platform object that reports information by key.</summary>
     public interface IPlatformInformation
     {

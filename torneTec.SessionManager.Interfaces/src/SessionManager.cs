@@ -14,6 +14,13 @@ namespace torneTec.SessionManager.Interfaces.Enums
         Default,
         // Help installations (072 PathProvider picks them out).
         HelpDesk,
+        // Installations of the classic series (the support report's MATLAB overview).
+        ClassicTornetecSeries,
+        // Firmware archive sets and RCP/HIL releases (the firmware update engine 097 picks them out).
+        FwArchive,
+        FlashFirmwareArchive = FwArchive,
+        SetKindFirmware = FwArchive,
+        RcpHil,
     }
 
     /// <summary>Platform an installation set is built for.</summary>
@@ -73,6 +80,21 @@ namespace torneTec.SessionManager.Interfaces
         IEnumerable<IEncryptedArchive> EncryptedArchives { get; }
     }
 
+    /// <summary>A range of versions (an application version an extension fits); may exclude the range.</summary>
+    public interface IVersionRange
+    {
+        bool IsExclusion { get; }
+        bool IsAllRange { get; }
+        bool IsDotRange { get; }
+        Version DotRange { get; }
+        bool IsLowerBoundaryUnlimited { get; }
+        bool IsLowerLimitIncluded { get; }
+        Version LowerLimit { get; }
+        bool IsUpperBoundaryUnlimited { get; }
+        bool IsUpperLimitIncluded { get; }
+        Version UpperLimit { get; }
+    }
+
     /// <summary>A maintenance extension (hotfix, patch, service pack, add-on) of a product.</summary>
     public interface IProductExtension : IVersionInfo
     {
@@ -90,12 +112,20 @@ namespace torneTec.SessionManager.Interfaces
         string Description { get; }
         string UniqueName { get; }
         string RootPath { get; }
+        /// <summary>Path of the extension's configuration, relative to RootPath.</summary>
+        string RelConfigPath { get; }
+        IInstallationSet InstallationSet { get; }
+        /// <summary>The applications the extension extends, with the versions it fits.</summary>
+        IEnumerable<torneTec.SessionManager.Configuration.IApplication> Applications { get; }
     }
 
     /// <summary>Finds the application extensions that fit an application version.</summary>
     public interface IAppExtensionQuery
     {
         IEnumerable<IAppExtension> GetAppExtensionsCompatibleWithApplication(string applicationUniqueName, Version applicationVersion);
+
+        /// <summary>All application extensions of the installation sets.</summary>
+        IEnumerable<IAppExtension> GetAllAppExtensions();
     }
 
     /// <summary>An installation set: one installed release in its root folder.</summary>
@@ -125,6 +155,17 @@ namespace torneTec.SessionManager.Interfaces
 
 namespace torneTec.SessionManager.Configuration
 {
+    using torneTec.SessionManager.Interfaces;
+
+    /// <summary>An application an application extension extends.</summary>
+    public interface IApplication
+    {
+        string UniqueName { get; }
+        string DisplayName { get; }
+        string Description { get; }
+        IEnumerable<IVersionRange> Versions { get; }
+    }
+
     /// <summary>Kind of a maintenance extension.</summary>
     public enum ExtensionKind
     {

@@ -30,6 +30,25 @@ namespace torneTec.SetupGen.Bootstrapper.Datastores
         }
 
         /// <summary>
+        /// Reads the user input from the configuration file; false (logged) when it can't be read.
+        /// </summary>
+        public static bool DeserializeBsInput(string configFile)
+        {
+            try
+            {
+                BsInput = torneTec.SetupGen.MasterSetup.Core.DsBootStrapperInput.Load(configFile);
+                IsInitialized = true;
+            }
+            catch (Exception ex)
+            {
+                Logger.Instance.LogErrorMessage(ex.Message);
+                BsInput = null;
+                IsInitialized = false;
+            }
+            return IsInitialized;
+        }
+
+        /// <summary>
         /// Validates the bs input.
         /// </summary>
         /// <returns></returns>

@@ -9,7 +9,6 @@ using torneTec.SetupGen.Logging;
 using torneTec.SetupGen.PackageDB;
 using torneTec.SetupGen.Helpers.MsiGuid;
 using torneTec.SetupGen.Bootstrapper.ErrorStates;
-using torneTec.SetupGen.Bootstrapper.GlobalData;
 using torneTec.SetupGen.Bootstrapper.DataStores.Exceptions;
 using torneTec.SetupGen.Bootstrapper.DataStores.Interfaces;
 using torneTec.SetupGen.Helpers.Parser;
@@ -746,16 +745,16 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
             {
                 List<Guid> result = new List<Guid>();
 
-                foreach (Feature field in this.Features)
+                foreach (Feature @field in this.Features)
                 {
                     // A GUID is listed only once, even if several features are selected for the
                     // same package.
-                    if ((field.Package != null) && (field.ToBeInstalled == true))
+                    if ((@field.Package != null) && (@field.ToBeInstalled == true))
                     {
-                        Guid guid = field.Package.GUID;
+                        Guid guid = @field.Package.GUID;
                         if (!result.Contains(guid))
                         {
-                            result.Add(field.Package.GUID);
+                            result.Add(@field.Package.GUID);
                         }
                     }
                 }

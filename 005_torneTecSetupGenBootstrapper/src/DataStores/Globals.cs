@@ -4,7 +4,6 @@ using System.Text;
 using torneTec.SetupGen.Helpers.IniFile;
 using Microsoft.Win32;
 using System.Xml;
-using torneTec.SetupGen.InternalBSFunctions;
 using torneTec.SetupGen.Logging;
 using torneTec.SetupGen.Bootstrapper.DataStores.Interfaces;
 using torneTec.SetupGen.PackageDB;

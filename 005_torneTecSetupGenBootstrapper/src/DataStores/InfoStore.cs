@@ -42,7 +42,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
             {
                 // Any read failure sets the pre-install error level before rethrowing, so callers
                 // see both the level and an MsiAccessException wrapping the cause.
-                Bootstrapper.ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
+                ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
                 Logger.Instance.LogErrorMessage("Could not get the info properties from MSI file \"" + cnMsiDB.MsiFileInfo.FullName + "\".");
                 throw new MsiAccessException("Could not get the info properties from MSI file \"" + cnMsiDB.MsiFileInfo.FullName + "\".", ex);
             }
@@ -85,7 +85,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
             }
             catch (Exception ex)
             {
-                Bootstrapper.ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
+                ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
                 Logger.Instance.LogErrorMessage("Can't save the info list: exception \"{0}\".", ex);
                 // The original exception is only logged; the thrown exception does not carry it as
                 // inner exception.
@@ -95,7 +95,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
             Logger.Instance.LogTraceMessage("Finished saving info list to string.");
             // The text is compacted here and must be expanded before parsing; InfoListFromString
             // does that first.
-            return sb.ToString().Compact();
+            return Helpers.Compact(sb.ToString());
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
             {
                 // A null input string fails inside this try and is reported as false, not thrown
                 // to the caller.
-                using (TextReader trInfoList = new StringReader(infoListString.Expand()))
+                using (TextReader trInfoList = new StringReader(Helpers.Expand(infoListString)))
                 {
                     // Read 1st line.
                     string line = trInfoList.ReadLine();
@@ -146,7 +146,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                         {
                             // One malformed line rejects the whole list: the level is set,
                             // everything already parsed is discarded and false is returned.
-                            Bootstrapper.ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
+                            ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
                             Logger.Instance.LogErrorMessage("Error parsing info list line: \"{0}\".", line);
                             success = false;
                             infoList.Clear();

@@ -18,14 +18,14 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
             // Let's check if the MSI file has all needed properties.
             if (!this.MsiPropertyStore.Properties.ContainsKey("ProductCode"))
             {
-                Bootstrapper.ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
+                ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
                 Logger.Instance.LogErrorMessage("The mandatory property \"{0}\" is missing.", "ProductCode");
                 throw new MsiAccessException("The mandatory property \"ProductCode\" is missing.");
             }
 
             if (!this.MsiPropertyStore.Properties.ContainsKey("MAINPRODUCTCODE"))
             {
-                Bootstrapper.ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
+                ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
                 Logger.Instance.LogErrorMessage("The mandatory property \"{0}\" is missing.", "MAINPRODUCTCODE");
                 throw new MsiAccessException("The mandatory property \"MAINPRODUCTCODE\" is missing.");
             }
@@ -43,7 +43,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                 this.Actions = null;
                 this.InfoStore = null;
                 this.CustomPropertyStore = null;
-                Bootstrapper.ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
+                ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
                 Logger.Instance.LogErrorMessage(ex.Message);
                 throw;
             }
@@ -52,7 +52,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                 this.Actions = null;
                 this.InfoStore = null;
                 this.CustomPropertyStore = null;
-                Bootstrapper.ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
+                ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
                 Logger.Instance.LogErrorMessage("Can't get the needed information from MSI file: \"{0}\", exception: \"{1}\".", fileName, ex.Message);
                 throw new MsiAccessException("Can't get the needed information from MSI file: \"" + fileName + "\".", ex);
             }
@@ -186,7 +186,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
 
                 if ('0' != lastDigit)
                 {
-                    Bootstrapper.ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
+                    ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
                     Logger.Instance.LogErrorMessage("Invalid PRODUCTCODE im MSI file: {0}. Must end with '0'", productCode);
                     // Application.Exit does not end this method; execution goes on and the code is
                     // still adjusted and returned.
@@ -227,7 +227,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
 
                 if ('0' != lastDigit)
                 {
-                    Bootstrapper.ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
+                    ErrorStates.ErrorState.PreMsiErrorLevel_3 = -100;
                     Logger.Instance.LogErrorMessage("Invalid UPGRADECODE im MSI file: {0}. Must end with '0'", upgradeCode);
                     // As in GetProductCode, processing continues after Exit and a value is still
                     // returned.

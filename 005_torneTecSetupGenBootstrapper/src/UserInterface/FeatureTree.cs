@@ -225,7 +225,7 @@ namespace torneTec.SetupGen.Bootstrapper.UserInterface
 			long currentInstallSize = 0;
 			ICollection<Feature> packagesToInstall = new List<Feature>();
 
-			List<string> textSelectedPackages = Globals.Features.SelectedPackageGuids;
+			List<string> textSelectedPackages = Globals.Features.SelectedPackageGuids.Select(g => g.ToString()).ToList();
 
 			Logger.Instance.LogTraceMessage("Packages to be installed start");
 			foreach (Feature feature in FeatureStore.Features)

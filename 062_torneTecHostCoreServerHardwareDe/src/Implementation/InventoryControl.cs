@@ -87,7 +87,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Implementation
             {
                 // Removes the XML prefix so that XML addresses become web API paths. Before
                 // scanning starts the prefix is null and the address is used unchanged.
-                var newAddress = address.Replace(this.inventoryAddressPrefix ?? string.Empty, string.Empty);
+                var newAddress = string.IsNullOrEmpty(this.inventoryAddressPrefix) ? address : address.Replace(this.inventoryAddressPrefix, string.Empty);
 
                 // The write is neither awaited nor observed, so failures that occur after the call
                 // returns never reach the catch block or the caller.

@@ -85,7 +85,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Services
             {
                 // Only bad request and internal server error carry an error body and throw; any
                 // other non-OK status falls through and is reported as "not available".
-                if (apiListApiResponse.TryBadRequest(out ErrorResponse? errorResponse) ||
+                if (apiListApiResponse.TryBadRequest(out DsDiscoveryService.V1_0.Model.ErrorResponse? errorResponse) ||
                     apiListApiResponse.TryInternalServerError(out errorResponse))
                 {
                     ((InfoApi.GetApiListApiResponse)apiListApiResponse).Logger.LogError("Code: {code} - Message: {message}", errorResponse!.Error.Code, errorResponse.Error.Message);

@@ -8,7 +8,7 @@ using torneTec.Common.Types.Visualization;
 
 namespace torneTec.Visualization
 {
-    public class SearchToolBar : ToolStrip, ISearchToolBar
+    public class SearchToolBar : ToolStrip, ISearchToolBar, ISearchToolBarConfiguration
     {
         public bool allowSerach = false;
 

@@ -171,7 +171,15 @@ namespace torneTec.Visualization
             {
                 // The text box is a real window and is re-parented onto the tool strip's handle;
                 // without this it would not be shown inside the strip.
-                _ = SetParent(TextBox.Handle, newParent.Handle);
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                {
+                    _ = SetParent(TextBox.Handle, newParent.Handle);
+                }
+                else if (TextBox.Parent != newParent)
+                {
+                    // No user32 SetParent off Windows (Mono): the strip hosts the text box as a child control.
+                    newParent.Controls.Add(TextBox);
+                }
                 TextBox.Visible = true;
             }
         }

@@ -202,11 +202,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
 
           // Property order here mirrors the XML element order used in reading and writing.
-          _typeDescriptor.PropertyDescriptors.Add(IValueSpecificationHelper.TypeDescriptor.PropertyDescriptors[IValueSpecificationHelper.ShortLabelPropertyName]);
-          _typeDescriptor.PropertyDescriptors.Add(IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors[IHasVariationPointHelper.VariationPointPropertyName]);
-          _typeDescriptor.PropertyDescriptors.Add(IApplicationValueSpecificationHelper.TypeDescriptor.PropertyDescriptors[IApplicationValueSpecificationHelper.CategoryPropertyName]);
-          _typeDescriptor.PropertyDescriptors.Add(IApplicationValueSpecificationHelper.TypeDescriptor.PropertyDescriptors[IApplicationValueSpecificationHelper.SwAxisContsPropertyName]);
-          _typeDescriptor.PropertyDescriptors.Add(IApplicationValueSpecificationHelper.TypeDescriptor.PropertyDescriptors[IApplicationValueSpecificationHelper.SwValueContPropertyName]);
+          _typeDescriptor.PropertyDescriptors.Add(IValueSpecificationHelper.TypeDescriptor.PropertyDescriptors["ShortLabel"]);
+          _typeDescriptor.PropertyDescriptors.Add(IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
+          _typeDescriptor.PropertyDescriptors.Add(IApplicationValueSpecificationHelper.TypeDescriptor.PropertyDescriptors["Category"]);
+          _typeDescriptor.PropertyDescriptors.Add(IApplicationValueSpecificationHelper.TypeDescriptor.PropertyDescriptors["SwAxisConts"]);
+          _typeDescriptor.PropertyDescriptors.Add(IApplicationValueSpecificationHelper.TypeDescriptor.PropertyDescriptors["SwValueCont"]);
         }
         return _typeDescriptor;
       }
@@ -235,27 +235,27 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (found)
         return result;
 
-      if (propertyName == IValueSpecificationHelper.ShortLabelPropertyName)
+      if (propertyName == "ShortLabel")
       {
         found = true;
         return ShortLabel;
       }
-      if (propertyName == IHasVariationPointHelper.VariationPointPropertyName)
+      if (propertyName == "VariationPoint")
       {
         found = true;
         return VariationPoint;
       }
-      if (propertyName == IApplicationValueSpecificationHelper.CategoryPropertyName)
+      if (propertyName == "Category")
       {
         found = true;
         return Category;
       }
-      if (propertyName == IApplicationValueSpecificationHelper.SwAxisContsPropertyName)
+      if (propertyName == "SwAxisConts")
       {
         found = true;
         return SwAxisConts;
       }
-      if (propertyName == IApplicationValueSpecificationHelper.SwValueContPropertyName)
+      if (propertyName == "SwValueCont")
       {
         found = true;
         return SwValueCont;
@@ -274,24 +274,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     {
       if (base.SetPropertyValue(propertyName, value))
         return true;
-      if (propertyName == IValueSpecificationHelper.ShortLabelPropertyName)
+      if (propertyName == "ShortLabel")
       {
         // A value of the wrong type becomes null through the as cast and still returns true, so a
         // mismatched value clears the property.
         ShortLabel = value as IIdentifier;
         return true;
       }
-      if (propertyName == IHasVariationPointHelper.VariationPointPropertyName)
+      if (propertyName == "VariationPoint")
       {
         VariationPoint = value as IVariationPoint;
         return true;
       }
-      if (propertyName == IApplicationValueSpecificationHelper.CategoryPropertyName)
+      if (propertyName == "Category")
       {
         Category = value as IIdentifier;
         return true;
       }
-      if (propertyName == IApplicationValueSpecificationHelper.SwAxisContsPropertyName)
+      if (propertyName == "SwAxisConts")
       {
         // Replaces rather than merges the list; a value that is not an IEnumerable of ISwAxisCont
         // makes the foreach throw after the list has been cleared.
@@ -302,7 +302,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         return true;
       }
-      if (propertyName == IApplicationValueSpecificationHelper.SwValueContPropertyName)
+      if (propertyName == "SwValueCont")
       {
         SwValueCont = value as ISwValueCont;
         return true;

@@ -159,7 +159,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarReferrableObjectHelper.TypeDescriptor);
           _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectHelper.TypeDescriptor);
 
-          _typeDescriptor.PropertyDescriptors.Add(IAppliedStandardHelper.TypeDescriptor.PropertyDescriptors[IAppliedStandardHelper.AppliesToPropertyName]);
+          _typeDescriptor.PropertyDescriptors.Add(IAppliedStandardHelper.TypeDescriptor.PropertyDescriptors["AppliesTo"]);
         }
         return _typeDescriptor;
       }
@@ -186,7 +186,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (found)
         return result;
 
-      if (propertyName == IAppliedStandardHelper.AppliesToPropertyName)
+      if (propertyName == "AppliesTo")
       {
         found = true;
         // An unset value is reported as found with a null result rather than letting the getter
@@ -209,7 +209,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     {
       if (base.SetPropertyValue(propertyName, value))
         return true;
-      if (propertyName == IAppliedStandardHelper.AppliesToPropertyName)
+      if (propertyName == "AppliesTo")
       {
         // Null unsets the value by clearing the flag, and still counts as a successful set.
         if (value == null)

@@ -8,7 +8,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   /*ImplementationNamespaces ReplaceStart*/ 
 	using AutosarObject = torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObject;
 	using TypeDescriptor = torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor;
-	using XmlFormatHelpers = torneTec.DomainClasses.Autosar.V4xx.Implementation.XmlFormatHelpers;
 	using IAutosarObject = torneTec.DomainClasses.Autosar.Foundation.IAutosarObject;
 	using IAutosarObjectBase = torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase;
 	using IVisitor = torneTec.DomainClasses.Autosar.Foundation.IVisitor;

@@ -76,15 +76,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // Lookup order is Desc, AdminData, Introduction, Annotations, then VariationPoint; the
         // first non-null match wins, so a duplicate short name in a later child is never returned,
         // and mappings are not searched.
-        if (Desc!=null &&(result = Desc[shortName]).IsNotNull())
+        if (Desc!=null &&(result = Desc[shortName]) != null)
           return result;
-        if (AdminData!=null &&(result = AdminData[shortName]).IsNotNull())
+        if (AdminData!=null &&(result = AdminData[shortName]) != null)
           return result;
-        if (Introduction!=null &&(result = Introduction[shortName]).IsNotNull())
+        if (Introduction!=null &&(result = Introduction[shortName]) != null)
           return result;
-        if ((result = this.Annotations[shortName]).IsNotNull())
+        if ((result = this.Annotations[shortName]) != null)
           return result;
-        if (VariationPoint!=null &&(result = VariationPoint[shortName]).IsNotNull())
+        if (VariationPoint!=null &&(result = VariationPoint[shortName]) != null)
           return result;
         return null;
       }
@@ -261,48 +261,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     {
       // The target is first told to delete its own children and then marked deleted, before this
       // object looks for it among its own children.
-      if (! objectToBeDeleted.IsNull())
+      if (objectToBeDeleted != null)
       {
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
       //Proceed
-      if (objectToBeDeleted.IsNull() || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
+      if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
         return;
       }
-      else if (objectToBeDeleted.IsNull() || LongName==objectToBeDeleted)
+      else if (objectToBeDeleted == null || LongName==objectToBeDeleted)
       {
         LongName = null;
         return;
       }
-      else if (objectToBeDeleted.IsNull() || Desc==objectToBeDeleted)
+      else if (objectToBeDeleted == null || Desc==objectToBeDeleted)
       {
         Desc = null;
         return;
       }
-      else if (objectToBeDeleted.IsNull() || AdminData==objectToBeDeleted)
+      else if (objectToBeDeleted == null || AdminData==objectToBeDeleted)
       {
         AdminData = null;
         return;
       }
-      else if (objectToBeDeleted.IsNull() || Introduction==objectToBeDeleted)
+      else if (objectToBeDeleted == null || Introduction==objectToBeDeleted)
       {
         Introduction = null;
         return;
       }
-      else if (objectToBeDeleted.IsNull() || Annotations.Contains(objectToBeDeleted as IAnnotation))
+      else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
         return;
       }
-      else if (objectToBeDeleted.IsNull() || VariationPoint==objectToBeDeleted)
+      else if (objectToBeDeleted == null || VariationPoint==objectToBeDeleted)
       {
         VariationPoint = null;
         return;
       }
-      else if (objectToBeDeleted.IsNull() || Mappings.Contains(objectToBeDeleted as IConstantSpecificationMapping))
+      else if (objectToBeDeleted == null || Mappings.Contains(objectToBeDeleted as IConstantSpecificationMapping))
       {
         Mappings.DeleteChild(objectToBeDeleted);
         return;

@@ -6,5 +6,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// Static, so one descriptor instance is shared by every helper object.
         /// </summary>
         private static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor _typeDescriptor;
+    
+        /// <summary>
+        /// Type descriptor for IReferrableObjectRef.
+        /// </summary>
+        public static torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor TypeDescriptor
+        {
+            get
+            {
+                if (_typeDescriptor == null)
+                {
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IReferrableObjectRef));
+                    _typeDescriptor.XsdName = "IReferrableObjectRef";
+                    _typeDescriptor.QualifiedName = "ReferrableObjectRef";
+                    _typeDescriptor.IsInterface = new System.Nullable<bool>(true);
+                    _typeDescriptor.LifeCycleStatus = "valid";
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
+                    _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+                }
+                return _typeDescriptor;
+            }
+        }
     }
 }

@@ -257,15 +257,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
 
                     // Property IPduIdentifiers
-                    _typeDescriptor.PropertyDescriptors.Add(IStaticSocketConnectionHelper.TypeDescriptor.PropertyDescriptors[IStaticSocketConnectionHelper.PropertyNames.IPduIdentifiers]);
+                    _typeDescriptor.PropertyDescriptors.Add(IStaticSocketConnectionHelper.TypeDescriptor.PropertyDescriptors["IPduIdentifiers"]);
                     // Property RemoteAddresss
-                    _typeDescriptor.PropertyDescriptors.Add(IStaticSocketConnectionHelper.TypeDescriptor.PropertyDescriptors[IStaticSocketConnectionHelper.PropertyNames.RemoteAddresss]);
+                    _typeDescriptor.PropertyDescriptors.Add(IStaticSocketConnectionHelper.TypeDescriptor.PropertyDescriptors["RemoteAddresss"]);
                     // Property TcpConnectTimeout
-                    _typeDescriptor.PropertyDescriptors.Add(IStaticSocketConnectionHelper.TypeDescriptor.PropertyDescriptors[IStaticSocketConnectionHelper.PropertyNames.TcpConnectTimeout]);
+                    _typeDescriptor.PropertyDescriptors.Add(IStaticSocketConnectionHelper.TypeDescriptor.PropertyDescriptors["TcpConnectTimeout"]);
                     // Property TcpRole
-                    _typeDescriptor.PropertyDescriptors.Add(IStaticSocketConnectionHelper.TypeDescriptor.PropertyDescriptors[IStaticSocketConnectionHelper.PropertyNames.TcpRole]);
+                    _typeDescriptor.PropertyDescriptors.Add(IStaticSocketConnectionHelper.TypeDescriptor.PropertyDescriptors["TcpRole"]);
                     // Property VariationPoint
-                    _typeDescriptor.PropertyDescriptors.Add(IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors[IHasVariationPointHelper.PropertyNames.VariationPoint]);
+                    _typeDescriptor.PropertyDescriptors.Add(IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
                 }
                 return _typeDescriptor;
             }
@@ -288,29 +288,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             object result = base.GetPropertyValue(propertyName, ref found);
             if (found) return result;
 
-            if (propertyName == IStaticSocketConnectionHelper.PropertyNames.IPduIdentifiers)
+            if (propertyName == "IPduIdentifiers")
             {
                 found = true;
                 return IPduIdentifiers;
             }
-            if (propertyName == IStaticSocketConnectionHelper.PropertyNames.RemoteAddresss)
+            if (propertyName == "RemoteAddresss")
             {
                 found = true;
                 return RemoteAddresss;
             }
-            if (propertyName == IStaticSocketConnectionHelper.PropertyNames.TcpConnectTimeout)
+            if (propertyName == "TcpConnectTimeout")
             {
                 found = true;
                 // An unset optional value is returned as null with found set to true, which tells
                 // it apart from an unknown name (found false).
                 if (HasTcpConnectTimeout) return TcpConnectTimeout; else return null;
             }
-            if (propertyName == IStaticSocketConnectionHelper.PropertyNames.TcpRole)
+            if (propertyName == "TcpRole")
             {
                 found = true;
                 if (HasTcpRole) return TcpRole; else return null;
             }
-            if (propertyName == IHasVariationPointHelper.PropertyNames.VariationPoint)
+            if (propertyName == "VariationPoint")
             {
                 found = true;
                 return VariationPoint;
@@ -328,7 +328,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Names handled by the base class never reach this class's branches.
             if (base.SetPropertyValue(propertyName, value)) return true;
 
-            if (propertyName == IStaticSocketConnectionHelper.PropertyNames.IPduIdentifiers)
+            if (propertyName == "IPduIdentifiers")
             {
                 // The list is cleared before the new items are added, so a null or mistyped value
                 // makes the as-cast yield null and foreach throws, with the list already empty.
@@ -338,7 +338,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IPduIdentifiers.Add(item);
                 }
             }
-            if (propertyName == IStaticSocketConnectionHelper.PropertyNames.RemoteAddresss)
+            if (propertyName == "RemoteAddresss")
             {
                 RemoteAddresss.Clear();
                 foreach (var item in value as IEnumerable<ISocketAddressRefConditional>)
@@ -346,19 +346,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     RemoteAddresss.Add(item);
                 }
             }
-            if (propertyName == IStaticSocketConnectionHelper.PropertyNames.TcpConnectTimeout) 
+            if (propertyName == "TcpConnectTimeout") 
             {
                 // A null value clears the optional value, as setting HasTcpConnectTimeout to false
                 // does; a non-null value must be a boxed double or the cast throws.
                 if (value == null) { HasTcpConnectTimeout = false; return true; }
                 else { TcpConnectTimeout =  (double)value; return true; } 
             }
-            if (propertyName == IStaticSocketConnectionHelper.PropertyNames.TcpRole) 
+            if (propertyName == "TcpRole") 
             {
                 if (value == null) { HasTcpRole = false; return true; }
                 else { TcpRole =  (TcpRoleEnum)value; return true; } 
             }
-            if (propertyName == IHasVariationPointHelper.PropertyNames.VariationPoint)
+            if (propertyName == "VariationPoint")
             {
                 // A value that is not an IVariationPoint becomes null and clears the member rather
                 // than raising an error.

@@ -253,22 +253,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 _typeDescriptor.RecommendedPackage = "SwAxisTypes";
                 _typeDescriptor.BaseTypeDescriptor = AutosarIdentifiableObject.TypeDescriptor;
                 _typeDescriptor.LifeCycleStatus = "valid";
-                _typeDescriptor.RealizedInterfaceDescriptors.Add(Internal.ISwAxisTypeHelper.TypeDescriptor);
-                _typeDescriptor.RealizedInterfaceDescriptors.Add(Internal.GalroDorElementHelper.TypeDescriptor);
-                _typeDescriptor.RealizedInterfaceDescriptors.Add(Internal.IPackageableElementHelper.TypeDescriptor);
-                _typeDescriptor.RealizedInterfaceDescriptors.Add(Internal.ICollectableElementHelper.TypeDescriptor);
-                _typeDescriptor.RealizedInterfaceDescriptors.Add(Internal.IIdentifiableHelper.TypeDescriptor);
-                _typeDescriptor.RealizedInterfaceDescriptors.Add(Internal.IMultilanguageReferrableHelper.TypeDescriptor);
-                _typeDescriptor.RealizedInterfaceDescriptors.Add(Internal.IReferrableHelper.TypeDescriptor);
-                _typeDescriptor.RealizedInterfaceDescriptors.Add(Internal.IAutosarReferrableObjectHelper.TypeDescriptor);
+                _typeDescriptor.RealizedInterfaceDescriptors.Add(ISwAxisTypeHelper.TypeDescriptor);
+                _typeDescriptor.RealizedInterfaceDescriptors.Add(GalroDorElementHelper.TypeDescriptor);
+                _typeDescriptor.RealizedInterfaceDescriptors.Add(IPackageableElementHelper.TypeDescriptor);
+                _typeDescriptor.RealizedInterfaceDescriptors.Add(ICollectableElementHelper.TypeDescriptor);
+                _typeDescriptor.RealizedInterfaceDescriptors.Add(IIdentifiableHelper.TypeDescriptor);
+                _typeDescriptor.RealizedInterfaceDescriptors.Add(IMultilanguageReferrableHelper.TypeDescriptor);
+                _typeDescriptor.RealizedInterfaceDescriptors.Add(IReferrableHelper.TypeDescriptor);
+                _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarReferrableObjectHelper.TypeDescriptor);
                 _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-                _typeDescriptor.RealizedInterfaceDescriptors.Add(Internal.IHasVariationPointHelper.TypeDescriptor);
+                _typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
                 
                 // Only the properties this class adds are listed here; inherited ones come through
                 // BaseTypeDescriptor.
-                _typeDescriptor.PropertyDescriptors.Add(Internal.IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
-                _typeDescriptor.PropertyDescriptors.Add(Internal.ISwAxisTypeHelper.TypeDescriptor.PropertyDescriptors["SwGenericAxisDesc"]);
-                _typeDescriptor.PropertyDescriptors.Add(Internal.ISwAxisTypeHelper.TypeDescriptor.PropertyDescriptors["SwGenericAxisParamTypes"]);
+                _typeDescriptor.PropertyDescriptors.Add(IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
+                _typeDescriptor.PropertyDescriptors.Add(ISwAxisTypeHelper.TypeDescriptor.PropertyDescriptors["SwGenericAxisDesc"]);
+                _typeDescriptor.PropertyDescriptors.Add(ISwAxisTypeHelper.TypeDescriptor.PropertyDescriptors["SwGenericAxisParamTypes"]);
             }
             return _typeDescriptor;
           }

@@ -127,8 +127,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectHelper.TypeDescriptor);
                // Only the properties introduced here are registered. Inherited ones come through
                // BaseTypeDescriptor, so adding them again would list them twice.
-               _typeDescriptor.PropertyDescriptors.Add(ISwBaseTypeObjectRefHelper.TypeDescriptor.PropertyDescriptors[ISwBaseTypeObjectRefHelper.DestPropertyName]);
-               _typeDescriptor.PropertyDescriptors.Add(IRefHelper.TypeDescriptor.PropertyDescriptors[IRefHelper.BlueprintValuePropertyName]);
+               _typeDescriptor.PropertyDescriptors.Add(ISwBaseTypeObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
+               _typeDescriptor.PropertyDescriptors.Add(IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
             }
             return _typeDescriptor;
          }
@@ -164,10 +164,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          }
          switch (propertyName)
          {
-            case ISwBaseTypeObjectRefHelper.DestPropertyName:
+            case "Dest":
                found = true;
                return Dest;
-            case IRefHelper.BlueprintValuePropertyName:
+            case "BlueprintValue":
                found = true;
                return BlueprintValue;
          }
@@ -194,12 +194,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          }
          switch (propertyName)
          {
-            case ISwBaseTypeObjectRefHelper.DestPropertyName:
+            case "Dest":
                // This is a direct cast, so a value that is not a SwBaseTypeSubtypesEnum, or a
                // null, throws instead of returning false.
                Dest = (SwBaseTypeSubtypesEnum)value;
                return true;
-            case IRefHelper.BlueprintValuePropertyName:
+            case "BlueprintValue":
                // A non-string value silently becomes null rather than failing.
                BlueprintValue = value as string;
                return true;
@@ -252,7 +252,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // member, TryParseEnum reports against the Dest property and Dest keeps its
                // previous value.
                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"),
-                     out destValue, this, ISwBaseTypeObjectRefHelper.DestPropertyName))
+                     out destValue, this, "Dest"))
                {
                   Dest = destValue;
                }

@@ -36,7 +36,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // The message path is built from the nearest referrable ancestor. This assumes the
                // object already sits under such an ancestor when the value is set.
                FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<
-IAutosarReferrableObject>().ElementPath + "/.../", ISwBitRepresentationHelper.BitPositionPropertyName, value, null));
+IAutosarReferrableObject>().ElementPath + "/.../", "BitPosition", value, null));
             }
             _bitPosition = value;
          }
@@ -60,7 +60,7 @@ IAutosarReferrableObject>().ElementPath + "/.../", ISwBitRepresentationHelper.Bi
             if (!DomainClassHelpers.CheckIntegerFacets(value))
             {
                FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<
-IAutosarReferrableObject>().ElementPath + "/.../", ISwBitRepresentationHelper.NumberOfBitsPropertyName, value, null));
+IAutosarReferrableObject>().ElementPath + "/.../", "NumberOfBits", value, null));
             }
             _numberOfBits = value;
          }
@@ -111,8 +111,8 @@ IAutosarReferrableObject>().ElementPath + "/.../", ISwBitRepresentationHelper.Nu
                _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectHelper.TypeDescriptor);
                // Both string-typed properties are registered here because this class introduces
                // them. Properties of the base come through BaseTypeDescriptor.
-               _typeDescriptor.PropertyDescriptors.Add(ISwBitRepresentationHelper.TypeDescriptor.PropertyDescriptors[ISwBitRepresentationHelper.BitPositionPropertyName]);
-               _typeDescriptor.PropertyDescriptors.Add(ISwBitRepresentationHelper.TypeDescriptor.PropertyDescriptors[ISwBitRepresentationHelper.NumberOfBitsPropertyName]);
+               _typeDescriptor.PropertyDescriptors.Add(ISwBitRepresentationHelper.TypeDescriptor.PropertyDescriptors["BitPosition"]);
+               _typeDescriptor.PropertyDescriptors.Add(ISwBitRepresentationHelper.TypeDescriptor.PropertyDescriptors["NumberOfBits"]);
             }
             return _typeDescriptor;
          }
@@ -147,10 +147,10 @@ IAutosarReferrableObject>().ElementPath + "/.../", ISwBitRepresentationHelper.Nu
          }
          switch (propertyName)
          {
-            case ISwBitRepresentationHelper.BitPositionPropertyName:
+            case "BitPosition":
                found = true;
                return BitPosition;
-            case ISwBitRepresentationHelper.NumberOfBitsPropertyName:
+            case "NumberOfBits":
                found = true;
                return NumberOfBits;
          }
@@ -176,12 +176,12 @@ IAutosarReferrableObject>().ElementPath + "/.../", ISwBitRepresentationHelper.Nu
          }
          switch (propertyName)
          {
-            case ISwBitRepresentationHelper.BitPositionPropertyName:
+            case "BitPosition":
                // A non-string value becomes null through the "as" cast. That null still passes
                // through the setter and its integer check.
                BitPosition = value as string;
                return true;
-            case ISwBitRepresentationHelper.NumberOfBitsPropertyName:
+            case "NumberOfBits":
                NumberOfBits = value as string;
                return true;
          }

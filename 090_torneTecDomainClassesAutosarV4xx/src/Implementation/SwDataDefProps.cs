@@ -4,7 +4,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
   using System.Collections.Generic;
   using Foundation;
   using Foundation.Implementation;
-  using ISwDataDefPropsHelper = V4xx.Implementation.ISwDataDefPropsHelper;
   using IAutosarObjectHelper = torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper;
 
 

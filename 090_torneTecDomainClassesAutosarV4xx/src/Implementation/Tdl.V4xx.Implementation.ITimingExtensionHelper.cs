@@ -41,15 +41,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// Self-reference first, then the packageable element chain down to the
 					// variation point interface.
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.GalroDorElementHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.IPackageableElementHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.ICollectableElementHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.IIdentifiableHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.IReferrableHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.GalroDorElementHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IPackageableElementHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.ICollectableElementHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.IHasVariationPointHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
 
 					#region ITimingExtension.timingClock
 					// Each property descriptor is appended with AddNew. The properties therefore

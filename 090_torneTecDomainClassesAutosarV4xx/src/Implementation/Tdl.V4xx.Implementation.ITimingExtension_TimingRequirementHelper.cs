@@ -39,12 +39,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(ITimingConstraintHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(ITraceableHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.IIdentifiableHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.IReferrableHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IIdentifiableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IMultilanguageReferrableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IReferrableHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IAutosarReferrableObjectHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
-					_typeDescriptor.RealizedInterfaceDescriptors.Add(AutosarBase.Foundation.Implementation.IHasVariationPointHelper.TypeDescriptor);
+					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHasVariationPointHelper.TypeDescriptor);
 				}
 
 				return _typeDescriptor;

@@ -390,7 +390,7 @@ namespace torneTec.Visualization.PropertyGrid.HelperClass
             {
                 try
                 {
-                    Common.Configuration.IReadSettings readWriteService = Common.Types.Utilities.ServiceAccess.GetService<Common.Configuration.IReadSettings>();
+                    global::torneTec.Common.Configuration.IReadSettings readWriteService = global::torneTec.Common.Types.Utilities.ServiceAccess.GetService<global::torneTec.Common.Configuration.IReadSettings>();
                     if (readWriteService != null)
                     {
                         // A missing setting comes back as an empty string, which leaves colors
@@ -439,7 +439,7 @@ namespace torneTec.Visualization.PropertyGrid.HelperClass
         {
             try
             {
-                Common.Configuration.IWriteSettings readWriteService = Common.Types.Utilities.ServiceAccess.GetService<Common.Configuration.IWriteSettings>();
+                global::torneTec.Common.Configuration.IWriteSettings readWriteService = global::torneTec.Common.Types.Utilities.ServiceAccess.GetService<global::torneTec.Common.Configuration.IWriteSettings>();
 
                 var sb = new StringBuilder();
 

@@ -39,7 +39,8 @@ namespace torneTec.Visualization.PropertyGrid.Searching
     {
         public abstract string Text { get; }
 
-        public object Icon => null;
+        /// <summary>A blank placeholder: the criteria's icons are missing from the sources.</summary>
+        public object Icon { get; } = new System.Drawing.Bitmap(16, 16);
 
         public string Tooltip => this.Text;
 

@@ -197,6 +197,13 @@ namespace torneTec.Visualization.PropertyGrid.UIAutomation
         protected override string GetName() => this.Name ?? base.GetName();
     }
 
+    /// <summary>Fragment navigation in the forms that the providers call it.</summary>
+    internal static class FragmentNavigationExtensions
+    {
+        internal static IRawElementProviderFragment GetNextSibling(this IRawElementProviderFragment fragment) =>
+            fragment?.Navigate(NavigateDirection.NextSibling);
+    }
+
     /// <summary>Calls into UI Automation's core for the window-message side of the providers.</summary>
     internal static class NativeMethods
     {

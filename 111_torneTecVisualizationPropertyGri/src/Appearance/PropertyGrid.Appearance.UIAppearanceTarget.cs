@@ -29,6 +29,10 @@ namespace torneTec.Visualization.PropertyGrid.Appearance
     /// information about the description/name and value cells
     /// (all cells).
     /// </summary>
-    All = 0x3
+    All = 0x3,
+
+    // Names the grid uses.
+    Value = PropertyValue,
+    Description = PropertyDescription
   }
 }

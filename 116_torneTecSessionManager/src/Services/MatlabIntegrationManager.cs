@@ -71,6 +71,10 @@ namespace torneTec.SessionManager.Services
                     new XAttribute("Preferred", i.Preferred))))).Save(IntegrationsFile);
         }
 
+        /// <summary>The recorded integrations (installation root, MATLAB root).</summary>
+        internal IEnumerable<KeyValuePair<string, string>> Integrations =>
+            integrations.Select(i => new KeyValuePair<string, string>(i.InstallationRoot, i.MatlabRoot)).ToList();
+
         public IList<string> GetMatlabInstallations(MatlabPlatformFilter filter) => new InstallServiceProvider().FindMatlabInstallations(filter);
 
         /// <summary>The installation roots integrated into the MATLAB installation, the preferred one first.</summary>

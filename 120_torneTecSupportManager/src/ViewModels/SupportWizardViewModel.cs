@@ -10,7 +10,6 @@ using torneTec.SupportManager.Misc;
 using torneTec.SupportManager.Properties;
 using torneTec.SessionManager;
 using System.IO;
-using torneTec.SupportManager.Logging;
 using System.Windows;
 using Microsoft.Win32;
 using torneTec.Common.MessageLogAccess;

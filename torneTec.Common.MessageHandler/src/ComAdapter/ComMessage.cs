@@ -52,4 +52,37 @@ namespace torneTec.Common.MessageHandler.ComAdapter
             ParameterList.Add(new Item { Value = value });
         }
     }
+
+    /// <summary>Parameters of a message that a caller submits by code.</summary>
+    public interface IComParameterList : IParameterListCollection
+    {
+        void AddParameter(object value);
+    }
+
+    [ComVisible(true)]
+    public class ComParameterList : ParameterListCollection, IComParameterList
+    {
+        public void AddParameter(object value)
+        {
+            Add(value);
+        }
+    }
+
+    /// <summary>The message code of a context message submitted by code.</summary>
+    public enum MessageHandlerTargetComTypeCode
+    {
+        Context = 202
+    }
+
+    /// <summary>The severity code of an information message in a context.</summary>
+    public enum MessageCodes
+    {
+        IDS_MHRCODE_CODE_CONTEXT_INFOMSG = 2
+    }
+
+    /// <summary>The module number of information log entries.</summary>
+    public enum LogEntryMessageTypeCodes
+    {
+        MSG_INFO = 5
+    }
 }

@@ -24,13 +24,6 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces
         LoadAndRunWithStepping
     }
 
-    public enum PfmPlugState
-    {
-        Undefined,
-        Plugged,
-        Unplugged
-    }
-
     public enum PfmInterfaceConnectionType
     {
         Undefined,
@@ -71,12 +64,6 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces
     public interface IIOBoardSupportingPlatform
     {
         IEnumerable<IIOBoard> IOBoards { get; }
-    }
-
-    /// <summary>A platform that checks its connection and refreshes its information.</summary>
-    public interface IAdvancedPlatformVerification
-    {
-        void Verify(object context);
     }
 
     public interface ICommonPlatform

@@ -82,7 +82,7 @@ internal class EncryptedArchivesState(SupportManager supportManager)
                     foreach (var installationSet in installationSetServer.InstallationSets)
                     {
                         // Sets without encrypted archives are left out of both outputs entirely.
-                        if (installationSet.HasEncryptedArchives())
+                        if (installationSet.HasEncryptedArchives)
                         {
                             XElement installationSetXMLResult = new(
                                 "InstallationSet",

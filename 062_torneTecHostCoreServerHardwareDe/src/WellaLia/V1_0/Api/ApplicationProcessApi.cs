@@ -662,12 +662,13 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Api
                     MultipartContent multipartContentLocalVar = new MultipartContent();
                     httpRequestMessageLocalVar.Content = multipartContentLocalVar;
                     List<KeyValuePair<string, string>> formParams = new List<KeyValuePair<string, string>>();
-                    // FormUrlEncodedContent copies its pairs when it is created. Entries added to
-                    // formParams after this line do not reach the request.
+                    // FormUrlEncodedContent copies its pairs when it is created, so the meta-data
+                    // entry is added to formParams first.
+                    formParams.Add(new KeyValuePair<string, string>("meta-data", ClientUtils.ParameterToString(metaData, "o")));
                     multipartContentLocalVar.Add(new FormUrlEncodedContent(formParams));
                     // The stream is read from its current position when the request is sent, so
                     // the caller must position it before calling.
-                    multipartContentLocalVar.Add(new StreamContent(file));formParams.Add(new KeyValuePair<string, string>("meta-data", ClientUtils.ParameterToString(metaData, "o")));
+                    multipartContentLocalVar.Add(new StreamContent(file));
 
                     httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
                     string selectedHeaderContentType = ClientUtils.SelectHeaderContentType(

@@ -123,7 +123,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Clie
 
         public const string ISO8601_DATETIME_FORMAT = "o";
 
-        public static string SelectHeaderContentType(string[] contentTypes)
+        public static string SelectHeaderContentType(params string[] contentTypes)
         {
             if (contentTypes.Length == 0)
             {
@@ -133,7 +133,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Clie
             return contentTypes.FirstOrDefault(IsJsonMime) ?? contentTypes[0];
         }
 
-        public static string SelectHeaderAccept(string[] accepts)
+        public static string SelectHeaderAccept(params string[] accepts)
         {
             if (accepts.Length == 0)
             {

@@ -134,7 +134,7 @@ namespace torneTec.Common.Types.TreeView
             }
             OwningTree.InvalidateInternal(Bounds);
           }
-          OnSelectionStateChanged();
+          OnSelectionStateChanged(new SelectionStateChangedEventArgs(isSelected, focused));
         }
       }
     }
@@ -288,20 +288,35 @@ namespace torneTec.Common.Types.TreeView
       LayoutChanged();
     }
 
+    /// <summary>The tree control that shows the item (null while it is not in a tree).</summary>
+    public System.Windows.Forms.Control ContainerControl => OwningTree;
+
+    /// <summary>Repaints the item in its tree.</summary>
+    public void Invalidate()
+    {
+      OwningTree?.InvalidateInternal(Bounds);
+    }
+
+    /// <summary>Removes the item from the collection that holds it.</summary>
+    public void Remove()
+    {
+      OwningCollection?.Remove(this);
+    }
+
     /// <summary>Makes this the only selected item of its tree.</summary>
-    public void Select()
+    public virtual void Select()
     {
       OwningTree?.DeselectAll(this);
       SetSelected(true);
     }
 
     /// <summary>Selects the item and keeps the other selected items.</summary>
-    public void AddToSelection()
+    public virtual void AddToSelection()
     {
       SetSelected(true);
     }
 
-    public void Deselect()
+    public virtual void Deselect()
     {
       SetSelected(false);
     }
@@ -416,10 +431,7 @@ namespace torneTec.Common.Types.TreeView
         }
       }
 
-      if (isSelected)
-      {
-        e.Graphics.FillRectangle(WindowFocused ? SystemBrushes.Highlight : SystemBrushes.Control, Bounds);
-      }
+      OnPaintBackground(e);
       OnPaint(e);
       if (focused && WindowFocused)
       {
@@ -434,6 +446,15 @@ namespace torneTec.Common.Types.TreeView
 
     /// <summary>Paints the item's content in <see cref="Bounds"/>.</summary>
     protected internal abstract void OnPaint(PaintEventArgs e);
+
+    /// <summary>Paints the selection background of the item.</summary>
+    protected virtual void OnPaintBackground(PaintEventArgs e)
+    {
+      if (isSelected)
+      {
+        e.Graphics.FillRectangle(WindowFocused ? SystemBrushes.Highlight : SystemBrushes.Control, Bounds);
+      }
+    }
 
     protected internal virtual void OnParentScroll() { }
 
@@ -467,9 +488,9 @@ namespace torneTec.Common.Types.TreeView
 
     protected internal virtual void OnWindowLostFocus(EventArgs e) { }
 
-    protected virtual void OnSelectionStateChanged()
+    protected virtual void OnSelectionStateChanged(SelectionStateChangedEventArgs e)
     {
-      SelectionStateChanged?.Invoke(this, new SelectionStateChangedEventArgs(isSelected, focused));
+      SelectionStateChanged?.Invoke(this, e);
     }
 
     private void SetExpanded(bool value)
@@ -491,7 +512,7 @@ namespace torneTec.Common.Types.TreeView
           OwningTree.DeselectAllNecessary = true;
         }
         OwningTree?.InvalidateInternal(Bounds);
-        OnSelectionStateChanged();
+        OnSelectionStateChanged(new SelectionStateChangedEventArgs(isSelected, focused));
       }
     }
 

@@ -53,7 +53,8 @@ namespace torneTec.Common.Types.Visualization {
         internal static System.Drawing.Bitmap filter {
             get {
                 object obj = ResourceManager.GetObject("filter", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                // The images are missing from the sources: a blank placeholder stands in.
+                return ((System.Drawing.Bitmap)(obj)) ?? new System.Drawing.Bitmap(16, 16);
             }
         }
         
@@ -72,7 +73,8 @@ namespace torneTec.Common.Types.Visualization {
         internal static System.Drawing.Bitmap findNext {
             get {
                 object obj = ResourceManager.GetObject("findNext", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                // The images are missing from the sources: a blank placeholder stands in.
+                return ((System.Drawing.Bitmap)(obj)) ?? new System.Drawing.Bitmap(16, 16);
             }
         }
         
@@ -91,7 +93,8 @@ namespace torneTec.Common.Types.Visualization {
         internal static System.Drawing.Bitmap findPrev {
             get {
                 object obj = ResourceManager.GetObject("findPrev", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                // The images are missing from the sources: a blank placeholder stands in.
+                return ((System.Drawing.Bitmap)(obj)) ?? new System.Drawing.Bitmap(16, 16);
             }
         }
         
@@ -110,7 +113,8 @@ namespace torneTec.Common.Types.Visualization {
         internal static System.Drawing.Bitmap highlight_matches {
             get {
                 object obj = ResourceManager.GetObject("highlight_matches", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                // The images are missing from the sources: a blank placeholder stands in.
+                return ((System.Drawing.Bitmap)(obj)) ?? new System.Drawing.Bitmap(16, 16);
             }
         }
         
@@ -129,7 +133,8 @@ namespace torneTec.Common.Types.Visualization {
         internal static System.Drawing.Bitmap regularexpression {
             get {
                 object obj = ResourceManager.GetObject("regularexpression", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                // The images are missing from the sources: a blank placeholder stands in.
+                return ((System.Drawing.Bitmap)(obj)) ?? new System.Drawing.Bitmap(16, 16);
             }
         }
         

@@ -1,0 +1,11 @@
+namespace torneTec.DomainClasses.Autosar.V4xx
+{
+    /// <summary>
+    /// Life cycle status of a meta-class.
+    /// </summary>
+    public enum TypeLifeCycleStatus
+    {
+        draft,
+        valid,
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using torneTec.Common.Utilities;
+using torneTec.Visualization.PropertyGrid;
+using Xunit;
+
+namespace Tests.PropertyGrid
+{
+    public class PropertyGridTests
+    {
+        public enum Mode
+        {
+            Manual,
+            Automatic
+        }
+
+        public class Settings
+        {
+            [Category("General")]
+            public string Name { get; set; } = "Pump";
+
+            [Category("Control")]
+            public int Speed { get; set; } = 1500;
+
+            [Category("Control")]
+            public Mode Mode { get; set; } = Mode.Manual;
+
+            [Category("General")]
+            public bool Enabled { get; set; }
+        }
+
+        /// <summary>The grid's model: the property containers its core built for the selected object.</summary>
+        private static object[] Containers(XGrid grid)
+        {
+            object core = typeof(XGrid).GetProperty("Core", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+            var properties = (IEnumerable)core.GetType().GetField("properties", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(core);
+            return properties?.Cast<object>().ToArray() ?? new object[0];
+        }
+
+        private static object Container(XGrid grid, string name) =>
+            Containers(grid).Single(c => ((IPropertyHolder)c).PropertyDescriptor.Name == name);
+
+        private static void SetValue(object container, object value) =>
+            container.GetType().GetProperty("Value", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(container, value);
+
+        [Fact]
+        public void EditingThroughTheGridModel_WritesTheObject()
+        {
+            var settings = new Settings();
+            using (var form = new Form())
+            using (var grid = new XGrid { Dock = DockStyle.Fill })
+            {
+                form.Controls.Add(grid);
+                grid.SelectedObject = settings;
+                // The grid reflects a new selection when it paints, as in the program.
+                form.Show();
+                for (int i = 0; i < 50 && Containers(grid).Length == 0; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+
+                Assert.Equal(new[] { "Enabled", "Mode", "Name", "Speed" },
+                    Containers(grid).Select(c => ((IPropertyHolder)c).PropertyDescriptor.Name).OrderBy(n => n));
+
+                SetValue(Container(grid, "Speed"), 42);
+                SetValue(Container(grid, "Name"), "Pump 2");
+                SetValue(Container(grid, "Mode"), Mode.Automatic);
+                SetValue(Container(grid, "Enabled"), true);
+
+                Assert.Equal(42, settings.Speed);
+                Assert.Equal("Pump 2", settings.Name);
+                Assert.Equal(Mode.Automatic, settings.Mode);
+                Assert.True(settings.Enabled);
+                Assert.Equal(42, ((IPropertyHolder)Container(grid, "Speed")).Value);
+            }
+        }
+
+        [Fact]
+        public void TypedNumbers_AreConvertedAndInvalidTextIsRejected()
+        {
+            Assert.Equal(31.0, StringToNumberConverter.Convert("0x1F"));
+            Assert.Equal(-2.5, StringToNumberConverter.Convert(" -2.5 "));
+            Assert.Null(StringToNumberConverter.Convert(""));
+            Assert.Throws<FormatException>(() => StringToNumberConverter.Convert("12abc"));
+        }
+    }
+}
