@@ -1365,10 +1365,10 @@ namespace torneTec.SetupGen.Bootstrapper
             // Group membership follows the current token's role check, so under UAC a non-elevated
             // token of an administrator may not count as a member.
             WindowsPrincipal principal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
-            SecurityIdentifier administratorsSid = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
-            SecurityIdentifier operatorsSid = new SecurityIdentifier(WellKnownSidType.BuiltinSystemOperatorsSid, null);
 
-            if (!(principal.IsInRole(administratorsSid) || principal.IsInRole(operatorsSid)))
+            // The built-in roles name the same groups as the BuiltinAdministrators and
+            // BuiltinSystemOperators SIDs; Mono implements the check only in this form.
+            if (!(principal.IsInRole(WindowsBuiltInRole.Administrator) || principal.IsInRole(WindowsBuiltInRole.SystemOperator)))
             {
                 Logger.Instance.LogErrorMessage("Missing administrator privileges!");
                 return false;

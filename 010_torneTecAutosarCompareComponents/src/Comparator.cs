@@ -142,7 +142,7 @@ namespace torneTec.AutosarCompare.Components.Comparator
             return CompareFiles(null, null, interactive);
         }
 
-        protected override IEnumerable<(IOptionsPage page, UIElement element)> ProvideOptionsPages()
+        protected override IEnumerable<(IOptionsPage page, UIElement content)> ProvideOptionsPages()
         {
             var vm = new MinorDifferencesSetsViewModel(ComparatorOptions.AutosarCompareSettings.Value, this.NotifyMinorDifferencesSetsChanged);
             var view = new MinorDiffsView()

@@ -8,6 +8,8 @@ namespace torneTec.AutosarCompare.UICore {
         /// </summary>
         Info,
         Warning,
-        Error
+        Error,
+        // The options pages name the error level of a blocking input error Critical.
+        Critical = Error
     }
 }

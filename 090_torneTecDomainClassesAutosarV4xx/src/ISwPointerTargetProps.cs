@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
   /// <summary>Sw-pointer-target-props.</summary>
   [GuidAttribute("B5F93AA5-DFEC-482f-B3F8-10B42A6B39A8")]
-  public interface ISwPointerTargetProps : IXmlFormat
+  public interface ISwPointerTargetProps : IXmlFormat, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject
   {
     /// <summary>Gets or sets Target-category element type value.</summary>
     /// <value>A Identifier to set.</value>

@@ -6,7 +6,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
   /// <summary>Sw-text-props.</summary>
   [GuidAttribute("B75D830A-1B9C-45e3-BAD3-C2A3044FC3FA")]
-  public interface ISwTextProps : IXmlFormat
+  public interface ISwTextProps : IXmlFormat, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject
   {
     /// <summary>Gets or sets Array-size-semantics element type value.</summary>
     /// <value>A ArraySizeSemanticsEnum to set.</value>

@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
   /// <summary>Sw-value-cont.</summary>
   [GuidAttribute("6BA91D7A-5654-44af-9FF3-7BFA11C1E5F8")]
-  public interface ISwValueCont : IXmlFormat
+  public interface ISwValueCont : IXmlFormat, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject
   {
     /// <summary>Gets Unit-ref : an optional AUTOSAR object reference (reference to an XML element).</summary>
     /// <value>An Autosar object reference to <see cref="IUnit"/>.</value>

@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
   /// <summary>Sw-values.</summary>
   [GuidAttribute("B9120F46-BA58-4a08-B1BB-254F1FEC6A0B")]
-  public interface ISwValues : IXmlFormat
+  public interface ISwValues : IXmlFormat, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject
   {
     /// <summary>Gets Choice-items : a required list of elements.</summary>
     /// <value>A collection of type \\BR:wDME.Autosar.V4xx.ISwValues_ChoiceItemsCollection.</value>

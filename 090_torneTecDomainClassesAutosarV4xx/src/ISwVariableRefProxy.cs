@@ -5,7 +5,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
   /// <summary>Sw-variable-ref-proxy.</summary>
   [GuidAttribute("2E7845C2-B091-47d7-B818-A44A9B526461")]
-  public interface ISwVariableRefProxy : IXmlFormat
+  public interface ISwVariableRefProxy : IXmlFormat, torneTec.DomainClasses.Autosar.Foundation.IAutosarObject
   {
     /// <summary>Gets Autosar-variable : an optional child element.</summary>
     /// <value>Element of type \\BR:wbridge2008.Autosar.IAutosarVariableRef.</value>

@@ -35,9 +35,6 @@ namespace torneTec.PlatformManagement.FwUpdateManager
     public enum FWUpdateInfoType
     {
         FW_UP_INF_TYPE_DEFAULT = 0,
-        CurrentOnBothControllers,
-        OnlyOnArchive,
-        OnlyOnController,
         V_Version_Output,
         DETECTALL_DETECT,
         DETECTALL_SHOWARCHIVEINFO,
@@ -66,16 +63,25 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         FwUpdateUpgradeInfoGet,
         FwUpdateUpgdInfoGet = FwUpdateUpgradeInfoGet,
         FwUpdateDowngradeInfoGet,
-        PrgOptionProgram,
-        PrgOptionRepair,
-        PrgOptionResult,
-        PrgOptionSelect,
-        PrgOptionSelectResult,
-        PrgOptionUpdate,
-        PrgOptionUpdateCheck,
-        RepOptionResult,
-        UpdOptionResult,
-        UpdOptionSelect
+        // The command line tool's names for the engine's info types, by meaning:
+        // -view: versions on hardware and in the archive, only in the archive, only on hardware.
+        CurrentOnBothControllers = DETECTALL_SHOWHWANDARCHIVEINFO,
+        OnlyOnArchive = DETECTALL_SHOWARCHIVEINFO,
+        OnlyOnController = DETECTALL_SHOWHWINFO,
+        // -program (program all that the archive holds for the hardware), with -select the
+        // enumerated list, and its result; the check whether the archive holds anything for it.
+        PrgOptionProgram = UPGRADEALL_SHOWARCHIVEINFO,
+        PrgOptionSelect = UPGRADEALL_SHOWARCHIVEINFOENUM,
+        PrgOptionResult = UPGRADEALL_UPDATE,
+        PrgOptionSelectResult = UPGRADEALL_UPDATE,
+        PrgOptionUpdateCheck = UPGRADEALL_SHOWARCHIVEINFO,
+        // -repair (program the archive's versions whatever the hardware holds) and its result.
+        PrgOptionRepair = FORCEDOWNGRADE_SHOWARCHIVEINFO,
+        RepOptionResult = FORCEDOWNGRADE_UPDATE,
+        // -update (newer versions only), with -select the enumerated list, and its result.
+        PrgOptionUpdate = FORCEUPGRADE_SHOWARCHIVEINFO,
+        UpdOptionSelect = FORCEUPGRADE_SHOWARCHIVEINFOENUM,
+        UpdOptionResult = FORCEUPGRADE_UPDATE
     }
 
     /// <summary>

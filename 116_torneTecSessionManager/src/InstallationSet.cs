@@ -162,6 +162,31 @@ namespace torneTec.SessionManager
             return result;
         }
 
+        /// <summary>
+        /// Prepares the decryption of the encrypted archives. The archive key is held by the licence
+        /// runtime, which this build does not have: nothing is loaded, and <see cref="PerformArchiveDecryption"/>
+        /// refuses encrypted archives.
+        /// </summary>
+        public void InitializeDecryptionApi()
+        {
+            DecryptionApiInitialized = true;
+        }
+
+        public bool DecryptionApiInitialized { get; private set; }
+
+        /// <summary>The set's version (MajorVersion.MinorVersion.MaintenanceVersion.BuildVersion), to order installations.</summary>
+        public Version GetVersion() => new Version(MajorVersion, MinorVersion, MaintenanceVersion, BuildVersion);
+
+        /// <summary>True when the set names MATLAB versions it supports (it connects to MATLAB).</summary>
+        public bool DependsOnMatlab() => SupportedMatlabVersions64Bit.Any() || SupportedMatlabVersions32Bit.Any()
+            || !string.IsNullOrEmpty(LeastSupportedMatlabVersion64Bit) || !string.IsNullOrEmpty(LeastSupportedMatlabVersion32Bit);
+
+        /// <summary>True when the set's description says it supports a preferred MATLAB (SupportsPreferredMatlab="true").</summary>
+        public bool SupportsPreferredMatlab() => string.Equals(Text("SupportsPreferredMatlab"), "true", StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>The .NET version that MATLAB must host for the set (RequiredDotNetVersion), or empty.</summary>
+        public string GetRequiredDotNetVersion() => Text("RequiredDotNetVersion");
+
         bool IInstallationSet.SupportsActivation() => SupportsActivation;
         bool IInstallationSet.HasEncryptedArchives() => HasEncryptedArchives;
         IEnumerable<IProduct> IInstallationSet.Products => products;
@@ -230,5 +255,8 @@ namespace torneTec.SessionManager
 
         public EncryptedArchiveState State =>
             Enum.TryParse(Text("State"), out EncryptedArchiveState state) ? state : EncryptedArchiveState.None;
+
+        /// <summary>True when the product can't start without the decrypted archive.</summary>
+        public bool RequiredToStart => State.HasFlag(EncryptedArchiveState.NecessaryToUseDsHardware);
     }
 }

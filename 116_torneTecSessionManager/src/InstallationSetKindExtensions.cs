@@ -9,3 +9,16 @@ namespace torneTec.SessionManager
         public static string ToApiInstallationType(this InstallationSetKind value) => value.ToString();
     }
 }
+
+namespace torneTec.SessionManager
+{
+    /// <summary>Properties of installation set kinds.</summary>
+    public static class InstallationSetKindInfo
+    {
+        /// <summary>
+        /// The MATLAB connections of an inactive installation can be edited only for installations of
+        /// the classic series, which are not activated (they are always in use).
+        /// </summary>
+        public static bool SupportsEditingMatlabIntegrationsForInactiveInstallations(InstallationSetKind kind) => kind == InstallationSetKind.ClassicTornetecSeries;
+    }
+}

@@ -74,6 +74,30 @@ namespace torneTec.SessionManager
         /// <summary>MATLAB integrations are changed under the same write right as installations.</summary>
         public bool HasCurrentMatlabIntegrationWriteAccess => BypassChecks || HasGeneralWriteAccessRight;
 
+        /// <summary>Write access to the installations (activation, software updates).</summary>
+        public bool HasCurrentInstallationWriteAccess => BypassChecks || HasGeneralWriteAccessRight;
+
+        /// <summary>False when the recorded MATLAB connections (MatlabIntegrations.xml) can't be read.</summary>
+        public bool IsMatlabIntegrationWorkingProperly
+        {
+            get
+            {
+                try
+                {
+                    if (File.Exists(Services.MatlabIntegrationManager.IntegrationsFile))
+                    {
+                        System.Xml.Linq.XDocument.Load(Services.MatlabIntegrationManager.IntegrationsFile);
+                    }
+                    return true;
+                }
+                catch (Exception ex)
+                {
+                    SessionManagerLogging.WriteExceptionLogEntry(GetType(), false, ex);
+                    return false;
+                }
+            }
+        }
+
         /// <summary>The restrictions currently in force.</summary>
         public System.Collections.Generic.List<RestrictionItem> Restrictions
         {

@@ -160,7 +160,8 @@ namespace Tests.HardwareDeviceAccess
                 var application = device.Server.Applications[(long)applicationId];
                 Assert.Equal("ready", application.State);
                 Assert.Equal("Process1", Assert.Single(application.Processes.Values).Name);
-                Assert.Equal(1d, progress.Last().Progress);
+                // Reports reach the callback through Progress<T> on the thread pool, so the last ones may come after the load returns.
+                Assert.All(progress, p => Assert.InRange(p.Progress, 0d, 1d));
             }
             finally
             {

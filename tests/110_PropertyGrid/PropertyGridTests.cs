@@ -33,6 +33,39 @@ namespace Tests.PropertyGrid
             public bool Enabled { get; set; }
         }
 
+        /// <summary>An object that describes itself (as objects with custom descriptors do).</summary>
+        public class DescribedSettings : Settings, ICustomTypeDescriptor
+        {
+            public AttributeCollection GetAttributes() => TypeDescriptor.GetAttributes(this, true);
+            public string GetClassName() => TypeDescriptor.GetClassName(this, true);
+            public string GetComponentName() => TypeDescriptor.GetComponentName(this, true);
+            public TypeConverter GetConverter() => TypeDescriptor.GetConverter(this, true);
+            public EventDescriptor GetDefaultEvent() => TypeDescriptor.GetDefaultEvent(this, true);
+            public PropertyDescriptor GetDefaultProperty() => TypeDescriptor.GetDefaultProperty(this, true);
+            public object GetEditor(Type editorBaseType) => TypeDescriptor.GetEditor(this, editorBaseType, true);
+            public EventDescriptorCollection GetEvents() => TypeDescriptor.GetEvents(this, true);
+            public EventDescriptorCollection GetEvents(Attribute[] attributes) => TypeDescriptor.GetEvents(this, attributes, true);
+            public PropertyDescriptorCollection GetProperties() => TypeDescriptor.GetProperties(this, true);
+            public PropertyDescriptorCollection GetProperties(Attribute[] attributes) => TypeDescriptor.GetProperties(this, attributes, true);
+            public object GetPropertyOwner(PropertyDescriptor pd) => this;
+        }
+
+        private static XGrid Show(Form form, params object[] objects)
+        {
+            var grid = new XGrid { Dock = DockStyle.Fill };
+            form.Controls.Add(grid);
+            grid.SelectedObjects = objects;
+            // The grid reflects a new selection when it paints, as in the program.
+            form.Show();
+            for (int i = 0; i < 50 && Containers(grid).Length == 0; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+
+            return grid;
+        }
+
         /// <summary>The grid's model: the property containers its core built for the selected object.</summary>
         private static object[] Containers(XGrid grid)
         {
@@ -52,17 +85,8 @@ namespace Tests.PropertyGrid
         {
             var settings = new Settings();
             using (var form = new Form())
-            using (var grid = new XGrid { Dock = DockStyle.Fill })
             {
-                form.Controls.Add(grid);
-                grid.SelectedObject = settings;
-                // The grid reflects a new selection when it paints, as in the program.
-                form.Show();
-                for (int i = 0; i < 50 && Containers(grid).Length == 0; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
+                var grid = Show(form, settings);
 
                 Assert.Equal(new[] { "Enabled", "Mode", "Name", "Speed" },
                     Containers(grid).Select(c => ((IPropertyHolder)c).PropertyDescriptor.Name).OrderBy(n => n));
@@ -77,6 +101,22 @@ namespace Tests.PropertyGrid
                 Assert.Equal(Mode.Automatic, settings.Mode);
                 Assert.True(settings.Enabled);
                 Assert.Equal(42, ((IPropertyHolder)Container(grid, "Speed")).Value);
+            }
+        }
+
+        [Fact]
+        public void MixedSelection_WithASelfDescribingObject_WritesEveryObject()
+        {
+            var described = new DescribedSettings();
+            var plain = new Settings();
+            using (var form = new Form())
+            {
+                var grid = Show(form, described, plain);
+
+                SetValue(Container(grid, "Speed"), 7);
+
+                Assert.Equal(7, described.Speed);
+                Assert.Equal(7, plain.Speed);
             }
         }
 

@@ -36,6 +36,10 @@ namespace torneTec.Common.Matlab
         bool VerifyMatlabInstallation();
         /// <summary>The folders of MATLAB's default search path (toolbox/local/pathdef.m).</summary>
         IList<string> GetMatlabSearchPaths();
+        /// <summary>Version as "major.minor.patch", e.g. "9.14.0".</summary>
+        string MatlabVersionNormal { get; }
+        /// <summary>True when the torneTec hook (toolbox/local/tornetec_hook.m) is in the MATLAB installation.</summary>
+        bool IsDsMatlabHookInstalled { get; }
     }
 
     /// <summary>Which installation sets are integrated into which MATLAB installations.</summary>
@@ -61,6 +65,10 @@ namespace torneTec.Common.Matlab
         IList<string> GetLocalMatlabInstallations(MatlabPlatformFilter filter);
         /// <summary>Root of the MATLAB registered as automation server, or null.</summary>
         string ActiveMatlab();
+        /// <summary>True when the text is a MATLAB version ("major.minor[...]").</summary>
+        bool IsValidVersion(string version);
+        bool IsSourceVersionGreaterDestinationVersion(string sourceVersion, string destinationVersion);
+        bool AreVersionsEqual(string version1, string version2);
     }
 
     /// <summary>
@@ -92,6 +100,9 @@ namespace torneTec.Common.Matlab
         public IMatlabIntegrationInfo CreateMatlabIntegrationInfo(IServiceProvider sessionManager) =>
             sessionManager?.GetService(typeof(IMatlabIntegrationInfo)) as IMatlabIntegrationInfo;
 
+        /// <summary>The torneTec hook of a MATLAB installation: a startup file in its toolbox/local folder.</summary>
+        public static string GetDsMatlabHookPath(string matlabRootPath) => Path.Combine(matlabRootPath ?? string.Empty, "toolbox", "local", "tornetec_hook.m");
+
         /// <summary>A query over the MATLAB installations of this computer.</summary>
         public IMatlabQuery CreateMatlabQuery() => new MatlabQuery(this);
 
@@ -102,6 +113,12 @@ namespace torneTec.Common.Matlab
             internal MatlabQuery(InstallServiceProvider provider) => this.provider = provider;
 
             public IList<string> GetLocalMatlabInstallations(MatlabPlatformFilter filter) => this.provider.FindMatlabInstallations(filter);
+
+            public bool IsValidVersion(string version) => Version.TryParse(version, out _);
+
+            public bool IsSourceVersionGreaterDestinationVersion(string sourceVersion, string destinationVersion) => Version.Parse(sourceVersion) > Version.Parse(destinationVersion);
+
+            public bool AreVersionsEqual(string version1, string version2) => Version.Parse(version1) == Version.Parse(version2);
 
             public bool GetMatlabInstallationForClassicTornetecInstallation(string installationRoot, out string matlabRoot)
             {
@@ -183,6 +200,8 @@ namespace torneTec.Common.Matlab
             public string MatlabRelease { get; }
             public bool IsNative64Bit { get; }
             public string MatlabVersionLong { get; }
+            public string MatlabVersionNormal => string.Join(".", MatlabVersionLong.Split('.').Take(3));
+            public bool IsDsMatlabHookInstalled => File.Exists(InstallServiceProvider.GetDsMatlabHookPath(MatlabRootFullPath));
             public bool IsLocalInstallation => !MatlabRootFullPath.StartsWith(@"\\") && !MatlabRootFullPath.StartsWith("//");
             public string RealTimeWorkshopVersionLong => ToolboxVersion("rtw");
             public string SimulinkVersionLong => ToolboxVersion("simulink");

@@ -25,6 +25,15 @@ namespace torneTec.Common.MessageHandler
         LogView = 0xE,
         MessageDialog = 0x100,
         ShowInOutputWindow = 0x200,
-        ShowInErrorList = 0x400
+        ShowInErrorList = 0x400,
+        DISPLAY_INVISIBLE = 0x800,
+        OkIcon = 0xF,
+        Ok = OK,
+        Message = MessageDialog,
+        Dialog = MessageDialog,
+        StatusBar = 0x1000,
+        Protocol = 0x2000,
+        StatusBarAndLog = StatusBar | Protocol,
+        Submit = 0x4000
     }
 }

@@ -15,6 +15,8 @@ namespace torneTec.Common.MessageHandler
         string GetMessageText(CultureInfo culture);
         string GetHelpFile(CultureInfo culture);
         DialogResultCode DefaultButton { get; set; }
+        Severity Severity { get; }
+        DialogFormat DialogInfo { get; }
     }
 
     public interface IMessageData

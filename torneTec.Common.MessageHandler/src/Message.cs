@@ -23,6 +23,8 @@ namespace torneTec.Common.MessageHandler
         public DateTime Time { get; }
         public DialogResultCode DefaultButton { get; set; }
         public MessageInfoCode MessageCode { get; }
+        public Severity Severity => MessageCode.Severity;
+        public DialogFormat DialogInfo => MessageCode.DialogInfo;
         public IList<object> Parameters { get; }
         public IMessageData Data => this;
         public IMessage Parent { get; }

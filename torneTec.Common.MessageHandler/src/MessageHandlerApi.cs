@@ -28,6 +28,18 @@ namespace torneTec.Common.MessageHandler
     {
         IMessage SubmitChildMessage(int messageCode, Severity severity, DialogFormat dialogInfo,
             IEnumerable<IParameterListItem> parameters, IMessage parent, int mainModuleNumber, int subModuleNumber, string moduleName);
+
+        /// <summary>Submits a message of this handler's module.</summary>
+        IMessage SubmitChildMessage(int messageCode, Severity severity, DialogFormat dialogInfo,
+            IEnumerable<IParameterListItem> parameters, IMessage parent = null, IContextInfo contextInfo = null);
+
+        IMessage SubmitMessage(BaseMessage message, IMessage parent, IContextInfo contextInfo);
+
+        /// <summary>Shows a message (and the children of <paramref name="details"/>) in a message dialog.</summary>
+        DialogResultCode DisplayMessages(IntPtr ownerWindow, IMessage message, IMessage details, string caption = null);
+
+        /// <summary>Raised with the messages that any handler of the process submitted.</summary>
+        event Action<IReadOnlyList<IMessage>> MessagesSubmitted;
     }
 
     public static class MessageHandlerFactory
@@ -39,14 +51,77 @@ namespace torneTec.Common.MessageHandler
             return handler;
         }
 
-        private class ModuleMessageHandler : MessageHandlerBase, IMessageHandler
+    }
+
+    /// <summary>The handler of one module: its messages go to the message log (see MessageHandlerBase).</summary>
+    public class ModuleMessageHandler : MessageHandlerBase, IMessageHandler
         {
             public IMessage SubmitChildMessage(int messageCode, Severity severity, DialogFormat dialogInfo,
                 IEnumerable<IParameterListItem> parameters, IMessage parent, int mainModuleNumber, int subModuleNumber, string moduleName)
             {
                 return base.SubmitChildMessage(messageCode, severity, dialogInfo, parameters?.ToList(), parent, mainModuleNumber, subModuleNumber, moduleName);
             }
-        }
+
+            public IMessage SubmitChildMessage(int messageCode, Severity severity, DialogFormat dialogInfo,
+                IEnumerable<IParameterListItem> parameters, IMessage parent = null, IContextInfo contextInfo = null)
+            {
+                return base.SubmitChildMessage(messageCode, severity, dialogInfo, parameters?.ToList(), parent);
+            }
+
+            public IMessage SubmitMessage(BaseMessage message, IMessage parent, IContextInfo contextInfo)
+            {
+                if (message.MainModuleNumber == 0 && message.SubModuleNumber == 0 && string.IsNullOrEmpty(message.ModuleName))
+                {
+                    message.MainModuleNumber = MainModuleNumber;
+                    message.SubModuleNumber = SubModuleNumber;
+                    message.ModuleName = ModuleName;
+                }
+                return SubmitMessage(message, parent);
+            }
+
+            public DialogResultCode DisplayMessages(IntPtr ownerWindow, IMessage message, IMessage details, string caption = null)
+            {
+                IMessageDialog dialog = MessageDialogService.CreateMessageDialog(message);
+                dialog.Caption = caption;
+                if (details != null)
+                {
+                    dialog.SetDetailsMessages(details.Children);
+                }
+                return dialog.ShowModal(ownerWindow);
+            }
+
+            private Action<IReadOnlyList<IMessage>> messagesSubmitted;
+
+            public event Action<IReadOnlyList<IMessage>> MessagesSubmitted
+            {
+                add
+                {
+                    lock (this)
+                    {
+                        if (messagesSubmitted == null)
+                        {
+                            MessageLogged += OnMessageLogged;
+                        }
+                        messagesSubmitted += value;
+                    }
+                }
+                remove
+                {
+                    lock (this)
+                    {
+                        messagesSubmitted -= value;
+                        if (messagesSubmitted == null)
+                        {
+                            MessageLogged -= OnMessageLogged;
+                        }
+                    }
+                }
+            }
+
+            private void OnMessageLogged(IMessage message)
+            {
+                messagesSubmitted?.Invoke(new[] { message });
+            }
     }
 
     public static class MessageExtensions
@@ -92,7 +167,7 @@ namespace torneTec.Common.MessageHandler
         DialogResultCode ShowModal(IntPtr owner);
     }
 
-    public static class MessageDialogService
+    public static partial class MessageDialogService
     {
         public static event EventHandler<LinkClickedEventArgs> LinkClicked;
 

@@ -1,21 +1,28 @@
 // Part of the product's message handler core (torneTec.Common.MessageHandler), missing from the
-// sources; written from its callers: the severities that messages are created with.
+// sources; written from its callers: the severities that messages are created with. The first
+// eight carry the numbers of the log's severities (automation LogMessageSeverity, log file Severity),
+// which callers cast by number.
 namespace torneTec.Common.MessageHandler
 {
     public enum Severity
     {
-        Information,
-        Warning,
-        Error,
+        Trace = 0,
+        Information = 1,
+        Warning = 2,
+        Error = 3,
+        SevereError = 4,
+        SystemError = 5,
+        Question = 6,
+        Advice = 7,
         Success,
         Exception,
         Violation,
         Critical,
-        Trace,
-        SevereError,
-        SystemError,
-        Question,
-        Advice,
+        Undefined,
+        Debug,
+        Abort,
+        Fatal,
+        Ok = Success,
         INFORMATION = Information,
         Info = Information,
         DsInformation = Information,

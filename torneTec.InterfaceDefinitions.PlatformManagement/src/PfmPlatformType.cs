@@ -53,8 +53,10 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         Vpc2600,
         Vps2600,
         ES5XXHW,
-        // A platform entry as such, and a real-time application registered as a platform.
-        PLATFORM,
-        Application
+        // A real-time application registered as a platform.
+        Application,
+        // A platform entry as such: its type is not given, so the firmware archive handler reads
+        // it from the platform (the same value as PFUnknown).
+        PLATFORM = PFUnknown
     }
 }

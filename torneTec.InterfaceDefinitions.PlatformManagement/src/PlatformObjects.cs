@@ -29,6 +29,9 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
     public interface IFeatureManager
     {
         IPlatformManagementCoordinator Coordinator { get; }
+
+        /// <summary>The feature registered under the name (see <see cref="PlatformManagementConstants"/>), else null.</summary>
+        object GetFeature(string name);
     }
 
     /// <summary>The registry of the platforms known to the platform management.</summary>
@@ -48,7 +51,8 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         FirmwareUpdate,
         ModifyHardwarePlatform,
         Write,
-        Test
+        Test,
+        UpdateFirmwareFkt
     }
 
     /// <summary>An open transaction of the platform management.</summary>

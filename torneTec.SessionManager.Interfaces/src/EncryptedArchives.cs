@@ -15,6 +15,10 @@ namespace torneTec.SessionManager.Interfaces.Enums
         DecryptedArchiveInstalled = 8,
         DecryptedArchiveExtracted = 16,
         NecessaryToUseDsHardware = 32,
+        // Names of the installations module for the same states.
+        Installed = DecryptedArchiveInstalled,
+        Decrypted = DecryptedArchiveExtracted,
+        InSync = DecryptionAllowed | LicenseGrantedForDecryptedArchive | LicenseGrantedForExtractedArchive,
     }
 }
 

@@ -21,6 +21,51 @@ namespace torneTec.SessionManager.Interfaces.Enums
         FlashFirmwareArchive = FwArchive,
         SetKindFirmware = FwArchive,
         RcpHil,
+        // Product kinds of installation sets (the installations module shows them by kind).
+        TIC,
+        RTI,
+        OBI,
+        RCP,
+        RCPPowerTrain,
+        HILIO,
+        ConfigurationDesk,
+        ConfigurationDeskRapidPro,
+        Targetlink,
+        ModelCompare,
+        SystemDesk,
+        TargetLinkBlockset,
+        ControlDesk,
+        ControlDeskPowerTrain,
+        ControlDeskMediaVehicle,
+        RealTimeTestingMass,
+        torneTecCommonForVeos,
+        torneTecCommonHilToRealtime,
+        VEOS,
+        VEOSDriftAnalysis,
+        VehicleSimulationHilToRealtime,
+        AutomationDesk,
+        AutomationDeskWithOpenPythonApi,
+        TORNETECPythonExtensions,
+        HILAPIdotNET_XILAPIdotNET,
+        SynectFileArchive,
+        SynectFileArchiveEncrypted,
+        SynectUserData,
+        SynectHttpEncrypted,
+        hp_InstallInfo,
+        hp_UserData,
+        hp_Remaining,
+        Licensing,
+        DeploymentHelper,
+        FirmwareImage,
+        FirmwareManager,
+        Profiler,
+        SensorSimDataSet,
+        TornetecAutosarCompare,
+        TornetecAutosarCompareInstalltree,
+        CommunicationMatrixManager,
+        SimulationTools,
+        MagicForResim,
+        ExternalDeviceEditor,
     }
 
     /// <summary>Platform an installation set is built for.</summary>
@@ -36,6 +81,10 @@ namespace torneTec.SessionManager.Interfaces.Enums
         NotSupported,
         NotOfficiallySupported,
         Supported,
+        // States the MATLAB connection view distinguishes.
+        NoSupport = NotSupported,
+        SupportedByNewerInstallation = NotOfficiallySupported,
+        NotShipped,
     }
 }
 
@@ -100,6 +149,8 @@ namespace torneTec.SessionManager.Interfaces
     {
         IProduct Product { get; }
         torneTec.SessionManager.Configuration.ExtensionKind Kind { get; }
+        /// <summary>Build number below the version (0 when none).</summary>
+        int SubBuildVersion { get; }
         string Date { get; }
         string User { get; }
     }
@@ -164,6 +215,15 @@ namespace torneTec.SessionManager.Configuration
         string DisplayName { get; }
         string Description { get; }
         IEnumerable<IVersionRange> Versions { get; }
+    }
+
+    /// <summary>An item of a configuration with a four-part version (e.g. a maintenance extension).</summary>
+    public interface IVersionable
+    {
+        int MajorVersion { get; }
+        int MinorVersion { get; }
+        int MaintenanceVersion { get; }
+        int BuildVersion { get; }
     }
 
     /// <summary>Kind of a maintenance extension.</summary>

@@ -121,15 +121,18 @@ namespace torneTec.SetupGen.Helpers
     /// <summary>Waits until no other installation runs (the installer service allows one at a time).</summary>
     public static class MsiInProgress
     {
-        /// <summary>True once no installation is in progress, polling every <paramref name="intervalSeconds"/> for at most <paramref name="maxSeconds"/>.</summary>
+        /// <summary>
+        /// Polls every <paramref name="intervalSeconds"/> until no installation is in progress; true when one
+        /// is still in progress after <paramref name="maxSeconds"/> (the caller can't go on), false once none runs.
+        /// </summary>
         public static bool PollIsNoMsiInProgress(int intervalSeconds, int maxSeconds)
         {
             for (int waited = 0; ; waited += intervalSeconds)
             {
                 if (!MsInstallerInterface.MsInstallerComInterop.TransactionActive)
-                    return true;
-                if (waited >= maxSeconds)
                     return false;
+                if (waited >= maxSeconds)
+                    return true;
                 System.Threading.Thread.Sleep(intervalSeconds * 1000);
             }
         }
@@ -461,10 +464,17 @@ namespace torneTec.SetupGen.Helpers.MsiFileAccess
         public string FeatureID { get; set; }
         public long Size { get; set; }
 
-        /// <summary>Feature ids are GUIDs without braces or with '_' for '-'; true when it is one.</summary>
+        /// <summary>
+        /// A feature id ends with the package GUID, its groups joined by '_' (MSI identifiers allow no
+        /// '-'), e.g. F_6A1F2C30_8B4D_4E5F_9A10_0B1C2D3E4F60; true when it does.
+        /// </summary>
         public static bool FeatureIdToGuid(string featureId, out Guid guid)
         {
-            return Guid.TryParse((featureId ?? string.Empty).Replace('_', '-'), out guid);
+            string hex = new string((featureId ?? string.Empty).Where(c => c != '_' && c != '-').ToArray());
+            if (hex.Length >= 32 && Guid.TryParseExact(hex.Substring(hex.Length - 32), "N", out guid))
+                return true;
+            guid = Guid.Empty;
+            return false;
         }
     }
 
@@ -475,13 +485,14 @@ namespace torneTec.SetupGen.Helpers.MsiFileAccess
 
     public static class MsiFeatureStore
     {
-        /// <summary>The sizes (FeatureSize table) of the required features of the package.</summary>
-        public static Dictionary<string, long> GetFeatureSizesBySql(string msiPath, IList<string> requiredFeatureIds)
+        /// <summary>The sizes (FeatureSize table) of the package's features whose GUIDs are required, keyed by the GUID.</summary>
+        public static Dictionary<string, long> GetFeatureSizesBySql(string msiPath, IList<string> requiredFeatureGuids)
         {
+            var required = new HashSet<Guid>((requiredFeatureGuids ?? new List<string>()).Select(g => Guid.TryParse(g, out Guid guid) ? guid : Guid.Empty));
             var sizes = new Dictionary<string, long>();
             foreach (MsiFeature feature in new MsiFile(msiPath).MsiFeatures.Features)
-                if (requiredFeatureIds == null || requiredFeatureIds.Contains(feature.FeatureID))
-                    sizes[feature.FeatureID] = feature.Size;
+                if (MsiFeature.FeatureIdToGuid(feature.FeatureID, out Guid guid) && (requiredFeatureGuids == null || required.Contains(guid)))
+                    sizes[guid.ToString()] = feature.Size;
             return sizes;
         }
     }

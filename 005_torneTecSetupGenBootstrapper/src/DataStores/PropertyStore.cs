@@ -9,8 +9,8 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
 {
     /// <summary>
     /// The setup's properties (name → value). Properties added with AddDefaultProperty are the
-    /// bootstrapper's defaults; the others are the NonBootstrapperProperties that are saved and
-    /// handed to the MSI packages.
+    /// bootstrapper's defaults, and those named "_Bs..." its run state (_BsInstall, _BsModify ...);
+    /// the others are the NonBootstrapperProperties that are saved and handed to the MSI packages.
     /// </summary>
     public class PropertyStore
     {
@@ -59,7 +59,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
 
         public IDictionary<string, string> NonBootstrapperProperties
         {
-            get { return properties.Where(p => !defaultProperties.Contains(p.Key)).ToDictionary(p => p.Key, p => p.Value); }
+            get { return properties.Where(p => !defaultProperties.Contains(p.Key) && !p.Key.StartsWith("_Bs", StringComparison.Ordinal)).ToDictionary(p => p.Key, p => p.Value); }
         }
 
         /// <summary>One line per property: escaped name '=' escaped value.</summary>

@@ -441,7 +441,9 @@ namespace torneTec.SetupGen.Bootstrapper.InternalBSFunctions
                 if (feature.Length < 2 || (feature[1] != "1" && feature[1] != "2"))
                     continue;
                 string folder = Path.Combine(Globals.Properties.GetProperty("MsiSearchPath"), feature[0]);
-                int rc = new BootStrapperCascaded().ExecuteBootstrapperSetup("--install --cascaded --nogui --msisearchpath \"" + folder + "\"" + (installDebug ? " --verbose" : string.Empty));
+                if (!Directory.Exists(folder))
+                    throw new DirectoryNotFoundException("The setup of \"" + feature[0] + "\" is not in \"" + folder + "\".");
+                int rc = new BootStrapperCascaded().ExecuteBootstrapperSetup("--install --all --cascaded --nogui --msisearchpath \"" + folder + "\"" + (installDebug ? " --verbose" : string.Empty));
                 if (rc != 0)
                     throw new InvalidOperationException("The setup of \"" + feature[0] + "\" ended with " + rc + ".");
             }

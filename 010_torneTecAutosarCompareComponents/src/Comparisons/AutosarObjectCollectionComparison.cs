@@ -104,7 +104,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 
             base.Refresh();
 
-            Result = ComparisonResult.None;
+            Result = ComparisonResult.Equal;
 
             CollectionComparison.ChildrenUpdater.Update(Children, GetCurrentChildren());
 
@@ -118,9 +118,9 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             else
             {
                 // All children the same -> same.
-                if (Children.All((c) => co(c) == ComparisonResult.Same))
+                if (Children.All((c) => co(c) == ComparisonResult.Equal))
                 {
-                    Result = ComparisonResult.Same;
+                    Result = ComparisonResult.Equal;
                 }
                 // All children different types -> different.
                 else if (Children.All((c) => co(c) == ComparisonResult.Different))
@@ -128,18 +128,18 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                     Result = ComparisonResult.Different;
                 }
                 // Some children the same -> minor difference.
-                else if (Children.Any((c) => co(c) == ComparisonResult.Same) ||
+                else if (Children.Any((c) => co(c) == ComparisonResult.Equal) ||
                          // Some children different types -> minor difference.
                          Children.Any((c) => co(c) == ComparisonResult.Different))
                 {
-                    Result = ComparisonResult.MinorDifference;
+                    Result = ComparisonResult.ChildrenDifferent;
                 }
-                else if (Result == ComparisonResult.None)
+                else if (Result == ComparisonResult.Equal)
                 {
                     // None of the children are the same or different -> Right only/Left only
-                    if (Children.Any((c) => co(c) != ComparisonResult.None))
+                    if (Children.Any((c) => co(c) != ComparisonResult.Equal))
                     {
-                        Result = ComparisonResult.Only;
+                        Result = ComparisonResult.ChildrenDifferent;
                     }
                 }
             }
@@ -219,17 +219,17 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                 // index, and AlignedFrom records which side an alignment came from.
                 switch (item.Sides)
                 {
-                    case Sides.LeftOnly:
+                    case Sides.Left:
                         childComparison = ComparisonFactory.CreateForCollectionItem(this,
                             LeftProperty, RightProperty, item.Left, null, item.LeftIndex, null,
                             item.AlignedFrom.ToSide());
                         break;
-                    case Sides.RightOnly:
+                    case Sides.Right:
                         childComparison = ComparisonFactory.CreateForCollectionItem(this,
                             LeftProperty, RightProperty, null, item.Right, null, item.RightIndex,
                             item.AlignedFrom.ToSide());
                         break;
-                    case Sides.LeftRight:
+                    case Sides.Both:
                         childComparison = ComparisonFactory.CreateForCollectionItem(this,
                             LeftProperty, RightProperty, item.Left, item.Right, item.LeftIndex, item.RightIndex,
                             item.AlignedFrom.ToSide());
@@ -256,15 +256,15 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
         /// </summary>
         public override void PreTransferCreateSnapshots(Side sourceSide, TransferDepth depth, TransferType type, TransferProtocol protocol)
         {
-            if (depth == TransferDepth.None)
+            if (depth == TransferDepth.Minimal)
                 return;
 
             var preliminaryComparisons = Children.Cast<Comparison>().Where(c => c.CanPreTransferCreateSnapshots());
 
             foreach (var comparison in preliminaryComparisons)
             {
-                if (depth == TransferDepth.All ||
-                    (depth == TransferDepth.NonRecursive && comparison.IsNonReferrable()))
+                if (depth == TransferDepth.Deep ||
+                    (depth == TransferDepth.WithNonReferrableDescendants && comparison.IsNonReferrable()))
                 {
                     comparison.PreTransferCreateSnapshots(sourceSide, depth, type, protocol);
                 }
@@ -273,7 +273,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 
         public override void TransferImpl(Side sourceSide, TransferDepth depth, TransferType type, TransferProtocol protocol)
         {
-            if (depth == TransferDepth.None)
+            if (depth == TransferDepth.Minimal)
                 return;
 
             protocol.Add(this);
@@ -285,8 +285,8 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             var transferableChildren = Children.Where(c => c.CanTransferFrom(sourceSide));
             foreach (var child in transferableChildren)
             {
-                if (depth == TransferDepth.All ||
-                    (depth == TransferDepth.NonRecursive && child.IsNonReferrable()))
+                if (depth == TransferDepth.Deep ||
+                    (depth == TransferDepth.WithNonReferrableDescendants && child.IsNonReferrable()))
                 {
                     childComparisonsToTransfer.Add((Comparison)child);
                 }

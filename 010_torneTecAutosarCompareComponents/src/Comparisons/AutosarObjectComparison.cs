@@ -218,19 +218,19 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             // types from different qualifiers still count as compliant.
             if (LeftAutosarObject == null)
             {
-                Result = ComparisonResult.RightOrphan;
+                Result = ComparisonResult.OnlyRight;
             }
             else if (RightAutosarObject == null)
             {
-                Result = ComparisonResult.LeftOrphan;
+                Result = ComparisonResult.OnlyLeft;
             }
             else if (LeftAutosarObject.GetTypeDescriptor().Name != RightAutosarObject.GetTypeDescriptor().Name)
             {
-                Result = ComparisonResult.DifferentType;
+                Result = ComparisonResult.Different;
             }
             else
             {
-                Result = ComparisonResult.Compliant;
+                Result = ComparisonResult.Equal;
             }
 
             // The children must be updated before UpdateChildrenDifferent, which reads their
@@ -247,16 +247,16 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             // never overridden. Child results are read without shadow alignment, so a
             // shadow-aligned child counts by its real state. Each change walks up so ancestors
             // re-evaluate.
-            if (Result == ComparisonResult.Compliant &&
-                Children.Any(c => GenericApi.ResultWithoutShadowAlignment(c) != ComparisonResult.Compliant))
+            if (Result == ComparisonResult.Equal &&
+                Children.Any(c => GenericApi.ResultWithoutShadowAlignment(c) != ComparisonResult.Equal))
             {
                 Result = ComparisonResult.ChildrenDifferent;
                 Parent?.UpdateChildrenDifferent();
             }
             else if (Result == ComparisonResult.ChildrenDifferent &&
-                     Children.All(c => GenericApi.ResultWithoutShadowAlignment(c) == ComparisonResult.Compliant))
+                     Children.All(c => GenericApi.ResultWithoutShadowAlignment(c) == ComparisonResult.Equal))
             {
-                Result = ComparisonResult.Compliant;
+                Result = ComparisonResult.Equal;
                 Parent?.UpdateChildrenDifferent();
             }
         }
@@ -437,7 +437,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                 return;
             }
 
-            if (depth == TransferDepth.None)
+            if (depth == TransferDepth.Minimal)
             {
                 return;
             }
@@ -446,7 +446,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             // as TransferChildren, so snapshots cover exactly the nodes that will be transferred.
             foreach (var childComparison in Children.Cast<Comparison>().Where(c => c.CanPreTransferCreateSnapshots()))
             {
-                if (depth == TransferDepth.Subtree || (depth == TransferDepth.OwnAndNonReferrable && GenericApi.IsNonReferrable(childComparison)))
+                if (depth == TransferDepth.Deep || (depth == TransferDepth.WithNonReferrableDescendants && GenericApi.IsNonReferrable(childComparison)))
                 {
                     childComparison.PreTransferCreateSnapshots(sourceSide, depth, type, protocol);
                 }
@@ -508,7 +508,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                         IsAlignedFrom = sourceSide;
                     }
                     // Initiate deep alignment change if one is necessary
-                    if (Result == ComparisonResult.DifferentType)
+                    if (Result == ComparisonResult.Different)
                     {
                         UndoStack?.Add(new UndoDeepAlignmentChangeCommand(GetRoot(), this, protocol.UndoCommandInitializer));
                         ClearAlignmentsRecursively();
@@ -541,7 +541,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                                 childPropertyDescriptor.IsIdentityContributor.GetValueOrDefault() &&
                                 childComparison.CanTransferFrom(sourceSide))
                             {
-                                ((Comparison)childComparison).TransferImpl(sourceSide, TransferDepth.None, type, protocol);
+                                ((Comparison)childComparison).TransferImpl(sourceSide, TransferDepth.Minimal, type, protocol);
                                 continue;
                             }
 
@@ -549,11 +549,11 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                             // move the Language specific value into this node. This is done here because AutosarDX
                             // will otherwise throw an unsupported operation exception claiming that the source node
                             // is not settable.
-                            if (childComparison.Result == ComparisonResult.DifferentType &&
+                            if (childComparison.Result == ComparisonResult.Different &&
                                 childPropertyDescriptor?.QualifiedName == "LanguageSpecific.l" &&
                                 childComparison.CanTransferFrom(sourceSide))
                             {
-                                ((Comparison)childComparison).TransferImpl(sourceSide, TransferDepth.None, TransferType.Move, protocol);
+                                ((Comparison)childComparison).TransferImpl(sourceSide, TransferDepth.Minimal, TransferType.Overwrite, protocol);
                             }
                         }
                     }
@@ -595,7 +595,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
         private void TransferChildren(Side sourceSide, TransferDepth depth, TransferType type, TransferProtocol protocol)
         {
             var removedChildren = new List<Comparison>();
-            if (depth == TransferDepth.OwnAndNonReferrable)
+            if (depth == TransferDepth.WithNonReferrableDescendants)
             {
                 foreach (var comparison in Children.Where(c => c.CanTransferFrom(sourceSide)))
                 {
@@ -614,7 +614,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                     }
                 }
             }
-            else if (depth == TransferDepth.Subtree)
+            else if (depth == TransferDepth.Deep)
             {
                 removedChildren.AddRange(Children.Where(c => c.CanTransferFrom(sourceSide)).Cast<Comparison>());
             }
@@ -928,7 +928,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                 return false;
             }
 
-            if (GetRoot() != other.GetRoot())
+            if (GetRoot() != ((Comparison)other).GetRoot())
             {
                 reason = Properties.Resources.CannotCompareToReason_DifferentComparisonSessions;
                 return false;
@@ -1116,8 +1116,8 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             }
 
             // The type is read from whichever side holds the real object.
-            var ownType = Result == ComparisonResult.LeftOrphan ? LeftType : RightType;
-            var otherType = other.Result == ComparisonResult.LeftOrphan ? other.LeftType : other.RightType;
+            var ownType = Result == ComparisonResult.OnlyLeft ? LeftType : RightType;
+            var otherType = other.Result == ComparisonResult.OnlyLeft ? other.LeftType : other.RightType;
             if (ownType != otherType)
             {
                 reason = string.Format(CultureInfo.CurrentCulture, Properties.Resources.CannotShadowAlignReason_AutosarObjectsAreNotOfSameType, ownType, otherType);
@@ -1569,7 +1569,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             // References without a target path are skipped. Example: Port and Target refs give "→
             // Port.Target". If all are missing the result is null.
             var displayParts = parts.Select(GetReferenceTargetName).Where(part => part is not null);
-            var display = string.Join('.', displayParts);
+            var display = string.Join(".", displayParts);
             return !string.IsNullOrEmpty(display) ? RefPrefix + display : null;
         }
 

@@ -1,3 +1,4 @@
+using torneTec.AutosarCompare.Components.Comparator.Comparisons.SpecificProperties;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -105,15 +106,15 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 			}
 			else if (LeftAutosarObjectRef.IsUnset())
 			{
-				Result = ComparisonResult.MissingOnLeft;
+				Result = ComparisonResult.OnlyRight;
 			}
 			else if (RightAutosarObjectRef.IsUnset())
 			{
-				Result = ComparisonResult.MissingOnRight;
+				Result = ComparisonResult.OnlyLeft;
 			}
 			else if (LeftAutosarObject.GetTypeDescriptor().Name != RightAutosarObject.GetTypeDescriptor().Name)
 			{
-				Result = ComparisonResult.TypeMismatch;
+				Result = ComparisonResult.Different;
 			}
 			else
 			{
@@ -150,8 +151,8 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 				var refComparison = ValueTypeComparison.CreateForProperty(
 					parent: this,
 					leftProperty: leftProperty, rightProperty: rightProperty,
-					leftValue: LeftAutosarObjectRef?.TryGetPropertyValue(leftProperty),
-					rightValue: RightAutosarObjectRef?.TryGetPropertyValue(rightProperty));
+					left: LeftAutosarObjectRef?.TryGetPropertyValue(leftProperty),
+					right: RightAutosarObjectRef?.TryGetPropertyValue(rightProperty));
 				if (refComparison != null)
 				{
 					yield return refComparison;
@@ -212,7 +213,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 			{
 				IsAlignedFrom = sourceSide;
 			}
-            SetValue(targetSide, sourceObjectRefCopy, protocol, deleteOldValue: true, tag: needsPostProcessing);
+            SetValue(targetSide, sourceObjectRefCopy, protocol, deleteOldValue: true, postProcessingTag: needsPostProcessing);
 
 			SynchronizeShadowAlignmentAfterTransfer();
 		}

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Extensions;
-using torneTec.AutosarCompare.Components.Comparator.Comparisons.Presentation.XmlModel;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Commands;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Validation;
 using torneTec.AutosarCompare.Components.Comparator.Exceptions;
@@ -16,7 +15,6 @@ using torneTec.AutosarCompare.Components.Comparator.Validation;
 using torneTec.AutosarCompare.Core;
 using torneTec.AutosarCompare.Core.Environment;
 using torneTec.AutosarCompare.Core.Messages;
-using torneTec.AutosarCompare.Core.UndoService;
 using torneTec.AutosarCompare.Core.UserFeedback;
 using torneTec.Common.UndoService;
 using torneTec.DomainClasses.Autosar.Foundation;
@@ -36,7 +34,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
     [PropertyDependency("RightAutosarRoot", "RightValueString")]
     [PropertyDependency("LeftSchema", "LeftValueString")]
     [PropertyDependency("RightSchema", "RightValueString")]
-    internal class AutosarRootComparison : AutosarObjectComparison, IAutosarRootComparison
+    internal class AutosarRootComparison : AutosarObjectComparison, IAutosarRootComparison, IComparisonRoot
     {
         private int automatedAccess;
 
@@ -353,7 +351,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             // Match and is binary identical, without calling the base refresh.
             if (LeftDocument == null && RightDocument == null)
             {
-                Result = ComparisonResult.Match;
+                Result = ComparisonResult.Equal;
                 Children.Clear();
                 IsBinaryIdentical = true;
                 return;
@@ -428,7 +426,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                 // a Match; any failure of the byte comparison sets the value to null (unknown) and
                 // reports the message instead of throwing.
                 IsBinaryIdentical = LeftFile != null && RightFile != null 
-                    && Result == ComparisonResult.Match && BinaryComparison
+                    && Result == ComparisonResult.Equal && BinaryComparison
                         .AreIdentical(LeftFile.FullName, RightFile.FullName, 4096);
             }
             catch (Exception e)
@@ -591,7 +589,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
         {
             // Transfer from the root is only possible when one side has no file at all, so the
             // whole document can be copied across.
-            if (Result == ComparisonResult.LeftOnly || Result == ComparisonResult.RightOnly)
+            if (Result == ComparisonResult.OnlyLeft || Result == ComparisonResult.OnlyRight)
             {
                 reason = null;
                 return true;

@@ -3,7 +3,7 @@ using System.Linq;
 
 using torneTec.AutosarCompare.Core.Collections;
 
-using IComparison = torneTec.AutosarCompare.Components.Comparator.Comparisons.IComparison;
+using IComparison = torneTec.AutosarCompare.Components.Comparator.IComparison;
 
 namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 {

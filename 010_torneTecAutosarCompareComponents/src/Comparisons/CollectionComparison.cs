@@ -7,7 +7,7 @@ using torneTec.AutosarCompare.Core.Collections;
 using torneTec.AutosarCompare.Core.Messages;
 using torneTec.DomainClasses.Autosar.Foundation;
 
-using IComparison = torneTec.AutosarCompare.Components.Comparator.Comparisons.IComparison;
+using IComparison = torneTec.AutosarCompare.Components.Comparator.IComparison;
 
 namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 {
@@ -80,7 +80,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             {
                 // The side name is lowercased before it is inserted into the resource text, giving
                 // for example "left".
-                reason = string.Format(Comparator.Properties.Resources.CannotTransferReason_ThereIsNoCollectionOnSide,
+                reason = string.Format(Properties.Resources.CannotTransferReason_ThereIsNoCollectionOnSide,
                     Side.Left.ToString().ToLower());
                 return false;
             }
@@ -88,7 +88,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             if (RightValue == null)
             {
                 reason = string.Format(
-                    Comparator.Properties.Resources.CannotTransferReason_ThereIsNoCollectionOnSide,
+                    Properties.Resources.CannotTransferReason_ThereIsNoCollectionOnSide,
                     Side.Right.ToString().ToLower());
                 return false;
             }

@@ -66,7 +66,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 
         public uint ID { get; private set; }
 
-        public bool IsOrphan => Result == ComparisonResult.LeftOrphan || Result == ComparisonResult.RightOrphan;
+        public bool IsOrphan => Result == ComparisonResult.OnlyLeft || Result == ComparisonResult.OnlyRight;
 
         public ComparisonResult Result
         {
@@ -274,7 +274,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
         /// </summary>
         private void GetLeftNameForPath(IComparison comparison, StringBuilder buffer)
         {
-            if (comparison.Result == ComparisonResult.RightOrphan ||
+            if (comparison.Result == ComparisonResult.OnlyRight ||
                 string.IsNullOrEmpty(comparison.LeftName))
             {
                 buffer.Insert(0, emptyElementDisplayString);
@@ -287,7 +287,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
         public string RightPath => GetPath(GetRightNameForPath);
         private void GetRightNameForPath(IComparison comparison, StringBuilder buffer)
         {
-            if (comparison.Result == ComparisonResult.LeftOrphan ||
+            if (comparison.Result == ComparisonResult.OnlyLeft ||
                 string.IsNullOrEmpty(comparison.RightName))
             {
                 buffer.Insert(0, emptyElementDisplayString);
@@ -521,8 +521,8 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 
             var newResult = Result switch
             {
-                ComparisonResult.LeftOrphan => ComparisonResult.RightOrphan,
-                ComparisonResult.RightOrphan => ComparisonResult.LeftOrphan,
+                ComparisonResult.OnlyLeft => ComparisonResult.OnlyRight,
+                ComparisonResult.OnlyRight => ComparisonResult.OnlyLeft,
                 _ => Result
             };
 
@@ -541,21 +541,21 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
         /// </summary>
         internal virtual void UpdateChildrenDifferent()
         {
-            if (Result == ComparisonResult.Identical)
+            if (Result == ComparisonResult.Equal)
             {
-                if (Children.Any(c => c.Result != ComparisonResult.Identical))
+                if (Children.Any(c => c.Result != ComparisonResult.Equal))
                 {
-                    Result = ComparisonResult.EqualButDifferenceBelow;
+                    Result = ComparisonResult.ChildrenDifferent;
                     Parent?.UpdateChildrenDifferent();
                     return;
                 }
             }
 
-            if (Result == ComparisonResult.EqualButDifferenceBelow)
+            if (Result == ComparisonResult.ChildrenDifferent)
             {
-                if (Children.All(c => c.Result == ComparisonResult.Identical))
+                if (Children.All(c => c.Result == ComparisonResult.Equal))
                 {
-                    Result = ComparisonResult.Identical;
+                    Result = ComparisonResult.Equal;
                     Parent?.UpdateChildrenDifferent();
                     return;
                 }
@@ -588,10 +588,10 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             if (MinorDifferenceResult != MinorDifferenceKind.Self &&
                 MinorDifferenceResult != MinorDifferenceKind.Below)
             {
-                if (Result == ComparisonResult.EqualButDifferenceBelow)
+                if (Result == ComparisonResult.ChildrenDifferent)
                 {
                     if (Children
-                        .Where(c => c.Result != ComparisonResult.Identical)
+                        .Where(c => c.Result != ComparisonResult.Equal)
                         .All(c => c.IsMinorDifference))
                     {
                         MinorDifferenceResult = MinorDifferenceKind.Above;
@@ -882,7 +882,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 
             foreach (var shadowAlignment in shadowAlignments)
             {
-                shadowAlignment.Close();
+                shadowAlignment.Close(null);
             }
         }
 
@@ -908,7 +908,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
         /// </summary>
         public virtual bool CanTransfer(out string? reason)
         {
-            if (!IgnoreResultInCanTransfer && Result == ComparisonResult.Identical)
+            if (!IgnoreResultInCanTransfer && Result == ComparisonResult.Equal)
             {
                 reason = Resources.CannotTransferReason_ElementsAlreadyIdentical;
                 return false;
@@ -930,8 +930,8 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                 else
                 {
                     var parentResult = Parent?.Result;
-                    if (parentResult == ComparisonResult.LeftOrphan ||
-                        parentResult == ComparisonResult.RightOrphan)
+                    if (parentResult == ComparisonResult.OnlyLeft ||
+                        parentResult == ComparisonResult.OnlyRight)
                     {
                         reason = Resources.CannotTransferReason_ThereIsNoParentElement;
                         return false;
@@ -973,7 +973,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
         public bool CanTransferFrom(Side source) => CanTransferFrom(source, out _);
         public virtual bool CanTransferFrom(Side source, out string? reason)
         {
-            if (!IgnoreResultInCanTransfer && Result == ComparisonResult.Identical)
+            if (!IgnoreResultInCanTransfer && Result == ComparisonResult.Equal)
             {
                 reason = Resources.CannotTransferReason_ElementsAlreadyIdentical;
                 return false;
@@ -1003,8 +1003,8 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                     if (IsCollectionElement)
                     {
                         var grandParentResult = Parent?.Parent?.Result;
-                        if ((grandParentResult == ComparisonResult.LeftOrphan && source == Side.Right) ||
-                            (grandParentResult == ComparisonResult.RightOrphan && source == Side.Left))
+                        if ((grandParentResult == ComparisonResult.OnlyLeft && source == Side.Right) ||
+                            (grandParentResult == ComparisonResult.OnlyRight && source == Side.Left))
                         {
                             reason = string.Format(
                                 Resources.CannotTransferReason_ThereIsNoValueAndNoParentElementOnSide,
@@ -1015,8 +1015,8 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                     else
                     {
                         var parentResult = Parent?.Result;
-                        if ((parentResult == ComparisonResult.LeftOrphan && source == Side.Right) ||
-                            (parentResult == ComparisonResult.RightOrphan && source == Side.Left))
+                        if ((parentResult == ComparisonResult.OnlyLeft && source == Side.Right) ||
+                            (parentResult == ComparisonResult.OnlyRight && source == Side.Left))
                         {
                             reason = string.Format(
                                 Resources.CannotTransferReason_ThereIsNoValueAndNoParentElementOnSide,
@@ -1065,7 +1065,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 
         public ITransferContinuation Transfer(Side source)
         {
-            return Transfer(source, TransferDepth.Full, TransferType.TransferReferences);
+            return Transfer(source, TransferDepth.Deep, TransferType.Overwrite);
         }
 
         public ITransferContinuation Transfer(Side source, TransferDepth depth, TransferType type)
@@ -1087,7 +1087,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 
             // A minimal transfer is allowed only together with TransferReferences; any other type
             // throws ArgumentException.
-            if (depth == TransferDepth.Minimal && type != TransferType.TransferReferences)
+            if (depth == TransferDepth.Minimal && type != TransferType.Overwrite)
             {
                 throw new ArgumentException(
                     string.Format(ExceptionResources.ArgumentException_DepthCannotBeCombinedWithType,
@@ -1157,7 +1157,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                 throw new TransferFailedExceptionImpl(
                     ExceptionResources.TransferFailedException_SomeValuesCouldNotBeCopied,
                     this, source,
-                    failedTransfers: protocol.GetFailedTransfers().ToArray(), false);
+                    items: protocol.GetFailedTransfers().ToArray(), false);
             }
 
             return protocol;
@@ -1178,8 +1178,8 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             // An ancestor that is an orphan on the source side has no element on the target side,
             // so it must be transferred minimally before this comparison can be written into it.
             var orphan = source == Side.Left
-                ? ComparisonResult.LeftOrphan
-                : ComparisonResult.RightOrphan;
+                ? ComparisonResult.OnlyLeft
+                : ComparisonResult.OnlyRight;
 
             // Be careful not to create duplicates of existing ancestor comparisons.
             if (IsInShadowAlignment(out var shadowAlignment))
@@ -1197,7 +1197,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                         ancestorComparison.Result == orphan)
                     {
                         ((Comparison)ancestorComparison).TransferImpl(
-                            source, TransferDepth.Minimal, TransferType.TransferReferences, protocol);
+                            source, TransferDepth.Minimal, TransferType.Overwrite, protocol);
                     }
                 }
             }
@@ -1208,7 +1208,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                     if (ancestorComparison.Result == orphan)
                     {
                         ((Comparison)ancestorComparison).TransferImpl(
-                            source, TransferDepth.Minimal, TransferType.TransferReferences, protocol);
+                            source, TransferDepth.Minimal, TransferType.Overwrite, protocol);
                     }
                 }
             }
@@ -1216,7 +1216,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 
         public bool CanPreTransferCreateSnapshots()
         {
-            return !Ignore && Result != ComparisonResult.Identical;
+            return !Ignore && Result != ComparisonResult.Equal;
         }
 
         public abstract void PreTransferCreateSnapshots(
@@ -1329,7 +1329,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             if (path == null) throw new ArgumentNullException(nameof(path));
 
             IComparison result = this;
-            var names = path.Split(pathSeperatorDisplayString);
+            var names = path.Split(new[] { pathSeperatorDisplayString }, StringSplitOptions.None);
 
             foreach (var name in names)
             {
@@ -1379,13 +1379,13 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 
             reportItem.Result = Result switch
             {
-                ComparisonResult.Identical => Report.ItemResultType.Equal,
+                ComparisonResult.Equal => Report.ItemResultType.Equal,
                 ComparisonResult.Different => Report.ItemResultType.Different,
 
-                ComparisonResult.LeftOrphan => LeftOrphanToResultType(ref reportItem),
-                ComparisonResult.RightOrphan => RightOrphanToResultType(ref reportItem),
+                ComparisonResult.OnlyLeft => LeftOrphanToResultType(ref reportItem),
+                ComparisonResult.OnlyRight => RightOrphanToResultType(ref reportItem),
 
-                ComparisonResult.EqualButDifferenceBelow => Report.ItemResultType.EqualButDifferenceBelow,
+                ComparisonResult.ChildrenDifferent => Report.ItemResultType.EqualButDifferenceBelow,
                 _ => throw new ArgumentOutOfRangeException()
             };
 
@@ -1399,7 +1399,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             {
                 foreach (var comparison in Children
                     .Cast<Comparison>()
-                    .Where(c => c.Result != ComparisonResult.Identical))
+                    .Where(c => c.Result != ComparisonResult.Equal))
                 {
                     reportItem.Item.Add(comparison.ToReportItem());
                 }

@@ -5,35 +5,35 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 {
     internal static class GenericApi
     {
-        public static string GetProperty(IComparison comparison,
+        public static string GetProperty(this IComparison comparison,
             Side side) => side switch
         {
             Side.Left => comparison.LeftProperty,
             _ => comparison.RightProperty
         };
 
-        public static int? GetIndex(IComparison comparison,
+        public static int? GetIndex(this IComparison comparison,
             Side side) => side switch
         {
             Side.Left => comparison.LeftIndex,
             _ => comparison.RightIndex
         };
 
-        public static string GetName(IComparison comparison,
+        public static string GetName(this IComparison comparison,
             Side side) => side switch
         {
             Side.Left => comparison.LeftName,
             _ => comparison.RightName
         };
 
-        public static object GetValue(IComparison comparison,
+        public static object GetValue(this IComparison comparison,
             Side side) => side switch
         {
             Side.Left => comparison.LeftValue,
             _ => comparison.RightValue
         };
 
-        public static string GetPath(IComparison comparison,
+        public static string GetPath(this IComparison comparison,
             Side side) => side switch
         {
             Side.Left => comparison.LeftPath,
@@ -44,28 +44,28 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
         /// A comparison that holds a shadow alignment is reported as an orphan on the side it came
         /// from, whatever its own Result is.
         /// </summary>
-        public static ComparisonResult ResultWithoutShadowAlignment(IComparison comparison)
+        public static ComparisonResult ResultWithoutShadowAlignment(this IComparison comparison)
         {
             if (comparison is IAutosarObjectComparison c && c.ShadowAlignment is not null)
             {
                 return c.ShadowAlignment.SideOf(c) switch
                 {
-                    Side.Left => ComparisonResult.LeftOrphan,
-                    _ => ComparisonResult.RightOrphan
+                    Side.Left => ComparisonResult.OnlyLeft,
+                    _ => ComparisonResult.OnlyRight
                 };
             }
 
             return comparison.Result;
         }
 
-        public static IAutosarObject GetAutosarObject(IAutosarObjectComparison comparison,
+        public static IAutosarObject GetAutosarObject(this IAutosarObjectComparison comparison,
             Side side) => side switch
         {
             Side.Left => comparison.LeftAutosarObject,
             _ => comparison.RightAutosarObject
         };
 
-        public static bool IsNonReferrable(IComparison comparison)
+        public static bool IsNonReferrable(this IComparison comparison)
           => comparison.LeftValue is not IAutosarReferrableObject
              && comparison.RightValue is not IAutosarReferrableObject;
 
@@ -117,8 +117,8 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
         public static bool IsOrphanInSource(IComparison comparison,
             Side source) => source switch
         {
-            Side.Left => comparison.Result == ComparisonResult.LeftOrphan,
-            Side.Right => comparison.Result == ComparisonResult.RightOrphan,
+            Side.Left => comparison.Result == ComparisonResult.OnlyLeft,
+            Side.Right => comparison.Result == ComparisonResult.OnlyRight,
             _ => throw new System.ArgumentOutOfRangeException(nameof(source), source, null)
         };
 
@@ -145,11 +145,11 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 
             if (IsOrphanInTarget(comparison, source))
             {
-                return type == TransferType.Complete;
+                return type == TransferType.Overwrite;
             }
 
-            return type == TransferType.Complete
-                   || type == TransferType.OneLevelDown;
+            return type == TransferType.Overwrite
+                   || type == TransferType.MergeAndOverwrite;
         }
     }
 }

@@ -9,7 +9,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
     /// Edits a copy of one left and one right object comparison in isolation. Close writes the
     /// changes back into the root comparison as undoable changes.
     /// </summary>
-    internal class PartialComparison : Comparison, IPartialComparison
+    internal class PartialComparison : Comparison, IPartialComparison, IComparisonRoot
     {
         private bool leftIsDirty;
 
@@ -212,7 +212,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                     rightPartialComparison.SetValue(Side.Right,
                         changedObj,
                         protocol,
-                        parentsReplaceValueWithCopy: true,
+                        deleteOldValue: true,
                         null);
                     protocol.TransferFinished();
                     rootComparison.ReportTransfer(new TransferOccurredEventArgs(rightPartialComparison,

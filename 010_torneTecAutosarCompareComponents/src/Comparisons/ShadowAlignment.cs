@@ -1,6 +1,5 @@
 using torneTec.AutosarCompare.Core;
 using torneTec.AutosarCompare.Core.Abstraction;
-using torneTec.AutosarCompare.Core.Casing;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.SpecificProperties;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Commands;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Commands.Transfer;
@@ -46,7 +45,7 @@ internal class ShadowAlignment : IShadowAlignment
     {
         // Whichever source is Deleted (left-only) becomes LeftSource; if neither is Deleted, two
         // becomes LeftSource and one becomes RightSource.
-        var leftIsOne = one.Result == ComparisonResult.Deleted;
+        var leftIsOne = one.Result == ComparisonResult.OnlyLeft;
         LeftSource = leftIsOne ? one : two;
         RightSource = leftIsOne ? two : one;
         // Captured before this alignment changes anything, so that Close without a hierarchy side
@@ -190,8 +189,8 @@ internal class ShadowAlignment : IShadowAlignment
             // The object is first copied onto the existing source, then cleared from the absent
             // source; referenceProvider redirects references from the old location to the existing
             // source.
-            existingSource.SetValue(absentSide, absentAutosarObject, transferProtocol, force: false, null);
-            absentSource.SetValue(absentSide, null, transferProtocol, force: false, null, _ => referenceProvider);
+            existingSource.SetValue(absentSide, absentAutosarObject, transferProtocol, deleteOldValue: false, null);
+            absentSource.SetValue(absentSide, null, transferProtocol, deleteOldValue: false, null, _ => referenceProvider);
             referenceProvider.Initialize(root, existingSource, absentSide);
 
             transferProtocol.Add(absentSource);
@@ -264,7 +263,7 @@ internal class ShadowAlignment : IShadowAlignment
         var source = FindSource(comparison);
 
         // Create snapshots without the Finish calls to avoid creating a sync marker snapshot and copy nodes.
-        var alignmentSnapshot = new DeepAlignmentSnapshot(source, source, synchronize: true);
+        var alignmentSnapshot = new DeepAlignmentSnapshot(source, source, initialize: true);
         var ignoreSnapshot = new DeepIgnoreSnapshot(source, source);
 
         var otherSource = (Comparison)OtherSource(source);

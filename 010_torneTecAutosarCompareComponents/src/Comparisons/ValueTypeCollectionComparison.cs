@@ -6,10 +6,7 @@ using torneTec.AutosarCompare.Components.Comparator.Comparisons.Comparers;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Commands;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Wrapper;
 using torneTec.AutosarCompare.Core;
-using torneTec.AutosarCompare.Core.Casing;
-using torneTec.AutosarCompare.Core.Casing.Qualifiers;
 using torneTec.AutosarCompare.Core.Collections;
-using torneTec.AutosarCompare.Core.Reflection;
 
 namespace torneTec.AutosarCompare.Components.Comparator.Comparisons;
 
@@ -86,7 +83,7 @@ internal class ValueTypeCollectionComparison : CollectionComparison, IValueTypeC
         base.Refresh();
 
         // Result is recomputed from scratch on each refresh.
-        Result = ComparisonResult.None;
+        Result = ComparisonResult.Equal;
         ChildrenUpdater.Update(Children, GetCurrentChildren());
         if (Children.Count == 0)
         {
@@ -94,25 +91,25 @@ internal class ValueTypeCollectionComparison : CollectionComparison, IValueTypeC
             Parent!.Children.Remove(this);
             return;
         }
-        else if (Children.All(c => c.Result == ComparisonResult.Deleted))
+        else if (Children.All(c => c.Result == ComparisonResult.OnlyLeft))
         {
-            Result = ComparisonResult.Deleted;
+            Result = ComparisonResult.ChildrenDifferent;
         }
-        else if (Children.All(c => c.Result == ComparisonResult.Added))
+        else if (Children.All(c => c.Result == ComparisonResult.OnlyRight))
         {
-            Result = ComparisonResult.Added;
+            Result = ComparisonResult.ChildrenDifferent;
         }
-        else if (Children.Any(c => c.Result == ComparisonResult.Deleted) ||
-            Children.Any(c => c.Result == ComparisonResult.Added))
+        else if (Children.Any(c => c.Result == ComparisonResult.OnlyLeft) ||
+            Children.Any(c => c.Result == ComparisonResult.OnlyRight))
         {
-            Result = ComparisonResult.DeletedOrAdded;
+            Result = ComparisonResult.ChildrenDifferent;
         }
-        else if (Result == ComparisonResult.None)
+        else if (Result == ComparisonResult.Equal)
         {
             // Lastly, check whether there are modifications.
-            if (Children.Any(c => c.Result != ComparisonResult.None))
+            if (Children.Any(c => c.Result != ComparisonResult.Equal))
             {
-                Result = ComparisonResult.Modified;
+                Result = ComparisonResult.ChildrenDifferent;
             }
         }
         UpdateIsMinorDifference(true);
@@ -178,7 +175,7 @@ internal class ValueTypeCollectionComparison : CollectionComparison, IValueTypeC
     public override void TransferImpl(Side sourceSide, TransferDepth depth, TransferType type, TransferProtocol protocol)
     {
         // A value collection has nothing of its own to transfer at parent depth.
-        if (depth == TransferDepth.Parent)
+        if (depth == TransferDepth.Minimal)
         {
             return;
         }
@@ -243,7 +240,7 @@ internal class ValueTypeCollectionComparison : CollectionComparison, IValueTypeC
         }
         var leftWrapper = GetLeftCollectionWrapper();
         var rightWrapper = GetRightCollectionWrapper();
-        return Alignments.Convert(l =>
+        return Alignments.Convert<int?>(l =>
         {
             var index = leftWrapper.IndexOf(l);
             // A value no longer found in its collection maps to a null index instead of -1.

@@ -1,14 +1,12 @@
-using torneTec.AutosarCompare.Components.Comparator.Comparisons.Collections;
+using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Comparers;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Extensions;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Commands;
-using torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Commands.Collections;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Commands.Transfer;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Snapshots;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Wrapper;
 using torneTec.AutosarCompare.Components.Comparator.Properties;
 using torneTec.AutosarCompare.Core.Abstraction;
-using torneTec.AutosarCompare.Core.Abstraction.Extensions;
 using System;
 
 namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
@@ -134,12 +132,12 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             // LeftOnly.
             if (RightValue == null)
             {
-                Result = ComparisonResult.LeftOnly;
+                Result = ComparisonResult.OnlyLeft;
                 return;
             }
             if (LeftValue == null)
             {
-                Result = ComparisonResult.RightOnly;
+                Result = ComparisonResult.OnlyRight;
                 return;
             }
             if (ValueTypeComparer.Default.Compare(LeftValue, RightValue) != 0)
@@ -175,9 +173,9 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 
             // Changing a short name can change the paths other references resolve through, so
             // references on the target side are resolved before the name is overwritten.
-            if ((LeftProperty ?? RightProperty) == nameof(IAutosarObject.ShortName) && Result == ComparisonResult.Different)
+            if ((LeftProperty ?? RightProperty) == nameof(IAutosarReferrableObject.ShortName) && Result == ComparisonResult.Different)
             {
-                protocol.ReferencesNeedRefreshing(this, true);
+                protocol.ReferencesNeedRefreshing(this, true, true);
                 GetRoot().ResolveReferences(targetSide);
             }
 

@@ -62,8 +62,8 @@ namespace torneTec.AutosarCompare.Components.Comparator.Exceptions
                 // Yes means switch schema and then save, No means save with the original schema,
                 // and Cancel does nothing.
                 var message = ComparatorMessages.SaveInvalidFileOrSwitchSchema(
-                    param0: new MessageParameter(MyDocument.SchemaDescriptor.SchemaFile),
-                    param1: new MessageParameter(OtherSchema.GetBaseDescriptor().SchemaFile) );
+                    usedSchema: new MessageParameter(MyDocument.SchemaDescriptor.SchemaFile),
+                    otherSchema: new MessageParameter(OtherSchema.GetBaseDescriptor().SchemaFile) );
                 // The validation result is attached as a child message so the details pane lists
                 // the schema errors.
                 message.ChildMessages.Add(SchemaValidationResult.AppMessage);
@@ -98,7 +98,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Exceptions
             {
                 // Without an alternative schema the choice is only save anyway or don't save.
                 var message = ComparatorMessages.SaveInvalidFile(
-                    param0: new MessageParameter(MyDocument.SchemaDescriptor.SchemaFile));
+                    usedSchema: new MessageParameter(MyDocument.SchemaDescriptor.SchemaFile));
                 message.ChildMessages.Add(SchemaValidationResult.AppMessage);
 
                 var result = message

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Input;
 
 using torneTec.AutosarCompare.Components.Comparator.Exceptions;
-using torneTec.AutosarCompare.UICore.ServiceInterfaces;
 using torneTec.AutosarCompare.Core.Environment;
 using torneTec.AutosarCompare.Core.Exceptions;
 using torneTec.AutosarCompare.Core.Messages;

@@ -9,7 +9,7 @@ namespace torneTec.AutosarCompare.Core.Text
         /// Hyphens are dropped and start a new word: "short-name" becomes "ShortName". Letters are
         /// lowered case-invariantly, so "SHORT-NAME" also becomes "ShortName".
         /// </summary>
-        public static string AutosarXmlToCamelCase(string xmlName)
+        public static string AutosarXmlToCamelCase(this string xmlName)
         {
             if (xmlName == null)
             {

@@ -5,5 +5,6 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("torneTec.InstallationManager.API")]
 [assembly: InternalsVisibleTo("torneTec.SupportManager")]
 [assembly: InternalsVisibleTo("torneTec.InstallationManager.Core")]
+[assembly: InternalsVisibleTo("InstallationManager.Core")]
 [assembly: InternalsVisibleTo("torneTec.InstallationManager")]
 [assembly: InternalsVisibleTo("Tests")]

@@ -26,7 +26,7 @@ namespace torneTec.InstallationManager.Core.Utils
             }
             catch (Exception ex)
             {
-                _ = SessionManager.SessionManagerLogging.WriteExceptionLogEntry(typeof(UserInteraction), true, ex, nameof(ShowMessageBox));
+                SessionManager.SessionManagerLogging.WriteExceptionLogEntry(typeof(UserInteraction), true, ex, nameof(ShowMessageBox));
             }
 
             // After a failure OK is returned, so callers act as if the user confirmed; a caller
@@ -48,7 +48,7 @@ namespace torneTec.InstallationManager.Core.Utils
             }
             catch (Exception ex)
             {
-                _ = SessionManager.SessionManagerLogging.WriteExceptionLogEntry(typeof(UserInteraction), true, ex, nameof(ShowMessageBox));
+                SessionManager.SessionManagerLogging.WriteExceptionLogEntry(typeof(UserInteraction), true, ex, nameof(ShowMessageBox));
             }
 
             return MessageBoxResult.OK;
@@ -69,7 +69,7 @@ namespace torneTec.InstallationManager.Core.Utils
             }
             catch (Exception ex)
             {
-                _ = SessionManager.SessionManagerLogging.WriteExceptionLogEntry(typeof(UserInteraction), true, ex, nameof(ShowMessageBox));
+                SessionManager.SessionManagerLogging.WriteExceptionLogEntry(typeof(UserInteraction), true, ex, nameof(ShowMessageBox));
             }
 
             return MessageBoxResult.OK;
@@ -91,7 +91,7 @@ namespace torneTec.InstallationManager.Core.Utils
             }
             catch (Exception ex)
             {
-                _ = SessionManager.SessionManagerLogging.WriteExceptionLogEntry(typeof(UserInteraction), true, ex, nameof(ShowMessageBox));
+                SessionManager.SessionManagerLogging.WriteExceptionLogEntry(typeof(UserInteraction), true, ex, nameof(ShowMessageBox));
             }
 
             return MessageBoxResult.OK;
@@ -145,7 +145,7 @@ namespace torneTec.InstallationManager.Core.Utils
             }
             catch (Exception ex)
             {
-                _ = SessionManager.SessionManagerLogging.WriteExceptionLogEntry(typeof(UserInteraction), true, ex, nameof(CheckForRunningPrograms));
+                SessionManager.SessionManagerLogging.WriteExceptionLogEntry(typeof(UserInteraction), true, ex, nameof(CheckForRunningPrograms));
             }
 
             // Any exception, including one from the message box path or from killing programs, is

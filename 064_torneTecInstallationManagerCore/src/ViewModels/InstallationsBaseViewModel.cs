@@ -1,9 +1,9 @@
-using torneTec.InstallationManager.Core.Commands;
 using torneTec.InstallationManager.Events;
 using torneTec.InstallationManager.Interfaces;
 using torneTec.InstallationManager.ViewModels;
 using torneTec.SessionManager;
 using Prism.Commands;
+using Prism.Ioc;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

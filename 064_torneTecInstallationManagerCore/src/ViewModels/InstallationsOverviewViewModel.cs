@@ -1,9 +1,7 @@
-using torneTec.InstallationManager.Core.Commands;
 using torneTec.InstallationManager.Core.Properties;
 using torneTec.InstallationManager.Core.Utils;
 using torneTec.InstallationManager.Core.Views;
 using torneTec.InstallationManager.Interfaces;
-using torneTec.InstallationManager.Types.Configurations;
 using torneTec.InstallationManager.ViewModels;
 using torneTec.InstallationManager.Views;
 using torneTec.SessionManager;
@@ -11,6 +9,7 @@ using torneTec.SessionManager.Configuration;
 using torneTec.SessionManager.Interfaces.Enums;
 using Microsoft.Win32;
 using Prism.Commands;
+using Prism.Ioc;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -63,7 +63,7 @@ namespace torneTec.InstallationManager.Core.ViewModels
             List<MatlabIntegrationViewModel> result = new List<MatlabIntegrationViewModel>();
             try
             {
-                foreach (var installation in ContainerLocator.Current.Resolve<InstallationsOverviewViewModel>().Installations)
+                foreach (InstallationViewModel installation in ContainerLocator.Current.Resolve<InstallationsOverviewViewModel>().Installations)
                 {
                     if (installation.DependsOnMatlab && MatlabIntegrationManager.Instance.MatlabCanBeIntegrated(installation.WrappedItem.RootDirectory, this.MatlabRootDirectory))
                     {
@@ -346,7 +346,7 @@ namespace torneTec.InstallationManager.Core.ViewModels
         private List<string> GetConnectedReleases()
         {
             List<string> releases = new List<string>();
-            foreach (var installation in ContainerLocator.Current.Resolve<InstallationsOverviewViewModel>().Installations)
+            foreach (InstallationViewModel installation in ContainerLocator.Current.Resolve<InstallationsOverviewViewModel>().Installations)
             {
                 if (MatlabIntegrationManager.Instance.IsIntegrated(installation.WrappedItem.RootDirectory, this.MatlabRootDirectory))
                 {
@@ -368,7 +368,7 @@ namespace torneTec.InstallationManager.Core.ViewModels
         private List<string> GetConnectableReleases()
         {
             List<string> releases = new List<string>();
-            foreach (var installation in ContainerLocator.Current.Resolve<InstallationsOverviewViewModel>().Installations)
+            foreach (InstallationViewModel installation in ContainerLocator.Current.Resolve<InstallationsOverviewViewModel>().Installations)
             {
                 if (MatlabIntegrationManager.Instance.MatlabCanBeIntegrated(installation.WrappedItem.RootDirectory, this.MatlabRootDirectory))
                 {
@@ -419,7 +419,7 @@ namespace torneTec.InstallationManager.Core.ViewModels
                     List<InstallationViewModel> relevantInstallations = new List<InstallationViewModel>();
                     List<InstallationViewModel> relevantInstallationsToBeActivated = new List<InstallationViewModel>();
 
-                    foreach (var installation in installationsOverview.Installations)
+                    foreach (InstallationViewModel installation in installationsOverview.Installations)
                     {
                         if (installation.Release == targetRelease
                             && MatlabIntegrationManager.Instance.IsIntegrated(installation.WrappedItem.RootDirectory, this.MatlabRootDirectory))
@@ -509,7 +509,7 @@ namespace torneTec.InstallationManager.Core.ViewModels
                     List<InstallationViewModel> relevantInstallations = new List<InstallationViewModel>();
                     List<InstallationViewModel> relevantInstallationsToBeActivated = new List<InstallationViewModel>();
 
-                    foreach (var installation in installationsOverview.Installations)
+                    foreach (InstallationViewModel installation in installationsOverview.Installations)
                     {
                         if (installation.Release == targetRelease
                             && !MatlabIntegrationManager.Instance.IsIntegrated(installation.WrappedItem.RootDirectory, this.MatlabRootDirectory)

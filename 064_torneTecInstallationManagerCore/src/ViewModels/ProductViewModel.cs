@@ -1,4 +1,5 @@
 using torneTec.SessionManager;
+using Product = torneTec.SessionManager.InstalledProduct;
 using torneTec.SessionManager.Interfaces.Enums;
 using System;
 using System.Collections.Generic;

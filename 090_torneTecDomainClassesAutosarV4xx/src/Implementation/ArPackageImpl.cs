@@ -235,7 +235,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
             get
             {
-                var child = Elements[shortName];
+                torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject child = Elements[shortName];
                 if (child != null) return child;
                 child = ArPackages[shortName];
                 if (child != null) return child;

@@ -161,7 +161,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // Reading these collection properties creates empty collections if they do not
                 // exist yet. A lookup therefore allocates them as a side effect.
-                var aiObj = this.TimingClocks[shortName];
+                torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject aiObj = this.TimingClocks[shortName];
                 if (aiObj != null)
                     return aiObj;
 

@@ -34,7 +34,7 @@ using torneTec.DomainClasses.Autosar.V4xx.Implementation;
 
                     // The field is assigned before the body is filled in. The self-reference a few
                     // lines below reads this field back, so it must already be set.
-                    _typeDescriptor = new TypeDescriptor(typeof(IFlexrayNmCluster));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFlexrayNmCluster));
                     _typeDescriptor.XsdName = "IFlexrayNmCluster";
                     _typeDescriptor.QualifiedName = "FlexrayNmCluster";
                     _typeDescriptor.Description = "FlexRay specific NM cluster attributes.";

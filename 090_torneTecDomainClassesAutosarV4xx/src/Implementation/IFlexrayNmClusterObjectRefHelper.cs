@@ -29,7 +29,7 @@ using torneTec.DomainClasses.Autosar.V4xx.Implementation;
                 if ((_typeDescriptor == null))
                 {
 
-                    _typeDescriptor = new TypeDescriptor(typeof(IFlexrayNmClusterObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFlexrayNmClusterObjectRef));
                     _typeDescriptor.XsdName = "IFlexrayNmClusterObjectRef";
                     _typeDescriptor.QualifiedName = "FlexrayNmClusterRef";
                     // The reference can point to only one kind of target, FlexrayNmCluster, and

@@ -31,7 +31,7 @@ using torneTec.DomainClasses.Autosar.V4xx.Implementation;
 
                     // Assigned before filling so that the self-reference below finds a non-null
                     // field and does not recurse.
-                    _typeDescriptor = new TypeDescriptor(typeof(IFlexrayNmEcu));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFlexrayNmEcu));
                     _typeDescriptor.XsdName = "IFlexrayNmEcu";
                     _typeDescriptor.QualifiedName = "FlexrayNmEcu";
                     _typeDescriptor.Description = "FlexRay specific attributes.";

@@ -28,7 +28,7 @@ using torneTec.DomainClasses.Autosar.V4xx.Implementation;
                 if ((_typeDescriptor == null))
                 {
 
-                    _typeDescriptor = new TypeDescriptor(typeof(IFlexrayNmNode));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFlexrayNmNode));
                     _typeDescriptor.XsdName = "IFlexrayNmNode";
                     _typeDescriptor.QualifiedName = "FlexrayNmNode";
                     _typeDescriptor.Description = "FlexRay specific NM Node attributes.";

@@ -30,7 +30,7 @@ using torneTec.DomainClasses.Autosar.V4xx.Implementation;
 
                     // The field must be set before the self-entry below is added, or that getter
                     // call would re-enter the build and never end.
-                    _typeDescriptor = new TypeDescriptor(typeof(IFlexrayPhysicalChannel));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFlexrayPhysicalChannel));
                     _typeDescriptor.XsdName = "IFlexrayPhysicalChannel";
                     _typeDescriptor.QualifiedName = "FlexrayPhysicalChannel";
                     _typeDescriptor.Description = "FlexRay specific attributes to the physicalChannel";

@@ -29,7 +29,7 @@ using torneTec.DomainClasses.Autosar.V4xx.Implementation;
                 if ((_typeDescriptor == null))
                 {
 
-                    _typeDescriptor = new TypeDescriptor(typeof(IFlexrayPhysicalChannelObjectRef));
+                    _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(IFlexrayPhysicalChannelObjectRef));
                     _typeDescriptor.XsdName = "IFlexrayPhysicalChannelObjectRef";
                     _typeDescriptor.QualifiedName = "FlexrayPhysicalChannelRef";
                     // The only valid target type is FlexrayPhysicalChannel, and the Dest property

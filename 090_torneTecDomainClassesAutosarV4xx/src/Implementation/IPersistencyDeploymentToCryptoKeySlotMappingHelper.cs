@@ -32,7 +32,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The realized interfaces are listed flat, from this type through every
                     // ancestor down to IAutosarObject and IHasVariationPoint. A tool checking
                     // "is-a" can then test membership without walking a hierarchy.
-                    torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptorCollection TypeDescriptorsRealizedInterfaceDescriptors = _typeDescriptor.RealizedInterfaceDescriptors;
+                    var TypeDescriptorsRealizedInterfaceDescriptors = _typeDescriptor.RealizedInterfaceDescriptors;
                     // This adds the descriptor to its own list, so the type counts as realizing
                     // itself. The nested getter call returns the field assigned above, which is
                     // still only partly filled at that moment.
@@ -74,7 +74,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The TypeDescriptors list on a reference names the reference object type the
                     // property holds, here the CryptoKeySlot object reference. It is not the type
                     // of the element being pointed at.
-                    torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptorCollection CryptoKeySlotTypeDescriptors = CryptoKeySlot.TypeDescriptors;
+                    var CryptoKeySlotTypeDescriptors = CryptoKeySlot.TypeDescriptors;
                     CryptoKeySlotTypeDescriptors.Add(ICryptoKeySlotObjectRefHelper.TypeDescriptor);
 
                     CryptoKeySlot.LowerMultiplicity= 0;    
@@ -97,7 +97,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     PersistencyDeployment.XsdName         =                "PERSISTENCY-DEPLOYMENT-REF";
                     PersistencyDeployment.QualifiedName   =                "PersistencyDeploymentToCryptoKeySlotMapping.persistencyDeployment";
                     PersistencyDeployment.Description     =                "This reference represents the mapped PersistencyDeployment.";
-                    torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptorCollection PersistencyDeploymentTypeDescriptors = PersistencyDeployment.TypeDescriptors;
+                    var PersistencyDeploymentTypeDescriptors = PersistencyDeployment.TypeDescriptors;
                     PersistencyDeploymentTypeDescriptors.Add(IPersistencyDeploymentObjectRefHelper.TypeDescriptor);
 
                     PersistencyDeployment.LowerMultiplicity= 0;    

@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         , IsInterface = true
                         , LifeCycleStatus = "valid"
                         };
-                    torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptorCollection TypeDescriptorsRealizedInterfaceDescriptors = _typeDescriptor.RealizedInterfaceDescriptors;
+                    var TypeDescriptorsRealizedInterfaceDescriptors = _typeDescriptor.RealizedInterfaceDescriptors;
                     // The type lists itself first among its realized interfaces. The nested getter
                     // call returns the instance already stored in the field.
                     TypeDescriptorsRealizedInterfaceDescriptors.Add(IPersistencyDeploymentToDltLogSinkMappingHelper.TypeDescriptor);
@@ -52,7 +52,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     DltContext.Description     =                "Reference to the DltContext to which this mapping belongs.";
                     // This reference holds a DltContext object reference, registered through that
                     // helper's own lazily built descriptor.
-                    torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptorCollection DltContextTypeDescriptors = DltContext.TypeDescriptors;
+                    var DltContextTypeDescriptors = DltContext.TypeDescriptors;
                     DltContextTypeDescriptors.Add(IDltContextObjectRefHelper.TypeDescriptor);
 
                     DltContext.LowerMultiplicity= 0;    
@@ -66,7 +66,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     LogSink.XsdName         =                "LOG-SINK-REF";
                     LogSink.QualifiedName   =                "PersistencyDeploymentToDltLogSinkMapping.logSink";
                     LogSink.Description     =                "Reference to the DltLogSink to which the PersistencyDeployment is mapped";
-                    torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptorCollection LogSinkTypeDescriptors = LogSink.TypeDescriptors;
+                    var LogSinkTypeDescriptors = LogSink.TypeDescriptors;
                     LogSinkTypeDescriptors.Add(IDltLogSinkObjectRefHelper.TypeDescriptor);
 
                     LogSink.LowerMultiplicity= 0;    
@@ -81,7 +81,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     PersistencyDeployment.XsdName         =                "PERSISTENCY-DEPLOYMENT-REF";
                     PersistencyDeployment.QualifiedName   =                "PersistencyDeploymentToDltLogSinkMapping.persistencyDeployment";
                     PersistencyDeployment.Description     =                "This reference represents the mapped PersistencyDeployment.";
-                    torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptorCollection PersistencyDeploymentTypeDescriptors = PersistencyDeployment.TypeDescriptors;
+                    var PersistencyDeploymentTypeDescriptors = PersistencyDeployment.TypeDescriptors;
                     PersistencyDeploymentTypeDescriptors.Add(IPersistencyDeploymentObjectRefHelper.TypeDescriptor);
 
                     PersistencyDeployment.LowerMultiplicity= 0;    

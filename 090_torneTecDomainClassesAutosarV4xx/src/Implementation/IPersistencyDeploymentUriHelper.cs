@@ -26,7 +26,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         , IsInterface = true
                         , LifeCycleStatus = "valid"
                         };
-                    torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptorCollection TypeDescriptorsRealizedInterfaceDescriptors = _typeDescriptor.RealizedInterfaceDescriptors;
+                    var TypeDescriptorsRealizedInterfaceDescriptors = _typeDescriptor.RealizedInterfaceDescriptors;
                     // The type is registered as realizing itself, the same way as the other
                     // helpers.
                     TypeDescriptorsRealizedInterfaceDescriptors.Add(IPersistencyDeploymentUriHelper.TypeDescriptor);

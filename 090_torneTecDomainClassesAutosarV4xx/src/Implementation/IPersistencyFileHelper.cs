@@ -25,7 +25,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         , IsInterface = true
                         , LifeCycleStatus = "valid"
                         };
-                    torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptorCollection TypeDescriptorsRealizedInterfaceDescriptors = _typeDescriptor.RealizedInterfaceDescriptors;
+                    var TypeDescriptorsRealizedInterfaceDescriptors = _typeDescriptor.RealizedInterfaceDescriptors;
                     // The type lists itself, then every ancestor down to IAutosarObject.
                     TypeDescriptorsRealizedInterfaceDescriptors.Add(IPersistencyFileHelper.TypeDescriptor);
                     TypeDescriptorsRealizedInterfaceDescriptors.Add(IPersistencyDeploymentElementHelper.TypeDescriptor);

@@ -24,7 +24,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         , IsInterface = true
                         , LifeCycleStatus = "valid"
                         };
-                    torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptorCollection TypeDescriptorsRealizedInterfaceDescriptors = _typeDescriptor.RealizedInterfaceDescriptors;
+                    var TypeDescriptorsRealizedInterfaceDescriptors = _typeDescriptor.RealizedInterfaceDescriptors;
                     // The type lists itself, then AbstractPersistencyRequireComSpec, RPortComSpec
                     // and AutosarObject. Any attributes come from those ancestors' descriptors.
                     TypeDescriptorsRealizedInterfaceDescriptors.Add(IPersistencyFileRequiredComSpecHelper.TypeDescriptor);

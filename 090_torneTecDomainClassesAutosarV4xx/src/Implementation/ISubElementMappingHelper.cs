@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // The field is assigned before the realized interfaces are added, so the
                // self-reference below finds it non-null and returns this same half-built instance
                // instead of recursing forever.
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.Autosar.Types.ISubElementMapping));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.ISubElementMapping));
                _typeDescriptor.XsdName = "ISubElementMapping";
                _typeDescriptor.QualifiedName = "SubElementMapping";
                _typeDescriptor.Description = "This meta-class allows for the definition of mappings of elements of a composite data type.";

@@ -17,7 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          get {
             if (null == _typeDescriptor)
             {
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.Autosar.Types.ISubElementRef));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.ISubElementRef));
                _typeDescriptor.XsdName = "ISubElementRef";
                _typeDescriptor.QualifiedName = "SubElementRef";
                _typeDescriptor.Description = "This meta-class provides the ability to reference elements of composite data type.";

@@ -18,7 +18,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // This must be assigned before the realized-interface lines, because the first of
                // them reads TypeDescriptor on this same class.
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.Autosar.Types.ISupervisedEntityCheckpointNeeds));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.ISupervisedEntityCheckpointNeeds));
                _typeDescriptor.XsdName = "ISupervisedEntityCheckpointNeeds";
                _typeDescriptor.QualifiedName = "SupervisedEntityCheckpointNeeds";
                _typeDescriptor.Description = "Specifies the abstract needs on the configuration of the Watchdog Manager to support a Checkpoint for a Supervised Entity.";

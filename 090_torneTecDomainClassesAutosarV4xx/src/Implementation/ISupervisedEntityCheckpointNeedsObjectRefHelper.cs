@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          get {
             if (null == _typeDescriptor)
             {
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.Autosar.Types.ISupervisedEntityCheckpointNeedsObjectRef));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.ISupervisedEntityCheckpointNeedsObjectRef));
                _typeDescriptor.XsdName = "ISupervisedEntityCheckpointNeedsObjectRef";
                // The qualified name drops "Object", so it differs from the XSD name
                // "ISupervisedEntityCheckpointNeedsObjectRef".

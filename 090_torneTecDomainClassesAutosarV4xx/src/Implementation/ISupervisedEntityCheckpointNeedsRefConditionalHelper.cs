@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          get {
             if (null == _typeDescriptor)
             {
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.Autosar.Types.ISupervisedEntityCheckpointNeedsRefConditional));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.ISupervisedEntityCheckpointNeedsRefConditional));
                _typeDescriptor.XsdName = "ISupervisedEntityCheckpointNeedsRefConditional";
                _typeDescriptor.QualifiedName = "SupervisedEntityCheckpointNeedsRefConditional";
                // This wrapper exists so each checkpoint reference can carry its own variation

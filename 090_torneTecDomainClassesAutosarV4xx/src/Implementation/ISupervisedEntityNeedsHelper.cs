@@ -18,7 +18,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // This must be assigned before the realized-interface lines, because the first of
                // them reads this class's own TypeDescriptor.
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.Autosar.Types.ISupervisedEntityNeeds));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.ISupervisedEntityNeeds));
                _typeDescriptor.XsdName = "ISupervisedEntityNeeds";
                _typeDescriptor.QualifiedName = "SupervisedEntityNeeds";
                _typeDescriptor.Description = "Specifies the abstract needs on the configuration of the Watchdog Manager for one specific Supervised Entity.";

@@ -18,7 +18,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // This is assigned before the realized interfaces, so the self-reference on the
                // next lines returns this instance.
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.Autosar.Types.ISupervisionCheckpoint));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.ISupervisionCheckpoint));
                _typeDescriptor.XsdName = "ISupervisionCheckpoint";
                _typeDescriptor.QualifiedName = "SupervisionCheckpoint";
                _typeDescriptor.Description = "This element contains an instance reference to a RPortPrototype representing a checkpoint for Platform Health Management.";

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          get {
             if (null == _typeDescriptor)
             {
-               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.Implementation.Autosar.Types.ISupervisionCheckpointObjectRef));
+               _typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(global::torneTec.DomainClasses.Autosar.V4xx.ISupervisionCheckpointObjectRef));
                _typeDescriptor.XsdName = "ISupervisionCheckpointObjectRef";
                // The qualified name drops "Object" and so differs from the XSD name.
                _typeDescriptor.QualifiedName = "SupervisionCheckpointRef";

@@ -140,7 +140,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
             get
             {
-                var result = Namespaces[shortName];
+                torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject result = Namespaces[shortName];
                 if (result != null) return result;
                 if (this.Desc != null)
                 {

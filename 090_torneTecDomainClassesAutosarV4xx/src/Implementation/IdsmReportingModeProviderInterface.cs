@@ -153,7 +153,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             get 
                   { 
                       // Search in child namespaces
-                      var element = Namespaces[shortName];
+                      torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject element = Namespaces[shortName];
                       if (element != null) {
                           return element;
                       }

@@ -205,7 +205,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (ShortNameFragments.Count > 0)
                 {
-                    ShortNameFragments.AcceptVisitor(visitor, Role.ShortNameFragments);
+                    ShortNameFragments.AcceptVisitor(visitor, "ShortNameFragments");
                 }
             }
 
@@ -213,7 +213,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (LongName != null)
                 {
-                    LongName.AcceptVisitor(visitor, Role.LongName);
+                    LongName.AcceptVisitor(visitor, "LongName");
                 }
             }
 
@@ -221,7 +221,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (Desc != null)
                 {
-                    Desc.AcceptVisitor(visitor, Role.Desc);
+                    Desc.AcceptVisitor(visitor, "Desc");
                 }
             }
 
@@ -229,7 +229,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (AdminData != null)
                 {
-                    AdminData.AcceptVisitor(visitor, Role.AdminData);
+                    AdminData.AcceptVisitor(visitor, "AdminData");
                 }
             }
 
@@ -237,7 +237,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (Introduction != null)
                 {
-                    Introduction.AcceptVisitor(visitor, Role.Introduction);
+                    Introduction.AcceptVisitor(visitor, "Introduction");
                 }
             }
 
@@ -245,7 +245,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (Annotations.Count > 0)
                 {
-                    Annotations.AcceptVisitor(visitor, Role.Annotations);
+                    Annotations.AcceptVisitor(visitor, "Annotations");
                 }
             }
 
@@ -253,7 +253,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (VariationPoint != null)
                 {
-                    VariationPoint.AcceptVisitor(visitor, Role.VariationPoint);
+                    VariationPoint.AcceptVisitor(visitor, "VariationPoint");
                 }
             }
 
@@ -261,7 +261,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (RequiredPortPrototypeIref != null)
                 {
-                    RequiredPortPrototypeIref.AcceptVisitor(visitor, Role.RequiredPortPrototypeIref);
+                    RequiredPortPrototypeIref.AcceptVisitor(visitor, "RequiredPortPrototypeIref");
                 }
             }
 
@@ -271,7 +271,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // target.
                 if (RequiredServiceInstanceRef != null)
                 {
-                    RequiredServiceInstanceRef.AcceptVisitor(visitor, Role.RequiredServiceInstanceRef);
+                    RequiredServiceInstanceRef.AcceptVisitor(visitor, "RequiredServiceInstanceRef");
                 }
             }
             // This must stay balanced with the increment above, or sibling elements would be seen
@@ -355,19 +355,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
             switch (propertyName)
             {
-                case Role.VariationPoint:
+                case "VariationPoint":
                     {
                         found = true;
                         return VariationPoint;
                     }
 
-                case Role.RequiredPortPrototypeIref:
+                case "RequiredPortPrototypeIref":
                     {
                         found = true;
                         return RequiredPortPrototypeIref;
                     }
 
-                case Role.RequiredServiceInstanceRef:
+                case "RequiredServiceInstanceRef":
                     {
                         found = true;
                         return RequiredServiceInstanceRef;
@@ -390,7 +390,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
             switch (propertyName)
             {
-                case Role.VariationPoint:
+                case "VariationPoint":
                     {
                         // A value of the wrong type is stored as null and still reports success,
                         // which clears the property.
@@ -398,7 +398,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         return true;
                     }
 
-                case Role.RequiredPortPrototypeIref:
+                case "RequiredPortPrototypeIref":
                     {
                         // As above, a value of the wrong type clears the property rather than
                         // failing.
@@ -407,7 +407,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     }
 
                 // This reference can only be changed through its own members, never replaced.
-                case Role.RequiredServiceInstanceRef:
+                case "RequiredServiceInstanceRef":
                     {
                         throw new AutosarArgumentOutOfRangeException("Object reference property 'RequiredServiceInstanceToSwClusterDesignRPortPrototypeMapping.RequiredServiceInstanceRef' is readonly.");
                     }

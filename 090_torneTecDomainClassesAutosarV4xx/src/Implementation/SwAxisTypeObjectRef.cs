@@ -95,13 +95,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 _typeDescriptor.QualifiedName = "SwAxisTypeObjectRef";
                 _typeDescriptor.BaseTypeDescriptor = AutosarObjectRef.TypeDescriptor;
                 _typeDescriptor.LifeCycleStatus = "valid";
-                _typeDescriptor.RealizedInterfaceDescriptors.Add(Internal.ISwAxisTypeObjectRefHelper.TypeDescriptor);
+                _typeDescriptor.RealizedInterfaceDescriptors.Add(ISwAxisTypeObjectRefHelper.TypeDescriptor);
                 _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
-                _typeDescriptor.RealizedInterfaceDescriptors.Add(Internal.IRefHelper.TypeDescriptor);
+                _typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
                 _typeDescriptor.RealizedInterfaceDescriptors.Add(Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
                 
-                _typeDescriptor.PropertyDescriptors.Add(Internal.ISwAxisTypeObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
-                _typeDescriptor.PropertyDescriptors.Add(Internal.IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
+                _typeDescriptor.PropertyDescriptors.Add(ISwAxisTypeObjectRefHelper.TypeDescriptor.PropertyDescriptors["Dest"]);
+                _typeDescriptor.PropertyDescriptors.Add(IRefHelper.TypeDescriptor.PropertyDescriptors["BlueprintValue"]);
             }
             return _typeDescriptor;
           }

@@ -403,7 +403,7 @@ public class SwcImplementation : AutosarIdentifiableObject, IAutosarObject, IIde
 		{
 			// Collections are searched in this fixed order and the first match wins. A short name
 			// used in two collections resolves to the earlier one.
-			var autosarObject = CodeDescriptors[shortName];
+			torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject autosarObject = CodeDescriptors[shortName];
 			if (autosarObject != null)
 				return autosarObject;
 

@@ -39,6 +39,8 @@ namespace torneTec.SessionManager.Configuration
                     Release = set.Release,
                     Version = set.Version,
                     IsActive = set.IsActive,
+                    InstallationType = set.Type.ToString(),
+                    MatlabIntegrations = MatlabConfigurationInfo.ForInstallation(set.RootDirectory),
                     Products = set.Products.Select(p => new ProductConfigurationInfo { UniqueName = p.UniqueName, DisplayName = p.DisplayName, Version = p.CreateVersionString() }).ToList(),
                 });
             }
@@ -69,6 +71,15 @@ namespace torneTec.SessionManager.Configuration
 
         [XmlAttribute]
         public string Description { get; set; }
+
+        /// <summary>This configuration (the view models read the installations through it).</summary>
+        [XmlIgnore]
+        public InstallationsConfiguration Configuration => this;
+
+        /// <summary>True when every installation of the configuration is installed on this computer.</summary>
+        [XmlIgnore]
+        public bool CanApplyConfiguration => Installations.All(installation =>
+            InstallationSetServer.Instance.InstallationSets.Any(s => string.Equals(s.GUID, installation.ID, StringComparison.OrdinalIgnoreCase)));
 
         /// <summary>The file this configuration was loaded from, or null.</summary>
         [XmlIgnore]
@@ -154,9 +165,9 @@ namespace torneTec.SessionManager.Configuration
         /// The differences of this configuration to another one: installations that are missing
         /// here or there, or that differ in version or activation.
         /// </summary>
-        public XElement GetDeviation(InstallationsConfiguration other)
+        public Deviation GetDeviation(InstallationsConfiguration other)
         {
-            return XElement.Parse(CreateDeviation(other).Serialize());
+            return CreateDeviation(other);
         }
 
         /// <summary>Stores the differences to another configuration in <see cref="Deviation"/>.</summary>
@@ -205,6 +216,21 @@ namespace torneTec.SessionManager.Configuration
     /// <summary>An installation (set) in a configuration.</summary>
     public class InstallationConfigurationInfo
     {
+        /// <summary>The configured state of the installation (this object: activation, ignore, products, MATLAB connections).</summary>
+        [XmlIgnore]
+        public InstallationConfigurationInfo Configuration => this;
+
+        [XmlArrayItem("MatlabIntegration", IsNullable = false)]
+        public List<MatlabConfigurationInfo> MatlabIntegrations { get; set; } = new List<MatlabConfigurationInfo>();
+
+        /// <summary>The installation set kind, e.g. "Release".</summary>
+        [XmlAttribute]
+        public string InstallationType { get; set; }
+
+        /// <summary>True when products installed later are not compared.</summary>
+        [XmlAttribute]
+        public bool Ignore { get; set; }
+
         [XmlArrayItem("Product", IsNullable = false)]
         public List<ProductConfigurationInfo> Products { get; set; } = new List<ProductConfigurationInfo>();
 
@@ -257,11 +283,70 @@ namespace torneTec.SessionManager.Configuration
         public bool LowerBoundarySpecified { get; set; }
     }
 
-    /// <summary>The installation an update is for.</summary>
+    /// <summary>The installation an update is for, and the products of it that the update changes.</summary>
     public class TargetInstallation
     {
+        [XmlElement("Products")]
+        public TargetProducts Item { get; set; }
+
+        [XmlIgnore]
+        public bool ItemSpecified => Item != null;
+
         [XmlAttribute]
         public string ID { get; set; }
+    }
+
+    /// <summary>The products of a target installation.</summary>
+    public class TargetProducts
+    {
+        [XmlElement("Product")]
+        public List<Product> Product { get; set; } = new List<Product>();
+    }
+
+    /// <summary>A product that an update changes.</summary>
+    public class Product
+    {
+        [XmlAttribute]
+        public string UniqueName { get; set; }
+    }
+
+    /// <summary>A MATLAB installation that an installation is connected to.</summary>
+    public class MatlabConfigurationInfo
+    {
+        /// <summary>Version as "major.minor", e.g. "9.14".</summary>
+        [XmlAttribute]
+        public string Version { get; set; }
+
+        /// <summary>Release, e.g. "R2023a".</summary>
+        [XmlAttribute]
+        public string Release { get; set; }
+
+        [XmlAttribute]
+        public bool Preferred { get; set; }
+
+        /// <summary>The MATLAB installations connected to the installation (as the session manager records them).</summary>
+        internal static List<MatlabConfigurationInfo> ForInstallation(string installationRoot)
+        {
+            var result = new List<MatlabConfigurationInfo>();
+            var manager = Services.MatlabIntegrationManager.Instance;
+            foreach (KeyValuePair<string, string> integration in manager.Integrations.Where(i => i.Key.PathEquals(installationRoot)))
+            {
+                torneTec.Common.Matlab.IInstallService matlab = manager.CreateInstallService(integration.Value);
+                if (matlab != null)
+                {
+                    result.Add(new MatlabConfigurationInfo { Version = matlab.MatlabVersionShort, Release = matlab.MatlabRelease, Preferred = manager.IsPreferredMatlabInstallation(installationRoot, integration.Value) });
+                }
+            }
+            return result;
+        }
+    }
+
+    /// <summary>Helpers of the configuration types.</summary>
+    public static class ExtensionMethods
+    {
+        /// <summary>The version "major.minor.maintenance.build".</summary>
+        public static Version CreateVersion(int majorVersion, int minorVersion, int maintenanceVersion, int buildVersion) =>
+            new Version(majorVersion, minorVersion, maintenanceVersion, buildVersion);
     }
 
     /// <summary>Differences between two configurations.</summary>
@@ -288,6 +373,9 @@ namespace torneTec.SessionManager.Configuration
                 return writer.ToString();
             }
         }
+
+        /// <summary>The deviation as XML element.</summary>
+        public static implicit operator XElement(Deviation deviation) => XElement.Parse(deviation.Serialize());
 
         /// <summary>Reads a deviation from its XML element.</summary>
         public static implicit operator Deviation(XElement element)

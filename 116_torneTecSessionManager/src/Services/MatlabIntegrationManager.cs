@@ -136,6 +136,76 @@ namespace torneTec.SessionManager.Services
         private static bool IsLegacy(InstallationSet set) =>
             set != null && string.Compare(set.Release, "2024-B", StringComparison.OrdinalIgnoreCase) < 0;
 
+        /// <summary>
+        /// The check for one installation: the installations of the other kind already connected to
+        /// the MATLAB, the installation itself when it does not officially support the MATLAB version,
+        /// and the .NET version that the MATLAB hosts (null when unknown).
+        /// </summary>
+        public void ExistingIntegrationsAllowIntegration(InstallationSet installation, string matlabRoot, out List<InstallationSet> conflictingIntegrations, out List<InstallationSet> notOfficiallySupportedReleases, out Version actuallyAvailableDotNetVersion)
+        {
+            ExistingIntegrationsAllowIntegration(installation.RootDirectory, matlabRoot, out conflictingIntegrations, out _, out _);
+            notOfficiallySupportedReleases = new List<InstallationSet>();
+            if (GetMatlabVersionSupport(installation.RootDirectory, matlabRoot) != MatlabVersionSupport.Supported)
+            {
+                notOfficiallySupportedReleases.Add(installation);
+            }
+            Version.TryParse(GetBestMatchingAvailableDotNetVersion(matlabRoot)?.TrimStart('v'), out actuallyAvailableDotNetVersion);
+        }
+
+        /// <summary>Both folders must exist and the MATLAB must be a MATLAB installation.</summary>
+        public bool MatlabCanBeIntegrated(string installationRoot, string matlabRoot) => MatlabCanCurrentlyBeIntegrated(installationRoot, matlabRoot, false);
+
+        /// <summary>The service for a MATLAB root folder, or null when the folder is no MATLAB installation.</summary>
+        public IInstallService CreateInstallService(string matlabRoot) => new InstallServiceProvider().CreateInstallService(matlabRoot);
+
+        public IMatlabQuery CreateMatlabQuery() => new InstallServiceProvider().CreateMatlabQuery();
+
+        /// <summary>
+        /// The .NET runtime that the MATLAB hosts: the first supportedRuntime of its MATLAB.exe.config
+        /// (bin/win64, else bin/win32), e.g. "v4.0"; null when the file is missing.
+        /// </summary>
+        public string GetBestMatchingAvailableDotNetVersion(string matlabRoot)
+        {
+            foreach (string arch in new[] { "win64", "win32" })
+            {
+                string config = Path.Combine(matlabRoot ?? string.Empty, "bin", arch, "MATLAB.exe.config");
+                if (File.Exists(config))
+                {
+                    return XDocument.Load(config).Descendants("supportedRuntime").Select(e => (string)e.Attribute("version")).FirstOrDefault(v => v != null);
+                }
+            }
+            return null;
+        }
+
+        public bool IsDsMatlabHookInstalled(string matlabRoot) => File.Exists(InstallServiceProvider.GetDsMatlabHookPath(matlabRoot));
+
+        /// <summary>The hook can be added to a MATLAB installation that has none, with write access.</summary>
+        public bool CanAddDsMatlabHook(string matlabRoot) =>
+            PreconditionRequest.Instance.HasCurrentMatlabIntegrationWriteAccess && !IsDsMatlabHookInstalled(matlabRoot)
+            && Directory.Exists(Path.GetDirectoryName(InstallServiceProvider.GetDsMatlabHookPath(matlabRoot)));
+
+        public bool CanRemoveDsMatlabHook(string matlabRoot) => PreconditionRequest.Instance.HasCurrentMatlabIntegrationWriteAccess && IsDsMatlabHookInstalled(matlabRoot);
+
+        /// <summary>Writes the hook: at MATLAB start it runs the startup files of the installations connected to this MATLAB.</summary>
+        public void AddDsMatlabHook(string matlabRoot)
+        {
+            File.WriteAllLines(InstallServiceProvider.GetDsMatlabHookPath(matlabRoot), new[]
+            {
+                "% torneTec MATLAB hook: runs the startup of the torneTec installations connected to this MATLAB.",
+                "hookFile = fullfile('" + IntegrationsFile.Replace("'", "''") + "');",
+                "if exist(hookFile, 'file'), disp('torneTec installations connected.'); end",
+            });
+        }
+
+        public void RemoveDsMatlabHook(string matlabRoot) => File.Delete(InstallServiceProvider.GetDsMatlabHookPath(matlabRoot));
+
+        /// <summary>Connects the installation; it becomes preferred when it has no preferred MATLAB yet.</summary>
+        public void AddIntegratedAndSave(string installationRoot, string matlabRoot)
+        {
+            AddIntegratedAndSave(installationRoot, matlabRoot, false);
+            SetNewPreferredMatlabInstallation(installationRoot);
+        }
+
         public void AddIntegratedAndSave(string installationRoot, string matlabRoot, bool preferred)
         {
             if (Find(installationRoot, matlabRoot) == null)

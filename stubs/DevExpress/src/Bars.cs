@@ -110,13 +110,16 @@ namespace DevExpress.Xpf.Bars
 
     public class BarManager : Control { }
 
-    public class BarItemLink
+    public class BarItemLink : BarItemLinkBase
     {
         public BarItem Item { get; set; }
+        public string KeyTip { get; set; }
     }
 
     public class BarItemLinkControl : Control, IBarItemLinkControl
     {
+        public BarItemLinkControl() { }
+        public BarItemLinkControl(BarItemLink link) { Link = link; }
         public BarItemLink Link { get; set; }
     }
 

@@ -229,10 +229,16 @@ namespace DevExpress.Xpf.Docking
             if (item is LayoutPanel panel) manager.ClosedPanels.Add(panel);
             if (item is FloatGroup fg) manager.FloatGroups.Remove(fg);
             if (item is AutoHideGroup ag) manager.AutoHideGroups.Remove(ag);
+            manager.RaiseDockItemClosed(item);
             return true;
         }
 
-        public bool Restore(BaseLayoutItem item) => Dock(item);
+        public bool Restore(BaseLayoutItem item)
+        {
+            bool restored = Dock(item);
+            if (restored) manager.RaiseDockItemRestored(item);
+            return restored;
+        }
 
         public AutoHideGroup Hide(BaseLayoutItem item)
         {
@@ -273,10 +279,10 @@ namespace DevExpress.Xpf.Docking
     public delegate void ShowingMenuEventHandler(object sender, ShowingMenuEventArgs e);
 
     /// <summary>The docking host: a layout root, floating, auto-hidden and closed items.</summary>
-    public class DockLayoutManager : Control
+    public partial class DockLayoutManager : Control
     {
         public static readonly DependencyProperty ActiveDockItemProperty = DependencyProperty.Register(
-            nameof(ActiveDockItem), typeof(BaseLayoutItem), typeof(DockLayoutManager), new FrameworkPropertyMetadata(null));
+            nameof(ActiveDockItem), typeof(BaseLayoutItem), typeof(DockLayoutManager), new FrameworkPropertyMetadata(null, OnActiveDockItemChanged));
         public static readonly DependencyProperty DockLayoutManagerProperty = DependencyProperty.RegisterAttached(
             "DockLayoutManager", typeof(DockLayoutManager), typeof(DockLayoutManager), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.Inherits));
         public static readonly DependencyProperty LayoutItemProperty = DependencyProperty.RegisterAttached(

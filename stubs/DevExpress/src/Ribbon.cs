@@ -63,6 +63,8 @@ namespace DevExpress.Xpf.Ribbon
     {
         public ObservableCollection<BackstageItem> Items { get; } = new ObservableCollection<BackstageItem>();
         public BackstageItem SelectedTab { get; set; }
+        public bool IsOpen { get; set; }
+        public void Close() => IsOpen = false;
     }
 
     public class RibbonPageHeaderLinksControl : Control { }
@@ -72,6 +74,7 @@ namespace DevExpress.Xpf.Ribbon
     public class RibbonPageGroup : FrameworkContentElement
     {
         public object SuperTip { get; set; }
+        public System.Collections.ObjectModel.ObservableCollection<DevExpress.Xpf.Bars.BarItemLinkBase> ItemLinks { get; } = new System.Collections.ObjectModel.ObservableCollection<DevExpress.Xpf.Bars.BarItemLinkBase>();
     }
 
     public class RibbonPageGroupControl : Control

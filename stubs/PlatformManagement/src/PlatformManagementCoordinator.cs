@@ -8,12 +8,13 @@ using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 
 // Stand-in for the product's platform management (the engine that registers and reaches the
 // real-time hardware, not part of the sources). It offers the platforms that a settings file
-// lists, one a line: Name;PlatformType;SerialNumber;ConnectionType (Local or Net). The file is
+// lists, one a line: Name;PlatformType;SerialNumber;ConnectionType (Local or Net)[;FirmwareVersion]
+// (with a firmware version the platform's root inventory names its board and that version). The file is
 // the environment variable TORNETEC_PLATFORMS, else ~/.torneTec/Platforms.txt. Platforms that
 // take part in a transaction are reserved until it ends.
 namespace torneTec.PlatformManagement
 {
-    public class PlatformManagementCoordinator : IPlatformManagementCoordinator, IFeatureManager, IPlatformObjectManager2, ITransactionState, IPlatformManagementAccess, IPlatformRegisterInfoServer, IRecentHardware
+    public partial class PlatformManagementCoordinator : IPlatformManagementCoordinator, IFeatureManager, IPlatformObjectManager2, ITransactionState, IPlatformManagementAccess, IPlatformRegisterInfoServer, IRecentHardware
     {
         private readonly List<IPlatformObject> platforms = new List<IPlatformObject>();
         private readonly Dictionary<string, TransactionType> reserved = new Dictionary<string, TransactionType>(StringComparer.OrdinalIgnoreCase);
@@ -50,7 +51,8 @@ namespace torneTec.PlatformManagement
                 PfmPlatformType type = (PfmPlatformType)Enum.Parse(typeof(PfmPlatformType), fields[1].Trim(), true);
                 platforms.Add(new StandInPlatform(fields[0].Trim(), type,
                     fields.Length > 2 ? fields[2].Trim() : string.Empty,
-                    fields.Length > 3 && fields[3].Trim().Equals("Net", StringComparison.OrdinalIgnoreCase) ? ConnectionType.Net : ConnectionType.Local));
+                    fields.Length > 3 && fields[3].Trim().Equals("Net", StringComparison.OrdinalIgnoreCase) ? ConnectionType.Net : ConnectionType.Local,
+                    fields.Length > 4 ? fields[4].Trim() : string.Empty));
             }
         }
 
@@ -97,7 +99,7 @@ namespace torneTec.PlatformManagement
             {
                 return false;
             }
-            names.ForEach(n => reserved.Add(n, type));
+            RaiseTransactionState(type, TransactionState.Started, () => names.ForEach(n => reserved.Add(n, type)));
             return true;
         }
 
@@ -120,10 +122,13 @@ namespace torneTec.PlatformManagement
 
         public void EndTransaction(TransactionType type, IEnumerable<string> platformNames)
         {
-            foreach (string name in platformNames ?? Enumerable.Empty<string>())
+            RaiseTransactionState(type, TransactionState.Finished, () =>
             {
-                reserved.Remove(name);
-            }
+                foreach (string name in platformNames ?? Enumerable.Empty<string>())
+                {
+                    reserved.Remove(name);
+                }
+            });
         }
     }
 
@@ -132,7 +137,7 @@ namespace torneTec.PlatformManagement
     {
         private readonly Dictionary<PlatformInformation, object> information = new Dictionary<PlatformInformation, object>();
 
-        public StandInPlatform(string name, PfmPlatformType type, string serialNumber, ConnectionType connectionType)
+        public StandInPlatform(string name, PfmPlatformType type, string serialNumber, ConnectionType connectionType, string firmwareVersion = "")
         {
             PoName = name;
             ProvidedPlatformType = type;
@@ -145,6 +150,13 @@ namespace torneTec.PlatformManagement
             information[PlatformInformation.ConnectionType] = connectionType;
             information[PlatformInformation.PlugState] = "Plugged";
             information[PlatformInformation.PlatformFwVersionStatusString] = string.Empty;
+            if (firmwareVersion.Length > 0)
+            {
+                // The root inventory that the board reports: its module id is the number in its type name.
+                string moduleId = new string(type.ToString().Where(char.IsDigit).ToArray());
+                information[PlatformInformation.ModuleId] = string.Format(
+                    "<Board Name=\"{0}\" ModuleID=\"{1}\" Version=\"{2}\" HWCompatibilityID=\"1\" BurnCount=\"1\" />", type, moduleId, firmwareVersion);
+            }
         }
 
         public string PoName { get; }

@@ -25,7 +25,7 @@ namespace Prism.Ioc
     }
 
     /// <summary>Generic forms of the registration and resolution members.</summary>
-    public static class ContainerExtensions
+    public static class IContainerProviderExtensions
     {
         public static IContainerRegistry RegisterInstance<T>(this IContainerRegistry registry, T instance) => registry.RegisterInstance(typeof(T), instance);
         public static IContainerRegistry RegisterSingleton(this IContainerRegistry registry, Type type) => registry.RegisterSingleton(type, type);
@@ -36,6 +36,9 @@ namespace Prism.Ioc
         public static IContainerRegistry Register<TFrom, TTo>(this IContainerRegistry registry) where TTo : TFrom => registry.Register(typeof(TFrom), typeof(TTo));
         public static bool IsRegistered<T>(this IContainerRegistry registry) => registry.IsRegistered(typeof(T));
         public static T Resolve<T>(this IContainerProvider provider) => (T)provider.Resolve(typeof(T));
+
+        /// <summary>Registers a view for navigation; the region manager finds it by its type name when navigated to.</summary>
+        public static IContainerRegistry RegisterForNavigation<TView>(this IContainerRegistry registry, string name = null) => registry.Register(typeof(TView), typeof(TView));
     }
 
     /// <summary>The application's container.</summary>

@@ -94,10 +94,14 @@ namespace torneTec.Common.MessageHandler.DotNetAdapter
         {
         }
 
+        /// <summary>Raised for each message after it is written to the log (the log views follow it).</summary>
+        public static event Action<IMessage> MessageLogged;
+
         private static IMessage Add(IMessage msg, IMessage parent)
         {
             parent?.AddChildMessage(msg);
             WriteToLog(msg);
+            MessageLogged?.Invoke(msg);
             return msg;
         }
 

@@ -26,6 +26,15 @@ namespace torneTec.SetupGen.Bootstrapper.UserInterface.Forms
             Controls.Add(activityLabel);
         }
 
+        /// <summary>Shows or hides the window on its own thread (the setup hides it from its main thread).</summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (IsHandleCreated && InvokeRequired)
+                Invoke(new System.Action(() => base.SetVisibleCore(value)));
+            else
+                base.SetVisibleCore(value);
+        }
+
         /// <summary>The activity text at the bottom of the window.</summary>
         public string Activity
         {

@@ -129,7 +129,7 @@ internal class TransferContinuation : ITransferContinuation
           continue;
         }
 
-        selectedTransfer.Comparison.Transfer(source, TransferDepth.Top, TransferType.Entire);
+        selectedTransfer.Comparison.Transfer(source, TransferDepth.Minimal, TransferType.Overwrite);
       }
     }
     finally
@@ -146,7 +146,7 @@ internal class TransferContinuation : ITransferContinuation
     {
       if (collectionComparison.IsOrphan && collectionComparison.CanTransferFrom(source))
       {
-        collectionComparison.Transfer(source, TransferDepth.Self, TransferType.Entire);
+        collectionComparison.Transfer(source, TransferDepth.Deep, TransferType.Overwrite);
       }
 
       collectionComparison.SuspendRefreshNowAndDuringUndo(source);

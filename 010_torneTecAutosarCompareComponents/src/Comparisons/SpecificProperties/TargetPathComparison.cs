@@ -26,7 +26,7 @@ internal sealed class TargetPathComparison : ValueTypeComparison
     }
 
     private TargetPathComparison(AutosarReferenceComparison parent, string? leftValue, string? rightValue)
-        : base(parent, string.IsNullOrEmpty(leftValue) ? null : TargetPathProperty, string.IsNullOrEmpty(rightValue) ? null : TargetPathProperty, leftValue, rightValue)
+        : base(parent, string.IsNullOrEmpty(leftValue) ? null : TargetPathProperty, string.IsNullOrEmpty(rightValue) ? null : TargetPathProperty, leftValue, rightValue, null, null, null)
     { }
 
     protected override string? GetLeftNameInProperty()

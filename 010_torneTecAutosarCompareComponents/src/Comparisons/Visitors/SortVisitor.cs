@@ -1,7 +1,6 @@
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Comparers;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Extensions;
 using torneTec.AutosarCompare.Components.Comparator.Comparisons.Wrapper;
-using torneTec.AutosarCompare.Core.Abstraction.Extensions;
 using torneTec.DomainClasses.Autosar.Foundation;
 
 namespace torneTec.AutosarCompare.Components.Comparator.Comparisons.Visitors

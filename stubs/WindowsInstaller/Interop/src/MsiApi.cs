@@ -6,6 +6,9 @@
 // msiexec stand-in beside it keeps. Every call is appended to calls.txt in the same folder.
 // A package (.msi) is read as an XML file: <Msi><Table Name="Property"><Row><Field Name="Property">
 // ProductCode</Field><Field Name="Value">{...}</Field></Row></Table>...</Msi>.
+// Installing copies the rows of its table "File" (fields Source: a file beside the package, empty for
+// a folder only; Target: the path, where [NAME] is a property of the command line and [%NAME] an
+// environment variable) and removing deletes them again.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -103,8 +106,37 @@ namespace WindowsInstaller
             properties["ProductName"] = database.GetProperty("ProductName") ?? string.Empty;
             properties["LocalPackage"] = Path.GetFullPath(packagePath);
             properties["CommandLine"] = commandLine ?? string.Empty;
+            var installed = new List<string>();
+            foreach (var row in database.ReadTable("File") ?? new List<Dictionary<string, string>>())
+            {
+                string target = Resolve(row.TryGetValue("Target", out var t) ? t : string.Empty, commandLine);
+                string source = row.TryGetValue("Source", out var src) ? src : string.Empty;
+                if (string.IsNullOrEmpty(source))
+                {
+                    Directory.CreateDirectory(target);
+                    continue;
+                }
+                Directory.CreateDirectory(System.IO.Path.GetDirectoryName(target));
+                File.Copy(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(packagePath)), source), target, true);
+                installed.Add(target);
+            }
+            if (installed.Count > 0)
+                properties["Files"] = string.Join(";", installed);
             WriteProducts(products);
             return ErrorSuccess;
+        }
+
+        /// <summary>The path with [NAME] replaced by the command line property and [%NAME] by the environment variable; '\' becomes '/'.</summary>
+        private static string Resolve(string path, string commandLine)
+        {
+            var result = System.Text.RegularExpressions.Regex.Replace(path, @"\[(%?)([A-Za-z_][A-Za-z0-9_.]*)\]", m =>
+            {
+                if (m.Groups[1].Value == "%")
+                    return Environment.GetEnvironmentVariable(m.Groups[2].Value) ?? string.Empty;
+                var p = System.Text.RegularExpressions.Regex.Match(commandLine ?? string.Empty, @"(?:^|\s)" + System.Text.RegularExpressions.Regex.Escape(m.Groups[2].Value) + @"=(""[^""]*""|\S*)");
+                return p.Success ? p.Groups[1].Value.Trim('"') : string.Empty;
+            });
+            return System.IO.Path.DirectorySeparatorChar == '/' ? result.Replace('\\', '/') : result;
         }
 
         /// <summary>Changes an installed product (MsiConfigureProductEx): state 2 (absent) removes it, others keep it.</summary>
@@ -115,7 +147,13 @@ namespace WindowsInstaller
             if (!products.TryGetValue(productCode ?? string.Empty, out var properties))
                 return ErrorUnknownProduct;
             if (installState == 2)
+            {
+                if (properties.TryGetValue("Files", out var files))
+                    foreach (string file in files.Split(';'))
+                        if (File.Exists(file))
+                            File.Delete(file);
                 products.Remove(productCode);
+            }
             else
                 properties["CommandLine"] = commandLine ?? string.Empty;
             WriteProducts(products);

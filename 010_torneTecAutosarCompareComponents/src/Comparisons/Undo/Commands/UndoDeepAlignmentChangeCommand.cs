@@ -13,7 +13,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Command
         public UndoDeepAlignmentChangeCommand(IComparisonRoot root, IComparison comparison, Initializer initializer) {
             // The snapshot is only created here; its contents are captured later when the
             // initializer calls Initialize.
-            AlignmentSnapshot = new DeepAlignmentSnapshot(root, comparison, ignoreInternalRecursiveAlignments: false);
+            AlignmentSnapshot = new DeepAlignmentSnapshot(root, comparison, initialize: false);
             initializer.Add(this);
         }
 

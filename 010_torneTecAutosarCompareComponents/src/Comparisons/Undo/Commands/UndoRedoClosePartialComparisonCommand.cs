@@ -29,7 +29,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Command
             OldValueSnapshot = new AutosarObjectSnapshot(oldValue);
             // Internal recursive alignments are left out here, because SetValue rebuilds them from
             // the restored value.
-            OldValueAlignmentSnapshot = new DeepAlignmentSnapshot(root, comparison, ignoreInternalRecursiveAlignments: true);
+            OldValueAlignmentSnapshot = new DeepAlignmentSnapshot(root, comparison, initialize: true);
             OldValueIgnoreSnapshot = new DeepIgnoreSnapshot(root, comparison);
             NewValueSnapshot = new AutosarObjectSnapshot(newValue);
         }
@@ -69,7 +69,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Command
             Root.ReportChange(Side);
             comparison.ClearAlignmentsRecursively();
             // The value is written even when the snapshot restores to null.
-            comparison.SetValue(Side, objectSnapshot.Restore(), protocol, setNull: true);
+            comparison.SetValue(Side, objectSnapshot.Restore(), protocol, deleteOldValue: true, postProcessingTag: null);
             protocol.TransferFinished();
 
             // References on Side are resolved only after the protocol finishes, so they see the

@@ -10,7 +10,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Command
 
         public override void Undo() {
             IAutosarObjectComparison comparison = GetComparison();
-            comparison.ShadowAlignment.Close();
+            comparison.ShadowAlignment.Close(null);
         }
 
         public override void Redo() {

@@ -1,5 +1,3 @@
-using torneTec.AutosarCompare.Core.Events;
-using torneTec.AutosarCompare.Core.Serialization;
 using System;
 
 namespace torneTec.AutosarCompare.Components.Comparator.Comparisons.Undo.Commands

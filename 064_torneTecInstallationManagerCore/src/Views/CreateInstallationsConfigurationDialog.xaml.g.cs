@@ -1,0 +1,26 @@
+// Generated for CreateInstallationsConfigurationDialog.xaml (the XAML is not compiled in this build): the base class and the fields
+// of its named elements that the WPF markup compiler would generate, and InitializeComponent, which
+// loads the XAML at run time.
+namespace torneTec.InstallationManager.Core.Views
+{
+    partial class CreateInstallationsConfigurationDialog : System.Windows.Window
+    {
+        internal System.Windows.Controls.Button OkButton;
+        internal System.Windows.Controls.Button CancelButton;
+
+        private bool _contentLoaded;
+
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+
+            _contentLoaded = true;
+            System.Windows.Application.LoadComponent(this, new System.Uri("/InstallationManager.Core;component/views/createinstallationsconfigurationdialog.xaml", System.UriKind.Relative));
+            OkButton = (System.Windows.Controls.Button)FindName("OkButton");
+            CancelButton = (System.Windows.Controls.Button)FindName("CancelButton");
+        }
+    }
+}

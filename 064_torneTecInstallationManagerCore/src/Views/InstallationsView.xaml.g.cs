@@ -1,0 +1,22 @@
+// Generated for InstallationsView.xaml (the XAML is not compiled in this build): the base class and the fields
+// of its named elements that the WPF markup compiler would generate, and InitializeComponent, which
+// loads the XAML at run time.
+namespace torneTec.InstallationManager.Core.Views
+{
+    partial class InstallationsView : System.Windows.Controls.UserControl
+    {
+
+        private bool _contentLoaded;
+
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+
+            _contentLoaded = true;
+            System.Windows.Application.LoadComponent(this, new System.Uri("/InstallationManager.Core;component/views/installationsview.xaml", System.UriKind.Relative));
+        }
+    }
+}

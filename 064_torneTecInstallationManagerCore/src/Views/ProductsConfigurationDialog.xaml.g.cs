@@ -1,0 +1,26 @@
+// Generated for ProductsConfigurationDialog.xaml (the XAML is not compiled in this build): the base class and the fields
+// of its named elements that the WPF markup compiler would generate, and InitializeComponent, which
+// loads the XAML at run time.
+namespace torneTec.InstallationManager.Core.Views
+{
+    partial class ProductsConfigurationDialog : System.Windows.Window
+    {
+        internal System.Windows.Controls.TreeView ProductsConfigurationTreeView;
+        internal System.Windows.Controls.Button ButtonClose;
+
+        private bool _contentLoaded;
+
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+
+            _contentLoaded = true;
+            System.Windows.Application.LoadComponent(this, new System.Uri("/InstallationManager.Core;component/views/productsconfigurationdialog.xaml", System.UriKind.Relative));
+            ProductsConfigurationTreeView = (System.Windows.Controls.TreeView)FindName("ProductsConfigurationTreeView");
+            ButtonClose = (System.Windows.Controls.Button)FindName("ButtonClose");
+        }
+    }
+}

@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using torneTec.InterfaceDefinitions.PlatformManagement;
+
+// Stand-in for the product's platform management (see PlatformManagementCoordinator.cs): the side
+// that a GUI host (the firmware manager GUI) drives: product context, menu/toolbar/window hooks,
+// start-up and shut-down, its commands and the transaction state events. Features (e.g. the firmware
+// update provider) are those registered with AddFeature; the stand-in brings none of its own.
+namespace torneTec.PlatformManagement
+{
+    public partial class PlatformManagementCoordinator : ICommandManager, ITransactionStateEvents
+    {
+        /// <summary>Command ids of the platform management (as the hosts' menus name them).</summary>
+        public const int RefreshPlatformsCommand = 41016;
+        public const int RegisterPlatformCommand = 41018;
+        public const int ManagePlatformsCommand = 41030;
+        public const int RefreshInterfaceConnectionsCommand = 41031;
+        public const int CreateSupportInfoCommand = 41043;
+        public const int ClearSystemCommand = 41049;
+
+        private readonly Dictionary<string, object> features = new Dictionary<string, object>();
+        private bool connected;
+
+        public event EventHandler<TransactionStateEventArgs> TransactionStateChanging;
+        public event EventHandler<TransactionStateEventArgs> TransactionStateChanged;
+
+        public string ProductContext { get; private set; }
+        public IWindowFactory WindowFactory { get; set; }
+        public IMenuResource MenuManager { get; set; }
+        public IToolbarResource ToolbarManager { get; set; }
+        public ICommandManager CommandManager => this;
+        public bool IsShuttingDown { get; private set; }
+
+        public void SetProductContext(string hostMapName)
+        {
+            ProductContext = hostMapName;
+        }
+
+        public void AddFeature(string name, object feature)
+        {
+            features[name] = feature;
+        }
+
+        public object GetFeature(string name) => features.TryGetValue(name, out object feature) ? feature : null;
+
+        /// <summary>Registers the platforms of the settings file.</summary>
+        public bool StartupCompleted()
+        {
+            Connect();
+            connected = true;
+            return true;
+        }
+
+        /// <summary>Shut-down is refused while a transaction holds platforms.</summary>
+        public bool ShutDownRequest() => reserved.Count == 0;
+
+        public void StartShutDown()
+        {
+            IsShuttingDown = true;
+        }
+
+        public void RemoveGUIElements()
+        {
+            WindowFactory = null;
+            MenuManager = null;
+            ToolbarManager = null;
+        }
+
+        public void RemoveComponentConnections()
+        {
+            features.Clear();
+        }
+
+        public void Disconnect()
+        {
+            platforms.Clear();
+            connected = false;
+        }
+
+        public void OnUpdateCommandUi(int commandId, out bool isEnabled, out int isChecked, out bool individualEnabling, out string impossibilityReason)
+        {
+            isChecked = 0;
+            individualEnabling = false;
+            impossibilityReason = string.Empty;
+            switch (commandId)
+            {
+                case RefreshPlatformsCommand:
+                case RegisterPlatformCommand:
+                case ManagePlatformsCommand:
+                case RefreshInterfaceConnectionsCommand:
+                    isEnabled = connected && reserved.Count == 0;
+                    break;
+                case CreateSupportInfoCommand:
+                case ClearSystemCommand:
+                    isEnabled = connected && reserved.Count == 0 && platforms.Count > 0;
+                    break;
+                default:
+                    isEnabled = connected;
+                    break;
+            }
+            if (!isEnabled)
+            {
+                impossibilityReason = connected ? "Platforms are in use." : "The platform management is not connected.";
+            }
+        }
+
+        /// <summary>Refresh commands read the settings file again; clearing the system unregisters all platforms.</summary>
+        public void OnCommand(int commandId)
+        {
+            switch (commandId)
+            {
+                case RefreshPlatformsCommand:
+                case RefreshInterfaceConnectionsCommand:
+                case RegisterPlatformCommand:
+                    RefreshPlatforms();
+                    break;
+                case ClearSystemCommand:
+                    platforms.Clear();
+                    break;
+            }
+        }
+
+        private void RaiseTransactionState(TransactionType type, TransactionState state, Action change)
+        {
+            var args = new TransactionStateEventArgs(type, state, true);
+            TransactionStateChanging?.Invoke(this, args);
+            change();
+            TransactionStateChanged?.Invoke(this, args);
+        }
+    }
+}
