@@ -80,6 +80,12 @@ namespace torneTec.Common.Automation
             Question = 6,
 
             Advice = 7,
+
+            lmsInformation = Info,
+
+            lmsWarning = Warning,
+
+            lmsError = Error,
         }
         #endregion
     }

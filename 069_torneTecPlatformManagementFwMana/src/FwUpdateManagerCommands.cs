@@ -3062,7 +3062,6 @@ namespace torneTec.PlatformManagement.FwManagerCmd
 
             catch (System.Exception exc)
             {
-                System.Console.Error.WriteLine("H18DBG " + exc);
                 if (exc is torneTec.PlatformManagement.FwUpdateManager.CommonFwManagerCmdExitWithoutAnyChangesException)
                 {
                     throw new torneTec.PlatformManagement.FwUpdateManager.CommonFwManagerCmdExitWithoutAnyChangesException();

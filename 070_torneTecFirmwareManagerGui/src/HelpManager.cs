@@ -1,7 +1,6 @@
 using torneTec.Common.Help;
 using torneTec.Common.HelpAccess;
 using torneTec.Common.MessageHandler;
-using torneTec.Common.MessageHandler.DomainSpecific;
 using torneTec.Common.MessageHandler.MessageWrapper;
 using torneTec.FirmwareManager.Gui.Messages;
 using torneTec.FirmwareManager.Gui.Utils;

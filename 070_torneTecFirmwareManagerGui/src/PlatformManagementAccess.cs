@@ -48,6 +48,41 @@ namespace torneTec.FirmwareManager.Gui
             this.invoker = new STAInvoker();
         }
 
+        /// <summary>Ids of the platform management commands that the GUI's commands run (see <see cref="CommandID"/>).</summary>
+        public static int RegisterPlatformId => CommandID.RegisterPlatform;
+        public static int RefreshConnectionsId => CommandID.RefreshInterfaceConnections;
+        public static int DetectPlatformConfigurationId => CommandID.RefreshPlatforms;
+        public static int ShowRecentPlatformConfigurationsId => CommandID.ManagePlatforms;
+        public static int ClearSystemId => CommandID.ClearSystem;
+        public static int UpdateModeId => CommandID.UpdateMode;
+        public static int RepairModeId => CommandID.RepairMode;
+        public static int BrowseId => CommandID.BrowseArchive;
+
+        /// <summary>
+        /// Registers the platforms (first start-up step, run by the splash window).
+        /// </summary>
+        public bool Connect()
+        {
+            this.Coordinator.Connect();
+            return true;
+        }
+
+        /// <summary>
+        /// Connects the platform management components (second start-up step).
+        /// </summary>
+        public bool ConnectToOtherComponents()
+        {
+            return this.Coordinator.ConnectToOtherComponents();
+        }
+
+        /// <summary>
+        /// Adds the platform management's menus, toolbar and navigator to the GUI (last start-up step).
+        /// </summary>
+        public bool InsertGuiElements()
+        {
+            return this.Coordinator.InsertGuiElements();
+        }
+
         /// <summary>
         /// Signals the completed startup asynchronously. 
         /// </summary>

@@ -29,6 +29,7 @@ using AppCommands = torneTec.FirmwareManager.Gui.AppCommands;
 using torneTec.PlatformManagement.BasicControls.ViewModels;
 using torneTec.PlatformManagement.BasicControls.Views;
 using torneTec.Visualization.PropertyGrid;
+using SelectionChangedEventArgs = System.Windows.Controls.SelectionChangedEventArgs;
 
 namespace torneTec.FirmwareManager.Gui
 {

@@ -528,7 +528,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
       set { _viewTokensRegex = value;}
     }
 
-    public static bool CheckAddressFacets(string value)
+    public static bool CheckAddressFacets(this string value)
     {
       // Every Check...Facets method returns true at once while the global switch is set, before
       // looking at the value, so no value is rejected then.
@@ -541,28 +541,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx
       if (AddressRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckAlignmentTypeFacets(string value)
+    public static bool CheckAlignmentTypeFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (AlignmentTypeRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckAnyServiceInstanceIdFacets(string value)
+    public static bool CheckAnyServiceInstanceIdFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (AnyServiceInstanceIdRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckAnyVersionStringFacets(string value)
+    public static bool CheckAnyVersionStringFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (AnyVersionStringRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckAxisIndexTypeFacets(string value)
+    public static bool CheckAxisIndexTypeFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
@@ -576,49 +576,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx
       if (BooleanRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckCategoryStringFacets(string value)
+    public static bool CheckCategoryStringFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (CategoryStringRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckCIdentifierSimpleFacets(string value)
+    public static bool CheckCIdentifierSimpleFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (CIdentifierSimpleRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckCIdentifierWithIndexFacets(string value)
+    public static bool CheckCIdentifierWithIndexFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (CIdentifierWithIndexRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckDateFacets(string value)
+    public static bool CheckDateFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (DateRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckDiagRequirementIdStringFacets(string value)
+    public static bool CheckDiagRequirementIdStringFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (DiagRequirementIdStringRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckDisplayFormatStringFacets(string value)
+    public static bool CheckDisplayFormatStringFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (DisplayFormatStringRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckIdentifierSimpleFacets(string value)
+    public static bool CheckIdentifierSimpleFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
@@ -635,42 +635,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx
       if (IntegerRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckIp4AddressStringFacets(string value)
+    public static bool CheckIp4AddressStringFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (Ip4AddressStringRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckIp6AddressStringFacets(string value)
+    public static bool CheckIp6AddressStringFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (Ip6AddressStringRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckLimitValueSimpleFacets(string value)
+    public static bool CheckLimitValueSimpleFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (LimitValueSimpleRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckMacAddressStringFacets(string value)
+    public static bool CheckMacAddressStringFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (MacAddressStringRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckMcdIdentifierFacets(string value)
+    public static bool CheckMcdIdentifierFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (McdIdentifierRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckMetaClassNameFacets(string value)
+    public static bool CheckMetaClassNameFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
@@ -680,19 +680,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Only the global switch is consulted; any value, including null, is accepted.
     /// </summary>
-    public static bool CheckNativeDeclarationStringFacets(string value)
+    public static bool CheckNativeDeclarationStringFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       return true;
     }
-    public static bool CheckNormalizedInstructionFacets(string value)
+    public static bool CheckNormalizedInstructionFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (NormalizedInstructionRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckNumericalValueFacets(string value)
+    public static bool CheckNumericalValueFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
@@ -706,14 +706,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx
       if (PositiveIntegerRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckPositiveUnlimitedIntegerFacets(string value)
+    public static bool CheckPositiveUnlimitedIntegerFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (PositiveUnlimitedIntegerRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckPrimitiveIdentifierFacets(string value)
+    public static bool CheckPrimitiveIdentifierFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
@@ -722,42 +722,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx
       if (PrimitiveIdentifierRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckRecordLayoutIteratorPointFacets(string value)
+    public static bool CheckRecordLayoutIteratorPointFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (RecordLayoutIteratorPointRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckRefFacets(string value)
+    public static bool CheckRefFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (RefRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckRevisionLabelStringFacets(string value)
+    public static bool CheckRevisionLabelStringFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (RevisionLabelStringRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckStrongRevisionLabelStringFacets(string value)
+    public static bool CheckStrongRevisionLabelStringFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (StrongRevisionLabelStringRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckTableSeparatorStringFacets(string value)
+    public static bool CheckTableSeparatorStringFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
       if (TableSeparatorStringRegex.Match(value).ToString() != value) { return false; }
       return true;
     }
-    public static bool CheckUnlimitedIntegerFacets(string value)
+    public static bool CheckUnlimitedIntegerFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;
@@ -767,7 +767,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Any value, including null, is accepted.
     /// </summary>
-    public static bool CheckVerbatimStringPlainFacets(string value)
+    public static bool CheckVerbatimStringPlainFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       return true;
@@ -775,12 +775,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// <summary>
     /// Any value, including null, is accepted.
     /// </summary>
-    public static bool CheckVerbatimStringSimpleFacets(string value)
+    public static bool CheckVerbatimStringSimpleFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       return true;
     }
-    public static bool CheckViewTokensFacets(string value)
+    public static bool CheckViewTokensFacets(this string value)
     {
       if (FoundationMain.DisableFacetChecking) return true;
       if (value == null) return true;

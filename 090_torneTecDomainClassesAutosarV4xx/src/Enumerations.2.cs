@@ -252,6 +252,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public enum AtpBlueprintSubtypesEnum
     {
+        /// <summary>Not classified: the reference kind was never set.</summary>
+        NONE = -1,
+
         ABSTRACT_CRYPTO_KEY_SLOT_INTERFACE = 0,
         ABSTRACT_IMPLEMENTATION_DATA_TYPE = 1,
         ABSTRACT_RAW_DATA_STREAM_INTERFACE = 2,

@@ -816,6 +816,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx
 
     public enum EocExecutableEntityRefAbstractSubtypesEnum
     {
+        /// <summary>Not classified: the reference kind was never set.</summary>
+        NONE = -1,
+
         EOC_EVENT_REF,
         EOC_EXECUTABLE_ENTITY_REF,
         EOC_EXECUTABLE_ENTITY_REF_ABSTRACT,

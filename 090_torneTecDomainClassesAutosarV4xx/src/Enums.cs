@@ -445,6 +445,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public enum CppImplementationDataTypeSubtypesEnum
     {
+        /// <summary>Not classified: the reference kind was never set.</summary>
+        UNSPECIFIED = -1,
+
 
         CPP_IMPLEMENTATION_DATA_TYPE = 0,
 

@@ -793,7 +793,6 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         }
                         catch (Exception e)
                         {
-                            System.Console.Error.WriteLine("H18DBG " + e);
                             // Typed failures from the block above are rethrown as new instances of
                             // the same type, which drops the stack trace. A base updater DLL error
                             // becomes an access error, and anything else an inventory format

@@ -404,9 +404,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         // get update info
         fw_update_manager_cmd_list_update_info_get(ProcessId, fw_update_command, fw_update_command_modifier, FwUpdateInfoType, infoType, out PartialFlag, out UpdateInfo, out FwProperties);
       }
-      catch (Exception h18)
+      catch
       {
-        System.Console.Error.WriteLine("H18DBG " + h18);
         // On failure the caller gets empty lists and PartialFlag false, not null.
         PartialFlag = false;
         FwProperties = new List<Dictionary<string, string>>();

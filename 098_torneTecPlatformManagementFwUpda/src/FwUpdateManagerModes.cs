@@ -35,7 +35,6 @@ namespace torneTec.PlatformManagement.FwUpdateManager
     public enum FWUpdateInfoType
     {
         FW_UP_INF_TYPE_DEFAULT = 0,
-        V_Version_Output,
         DETECTALL_DETECT,
         DETECTALL_SHOWARCHIVEINFO,
         DETECTALL_SHOWHWANDARCHIVEINFO,
@@ -63,25 +62,28 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         FwUpdateUpgradeInfoGet,
         FwUpdateUpgdInfoGet = FwUpdateUpgradeInfoGet,
         FwUpdateDowngradeInfoGet,
+        // The versions that the engine's log writes before and after a command: all that were detected.
+        V_Version_Output = DETECTALL_DETECT,
         // The command line tool's names for the engine's info types, by meaning:
         // -view: versions on hardware and in the archive, only in the archive, only on hardware.
         CurrentOnBothControllers = DETECTALL_SHOWHWANDARCHIVEINFO,
         OnlyOnArchive = DETECTALL_SHOWARCHIVEINFO,
         OnlyOnController = DETECTALL_SHOWHWINFO,
         // -program (program all that the archive holds for the hardware), with -select the
-        // enumerated list, and its result; the check whether the archive holds anything for it.
+        // enumerated list, and its result.
         PrgOptionProgram = UPGRADEALL_SHOWARCHIVEINFO,
         PrgOptionSelect = UPGRADEALL_SHOWARCHIVEINFOENUM,
         PrgOptionResult = UPGRADEALL_UPDATE,
         PrgOptionSelectResult = UPGRADEALL_UPDATE,
-        PrgOptionUpdateCheck = UPGRADEALL_SHOWARCHIVEINFO,
         // -repair (program the archive's versions whatever the hardware holds) and its result.
         PrgOptionRepair = FORCEDOWNGRADE_SHOWARCHIVEINFO,
         RepOptionResult = FORCEDOWNGRADE_UPDATE,
         // -update (newer versions only), with -select the enumerated list, and its result.
         PrgOptionUpdate = FORCEUPGRADE_SHOWARCHIVEINFO,
         UpdOptionSelect = FORCEUPGRADE_SHOWARCHIVEINFOENUM,
-        UpdOptionResult = FORCEUPGRADE_UPDATE
+        UpdOptionResult = FORCEUPGRADE_UPDATE,
+        // When nothing was to be done: what the archive holds for the platform's hardware at all.
+        PrgOptionUpdateCheck = DETECTALL_SHOWARCHIVEINFO
     }
 
     /// <summary>

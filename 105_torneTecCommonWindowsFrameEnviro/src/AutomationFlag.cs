@@ -29,7 +29,7 @@ namespace torneTec.Common.Windows.Frame.Environment
 				?? throw new ArgumentNullException(nameof(isAutomatedChanged));
 			// Registration happens in the constructor, so the instance is reachable as the
 			// IAutomationFlag service from then until Shutdown unregisters it.
-			new ServiceProvider().RegisterService<IAutomationFlag, AutomationFlag>(this);
+			new torneTec.Common.ServiceProvider.ServiceProvider().RegisterService<IAutomationFlag, AutomationFlag>(this);
 		}
 
 		/// <summary>
@@ -61,7 +61,7 @@ namespace torneTec.Common.Windows.Frame.Environment
 			if (isAutomatedChanged != null)
 			{
 				isAutomatedChanged = null;
-				new ServiceProvider().UnregisterService<IAutomationFlag>();
+				new torneTec.Common.ServiceProvider.ServiceProvider().UnregisterService<IAutomationFlag>();
 			}
 		}
 	}

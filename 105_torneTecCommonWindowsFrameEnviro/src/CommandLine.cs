@@ -1,5 +1,7 @@
 using System;
 
+using torneTec.Common.Windows.Frame.Utilities;
+
 namespace torneTec.Common.Windows.Frame.Environment
 {
 	/// <summary>

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using torneTec.Common.Windows.Frame.Utilities;
 
 namespace torneTec.Common.Windows.Frame.Environment
 {

@@ -1,5 +1,6 @@
 using System;
 using torneTec.Common.Help;
+using torneTec.Common.Windows.Frame.Utilities;
 
 namespace torneTec.Common.Windows.Frame.Environment
 {

@@ -5,8 +5,10 @@ using System.Security.Principal;
 
 using torneTec.Common.Configuration;
 using torneTec.Common.MessageHandler;
+using torneTec.Common.MessageHandler.ComAdapter;
 using torneTec.Common.MessageHandler.Diagnostics;
 using torneTec.Common.TraceLog;
+using torneTec.Common.Windows.Frame.Utilities;
 
 namespace torneTec.Common.Windows.Frame.Environment
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Security;
 using System.Xml;
+using torneTec.Common.Windows.Frame.Utilities;
 
 namespace torneTec.Common.Windows.Frame.Environment
 {

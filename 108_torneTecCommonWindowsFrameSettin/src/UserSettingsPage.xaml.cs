@@ -69,6 +69,13 @@ namespace torneTec.Common.Windows.Frame.SettingsManager
             return result;
         }
 
+        /// <summary>The window handle of the window that holds this page, owner of its message dialogs.</summary>
+        private System.IntPtr GetOwnerHandle()
+        {
+            Window window = Window.GetWindow(this);
+            return window == null ? System.IntPtr.Zero : new System.Windows.Interop.WindowInteropHelper(window).Handle;
+        }
+
         private readonly UserSettingsPageViewModel viewModel;
     }
 }

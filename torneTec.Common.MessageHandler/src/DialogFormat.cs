@@ -34,6 +34,7 @@ namespace torneTec.Common.MessageHandler
         StatusBar = 0x1000,
         Protocol = 0x2000,
         StatusBarAndLog = StatusBar | Protocol,
-        Submit = 0x4000
+        Submit = 0x4000,
+        PluginOnly = 0x8000
     }
 }

@@ -15,7 +15,6 @@ namespace torneTec.Common.MessageHandler
 {
     public interface IMessageViewControl
     {
-        new bool ShowFilterPanel { get; set; }
         void ReadSettings(IReadSettings settings, string section);
         void WriteSettings(IWriteSettings settings, string section);
         bool OpenHelp();
@@ -25,6 +24,7 @@ namespace torneTec.Common.MessageHandler
 
     public interface IMessageBrowser : IMessageViewControl, MessageDialogInterfaces.IMessageBrowser
     {
+        new bool ShowFilterPanel { get; set; }
         bool ShowMessageCount { get; set; }
         void SetMessageFilter(Func<IMessage, bool> filter);
         void ClearMessageFilter();
@@ -35,6 +35,7 @@ namespace torneTec.Common.MessageHandler
     public interface ILogFileView : IMessageViewControl, MessageDialogInterfaces.ILogFileView
     {
         /// <summary>Reads the message log file again whenever a message is written to it.</summary>
+        new bool ShowFilterPanel { get; set; }
         new bool ObserveSessions { get; set; }
     }
 

@@ -19,7 +19,9 @@ namespace torneTec.Common.MessageHandler
     public enum DisplayMode
     {
         DmFileOnly,
-        DmToMessageDialog
+        DmToMessageDialog,
+        None = DmFileOnly,
+        Dialog = DmToMessageDialog
     }
 
     public interface IProductInfo
@@ -36,7 +38,7 @@ namespace torneTec.Common.MessageHandler
 
     public interface IMessageHandlerAdvanced : IMessageHandler
     {
-        IProductInfo ProductInfo { get; }
+        ISetProductInformation ProductInfo { get; }
         void AddResourcePath(string path);
         void DestroyMessageHandler();
         event Action<IReadOnlyList<IMessage>> MessagesSubmitted;
@@ -51,7 +53,7 @@ namespace torneTec.Common.MessageHandler
             return handler;
         }
 
-        private class MessageHandlerAdvanced : ModuleMessageHandler, IMessageHandlerAdvanced, IProductInfo
+        private class MessageHandlerAdvanced : ModuleMessageHandler, IMessageHandlerAdvanced, ISetProductInformation
         {
             private readonly List<string> resourcePaths = new List<string>();
             private readonly Dictionary<string, string> metadata = new Dictionary<string, string>();
@@ -63,7 +65,17 @@ namespace torneTec.Common.MessageHandler
 
             public event Action<IReadOnlyList<IMessage>> MessagesSubmitted;
 
-            public IProductInfo ProductInfo => this;
+            public ISetProductInformation ProductInfo => this;
+            public Diagnostics.ITraceWriter TraceWriter { get; set; }
+            public MessageCreateMode MessageCreationMode { get; set; }
+
+            public void WriteProductLogHeader(string productDescription, bool withMetadata)
+            {
+                string text = withMetadata && metadata.Count > 0
+                    ? productDescription + " " + string.Join(", ", metadata.Select(m => m.Key + "=" + m.Value))
+                    : productDescription;
+                SubmitChildMessage(0, Severity.Information, DialogFormat.DISPLAY_INVISIBLE, null, null, -1, -1, text + " started");
+            }
             public string ProductName { get; set; }
             public bool Logging { get; set; }
             public DisplayMode DisplayMode { get; set; }
@@ -124,6 +136,17 @@ namespace torneTec.Common.MessageHandler
         }
 
         public bool ShowDetails { get; set; }
+
+        /// <summary>Whether the message dialogs offer a help button.</summary>
+        public bool IsHelpAvailable { get; set; }
+
+        /// <summary>Opens the help for a help id from a message dialog.</summary>
+        public Action<string> HelpProvider { get; private set; }
+
+        public void SetHelpProvider(Action<string> helpProvider)
+        {
+            HelpProvider = helpProvider;
+        }
 
         public void ReadConfiguration(IReadSettingsGlobal settings)
         {

@@ -21,6 +21,17 @@ namespace torneTec.Common.ServiceProvider
     {
         private static readonly Dictionary<Guid, object> Services = new Dictionary<Guid, object>();
 
+        /// <summary>Registers the service under the id of the interface it is asked for by.</summary>
+        public bool RegisterService<TInterface, TService>(TService service) where TService : TInterface
+        {
+            return RegisterService(service, typeof(TInterface).GUID);
+        }
+
+        public bool UnregisterService<TInterface>()
+        {
+            return UnregisterService(typeof(TInterface).GUID);
+        }
+
         /// <summary>Registers the service; false when one is already registered under the id.</summary>
         public bool RegisterService(object service, Guid serviceId)
         {

@@ -56,6 +56,8 @@ namespace torneTec.Common.TraceLog
         public static void Error(this ILogger logger, string message) => logger.Log(LogLevel.Error, message);
 
         public static void Error(this ILogger logger, Exception exception, string message) => logger.Log(LogLevel.Error, $"{message}: {exception}");
+
+        public static void Log(this ILogger logger, LogLevel level, Exception exception, string message) => logger.Log(level, $"{message}: {exception}");
     }
 
     /// <summary>

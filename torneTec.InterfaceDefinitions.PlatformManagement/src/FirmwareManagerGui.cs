@@ -124,3 +124,34 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement.Internal
         void GetComponents(ICollection components);
     }
 }
+
+namespace torneTec.InterfaceDefinitions.PlatformManagement
+{
+    /// <summary>The platform management commands (their ids are those of the hosts' menus and toolbars).</summary>
+    public enum CommandId
+    {
+        RefreshPlatformConfiguration = 41016,
+        RegisterPlatform = 41018,
+        ManageRecentPlatformConfiguration = 41030,
+        ShowRecentPlatformConfigurations = ManageRecentPlatformConfiguration,
+        RefreshInterfaceConnections = 41031,
+        CreateSupportInfo = 41043,
+        ClearSystem = 41049
+    }
+
+    /// <summary>The menus that the platform management adds items to.</summary>
+    public enum MenuId
+    {
+        TaskMenu = 1,
+        PlatformMenu = 2,
+        InterfaceMenu = 3,
+        SessionMenu = 4,
+        SupportMenu = 5
+    }
+
+    /// <summary>The toolbars that the platform management adds buttons to.</summary>
+    public enum ToolbarId
+    {
+        PlatformToolbar = 1
+    }
+}

@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 // CmTicket, ...), which are internal.
 [assembly: InternalsVisibleTo("torneTec.InstallationManager.API")]
 [assembly: InternalsVisibleTo("torneTec.InstallationManager.Licensing")]
+[assembly: InternalsVisibleTo("InstallationManager.Licensing")]
 [assembly: InternalsVisibleTo("torneTec.InstallationManager")]
 [assembly: InternalsVisibleTo("torneTec.InstallationManager.Core")]
 [assembly: InternalsVisibleTo("InstallationManager")]

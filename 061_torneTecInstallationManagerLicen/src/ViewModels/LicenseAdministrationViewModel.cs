@@ -11,7 +11,6 @@ using Prism.Ioc;
 using Prism.Regions;
 using System.Collections.ObjectModel;
 using torneTec.InstallationManager.Licensing.Views;
-using Prism.Common;
 
 namespace torneTec.InstallationManager.Licensing.ViewModels
 {

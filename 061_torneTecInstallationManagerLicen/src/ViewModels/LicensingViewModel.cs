@@ -1,5 +1,6 @@
 using torneTec.InstallationManager.Licensing.Views;
 using torneTec.SessionManager;
+using Prism;
 using Prism.Ioc;
 using Prism.Mvvm;
 using Prism.Regions;

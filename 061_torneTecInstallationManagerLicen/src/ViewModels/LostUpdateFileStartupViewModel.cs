@@ -1,4 +1,5 @@
 using torneTec.InstallationManager.Licensing.Views;
+using Prism;
 using Prism.Ioc;
 using Prism.Mvvm;
 using Prism.Regions;

@@ -5,7 +5,6 @@ using torneTec.InstallationManager.Licensing.Models;
 using torneTec.InstallationManager.Licensing.ViewModels;
 using torneTec.SessionManager.Licensing;
 
-using ARG = torneTec.InstallationManager.Types.ApplicationResourceGlossary;
 
 namespace torneTec.InstallationManager.Licensing.Views
 {

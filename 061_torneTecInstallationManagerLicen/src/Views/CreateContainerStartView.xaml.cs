@@ -1,4 +1,3 @@
-using Prism.Services.Dialogs;
 
 namespace torneTec.InstallationManager.Licensing.Views
 {

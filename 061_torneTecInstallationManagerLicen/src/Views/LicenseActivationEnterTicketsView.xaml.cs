@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using torneTec.SessionManager;
 using Microsoft.Win32;
-using Prism.Services.Dialogs;
 
 namespace torneTec.InstallationManager.Licensing.Views
 {

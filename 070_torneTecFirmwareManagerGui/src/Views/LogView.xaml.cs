@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using torneTec.Common.MessageDialogInterfaces;
 using torneTec.Common.MessageHandler;
+using IMessageBrowser = torneTec.Common.MessageDialogInterfaces.IMessageBrowser;
 
 namespace torneTec.FirmwareManager.Gui.Views
 {

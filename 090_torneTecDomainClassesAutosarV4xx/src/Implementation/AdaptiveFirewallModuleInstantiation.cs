@@ -365,11 +365,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						{
 							break;
 						}
-						else if (XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, "STATE-DEP-FIREWALL-REFS"))
+						else
 						{
-							// Unknown nodes are passed to the shared handler, which is expected to
-							// move the reader forward; if it returns false the loop keeps going on
-							// the same node.
+							// Unknown nodes are passed to the shared handler, which moves the
+							// reader forward.
+							XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, "STATE-DEP-FIREWALL-REFS");
 							continue;
 						}
 					}

@@ -698,7 +698,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // SERVICE-KIND text uses hyphens where enum member names use underscores, so
                     // "-" becomes "_" before parsing. ServiceKind is assigned only when
                     // TryParseEnum succeeds; otherwise HasServiceKind keeps its earlier value.
-                    if (xmlReader.TryParseEnum<ServiceProviderEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out var tmpServiceKind, this, "ServiceKind")) // reading enumeration value got from XML
+                    if (xmlReader.ReadContentAsString().Replace("-", "_").TryParseEnum<ServiceProviderEnum>(out var tmpServiceKind, this, "ServiceKind")) // reading enumeration value got from XML
                         ServiceKind = tmpServiceKind;
                 }
                 xmlReader.Read(); // go beyond end of enumeration tag

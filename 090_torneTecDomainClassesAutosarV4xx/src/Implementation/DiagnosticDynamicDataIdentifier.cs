@@ -220,13 +220,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
       else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
-        this.LongName = (IMultiLanguageOverviewParagraph) null;
+        this.LongName = (IMultilanguageLongName) null;
       else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
         this.Desc = (IMultiLanguageOverviewParagraph) null;
       else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
         this.AdminData = (IAdminData) null;
       else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
-        this.Introduction = (IMultilanguageParagraph) null;
+        this.Introduction = (IDocumentationBlock) null;
       else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
         this.Annotations.DeleteChild(objectToBeDeleted);
       else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

@@ -158,7 +158,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
        /// <summary>
        /// Backing field to RespondToReset.
        /// </summary> 
-       private DiagnosticResponseToEcuResetEnum _respondToReset = DefaultValues.EnumDefaultValue<DiagnosticResponseToEcuResetEnum>();
+       private DiagnosticResponseToEcuResetEnum _respondToReset = default(DiagnosticResponseToEcuResetEnum);
        /// <summary>
        /// Gets/sets if the optional value RespondToReset has been set.
        /// A value of true does not guarantee that RespondToReset is not null. This is only the case if RespondToReset has been set explicitly to null.

@@ -233,7 +233,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Hyphens are turned back into underscores before parsing. When the text does not
             // parse, Dest keeps its previous value; the failure is passed to TryParseEnum with
             // this object and "Dest".
-            if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), value: out val, owner: this, item: "Dest"))
+            if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out val, this, "Dest"))
               this.Dest = val;
             break;
           }

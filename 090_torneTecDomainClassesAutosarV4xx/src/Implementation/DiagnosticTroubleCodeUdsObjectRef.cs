@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Adapter class DiagnosticTroubleCodeUdsObjectRef
     /// </summary>
-    public class DiagnosticTroubleCodeUdsObjectRef : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef
+    public class DiagnosticTroubleCodeUdsObjectRef : torneTec.DomainClasses.Autosar.Foundation.Implementation.AutosarObjectRef, IDiagnosticTroubleCodeUdsObjectRef
     {
         #region Fields
 

@@ -8,7 +8,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Adapter class DiagnosticTroubleCodeUdsToClearConditionGroupMapping
     /// </summary>
-    public class DiagnosticTroubleCodeUdsToClearConditionGroupMapping : AutosarIdentifiableObject
+    public class DiagnosticTroubleCodeUdsToClearConditionGroupMapping : AutosarIdentifiableObject, IDiagnosticTroubleCodeUdsToClearConditionGroupMapping
     {
         #region Fields
 

@@ -122,7 +122,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
 				// Queries are searched before the informal formula, so a query and a formula
 				// element sharing a short name resolve to the query.
-				var value = EcucQuerys[shortName];
+				IAutosarReferrableObject value = EcucQuerys[shortName];
 				if(value != null)
 					return value;
 

@@ -9,7 +9,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	/// Note, that choice elements cannot be pure simple types.
 	/// </summary>
 	
-	public class EcucDefinitionElementConfigElementDefGlobalObjectRef: EcucDefinitionElementObjectRef
+	public class EcucDefinitionElementConfigElementDefGlobalObjectRef: EcucDefinitionElementObjectRef, IEcucDefinitionElementConfigElementDefGlobalObjectRef, IEcucQueryExpression_MixedContentItem
 	{
 		#region Constructors
 		

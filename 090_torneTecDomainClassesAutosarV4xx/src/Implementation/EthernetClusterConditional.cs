@@ -910,7 +910,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         }
                         else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ETHERNET-PHYSICAL-CHANNEL")
                         {
-                            var _item = PhysicalChannels.AddNewEthernetPhysicalChannel((IAutosarObject)null);
+                            var _item = PhysicalChannels.AddNewEthernetPhysicalChannel((string)null);
                             _item.ReadFromXml(xmlReader);
                             xmlReader.Read();
                         }

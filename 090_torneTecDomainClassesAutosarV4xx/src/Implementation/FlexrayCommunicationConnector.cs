@@ -680,12 +680,12 @@ public override IAutosarReferrableObject this[string shortName]
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
 				return;
 			}
-			if(objectToBeDeleted == null || LongName == objectToBeDeleted as IAttributeValueVariationPoint<IMultilanguageLongName>)
+			if(objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
 				return;
 			}
-			if(objectToBeDeleted == null || Desc == objectToBeDeleted as IAttributeValueVariationPoint<IMultilanguageOverviewParagraph>)
+			if(objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
 				return;

@@ -17,7 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // a non-null descriptor and returns it rather than recursing forever.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = (torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor)new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Interfaces.GalroDorPackageObjectRef));
+                    _typeDescriptor = (torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor)new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.GalroDorPackageObjectRef));
                     _typeDescriptor.XsdName = "GalroDorPackageObjectRef";
                     _typeDescriptor.QualifiedName = "ArPackageRef";
                     _typeDescriptor.Description = "Interface for object reference. Valid target types are:\n    ArPackage";

@@ -16,7 +16,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // finished one.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = (torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor)new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Interfaces.GalroDorParameterInImplementationDataInstanceRef));
+                    _typeDescriptor = (torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor)new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.GalroDorParameterInImplementationDataInstanceRef));
                     _typeDescriptor.XsdName = "GalroDorParameterInImplementationDataInstanceRef";
                     _typeDescriptor.QualifiedName = "ArParameterInImplementationDataInstanceRef";
                     _typeDescriptor.Description = "This class represents the ability to navigate into an element inside of an ParameterDataPrototype typed by an ImplementationDatatype. Note that it shall not be used if the target is the ParameterDataPrototype itself (e.g. if the target is a primitive data type). Note that this class follows the pattern of an InstanceRef but is not implemented based on the abstract classes because the ImplementationDataType isnt either, especially because ImplementationDataTypeElement (intentionally) isnt derived from AtpPrototype.";

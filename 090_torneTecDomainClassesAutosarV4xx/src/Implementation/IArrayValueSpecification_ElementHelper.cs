@@ -15,7 +15,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // this instance instead of recursing.
                 if (_typeDescriptor == null)
                 {
-                    _typeDescriptor = (torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor)new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.Interfaces.IArrayValueSpecification_Element));
+                    _typeDescriptor = (torneTec.DomainClasses.Autosar.Foundation.ITypeDescriptor)new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IArrayValueSpecification_Element));
                     _typeDescriptor.XsdName = "IArrayValueSpecification_Element";
                     // The qualified name repeats the interface name, because no separate model
                     // element stands behind this choice type.

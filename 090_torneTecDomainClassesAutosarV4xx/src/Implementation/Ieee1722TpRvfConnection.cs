@@ -1145,7 +1145,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (HasRvfFrameRate)
       {
         xmlWriter.WriteStartElement("RVF-FRAME-RATE", XmlFormatHelpers.ArNamespaceUrl);
-        xmlWriter.WriteString(RvfFrameRate.Ieee1722TpRvfFrameRateEnumToXml()); // individual enums
+        xmlWriter.WriteString(XmlFormatHelpers.Ieee1722TpRvfFrameRateEnumToXml(RvfFrameRate)); // individual enums
         xmlWriter.WriteEndElement();
       }
       if (_rvfInterlaced != null)
@@ -1158,14 +1158,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (HasRvfPixelDepth)
       {
         xmlWriter.WriteStartElement("RVF-PIXEL-DEPTH", XmlFormatHelpers.ArNamespaceUrl);
-        xmlWriter.WriteString(RvfPixelDepth.Ieee1722TpRvfPixelDepthEnumToXml()); // individual enums
+        xmlWriter.WriteString(XmlFormatHelpers.Ieee1722TpRvfPixelDepthEnumToXml(RvfPixelDepth)); // individual enums
         xmlWriter.WriteEndElement();
       }
 
       if (HasRvfPixelFormat)
       {
         xmlWriter.WriteStartElement("RVF-PIXEL-FORMAT", XmlFormatHelpers.ArNamespaceUrl);
-        xmlWriter.WriteString(RvfPixelFormat.Ieee1722TpRvfPixelFormatEnumToXml()); // individual enums
+        xmlWriter.WriteString(XmlFormatHelpers.Ieee1722TpRvfPixelFormatEnumToXml(RvfPixelFormat)); // individual enums
         xmlWriter.WriteEndElement();
       }
       if (_rvfTotalLines != null)
@@ -1401,7 +1401,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // Frame rate, pixel depth and pixel format use dedicated XML converters instead of the
           // generic '-'/'_' swap, so their XML spelling is not simply derived from the member
           // name.
-          if( xmlReader.ReadContentAsString().Ieee1722TpRvfFrameRateEnumTryParseXml(out rvfVal, this, "RvfFrameRate")) // individual enums
+          if( XmlFormatHelpers.Ieee1722TpRvfFrameRateEnumTryParseXml(xmlReader.ReadContentAsString(), out rvfVal, this, "RvfFrameRate")) // individual enums
           {
             RvfFrameRate = rvfVal;
           }
@@ -1430,7 +1430,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           xmlReader.CheckTextNode(this, "RVF-PIXEL-DEPTH");
 
           Ieee1722TpRvfPixelDepthEnum rvfVal;
-          if( xmlReader.ReadContentAsString().Ieee1722TpRvfPixelDepthEnumTryParseXml(out rvfVal, this, "RvfPixelDepth")) // individual enums
+          if( XmlFormatHelpers.Ieee1722TpRvfPixelDepthEnumTryParseXml(xmlReader.ReadContentAsString(), out rvfVal, this, "RvfPixelDepth")) // individual enums
           {
             RvfPixelDepth = rvfVal;
           }
@@ -1447,7 +1447,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           xmlReader.CheckTextNode(this, "RVF-PIXEL-FORMAT");
 
           Ieee1722TpRvfPixelFormatEnum rvfVal;
-          if( xmlReader.ReadContentAsString().Ieee1722TpRvfPixelFormatEnumTryParseXml(out rvfVal, this, "RvfPixelFormat")) // individual enums
+          if( XmlFormatHelpers.Ieee1722TpRvfPixelFormatEnumTryParseXml(xmlReader.ReadContentAsString(), out rvfVal, this, "RvfPixelFormat")) // individual enums
           {
             RvfPixelFormat = rvfVal;
           }

@@ -159,7 +159,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (shortNameFragments.Count > 0) ((IAutosarObjectBase)ShortNameFragments).AcceptVisitor(visitor, "ShortNameFragments");
          }
-         ILongName longName = LongName;
+         var longName = LongName;
          if (visitor.CurrentLevel <= visitor.MaxLevel)
          {
             if (longName != null) ((IAutosarObjectBase)LongName).AcceptVisitor(visitor, "LongName");
@@ -174,7 +174,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (adminData != null) ((IAutosarObjectBase)AdminData).AcceptVisitor(visitor, "AdminData");
          }
-         IIntroduction introduction = Introduction;
+         var introduction = Introduction;
          if (visitor.CurrentLevel <= visitor.MaxLevel)
          {
             if (introduction != null) ((IAutosarObjectBase)Introduction).AcceptVisitor(visitor, "Introduction");

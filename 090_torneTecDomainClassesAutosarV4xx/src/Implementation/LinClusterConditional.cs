@@ -300,7 +300,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // from this parent.
             if (!(objectToBeDeleted is null))
             {
-                objectToBeDeleted.DeleteChild();
+                objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
             // A null argument is passed to the channel collection's DeleteChild and never reaches

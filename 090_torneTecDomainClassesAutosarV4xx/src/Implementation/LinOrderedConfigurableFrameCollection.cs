@@ -54,7 +54,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
          // The item is created through the factory, so it is the implementation type that the
          // factory supplies.
-         var item = V4xx.Lib.V4xxMain.Factory.CreateLinOrderedConfigurableFrame();
+         var item = V4xxMain.Factory.CreateLinOrderedConfigurableFrame();
          // Goes through Add so the new item gets the same parent assignment as any other added
          // item.
          this.Add(item);

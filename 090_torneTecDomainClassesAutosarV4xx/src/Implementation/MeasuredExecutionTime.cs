@@ -686,7 +686,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // AcceptVisitor call on it returns immediately.
             if (objectToBeDeleted != null)
             {
-                objectToBeDeleted.DeleteChild();
+                objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
 

@@ -340,7 +340,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xxImpl.IIdentifiableHelper.TypeDescriptor);
                _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xxImpl.IMultilanguageReferrableHelper.TypeDescriptor);
                _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xxImpl.IReferrableHelper.TypeDescriptor);
-               _typeDescriptor.RealizedInterfaceDescriptors.Add(CFImpl.IAutosarReferrableObjectHelper.TypeDescriptor);
+               _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xxImpl.IAutosarReferrableObjectHelper.TypeDescriptor);
                _typeDescriptor.RealizedInterfaceDescriptors.Add(CFImpl.IAutosarObjectHelper.TypeDescriptor);
                _typeDescriptor.RealizedInterfaceDescriptors.Add(V4xxImpl.IHasVariationPointHelper.TypeDescriptor);
                // register the proeprties

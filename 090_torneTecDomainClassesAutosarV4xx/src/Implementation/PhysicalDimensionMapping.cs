@@ -159,7 +159,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PhysicalDimensionMapping), new System.Type[] {});
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PhysicalDimensionMapping));
 					_typeDescriptor.XsdName = "PHYSICAL-DIMENSION-MAPPING";
 					_typeDescriptor.QualifiedName = "PhysicalDimensionMapping";
 					_typeDescriptor.Description = "This class represents a specific mapping between two PhysicalDimensions.";

@@ -287,7 +287,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (_typeDescriptor == null)
 				{
-					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PhysicalDimensionMappingSet), new System.Type[] {});
+					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(PhysicalDimensionMappingSet));
 					_typeDescriptor.XsdName = "PHYSICAL-DIMENSION-MAPPING-SET";
 					_typeDescriptor.QualifiedName = "PhysicalDimensionMappingSet";
 					_typeDescriptor.Description = "This class represents a container for a list of mappings between PhysicalDimensions.";

@@ -96,7 +96,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     public IRteEventInCompositionSeparation AddNew(string shortName = null)
     {
       // Created with no parent; Add then makes this collection its parent.
-      IRteEventInCompositionSeparation temp = V4xxMain.Factory.CreateRteEventInCompositionSeparation((IAutosarObjectBase)null);
+      IRteEventInCompositionSeparation temp = V4xxMain.Factory.CreateRteEventInCompositionSeparation((string)null);
       this.Add(temp);
       // The short name is set only after the item has been added to the collection.
       if (shortName != null)

@@ -293,7 +293,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // item sequence makes the foreach throw NullReferenceException, after the
                     // collection has already been cleared.
                     foreach (var collectionElement in (value as
-                            global::System.Collections.Generic.IEnumerable<global::torneTec.DomainClasses.Autosar.V4xx.Implementation.
+                            global::System.Collections.Generic.IEnumerable<global::torneTec.DomainClasses.Autosar.V4xx.
                                 ISlOverviewParagraph_MixedContentItem>))
                     {
                         // Each added item is reparented to the collection through its Add

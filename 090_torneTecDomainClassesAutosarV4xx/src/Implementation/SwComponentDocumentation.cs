@@ -189,7 +189,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           return SwDiagnosticsNotes;
         if (SwCarbDoc != null && SwCarbDoc.ShortName == shortName)
           return SwCarbDoc;
-        var obj = Chapters[shortName];
+        IAutosarReferrableObject obj = Chapters[shortName];
         if (obj != null)
           return obj;
         if (VariationPoint != null)

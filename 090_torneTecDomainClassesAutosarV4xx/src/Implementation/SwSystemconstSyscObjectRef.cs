@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    /// Adds no data to SwSystemconstObjectRef. It exists so that SyscRef elements have a distinct
    /// type inside choice collections.
    /// </summary>
-   public class SwSystemconstSyscObjectRef : SwSystemconstObjectRef, ISwSystemconstSyscObjectRef
+   public class SwSystemconstSyscObjectRef : SwSystemconstObjectRef, ISwSystemconstSyscObjectRef, IIntegerValueVariationPoint_MixedContentItem, INumericalValueVariationPoint_MixedContentItem, IDiagnosticUdsSeverityEnumValueVariationPoint_MixedContentItem
    {
       #region Attributes
 

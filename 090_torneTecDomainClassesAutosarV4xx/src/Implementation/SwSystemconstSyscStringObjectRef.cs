@@ -7,7 +7,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    /// Adds no data to SwSystemconstObjectRef. It gives SyscStringRef elements their own type inside
    /// choice collections.
    /// </summary>
-   public class SwSystemconstSyscStringObjectRef : SwSystemconstObjectRef, ISwSystemconstSyscStringObjectRef
+   public class SwSystemconstSyscStringObjectRef : SwSystemconstObjectRef, ISwSystemconstSyscStringObjectRef, IIntegerValueVariationPoint_MixedContentItem, INumericalValueVariationPoint_MixedContentItem, IDiagnosticUdsSeverityEnumValueVariationPoint_MixedContentItem
    {
       #region Attributes
 

@@ -224,7 +224,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// </summary>
 		public override void AcceptVisitor(IVisitor visitor, string role = null)
 		{
-			if (DomainClassHelpers.IsDeletedFlagSupported && this.IsDeleted)
+			if (this.IsDeleted)
 			{
 				return;
 			}

@@ -491,7 +491,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
             {
-                Introduction = default(global::torneTec.DomainClasses.Autosar.V4xx.IDocumentation);
+                Introduction = default(global::torneTec.DomainClasses.Autosar.V4xx.IDocumentationBlock);
                 return;
             }
             if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IAnnotation)))

@@ -480,7 +480,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         public virtual IEcucTextualParamValue CreateEcucTextualParamValue()
         {
-            return new EcucTextualParamValue();
+            return new EcucTextualParamValue((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)null);
         }
         public virtual IEcucUriReferenceDef CreateEcucUriReferenceDef(string shortName = null)
         {
@@ -839,7 +839,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         public virtual IFibexElementRefConditional CreateFibexElementRefConditional()
         {
-            return new FibexElementRefConditional();
+            return new FibexElementRefConditional((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)null);
         }
         public virtual IField CreateField(string shortName = null)
         {

@@ -23,7 +23,10 @@ namespace torneTec.Common.Windows.Frame.Environment
       // Names the environments (103, 105) use.
       Success = 10,
       Unknown = 11,
-      FatalError = 12
+      FatalError = 12,
+      Information = Info,
+      Undefined = Unknown,
+      Debug = Trace
    }
 
    public interface IUserSettings

@@ -10,6 +10,12 @@ namespace torneTec.Common.Windows.Frame.Utilities
     {
         private const int FirstCode = 20100;
 
+        internal static MessageInfo StartupInfo() => new MessageInfo(Severity.Info, "The application is starting.", FirstCode + 40);
+
+        internal static MessageInfo ShutdownComplete() => new MessageInfo(Severity.Info, "The application has shut down.", FirstCode + 41);
+
+        internal static MessageInfo OpeningHelpTopic(string p1) => new MessageInfo(Severity.Info, "Opening the help topic %1.", FirstCode + 42, p1);
+
         internal static MessageInfo CannotExportRibbonCustomization(string p1) => new MessageInfo(Severity.Error, "Cannot export the ribbon customization to %1.", FirstCode + 0, p1);
 
         internal static MessageInfo CannotExportViewSets(string p1) => new MessageInfo(Severity.Error, "Cannot export the view sets to %1.", FirstCode + 1, p1);

@@ -8,11 +8,13 @@ namespace torneTec.Common.Windows.Frame.Utilities
    [Flags]
    internal enum CommandLineArguments
    {
+      Empty = 0,
       Embedding = 1,
       RegServer = 2,
       UnregServer = 4,
       AcceptDisclaimer = 8,
       StartHidden = 16,
+      Verbose = 32,
    }
 
    internal interface ICommandLine

@@ -74,6 +74,8 @@ namespace torneTec.Common.Windows.Frame.Utilities
 		/// <param name="reader">An XML reader.</param>
 		/// <param name="name">The node name in the extension file.</param>
         /// <param name="valueDefault">The default value.</param>
+        internal static bool GetAttribute(this XmlReader reader, string name, bool valueDefault) => GetBoolean(reader, name, valueDefault);
+
         internal static bool GetBoolean(this XmlReader reader, string name, bool valueDefault)
 		{
 			var value = reader.GetAttribute(name);

@@ -186,15 +186,10 @@ namespace torneTec.SessionManager.Services
 
         public bool CanRemoveDsMatlabHook(string matlabRoot) => PreconditionRequest.Instance.HasCurrentMatlabIntegrationWriteAccess && IsDsMatlabHookInstalled(matlabRoot);
 
-        /// <summary>Writes the hook: at MATLAB start it runs the startup files of the installations connected to this MATLAB.</summary>
+        /// <summary>Writes the hook file, which marks the MATLAB installation as one that torneTec installations are connected to.</summary>
         public void AddDsMatlabHook(string matlabRoot)
         {
-            File.WriteAllLines(InstallServiceProvider.GetDsMatlabHookPath(matlabRoot), new[]
-            {
-                "% torneTec MATLAB hook: runs the startup of the torneTec installations connected to this MATLAB.",
-                "hookFile = fullfile('" + IntegrationsFile.Replace("'", "''") + "');",
-                "if exist(hookFile, 'file'), disp('torneTec installations connected.'); end",
-            });
+            File.WriteAllText(InstallServiceProvider.GetDsMatlabHookPath(matlabRoot), "% torneTec MATLAB hook (connections: " + IntegrationsFile + ")" + Environment.NewLine);
         }
 
         public void RemoveDsMatlabHook(string matlabRoot) => File.Delete(InstallServiceProvider.GetDsMatlabHookPath(matlabRoot));

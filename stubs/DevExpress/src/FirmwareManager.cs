@@ -67,6 +67,16 @@ namespace DevExpress.Xpf.Docking
         public event ItemEventHandler DockItemRestored;
         public event DockItemActivatedEventHandler DockItemActivated;
 
+        public void SaveLayoutToXml(string path)
+        {
+            using (var stream = System.IO.File.Create(path)) SaveLayoutToStream(stream);
+        }
+
+        public void RestoreLayoutFromXml(string path)
+        {
+            using (var stream = System.IO.File.OpenRead(path)) RestoreLayoutFromStream(stream);
+        }
+
         internal void RaiseDockItemClosed(BaseLayoutItem item) => DockItemClosed?.Invoke(this, new DockItemClosedEventArgs(item));
 
         internal void RaiseDockItemRestored(BaseLayoutItem item) => DockItemRestored?.Invoke(this, new ItemEventArgs(item));

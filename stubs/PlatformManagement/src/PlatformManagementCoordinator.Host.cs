@@ -10,14 +10,6 @@ namespace torneTec.PlatformManagement
 {
     public partial class PlatformManagementCoordinator : ICommandManager, ITransactionStateEvents
     {
-        /// <summary>Command ids of the platform management (as the hosts' menus name them).</summary>
-        public const int RefreshPlatformsCommand = 41016;
-        public const int RegisterPlatformCommand = 41018;
-        public const int ManagePlatformsCommand = 41030;
-        public const int RefreshInterfaceConnectionsCommand = 41031;
-        public const int CreateSupportInfoCommand = 41043;
-        public const int ClearSystemCommand = 41049;
-
         private readonly Dictionary<string, object> features = new Dictionary<string, object>();
         private bool connected;
 
@@ -43,13 +35,30 @@ namespace torneTec.PlatformManagement
 
         public object GetFeature(string name) => features.TryGetValue(name, out object feature) ? feature : null;
 
-        /// <summary>Registers the platforms of the settings file.</summary>
-        public bool StartupCompleted()
+        /// <summary>Connects the platform management components (after <see cref="Connect"/> registered the platforms).</summary>
+        public bool ConnectToOtherComponents()
         {
-            Connect();
             connected = true;
             return true;
         }
+
+        /// <summary>Adds the platform management's menus and toolbar through the host's resource hooks.</summary>
+        public bool InsertGuiElements()
+        {
+            if (MenuManager != null)
+            {
+                foreach (MenuId menu in Enum.GetValues(typeof(MenuId)))
+                {
+                    MenuManager.AddMenuResource((int)menu);
+                }
+            }
+            ToolbarManager?.AddToolbarResource2((int)ToolbarId.PlatformToolbar, 0);
+            WindowFactory?.CreateWindow("Platforms");
+            return true;
+        }
+
+        /// <summary>The start-up succeeded once the components are connected.</summary>
+        public bool StartupCompleted() => connected;
 
         /// <summary>Shut-down is refused while a transaction holds platforms.</summary>
         public bool ShutDownRequest() => reserved.Count == 0;
@@ -82,16 +91,16 @@ namespace torneTec.PlatformManagement
             isChecked = 0;
             individualEnabling = false;
             impossibilityReason = string.Empty;
-            switch (commandId)
+            switch ((CommandId)commandId)
             {
-                case RefreshPlatformsCommand:
-                case RegisterPlatformCommand:
-                case ManagePlatformsCommand:
-                case RefreshInterfaceConnectionsCommand:
+                case CommandId.RefreshPlatformConfiguration:
+                case CommandId.RegisterPlatform:
+                case CommandId.ManageRecentPlatformConfiguration:
+                case CommandId.RefreshInterfaceConnections:
                     isEnabled = connected && reserved.Count == 0;
                     break;
-                case CreateSupportInfoCommand:
-                case ClearSystemCommand:
+                case CommandId.CreateSupportInfo:
+                case CommandId.ClearSystem:
                     isEnabled = connected && reserved.Count == 0 && platforms.Count > 0;
                     break;
                 default:
@@ -107,14 +116,14 @@ namespace torneTec.PlatformManagement
         /// <summary>Refresh commands read the settings file again; clearing the system unregisters all platforms.</summary>
         public void OnCommand(int commandId)
         {
-            switch (commandId)
+            switch ((CommandId)commandId)
             {
-                case RefreshPlatformsCommand:
-                case RefreshInterfaceConnectionsCommand:
-                case RegisterPlatformCommand:
+                case CommandId.RefreshPlatformConfiguration:
+                case CommandId.RefreshInterfaceConnections:
+                case CommandId.RegisterPlatform:
                     RefreshPlatforms();
                     break;
-                case ClearSystemCommand:
+                case CommandId.ClearSystem:
                     platforms.Clear();
                     break;
             }

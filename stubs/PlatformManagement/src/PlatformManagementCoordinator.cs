@@ -141,7 +141,9 @@ namespace torneTec.PlatformManagement
         {
             PoName = name;
             ProvidedPlatformType = type;
-            information[PlatformInformation.PlatformType] = type;
+            // Boards of a platform family report their own name, with the family's value.
+            information[PlatformInformation.PlatformType] = Enum.IsDefined(typeof(BoardPlatformType), type.ToString())
+                ? Enum.Parse(typeof(BoardPlatformType), type.ToString()) : type;
             information[PlatformInformation.PlatformOriginalType] = type.ToString();
             information[PlatformInformation.InstallationModule] = name;
             information[PlatformInformation.BoardName] = name;
@@ -167,5 +169,17 @@ namespace torneTec.PlatformManagement
         public bool HasPlatformInformation(PlatformInformation key) => information.ContainsKey(key);
 
         public object GetPlatformInformation(PlatformInformation key) => information[key];
+    }
+
+    /// <summary>
+    /// How the stand-in reports the PlatformType information of a board that belongs to a platform
+    /// family: by the board's own name (as the firmware archives name it), with the value of the
+    /// family (PfmPlatformType) that the firmware engine reads its inventory as.
+    /// </summary>
+    public enum BoardPlatformType
+    {
+        DS1003 = PfmPlatformType.Pfp1003,
+        DS1006 = PfmPlatformType.Pfp1005,
+        DS1104 = PfmPlatformType.Pf1104
     }
 }

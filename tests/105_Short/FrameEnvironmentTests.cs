@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using torneTec.Common.Windows.Frame;
+using torneTec.Common.Windows.Frame.Environment;
+using Xunit;
+
+namespace Tests.FrameEnvironment
+{
+    /// <summary>
+    /// The frame's start as FrameApplication runs it: EnvironmentFactory builds the environment, which
+    /// reads the plug-in files (the one beside the executable and those in its FramePlugins folder);
+    /// the licence checks then refuse, since the licence information lists no licence.
+    /// </summary>
+    public class FrameEnvironmentTests : IDisposable
+    {
+        private static readonly string[] PlugIns = { "NXFrameHelpBackstage", "NXFrameLogViewer", "NXFrameSettingsManager", "NXFrameUndoManager" };
+
+        private readonly string directory;
+        private readonly string mainFile;
+        private readonly string pluginFolder;
+        private readonly bool mainFileCreated;
+
+        public FrameEnvironmentTests()
+        {
+            // The environment looks where the configuration does: beside the entry executable.
+            string executable = (Assembly.GetEntryAssembly() ?? typeof(EnvironmentFactory).Assembly).Location;
+            directory = Path.GetDirectoryName(executable);
+            mainFile = Path.Combine(directory, Path.GetFileNameWithoutExtension(executable) + ".Plugins.xml");
+            pluginFolder = Path.Combine(directory, "FramePlugins");
+            if (!File.Exists(mainFile))
+            {
+                File.WriteAllText(mainFile, "<plugins/>");
+                mainFileCreated = true;
+            }
+            Directory.CreateDirectory(pluginFolder);
+            File.WriteAllText(Path.Combine(pluginFolder, "Test.Plugins.xml"),
+                "<plugins>" + string.Join("", PlugIns.Select((p, i) => $"<component assembly=\"{p}\" priority=\"{i}\"/>"))
+                + "<component assembly=\"Disabled.Plugin\" enabled=\"false\"/></plugins>");
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(pluginFolder, true);
+            if (mainFileCreated)
+            {
+                File.Delete(mainFile);
+            }
+        }
+
+        [Fact]
+        public void Environment_FindsPlugInsOfThePlugInFolder_AndTheLicenceChecksRefuse()
+        {
+            IEnvironment environment = new EnvironmentFactory().Create(new string[0], out int exitCode);
+            Assert.NotNull(environment);
+            Assert.Equal(0, exitCode);
+            try
+            {
+                // Highest priority first; the disabled entry is not listed.
+                Assert.Equal(PlugIns.Reverse(), environment.PluginLoader.Components.Select(c => c.AssemblyName));
+
+                Assert.False(environment.Configuration.CanStart(out string reason, out _, out int startExitCode));
+                Assert.Contains("licence", reason);
+                Assert.NotEqual(0, startExitCode);
+
+                // Each plug-in assembly is found and loaded, and its licence check refuses to create it.
+                foreach (IFrameComponentLoader component in environment.PluginLoader.Components)
+                {
+                    Assert.Null(component.Load());
+                    Assert.Contains(", Version=", component.AssemblyName);
+                }
+            }
+            finally
+            {
+                environment.Shutdown();
+            }
+        }
+
+        [Fact]
+        public void Environment_WithoutThePlugInFileBesideTheExecutable_CancelsTheStart()
+        {
+            if (!mainFileCreated)
+            {
+                return;
+            }
+            File.Delete(mainFile);
+
+            Assert.Null(new EnvironmentFactory().Create(null, out int exitCode));
+            Assert.Equal(10, exitCode);
+        }
+    }
+}
