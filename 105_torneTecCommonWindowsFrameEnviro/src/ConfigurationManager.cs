@@ -209,11 +209,15 @@ namespace torneTec.Common.Windows.Frame.Environment
 		}
 
 		/// <summary>
-		/// The features of the product are those of its licence: with no licence, none is enabled.
+		/// The features of the product are those of its licence (see FeatureProvider).
 		/// </summary>
 		internal void InitializeFeatureManager(IShutdown shutdown)
 		{
-			this.FeatureManager = new LicensedFeatureManager(HasAllocatedLicense(this.version.UniqueName));
+			this.FeatureManager = FeatureProvider.Instance();
+			if (this.FeatureManager == null)
+			{
+				shutdown.CancelStartup(ShutdownReason.NoFeatureManager);
+			}
 		}
 
 		/// <summary>
@@ -256,50 +260,6 @@ namespace torneTec.Common.Windows.Frame.Environment
 		{
 			string path = Path.Combine(this.ExecutableDirectory, Path.GetFileNameWithoutExtension(this.ExecutableFileName) + suffix);
 			return File.Exists(path) ? File.OpenRead(path) : null;
-		}
-
-		/// <summary>
-		/// The features that a licence enables; without a licence every feature is off.
-		/// </summary>
-		private class LicensedFeatureManager : IDSFeatureManager
-		{
-			private readonly bool licensed;
-
-			private readonly Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-
-			internal LicensedFeatureManager(bool licensed)
-			{
-				this.licensed = licensed;
-			}
-
-			public void Init(string fileName, string key, string exponent)
-			{
-			}
-
-			public void ReadRole(string role)
-			{
-			}
-
-			public void ReadEnviroment(string enviroment)
-			{
-			}
-
-			public bool IsFeatureEnabled(string featureName) => this.licensed && this.values.ContainsKey(featureName);
-
-			public object GetFeatureValue(string featureName) => this.licensed && this.values.TryGetValue(featureName, out object value) ? value : null;
-
-			public int SetFeatureValue(string featureName, object value)
-			{
-				if (!this.licensed)
-				{
-					return -1;
-				}
-
-				this.values[featureName] = value;
-				return 0;
-			}
-
-			public int DeleteFeature(string featureName) => this.values.Remove(featureName) ? 0 : -1;
 		}
 	}
 }

@@ -122,6 +122,17 @@ namespace Tests.FwManagerCmd
         }
 
         [Fact]
+        public void ViewHardwareShowsTheFirmwareVersionThatTheBoardReports()
+        {
+            MakeArchive(ArchiveDescription());
+
+            var run = Run("-view", "-hardware", "-platform", "RigA", "-f", "DS1006FwArchive.arc");
+
+            Assert.Equal(0, run.ExitCode);
+            Assert.Matches(@"DS1006 board firmware\s+3\.5\.0", run.Out);
+        }
+
+        [Fact]
         public void ArchiveForAnotherPlatformTypeIsAMismatch()
         {
             MakeArchive(ArchiveDescription());

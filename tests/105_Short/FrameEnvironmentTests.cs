@@ -11,8 +11,11 @@ namespace Tests.FrameEnvironment
     /// <summary>
     /// The frame's start as FrameApplication runs it: EnvironmentFactory builds the environment, which
     /// reads the plug-in files (the one beside the executable and those in its FramePlugins folder);
-    /// the licence checks then refuse, since the licence information lists no licence.
+    /// the licence checks then refuse, since the licence information lists no licence. The environment
+    /// needs the session manager in the installation folder (as on the README): the test puts the
+    /// built SessionManager.dll there when none is installed.
     /// </summary>
+    [Collection("torneTec installation folder")]
     public class FrameEnvironmentTests : IDisposable
     {
         private static readonly string[] PlugIns = { "NXFrameHelpBackstage", "NXFrameLogViewer", "NXFrameSettingsManager", "NXFrameUndoManager" };
@@ -21,6 +24,7 @@ namespace Tests.FrameEnvironment
         private readonly string mainFile;
         private readonly string pluginFolder;
         private readonly bool mainFileCreated;
+        private readonly string installedSessionManager;
 
         public FrameEnvironmentTests()
         {
@@ -35,6 +39,17 @@ namespace Tests.FrameEnvironment
                 mainFileCreated = true;
             }
             Directory.CreateDirectory(pluginFolder);
+
+            string binFolder = System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(System.Runtime.InteropServices.OSPlatform.Windows)
+                ? Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles), "torneTec", "InstallationManager", "bin")
+                : "/opt/tornetec/common/installationmanager/bin/";
+            string sessionManager = Path.Combine(binFolder, "SessionManager.dll");
+            if (!File.Exists(sessionManager))
+            {
+                Directory.CreateDirectory(binFolder);
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SessionManager.dll"), sessionManager);
+                installedSessionManager = sessionManager;
+            }
             File.WriteAllText(Path.Combine(pluginFolder, "Test.Plugins.xml"),
                 "<plugins>" + string.Join("", PlugIns.Select((p, i) => $"<component assembly=\"{p}\" priority=\"{i}\"/>"))
                 + "<component assembly=\"Disabled.Plugin\" enabled=\"false\"/></plugins>");
@@ -43,6 +58,10 @@ namespace Tests.FrameEnvironment
         public void Dispose()
         {
             Directory.Delete(pluginFolder, true);
+            if (installedSessionManager != null)
+            {
+                File.Delete(installedSessionManager);
+            }
             if (mainFileCreated)
             {
                 File.Delete(mainFile);
@@ -64,12 +83,14 @@ namespace Tests.FrameEnvironment
                 Assert.Contains("licence", reason);
                 Assert.NotEqual(0, startExitCode);
 
-                // Each plug-in assembly is found and loaded, and its licence check refuses to create it.
+                // Each plug-in assembly is found and loaded, and its licence check refuses to create
+                // the component (the name stays the requested one: nothing was created).
                 foreach (IFrameComponentLoader component in environment.PluginLoader.Components)
                 {
                     Assert.Null(component.Load());
-                    Assert.Contains(", Version=", component.AssemblyName);
+                    Assert.DoesNotContain(", Version=", component.AssemblyName);
                 }
+                Assert.Subset(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name).ToHashSet(), PlugIns.ToHashSet());
             }
             finally
             {
