@@ -77,7 +77,7 @@ namespace Tests.FrameEnvironment
             try
             {
                 // Highest priority first; the disabled entry is not listed.
-                Assert.Equal(PlugIns.Reverse(), environment.PluginLoader.Components.Select(c => c.AssemblyName));
+                Assert.Equal(Enumerable.Reverse(PlugIns), environment.PluginLoader.Components.Select(c => c.AssemblyName));
 
                 Assert.False(environment.Configuration.CanStart(out string reason, out _, out int startExitCode));
                 Assert.Contains("licence", reason);
