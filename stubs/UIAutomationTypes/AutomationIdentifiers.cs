@@ -35,6 +35,7 @@ namespace System.Windows.Automation
     {
         public static readonly ControlType Button = new ControlType(50000, "ControlType.Button");
         public static readonly ControlType Spinner = new ControlType(50016, "ControlType.Spinner");
+        public static readonly ControlType Tree = new ControlType(50023, "ControlType.Tree");
         public static readonly ControlType TreeItem = new ControlType(50024, "ControlType.TreeItem");
         public static readonly ControlType Custom = new ControlType(50025, "ControlType.Custom");
 
@@ -49,6 +50,7 @@ namespace System.Windows.Automation
         public static readonly AutomationProperty ControlTypeProperty = new AutomationProperty(30003, "AutomationElementIdentifiers.ControlTypeProperty");
         public static readonly AutomationProperty LocalizedControlTypeProperty = new AutomationProperty(30004, "AutomationElementIdentifiers.LocalizedControlTypeProperty");
         public static readonly AutomationProperty NameProperty = new AutomationProperty(30005, "AutomationElementIdentifiers.NameProperty");
+        public static readonly AutomationProperty HasKeyboardFocusProperty = new AutomationProperty(30008, "AutomationElementIdentifiers.HasKeyboardFocusProperty");
         public static readonly AutomationProperty IsKeyboardFocusableProperty = new AutomationProperty(30009, "AutomationElementIdentifiers.IsKeyboardFocusableProperty");
         public static readonly AutomationProperty IsEnabledProperty = new AutomationProperty(30010, "AutomationElementIdentifiers.IsEnabledProperty");
         public static readonly AutomationProperty HelpTextProperty = new AutomationProperty(30013, "AutomationElementIdentifiers.HelpTextProperty");

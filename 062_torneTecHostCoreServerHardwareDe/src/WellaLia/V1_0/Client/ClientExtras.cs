@@ -1,5 +1,5 @@
 // Client support of the generated REST client (OpenAPI generator, generichost library) for torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Client:
-// tokens and their provider, the cookie container and the date converters that its host configuration registers.
+// tokens and their provider and the cookie container (the date converters are in src/ClientSupport.cs).
 using System;
 using System.Globalization;
 using System.Linq;
@@ -51,50 +51,6 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Clie
     public sealed class CookieContainer
     {
         public System.Net.CookieContainer Value { get; } = new System.Net.CookieContainer();
-    }
-
-    /// <summary>
-    /// Reads and writes DateTime values in the ISO 8601 round-trip format.
-    /// </summary>
-    public class DateTimeJsonConverter : JsonConverter<DateTime>
-    {
-        public override DateTime Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
-        {
-            return DateTime.Parse(reader.GetString(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
-        }
-
-        public override void Write(Utf8JsonWriter writer, DateTime value, JsonSerializerOptions options)
-        {
-            writer.WriteStringValue(value.ToString("o", CultureInfo.InvariantCulture));
-        }
-    }
-
-    /// <summary>
-    /// Reads and writes nullable DateTime values in the ISO 8601 round-trip format.
-    /// </summary>
-    public class DateTimeNullableJsonConverter : JsonConverter<DateTime?>
-    {
-        public override DateTime? Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
-        {
-            if (reader.TokenType == JsonTokenType.Null)
-            {
-                return null;
-            }
-
-            return DateTime.Parse(reader.GetString(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
-        }
-
-        public override void Write(Utf8JsonWriter writer, DateTime? value, JsonSerializerOptions options)
-        {
-            if (value == null)
-            {
-                writer.WriteNullValue();
-            }
-            else
-            {
-                writer.WriteStringValue(value.Value.ToString("o", CultureInfo.InvariantCulture));
-            }
-        }
     }
 }
 

@@ -35,6 +35,13 @@ namespace torneTec.Common.Types.TreeView {
 
 				// Measures against the screen device context, so the width can be set before the
 				// item belongs to any window.
+				if (Environment.OSVersion.Platform != PlatformID.Win32NT) {
+					// Off Windows (Mono) there is no user32: the screen Graphics comes from the null window.
+					using (var screen = Graphics.FromHwnd(IntPtr.Zero)) {
+						MinimumWidth = (int)Math.Ceiling(screen.MeasureString(value, SystemFonts.DefaultFont).Width);
+					}
+					return;
+				}
 				var hDC = GetDC(IntPtr.Zero);
 				using ( var graphics = Graphics.FromHdc(hDC) ) {
 					// Rounds the measured width up so that text like 40.2 pixels reserves 41 and

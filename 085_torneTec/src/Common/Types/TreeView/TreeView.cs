@@ -379,13 +379,21 @@ namespace torneTec.Common.Types.TreeView
       {
 
         bool isVisible = true;
-        IntPtr hWnd = Handle;
-        IntPtr hDC = GetDC(hWnd);
-
         RECT rectangle;
-        GetClipBox(hDC, out rectangle);
+        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+        {
+          IntPtr hWnd = Handle;
+          IntPtr hDC = GetDC(hWnd);
 
-        ReleaseDC(hWnd, hDC);
+          GetClipBox(hDC, out rectangle);
+
+          ReleaseDC(hWnd, hDC);
+        }
+        else
+        {
+          // Off Windows (Mono) there is no user32/gdi32 device context: the client area is the clip box.
+          rectangle = new RECT { right = ClientSize.Width, bottom = ClientSize.Height };
+        }
 
         if ((rectangle.right - rectangle.left) <= 0 || (rectangle.bottom - rectangle.top) <= 0)
         {
