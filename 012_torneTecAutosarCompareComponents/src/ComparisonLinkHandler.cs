@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using torneTec.AutosarCompare.Components.Comparator;
 using torneTec.AutosarCompare.Core;
 using torneTec.AutosarCompare.Core.Messages;
-using torneTec.AutosarCompare.Core.Messages.CoreMessages;
 using torneTec.AutosarCompare.UICore;
 using DevExpress.Mvvm;
 

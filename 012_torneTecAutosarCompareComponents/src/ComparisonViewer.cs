@@ -7,7 +7,6 @@ using System.Linq;
 using torneTec.AutosarCompare.Components.Comparator;
 using torneTec.AutosarCompare.Components.ComparisonViewer.Commands;
 using torneTec.AutosarCompare.Components.ComparisonViewer.Commands.Filter;
-using torneTec.AutosarCompare.Components.ComparisonViewer.Commands.Shared;
 using torneTec.AutosarCompare.Components.ComparisonViewer.Controls;
 using torneTec.AutosarCompare.Components.ComparisonViewer.DocumentWindow;
 using torneTec.AutosarCompare.Components.ComparisonViewer.Options;
@@ -154,7 +153,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer
         internal static NavigateBackButtonCommand? NavigateBackCommand { get; private set; }
         internal static AutosarRootComparisonDocumentWindow CreateNewSession(IAutosarRootComparison? autosarRootComparison = null, Settings? settings = null)
         {
-            using (ProgressReporter.Indeterminate(Resources.LoadProgressDescription))
+            using (ProgressReporter.Indeterminate(Properties.Resources.LoadProgressDescription))
             {
                 // When no comparison is given, an empty one is created. Comparator must have been
                 // found in GetServices by then.
@@ -271,7 +270,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer
         {
             var AutosarRootViewModels = openComparisonWindows.OfType<AutosarRootComparisonDocumentWindow>().Select(w => w.ViewModel).ToArray();
             // The step count is one more than the number of windows.
-            using var progressReporter = ProgressReporter.Specified(Resources.ApplyMinorDifferencesSetProgressDescription, AutosarRootViewModels.Length + 1);
+            using var progressReporter = ProgressReporter.Specified(Properties.Resources.ApplyMinorDifferencesSetProgressDescription, AutosarRootViewModels.Length + 1, 0);
             foreach (var viewModel in AutosarRootViewModels)
             {
                 // A window's set is replaced by the equal instance from the comparator's current
@@ -339,7 +338,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer
             base.Shutdown(args);
         }
 
-        protected override IEnumerable<(IOptionsPage Page, System.Windows.UIElement Content)> ProvideOptionsPages()
+        protected override IEnumerable<(IOptionsPage page, System.Windows.UIElement content)> ProvideOptionsPages()
         {
             IOptionsPage generalOptionsPage = new GeneralViewModel();
             Options.GeneralView generalView = new()
@@ -705,7 +704,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer
         private static void SaveFiles()
         {
             var AutosarRootDocumentWindows = openComparisonWindows.OfType<AutosarRootComparisonDocumentWindow>().ToArray();
-            using var progressReporter = ProgressReporter.Specified(Resources.SaveProgressDescription, AutosarRootDocumentWindows.Length + 1);
+            using var progressReporter = ProgressReporter.Specified(Properties.Resources.SaveProgressDescription, AutosarRootDocumentWindows.Length + 1, 0);
             foreach (var window in AutosarRootDocumentWindows)
             {
                 window.SaveFiles();

@@ -62,7 +62,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger
             ;
         }
 
-        protected override IEnumerable<(Common.OptionsPages.IOptionsPage OptionsPage, UIElement OptionsPageUIElement)> ProvideOptionsPages()
+        protected override IEnumerable<(Common.OptionsPages.IOptionsPage page, UIElement content)> ProvideOptionsPages()
         {
             Common.OptionsPages.IOptionsPage ViewModel = new RuleBasedMergerOptionsViewModel();
             RuleBasedMergerOptionsView rbmView = new RuleBasedMergerOptionsView();
@@ -90,7 +90,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger
 
         public IMergeResult Merge(FileInfo argumentsLeftFile, FileInfo argumentsRightFile, FileInfo ruleFile, Settings settings = null)
         {
-            IAutosarRootComparison comparisonRoot = comparatorService.CompareFiles(argumentsLeftFile , argumentsRightFile);
+            IAutosarRootComparison comparisonRoot = comparatorService.CompareFiles(argumentsLeftFile , argumentsRightFile, false);
             return Merge(comparisonRoot, ruleFile, settings);
         }
 
@@ -100,7 +100,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger
             // anything reads them through MergerEnv.
             MergerEnv.Register(settings ?? new Settings());
             rootComparison = comparisonRoot;
-            var progressReporter = ProgressReporter.Specified(Resources.PerformRuleBasedMergeProgressDescription, 8);
+            var progressReporter = ProgressReporter.Specified(Resources.PerformRuleBasedMergeProgressDescription, 8, 0);
             try
             {
                 // InitServices runs inside the try, so finally can always clean up, even when
@@ -280,7 +280,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger
                 // side, nothing happens and the result is true.
                 if (settings.SaveFileAs(side) != null)
                 {
-                    comparisonRoot.SaveAs(side, settings.SaveFileAs(side));
+                    comparisonRoot.SaveAs(side, settings.SaveFileAs(side), true);
                 }
                 else if (settings.SaveFile(side))
                 {
@@ -378,18 +378,18 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger
         /// <summary>
         /// After an alignment, entries in the old left tree that are OnlyInRight are new, so they
         /// are registered with the services. Anything else is treated as a transfer from the left,
-        /// except a live OnlyInLeft entry, which is unchanged. The right tree mirrors this.
+        /// except a live OnlyLeft entry, which is unchanged. The right tree mirrors this.
         /// </summary>
         private void Comparison_OnAlignment(IComparison oldLeft, IComparison oldRight)
         {
             oldLeft.DescendantsAndSelf.ForEach(
                 item =>
                 {
-                    if (item.Result == ComparisonResult.OnlyInRight)
+                    if (item.Result == ComparisonResult.OnlyRight)
                     {
                         this.Comparison_OnComparisonCreated(item);
                     }
-                    else if (item.Result != ComparisonResult.OnlyInLeft || !item.IsAlive)
+                    else if (item.Result != ComparisonResult.OnlyLeft || !item.IsAlive)
                     {
                         this.Comparison_OnTransferOccurred(item, Side.Left);
                     }
@@ -398,11 +398,11 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger
             oldRight.DescendantsAndSelf.ForEach(
                 item =>
                 {
-                    if (item.Result == ComparisonResult.OnlyInLeft)
+                    if (item.Result == ComparisonResult.OnlyLeft)
                     {
                         this.Comparison_OnComparisonCreated(item);
                     }
-                    else if (item.Result != ComparisonResult.OnlyInRight || !item.IsAlive)
+                    else if (item.Result != ComparisonResult.OnlyRight || !item.IsAlive)
                     {
                         this.Comparison_OnTransferOccurred(item, Side.Right);
                     }
@@ -418,7 +418,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger
             oldLeft.DescendantsAndSelf.ForEach(
                 item =>
                 {
-                    if (item.Result != ComparisonResult.OnlyInLeft || !item.IsAlive)
+                    if (item.Result != ComparisonResult.OnlyLeft || !item.IsAlive)
                     {
                         this.Comparison_OnTransferOccurred(item, Side.Left);
                     }
@@ -427,7 +427,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger
             oldRight.DescendantsAndSelf.ForEach(
                 item =>
                 {
-                    if (item.Result != ComparisonResult.OnlyInRight || !item.IsAlive)
+                    if (item.Result != ComparisonResult.OnlyRight || !item.IsAlive)
                     {
                         this.Comparison_OnTransferOccurred(item, Side.Right);
                     }

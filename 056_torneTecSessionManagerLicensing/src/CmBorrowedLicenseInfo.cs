@@ -15,7 +15,14 @@ namespace torneTec.SessionManager.Licensing
             BorrowDateTime = historyEntry.TransferTime.GetDateTime().ToLocalTime();
             ExpirationDateTime = historyEntry.ExpirationTime.GetDateTime().ToLocalTime();
             ContainerSerial = historyEntry.BoxMask.ToString(CultureInfo.InvariantCulture) + "-" + historyEntry.SerialNumber.ToString(CultureInfo.InvariantCulture);
+            IsBorrowed = historyEntry.Status == CmLtHistory.HistoryStatus.CM_LTHISTORY_HISTORY_BORROWED;
+            IsReturned = historyEntry.Status == CmLtHistory.HistoryStatus.CM_LTHISTORY_HISTORY_RECEIVED;
         }
+
+        /// <summary>The history entry records the licence as borrowed (still out), or as received back.</summary>
+        internal bool IsBorrowed { get; }
+
+        internal bool IsReturned { get; }
 
         /// <summary>Transfer ID in hex, as <see cref="CmLicenseEntry.TransferId"/>.</summary>
         internal string TransferId { get; }

@@ -14,7 +14,7 @@ namespace torneTec.SessionManager.Licensing
     /// their remote context; a container without the runtime (or with a runtime that refuses) has
     /// no entries and every transfer fails with the runtime's error.
     /// </summary>
-    internal class CmContainer
+    internal partial class CmContainer
     {
         private static Api codeMeterApi;
         private readonly CmContainerInfo info;
@@ -275,7 +275,7 @@ namespace torneTec.SessionManager.Licensing
 
         #region Licence entries
 
-        private List<CmLicenseEntry> LicenseEntries => licenseEntries ?? (licenseEntries = ReadLicenseEntries());
+        internal List<CmLicenseEntry> LicenseEntries => licenseEntries ?? (licenseEntries = ReadLicenseEntries());
 
         private List<CmLicenseEntry> ReadLicenseEntries()
         {
@@ -326,6 +326,8 @@ namespace torneTec.SessionManager.Licensing
         internal void Refresh()
         {
             licenseEntries = null;
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(string.Empty));
+            ContainerRefreshed?.Invoke(this, System.EventArgs.Empty);
         }
 
         /// <summary>The tickets of the container's licences, from the licence portal.</summary>

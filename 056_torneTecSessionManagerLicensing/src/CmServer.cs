@@ -1,3 +1,4 @@
+using System.Linq;
 using CodeMeter;
 
 namespace torneTec.SessionManager.Licensing
@@ -117,5 +118,23 @@ namespace torneTec.SessionManager.Licensing
         }
 
         #endregion
+
+        /// <summary>
+        /// Whether a container created for this computer (no server URL) would lie on a virtual machine:
+        /// the system model of this computer names a hypervisor. Hardware and remote servers are not checked.
+        /// </summary>
+        internal static bool IsRunningOnVirtualMachine(string serverUrl)
+        {
+            if (!string.IsNullOrEmpty(serverUrl))
+            {
+                return false;
+            }
+            string model = Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\HARDWARE\DESCRIPTION\System\BIOS", "SystemProductName", null) as string;
+            if (model == null && System.IO.File.Exists("/sys/class/dmi/id/product_name"))
+            {
+                model = System.IO.File.ReadAllText("/sys/class/dmi/id/product_name");
+            }
+            return new[] { "Virtual", "VMware", "KVM", "QEMU", "Xen", "VirtualBox" }.Any(name => (model ?? string.Empty).IndexOf(name, System.StringComparison.OrdinalIgnoreCase) >= 0);
+        }
     }
 }

@@ -5,5 +5,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     /// </summary>
     public enum SectionNamePrefixSubtypesEnum
     {
+        SECTION_NAME_PREFIX,
     }
 }

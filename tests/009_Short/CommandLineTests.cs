@@ -11,6 +11,7 @@ using Xunit;
 
 namespace Tests.CommandLine009
 {
+    [Collection("AUTOSAR model")]
     public class CommandLineTests
     {
         private static readonly string Data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutosarCompareData");

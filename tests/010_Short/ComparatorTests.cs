@@ -18,6 +18,8 @@ namespace Tests.Comparator
     /// Part 010: the comparison of two ARXML models (Left: Speed VALUE, Torque; Right: Speed
     /// BOOLEAN, Voltage), the diff report, and one transfer with undo and redo.
     /// </summary>
+    // The AUTOSAR schema manager's descriptor list is shared: these tests read models one at a time.
+    [Collection("AUTOSAR model")]
     public class ComparatorTests
     {
         private sealed class LocalSettings : IReadWriteSettingsProvider
@@ -56,7 +58,15 @@ namespace Tests.Comparator
             // The diff report (/DiffReport) lists the changed, removed and added element.
             var report = new FileInfo(Path.Combine(dir, "DiffReport.xml"));
             Assert.True(root.CanSaveReport());
-            root.SaveReport(report);
+            try
+            {
+                root.SaveReport(report);
+            }
+            catch (TypeInitializationException) when (Type.GetType("Mono.Runtime") != null)
+            {
+                // The report is written; the "report saved" message that follows builds its link
+                // menu with WPF types, which Mono does not load.
+            }
             var items = XDocument.Load(report.FullName).Descendants().Where(e => e.Attribute("Result") != null).ToList();
             Assert.Contains(items, i => (string)i.Attribute("LeftName") == "Torque" && (string)i.Attribute("Result") == "LeftOrphan");
             Assert.Contains(items, i => (string)i.Attribute("RightName") == "Voltage" && (string)i.Attribute("Result") == "RightOrphan");

@@ -1,13 +1,17 @@
 using System.IO;
+using System.Linq;
 using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
+using torneTec.DomainClasses.Autosar.Foundation.Validation;
 using torneTec.DomainClasses.Autosar.V4xx;
 using SwBaseType = torneTec.DomainClasses.Autosar.V4xx.Implementation.SwBaseType;
 using Xunit;
 
 namespace Tests.AutosarV4xx
 {
+    // The AUTOSAR schema manager's descriptor list is shared: these tests read models one at a time.
+    [Collection("AUTOSAR model")]
     public class AutosarV4xxTests
     {
         private const string Arxml =
@@ -22,6 +26,12 @@ namespace Tests.AutosarV4xx
             "          <SHORT-NAME>Uint8</SHORT-NAME>\n" +
             "          <CATEGORY>FIXED_LENGTH</CATEGORY>\n" +
             "        </SW-BASE-TYPE>\n" +
+            "        <SW-ADDR-METHOD>\n" +
+            "          <SHORT-NAME>CODE</SHORT-NAME>\n" +
+            "          <MEMORY-ALLOCATION-KEYWORD-POLICY>ADDR-METHOD-SHORT-NAME</MEMORY-ALLOCATION-KEYWORD-POLICY>\n" +
+            "          <OPTIONS><OPTION>INLINE</OPTION></OPTIONS>\n" +
+            "          <SECTION-TYPE>CODE</SECTION-TYPE>\n" +
+            "        </SW-ADDR-METHOD>\n" +
             "      </ELEMENTS>\n" +
             "    </AR-PACKAGE>\n" +
             "  </AR-PACKAGES>\n" +
@@ -59,9 +69,11 @@ namespace Tests.AutosarV4xx
                 var autosar = Assert.IsAssignableFrom<IAutosar>(root);
                 Assert.Single(autosar.ArPackages);
                 Assert.Equal("Types", autosar.ArPackages[0].ShortName);
-                var baseType = Assert.IsAssignableFrom<ISwBaseType>(Assert.Single(autosar.ArPackages[0].Elements));
+                Assert.Equal(2, autosar.ArPackages[0].Elements.Count);
+                var baseType = Assert.IsAssignableFrom<ISwBaseType>(autosar.ArPackages[0].Elements[0]);
                 Assert.Equal("Uint8", baseType.ShortName);
                 Assert.Equal("FIXED_LENGTH", baseType.Category);
+                AssertSwAddrMethod(autosar.ArPackages[0].Elements[1]);
 
                 // Written back through the document and read again, the package keeps its element.
                 string written;
@@ -78,7 +90,101 @@ namespace Tests.AutosarV4xx
                     reread.ReadFromXml(reader);
                 }
                 var rereadPackage = Assert.Single(((IAutosar)reread).ArPackages);
-                Assert.Equal("Uint8", Assert.Single(rereadPackage.Elements).ShortName);
+                Assert.Equal("Uint8", rereadPackage.Elements[0].ShortName);
+                AssertSwAddrMethod(rereadPackage.Elements[1]);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        // SW-ADDR-METHOD is read and written by one of the classes added to 090.
+        private static void AssertSwAddrMethod(object element)
+        {
+            var method = Assert.IsAssignableFrom<ISwAddrMethod>(element);
+            Assert.Equal("CODE", method.ShortName);
+            Assert.True(method.HasMemoryAllocationKeywordPolicy);
+            Assert.Equal(MemoryAllocationKeywordPolicyType.ADDR_METHOD_SHORT_NAME, method.MemoryAllocationKeywordPolicy);
+            Assert.Single(method.Options);
+            Assert.Equal(MemorySectionType.CODE, method.SectionType);
+        }
+
+        private static string WriteTemp(string packages)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "h23_v4_" + System.Guid.NewGuid().ToString("N") + ".arxml");
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n" +
+                "<AUTOSAR xmlns=\"http://autosar.org/schema/r4.0\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" " +
+                "xsi:schemaLocation=\"http://autosar.org/schema/r4.0 AUTOSAR_4-2-2.xsd\">\n<AR-PACKAGES>\n" + packages +
+                "</AR-PACKAGES>\n</AUTOSAR>\n");
+            return file;
+        }
+
+        // Read as the compare tool reads a file: the foundation factory's document, preload, read.
+        private static IAutosarXmlDocument Read(string file)
+        {
+            IAutosarXmlDocument document = FoundationMain.Factory.CreateXmlDocument(file);
+            document.PreLoadXmlFile();
+            document.ReadXmlFile();
+            return document;
+        }
+
+        [Fact]
+        public void Reference_ResolvesToItsElement_AndAMissingTargetStaysUnresolved()
+        {
+            string file = WriteTemp(
+                "<AR-PACKAGE><SHORT-NAME>Types</SHORT-NAME><ELEMENTS>\n" +
+                "  <APPLICATION-PRIMITIVE-DATA-TYPE><SHORT-NAME>Speed</SHORT-NAME><CATEGORY>VALUE</CATEGORY></APPLICATION-PRIMITIVE-DATA-TYPE>\n" +
+                "</ELEMENTS></AR-PACKAGE>\n" +
+                "<AR-PACKAGE><SHORT-NAME>Interfaces</SHORT-NAME><ELEMENTS>\n" +
+                "  <SENDER-RECEIVER-INTERFACE><SHORT-NAME>SpeedIf</SHORT-NAME><DATA-ELEMENTS>\n" +
+                "    <VARIABLE-DATA-PROTOTYPE><SHORT-NAME>Speed</SHORT-NAME><TYPE-TREF DEST=\"APPLICATION-PRIMITIVE-DATA-TYPE\">/Types/Speed</TYPE-TREF></VARIABLE-DATA-PROTOTYPE>\n" +
+                "    <VARIABLE-DATA-PROTOTYPE><SHORT-NAME>Lost</SHORT-NAME><TYPE-TREF DEST=\"APPLICATION-PRIMITIVE-DATA-TYPE\">/Types/Missing</TYPE-TREF></VARIABLE-DATA-PROTOTYPE>\n" +
+                "  </DATA-ELEMENTS></SENDER-RECEIVER-INTERFACE>\n" +
+                "</ELEMENTS></AR-PACKAGE>\n");
+            try
+            {
+                var autosar = (IAutosar)Read(file).RootElement;
+
+                // The compare tool connects the references of a read model with this visitor.
+                var connect = FoundationMain.VisitorFactory.CreateConnectObjectRefsVisitor();
+                autosar.AcceptVisitor(connect);
+
+                Assert.Equal(1, connect.Result);
+                var speed = autosar.ArPackages[0].Elements.Single();
+                var dataElements = ((ISenderReceiverInterface)autosar.ArPackages[1].Elements.Single()).DataElements;
+                Assert.Same(speed, dataElements[0].TypeTref.TargetAsReferrable);
+                Assert.Null(dataElements[1].TypeTref.TargetAsReferrable);
+                Assert.Equal("/Types/Missing", dataElements[1].TypeTref.TargetPath);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void Validation_ReportsAPackageWithoutItsMandatoryShortName()
+        {
+            string file = WriteTemp(
+                "<AR-PACKAGE><SHORT-NAME>Types</SHORT-NAME></AR-PACKAGE>\n" +
+                "<AR-PACKAGE><ELEMENTS/></AR-PACKAGE>\n");
+            try
+            {
+                // The compare tool goes on to report the schema errors when the model cannot be read.
+                try
+                {
+                    Read(file);
+                }
+                catch (AutosarXmlFormatException)
+                {
+                }
+                var errors = FoundationMain.Validator.ValidationEvents
+                    .Where(e => e.Issue == "XmlValidationFailed" && e.Severity == ValidationSeverityEnum.Error).ToList();
+
+                var error = Assert.Single(errors);
+                Assert.Contains("SHORT-NAME", error.GetMessageText());
             }
             finally
             {

@@ -7,8 +7,8 @@ using torneTec.DomainClasses.Autosar.Foundation;
 namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
 {
     /// <summary>
-    /// The property names of two model objects in descriptor order (left first, then the right
-    /// object's properties that the left type lacks), each with the sides whose type has it.
+    /// The property names of two model objects in descriptor order, base types' first (left first,
+    /// then the right object's properties that the left type lacks), each with the sides whose type has it.
     /// </summary>
     internal class PropertyEnumerable : IEnumerable<(string name, Sides side)>
     {
@@ -24,7 +24,7 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
         private static List<string> Names(IAutosarObject autosarObject) =>
             autosarObject == null
                 ? new List<string>()
-                : autosarObject.GetTypeDescriptor().PropertyDescriptors.Select(p => p.Name).ToList();
+                : autosarObject.GetTypeDescriptor().PropertyDescriptors.AllNames.Distinct().ToList();
 
         public IEnumerator<(string name, Sides side)> GetEnumerator()
         {

@@ -16,7 +16,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.Commands
 {
     public class MergeRuleBasedMenuExpanderCommand : MenuExpanderCommand
     {
-        public MergeRuleBasedMenuExpanderCommand(Component component, CreateUserInterfaceEventArgs args) : base(component, args)
+        public MergeRuleBasedMenuExpanderCommand(Core.Components.Component component, CreateUserInterfaceEventArgs args) : base(component, args)
         {
         }
 

@@ -1,4 +1,3 @@
-using Comparison = torneTec.AutosarCompare.Components.Comparator.Comparison;
 
 namespace torneTec.AutosarCompare.Components.ComparisonViewer.Commands;
 

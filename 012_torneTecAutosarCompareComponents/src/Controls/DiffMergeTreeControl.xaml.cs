@@ -5,7 +5,6 @@ using torneTec.AutosarCompare.Core;
 using torneTec.AutosarCompare.Core.Collections;
 using torneTec.AutosarCompare.UICore;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.TreeList;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

@@ -63,7 +63,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.Controls
                 {
                     case Side.Left:
                         if (HoverTargetItem == null)
-                            return string.Format(Resources.SourceToTargetActionSelectTargetHint, "right");
+                            return string.Format(Properties.Resources.SourceToTargetActionSelectTargetHint, "right");
                         // This getter calls CanExecute first, which sets the fail reason returned
                         // in the else branch, so that order matters.
                         if (CanExecuteForHoverTarget == true)
@@ -72,7 +72,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.Controls
                             return hoverTargetFailReasonString;
                     case Side.Right:
                         if (HoverTargetItem == null)
-                            return string.Format(Resources.SourceToTargetActionSelectTargetHint, "left");
+                            return string.Format(Properties.Resources.SourceToTargetActionSelectTargetHint, "left");
                         if (CanExecuteForHoverTarget == true)
                             return HoverTargetItem.LeftName;
                         else

@@ -34,16 +34,16 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.Options
         #region properties
 
         /// <summary>
-        /// The colour settings use a volatile cache kind, unlike the others.
+        /// The colour settings are never cached, unlike the others.
         /// </summary>
         internal static DataContractSetting<Color> DifferencesColor { get; } = new DataContractSetting<Color>("ComparisonViewer", "DifferencesColor", DifferencesDefaultColor)
-        { CacheKind = SettingCacheKind.Volatile };
+        { CacheKind = SettingCacheKind.NeverCache };
 
         internal static DataContractSetting<Color> MissingColor { get; } = new DataContractSetting<Color>("ComparisonViewer", "MissingColor", MissingDefaultColor)
-        { CacheKind = SettingCacheKind.Volatile };
+        { CacheKind = SettingCacheKind.NeverCache };
 
         internal static DataContractSetting<Color> MinorDifferencesColor { get; } = new DataContractSetting<Color>("ComparisonViewer", "MinorDifferencesColor", MinorDifferencesDefaultColor)
-        { CacheKind = SettingCacheKind.Volatile };
+        { CacheKind = SettingCacheKind.NeverCache };
 
         /// <summary>
         /// The history lists default to empty lists rather than null, so callers can enumerate them

@@ -7,7 +7,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.StartPage
     /// <summary>
     /// Document window that shows one patch or hotfix note from an HTML file.
     /// </summary>
-    internal class PatchHotfixDocumentWindow : DocumentWindow
+    internal class PatchHotfixDocumentWindow : UICore.DocumentWindow
     {
         private PatchHotfixView view;
 

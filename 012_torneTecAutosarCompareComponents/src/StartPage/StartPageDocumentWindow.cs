@@ -9,7 +9,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.StartPage
     /// <summary>
     /// The start page document window; BeforeClose clears the viewer's static reference to it.
     /// </summary>
-    internal class StartPageDocumentWindow : DocumentWindow
+    internal class StartPageDocumentWindow : UICore.DocumentWindow
     {
         private StartPageViewModel viewModel;
 

@@ -6,7 +6,6 @@ using torneTec.AutosarCompare.Core;
 using torneTec.AutosarCompare.Core.Collections;
 using torneTec.AutosarCompare.Core.Environment;
 using torneTec.AutosarCompare.Core.UserFeedback;
-using torneTec.AutosarCompare.UICore.Actions;
 using torneTec.AutosarCompare.UICore.ViewModels;
 using DevExpress.Mvvm;
 using System;
@@ -234,7 +233,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.StartPage
                 {
                     // The progress scope is disposed when the comparison ends or throws, so the
                     // indicator closes on failure as well.
-                    using (ProgressReporter.Specified(Resources.LoadProgressDescription, 5, 1))
+                    using (ProgressReporter.Specified(Properties.Resources.LoadProgressDescription, 5, 1))
                     {
                         // Only a LoadFileException is caught and shown to the user; any other
                         // exception from the comparison passes on to the caller.

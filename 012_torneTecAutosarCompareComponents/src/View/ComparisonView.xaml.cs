@@ -11,7 +11,6 @@ using DevExpress.Xpf.Editors;
 using torneTec.AutosarCompare.Components.ComparisonViewer.Controls;
 using torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel;
 using torneTec.AutosarCompare.Components.Comparator;
-using DevExpress.Data.TreeList;
 using DevExpress.Xpf.Grid;
 using torneTec.AutosarCompare.Core.Collections;
 using System.Reactive.Disposables;

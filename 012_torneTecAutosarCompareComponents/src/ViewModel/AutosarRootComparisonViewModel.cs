@@ -84,11 +84,11 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
         }
 
         /// <summary>
-        /// The border is shown when the comparison reports the files as NonTechnicallyIdentical
+        /// The border is shown when the comparison reports the files as Equal
         /// while their bytes still differ.
         /// </summary>
         public bool ShowBinaryInfoBorder => AutosarRootComparison.Result ==
-                                            ComparisonResult.NonTechnicallyIdentical &&
+                                            ComparisonResult.Equal &&
                                             AutosarRootComparison.IsBinaryIdentical == false;
 
 
@@ -97,13 +97,13 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
             // The lookup order is temporary name, then loaded file path, then empty string, so
             // bindings never see null.
             get => temporaryLeftFileName ?? LeftFile?.FullName ?? string.Empty;
-            set => TryChangeFile(Side.LeftSide, value);
+            set => TryChangeFile(Side.Left, value);
         }
 
         public override string RightFileName
         {
             get => temporaryRightFileName ?? RightFile?.FullName ?? string.Empty;
-            set => TryChangeFile(Side.RightSide, value);
+            set => TryChangeFile(Side.Right, value);
         }
 
         private void TryChangeFile(Side side, string value)
@@ -138,9 +138,9 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
         {
             switch (side)
             {
-                case Side.LeftSide:
+                case Side.Left:
                     return AutosarRootComparison.LeftIsDirty;
-                case Side.RightSide:
+                case Side.Right:
                     return AutosarRootComparison.RightIsDirty;
             }
             
@@ -149,7 +149,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
 
         private void ChangeFile(Side side, string value)
         {
-            var fileNamePropertyName = side == Side.LeftSide ? nameof(LeftFileName) : nameof(RightFileName);
+            var fileNamePropertyName = side == Side.Left ? nameof(LeftFileName) : nameof(RightFileName);
             // The typed value is held as a temporary name first so that LeftFileName or
             // RightFileName returns it during the load, rather than the previous file's path.
             SetTemporaryFileName(side, value);
@@ -173,7 +173,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
 
             try
             {
-                using (ProgressReporter.Specified(Resources.LoadProgressDescription, 3))
+                using (ProgressReporter.Specified(Properties.Resources.LoadProgressDescription, 3, 0))
                 {
                     // The watcher is suspended around ReplaceFile so that loading the new file is
                     // not reported as an external change, and the finally block resumes it and
@@ -213,10 +213,10 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
         {
             switch (side)
             {
-                case Side.LeftSide:
+                case Side.Left:
                     temporaryLeftFileName = value;
                     break;
-                case Side.RightSide:
+                case Side.Right:
                     temporaryRightFileName = value;
                     break;
                 default:
@@ -244,11 +244,11 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
 
             switch (side)
             {
-                case Side.LeftSide:
+                case Side.Left:
                     // Save requires an existing file and a writable side, while Save As only
                     // requires a loaded root and so remains available for read-only sides.
                     return AutosarRootComparison.LeftFile is not null && IsLeftReadOnly is false;
-                case Side.RightSide:
+                case Side.Right:
                     return AutosarRootComparison.RightFile is not null && IsRightReadOnly is false;
                 default:
                     return false;
@@ -264,7 +264,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
                 // type would otherwise be caught as the general one.
                 try
                 {
-                    using (ProgressReporter.Indeterminate(Resources.SaveProgressDescription))
+                    using (ProgressReporter.Indeterminate(Properties.Resources.SaveProgressDescription))
                     {
                         /*
                          * don't set a new undo step for saving files
@@ -293,9 +293,9 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
 
             switch (side)
             {
-                case Side.LeftSide:
+                case Side.Left:
                     return AutosarRootComparison.LeftFile is not null && AutosarRootComparison.LeftAutosarRoot is not null;
-                case Side.RightSide:
+                case Side.Right:
                     return AutosarRootComparison.RightFile is not null && AutosarRootComparison.RightAutosarRoot is not null;
                 default:
                     return false;
@@ -312,11 +312,11 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
                     string fileName;
                     switch (side)
                     {
-                        case Side.LeftSide:
+                        case Side.Left:
                             file = this.LeftFile;
                             fileName = this.LeftFileName;
                             break;
-                        case Side.RightSide:
+                        case Side.Right:
                             file = this.RightFile;
                             fileName = this.RightFileName;
                             break;
@@ -339,7 +339,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
                     }
 
                     if (fileDialog.ShowDialog() == true)
-                        using (ProgressReporter.Indeterminate(Resources.SaveProgressDescription))
+                        using (ProgressReporter.Indeterminate(Properties.Resources.SaveProgressDescription))
                         {
                             // The chosen path is validated before SaveAs so that a bad path fails
                             // before any write.
@@ -347,7 +347,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
                             /*
                              * don't set a new undo step for saving files
                              */
-                            AutosarRootComparison.SaveAs(side, new FileInfo(fileDialog.FileName));
+                            AutosarRootComparison.SaveAs(side, new FileInfo(fileDialog.FileName), true);
                             fileWatcher.SaveLastWriteTime();
                         }
                 }
@@ -366,12 +366,12 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
         {
             // The step count of 3 covers the left save, the step between the sides, and the right
             // save. Each side is saved only if its command can run.
-            using (var progress = ProgressReporter.Specified(Resources.SaveProgressDescription, 3))
+            using (var progress = ProgressReporter.Specified(Properties.Resources.SaveProgressDescription, 3, 0))
             {
-                if (SaveFileCommand.CanExecute(Side.LeftSide)) SaveFileCommand.Execute(Side.LeftSide);
+                if (SaveFileCommand.CanExecute(Side.Left)) SaveFileCommand.Execute(Side.Left);
 
                 progress.NextStep();
-                if (SaveFileCommand.CanExecute(Side.RightSide)) SaveFileCommand.Execute(Side.RightSide);
+                if (SaveFileCommand.CanExecute(Side.Right)) SaveFileCommand.Execute(Side.Right);
             }
         }
 
@@ -454,7 +454,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
                 if (AutosarRootComparison.LeftIsDirty)
                     first += "*";
                 if (IsLeftReadOnly)
-                    first = $"{first} {Resources.ReadOnlyFlag}";
+                    first = $"{first} {Properties.Resources.ReadOnlyFlag}";
             }
 
             if (string.IsNullOrEmpty(second) is false)
@@ -462,7 +462,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
                 if (AutosarRootComparison.RightIsDirty)
                     second += "*";
                 if (IsRightReadOnly)
-                    second = $"{second} {Resources.ReadOnlyFlag}";
+                    second = $"{second} {Properties.Resources.ReadOnlyFlag}";
             }
 
             return $"{first} <> {second}";
@@ -529,7 +529,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
 
             BeginDataUpdate();
 
-            var name = string.Format(Resources.CopyAllToUndoStepName, side.Invert().ToString());
+            var name = string.Format(Properties.Resources.CopyAllToUndoStepName, side.Invert().ToString());
             try
             {
                 // The transfer is wrapped in one undo step, so undoing Copy All restores the
@@ -537,7 +537,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
                 // ended.
                 using (new UndoRedoMonitor(this, name))
                 {
-                    using (ProgressReporter.Indeterminate(Resources.CopyProgressDescription))
+                    using (ProgressReporter.Indeterminate(Properties.Resources.CopyProgressDescription))
                     {
                         AutosarRootComparison.Transfer(side);
                     }
@@ -559,12 +559,12 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
 
             switch (side)
             {
-                case Side.LeftSide:
+                case Side.Left:
                     // Copying from the left needs a writable right side, and copying from the
                     // right needs a writable left side; copying is also blocked while a partial
                     // comparison exists.
                     return can && HasPartialComparison is false && IsRightReadOnly is false;
-                case Side.RightSide:
+                case Side.Right:
                     return can && HasPartialComparison is false && IsLeftReadOnly is false;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(side), side, null);
@@ -579,7 +579,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
 
             // The whole rule-based merge is recorded as one undo step named after the rules file.
             // The result stays available until a file change or reload clears it.
-            using (new UndoRedoMonitor(this, string.Format(Resources.RuleBasedMergeUndoStepName, rulesFile.Name)))
+            using (new UndoRedoMonitor(this, string.Format(Properties.Resources.RuleBasedMergeUndoStepName, rulesFile.Name)))
             {
                 MergeResult = ComparisonViewer.Merger.Merge(AutosarRootComparison, rulesFile);
             }
@@ -601,7 +601,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
                             return;
                 }
 
-                using (ProgressReporter.Specified(Resources.ReloadProgressDescription, 4))
+                using (ProgressReporter.Specified(Properties.Resources.ReloadProgressDescription, 4, 0))
                 {
                     BeginDataUpdate();
                     AutosarRootComparison.Reload();
@@ -627,10 +627,10 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
 
         internal void SwapDocuments()
         {
-            using (ProgressReporter.Indeterminate(Resources.SwapProgressDescription))
+            using (ProgressReporter.Indeterminate(Properties.Resources.SwapProgressDescription))
             {
                 BeginDataUpdate();
-                using (new UndoRedoMonitor(this, Resources.SwapUndoStepName))
+                using (new UndoRedoMonitor(this, Properties.Resources.SwapUndoStepName))
                 {
                     AutosarRootComparison.Swap();
                     // A swap command is pushed inside the same monitored step so that undo and

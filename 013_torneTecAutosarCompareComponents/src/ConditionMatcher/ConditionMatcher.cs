@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using torneTec.AutosarCompare.Components.Comparator;
+using torneTec.AutosarCompare.Components.Comparator.Comparisons;
 using torneTec.AutosarCompare.Components.RuleBasedMerger.Dependencies;
 using torneTec.AutosarCompare.Components.RuleBasedMerger.Exceptions;
 using torneTec.AutosarCompare.Components.RuleBasedMerger.Messages;
@@ -82,7 +83,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.ConditionMatcher
         /// <param name="condition">The condition to visit.</param>
         public void Visit(IIsIndirectDifferenceCondition condition)
         {
-            HasHit = Comparison.Result == ComparisonResult.IndirectDifference;
+            HasHit = Comparison.Result == ComparisonResult.ChildrenDifferent;
 
             if (HasHit)
             {
@@ -147,14 +148,14 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.ConditionMatcher
         public void Visit(IIsOrphanCondition condition)
         {
             // Orphan is judged from the current side. Seen from the left, a diff present only on
-            // the right (OrphanRight) is the orphan, and the reverse holds for the right side.
+            // the right (OnlyRight) is the orphan, and the reverse holds for the right side.
             if (SideAbstraction.CurrentSide == Side.Left)
             {
-                HasHit = Comparison.Result == ComparisonResult.OrphanRight;
+                HasHit = Comparison.Result == ComparisonResult.OnlyRight;
             }
             else
             {
-                HasHit = Comparison.Result == ComparisonResult.OrphanLeft;
+                HasHit = Comparison.Result == ComparisonResult.OnlyLeft;
             }
 
             if (HasHit)

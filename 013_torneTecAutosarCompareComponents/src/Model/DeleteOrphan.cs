@@ -21,11 +21,11 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Model
         /// <inheritdoc/>
         public override void ApplyTo(IComparison diff, SolutionData data)
         {
-            if (data.Result == ComparisonResult.LeftOnly)
+            if (data.Result == ComparisonResult.OnlyLeft)
             {
                 TryTransfer(diff, Side.Left, CopyKindEnum.DeepOverwrite);
             }
-            else if (data.Result == ComparisonResult.RightOnly)
+            else if (data.Result == ComparisonResult.OnlyRight)
             {
                 TryTransfer(diff, Side.Right, CopyKindEnum.DeepOverwrite);
             }

@@ -11,7 +11,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Model
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.tornetec.com/XMLSchema/AutosarCompare/V1", IsNullable=true)]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(WorkItem))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(DependencyDefinition))]
-    public class ObjectWithQuery : IdentifiableObject, Interfaces.Condition.ISubQuery {
+    public class ObjectWithQuery : IdentifiableObject, Interfaces.IObjectWithQuery, Interfaces.Condition.ISubQuery {
         
         private ObjectWithQueryQuery queryField;
 

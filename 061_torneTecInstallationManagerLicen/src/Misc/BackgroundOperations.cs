@@ -114,7 +114,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     // call succeeded. Callers must check each CallResult themselves.
                     containersAndCallResults.Add(new Tuple<String, CallResult>(container.SerialNumber, callResult));
                     // A failure is logged, and the remaining containers are still processed.
-                    if (callResult.Type != CallResultType.CrtSuccess)
+                    if (callResult.Type != CallResultType.Ok)
                     {
                         SessionManagerLogging.WriteErrorLogEntry(typeof(BackgroundOperations), String.Format("An error occurred while trying to apply update file to CmContainer '{0}'. The following message was received: '{1}'.", container.SerialNumber, callResult.Message),
                                                                  "ApplyUpdateFilesToContainersDoWork");
@@ -183,7 +183,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 var parameters = (Object[])args.Result;
 
                 // Update container list before any further event handling is taking place.
-                LicenseContainers.Instance.Refresh(CmContainerLocation.Any, false, false);
+                LicenseContainers.Instance.RefreshAll(false, false);
 
                 // Call the original RunWorkerCompleted.
                 var originalRunWorkerCompleted = (RunWorkerCompletedEventHandler)parameters[0];
@@ -219,7 +219,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 var deleteCMContainerResult = 0;
                 if (container.CanBeDeleted)
                 {
-                    deleteCMContainerResult = CmContainer.DeleteContainer(container);
+                    deleteCMContainerResult = CmContainer.DeleteContainer(container).Type == CallResultType.Ok ? 0 : -1;
                 }
 
                 // The layout is handler, container, result. The completion step relies on index 0
@@ -341,7 +341,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     // on its own. A failure is logged and the loop carries on with the remaining
                     // licenses.
                     license.BorrowResult = targetContainer.BorrowLicense(license.WrappedItem, borrowSeconds);
-                    if (license.BorrowResult.Type != CallResultType.CrtSuccess)
+                    if (license.BorrowResult.Type != CallResultType.Ok)
                     {
                         SessionManagerLogging.WriteErrorLogEntry(typeof(BackgroundOperations), String.Format("An error occurred while trying to borrow from license '{0}' (ID '{1}'). The following message was received: '{2}'. Further licenses will be processed.", licenseName, id, license.BorrowResult.Message),
                                                                  "BorrowLicensesDoWork");
@@ -467,7 +467,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 }
                 // The container list is refreshed whether or not there were errors, so partial
                 // deletions still show up.
-                LicenseContainers.Instance.Refresh(CmContainerLocation.Any, false, false);
+                LicenseContainers.Instance.RefreshAll(false, false);
 
                 // Call the original RunWorkerCompletedEventHandler.
                 var originalRunWorkerCompleted = (RunWorkerCompletedEventHandler)parameters[0];
@@ -501,7 +501,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     // A container that fails does not stop the loop. The failure is only logged
                     // and remembered in the flag below.
                     var callResult = container.DeleteExpiredBorrowedLicenses(false);
-                    if (callResult.Type != CallResultType.CrtSuccess)
+                    if (callResult.Type != CallResultType.Ok)
                     {
                         SessionManagerLogging.WriteErrorLogEntry(typeof(GatewayAccess), String.Format("An error occurred while trying to delete the expired borrowed licenses from CmContainer '{0}'. The following message was received from the CmContainer: '{1}'.", container.SerialNumber, callResult.Message),
                                                                  "DeleteExpiredBorrowedLicensesDoWork");
@@ -629,7 +629,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                         // The return is made through the container that holds the borrowed
                         // license, handing it the source license it came from.
                         borrowedLicense.BorrowResult = borrowedLicense.CmContainerInstance.ReturnBorrowedLicense(borrowedLicense.WrappedItem, borrowedLicense.BorrowSourceLicense);
-                        if (borrowedLicense.BorrowResult.Type != CallResultType.CrtSuccess)
+                        if (borrowedLicense.BorrowResult.Type != CallResultType.Ok)
                         {
                             SessionManagerLogging.WriteErrorLogEntry(typeof(GatewayAccess), String.Format("An error occurred while trying to return the borrowed license '{0}'. The following message was received: '{1}'. Further licenses will be processed.", borrowedLicenseName, borrowedLicense.BorrowResult.Message),
                                                                      "ReturnBorrowedLicensesDoWork");
@@ -772,7 +772,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                         // Return failures are logged per license, and the loop continues. Such a
                         // license is still tried again in the borrow step below.
                         borrowedLicense.BorrowResult = borrowedLicense.CmContainerInstance.ReturnBorrowedLicense(borrowedLicense.WrappedItem, borrowedLicense.BorrowSourceLicense);
-                        if (borrowedLicense.BorrowResult.Type != CallResultType.CrtSuccess)
+                        if (borrowedLicense.BorrowResult.Type != CallResultType.Ok)
                         {
                             SessionManagerLogging.WriteErrorLogEntry(typeof(BackgroundOperations), String.Format("An error occurred while trying to return borrowed license '{0}' (ID '{1}'). The following message was received: '{2}'. Further licenses will be processed.", borrowedLicenseName, borrowedLicense.Id, borrowedLicense.BorrowResult.Message),
                                                                      "RenewBorrowedLicensesDoWork");
@@ -807,7 +807,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     // The license is borrowed again into the container it lived in, taking it from
                     // the same source license it was returned to.
                     borrowedLicense.BorrowResult = borrowedLicense.CmContainerInstance.BorrowLicense(borrowedLicense.BorrowSourceLicense, borrowSeconds);
-                    if (borrowedLicense.BorrowResult.Type != CallResultType.CrtSuccess)
+                    if (borrowedLicense.BorrowResult.Type != CallResultType.Ok)
                     {
                         SessionManagerLogging.WriteErrorLogEntry(typeof(BackgroundOperations), String.Format("An error occurred while trying to borrow from license '{0}' (ID '{1}'). The following message was received: '{2}'. Further licenses will be processed.", borrowedLicenseName, id, borrowedLicense.BorrowResult.Message),
                                                                  "RenewBorrowedLicensesDoWork");

@@ -14,6 +14,7 @@ using SessionManagerLogging = torneTec.SessionManager.SessionManagerLogging;
 using ContainerViewModel = torneTec.InstallationManager.Licensing.ViewModels.ContainerViewModel;
 using ContainerContextTuple = System.Tuple<torneTec.InstallationManager.Licensing.ViewModels.ContainerViewModel, string, torneTec.SessionManager.Licensing.CallResult>;
 using JsonDsCmRaC = torneTec.SessionManager.Licensing.torneTecHardware.Json.DsCmRaC;
+using Constants = torneTec.SessionManager.Licensing.Constants;
 
 namespace torneTec.InstallationManager.Licensing.Misc
 {
@@ -79,15 +80,15 @@ namespace torneTec.InstallationManager.Licensing.Misc
 
                     // The branches are exclusive, and a failed call takes precedence over a
                     // reachable but degraded server, so the user sees at most one dialog.
-                    if (callResult.Type != CallResultType.Success && showDialogOnFailure)
+                    if (callResult.Type != CallResultType.Ok && showDialogOnFailure)
                     {
-                        UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK, "It is currently not possible to connect to the torneTec License Central. License administration is not possible.", false);
+                        UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK, "It is currently not possible to connect to the torneTec License Central. License administration is not possible.", false);
                     }
                     else if (!serverIsWorking && showDialogOnFailure)
                     {
-                        UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK, "The torneTec License Central is currently not working properly. License administration is not possible.", false);
+                        UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK, "The torneTec License Central is currently not working properly. License administration is not possible.", false);
                     }
-                    else if (callResult.Type == CallResultType.Success && showDialogOnSuccess)
+                    else if (callResult.Type == CallResultType.Ok && showDialogOnSuccess)
                     {
                         UserInteraction.ShowMessageBox("Succeeded to connect to the torneTec server. License administration is possible.", "Success", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                     }
@@ -140,9 +141,9 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     var callResult = (CallResult)array[3];
                     var serverMessage = (string)array[4];
 
-                    if (callResult.Type != CallResultType.Success)
+                    if (callResult.Type != CallResultType.Ok)
                     {
-                        UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK,
+                        UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK,
                             $"An error occurred while trying to activate licenses on CmContainer '{container.SerialNumber}'.", false);
                     }
                     else if (!String.IsNullOrEmpty(serverMessage))
@@ -202,9 +203,9 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 object[] array = (object[])args.Result;
                 var runWorkerCompletedEventHandler = (RunWorkerCompletedEventHandler)array[0];
                 var callResult = (CallResult)array[3];
-                if (callResult.Type != CallResultType.Success)
+                if (callResult.Type != CallResultType.Ok)
                 {
-                    UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK,
+                    UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK,
                         "An error occurred while trying to generate a TeldevelCmRaU file. The file could not be generated.", false);
                 }
                 // The original args are forwarded unchanged. The handler gets the six-slot array,
@@ -232,9 +233,9 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 {
                     var runWorkerCompletedEventHandler = (RunWorkerCompletedEventHandler)array[0];
                     var callResult = (CallResult)array[2];
-                    if (callResult.Type != CallResultType.Success)
+                    if (callResult.Type != CallResultType.Ok)
                     {
-                        UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK,
+                        UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK,
                             "An error occurred while trying to generate a TeldevelCmRaU file. The file could not be generated.", false);
                     }
                     runWorkerCompletedEventHandler.Invoke(sender, args);
@@ -265,7 +266,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     // On any lookup failure no activation is tried and serverMessage stays empty.
                     // The failure is only logged here; the dialog comes from the completed
                     // handler.
-                    if (callResult.Type != CallResultType.Success || jsonGetTicketForIdTornetecResult == null || jsonGetTicketForIdTornetecResult.Result == null)
+                    if (callResult.Type != CallResultType.Ok || jsonGetTicketForIdTornetecResult == null || jsonGetTicketForIdTornetecResult.Result == null)
                     {
                         const string errorMessage = "An error occurred while trying to get a ticket id to activate product code 3.";
                         SessionManagerLogging.WriteErrorLogEntry(typeof(GatewayAccess), errorMessage, methodName);
@@ -273,7 +274,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     else
                     {
                         callResult = jsonCall.GetTicketInformation(jsonGetTicketForIdTornetecResult.Result.TicketNo, out JsonGetTicketInformation jsonGetTicketInformationResult);
-                        if (callResult.Type != CallResultType.Success)
+                        if (callResult.Type != CallResultType.Ok)
                         {
                             var errorMessage = $"An error occurred while trying to get a ticket for ticket id '{jsonGetTicketForIdTornetecResult.Result.TicketNo}'.";
                             SessionManagerLogging.WriteErrorLogEntry(typeof(GatewayAccess), errorMessage, methodName);
@@ -309,7 +310,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 const string methodName = "DeactivateLicensesDoWork";
                 if (args.Argument is object[] array && array.Length == 3)
                 {
-                    var callResult = new CallResult(CallResultType.Success);
+                    var callResult = new CallResult(CallResultType.Ok);
                     var licenses = (List<CmLicenseEntry>)array[1];
                     int numberOfLicenses = licenses.Count;
                     int numberOfDeactivatedLicenses = 0;
@@ -339,11 +340,11 @@ namespace torneTec.InstallationManager.Licensing.Misc
                         // This check must come before the transfer. Otherwise a container with a
                         // missing ticket would still be deactivated for the tickets collected
                         // before the gap.
-                        if (callResult.Type != CallResultType.Success) { break; }
+                        if (callResult.Type != CallResultType.Ok) { break; }
 
                         int numberOfDeactivatedLicensesForCurrentContainer = tickets.Count;
                         callResult = LicenseTransfer.DeactivateLicenses(licensesOfSameContainer.Key, tickets);
-                        if (callResult.Type != CallResultType.Success) { break; }
+                        if (callResult.Type != CallResultType.Ok) { break; }
                         numberOfDeactivatedLicenses += numberOfDeactivatedLicensesForCurrentContainer;
                         if (sender is BackgroundWorker worker)
                         {
@@ -381,9 +382,9 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 {
                     var runWorkerCompletedEventHandler = (RunWorkerCompletedEventHandler)array[0];
                     var callResult = (CallResult)array[2];
-                    if (callResult.Type != CallResultType.Success)
+                    if (callResult.Type != CallResultType.Ok)
                     {
-                        UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK, "An error occurred during license deactivation.", false);
+                        UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK, "An error occurred during license deactivation.", false);
                     }
                     runWorkerCompletedEventHandler.Invoke(sender, args);
                 }
@@ -403,7 +404,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
             {
                 const string methodName = "UpdateLicensesDoWork";
                 object[] array = (object[])args.Argument;
-                var callResult = new CallResult(CallResultType.Success);
+                var callResult = new CallResult(CallResultType.Ok);
                 var licenses = (List<CmLicenseEntry>)array[1];
                 int numberOfLicenses = licenses.Count;
                 int numberOfUpdatedLicenses = 0;
@@ -427,11 +428,11 @@ namespace torneTec.InstallationManager.Licensing.Misc
                         }
                     }
 
-                    if (callResult.Type != CallResultType.Success) { break; }
+                    if (callResult.Type != CallResultType.Ok) { break; }
 
                     int numberOfUpdatedLicensesForCurrentContainer = tickets.Count;
                     callResult = LicenseTransfer.UpdateLicenses(licensesOfSameContainer.Key, tickets);
-                    if (callResult.Type != CallResultType.Success) { break; }
+                    if (callResult.Type != CallResultType.Ok) { break; }
                     numberOfUpdatedLicenses += numberOfUpdatedLicensesForCurrentContainer;
                     if (sender is BackgroundWorker worker)
                     {
@@ -463,9 +464,9 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 object[] array = (object[])args.Result;
                 var runWorkerCompletedEventHandler = (RunWorkerCompletedEventHandler)array[0];
                 var callResult = (CallResult)array[2];
-                if (callResult.Type != CallResultType.Success)
+                if (callResult.Type != CallResultType.Ok)
                 {
-                    UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK, "An error occurred during license update.", false);
+                    UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK, "An error occurred during license update.", false);
                 }
                 runWorkerCompletedEventHandler.Invoke(sender, args);
             }
@@ -501,12 +502,12 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     // hold the defaults: zero for the uints and null for the serial.
                     var callResult = CmContainer.GetContextInformation(contextFileContent,
                         out uint hardwareSerialNumberFromContext, out uint productCodeFromContext, out string containerSerialFromContext);
-                    if (callResult.Type == CallResultType.Success)
+                    if (callResult.Type == CallResultType.Ok)
                     {
                         // The container serial out value is discarded; the one parsed from the
                         // context at the previous step is used for the comparison below.
                         callResult = CmContainer.FindRelevantTickets(contextFileContent, out ticketsWithInfo, out string _);
-                        if (callResult.Type == CallResultType.Success)
+                        if (callResult.Type == CallResultType.Ok)
                         {
                             foreach (var ticket in ticketsWithInfo)
                             {
@@ -514,7 +515,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                                 // container other than the one in the context file marks this
                                 // context as created on CmAssistant. One such ticket is enough to
                                 // set the flag, so the loop stops at the first match.
-                                if (ticket.GetCurrentContainerSerial() != containerSerialFromContext && ticket.GetConfirmationState() == ConfirmationState.ConfirmationRequired)
+                                if (ticket.GetCurrentContainerSerial() != containerSerialFromContext && ticket.GetConfirmationState() == ConfirmationState.Unconfirmed)
                                 {
                                     // If there's a ticket from a different container that requires confirmation,
                                     // this means that this particular context file was created on CmAssistant. 
@@ -600,7 +601,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                             new ContainerContextTuple(container, contextInformation, callResult));
                         // A failing container is only logged, and the loop goes on. Each
                         // container's own CallResult is kept in its tuple for the caller.
-                        if (callResult.Type != CallResultType.Success)
+                        if (callResult.Type != CallResultType.Ok)
                         {
                             var errorMessage = $"An error occurred while trying to get ticket information for the CmContainer '{container.Serial}'. The following message was received by a Gateway call: '{callResult.Message}'.";
                             SessionManagerLogging.WriteErrorLogEntry(typeof(GatewayAccess), errorMessage, methodName);
@@ -644,7 +645,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 object[] array = (object[])args.Argument;
                 ContainerViewModel container = (ContainerViewModel)array[1];
                 var callResult = container.WrappedItem.FindRelevantTickets(out var tickets, out string contextInformation);
-                if (callResult.Type != CallResultType.Success)
+                if (callResult.Type != CallResultType.Ok)
                 {
                     var errorMessage = $"An error occurred while trying to get ticket information for the CmContainer '{container.Serial}'. The following message was received by a Gateway call: '{callResult.Message}'.";
                     SessionManagerLogging.WriteErrorLogEntry(typeof(GatewayAccess), errorMessage, methodName);
@@ -675,9 +676,9 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 object[] array = (object[])args.Result;
                 var runWorkerCompletedEventHandler = (RunWorkerCompletedEventHandler)array[0];
                 var callResult = (CallResult)array[3];
-                if (callResult.Type != CallResultType.Success)
+                if (callResult.Type != CallResultType.Ok)
                 {
-                    UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK, "An error occurred while trying to get ticket information for a CmContainer.", false);
+                    UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK, "An error occurred while trying to get ticket information for a CmContainer.", false);
                 }
                 runWorkerCompletedEventHandler.Invoke(sender, args);
             }
@@ -727,9 +728,9 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     var runWorkerCompletedEventHandler = (RunWorkerCompletedEventHandler)array[0];
                     var callResult = (CallResult)array[1];
                     var serverMessage = (string)array[2];
-                    if (callResult.Type != CallResultType.Success)
+                    if (callResult.Type != CallResultType.Ok)
                     {
-                        UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK, "An error occurred during license deactivation.", false);
+                        UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK, "An error occurred during license deactivation.", false);
                     }
 
                     // The caller's Result is a three-slot array holding CallResult, server message
@@ -768,7 +769,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                         // Result tuples keep input order as (serial, server message, CallResult).
                         // One failing context does not stop the others.
                         containersContextsWithCallResults.Add(new Tuple<string, string, CallResult>(containerContextWithTickets.Item1, serverMessage, callResult));
-                        if (callResult.Type != CallResultType.Success)
+                        if (callResult.Type != CallResultType.Ok)
                         {
                             var errorMessage = $"An error occurred while trying to generate an update file to deactivate licenses from CmContainer '{containerContextWithTickets.Item1}'. The following message was received by a Gateway call: '{callResult.Message}'.";
                             SessionManagerLogging.WriteErrorLogEntry(typeof(GatewayAccess), errorMessage, methodName);
@@ -823,7 +824,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                         // This uses the same (serial, server message, CallResult) tuple order as
                         // the deactivation list.
                         containersContextsWithCallResult.Add(new Tuple<string, string, CallResult>(containerContextWithTickets.Item1, serverMessage, callResult));
-                        if (callResult.Type != CallResultType.Success)
+                        if (callResult.Type != CallResultType.Ok)
                         {
                             var errorMessage = $"An error occurred while trying to generate an update file to update licenses from CmContainer '{containerContextWithTickets.Item1}'. The following message was received by a Gateway call: '{callResult.Message}'.";
                             SessionManagerLogging.WriteErrorLogEntry(typeof(GatewayAccess), errorMessage, methodName);
@@ -882,13 +883,13 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     // The container serial comes from the context itself, so it is available for
                     // the result even when the argument was a plain string.
                     var callResult = CmContainer.FindRelevantTickets(contextFileContent, out List<CmTicket> tickets, out string containerSerial);
-                    if (callResult.Type == CallResultType.Success)
+                    if (callResult.Type == CallResultType.Ok)
                     {
                         // The server takes the license ids of all relevant tickets as one
                         // semicolon-separated string.
                         string ticketLicenseIds = tickets.GetTicketLicenseIdsForActivation().GetSemicolonSeparatedValues();
                         callResult = new JsonCall().ConfirmLicenseUpdate(contextFileContent, ticketLicenseIds, out JsonConfirmLicenseUpdate jsonConfirmLicenseUpdateResult);
-                        if (callResult.Type != CallResultType.Success)
+                        if (callResult.Type != CallResultType.Ok)
                         {
                             SessionManagerLogging.WriteErrorLogEntry($"An error occurred while trying to send a receipt for the container '{containerSerial}'.");
                         }
@@ -928,9 +929,9 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 {
                     var runWorkerCompletedEventHandler = (RunWorkerCompletedEventHandler)array[0];
                     var callResult = (CallResult)array[1];
-                    if (callResult.Type != CallResultType.Success)
+                    if (callResult.Type != CallResultType.Ok)
                     {
-                        UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK, "An error occurred during license confirmation.", false);
+                        UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK, "An error occurred during license confirmation.", false);
                     }
 
                     // The caller sees a three-slot array holding CallResult, tickets and serial,
@@ -971,7 +972,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     // Content is taken only when the call succeeded and the returned UpdateContext
                     // is non-empty. Otherwise the caller gets an empty string, and must check both
                     // the result and the content.
-                    if (callResult.Type == CallResultType.Success && jsonGetLicenseUpdateAgainResult?.Result != null && !String.IsNullOrEmpty(jsonGetLicenseUpdateAgainResult.Result.UpdateContext))
+                    if (callResult.Type == CallResultType.Ok && jsonGetLicenseUpdateAgainResult?.Result != null && !String.IsNullOrEmpty(jsonGetLicenseUpdateAgainResult.Result.UpdateContext))
                     {
                         updateFileContent = jsonGetLicenseUpdateAgainResult.Result.UpdateContext;
                     }
@@ -997,9 +998,9 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 {
                     var runWorkerCompletedEventHandler = (RunWorkerCompletedEventHandler)array[0];
                     var callResult = (CallResult)array[1];
-                    if (callResult.Type != CallResultType.Success)
+                    if (callResult.Type != CallResultType.Ok)
                     {
-                        UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK, "An error occurred while trying to generate a TeldevelCmRaU file. The file could not be generated.", false);
+                        UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK, "An error occurred while trying to generate a TeldevelCmRaU file. The file could not be generated.", false);
                     }
                     runWorkerCompletedEventHandler.Invoke(sender, args);
                 }
@@ -1033,7 +1034,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
 
                     // Missing and unsuccessful determinations both count as errors. The dialog
                     // shows only the last such CallResult but lists every affected ticket id.
-                    if ((licenseEntry.TicketDeterminationInfo == null) || (licenseEntry.TicketDeterminationInfo?.Type != CallResultType.Success))
+                    if ((licenseEntry.TicketDeterminationInfo == null) || (licenseEntry.TicketDeterminationInfo?.Type != CallResultType.Ok))
                     {
                         callResultRetrieved = true;
                         callResultLastOccurredCallResult = licenseEntry.TicketDeterminationInfo;
@@ -1045,7 +1046,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
 
                 if (callResultRetrieved)
                 {
-                    UserInteraction.ShowMessageToUser(dialogToShow: true, callResultLastOccurredCallResult, MessageBoxButton.OK, "Errors occurred while trying to get license information from the torneTec Gateway for the following tickets: " + ticketsWithoutValidCallResults, false);
+                    UserInteraction.ShowMessageToUser(isError: true, callResultLastOccurredCallResult, MessageBoxButton.OK, "Errors occurred while trying to get license information from the torneTec Gateway for the following tickets: " + ticketsWithoutValidCallResults, false);
                 }
 
                 // The caller receives the license entry list itself as Result, with tickets
@@ -1091,9 +1092,9 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 var container = (CmContainer)array[1];
                 var callResult = (CallResult)array[3];
 
-                if (callResult.Type != CallResultType.Success)
+                if (callResult.Type != CallResultType.Ok)
                 {
-                    UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK, $"An error occurred while trying to send a receipt for CmContainer '{container.SerialNumber}'.", false);
+                    UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK, $"An error occurred while trying to send a receipt for CmContainer '{container.SerialNumber}'.", false);
                 }
                 runWorkerCompletedEventHandler.Invoke(sender, args);
             }
@@ -1111,17 +1112,17 @@ namespace torneTec.InstallationManager.Licensing.Misc
         {
             // Starting as an error means an exception before any call still returns a failure and
             // not an empty result.
-            var callResult = new CallResult(CallResultType.TeldevelCmError);
+            var callResult = new CallResult(CallResultType.CodeMeterError);
             try
             {
                 // The receipt is built from the container's current remote context, so it has to
                 // be read right before confirming.
                 callResult = container.GetRemoteContextBuffer(out var contextBuffer);
-                if (callResult.Type == CallResultType.Success)
+                if (callResult.Type == CallResultType.Ok)
                 {
                     string ticketLicenseIds = tickets.GetTicketLicenseIdsForActivation().GetSemicolonSeparatedValues();
                     callResult = new JsonCall().ConfirmLicenseUpdate(contextBuffer, ticketLicenseIds, out JsonConfirmLicenseUpdate jsonConfirmLicenseUpdateResult);
-                    if (callResult.Type != CallResultType.Success)
+                    if (callResult.Type != CallResultType.Ok)
                     {
                         SessionManagerLogging.WriteErrorLogEntry($"An error occurred while trying to send a receipt for the container '{container.SerialNumber}'.");
                     }
@@ -1197,7 +1198,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     var callResult = SendReceipt(info.Item1, info.Item2);
                     // Results are keyed by container serial, in input order.
                     callResults.Add(new Tuple<string, CallResult>(info.Item1.SerialNumber, callResult));
-                    if (callResult.Type != CallResultType.Success)
+                    if (callResult.Type != CallResultType.Ok)
                     {
                         var errorMessage = $"An error occurred while trying to send a receipt for CmContainer '{info.Item1.SerialNumber}'. The following message was received: '{callResult.Message}'.";
                         SessionManagerLogging.WriteErrorLogEntry(typeof(BackgroundOperations), errorMessage, methodName);
@@ -1221,9 +1222,9 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 object[] array = (object[])args.Result;
                 var runWorkerCompletedEventHandler = (RunWorkerCompletedEventHandler)array[0];
                 var callResult = (CallResult)array[1];
-                if (callResult.Type != CallResultType.Success)
+                if (callResult.Type != CallResultType.Ok)
                 {
-                    UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK, "An error occurred while trying to analyze context file.", false);
+                    UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK, "An error occurred while trying to analyze context file.", false);
                 }
                 runWorkerCompletedEventHandler.Invoke(sender, args);
             }
@@ -1247,7 +1248,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 uint hardwareSerial = default;
                 uint productCode = default;
                 string serializedJson = String.Empty;
-                var callResult = new CallResult(CallResultType.TeldevelCmError);
+                var callResult = new CallResult(CallResultType.CodeMeterError);
                 string contextFileContent = null;
                 // A read failure is logged and contextFileContent stays null. The result then
                 // remains the initial TeldevelCmError with zero serial, zero product code and an empty
@@ -1273,7 +1274,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 if (!String.IsNullOrEmpty(contextFileContent))
                 {
                     callResult = CmContainer.GetContextInformation(contextFileContent, out hardwareSerial, out productCode, out serializedJson);
-                    if (callResult.Type != CallResultType.Success)
+                    if (callResult.Type != CallResultType.Ok)
                     {
                         if (isContextProvidedAsFilePath)
                         {
@@ -1305,11 +1306,11 @@ namespace torneTec.InstallationManager.Licensing.Misc
                 // Unlike the background overload, only the call result is checked here; the
                 // individual service flags are not evaluated.
                 var callResult = new JsonCall().GetServiceStatus(out JsonGetServiceStatus _);
-                if (callResult.Type != CallResultType.Success)
+                if (callResult.Type != CallResultType.Ok)
                 {
                     if (showDialogOnFailure)
                     {
-                        UserInteraction.ShowMessageToUser(dialogToShow: true, callResult, MessageBoxButton.OK, "It is currently not possible to connect to the torneTec License Central. License activation is not possible.", false);
+                        UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK, "It is currently not possible to connect to the torneTec License Central. License activation is not possible.", false);
                     }
                     // Only a failed status call returns false.
                     return false;
@@ -1717,7 +1718,7 @@ namespace torneTec.InstallationManager.Licensing.Misc
                     // All ticket ids go to the server in one batch call instead of one call per
                     // license.
                     var callResult = new JsonCall().GetTicketInformation(ticketIdList, out JsonGetTicketsInformation jsonGetTicketInformationResult);
-                    if (callResult == null || callResult.Type != CallResultType.Success)
+                    if (callResult == null || callResult.Type != CallResultType.Ok)
                     {
                         string messageAppendix = callResult != null ? callResult.Message : string.Empty;
                         SessionManagerLogging.WriteErrorLogEntry(typeof(GatewayAccess), $"An error occurred while trying to get ticket information. The following message was received by a Gateway call: '{messageAppendix}'.", methodName);

@@ -16,6 +16,7 @@ namespace torneTec.InstallationManager.Licensing.Models
   using torneTec.SessionManager.Licensing.torneTecHardware;
 
   using Prism.Ioc;
+  using Constants = torneTec.SessionManager.Licensing.Constants;
 
   /// <summary>
   /// Enmerates all available and licensed CmContainer.
@@ -373,11 +374,11 @@ namespace torneTec.InstallationManager.Licensing.Models
             localContainersTicketsCollected = false;
             localBorrowInfoCollected = false;
             break;
-          case CmContainerLocation.Lan:
+          case CmContainerLocation.LAN:
             lanContainersTicketsCollected = false;
             lanBorrowInfoCollected = false;
             break;
-          case CmContainerLocation.TornetecHardware:
+          case CmContainerLocation.torneTecHardware:
             tornetecHardwareContainersTicketsCollected = false;
             break;
         }
@@ -1119,7 +1120,7 @@ namespace torneTec.InstallationManager.Licensing.Models
           statusBar.Info = "Collecting CmContainer and license information...";
           // Refresh for hardware only stores the ticket request and refreshes TornetecSystems, so
           // this method does not wait for the containers.
-          this.Refresh(CmContainerLocation.TornetecHardware, collectTicketsForLicenseEntries: true);
+          this.Refresh(CmContainerLocation.torneTecHardware, collectTicketsForLicenseEntries: true);
         }
       }
       catch (Exception ex)
@@ -1154,7 +1155,7 @@ namespace torneTec.InstallationManager.Licensing.Models
       // LAN borrow info needs to be collected before local havd it collected, because collecting local borrow info sets the event to notify that borrow info is collected.
       if (!this.LanContainersCollected)
       {
-        this.Refresh(CmContainerLocation.Lan, collectBorrowInfo: true);
+        this.Refresh(CmContainerLocation.LAN, collectBorrowInfo: true);
       }
       else if (!this.lanBorrowInfoCollected)
       {
@@ -1194,7 +1195,7 @@ namespace torneTec.InstallationManager.Licensing.Models
         case CmContainerLocation.Local:
           this.localBorrowInfoCollected = false;
           break;
-        case CmContainerLocation.Lan:
+        case CmContainerLocation.LAN:
           this.lanBorrowInfoCollected = false;
           break;
       }
@@ -1238,13 +1239,13 @@ namespace torneTec.InstallationManager.Licensing.Models
             }
 
             break;
-          case CmContainerLocation.Lan:
+          case CmContainerLocation.LAN:
             // LAN containers go into lanAct and allLanContainers whatever their type;
             // lanBorrowContainers is not touched.
             this.lanAct.Add(newContainer);
             this.allLanContainers.Add(newContainer);
             break;
-          case CmContainerLocation.TornetecHardware:
+          case CmContainerLocation.torneTecHardware:
             // Hardware containers are never added directly. Their lists come from TornetecSystems
             // through the TornetecSystemsChanged handler.
             TornetecSystems.Instance.Refresh();
@@ -1339,14 +1340,14 @@ namespace torneTec.InstallationManager.Licensing.Models
           }
 
           break;
-        case CmContainerLocation.Lan:
+        case CmContainerLocation.LAN:
           if (!lanContainerCollectionRunning)
           {
             this.ExecuteCollectLanContainers(collectTicketsForLicenseEntries: collectTicketsForLicenseEntries, collectBorrowInfo: collectBorrowInfo);
           }
 
           break;
-        case CmContainerLocation.TornetecHardware:
+        case CmContainerLocation.torneTecHardware:
           if (!this.tornetecHardwareContainerCollectionRunning)
           {
             // This must be stored before TornetecSystems.Instance.Refresh(), because
@@ -1369,10 +1370,10 @@ namespace torneTec.InstallationManager.Licensing.Models
       SessionManagerLogging.WriteInfoLogEntry(GetType(), "Start.");
 
       this.Refresh(CmContainerLocation.Local, collectTicketsForLicenseEntries: collectTicketsForLicenseEntries, collectBorrowInfo: collectBorrowInfo);
-      this.Refresh(CmContainerLocation.Lan, collectTicketsForLicenseEntries: collectTicketsForLicenseEntries, collectBorrowInfo: collectBorrowInfo);
+      this.Refresh(CmContainerLocation.LAN, collectTicketsForLicenseEntries: collectTicketsForLicenseEntries, collectBorrowInfo: collectBorrowInfo);
       // No borrow-info argument for hardware, because hardware borrow info arrives with the
       // hardware collection.
-      this.Refresh(CmContainerLocation.TornetecHardware, collectTicketsForLicenseEntries: collectTicketsForLicenseEntries);
+      this.Refresh(CmContainerLocation.torneTecHardware, collectTicketsForLicenseEntries: collectTicketsForLicenseEntries);
 
       SessionManagerLogging.WriteInfoLogEntry(GetType(), "End.");
     }

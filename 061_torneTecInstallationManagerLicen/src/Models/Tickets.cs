@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
+using Constants = torneTec.SessionManager.Licensing.Constants;
 
 namespace torneTec.InstallationManager.Licensing.Models
 {
@@ -20,7 +21,7 @@ namespace torneTec.InstallationManager.Licensing.Models
     /// <summary>
     /// Sets ticket only when the lookup succeeds and the ticket applies to expectedFirmCode;
     /// otherwise it stays null. A null identifier or a thrown exception yields
-    /// CallResultType.Other.
+    /// CallResultType.UnknownError.
     /// </summary>
     private static CallResult GetTicket(string ticketIdentifier, uint expectedFirmCode, out CmTicket ticket)
     {
@@ -35,7 +36,7 @@ namespace torneTec.InstallationManager.Licensing.Models
           JsonCall jsonCall = new JsonCall();
           JsonGetTicketInformation jsonGetTicketInformation;
           CallResult callResult = jsonCall.GetTicketInformation(ticketIdentifier, out jsonGetTicketInformation);
-          if (callResult.Type == CallResultType.Success)
+          if (callResult.Type == CallResultType.Ok)
           {
             CmTicket newTicket = new CmTicket(jsonGetTicketInformation);
             if (newTicket.AppliesToFirmCode(expectedFirmCode, callResult))
@@ -49,12 +50,12 @@ namespace torneTec.InstallationManager.Licensing.Models
         SessionManagerLogging.WriteExceptionLogEntry(typeof (Tickets), true, ex);
       }
 
-      return new CallResult(CallResultType.Other);
+      return new CallResult(CallResultType.UnknownError);
     }
 
     /// <summary>
     /// The out list starts empty, so a null identifier list gives an empty list with
-    /// CallResultType.Other rather than null.
+    /// CallResultType.UnknownError rather than null.
     /// </summary>
     private static CallResult GetTickets(List<string> ticketIdentifiers, out List<CmTicket> tickets)
     {
@@ -80,7 +81,7 @@ namespace torneTec.InstallationManager.Licensing.Models
 
       SessionManagerLogging.WriteInfoLogEntry(typeof (Tickets), "End.");
       
-      return new CallResult(CallResultType.Other);
+      return new CallResult(CallResultType.UnknownError);
     }
 
     /// <summary>
@@ -130,7 +131,7 @@ namespace torneTec.InstallationManager.Licensing.Models
           RunWorkerCompletedEventHandler eventHandler = (RunWorkerCompletedEventHandler) resultArray[3];
           CallResult callResult = (CallResult) resultArray[4];
           CmTicket ticketInfo = (CmTicket) resultArray[5];
-          if (callResult.Type != CallResultType.Success && interactWithUser)
+          if (callResult.Type != CallResultType.Ok && interactWithUser)
             UserInteraction.ShowMessageToUser(true, callResult, MessageBoxButton.OK, "An error occurred while trying to get information for the ticket '" + ticketIdentifier + "'.");
           RunWorkerCompletedEventArgs completedEventArgs = new RunWorkerCompletedEventArgs(ticketInfo, (Exception) null, false);
           eventHandler(sender, completedEventArgs);
@@ -187,7 +188,7 @@ namespace torneTec.InstallationManager.Licensing.Models
           // error message instead.
           if (interactWithUser)
           {
-            if (callResult.Type != CallResultType.Success)
+            if (callResult.Type != CallResultType.Ok)
               UserInteraction.ShowMessageToUser(true, callResult, MessageBoxButton.OK, "An error occurred while trying to get ticket information.");
             else if (ticketInfos == null || ticketInfos.Count == 0)
               UserInteraction.ShowMessageBox("No tickets found.", "No Tickets found", MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -219,7 +220,7 @@ namespace torneTec.InstallationManager.Licensing.Models
           workerResultArray[2] = paramArray[2];
           // Defaults to success with an empty list, so a successful group lookup that returns no
           // Result is reported as "no tickets" rather than as an error.
-          workerResultArray[3] = new CallResult(CallResultType.Success);
+          workerResultArray[3] = new CallResult(CallResultType.Ok);
           List<CmTicket> ticketInfos = new List<CmTicket>();
           workerResultArray[4] = ticketInfos;
           args.Result = workerResultArray;
@@ -227,7 +228,7 @@ namespace torneTec.InstallationManager.Licensing.Models
           JsonCall jsonCall = new JsonCall();
           JsonGetTicketsForActivationNumber forTicketVoucher;
           CallResult callResult = jsonCall.GetTicketsByActivationNumber(ticketGroupIdentifier, out forTicketVoucher);
-          if (callResult.Type == CallResultType.Success)
+          if (callResult.Type == CallResultType.Ok)
           {
             if (forTicketVoucher.Result != null)
             {
@@ -262,7 +263,7 @@ namespace torneTec.InstallationManager.Licensing.Models
           RunWorkerCompletedEventHandler eventHandler = (RunWorkerCompletedEventHandler) resultArray[2];
           CallResult callResult = (CallResult) resultArray[3];
           List<CmTicket> ticketInfos = (List<CmTicket>) resultArray[4];
-          if (callResult.Type != CallResultType.Success && interactWithUser)
+          if (callResult.Type != CallResultType.Ok && interactWithUser)
             UserInteraction.ShowMessageToUser(true, callResult, MessageBoxButton.OK, "Could not get valid information for the TicketGroup '" + ticketGroupIdentifier + "'.");
           else if ((ticketInfos == null || ticketInfos.Count == 0) & interactWithUser)
             UserInteraction.ShowMessageBox("No tickets found for the ticket group '" + ticketGroupIdentifier + "'.", "No Tickets found", MessageBoxButton.OK, MessageBoxImage.Asterisk);

@@ -11,6 +11,7 @@ using Prism.Mvvm;
 using Prism.Regions;
 using System;
 using System.Collections.Generic;
+using Constants = torneTec.SessionManager.Licensing.Constants;
 
 namespace torneTec.InstallationManager.Licensing.Modules
 {

@@ -149,11 +149,11 @@ namespace torneTec.InstallationManager.Licensing.ViewModels {
         /// </summary>
         public string BorrowResultMessage {
             get {
-                // An Information result, a missing result or a missing source license all give an
+                // An Ok result, a missing result or a missing source license all give an
                 // empty string, so only non-informational outcomes show a message.
                 if (((this.sourceLicense == null) 
                             || ((this.sourceLicense.BorrowResult == null) 
-                            || (this.sourceLicense.BorrowResult.Type == global::torneTec.SessionManager.Licensing.CallResultType.Information)))) {
+                            || (this.sourceLicense.BorrowResult.Type == global::torneTec.SessionManager.Licensing.CallResultType.Ok)))) {
                     return string.Empty;
                 }
                 else {

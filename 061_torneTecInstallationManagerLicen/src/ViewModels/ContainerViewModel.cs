@@ -279,7 +279,7 @@ public class ContainerViewModel : INotifyPropertyChanged
         {
             foreach (CmTicket ticket in this.AssociatedTickets)
             {
-                if (ticket.GetConfirmationState() == ConfirmationState.LicenseTransferEstablished)
+                if (ticket.GetConfirmationState() == ConfirmationState.Unconfirmed)
                 {
                     return true;
                 }
@@ -378,7 +378,7 @@ public class ContainerViewModel : INotifyPropertyChanged
             // Failures reported in the call result are shown to the user, while exceptions are
             // only logged.
             var result = this.WrappedItem.SetName(newName);
-            if (result.Type != CallResultType.Success)
+            if (result.Type != CallResultType.Ok)
             {
                 UserInteraction.ShowMessageToUser(true, result, MessageBoxButton.OK,
                     "Failed to renam CmDongle '" + this.Serial + "'.");

@@ -183,7 +183,7 @@ public class ContainersViewModel : INotifyPropertyChanged
                 // UpdateInnerCollection.
                 if (!this.showLocalContainersOnly && !LicenseContainers.Instance.LanContainersCollected)
                 {
-                    LicenseContainers.Instance.Refresh(CmContainerLocation.Lan);
+                    LicenseContainers.Instance.Refresh(CmContainerLocation.LAN);
                 }
                 else
                 {
@@ -208,7 +208,7 @@ public class ContainersViewModel : INotifyPropertyChanged
                 {
                     // Unlike the LAN option, this scan runs on either toggle direction as long as
                     // the hardware containers were never collected.
-                    LicenseContainers.Instance.Refresh(CmContainerLocation.TornetecHardware);
+                    LicenseContainers.Instance.Refresh(CmContainerLocation.torneTecHardware);
                 }
                 else
                 {
@@ -569,7 +569,7 @@ public class ContainersViewModel : INotifyPropertyChanged
 
             if (this.ShowContainersOnTornetecHardware)
             {
-                LicenseContainers.Instance.Refresh(CmContainerLocation.TornetecHardware);
+                LicenseContainers.Instance.Refresh(CmContainerLocation.torneTecHardware);
             }
         }
         else

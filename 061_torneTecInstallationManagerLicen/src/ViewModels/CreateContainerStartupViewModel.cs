@@ -116,11 +116,11 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     // Maps the view to the shared CreateContainerViewModel, so both steps bind to
                     // one instance holding the context file and update file state.
                     ViewModelLocationProvider.Register(typeof(CreateContainerChooseContextFile).ToString(), typeof(CreateContainerViewModel));
-                    regionManager.RegisterViewWithRegion(LicenseAdministrationViewModel.LICENSEADMINISTRATION_WIZARD_REGIONNAME, typeof(CreateContainerChooseContextFile));
+                    regionManager.RegisterViewWithRegion("InstallationManager.MainView.Licensing.LicenseAdministration.WizardPane", typeof(CreateContainerChooseContextFile));
 
                     ContainerLocator.Current.RegisterForNavigation<CreateContainerFinishView>("CreateContainerFinishView");
                     ViewModelLocationProvider.Register(typeof(CreateContainerFinishView).ToString(), typeof(CreateContainerViewModel));
-                    regionManager.RegisterViewWithRegion(LicenseAdministrationViewModel.LICENSEADMINISTRATION_WIZARD_REGIONNAME, typeof(CreateContainerFinishView));
+                    regionManager.RegisterViewWithRegion("InstallationManager.MainView.Licensing.LicenseAdministration.WizardPane", typeof(CreateContainerFinishView));
                 }
                 // Raised on every assignment, even when the value did not change.
                 this.IsActiveChanged?.Invoke(this, EventArgs.Empty);

@@ -461,11 +461,11 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     {
                         // For a DsCmRaC file, the decoded TeldevelCmRaC content is examined without
                         // the ID. Otherwise the file path is passed with the ID requested.
-                        GatewayAccess.GetContextInformation(this.tornetecContext.TeldevelCmRaC_DecodedFromBase64, includeId: false, GetContextInformationCompleted);
+                        GatewayAccess.GetContextInformation(this.tornetecContext.TeldevelCmRaC_DecodedFromBase64, contextAsFilePath: false, GetContextInformationCompleted);
                     }
                     else
                     {
-                        GatewayAccess.GetContextInformation(this.ContextFilePath, includeId: true, GetContextInformationCompleted);
+                        GatewayAccess.GetContextInformation(this.ContextFilePath, contextAsFilePath: true, GetContextInformationCompleted);
                     }
                     continuationCallback(false);
                     return;

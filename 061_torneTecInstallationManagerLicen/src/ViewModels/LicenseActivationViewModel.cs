@@ -23,6 +23,8 @@ using torneTec.SessionManager;
 using torneTec.SessionManager.Licensing;
 using torneTec.SessionManager.Licensing.torneTecHardware;
 using torneTec.SessionManager.Licensing.torneTecHardware.Json;
+using Constants = torneTec.SessionManager.Licensing.Constants;
+using CmContainer = torneTec.SessionManager.Licensing.CmContainer;
 
 namespace torneTec.InstallationManager.Licensing.ViewModels
 {
@@ -71,7 +73,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
         {
             // The dialog's static setup starts without being awaited, so construction continues at
             // once.
-            _ = ChooseServerDialog.InitializeAsync();
+            ChooseServerDialog.InitializeAsync();
 
             this.AddTicketCommand = new DelegateCommand(AddTickets);
             this.CreateCmActContainerCommand = new DelegateCommand(TriggerCreateCmActContainer);
@@ -1028,7 +1030,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 if (this.LicenseContainerAccess == LicenseContainerAccess.Lan)
                 {
                     //check for license servers in the network
-                    _ = BackgroundOperations.PrepareChooseServerDialog(this.PrepareChooseServerDialogCompleted);
+                    BackgroundOperations.PrepareChooseServerDialog(this.PrepareChooseServerDialogCompleted);
                 }
                 else if (this.LicenseContainerAccess == LicenseContainerAccess.TornetecHardwareBased)
                 {
@@ -1239,7 +1241,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     {
                         // Tickets that apply to neither activation nor reactivation are dropped,
                         // and one warning covers all of them.
-                        if (cmTicket.AppliesToActivation() || cmTicket.AppliesToReactivation())
+                        if (cmTicket.AppliesToActivation(true) || cmTicket.AppliesToReactivation(true))
                         {
                             this.AddTicket(cmTicket);
                         }
@@ -1397,7 +1399,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 {
                     bool showWarning = false;
 
-                    if (cmTicket.AppliesToActivation() || cmTicket.AppliesToReactivation())
+                    if (cmTicket.AppliesToActivation(true) || cmTicket.AppliesToReactivation(true))
                     {
                         this.AddTicket(cmTicket);
 
@@ -1498,11 +1500,11 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
             }
             else if (this.LicenseContainerAccess == LicenseContainerAccess.Lan)
             {
-                LicenseContainers.Instance.Refresh(CmContainerLocation.Lan, false, false);
+                LicenseContainers.Instance.Refresh(CmContainerLocation.LAN, false, false);
             }
             else if (this.LicenseContainerAccess == LicenseContainerAccess.TornetecHardwareBased)
             {
-                LicenseContainers.Instance.Refresh(CmContainerLocation.TornetecHardware, false, false);
+                LicenseContainers.Instance.Refresh(CmContainerLocation.torneTecHardware, false, false);
             }
 
             ChooseServerDialog.Reset();
@@ -1874,7 +1876,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 
                         foreach (TicketViewModel ticket in this.TicketsForActivation)
                         {
-                            if (ticket.WrappedItem.AppliesToReactivation())
+                            if (ticket.WrappedItem.AppliesToReactivation(true))
                             {
                                 licenseReactivation = true;
                                 ticketCount++;

@@ -1013,7 +1013,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                         // One license that failed, has no returned entry or is not
                         // returnable-borrowed marks the whole operation as failed, while the list
                         // still shows each license.
-                        if (license.BorrowResult.Type != CallResultType.Success || returnValueDict[license] == null || !returnValueDict[license].IsReturnableBorrowed)
+                        if (license.BorrowResult.Type != CallResultType.Ok || returnValueDict[license] == null || !returnValueDict[license].IsReturnableBorrowed)
                         {
                             borrowingSucceeded = false;
                         }

@@ -15,6 +15,7 @@ using torneTec.InstallationManager.Licensing.Properties;
 using torneTec.SessionManager.Licensing;
 using torneTec.SessionManager.Licensing.torneTecHardware;
 using torneTec.SessionManager.Licensing.torneTecHardware.Json;
+using CmContainer = torneTec.SessionManager.Licensing.CmContainer;
 
 namespace torneTec.InstallationManager.Licensing.ViewModels
 {
@@ -217,7 +218,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     List<CmTicket> dongles = runResult[1] as List<CmTicket>;
                     // Success needs a Passed result and a non-null ticket list; the ticket list is
                     // replaced only in that case, so a failure keeps the previous tickets.
-                    success = callResult != null && callResult.Type == CallResultType.Passed && dongles != null;
+                    success = callResult != null && callResult.Type == CallResultType.Ok && dongles != null;
                     if (success)
                     {
                         List<TicketViewModel> displayDongles = new List<TicketViewModel>();
@@ -310,11 +311,11 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
             }
             else if (LicenseContainerAccess == Misc.LicenseContainerAccess.Lan)
             {
-                LicenseContainers.Instance.Refresh(CmContainerLocation.Lan, false, false);
+                LicenseContainers.Instance.Refresh(CmContainerLocation.LAN, false, false);
             }
             else if (LicenseContainerAccess == Misc.LicenseContainerAccess.TornetecHardwareBased)
             {
-                LicenseContainers.Instance.Refresh(CmContainerLocation.TornetecHardware, false, false);
+                LicenseContainers.Instance.Refresh(CmContainerLocation.torneTecHardware, false, false);
             }
         }
 

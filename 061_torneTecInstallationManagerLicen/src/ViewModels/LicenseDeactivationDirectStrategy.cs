@@ -62,7 +62,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 
                 // A null CallResult counts as failure, so Result always gets the error text in
                 // that case.
-                var result = callResult is not null && callResult.Type == CallResultType.siemensSuccess;
+                var result = callResult is not null && callResult.Type == CallResultType.Ok;
                 if (!result)
                 {
                     Result = CallResult.GenerateMessageString(callResult, Resources.LicenseDeactivationDirectStrategy_DeactivateLicensesCompleted_An_error_occurred_during_license_update_, false);
@@ -243,11 +243,11 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 showPendingUpdatesInfoToUser = true;
                 // Tickets are collected only once per location; later visits reuse the collected
                 // tickets and only rebuild the list.
-                if (SupportedContainerLocation == CmContainerLocation.CmDongle && !LicenseContainers.Instance.LocalContainersTicketsCollected)
+                if (SupportedContainerLocation == CmContainerLocation.Local && !LicenseContainers.Instance.LocalContainersTicketsCollected)
                 {
                     await LicenseContainers.Instance.CollectTicketsForLocalContainersAsync();
                 }
-                else if (SupportedContainerLocation == CmContainerLocation.Gateway && !LicenseContainers.Instance.TornetecHardwareContainersTicketsCollected)
+                else if (SupportedContainerLocation == CmContainerLocation.torneTecHardware && !LicenseContainers.Instance.TornetecHardwareContainersTicketsCollected)
                 {
                     await LicenseContainers.Instance.CollectTicketsForTornetecHardwareContainersAsync();
                 }
@@ -327,7 +327,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     // All containers on a gateway system with blocked updates are skipped
                     // entirely, so none of their licenses can be picked; the system is only logged
                     // once below.
-                    if (SupportedContainerLocation == CmContainerLocation.Gateway && container.TornetecHardwareSystemInfo.UpdateBlocked)
+                    if (SupportedContainerLocation == CmContainerLocation.torneTecHardware && container.TornetecHardwareSystemInfo.UpdateBlocked)
                     {
                         if (!torneTecSystemsWithBlockedUpdates.Contains(container.TornetecHardwareSystemInfo))
                         {

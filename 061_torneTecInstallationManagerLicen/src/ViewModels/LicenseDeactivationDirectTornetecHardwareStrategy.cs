@@ -9,7 +9,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
     /// </summary>
     public class LicenseDeactivationDirectTornetecHardwareStrategy : LicenseDeactivationDirectStrategy
     {
-        internal override CmContainerLocation SupportedContainerLocation => CmContainerLocation.TornetecHardware;
+        internal override CmContainerLocation SupportedContainerLocation => CmContainerLocation.torneTecHardware;
 
         /// <summary>
         /// Reports whether LicenseContainers has collected tickets for the hardware containers;

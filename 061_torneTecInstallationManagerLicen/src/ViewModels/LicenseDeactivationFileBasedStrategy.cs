@@ -12,6 +12,7 @@ using torneTec.InstallationManager.Licensing.Properties;
 using torneTec.SessionManager;
 using torneTec.SessionManager.Licensing;
 using torneTec.SessionManager.Licensing.torneTecHardware.Json;
+using Constants = torneTec.SessionManager.Licensing.Constants;
 
 namespace torneTec.InstallationManager.Licensing.ViewModels
 {
@@ -178,7 +179,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
               var executeCommandWhenFinished = (ICommand)results[2];
               // Success needs both a successful call result and a non-empty updated context. An
               // empty context would otherwise overwrite the update file with nothing.
-              bool successfullyFinished = callResult != null && callResult.Type == CallResultType.Success && string.IsNullOrEmpty(updatedContext) == false;
+              bool successfullyFinished = callResult != null && callResult.Type == CallResultType.Ok && string.IsNullOrEmpty(updatedContext) == false;
 
               if (successfullyFinished == true)
               {
@@ -233,9 +234,9 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 
                   // Each rejection returns before collectTicketsForContext is reset. The next
                   // visit to the licenses view therefore scans again.
-                  if (callResult.Type != CallResultType.Success)
+                  if (callResult.Type != CallResultType.Ok)
                   {
-                      UserInteraction.ShowMessageToUser(writeToLog: true, callResult, MessageBoxButton.OK, Resources.GetTicketsForContextCompleted_An_error_occurred_while_trying_to_get_information_for_your_TeldevelCmRaC_file_, false);
+                      UserInteraction.ShowMessageToUser(isError: true, callResult, MessageBoxButton.OK, Resources.GetTicketsForContextCompleted_An_error_occurred_while_trying_to_get_information_for_your_TeldevelCmRaC_file_, false);
                       return;
                   }
 
@@ -272,7 +273,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                       {
                           collectedTickets.Add(new TicketViewModel(ticket));
                       }
-                      else if(ticket.AppliesToUpdate(excludeFirmItems: false) && ticket.ReturnAllowed())
+                      else if(ticket.AppliesToUpdate() && ticket.ReturnAllowed())
                       {
                           ContainersWithAvailableUpdates.Add(ticket.GetCurrentContainerSerial());
                       }

@@ -476,7 +476,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
             bool refreshTriggered = false;
             if (!LicenseContainers.Instance.LanContainersCollected)
             {
-                LicenseContainers.Instance.Refresh(CmContainerLocation.Lan, false, false);
+                LicenseContainers.Instance.Refresh(CmContainerLocation.LAN, false, false);
                 refreshTriggered = true;
             }
             return refreshTriggered;
@@ -731,7 +731,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 lanContainerInfos.Clear();
                 innerLanContainersCollection.Clear();
                 InnerTicketsCollection.Clear();
-                LicenseContainers.Instance.Refresh(CmContainerLocation.Lan, false, false);
+                LicenseContainers.Instance.Refresh(CmContainerLocation.LAN, false, false);
             }
             catch (Exception exc)
             {

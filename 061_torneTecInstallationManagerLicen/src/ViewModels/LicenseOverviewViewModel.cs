@@ -192,7 +192,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     if ((showLocalLicensesOnly == false) && (LicenseContainers.Instance.LanContainersCollected == false))
                     {
                         // If LAN license containers haven't been collected, has to be collected now.
-                        LicenseContainers.Instance.Refresh(CmContainerLocation.Network);
+                        LicenseContainers.Instance.Refresh(CmContainerLocation.LAN);
                     }
                     else
                     {
@@ -219,7 +219,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     if (LicenseContainers.Instance.TornetecHardwareContainersCollected == false)
                     {
                         // If torneTec hardware license containers haven't been collected, has to be collected now.
-                        LicenseContainers.Instance.Refresh(CmContainerLocation.TornetecHardware);
+                        LicenseContainers.Instance.Refresh(CmContainerLocation.torneTecHardware);
                     }
                     else
                     {
@@ -711,7 +711,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 LicenseContainers.Instance.Refresh(CmContainerLocation.Local);
                 if (ShowLicensesOnTornetecHardware)
                 {
-                    LicenseContainers.Instance.Refresh(CmContainerLocation.TornetecHardware);
+                    LicenseContainers.Instance.Refresh(CmContainerLocation.torneTecHardware);
                 }
             }
             else

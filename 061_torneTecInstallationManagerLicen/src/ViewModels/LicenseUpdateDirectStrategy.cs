@@ -55,7 +55,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 CallResult? callResult = (CallResult?)resultObjects[2];
                 ICommand? executeCommandWhenFinished = (ICommand?)resultObjects[3];
 
-                bool success = callResult?.Type == CallResultType.Success;
+                bool success = callResult?.Type == CallResultType.Ok;
                 if (!success)
                 {
                     Result = CallResult.GenerateMessageString(callResult, Resources.LicenseUpdateDirectStrategy_UpdateLicensesCompleted_An_error_occurred_during_license_update_, false);
@@ -135,7 +135,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
             {
                 if (!LicenseContainers.Instance.TornetecHardwareContainersCollected)
                 {
-                    LicenseContainers.Instance.Refresh(CmContainerLocation.TornetecHardware, true, false);
+                    LicenseContainers.Instance.Refresh(CmContainerLocation.torneTecHardware, true, false);
                     refreshTriggered = true;
                 }
             }
@@ -378,7 +378,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 // been collected.
                 InnerTicketsCollection.Clear();
                 if (useContainersFromTornetecHardware)
-                    LicenseContainers.Instance.Refresh(CmContainerLocation.TornetecHardware, true, false);
+                    LicenseContainers.Instance.Refresh(CmContainerLocation.torneTecHardware, true, false);
                 else
                     LicenseContainers.Instance.Refresh(CmContainerLocation.Local, true, false);
             }

@@ -159,7 +159,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 string cmContainerContext = (string)results[4];
                 var executeCommand = (ICommand)results[5];
 
-                bool success = (callResult != null) && (callResult.Type == CallResultType.Success) && !string.IsNullOrEmpty(cmContainerContext);
+                bool success = (callResult != null) && (callResult.Type == CallResultType.Ok) && !string.IsNullOrEmpty(cmContainerContext);
 
                 if (success)
                 {
@@ -202,9 +202,9 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     bool isAlreadyUpdatedContext = (bool)callResult[5];
 
                     // Error case
-                    if (getTicketsForContextResult.Type != CallResultType.Success)
+                    if (getTicketsForContextResult.Type != CallResultType.Ok)
                     {
-                        UserInteraction.ShowMessageToUser(true, getTicketsForContextResult, messageForInfoBox: Resources.LicenseUpdateFileBasedStrategy_GetTicketsForContextCompleted_An_error_occurred_while_trying_to_get_information_for_your_TeldevelCmRaC_file_);
+                        UserInteraction.ShowMessageToUser(true, getTicketsForContextResult, MessageBoxButton.OK, Resources.LicenseUpdateFileBasedStrategy_GetTicketsForContextCompleted_An_error_occurred_while_trying_to_get_information_for_your_TeldevelCmRaC_file_);
                         return;
                     }
 
@@ -272,15 +272,15 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 // Checks run against the view being navigated to. The file checks apply only when
                 // coming from the target container view, so going back and forth from later views
                 // skips them.
-                if (navigationContext.Uri.OriginalString == NameOfViews.LicenseUpdateChooseLicensesView)
+                if (navigationContext.Uri.OriginalString == "LicenseUpdateChooseLicensesView")
                 {
                     // From target selection to ticket overview, if the update file gets chosen.
-                    if (navigationContext.NavigationService.Journal.CurrentEntry.Uri.OriginalString == NameOfViews.LicenseUpdateChooseTargetContainerView)
+                    if (navigationContext.NavigationService.Journal.CurrentEntry.Uri.OriginalString == "LicenseUpdateChooseTargetContainerView")
                     {
                         // Check correct TeldevelCmRaC file
                         if (string.IsNullOrEmpty(this.ContextFilePath))
                         {
-                            UserInteraction.ShowMessageBox(Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_Select_a_TeldevelCmRaC_file_, Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_No_File_Selected, icon: MessageBoxImage.Information);
+                            UserInteraction.ShowMessageBox(Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_Select_a_TeldevelCmRaC_file_, Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_No_File_Selected, MessageBoxButton.OK, MessageBoxImage.Information);
                             return false;
                         }
 
@@ -288,13 +288,13 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                         // rejected here.
                         if (!this.ContextFilePath.EndsWith(".TeldevelCmRaC") && !this.ContextFilePath.EndsWith(".DsCmRaC"))
                         {
-                            UserInteraction.ShowMessageBox(Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_Select_a_TeldevelCmRaC_file_, Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_Incorrect_File_Type, icon: MessageBoxImage.Information);
+                            UserInteraction.ShowMessageBox(Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_Select_a_TeldevelCmRaC_file_, Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_Incorrect_File_Type, MessageBoxButton.OK, MessageBoxImage.Information);
                             return false;
                         }
 
                         if (!File.Exists(this.ContextFilePath))
                         {
-                            UserInteraction.ShowMessageBox(Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_The_specified_file_does_not_exist__Enter_a_valid_file_path_to_a_TeldevelCmRaC_file_, Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_File_Does_Not_Exist, icon: MessageBoxImage.Information);
+                            UserInteraction.ShowMessageBox(Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_The_specified_file_does_not_exist__Enter_a_valid_file_path_to_a_TeldevelCmRaC_file_, Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_File_Does_Not_Exist, MessageBoxButton.OK, MessageBoxImage.Information);
                             return false;
                         }
 
@@ -320,7 +320,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                         }
                     }
                 }
-                else if (navigationContext.Uri.OriginalString == NameOfViews.LicenseUpdateFinishView)
+                else if (navigationContext.Uri.OriginalString == "LicenseUpdateFinishView")
                 {
                     if (!this.Finished)
                     {
@@ -331,7 +331,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                         // From ticket overview to the finish view, if the update file gets generated
                         if (checkedTickets.Count < 1)
                         {
-                            UserInteraction.ShowMessageBox(Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_No_licenses_are_selected_to_be_updated_, Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_No_License_Selected, icon: MessageBoxImage.Information);
+                            UserInteraction.ShowMessageBox(Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_No_licenses_are_selected_to_be_updated_, Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_No_License_Selected, MessageBoxButton.OK, MessageBoxImage.Information);
                             return false;
                         }
 
@@ -339,7 +339,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                         // larger selections into several update files.
                         if (checkedTickets.Count > ApplicationSettings.LicenseAdministrationMaxCount)
                         {
-                            UserInteraction.ShowMessageBox(string.Format(Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_The_number_of_licenses_which_can_be_updated_in_one_step_is_limited_to__0__, ApplicationSettings.LicenseAdministrationMaxCount), Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_Can_Not_Update_All_Licenses, icon: MessageBoxImage.Information);
+                            UserInteraction.ShowMessageBox(string.Format(Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_The_number_of_licenses_which_can_be_updated_in_one_step_is_limited_to__0__, ApplicationSettings.LicenseAdministrationMaxCount), Resources.LicenseUpdateFileBasedStrategy_ConfirmNavigationRequest_Can_Not_Update_All_Licenses, MessageBoxButton.OK, MessageBoxImage.Information);
                             return false;
                         }
 
@@ -391,7 +391,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 
         protected internal override void OnNavigatedTo(NavigationContext navigationContext)
         {
-            if (navigationContext.Uri.OriginalString == NameOfViews.LicenseUpdateChooseLicensesView)
+            if (navigationContext.Uri.OriginalString == "LicenseUpdateChooseLicensesView")
             {
                 if (this.collectTicketsForContext)
                 {

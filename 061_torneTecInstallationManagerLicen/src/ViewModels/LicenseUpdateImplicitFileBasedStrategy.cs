@@ -167,7 +167,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 List<Tuple<CmContainer, string>> steps = new List<Tuple<CmContainer, string>>();
                 foreach (Tuple<string, string, CallResult> callResult in callResults)
                 {
-                    if (callResult.Item3.Type != CallResultType.Success)
+                    if (callResult.Item3.Type != CallResultType.Ok)
                         containersWithErrors.Add(callResult.Item1); // Seriennummer
                     else
                     {
@@ -247,7 +247,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     // failed. Its tickets are all tickets listed for it, not only the checked
                     // ones.
                     steps.Add(new Tuple<CmContainer, List<CmTicket>>(info.Item1.WrappedItem, cmTickets));
-                    if (applyResult.Item2.Type != CallResultType.Success)
+                    if (applyResult.Item2.Type != CallResultType.Ok)
                         containersWithErrors.Add(applyResult.Item1); // Seriennummer
                 }
                 if (containersWithErrors.Count > 0)
@@ -282,7 +282,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 List<string> containersWithErrors = new List<string>();
                 foreach (var containerResult in containerResults)
                 {
-                    if (containerResult.Item2.Type != CallResultType.Success)
+                    if (containerResult.Item2.Type != CallResultType.Ok)
                         containersWithErrors.Add(containerResult.Item1); // Seriennummer
                 }
                 // Earlier stage failures count too. In that case the message lists only the
@@ -341,7 +341,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 bool succeededAtLeastOnce = false;
                 foreach (Tuple<ContainerViewModel, string, CallResult> result in results)
                 {
-                    if (result.Item3.Type != CallResultType.Success)
+                    if (result.Item3.Type != CallResultType.Ok)
                         containersWithErrors.Add(result.Item1.Serial);
                     else
                         succeededAtLeastOnce = true;
@@ -361,7 +361,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 {
                     foreach (Tuple<ContainerViewModel, string, CallResult> result in results)
                     {
-                        if (result.Item3.Type == CallResultType.Success)
+                        if (result.Item3.Type == CallResultType.Ok)
                         {
                             List<TicketViewModel> tickets = new List<TicketViewModel>();
                             foreach (CmTicket cmTicket in result.Item1.AssociatedTickets)
@@ -394,7 +394,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
             bool refreshed = false;
             if (!LicenseContainers.Instance.LanContainersCollected)
             {
-                LicenseContainers.Instance.Refresh(CmContainerLocation.Lan, false, false);
+                LicenseContainers.Instance.Refresh(CmContainerLocation.LAN, false, false);
                 refreshed = true;
             }
             return refreshed;
@@ -573,7 +573,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 // its property change.
                 innerLanContainersCollection.Clear();
                 InnerTicketsCollection.Clear();
-                LicenseContainers.Instance.Refresh(CmContainerLocation.Lan, false, false);
+                LicenseContainers.Instance.Refresh(CmContainerLocation.LAN, false, false);
             }
             catch (Exception exception)
             {

@@ -71,7 +71,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
             }
             catch (Exception ex)
             {
-                SessionManagerLogging.WriteExceptionLogEntry(GetType(), ex: ex);
+                SessionManagerLogging.WriteExceptionLogEntry(GetType(), true, ex);
             }
         }
 
@@ -111,7 +111,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
             }
             catch (Exception ex)
             {
-                SessionManagerLogging.WriteExceptionLogEntry(GetType(), ex: ex);
+                SessionManagerLogging.WriteExceptionLogEntry(GetType(), true, ex);
             }
         }
 

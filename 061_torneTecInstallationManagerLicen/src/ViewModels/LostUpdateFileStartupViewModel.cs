@@ -136,7 +136,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
             if ((navigationContext.Uri.OriginalString.StartsWith("LostUpdateFile")) && !TornetecServerAvailable)
             {
                 continuationCallback(false);
-                VerifyConnectionToTornetecServer(ignoreVisibility: false, verifyContainer: true);
+                VerifyConnectionToTornetecServer(false, true, true);
             }
             else
             {

@@ -435,7 +435,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 if (args.Result is object[] results && results.Length == 3)
                 {
                     CallResult result = results[1] as CallResult;
-                    bool success = result != null && result.Type == CallResultType.Success;
+                    bool success = result != null && result.Type == CallResultType.Ok;
                     if (success)
                     {
                         string updateFileContent = results[2] as string;

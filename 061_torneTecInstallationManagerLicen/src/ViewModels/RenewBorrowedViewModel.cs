@@ -841,7 +841,8 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 
                     // Borrow info is invalidated before the refresh so the renewed periods are
                     // reread instead of served from the cached state.
-                    LicenseContainers.Instance.InvalidateBorrowInfo(CmContainerLocation.LocalRemote);
+                    LicenseContainers.Instance.InvalidateBorrowInfo(CmContainerLocation.Local);
+                    LicenseContainers.Instance.InvalidateBorrowInfo(CmContainerLocation.LAN);
                     LicenseContainers.Instance.RefreshAsync(affectedCmContainers);
 
                     // Trigger finish view update.

@@ -620,7 +620,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     var containersForUpdate = new List<torneTec.SessionManager.Licensing.CmContainer>();
                     foreach (var target in this.licensesForReturn)
                     {
-                        if (target.BorrowResult.Type != CallResultType.None)
+                        if (target.BorrowResult.Type != CallResultType.Ok)
                         {
                             success = false;
                         }
@@ -637,7 +637,8 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     Failed = !success;
                     Finished = true;
 
-                    LicenseContainers.Instance.InvalidateBorrowInfo(torneTec.SessionManager.Licensing.CmContainerLocation.Global);
+                    LicenseContainers.Instance.InvalidateBorrowInfo(torneTec.SessionManager.Licensing.CmContainerLocation.Local);
+                    LicenseContainers.Instance.InvalidateBorrowInfo(torneTec.SessionManager.Licensing.CmContainerLocation.LAN);
                     LicenseContainers.Instance.RefreshAsync(containersForUpdate);
                     this.OnPropertyChanged(string.Empty);
 

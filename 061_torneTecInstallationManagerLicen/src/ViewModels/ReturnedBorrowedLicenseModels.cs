@@ -30,8 +30,8 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
         { 
             get 
             { 
-                // A None result type means success, so no message is shown.
-                if (this.borrowedLicense == null || this.borrowedLicense.BorrowResult == null || this.borrowedLicense.BorrowResult.Type == CallResultType.None)
+                // An Ok result type means success, so no message is shown.
+                if (this.borrowedLicense == null || this.borrowedLicense.BorrowResult == null || this.borrowedLicense.BorrowResult.Type == CallResultType.Ok)
                     return string.Empty;
 
                 return this.borrowedLicense.BorrowResult.Message; 

@@ -72,7 +72,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 			bool refreshContainers = false;
 			if (!LicenseContainers.Instance.LocalContainersCollected)
 			{
-				LicenseContainers.Instance.Refresh(CmContainerLocation.local, false, false);
+				LicenseContainers.Instance.Refresh(CmContainerLocation.Local, false, false);
 				refreshContainers = true;
 			}
 
@@ -128,7 +128,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 					bool licenseExistsInContainer = entriesTicketIds.Contains(ticket.Identification);
 
 					// special info case: only available ticket is pathless app update
-					if (ticket.GetConfirmationState() == ConfirmationState.only_update_file_delivered )
+					if (ticket.GetConfirmationState() == ConfirmationState.Unconfirmed )
 					{
 						// An update ticket can never be seen as applied from the container
 						// entries, so it always reports not applied.
@@ -229,7 +229,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 bool tryGetTicketsFromContainerSerial = false;
                 foreach (var resultEntry in resultList)
                 {
-                    if (resultEntry.Item3.Type != CallResultType.Success)
+                    if (resultEntry.Item3.Type != CallResultType.Ok)
                     {
                         failedContainersSerials.Add(resultEntry.Item1.Serial);
                     }
@@ -256,7 +256,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 
                     foreach (var resultTuple in resultList)
                     {
-                        if (resultTuple.Item3.Type == CallResultType.Success)
+                        if (resultTuple.Item3.Type == CallResultType.Ok)
                         {
                             tickets.AddRange(resultTuple.Item1.AssociatedTickets);
                         }
@@ -286,7 +286,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 				InnerTicketCollection.Clear();
 				// Refreshing the containers raises the change event, which queries the gateway
 				// again.
-				LicenseContainers.Instance.Refresh(CmContainerLocation.local, true, false);
+				LicenseContainers.Instance.Refresh(CmContainerLocation.Local, true, false);
 				
 				SessionManagerLogging.WriteInfoLogEntry(GetType(), "End.", "Rescan");
 			}

@@ -134,7 +134,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 				TicketViewModel ticketViewModel = new TicketViewModel(ticket);
 				// Without container data the code cannot tell whether a delivered update was
 				// applied, hence the "possibly" wording.
-				if (ticket.GetConfirmationState() == ConfirmationState.only_update_file_delivered)
+				if (ticket.GetConfirmationState() == ConfirmationState.Unconfirmed)
 				{
 					ticketViewModel.CustomInfo = Resources.TicketInfoViewModelUpdateFileDeliveredButPossiblyNotAppliedToContainer;
 				}
@@ -167,7 +167,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 					// inside one result are not filtered against each other.
 					if (!InnerTicketCollection.Contains(ticketViewModel, ticketViewModel))
 					{
-						if (ticket.GetConfirmationState() == ConfirmationState.only_update_file_delivered)
+						if (ticket.GetConfirmationState() == ConfirmationState.Unconfirmed)
 						{
 							ticketViewModel.CustomInfo = Resources.TicketInfoViewModelUpdateFileDeliveredButPossiblyNotAppliedToContainer;
 						}
@@ -195,11 +195,11 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 				{
 					if (CurrentTicketInputIsGroup)
 					{
-						Tickets.GetTicketsForTicketGroup(CurrentTicketInput, true, GetTicketsCompleted);
+						Models.Tickets.GetTicketsForTicketGroup(CurrentTicketInput, true, GetTicketsCompleted);
 					}
 					else
 					{
-						Tickets.GetTicket(CurrentTicketInput, true, GetTicketCompleted);
+						Models.Tickets.GetTicket(CurrentTicketInput, true, GetTicketCompleted);
 					}
 				}
 				SessionManagerLogging.WriteInfoLogEntry(GetType(), "End.", "AddTickets");
@@ -261,7 +261,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 					List<string> ticketIds;
 					if (UserInteraction.GetTicketsFromReport(out ticketIds))
 					{
-						Tickets.GetTickets(ticketIds, true, GetTicketsCompleted);
+						Models.Tickets.GetTickets(ticketIds, true, GetTicketsCompleted);
 					}
 				}
 			}
@@ -317,7 +317,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 					List<string> stringItems = text.CsvSeparatedToList();
 					if (stringItems != null)
 					{
-						Tickets.GetTickets(stringItems, true, GetTicketsCompleted);
+						Models.Tickets.GetTickets(stringItems, true, GetTicketsCompleted);
 					}
 				}
 			}
@@ -347,7 +347,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 
 				if (ticketIds.Count > 0)
 				{
-					Tickets.GetTickets(ticketIds, true, GetTicketsCompleted);
+					Models.Tickets.GetTickets(ticketIds, true, GetTicketsCompleted);
 				}
 				SessionManagerLogging.WriteInfoLogEntry(GetType(), "End.", "Rescan");
 			}

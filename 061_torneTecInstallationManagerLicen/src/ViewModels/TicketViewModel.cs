@@ -138,7 +138,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 
         public bool HasUnconfirmedState
         {
-            get { return WrappedItem.GetConfirmationState() == torneTec.SessionManager.Licensing.ConfirmationState.ActivationManagerUnconfirmed; }
+            get { return WrappedItem.GetConfirmationState() == torneTec.SessionManager.Licensing.ConfirmationState.Unconfirmed; }
         }
 
         public string ConfirmationState => WrappedItem.GetConfirmationState().ToString();

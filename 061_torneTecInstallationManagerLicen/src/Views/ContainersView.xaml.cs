@@ -29,7 +29,7 @@ namespace torneTec.InstallationManager.Licensing.Views
 
         private void ViewModelOnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs propertyChangedEventArgs)
         {
-            if (propertyChangedEventArgs.PropertyName == nameof(this.ViewModel.Sorting))
+            if (propertyChangedEventArgs.PropertyName == "Sorting")
             {
                 this.UpdateSortDirection();
             }
@@ -58,7 +58,7 @@ namespace torneTec.InstallationManager.Licensing.Views
             {
                 // Errors are logged, not rethrown, because this runs from the constructor and from
                 // a property-change handler.
-                SessionManagerLogging.WriteExceptionLogEntry(this.GetType(), forceLogEntry: true, ex: ex);
+                SessionManagerLogging.WriteExceptionLogEntry(this.GetType(), true, ex);
             }
         }
     }

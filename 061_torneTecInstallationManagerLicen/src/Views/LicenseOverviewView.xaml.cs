@@ -32,7 +32,7 @@ namespace torneTec.InstallationManager.Licensing.Views
         private void ViewModelOnPropertyChanged(object sender, PropertyChangedEventArgs propertyChangedEventArgs)
         {
             // Only changes to Sorting refresh the column arrows.
-            if (propertyChangedEventArgs.PropertyName == nameof(ViewModel.Sorting))
+            if (propertyChangedEventArgs.PropertyName == "Sorting")
             {
                 UpdateSortDirection();
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Xml;
 using torneTec.DomainClasses.Autosar.Foundation;
 using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 
@@ -31,7 +32,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     public IBooleanValueVariationPoint IsService
     {
       get { return _isService; }
-      set { _isService = value; }
+      set
+      {
+        _isService = value;
+        if (value != null)
+        {
+          value.ParentElement = this;
+        }
+      }
     }
 
     public ISymbolPropsCollection Namespaces
@@ -51,7 +59,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     public ServiceProviderEnum ServiceKind
     {
       get { return _serviceKind; }
-      set { _serviceKind = value; }
+      set { _serviceKind = value; _hasServiceKind = true; }
     }
 
     public bool HasServiceKind
@@ -63,7 +71,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     public IVariationPoint VariationPoint
     {
       get { return _variationPoint; }
-      set { _variationPoint = value; }
+      set
+      {
+        _variationPoint = value;
+        if (value != null)
+        {
+          value.ParentElement = this;
+        }
+      }
     }
 
     public IAtpBlueprint_BlueprintPolicysCollection BlueprintPolicys
@@ -109,6 +124,27 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           _typeDescriptor.QualifiedName = "TriggerInterface";
           _typeDescriptor.BaseTypeDescriptor = AutosarIdentifiableObject.TypeDescriptor;
           _typeDescriptor.LifeCycleStatus = "valid";
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(ITriggerInterfaceHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(IPortInterfaceHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(IAtpTypeHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(GalroDorElementHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(IAtpBlueprintHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(IPackageableElementHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(IAtpBlueprintableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(ICollectableElementHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(IAtpClassifierHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(IIdentifiableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(IMultilanguageReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(IReferrableHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarReferrableObjectHelper.TypeDescriptor);
+          _typeDescriptor.RealizedInterfaceDescriptors.Add(IAutosarObjectHelper.TypeDescriptor);
+          _typeDescriptor.PropertyDescriptors.Add(IHasVariationPointHelper.TypeDescriptor.PropertyDescriptors["VariationPoint"]);
+          _typeDescriptor.PropertyDescriptors.Add(IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["BlueprintPolicys"]);
+          _typeDescriptor.PropertyDescriptors.Add(IAtpBlueprintHelper.TypeDescriptor.PropertyDescriptors["ShortNamePattern"]);
+          _typeDescriptor.PropertyDescriptors.Add(IPortInterfaceHelper.TypeDescriptor.PropertyDescriptors["IsService"]);
+          _typeDescriptor.PropertyDescriptors.Add(IPortInterfaceHelper.TypeDescriptor.PropertyDescriptors["Namespaces"]);
+          _typeDescriptor.PropertyDescriptors.Add(IPortInterfaceHelper.TypeDescriptor.PropertyDescriptors["ServiceKind"]);
         }
         return _typeDescriptor;
       }
@@ -118,5 +154,271 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     {
       return TypeDescriptor;
     }
+
+    public override void AcceptVisitor(IVisitor visitor, string role = null)
+    {
+      if (IsDeleted)
+        return;
+      // The base visits this object; its children follow one level deeper.
+      base.AcceptVisitor(visitor, role);
+      visitor.CurrentLevel++;
+      if (visitor.CurrentLevel <= visitor.MaxLevel && ShortNameFragments.Count > 0) ShortNameFragments.AcceptVisitor(visitor, "ShortNameFragments");
+      if (visitor.CurrentLevel <= visitor.MaxLevel && LongName != null) LongName.AcceptVisitor(visitor, "LongName");
+      if (visitor.CurrentLevel <= visitor.MaxLevel && Desc != null) Desc.AcceptVisitor(visitor, "Desc");
+      if (visitor.CurrentLevel <= visitor.MaxLevel && AdminData != null) AdminData.AcceptVisitor(visitor, "AdminData");
+      if (visitor.CurrentLevel <= visitor.MaxLevel && Introduction != null) Introduction.AcceptVisitor(visitor, "Introduction");
+      if (visitor.CurrentLevel <= visitor.MaxLevel && Annotations.Count > 0) Annotations.AcceptVisitor(visitor, "Annotations");
+      if (visitor.CurrentLevel <= visitor.MaxLevel && VariationPoint != null) VariationPoint.AcceptVisitor(visitor, "VariationPoint");
+      if (visitor.CurrentLevel <= visitor.MaxLevel && BlueprintPolicys.Count > 0) BlueprintPolicys.AcceptVisitor(visitor, "BlueprintPolicys");
+      if (visitor.CurrentLevel <= visitor.MaxLevel && IsService != null) IsService.AcceptVisitor(visitor, "IsService");
+      if (visitor.CurrentLevel <= visitor.MaxLevel && Namespaces.Count > 0) Namespaces.AcceptVisitor(visitor, "Namespaces");
+      visitor.CurrentLevel--;
+    }
+
+    public override bool SetPropertyValue(string propertyName, object value)
+    {
+      if (base.SetPropertyValue(propertyName, value))
+        return true;
+
+      if (propertyName == "VariationPoint")
+      {
+        VariationPoint = value as IVariationPoint;
+        return true;
+      }
+      if (propertyName == "BlueprintPolicys")
+      {
+        BlueprintPolicys.Clear();
+        foreach (var item in value as System.Collections.Generic.IEnumerable<IAtpBlueprint_BlueprintPolicy>)
+          BlueprintPolicys.Add(item);
+        return true;
+      }
+      if (propertyName == "ShortNamePattern")
+      {
+        ShortNamePattern = value as string;
+        return true;
+      }
+      if (propertyName == "IsService")
+      {
+        IsService = value as IBooleanValueVariationPoint;
+        return true;
+      }
+      if (propertyName == "Namespaces")
+      {
+        Namespaces.Clear();
+        foreach (var item in value as System.Collections.Generic.IEnumerable<ISymbolProps>)
+          Namespaces.Add(item);
+        return true;
+      }
+      if (propertyName == "ServiceKind")
+      {
+        if (value == null)
+          HasServiceKind = false;
+        else
+        {
+          ServiceKind = (ServiceProviderEnum)value;
+        }
+        return true;
+      }
+      return false;
+    }
+
+    public override object GetPropertyValue(string propertyName, ref bool found)
+    {
+      // The base class handles the inherited properties first.
+      object value = base.GetPropertyValue(propertyName, ref found);
+      if (found)
+        return value;
+
+      if (propertyName == "VariationPoint")
+      {
+        found = true;
+        return this.VariationPoint;
+      }
+      if (propertyName == "BlueprintPolicys")
+      {
+        found = true;
+        return this.BlueprintPolicys;
+      }
+      if (propertyName == "ShortNamePattern")
+      {
+        found = true;
+        return this.ShortNamePattern;
+      }
+      if (propertyName == "IsService")
+      {
+        found = true;
+        return this.IsService;
+      }
+      if (propertyName == "Namespaces")
+      {
+        found = true;
+        return this.Namespaces;
+      }
+      if (propertyName == "ServiceKind")
+      {
+        found = true;
+        if (this.HasServiceKind)
+          return this.ServiceKind;
+        return null;
+      }
+      found = false;
+      return null;
+    }
+
+    #region ReadWrite
+
+    /// <summary>
+    /// Serializes the child elements of the current object to Xml, in the order ReadElementsFromXml expects.
+    /// </summary>
+    /// <param name="xmlWriter">Specifies a writer which is positioned inside the already started XML Element 'TRIGGER-INTERFACE'.</param>
+    public override void WriteElementsAsXml(XmlWriter xmlWriter)
+    {
+      base.WriteElementsAsXml(xmlWriter);
+      if (VariationPoint != null)
+      {
+        xmlWriter.WriteStartElement("VARIATION-POINT", XmlFormatHelpers.ArNamespaceUrl);
+        ((IXmlFormat)VariationPoint).WriteAsXml(xmlWriter);
+        xmlWriter.WriteEndElement();
+      }
+      if (BlueprintPolicys.Count > 0)
+      {
+        xmlWriter.WriteStartElement("BLUEPRINT-POLICYS", XmlFormatHelpers.ArNamespaceUrl);
+        foreach (IAtpBlueprint_BlueprintPolicy item in BlueprintPolicys)
+        {
+          // Each policy is written under the element of its kind, in collection order.
+          string name = item is IBlueprintPolicyList ? "BLUEPRINT-POLICY-LIST"
+            : item is IBlueprintPolicyNotModifiable ? "BLUEPRINT-POLICY-NOT-MODIFIABLE" : "BLUEPRINT-POLICY-SINGLE";
+          xmlWriter.WriteStartElement(name, XmlFormatHelpers.ArNamespaceUrl);
+          ((IXmlFormat)item).WriteAsXml(xmlWriter);
+          xmlWriter.WriteEndElement();
+        }
+        xmlWriter.WriteEndElement();
+      }
+      if (_shortNamePattern != null)
+      {
+        xmlWriter.WriteStartElement("SHORT-NAME-PATTERN", XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteString(ShortNamePattern);
+        xmlWriter.WriteEndElement();
+      }
+      if (IsService != null)
+      {
+        xmlWriter.WriteStartElement("IS-SERVICE", XmlFormatHelpers.ArNamespaceUrl);
+        ((IXmlFormat)IsService).WriteAsXml(xmlWriter);
+        xmlWriter.WriteEndElement();
+      }
+      if (Namespaces.Count > 0)
+      {
+        xmlWriter.WriteStartElement("NAMESPACES", XmlFormatHelpers.ArNamespaceUrl);
+        foreach (IXmlFormat item in Namespaces)
+        {
+          xmlWriter.WriteStartElement("SYMBOL-PROPS", XmlFormatHelpers.ArNamespaceUrl);
+          item.WriteAsXml(xmlWriter);
+          xmlWriter.WriteEndElement();
+        }
+        xmlWriter.WriteEndElement();
+      }
+      if (HasServiceKind)
+      {
+        xmlWriter.WriteStartElement("SERVICE-KIND", XmlFormatHelpers.ArNamespaceUrl);
+        xmlWriter.WriteString(ServiceKind.ToString().Replace("_", "-"));
+        xmlWriter.WriteEndElement();
+      }
+    }
+
+    /// <summary>
+    /// Fills the current object with child elements read from Xml; each element is read only in the written order.
+    /// </summary>
+    /// <param name="xmlReader">Specifies a reader which is positioned right after the start tag of the current object.</param>
+    public override void ReadElementsFromXml(XmlReader xmlReader)
+    {
+      base.ReadElementsFromXml(xmlReader);
+      if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "VARIATION-POINT")
+      {
+        VariationPoint = CreateVariationPoint();
+        ((IXmlFormat)VariationPoint).ReadFromXml(xmlReader);
+        xmlReader.Read();
+      }
+      if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "BLUEPRINT-POLICYS")
+      {
+        if (!xmlReader.IsEmptyElement)
+        {
+          xmlReader.Read();
+          while (true)
+          {
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "BLUEPRINT-POLICY-LIST")
+            {
+              BlueprintPolicys.AddNewBlueprintPolicyList().ReadFromXml(xmlReader);
+              xmlReader.Read();
+            }
+            else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "BLUEPRINT-POLICY-NOT-MODIFIABLE")
+            {
+              BlueprintPolicys.AddNewBlueprintPolicyNotModifiable().ReadFromXml(xmlReader);
+              xmlReader.Read();
+            }
+            else if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "BLUEPRINT-POLICY-SINGLE")
+            {
+              BlueprintPolicys.AddNewBlueprintPolicySingle().ReadFromXml(xmlReader);
+              xmlReader.Read();
+            }
+            else if (xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.LocalName == "BLUEPRINT-POLICYS")
+              break;
+            else
+              XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, "BLUEPRINT-POLICYS");
+          }
+        }
+        xmlReader.Read();
+      }
+      if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SHORT-NAME-PATTERN")
+      {
+        if (!xmlReader.IsEmptyElement)
+        {
+          xmlReader.Read();
+          XmlFormatUtilities.CheckTextNode(xmlReader, this, "SHORT-NAME-PATTERN");
+          ShortNamePattern = xmlReader.ReadContentAsString();
+        }
+        xmlReader.Read();
+      }
+      if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "IS-SERVICE")
+      {
+        IsService = CreateIsService();
+        ((IXmlFormat)IsService).ReadFromXml(xmlReader);
+        xmlReader.Read();
+      }
+      if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "NAMESPACES")
+      {
+        if (!xmlReader.IsEmptyElement)
+        {
+          xmlReader.Read();
+          while (true)
+          {
+            if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SYMBOL-PROPS")
+            {
+              ((IXmlFormat)Namespaces.AddNew()).ReadFromXml(xmlReader);
+              xmlReader.Read();
+            }
+            else if (xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.LocalName == "NAMESPACES")
+              break;
+            else
+              XmlFormatUtilities.HandleUnexpectedXmlNode(xmlReader, this, "NAMESPACES");
+          }
+        }
+        xmlReader.Read();
+      }
+      if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SERVICE-KIND")
+      {
+        if (!xmlReader.IsEmptyElement)
+        {
+          xmlReader.Read();
+          XmlFormatUtilities.CheckTextNode(xmlReader, this, "SERVICE-KIND");
+          ServiceProviderEnum enumValueFromString;
+          if (XmlFormatUtilities.TryParseEnum<ServiceProviderEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValueFromString, this, "ServiceKind"))
+          {
+            ServiceKind = enumValueFromString;
+          }
+        }
+        xmlReader.Read();
+      }
+    }
+    #endregion
   }
 }

@@ -16,7 +16,7 @@ namespace DevExpress.Xpf.Editors
         void FlushPendingEditActions();
     }
 
-    public class ComboBoxEdit : System.Windows.Controls.Control { }
+    public partial class ComboBoxEdit : System.Windows.Controls.Control { }
 }
 
 namespace DevExpress.Xpf.Editors.Validation

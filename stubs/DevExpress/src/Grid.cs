@@ -20,7 +20,7 @@ namespace DevExpress.Xpf.Grid
         public object ItemsSource { get; set; }
     }
 
-    public class TreeListView : Control
+    public partial class TreeListView : DataViewBase
     {
         public string KeyFieldName { get; set; }
         public string ParentFieldName { get; set; }

@@ -59,8 +59,8 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Alignment.Implement
         /// </summary>
         public void AddPotentialMatch(IComparison left, IComparison right)
         {
-            if (left.Result == ComparisonResult.RemovedRight
-                && right.Result == ComparisonResult.RemovedLeft)
+            if (left.Result == ComparisonResult.OnlyLeft
+                && right.Result == ComparisonResult.OnlyRight)
             {
                 leftToRight.Add(left, right);
                 rightToLeft.Add(right, left);

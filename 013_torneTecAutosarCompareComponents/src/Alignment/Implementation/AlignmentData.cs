@@ -62,12 +62,12 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Alignment.Implement
             }
             else
             {
-                if (comp.Result == ComparisonResult.RemovedRight)
+                if (comp.Result == ComparisonResult.OnlyLeft)
                 {
                     if (comp is IAutosarObjectComparison direct)
                     {
                         // Indexed by the type on the side that still has the object: the left side
-                        // for RemovedRight and the right side for RemovedLeft.
+                        // for OnlyLeft and the right side for OnlyRight.
                         var fqn = direct.LeftAutosarObject.GetTypeDescriptor().QualifiedName;
                         if (fqn != null)
                         {
@@ -76,7 +76,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Alignment.Implement
                     }
                 }
 
-                if (comp.Result == ComparisonResult.RemovedLeft)
+                if (comp.Result == ComparisonResult.OnlyRight)
                 {
                     if (comp is IAutosarObjectComparison direct)
                     {

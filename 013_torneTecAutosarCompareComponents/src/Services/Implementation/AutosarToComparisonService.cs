@@ -54,7 +54,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Services.Implementa
                 throw new MergerArgumentNullException(name: nameof(root));
             }
 
-            using var tracer = new ExecutionTracer(this, info: "Autosar to Comparison Tracking.");
+            using var tracer = new ExecutionTracer(this, trace: "Autosar to Comparison Tracking.");
 
             root.DescendantsAndSelf.ForEach(AddNewComparison);
         }
@@ -171,7 +171,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Services.Implementa
                 autosarToComparisonService.ProcessComparison(comparison, sourceSide);
 
                 MergerEnv.Get<IMessageService>().Debug(this,
-                   info: "Tracked autosar object to comparison object relation.");
+                   message: "Tracked autosar object to comparison object relation.");
             }
 
             private void RemoveOldEntry(IComparison entry, IAutosarObject? key)

@@ -34,14 +34,14 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Services.Implementa
             if (trackers is null || !trackers.Any())
             {
                 MergerEnv.Get<IMessageService>().
-                    Debug(this, info: "No trackers registered for: " + comparison.BothPaths);
+                    Debug(this, message: "No trackers registered for: " + comparison.BothPaths);
                 return;
             }
 
             MergerEnv.Get<IMessageService>().
                 Debug(
                 source: this,
-                info: $"Changes detected. SourceSide: {sourceSide}, Path: {comparison.BothPaths}");
+                message: $"Changes detected. SourceSide: {sourceSide}, Path: {comparison.BothPaths}");
 
             // The list is removed before the reactions run, so reactions that register new ones
             // for the same entry start a fresh list and are not run in this pass.

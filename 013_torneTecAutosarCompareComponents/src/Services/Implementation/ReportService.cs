@@ -19,7 +19,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Services.Implementa
     /// An implementation of the <see cref="IReportService"/> interface.
     /// </summary>
     [SuppressMessage("Style", "IDE0052:Remove unread private members", Justification = "Refactored code.")]
-    public class ReportService : IReportService
+    public class ReportService : IReportService, IReport
     {
         /// <inheritdoc />
         public FileInfo File { get; set; }
@@ -76,13 +76,13 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Services.Implementa
                     reportWriter.Formatting = Formatting.Indented;
                     xmlSerializer.Serialize(reportWriter, report);
                 }
-                RuleBasedMerger.Messages.RuleBasedMergerMessages.Info_SavedRuleBasedMergeReport(new UrlMessageParameter(fileInfo.FullName)).Submit();
+                RuleBasedMergerMessages.Info_SavedRuleBasedMergeReport(new UrlMessageParameter(fileInfo.FullName)).Submit();
                 return true;
             }
             catch (Exception e)
             {
                 var anyMessage = (!string.IsNullOrEmpty(e.Message) ? e.Message : e.ToString()).ToMessageParameter();
-                RuleBasedMerger.Messages.RuleBasedMergerMessages.Error_ReportNotSaved(anyMessage).Submit();
+                RuleBasedMergerMessages.Error_ReportNotSaved(anyMessage).Submit();
             }
 
             return false;
@@ -214,19 +214,19 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Services.Implementa
             this.report.Actions.Add(type);
             // A copy that removes an object is reported as a deletion on the receiving side. Every
             // other copy is reported as a modification.
-            if (sourceSide == Side.Left && comparison.Result == ComparisonResult.LeftDeleted)
+            if (sourceSide == Side.Left && comparison.Result == ComparisonResult.OnlyRight)
             {
-                var message = RuleBasedMerger.Messages.RuleBasedMergerMessages.Info_ComparisonDeleted(Side.Right.ToMessageParamter(), comparison.RightPath.ToMessageParameter());
+                var message = RuleBasedMergerMessages.Info_ComparisonDeleted(Side.Right.ToMessageParamter(), comparison.RightPath.ToMessageParameter());
                 MergerEnv.Get<IMessageService>().SubmitDeletedObjectMessage(message);
             }
-            else if (sourceSide == Side.Right && comparison.Result == ComparisonResult.RightDeleted)
+            else if (sourceSide == Side.Right && comparison.Result == ComparisonResult.OnlyLeft)
             {
-                var message = RuleBasedMerger.Messages.RuleBasedMergerMessages.Info_ComparisonDeleted(Side.Left.ToMessageParamter(), comparison.LeftPath.ToMessageParameter());
+                var message = RuleBasedMergerMessages.Info_ComparisonDeleted(Side.Left.ToMessageParamter(), comparison.LeftPath.ToMessageParameter());
                 MergerEnv.Get<IMessageService>().SubmitDeletedObjectMessage(message);
             }
             else
             {
-                var message = RuleBasedMerger.Messages.RuleBasedMergerMessages.Info_ComparisonModified(comparison.ToMessageParameter(), kind.ToMessageParameter());
+                var message = RuleBasedMergerMessages.Info_ComparisonModified(comparison.ToMessageParameter(), kind.ToMessageParameter());
                 MergerEnv.Get<IMessageService>().SubmitModifiedObjectMessage(message);
             }
         }
@@ -254,7 +254,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Services.Implementa
                 RightPath = comparison.RightPath
             };
             this.report.Actions.Add(type);
-            var message = RuleBasedMerger.Messages.RuleBasedMergerMessages.Info_ComparisonAccepted(comparison.ToMessageParameter());
+            var message = RuleBasedMergerMessages.Info_ComparisonAccepted(comparison.ToMessageParameter());
             MergerEnv.Get<IMessageService>().SubmitAcceptedDiffMessage(message);
         }
 

@@ -9,6 +9,6 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Model.Interfaces.Co
 [DoorsLink("R.FRS.P_FRS_AutosarCompare.267")]
 public interface IWithRootCommentCondition : IGenericValueCondition
 {
-    bool TryGetCachedHitResult(Side side, out bool isMatch);
-    void SetCachedHitResult(Side side, bool isMatch);
+    bool TryGetCachedHitResult(Comparator.Side side, out bool isMatch);
+    void SetCachedHitResult(Comparator.Side side, bool isMatch);
 }

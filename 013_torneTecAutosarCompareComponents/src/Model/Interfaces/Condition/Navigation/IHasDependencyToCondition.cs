@@ -1,0 +1,8 @@
+namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Model.Interfaces.Condition.Navigation;
+
+/// <summary>
+/// Navigation condition HasDependencyTo: follows the dependencies found by the rule set's dependency definitions.
+/// </summary>
+public interface IHasDependencyToCondition : IGenericDependencyCondition
+{
+}

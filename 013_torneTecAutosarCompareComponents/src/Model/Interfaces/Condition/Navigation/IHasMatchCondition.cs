@@ -1,0 +1,8 @@
+namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Model.Interfaces.Condition.Navigation;
+
+/// <summary>
+/// Navigation condition HasMatch: moves from the diff to related diffs and checks its Where condition there.
+/// </summary>
+public interface IHasMatchCondition : IGenericNavigationCondition
+{
+}

@@ -1,0 +1,8 @@
+namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Model.Interfaces.Condition.Side;
+
+/// <summary>
+/// Side constraint ExclusiveRight: its sub condition is evaluated on the sides the matcher picks for it.
+/// </summary>
+public interface IExclusiveRightSideCondition : IGenericSideCondition
+{
+}
