@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO;
 using Prism.Ioc;
@@ -50,14 +49,6 @@ namespace torneTec.InstallationManager
         {
             key = pair.Key;
             value = pair.Value;
-        }
-
-        internal static void AddRange<T>(this ObservableCollection<T> collection, IEnumerable<T> items)
-        {
-            foreach (T item in items)
-            {
-                collection.Add(item);
-            }
         }
     }
 }

@@ -70,11 +70,7 @@ namespace DevExpress.Xpf.Grid
 
     public class RowDoubleClickEventArgs : RoutedEventArgs { }
 
-    public class CurrentItemChangedEventArgs : RoutedEventArgs
-    {
-        public object OldItem { get; set; }
-        public object NewItem { get; set; }
-    }
+    public class CurrentItemChangedEventArgs : RoutedEventArgs { }
 
     /// <summary>The data of one row as a cell template sees it.</summary>
     public class TreeListRowData
@@ -180,14 +176,9 @@ namespace DevExpress.Xpf.Editors
     {
         public string Text { get; set; } = string.Empty;
         public object EditValue { get => Text; set => Text = value?.ToString() ?? string.Empty; }
-        public int SelectionStart { get; private set; }
-        public int SelectionLength { get; private set; }
 
-        public void Select(int start, int length)
-        {
-            SelectionStart = start;
-            SelectionLength = length;
-        }
+        /// <summary>Selects part of the text; nothing is shown here.</summary>
+        public void Select(int start, int length) { }
     }
 
     public class ListBoxEdit : System.Windows.Controls.Control

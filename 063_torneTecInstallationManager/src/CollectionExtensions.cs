@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-namespace torneTec.InstallationManager.Licensing
+namespace torneTec.InstallationManager
 {
-    internal static class CollectionExtensions
+    public static class CollectionExtensions
     {
         /// <summary>Adds the items to the collection in their order.</summary>
-        internal static void AddRange<T>(this ObservableCollection<T> collection, IEnumerable<T> items)
+        public static void AddRange<T>(this ObservableCollection<T> collection, IEnumerable<T> items)
         {
             foreach (T item in items)
             {
