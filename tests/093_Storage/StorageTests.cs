@@ -25,6 +25,31 @@ public class StorageTests
         }
     }
 
+    /// <summary>A persistence that supports only Persist, as the interface allows.</summary>
+    private sealed class PersistOnlyPersistence : IStoragePersistence
+    {
+        private IDictionary<string, ICollection<IEntry>> saved = new Dictionary<string, ICollection<IEntry>>();
+
+        public IDictionary<string, ICollection<IEntry>> Restore() => saved;
+
+        public void Persist(IDictionary<string, ICollection<IEntry>> data) => saved = data;
+    }
+
+    [Fact]
+    public void PersistOnlyPersistenceKeepsTheEntriesForANewStorage()
+    {
+        var persistence = new PersistOnlyPersistence();
+        var storage = new StorageFactory().CreateStorage(persistence, StorageType.Standard);
+        storage.SetValue("net", "port", 8080);
+        storage.SetValues("net", "hosts", new[] { "a", "b" });
+
+        var restored = new StorageFactory().CreateStorage(persistence, StorageType.Standard);
+
+        Assert.Equal(StorageRetrievalResult.Ok, restored.TryGetValue<int>("net", "port", out var port));
+        Assert.Equal(8080, port);
+        Assert.True(restored.TryGetEntry("net", "hosts", out _));
+    }
+
     [Fact]
     public void StorageFromTheFactoryRaisesEntryEventsAndConvertsValues()
     {

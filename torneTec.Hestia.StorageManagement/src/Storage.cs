@@ -7,7 +7,8 @@ using torneTec.Hestia.StorageManagement.Interfaces.Storage;
 
 /// <summary>
 /// A storage of sections held in memory: restored from its persistence when created, each change is handed to
-/// the persistence and raised as an event. With <c>threadSafe</c> every access is serialized by a lock.
+/// the persistence (the whole content when it does not handle the change) and raised as an event. With
+/// <c>threadSafe</c> every access is serialized by a lock.
 /// </summary>
 public class Storage : IStorage
 {
@@ -62,7 +63,7 @@ public class Storage : IStorage
                 return null;
             }
 
-            persistence.RemoveEntry(section, key);
+            PersistIfNotHandled(persistence.RemoveEntry(section, key));
             return e;
         });
         if (removed != null)
@@ -84,10 +85,21 @@ public class Storage : IStorage
 
             s.TryGetValue(entry.Key, out var old);
             s[entry.Key] = entry;
-            persistence.CreateOrUpdate(section, entry);
+            PersistIfNotHandled(persistence.CreateOrUpdate(section, entry));
             return old;
         });
         EntryCreatedOrUpdated?.Invoke(this, new EntryCreatedOrUpdatedEventArgs(section, entry, previous));
+    }
+
+    /// <summary>
+    /// A persistence that does not handle single entry changes (false) gets the whole content.
+    /// </summary>
+    private void PersistIfNotHandled(bool handled)
+    {
+        if (!handled)
+        {
+            persistence.Persist(sections.ToDictionary(x => x.Key, x => (ICollection<IEntry>)x.Value.Values.ToList()));
+        }
     }
 
     private T Locked<T>(Func<T> read)
