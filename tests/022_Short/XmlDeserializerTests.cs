@@ -15,9 +15,9 @@ namespace Tests.Part022
 {
     /// <summary>
     /// 022: a file is checked for its schema version, then for its signature, and only then read
-    /// and mapped. The trusted public key is built into the reader and is not one these machines
-    /// have, so here every file stops at the signature check; the mapping is checked on the
-    /// deserialized schema objects.
+    /// and mapped. The trusted public key is built into the reader; only 114's example files are
+    /// signed with its private half (read in tests/114_Short), so the mapping of the other schema
+    /// versions is checked on the deserialized schema objects.
     /// </summary>
     public class XmlDeserializerTests : IDisposable
     {
