@@ -8,9 +8,8 @@ namespace Tests.Part067
 {
     /// <summary>
     /// 067: GACTool.exe checks the .NET 3.5 key (Mono's registry, pointed at a folder of the test by
-    /// MONO_REGISTRY_PATH) and its arguments before it calls System.EnterpriseServices.Internal.Publish.
-    /// Mono does not implement Publish (its constructor throws NotImplementedException), so a
-    /// run that passes every check ends there.
+    /// MONO_REGISTRY_PATH) and its arguments before it calls Publish (the stand-in
+    /// stubs/EnterpriseServices, which runs Mono's gacutil on the host's GAC; needs root, as CI has).
     /// </summary>
     public class GACToolTests : IDisposable
     {
@@ -33,9 +32,11 @@ namespace Tests.Part067
                 .Save(Path.Combine(key, "values.xml"));
         }
 
-        private int Run(string arguments, out string output)
+        private int Run(string arguments, out string output) => Run("mono", "\"" + assembly + "\" " + arguments, out output);
+
+        private int Run(string program, string arguments, out string output)
         {
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + assembly + "\" " + arguments)
+            ProcessStartInfo start = new ProcessStartInfo(program, arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -51,13 +52,19 @@ namespace Tests.Part067
         }
 
         [Fact]
-        public void InstallPassesTheChecksAndReachesPublish()
+        public void InstallAndRemoveChangeWhatGacutilLists()
         {
             SetNet35Key();
-            Assert.NotEqual(0, Run("/i \"" + assembly + "\"", out string output));
-            Assert.DoesNotContain("Error:", output);
-            Assert.DoesNotContain(".Net 3.5 not active.", output);
-            Assert.Contains("NotImplementedException", output);
+            string strongNamed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommandLine.dll");
+            const string name = "CommandLine, Version=2.9.1.0, Culture=neutral, PublicKeyToken=5a870481e358d379";
+
+            Assert.Equal(0, Run("/i \"" + strongNamed + "\"", out _));
+            Run("gacutil", "-l CommandLine", out string installed);
+            Assert.Contains(name, installed);
+
+            Assert.Equal(0, Run("/r \"" + strongNamed + "\"", out _));
+            Run("gacutil", "-l CommandLine", out string removed);
+            Assert.DoesNotContain(name, removed);
         }
 
         [Fact]
@@ -72,6 +79,9 @@ namespace Tests.Part067
             Assert.Equal(4, Run("/r \"" + assembly + ".missing\"", out string missing));
             Assert.Contains("File not found", missing);
             Assert.Equal(0, Run("/h", out _));
+            Assert.Equal(5, Run("/i \"" + assembly + "\"", out string unsigned));
+            Assert.Contains("without a strong name", unsigned);
+            Assert.Equal(8, Run("/r \"" + assembly + "\"", out _));
         }
     }
 }
