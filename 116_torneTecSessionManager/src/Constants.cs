@@ -31,14 +31,10 @@ namespace torneTec.SessionManager
 
         /// <summary>
         /// Data folder of the installation manager (ProgramData on Windows, ~/.tornetec/installationmanager
-        /// elsewhere); the environment variable TORNETEC_IM_DATA_DIRECTORY points it elsewhere.
+        /// elsewhere); the environment variable TORNETEC_IM_DATA_DIRECTORY points it elsewhere. Named
+        /// once, by the log (<see cref="Logger.DataFolder"/>), which writes Log/SessionManager.log in it.
         /// </summary>
-        public static string ProgramDataTornetecInstallationManagerDataFolder =>
-            !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("TORNETEC_IM_DATA_DIRECTORY"))
-                ? Environment.GetEnvironmentVariable("TORNETEC_IM_DATA_DIRECTORY")
-                : IsWindows
-                ? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "torneTec", "InstallationManager")
-                : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".tornetec", "installationmanager");
+        public static string ProgramDataTornetecInstallationManagerDataFolder => Logger.DataFolder;
 
         /// <summary>Configuration folder of the installation manager.</summary>
         public static string ProgramDataTornetecInstallationManagerConfigFolder =>

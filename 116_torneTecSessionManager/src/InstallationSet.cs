@@ -3,9 +3,14 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Linq;
+using torneTec.InstallationSetArchive;
+using torneTec.InstallationSetArchive.Advanced;
+using torneTec.SessionManager.Configuration;
 using torneTec.SessionManager.Interfaces;
 using torneTec.SessionManager.Interfaces.Enums;
+using torneTec.SessionManager.Interfaces.Support;
 
 namespace torneTec.SessionManager
 {
@@ -15,18 +20,23 @@ namespace torneTec.SessionManager
     /// <c>&lt;InstallationSet GUID="..." DisplayName="..." Version="2024-A" MajorVersion="24" Release="2024-A" Type="Release" SupportsActivation="true"&gt;&lt;Product UniqueName="..." DisplayName="..." Version="..."/&gt;&lt;/InstallationSet&gt;</c>.
     /// Activation, which on Windows registers the set machine-wide, is kept in the file
     /// <c>&lt;config folder&gt;/ActiveInstallationSets.txt</c> (one root folder a line).
+    /// The installed extensions of the products are read from the set's <c>InstallationSetInstance.xml</c>
+    /// (anywhere below the root); the support plug-in is named by <c>&lt;SupportPlugin Assembly="..." Type="..."/&gt;</c>.
     /// </summary>
-    public class InstallationSet : IInstallationSet
+    public class InstallationSet : IInstallationSet, ISupportPluginAccess
     {
         public const string DescriptionFileName = "InstallationSet.xml";
+        public const string InstanceFileName = "InstallationSetInstance.xml";
         private readonly XElement description;
         private readonly List<InstalledProduct> products;
+        private ISupportPlugin supportPlugin;
 
         private InstallationSet(string rootDirectory, XElement description)
         {
             RootDirectory = InstallationSetServer.NormalizePath(rootDirectory);
             this.description = description;
-            products = description.Elements("Product").Select(p => new InstalledProduct(p, RootDirectory)).ToList();
+            var instance = new Lazy<XElement>(() => Directory.GetFiles(RootDirectory, InstanceFileName, SearchOption.AllDirectories).Select(f => XDocument.Load(f).Root).FirstOrDefault());
+            products = description.Elements("Product").Select(p => new InstalledProduct(p, RootDirectory, instance)).ToList();
         }
 
         /// <summary>The set described in the folder, or null when the folder holds no description.</summary>
@@ -112,25 +122,28 @@ namespace torneTec.SessionManager
         }
 
         /// <summary>
-        /// Decrypts the encrypted archives of the set, reporting progress in percent. The archive
-        /// key is held by the licence runtime, which this build does not have: with encrypted
-        /// archives the decryption is refused (false, licenseMissing and the reason); without
-        /// them there is nothing to do (true).
+        /// Extracts the archives of the set through the installation set archives (041), reporting
+        /// progress in percent of the archives done. An archive that the library refuses (an
+        /// encrypted one: no licence for its key) sets licenseMissing; the summary and the details
+        /// are those of the extraction results.
         /// </summary>
         public bool PerformArchiveDecryption(bool force, Action<double> progress, out string resultSummary, out string resultDetails, out bool licenseMissing, out int extractedArchivesCount, bool silent = false)
         {
-            resultDetails = string.Empty;
-            extractedArchivesCount = 0;
-            if (!HasEncryptedArchives)
+            var archives = (IInstallationSetArchivesAdvanced)InstallationSetArchiveFactory.Create(this);
+            EventHandler<ExtractionProgressEventArgs> onProgress = (sender, e) => progress?.Invoke(100.0 * e.CurrentArchive / e.AmountArchives);
+            archives.ExtractionProgressChanged += onProgress;
+            IExtractionResultCollection results = archives.PerformExtractions(force);
+            archives.ExtractionProgressChanged -= onProgress;
+            resultSummary = results.GlobalDisplayMessage;
+            resultDetails = string.Join(Environment.NewLine, results.Select(r => $"{r.Key.Name}: {r.Value.Exception?.Message ?? r.Value.DisplayMessage}"));
+            licenseMissing = results.Values.Any(r => r.Result == ExtractionResultState.NoArchiveExtracted);
+            extractedArchivesCount = results.Values.Count(r => r.Result == ExtractionResultState.Extracted);
+            bool success = results.GlobalResult <= ExtractionResultState.Extracted;
+            if (!success)
             {
-                resultSummary = string.Empty;
-                licenseMissing = false;
-                return true;
+                SessionManagerLogging.WriteErrorLogEntry(GetType(), $"'{DisplayName}': {resultSummary}{Environment.NewLine}{resultDetails}");
             }
-            resultSummary = $"The encrypted archives of '{DisplayName}' can not be decrypted: no licence for them is available.";
-            licenseMissing = true;
-            SessionManagerLogging.WriteErrorLogEntry(GetType(), resultSummary);
-            return false;
+            return success;
         }
 
         /// <summary>
@@ -163,9 +176,8 @@ namespace torneTec.SessionManager
         }
 
         /// <summary>
-        /// Prepares the decryption of the encrypted archives. The archive key is held by the licence
-        /// runtime, which this build does not have: nothing is loaded, and <see cref="PerformArchiveDecryption"/>
-        /// refuses encrypted archives.
+        /// Prepares the decryption of the encrypted archives: nothing to load, the installation set
+        /// archives (041) reach the decryption library on each call of <see cref="PerformArchiveDecryption"/>.
         /// </summary>
         public void InitializeDecryptionApi()
         {
@@ -173,6 +185,22 @@ namespace torneTec.SessionManager
         }
 
         public bool DecryptionApiInitialized { get; private set; }
+
+        /// <summary>The support plug-in named in the description (assembly path relative to the root), loaded once; null when none is named.</summary>
+        [Obsolete]
+        public ISupportPlugin SupportPlugin
+        {
+            get
+            {
+                XElement plugin = description.Element("SupportPlugin");
+                if (supportPlugin == null && plugin != null)
+                {
+                    Assembly assembly = Assembly.LoadFrom(Path.Combine(RootDirectory, (string)plugin.Attribute("Assembly")));
+                    supportPlugin = (ISupportPlugin)Activator.CreateInstance(assembly.GetType((string)plugin.Attribute("Type"), true));
+                }
+                return supportPlugin;
+            }
+        }
 
         /// <summary>The set's version (MajorVersion.MinorVersion.MaintenanceVersion.BuildVersion), to order installations.</summary>
         public Version GetVersion() => new Version(MajorVersion, MinorVersion, MaintenanceVersion, BuildVersion);
@@ -197,11 +225,13 @@ namespace torneTec.SessionManager
     {
         private readonly XElement description;
         private readonly string setRootDirectory;
+        private readonly Lazy<XElement> instance;
 
-        internal InstalledProduct(XElement description, string setRootDirectory)
+        internal InstalledProduct(XElement description, string setRootDirectory, Lazy<XElement> instance)
         {
             this.description = description;
             this.setRootDirectory = setRootDirectory;
+            this.instance = instance;
             EncryptedArchives = description.Elements("EncryptedArchive").Select(a => new EncryptedArchive(a, setRootDirectory)).ToList();
         }
 
@@ -219,7 +249,26 @@ namespace torneTec.SessionManager
         public string Version => Text("Version");
         public string InstallationDate => Text("InstallationDate");
         public string InstallationUser => Text("InstallationUser");
-        public IEnumerable<IProductExtension> ProductExtensions => Enumerable.Empty<IProductExtension>();
+
+        /// <summary>The <c>ProductExtension</c> entries of the product's <c>Product</c> element in the set's InstallationSetInstance.xml.</summary>
+        public IEnumerable<IProductExtension> ProductExtensions => (instance.Value?.Elements("Product") ?? Enumerable.Empty<XElement>())
+            .Where(p => (string)p.Attribute("UniqueName") == UniqueName)
+            .Descendants("ProductExtension")
+            .Select(e => new Extension
+            {
+                Product = this,
+                DisplayName = (string)e.Attribute("DisplayName"),
+                Kind = Enum.TryParse((string)e.Attribute("Kind"), out ExtensionKind kind) ? kind : ExtensionKind.Undefined,
+                FileName = (string)e.Attribute("FileName"),
+                MajorVersion = (int?)e.Attribute("MajorVersion") ?? 0,
+                MinorVersion = (int?)e.Attribute("MinorVersion") ?? 0,
+                MaintenanceVersion = (int?)e.Attribute("MaintenanceVersion") ?? 0,
+                BuildVersion = (int?)e.Attribute("BuildVersion") ?? 0,
+                SubBuildVersion = (int?)e.Attribute("SubBuildVersion") ?? 0,
+                Version = (string)e.Attribute("Version"),
+                Date = (string)e.Attribute("Date"),
+                User = (string)e.Attribute("User"),
+            }).ToList();
 
         /// <summary>The product's folder: its RootDirectory attribute (relative to the set's root), else the set's root.</summary>
         public string RootDirectory => Path.Combine(setRootDirectory, Text("RootDirectory"));

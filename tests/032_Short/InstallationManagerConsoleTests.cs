@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using Xunit;
 
 namespace Tests.InstallationManagerConsole
@@ -14,6 +17,7 @@ namespace Tests.InstallationManagerConsole
     public class InstallationManagerConsoleTests : IDisposable
     {
         private readonly string dataFolder = Path.Combine(Path.GetTempPath(), "h4_032_" + Guid.NewGuid().ToString("N"));
+        private readonly Dictionary<string, string> environment = new Dictionary<string, string>();
 
         public InstallationManagerConsoleTests()
         {
@@ -36,6 +40,10 @@ namespace Tests.InstallationManagerConsole
             };
             info.EnvironmentVariables["TORNETEC_IM_DATA_DIRECTORY"] = dataFolder;
             info.EnvironmentVariables["TORNETEC_IM_BIN_DIRECTORY"] = Path.Combine(dataFolder, "bin");
+            foreach (var variable in environment)
+            {
+                info.EnvironmentVariables[variable.Key] = variable.Value;
+            }
             using (Process process = Process.Start(info))
             {
                 var error = process.StandardError.ReadToEndAsync();
@@ -89,11 +97,40 @@ namespace Tests.InstallationManagerConsole
         }
 
         [Fact]
-        public void CreateLicenseContainerIsRefused()
+        public void CreateLicenseContainerReportsTheRuntimesRefusalAndWritesNoSerial()
         {
-            var result = Run("create-license-container", "-n", "\"torneTec Activation Container\"");
+            string serialFile = Path.Combine(dataFolder, "serial.txt");
+            var result = Run("create-license-container", "-n", "\"torneTec Activation Container\"", "-f", serialFile);
             Assert.Equal(1, result.ExitCode);
-            Assert.Contains("could not be created. The last error of the CodeMeter API: '104'", result.Error);
+            Assert.Equal("The CmContainer of type 'torneTec Activation Container' could not be created. The last error of the CodeMeter API: '104'.", result.Error.Trim());
+            Assert.False(File.Exists(serialFile));
+        }
+
+        [Fact]
+        public void CreateDiagnosticReportHoldsTheInstallationManagerLogAndTheSetsPluginItems()
+        {
+            // The test set names the AUTOSAR compare plug-in in its bin folder (copied there by the test build).
+            string root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "InstallationSets", "Plain");
+            Directory.CreateDirectory(Path.Combine(dataFolder, "Config"));
+            File.WriteAllText(Path.Combine(dataFolder, "Config", "InstallationSets.xml"), $"<InstallationSets><InstallationSet RootDirectory=\"{root}\" /></InstallationSets>");
+            environment["TORNETEC_IM_BIN_DIRECTORY"] = AppDomain.CurrentDomain.BaseDirectory;
+            environment["MONO_IOMAP"] = "all";
+            string report = Path.Combine(dataFolder, "report.zip");
+
+            var result = Run("create-diagnostic-report", "-f", report, "-s", "Subject", "-d", "Problem", "-c", "All");
+
+            Assert.Equal(0, result.ExitCode);
+            using (ZipArchive zip = ZipFile.OpenRead(report))
+            {
+                string[] names = zip.Entries.Select(e => e.FullName).ToArray();
+                Assert.Equal("SupportInformation.dsxml", names[0]);
+                Assert.Contains(names, n => n.EndsWith(Path.GetFileName(dataFolder) + "\\Log\\SessionManager.log"));
+                Assert.Contains(names, n => n.EndsWith("Plain\\InstallationSet\\Info\\InstallationSetInstance.xml"));
+                using (var reader = new StreamReader(zip.GetEntry("SupportInformation.dsxml").Open()))
+                {
+                    Assert.Contains("torneTec AUTOSAR Compare installation information", reader.ReadToEnd());
+                }
+            }
         }
 
         [Fact]

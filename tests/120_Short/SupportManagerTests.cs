@@ -5,6 +5,7 @@ using System.Linq;
 using System.Xml.Linq;
 using torneTec.SessionManager;
 using torneTec.SessionManager.Interfaces.Enums;
+using torneTec.SupportManager.Interfaces;
 using Xunit;
 
 namespace Tests.SupportManager
@@ -115,6 +116,24 @@ namespace Tests.SupportManager
             {
                 File.Delete(dump);
             }
+        }
+
+        [Fact]
+        public void AnInstallationSetsSupportPluginCollectsItsItemsThroughTheSupportServices()
+        {
+            // The test set names the AUTOSAR compare plug-in in its bin folder (copied there by the test build).
+            string root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "InstallationSets", "Plain");
+            Directory.CreateDirectory(Path.GetDirectoryName(InstallationSetServer.InstallationSetsFile));
+            File.WriteAllText(InstallationSetServer.InstallationSetsFile, $"<InstallationSets><InstallationSet RootDirectory=\"{root}\" /></InstallationSets>");
+            InstallationSetServer.CreateInstance(true);
+
+            var group = new torneTec.SupportManager.SupportManager(InstallationSetServer.Instance).InformationGroups.OfType<IInstallationSetSupportInformation>().Single();
+            var items = group.Categories.SelectMany(c => c.SupportInformations).ToList();
+
+            Assert.Equal(4, items.Count);
+            Assert.All(items, item => item.CollectInformation.CollectNow());
+            Assert.All(items, item => Assert.True(item.CollectInformation.IsCollected));
+            File.Delete(InstallationSetServer.InstallationSetsFile);
         }
     }
 }

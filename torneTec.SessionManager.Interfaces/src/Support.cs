@@ -222,8 +222,8 @@ namespace torneTec.SessionManager.Interfaces.Support.Services
     using System.Collections.Generic;
     using Microsoft.Win32;
 
-    /// <summary>Lists files under root folders.</summary>
-    public interface IFileListService
+    /// <summary>Lists files under root folders; collected on request (the plug-ins' file items call CollectNow through it).</summary>
+    public interface IFileListService : ICollectSupportInformation
     {
         string[] RootFolders { get; set; }
         string[] SearchPatterns { get; set; }
@@ -232,8 +232,6 @@ namespace torneTec.SessionManager.Interfaces.Support.Services
         IEnumerable<string> Files { get; }
         string DisplayRepresentation { get; }
         string XMLRepresentation { get; }
-        void CollectNow();
-        bool IsCollected { get; }
     }
 
     /// <summary>Lists the manifest log files.</summary>

@@ -21,14 +21,20 @@ namespace torneTec.SessionManager
         private readonly Dictionary<int, string> customFiles = new Dictionary<int, string>();
         private string logFilePath;
 
-        private Logger()
-        {
-            string dataFolder = !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("TORNETEC_IM_DATA_DIRECTORY"))
+        /// <summary>
+        /// The installation manager's data folder, the one place that names it (the session
+        /// manager's Constants and the support report read it from here).
+        /// </summary>
+        public static string DataFolder =>
+            !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("TORNETEC_IM_DATA_DIRECTORY"))
                 ? Environment.GetEnvironmentVariable("TORNETEC_IM_DATA_DIRECTORY")
                 : System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(System.Runtime.InteropServices.OSPlatform.Windows)
                 ? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "torneTec", "InstallationManager")
                 : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".tornetec", "installationmanager");
-            logFilePath = Path.Combine(dataFolder, "Log", "SessionManager.log");
+
+        private Logger()
+        {
+            logFilePath = Path.Combine(DataFolder, "Log", "SessionManager.log");
             factory = new LogFactory();
             factory.Configuration = CreateConfiguration(logFilePath);
             log = factory.GetLogger("SessionManager");

@@ -26,11 +26,15 @@ namespace torneTec.SupportManager.Services
 				}
 			}
 
+			/// <summary>
+			/// The session manager's data folder, where its log writes Log\SessionManager.log
+			/// (CommonApplicationData\torneTec\InstallationManager on Windows).
+			/// </summary>
 			internal static string InstallationManager
 			{
 				get
 				{
-					return EnvironmentInfo.CommonApplicationData + @"\torneTec\InstallationManager";
+					return torneTec.SessionManager.Constants.ProgramDataTornetecInstallationManagerDataFolder;
 				}
 			}
 
@@ -38,7 +42,7 @@ namespace torneTec.SupportManager.Services
 			{
 				get
 				{
-					return EnvironmentInfo.CommonApplicationData + @"\torneTec\InstallationManager\Data";
+					return InstallationManager + @"\Data";
 				}
 			}
 
@@ -46,7 +50,7 @@ namespace torneTec.SupportManager.Services
 			{
 				get
 				{
-					return EnvironmentInfo.CommonApplicationData + @"\torneTec\InstallationManager\LicenseKeyStore";
+					return InstallationManager + @"\LicenseKeyStore";
 				}
 			}
 
