@@ -15,10 +15,12 @@ namespace torneTec.Tests.Bootstrapper
     {
         private const string MainProductCode = "{6A1F2C30-8B4D-4E5F-9A10-0B1C2D3E4F50}";
         private const string ProductCode = "{6A1F2C30-8B4D-4E5F-9A10-0B1C2D3E4F10}";
+        private const string AddOnProductCode = "{6A1F2C30-8B4D-4E5F-9A10-0B1C2D3E4F70}";
         private readonly string root = Path.Combine(Path.GetTempPath(), "bs005-" + Guid.NewGuid().ToString("N"));
         private readonly string exeDir;
         private readonly string dvd;
         private readonly string configuration;
+        private readonly string configurationAddOn;
 
         public BootstrapperTests()
         {
@@ -30,13 +32,15 @@ namespace torneTec.Tests.Bootstrapper
             Directory.CreateDirectory(Path.Combine(root, "dvd"));
             foreach (string file in Directory.GetFiles(Path.Combine(example, "dvd")))
                 File.Copy(file, Path.Combine(root, "dvd", Path.GetFileName(file)));
-            // The installation folder of the example configuration is moved into this test's folder.
-            File.WriteAllText(Path.Combine(root, "configuration.xml"),
-                File.ReadAllText(Path.Combine(example, "configuration.xml")).Replace("/tmp/h16run/target", Path.Combine(root, "target")));
+            // The installation folder of the example configurations is moved into this test's folder.
+            foreach (string name in new[] { "configuration.xml", "configuration-addon.xml" })
+                File.WriteAllText(Path.Combine(root, name),
+                    File.ReadAllText(Path.Combine(example, name)).Replace("/tmp/h16run/target", Path.Combine(root, "target")));
             // Paths that start with '/' count as legacy switches for the bootstrapper, and it changes
             // to its own folder: the paths are given relative to that folder.
             dvd = Relative(Path.Combine(root, "dvd"));
             configuration = Relative(Path.Combine(root, "configuration.xml"));
+            configurationAddOn = Relative(Path.Combine(root, "configuration-addon.xml"));
         }
 
         public void Dispose()
@@ -91,35 +95,50 @@ namespace torneTec.Tests.Bootstrapper
             get { return File.ReadAllLines(Path.Combine(root, "msi", "calls.txt")); }
         }
 
+        private string TargetFile(string name)
+        {
+            return Path.Combine(root, "target", "ExampleProduct", name);
+        }
+
+        /// <summary>Installs with configuration.xml: the first of the two features only.</summary>
         private void Install()
         {
             Assert.Equal(0, Run("--install --load " + configuration + " --nogui --test --msisearchpath " + dvd));
         }
 
         [Fact]
-        public void InstallWritesTheProductAndUninstallRemovesIt()
+        public void InstallWritesTheSelectedProductAndUninstallRemovesIt()
         {
             Install();
             Assert.StartsWith(ProductCode + "|", File.ReadAllLines(Products).Single());
-            Assert.True(File.Exists(Path.Combine(root, "target", "ExampleProduct", "ExampleProduct.txt")));
+            Assert.True(File.Exists(TargetFile("ExampleProduct.txt")));
+            Assert.False(File.Exists(TargetFile("ExampleAddOn.txt")));
             Assert.True(File.Exists(Path.Combine(root, "common", "torneTec", "Setup", MainProductCode, "Bootstrapper", "Bootstrapper.data")));
 
             Assert.Equal(0, Run("--uninstall " + MainProductCode + " --force --nogui --test --msisearchpath " + dvd));
             Assert.Empty(File.ReadAllLines(Products));
             Assert.Contains(Calls, c => c.StartsWith("MsiConfigureProductEx " + ProductCode + " 0 2 "));
-            Assert.False(File.Exists(Path.Combine(root, "target", "ExampleProduct", "ExampleProduct.txt")));
+            Assert.False(File.Exists(TargetFile("ExampleProduct.txt")));
         }
 
         [Fact]
-        public void RepairAndModifyChangeTheInstalledProduct()
+        public void ModifyAddsTheOtherFeature()
         {
             Install();
+            Assert.Equal(0, Run("--modify " + MainProductCode + " --load " + configurationAddOn + " --nogui --test --msisearchpath " + dvd));
+            Assert.Equal("MsiBeginTransaction torneTec Setup Maintenance", Calls.Last(c => c.StartsWith("MsiBeginTransaction")));
+            Assert.Contains(AddOnProductCode + "|", File.ReadAllText(Products));
+            Assert.True(File.Exists(TargetFile("ExampleAddOn.txt")));
+        }
+
+        [Fact]
+        public void RepairRestoresADeletedFile()
+        {
+            Install();
+            File.Delete(TargetFile("ExampleProduct.txt"));
             Assert.Equal(0, Run("--repair " + MainProductCode + " --nogui --test --msisearchpath " + dvd));
             Assert.Contains(Calls, c => c.StartsWith("MsiConfigureProductEx " + ProductCode + " 0 5 "));
-
-            Assert.Equal(0, Run("--modify " + MainProductCode + " --load " + configuration + " --nogui --test --msisearchpath " + dvd));
-            Assert.Equal("MsiBeginTransaction torneTec Setup Maintenance", Calls.Last(c => c.StartsWith("MsiBeginTransaction")));
-            Assert.Contains(ProductCode, File.ReadAllText(Products));
+            Assert.True(File.Exists(TargetFile("ExampleProduct.txt")));
         }
 
         [Fact]

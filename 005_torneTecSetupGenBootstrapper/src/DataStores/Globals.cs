@@ -707,6 +707,15 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                                         }
                                     }
                                 }
+                                // A package that got no feature installed has no cached package: its
+                                // features keep the saved size, which the FeatureStore needs for every package.
+                                foreach (string featureId in requiredFeatureIDs)
+                                {
+                                    if (!allFeatureSizes.ContainsKey(featureId))
+                                    {
+                                        allFeatureSizes.Add(featureId, long.Parse(featureSizes.Setting(featureId)));
+                                    }
+                                }
 
                                 // Add calculated feature sizes from msi file to the FeatureSizes store.
                                 foreach (KeyValuePair<string, long> featureSize in allFeatureSizes)

@@ -1530,6 +1530,13 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                     Logger.Instance.LogTraceMessage("Later restart required");
                     result = (uint)MsiReturnValues.SUCCESS;
                 }
+                // A package none of whose features was selected was skipped by Install and never
+                // installed: there is nothing to remove.
+                if ((uint)MsiReturnValues.UNKNOWN_PRODUCT == result)
+                {
+                    Logger.Instance.LogInfoMessage("Product \"{0}\" is not installed.", msiProductCode);
+                    result = (uint)MsiReturnValues.SUCCESS;
+                }
                 // The first failure rolls back the transaction and throws. The path extension
                 // value and the installed-programs entry are then left as they are.
                 if (0 != result)
@@ -1844,6 +1851,12 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                         Logger.Instance.LogTraceMessage("MsiReinstallProduct returned ERROR_SUCCESS_REBOOT_INITIATED or ERROR_SUCCESS_REBOOT_REQUIRED. Setting the RebootNeeded property.");
                         Globals.Properties.AddProperty("_BsMsiRebootNeeded", "1");
                         Logger.Instance.LogTraceMessage("Later restart required");
+                        result = (uint)MsiReturnValues.SUCCESS;
+                    }
+                    // A package that Install skipped (none of its features selected) has nothing to repair.
+                    if ((uint)MsiReturnValues.UNKNOWN_PRODUCT == result)
+                    {
+                        Logger.Instance.LogInfoMessage("Product \"{0}\" is not installed.", msiProductCode);
                         result = (uint)MsiReturnValues.SUCCESS;
                     }
                     if (0 == result)

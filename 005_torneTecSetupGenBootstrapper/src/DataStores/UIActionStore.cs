@@ -22,6 +22,12 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
     /// <summary>The UI actions by the name that the package's action table uses as executable.</summary>
     public class UIActionStore
     {
+        public UIActionStore()
+        {
+            Actions[Constants.FeatureTreeSelectionDialogName] = new UserInterface.FeatureTreeSelectionDialog();
+            Actions[Constants.NoFeatureTreeSelectionDialogName] = new UserInterface.NoFeatureTreeSelectionDialog();
+        }
+
         public Dictionary<string, UIAction> Actions { get; } = new Dictionary<string, UIAction>(StringComparer.Ordinal);
     }
 }

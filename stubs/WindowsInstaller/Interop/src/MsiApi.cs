@@ -8,7 +8,7 @@
 // ProductCode</Field><Field Name="Value">{...}</Field></Row></Table>...</Msi>.
 // Installing copies the rows of its table "File" (fields Source: a file beside the package, empty for
 // a folder only; Target: the path, where [NAME] is a property of the command line and [%NAME] an
-// environment variable) and removing deletes them again.
+// environment variable), a repair (REINSTALL) copies them again and removing deletes them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -106,6 +106,14 @@ namespace WindowsInstaller
             properties["ProductName"] = database.GetProperty("ProductName") ?? string.Empty;
             properties["LocalPackage"] = Path.GetFullPath(packagePath);
             properties["CommandLine"] = commandLine ?? string.Empty;
+            CopyFiles(database, commandLine, properties);
+            WriteProducts(products);
+            return ErrorSuccess;
+        }
+
+        /// <summary>Copies the package's File rows (sources beside the package) and lists the copied files in the product's "Files".</summary>
+        private static void CopyFiles(Database database, string commandLine, Dictionary<string, string> properties)
+        {
             var installed = new List<string>();
             foreach (var row in database.ReadTable("File") ?? new List<Dictionary<string, string>>())
             {
@@ -117,13 +125,11 @@ namespace WindowsInstaller
                     continue;
                 }
                 Directory.CreateDirectory(System.IO.Path.GetDirectoryName(target));
-                File.Copy(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(packagePath)), source), target, true);
+                File.Copy(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(database.Path)), source), target, true);
                 installed.Add(target);
             }
             if (installed.Count > 0)
                 properties["Files"] = string.Join(";", installed);
-            WriteProducts(products);
-            return ErrorSuccess;
         }
 
         /// <summary>The path with [NAME] replaced by the command line property and [%NAME] by the environment variable; '\' becomes '/'.</summary>
@@ -139,7 +145,11 @@ namespace WindowsInstaller
             return System.IO.Path.DirectorySeparatorChar == '/' ? result.Replace('\\', '/') : result;
         }
 
-        /// <summary>Changes an installed product (MsiConfigureProductEx): state 2 (absent) removes it, others keep it.</summary>
+        /// <summary>
+        /// Changes an installed product (MsiConfigureProductEx): state 2 (absent) removes it, others keep it;
+        /// a command line with REINSTALL (repair) reads the product's package again and copies its File
+        /// rows, their targets resolved with the product's stored command line (of its install or last change).
+        /// </summary>
         public static uint ConfigureProduct(string productCode, int installLevel, int installState, string commandLine)
         {
             Record("MsiConfigureProductEx " + productCode + " " + installLevel + " " + installState + " " + commandLine);
@@ -155,7 +165,22 @@ namespace WindowsInstaller
                 products.Remove(productCode);
             }
             else
+            {
+                if (System.Text.RegularExpressions.Regex.IsMatch(commandLine ?? string.Empty, @"(?:^|\s)REINSTALL=", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                {
+                    Database database;
+                    try
+                    {
+                        database = new Database(properties.TryGetValue("LocalPackage", out var package) ? package : string.Empty);
+                    }
+                    catch (Exception)
+                    {
+                        return ErrorInstallPackageOpenFailed;
+                    }
+                    CopyFiles(database, properties.TryGetValue("CommandLine", out var installCommandLine) ? installCommandLine : string.Empty, properties);
+                }
                 properties["CommandLine"] = commandLine ?? string.Empty;
+            }
             WriteProducts(products);
             return ErrorSuccess;
         }
