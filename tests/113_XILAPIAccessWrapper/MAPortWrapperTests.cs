@@ -55,10 +55,6 @@ namespace Tests.XILAPIAccessWrapperParts
             wrapper.StartSimulation();
             Assert.Equal(MAPortState.Simrunning, wrapper.State);
 
-            var calibration = wrapper.CreateCalibration();
-            var gain = new VariableInfo { UniqueName = "Model Root/Gain/Value", IsReadable = true, Type = VariableInfoType.DataType, DataType = DataType.Double };
-            calibration.Write(gain, new Value { Type = torneTec.Common.XILAPIAccess.Proto.ValueType.Double, DoubleValue = 4.5 });
-            Assert.Equal(4.5, calibration.Read(gain).DoubleValue);
 #pragma warning disable CS0612
             Assert.Equal(3, ((CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IFloatVectorValue)wrapper.Read("Model Root/Offsets/Value")).Count);
 #pragma warning restore CS0612
@@ -90,6 +86,31 @@ namespace Tests.XILAPIAccessWrapperParts
 
             wrapper.StopSimulation();
             Assert.Equal(MAPortState.Simstopped, wrapper.State);
+        }
+
+        [Fact]
+        public void Calibration_WritesAndReadsBackThroughTheWrappersVariableInfos()
+        {
+            string model = Path.Combine(folder, "parameters.xml");
+            File.WriteAllText(model, "<Model><Tasks><Task name=\"T\" period=\"0.01\" /></Tasks><Variables>" +
+                "<Variable name=\"P/Gain\" type=\"double\" signal=\"parameter\" /><Variable name=\"P/Count\" type=\"int\" signal=\"parameter\" />" +
+                "<Variable name=\"P/Enable\" type=\"bool\" signal=\"parameter\" /></Variables></Model>");
+            using MAPortWrapper wrapper = CreateWrapper();
+            wrapper.Configure(new MAPortConfiguration { FullPath = model }, true);
+            wrapper.StartSimulation();
+            var calibration = wrapper.CreateCalibration();
+#pragma warning disable CS0612
+            VariableInfo Info(string name) => Assert.Single(wrapper.VariableInfos, info => info.UniqueName == name);
+#pragma warning restore CS0612
+
+            calibration.Write(Info("P/Gain"), new Value { Type = torneTec.Common.XILAPIAccess.Proto.ValueType.Double, DoubleValue = 4.5 });
+            calibration.Write(Info("P/Count"), new Value { Type = torneTec.Common.XILAPIAccess.Proto.ValueType.Int, IntValue = -42 });
+            calibration.Write(Info("P/Enable"), new Value { Type = torneTec.Common.XILAPIAccess.Proto.ValueType.Bool, ByteValue = 1 });
+
+            Assert.Equal(4.5, calibration.Read(Info("P/Gain")).DoubleValue);
+            Assert.Equal(-42, calibration.Read(Info("P/Count")).IntValue);
+            Assert.Equal(1u, calibration.Read(Info("P/Enable")).ByteValue);
+            wrapper.StopSimulation();
         }
 
         [Fact]
