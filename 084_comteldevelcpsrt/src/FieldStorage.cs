@@ -67,15 +67,14 @@ namespace com.teldevel.cps.rt
 		/// <summary>Position of the table that the offset stored at offset points to.</summary>
 		public int Indirect(int offset) => offset + reader.ReadInt32(offset);
 
-		/// <summary>Number of elements of the vector of the field at vtable offset.</summary>
-		public int VectorLength(int vtableOffset)
+		/// <summary>Number of elements of the vector of the field at offset (as FieldOffset gives it).</summary>
+		public int VectorLength(int offset)
 		{
-			int offset = FieldOffset(vtableOffset);
 			return offset == 0 ? 0 : reader.ReadInt32(Indirect(position + offset));
 		}
 
-		/// <summary>Position of the first element of the vector of the field at vtable offset.</summary>
-		public int VectorStart(int vtableOffset) => Indirect(position + FieldOffset(vtableOffset)) + 4;
+		/// <summary>Position of the first element of the vector of the field at offset (as FieldOffset gives it).</summary>
+		public int VectorStart(int offset) => Indirect(position + offset) + 4;
 
 		public ArraySegment<byte>? VectorSegment(int vtableOffset)
 		{
@@ -84,13 +83,13 @@ namespace com.teldevel.cps.rt
 			{
 				return null;
 			}
-			return reader.GetSegment(VectorStart(vtableOffset), VectorLength(vtableOffset));
+			return reader.GetSegment(VectorStart(offset), VectorLength(offset));
 		}
 
 		public T[] VectorToArray<T>(int vtableOffset) where T : struct
 		{
 			int offset = FieldOffset(vtableOffset);
-			return offset == 0 ? null : reader.CopyArray<T>(VectorStart(vtableOffset), VectorLength(vtableOffset));
+			return offset == 0 ? null : reader.CopyArray<T>(VectorStart(offset), VectorLength(offset));
 		}
 	}
 }
