@@ -2179,7 +2179,7 @@ namespace torneTec.Visualization.PropertyGrid
           {
             // Elements register themselves during Draw, so selection borders are drawn after all
             // items. That keeps them on top of neighbouring cells.
-            value?.DrawSelectionBorder(e);
+            value?.DrawSelectionBorder(e, false);
           }
 
           // The list is rebuilt on every paint, so a border is drawn only in the frame that

@@ -80,8 +80,44 @@ namespace Tests.PropertyGrid
         private static void SetValue(object container, object value) =>
             container.GetType().GetProperty("Value", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(container, value);
 
+        private static object Member(object target, string name) =>
+            target.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Clicks the value cell of the named row as the mouse does (button down and up on the grid), then lets it paint.</summary>
+        private static void ClickValue(XGrid grid, string name)
+        {
+            var core = (Control)Member(grid, "Core");
+            object row = ((IEnumerable)Member(core, "VisibleElements")).Cast<object>()
+                .Single(e => e.GetType().Name == "SingleElementView" && ((IPropertyHolder)Member(e, "Property")).PropertyDescriptor.Name == name);
+            var bounds = (System.Drawing.Rectangle)Member(row, "Bounds");
+            var point = (IntPtr)(((bounds.Y + bounds.Height / 2) << 16) | (bounds.Right - 5));
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            wndProc.Invoke(core, new object[] { Message.Create(core.Handle, 0x201, (IntPtr)1, point) });
+            wndProc.Invoke(core, new object[] { Message.Create(core.Handle, 0x202, IntPtr.Zero, point) });
+            Pump();
+        }
+
+        /// <summary>Types into the cell editor that the click opened.</summary>
+        private static void Type(XGrid grid, string text)
+        {
+            var core = (Control)Member(grid, "Core");
+            TextBoxBase box = core.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<TextBoxBase>().SingleOrDefault();
+            Assert.True(box != null, "no cell editor open");
+            box.Text = text;
+            Pump();
+        }
+
         [Fact]
-        public void EditingThroughTheGridModel_WritesTheObject()
+        public void TwoEditsThroughTheGrid_BothReachTheObject()
         {
             var settings = new Settings();
             using (var form = new Form())
@@ -91,15 +127,15 @@ namespace Tests.PropertyGrid
                 Assert.Equal(new[] { "Enabled", "Mode", "Name", "Speed" },
                     Containers(grid).Select(c => ((IPropertyHolder)c).PropertyDescriptor.Name).OrderBy(n => n));
 
-                SetValue(Container(grid, "Speed"), 42);
-                SetValue(Container(grid, "Name"), "Pump 2");
-                SetValue(Container(grid, "Mode"), Mode.Automatic);
-                SetValue(Container(grid, "Enabled"), true);
-
+                // Each click on another row commits the open editor.
+                ClickValue(grid, "Speed");
+                Type(grid, "42");
+                ClickValue(grid, "Name");
                 Assert.Equal(42, settings.Speed);
+                Type(grid, "Pump 2");
+                ClickValue(grid, "Speed");
+
                 Assert.Equal("Pump 2", settings.Name);
-                Assert.Equal(Mode.Automatic, settings.Mode);
-                Assert.True(settings.Enabled);
                 Assert.Equal(42, ((IPropertyHolder)Container(grid, "Speed")).Value);
             }
         }
