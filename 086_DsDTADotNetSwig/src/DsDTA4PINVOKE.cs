@@ -6,7 +6,8 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// The native entry points of the data capture library that the proxy classes call, one per call,
 /// with the parameter and return types those calls pass. The library itself is not on these machines:
-/// the first call throws DllNotFoundException.
+/// here the stand-in stubs/DsDTA4 (through the dllmap in DsDTADotNetSwig.dll.config) serves the calls
+/// of a capture run; any other call throws EntryPointNotFoundException.
 /// </summary>
 internal static class DsDTA4PINVOKE {
   private const string DllName = "DsDTA4";
