@@ -33,8 +33,8 @@ typedef struct { int32_t count, reserved; double samples[]; } VariableData;
 typedef struct { int count; char **identifiers; VariableData **data; } Result;
 typedef struct Application Application;
 typedef struct Capture {
-    Application *application; char *identifier; int count; int *variables; char **identifiers;
-    double duration, started, stopped; int running; Result *result; struct Capture *next;
+    Application *application; char *identifier; int count; Variable *variables; char **identifiers;
+    double duration, period, started, stopped; int running; Result *result; struct Capture *next;
 } Capture;
 struct Application { Configuration *configuration; Capture *captures; };
 
@@ -149,9 +149,10 @@ int32_t IDsCDTACapture_addCaptureVariable__SWIG_1(Capture *capture, const uint16
         if (strcmp(configuration->variables[i].path, path) == 0) index = i;
     free(path);
     if (index < 0) return DTA_FAIL;
-    capture->variables = realloc(capture->variables, (capture->count + 1) * sizeof(int));
+    /* The capture keeps the variable's values: a later configuration does not change it. */
+    capture->variables = realloc(capture->variables, (capture->count + 1) * sizeof(Variable));
     capture->identifiers = realloc(capture->identifiers, (capture->count + 1) * sizeof(char *));
-    capture->variables[capture->count] = index;
+    capture->variables[capture->count] = (Variable){ NULL, configuration->variables[index].start, configuration->variables[index].step };
     capture->identifiers[capture->count++] = utf8(identifier);
     return DTA_OK;
 }
@@ -166,6 +167,7 @@ int32_t IDsCDTACapture_setMeasurementDuration(Capture *capture, double duration)
 int32_t IDsCDTACapture_startCapturing(Capture *capture)
 {
     if (!capture || capture->running || capture->count == 0) return DTA_FAIL;
+    capture->period = capture->application->configuration->period;
     capture->started = now();
     capture->stopped = 0;
     capture->running = 1;
@@ -184,16 +186,15 @@ int32_t IDsCDTACapture_fetchData__SWIG_2(Capture *capture, void **resultOut)
 {
     if (resultOut) *resultOut = NULL;
     if (!capture || capture->started == 0) return DTA_FAIL;
-    Configuration *configuration = capture->application->configuration;
     double elapsed = (capture->running ? now() : capture->stopped) - capture->started;
     if (capture->duration > 0 && elapsed > capture->duration) elapsed = capture->duration;
-    int samples = (int)floor(elapsed / configuration->period + 1e-9) + 1;
+    int samples = (int)floor(elapsed / capture->period + 1e-9) + 1;
     Result *result = calloc(1, sizeof(Result));
     result->count = capture->count;
     result->identifiers = calloc(capture->count, sizeof(char *));
     result->data = calloc(capture->count, sizeof(VariableData *));
     for (int i = 0; i < capture->count; i++) {
-        Variable *variable = &configuration->variables[capture->variables[i]];
+        Variable *variable = &capture->variables[i];
         VariableData *data = malloc(sizeof(VariableData) + samples * sizeof(double));
         data->count = samples;
         data->reserved = 0;
