@@ -17,7 +17,8 @@ namespace Tests.InstallationManagerShell
     /// <summary>
     /// The installation manager shell (053) and its modules: the container and module catalogue built
     /// as App builds them (App itself derives from WPF's Application, which Mono lacks, so its steps
-    /// are repeated here), the modules loaded from the catalogue, and their view models resolved.
+    /// are repeated here), the modules loaded from the program's own folder (053's output) as the
+    /// catalogue names them, and their view models resolved.
     /// WPF does not run here: a module step that needs PresentationFramework (views, collection views,
     /// the dispatcher) is expected to fail with that assembly missing, and only so.
     /// </summary>
@@ -44,8 +45,18 @@ namespace Tests.InstallationManagerShell
             return false;
         }
 
+        /// <summary>The folder of InstallationManager.exe, built beside this test's folder (same configuration).</summary>
+        private static string ProgramFolder
+        {
+            get
+            {
+                var testFolder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                return Path.GetFullPath(Path.Combine(testFolder.FullName, "..", "..", "..", "..", "053_torneTecInstallationManager", "bin", testFolder.Parent.Name, "net48"));
+            }
+        }
+
         [Fact]
-        public void ShellCatalogue_LoadsEveryModuleAndResolvesTheirViewModels()
+        public void ShellCatalogue_LoadsEveryModuleFromTheProgramFolderAndResolvesTheirViewModels()
         {
             // PrismApplication.Initialize and App.RegisterTypes: the container, Prism's services, the session manager.
             ContainerLocator.SetContainerExtension(() => new DryIocContainerExtension());
@@ -61,7 +72,8 @@ namespace Tests.InstallationManagerShell
             container.RegisterInstance(typeof(MatlabIntegrationManager), MatlabIntegrationManager.Instance);
 
             // App.ConfigureModuleCatalog: the three modules beside the program.
-            string prefix = "file://" + Path.GetDirectoryName(typeof(InstallationManagerShellTests).Assembly.Location);
+            Assert.True(File.Exists(Path.Combine(ProgramFolder, "InstallationManager.exe")), ProgramFolder);
+            string prefix = "file://" + ProgramFolder;
             catalog.AddModule(new ModuleInfo("InstallationsModule", "torneTec.InstallationManager.Modules.InstallationsModule, InstallationManager.Core, Version=1.0.0.0, Culture=neutral, PublicKeyToken=f9604847d8afbfbb") { Ref = Path.Combine(prefix, "InstallationManager.Core.dll"), InitializationMode = InitializationMode.WhenAvailable });
             catalog.AddModule(new ModuleInfo("SupportManagerModule", "torneTec.SupportManager.Modules.SupportManagerModule, SupportManager, Version=1.0.0.0, Culture=neutral, PublicKeyToken=f9604847d8afbfbb") { Ref = Path.Combine(prefix, "SupportManager.dll"), InitializationMode = InitializationMode.WhenAvailable });
             catalog.AddModule(new ModuleInfo("BasicLicenseAdministration", "torneTec.InstallationManager.Licensing.Modules.BasicLicenseAdministration, InstallationManager.Licensing, Version=1.0.0.0, Culture=neutral, PublicKeyToken=f9604847d8afbfbb") { Ref = Path.Combine(prefix, "InstallationManager.Licensing.dll"), InitializationMode = InitializationMode.WhenAvailable });
@@ -72,7 +84,7 @@ namespace Tests.InstallationManagerShell
             moduleManager.LoadModuleCompleted += (sender, e) => results[e.ModuleInfo.ModuleName] = e.Error;
             moduleManager.Run();
 
-            // Every module type is found from its catalogue entry and created; what fails is WPF only.
+            // Every module type is found in its file beside the program and created; what fails is WPF only.
             Assert.Equal(new[] { "BasicLicenseAdministration", "InstallationsModule", "SupportManagerModule" }, results.Keys.OrderBy(name => name));
             Assert.All(results.Values, error => Assert.True(error == null || IsWpfMissing(error), error?.ToString()));
 
@@ -80,7 +92,11 @@ namespace Tests.InstallationManagerShell
             var installations = container.Resolve<torneTec.InstallationManager.Core.ViewModels.InstallationsViewModel>();
             Assert.Same(installations, container.Resolve<torneTec.InstallationManager.Core.ViewModels.InstallationsViewModel>());
 
-            // Support manager: the module registers the support manager of the session manager and its wizard.
+            // Licensing: its main view model (the one the shell's licensing tab gets) resolves.
+            Assert.NotNull(container.Resolve<torneTec.InstallationManager.Licensing.ViewModels.LicensingViewModel>());
+
+            // Support manager: the module registers the support manager of the session manager and its wizard
+            // (the wizard's view model builds a WPF collection view).
             Assert.NotNull(container.Resolve<torneTec.SupportManager.SupportManager>());
             Assert.True(container.IsRegistered(typeof(torneTec.SupportManager.ViewModels.SupportWizardViewModel)));
         }

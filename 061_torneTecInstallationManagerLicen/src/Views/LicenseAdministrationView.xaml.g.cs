@@ -1,5 +1,6 @@
-// The other half of LicenseAdministrationView (its XAML is not among the sources): the base class and InitializeComponent,
-// which loads the view's XAML at run time, as the WPF markup compiler would generate them.
+// The other half of LicenseAdministrationView (its XAML is not among the sources): InitializeComponent, as the
+// WPF markup compiler would generate it. Of its markup only the wizard pane is known, the region that the licence
+// administration scenarios navigate in (ShellRegions.LicenseAdministrationWizardPane): the view itself hosts it.
 namespace torneTec.InstallationManager.Licensing.Views
 {
     partial class LicenseAdministrationView
@@ -14,7 +15,7 @@ namespace torneTec.InstallationManager.Licensing.Views
             }
 
             _contentLoaded = true;
-            System.Windows.Application.LoadComponent(this, new System.Uri("/InstallationManager.Licensing;component/views/licenseadministrationview.xaml", System.UriKind.Relative));
+            Prism.Regions.RegionManager.SetRegionName(this, torneTec.InstallationManager.Views.ShellRegions.LicenseAdministrationWizardPane);
         }
     }
 }

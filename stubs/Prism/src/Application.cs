@@ -3,11 +3,16 @@
 using System;
 using System.ComponentModel.Composition.Hosting;
 using System.Windows;
+using System.Windows.Markup;
 using Prism.Events;
 using Prism.Ioc;
 using Prism.Logging;
 using Prism.Modularity;
 using Prism.Regions;
+
+// The XML namespace that the XAML of the parts names (App.xaml, the views' region names).
+[assembly: XmlnsDefinition("http://prismlibrary.com/", "Prism.DryIoc")]
+[assembly: XmlnsDefinition("http://prismlibrary.com/", "Prism.Regions")]
 
 namespace Prism.DryIoc
 {

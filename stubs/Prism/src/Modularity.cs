@@ -86,8 +86,8 @@ namespace Prism.Modularity
     }
 
     /// <summary>
-    /// Loads the modules of the catalogue: the type is looked up by its name, else in the assembly
-    /// that Ref names, else in the assembly of that simple name beside the application. Each module
+    /// Loads the modules of the catalogue: the type from the assembly file that Ref names (a file://
+    /// URI; a missing file fails the module), else by its assembly-qualified name. Each module
     /// registers its types, then is initialized.
     /// </summary>
     public class ModuleManager : IModuleManager
@@ -139,40 +139,12 @@ namespace Prism.Modularity
 
         private static Type FindType(ModuleInfo module)
         {
-            Type type = Type.GetType(module.ModuleType, false);
-            if (type != null)
+            if (string.IsNullOrEmpty(module.Ref))
             {
-                return type;
+                return Type.GetType(module.ModuleType, true);
             }
-            string[] parts = module.ModuleType.Split(',');
-            string typeName = parts[0].Trim();
-            string assemblyName = parts.Length > 1 ? parts[1].Trim() : null;
-            var candidates = new List<string>();
-            if (!string.IsNullOrEmpty(module.Ref))
-            {
-                candidates.Add(new Uri(module.Ref).LocalPath);
-            }
-            if (assemblyName != null)
-            {
-                candidates.Add(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, assemblyName + ".dll"));
-            }
-            foreach (Assembly loaded in AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name == assemblyName))
-            {
-                type = loaded.GetType(typeName, false);
-                if (type != null)
-                {
-                    return type;
-                }
-            }
-            foreach (string file in candidates.Where(File.Exists))
-            {
-                type = Assembly.LoadFrom(file).GetType(typeName, false);
-                if (type != null)
-                {
-                    return type;
-                }
-            }
-            throw new TypeLoadException($"The module type '{module.ModuleType}' was not found.");
+            string typeName = module.ModuleType.Split(',')[0].Trim();
+            return Assembly.LoadFrom(new Uri(module.Ref).LocalPath).GetType(typeName, true);
         }
     }
 }

@@ -1,11 +1,15 @@
-// Stand-in for Prism's regions and navigation (Prism.Regions): regions hold views; navigating to a
+// Stand-in for Prism's regions and navigation (Prism.Regions): a control names the region it hosts
+// (RegionManager.RegionName); regions hold views and show them in that control; navigating to a
 // view name activates the registered view of that name, asking the current view model first.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using Prism.Ioc;
+using Prism.Mvvm;
 
 namespace Prism.Regions
 {
@@ -196,17 +200,23 @@ namespace Prism.Regions
         void RequestNavigate(string regionName, string source, NavigationParameters navigationParameters);
     }
 
-    /// <summary>Views (and view types) of a region; the view model of a view is its DataContext, or the view itself.</summary>
+    /// <summary>
+    /// Views (and view types) of a region; the view model of a view is its DataContext, or the view itself.
+    /// The control that hosts the region shows them: an ItemsControl (a TabControl) as items, a
+    /// ContentControl as its content; a Selector or ContentControl shows the first view added.
+    /// </summary>
     public class Region : IRegion, IRegionNavigationService
     {
         private readonly List<(object View, string Name)> views = new List<(object, string)>();
         private readonly List<object> activeViews = new List<object>();
         private readonly RegionManager manager;
+        private readonly DependencyObject host;
 
-        internal Region(string name, RegionManager manager)
+        internal Region(string name, RegionManager manager, DependencyObject host)
         {
             this.Name = name;
             this.manager = manager;
+            this.host = host;
             this.Journal = new RegionNavigationJournal { NavigationTarget = this };
         }
 
@@ -217,12 +227,41 @@ namespace Prism.Regions
         public IRegionNavigationJournal Journal { get; }
         IRegion IRegionNavigationService.Region => this;
 
-        public void Add(object view, string viewName = null) => this.views.Add((view, viewName ?? view.GetType().Name));
+        public void Add(object view, string viewName = null)
+        {
+            this.views.Add((view, viewName ?? view.GetType().Name));
+            if (this.host != null)
+            {
+                this.AddToHost(view);
+            }
+        }
+
+        private void AddToHost(object view)
+        {
+            (this.host as ItemsControl)?.Items.Add(view);
+            if ((this.host is Selector || this.host is ContentControl) && this.activeViews.Count == 0)
+            {
+                this.Activate(view);
+            }
+        }
 
         public void Remove(object view)
         {
             this.views.RemoveAll(v => v.View == view);
             this.activeViews.Remove(view);
+            if (this.host != null)
+            {
+                this.RemoveFromHost(view);
+            }
+        }
+
+        private void RemoveFromHost(object view)
+        {
+            (this.host as ItemsControl)?.Items.Remove(view);
+            if (this.host is ContentControl content && content.Content == view)
+            {
+                content.Content = null;
+            }
         }
 
         public void Activate(object view)
@@ -231,6 +270,22 @@ namespace Prism.Regions
             {
                 this.activeViews.Add(view);
                 SetActive(view, true);
+                if (this.host != null)
+                {
+                    this.ShowInHost(view);
+                }
+            }
+        }
+
+        private void ShowInHost(object view)
+        {
+            if (this.host is Selector selector)
+            {
+                selector.SelectedItem = view;
+            }
+            else if (this.host is ContentControl content)
+            {
+                content.Content = view;
             }
         }
 
@@ -284,7 +339,7 @@ namespace Prism.Regions
                         .FirstOrDefault(v => !(ModelOf(v) is INavigationAware aware) || aware.IsNavigationTarget(context));
                     if (view == null)
                     {
-                        view = this.manager.CreateView(viewName);
+                        view = this.manager.CreateView(this.manager.ViewType(viewName));
                         this.Add(view, viewName);
                     }
                     this.Activate(view);
@@ -308,23 +363,38 @@ namespace Prism.Regions
         }
     }
 
+    /// <summary>
+    /// The regions that controls registered (RegionManager.RegionName) and the view types registered
+    /// with region names; a region holds the views of its name from its registration on.
+    /// </summary>
     public class RegionManager : IRegionManager, IRegionCollection
     {
+        /// <summary>The control it is set on hosts the region of that name, registered with the application's region manager.</summary>
+        public static readonly DependencyProperty RegionNameProperty = DependencyProperty.RegisterAttached("RegionName", typeof(string), typeof(RegionManager), new PropertyMetadata(null, OnRegionNameChanged));
+
+        public static void SetRegionName(DependencyObject target, string regionName) => target.SetValue(RegionNameProperty, regionName);
+
+        public static string GetRegionName(DependencyObject target) => (string)target.GetValue(RegionNameProperty);
+
+        private static void OnRegionNameChanged(DependencyObject target, DependencyPropertyChangedEventArgs e)
+            => ((RegionManager)ContainerLocator.Current.Resolve<IRegionManager>()).AddRegion((string)e.NewValue, target);
+
         private readonly Dictionary<string, Region> regions = new Dictionary<string, Region>();
         private readonly Dictionary<string, Type> viewTypes = new Dictionary<string, Type>();
 
         public IRegionCollection Regions => this;
 
         public IRegion this[string regionName]
+            => this.regions.TryGetValue(regionName, out Region region) ? region : throw new KeyNotFoundException($"The region manager does not contain the region '{regionName}'.");
+
+        /// <summary>Registers the region that the control hosts, with the views registered for its name.</summary>
+        public void AddRegion(string regionName, DependencyObject host)
         {
-            get
+            var region = new Region(regionName, this, host);
+            this.regions[regionName] = region;
+            foreach (Type viewType in this.RegionViewTypes(regionName).ToList())
             {
-                if (!this.regions.TryGetValue(regionName, out Region region))
-                {
-                    region = new Region(regionName, this);
-                    this.regions[regionName] = region;
-                }
-                return region;
+                region.Add(this.CreateView(viewType));
             }
         }
 
@@ -334,11 +404,15 @@ namespace Prism.Regions
 
         IEnumerator IEnumerable.GetEnumerator() => this.GetEnumerator();
 
-        /// <summary>Registers the view type with the region; it is created (through the container) when it is navigated to.</summary>
+        /// <summary>Registers the view type with the region; the region, once registered, holds a view of it (created through the container).</summary>
         public IRegionManager RegisterViewWithRegion(string regionName, Type viewType)
         {
             this.viewTypes[viewType.Name] = viewType;
             this.RegionViewTypes(regionName).Add(viewType);
+            if (this.regions.TryGetValue(regionName, out Region region))
+            {
+                region.Add(this.CreateView(viewType));
+            }
             return this;
         }
 
@@ -355,20 +429,35 @@ namespace Prism.Regions
             return types;
         }
 
-        internal object CreateView(string viewName)
+        internal Type ViewType(string viewName)
+            => this.viewTypes.TryGetValue(viewName, out Type viewType) ? viewType : throw new InvalidOperationException($"No view named '{viewName}' is registered.");
+
+        /// <summary>The view, with the view model that ViewModelLocationProvider names for it as DataContext (unless it has one).</summary>
+        internal object CreateView(Type viewType)
         {
-            if (!this.viewTypes.TryGetValue(viewName, out Type viewType))
+            object view = ContainerLocator.Current.Resolve(viewType);
+            Type viewModelType = ViewModelLocationProvider.GetViewModelType(viewType.ToString());
+            if (viewModelType != null && view is FrameworkElement element && element.DataContext == null)
             {
-                throw new InvalidOperationException($"No view named '{viewName}' is registered.");
+                element.DataContext = ContainerLocator.Current.Resolve(viewModelType);
             }
-            return ContainerLocator.Current.Resolve(viewType);
+            return view;
         }
 
         public void RequestNavigate(string regionName, Uri source) => this.RequestNavigate(regionName, source, _ => { }, null);
         public void RequestNavigate(string regionName, Uri source, NavigationParameters navigationParameters) => this.RequestNavigate(regionName, source, _ => { }, navigationParameters);
         public void RequestNavigate(string regionName, Uri source, Action<NavigationResult> navigationCallback) => this.RequestNavigate(regionName, source, navigationCallback, null);
         public void RequestNavigate(string regionName, Uri source, Action<NavigationResult> navigationCallback, NavigationParameters navigationParameters)
-            => this[regionName].RequestNavigate(source, navigationCallback, navigationParameters);
+        {
+            if (this.regions.TryGetValue(regionName, out Region region))
+            {
+                region.RequestNavigate(source, navigationCallback, navigationParameters);
+            }
+            else
+            {
+                navigationCallback?.Invoke(new NavigationResult(new NavigationContext(null, source, navigationParameters), false, new KeyNotFoundException($"The region manager does not contain the region '{regionName}'.")));
+            }
+        }
         public void RequestNavigate(string regionName, string source) => this.RequestNavigate(regionName, new Uri(source, UriKind.RelativeOrAbsolute));
         public void RequestNavigate(string regionName, string source, NavigationParameters navigationParameters) => this.RequestNavigate(regionName, new Uri(source, UriKind.RelativeOrAbsolute), navigationParameters);
     }
