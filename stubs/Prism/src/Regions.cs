@@ -203,7 +203,8 @@ namespace Prism.Regions
     /// <summary>
     /// Views (and view types) of a region; the view model of a view is its DataContext, or the view itself.
     /// The control that hosts the region shows them: an ItemsControl (a TabControl) as items, a
-    /// ContentControl as its content; a Selector or ContentControl shows the first view added.
+    /// ContentControl as its content; a Selector or ContentControl shows the first view added, and the
+    /// view chosen in a Selector (a tab) is the active one.
     /// </summary>
     public class Region : IRegion, IRegionNavigationService
     {
@@ -218,6 +219,31 @@ namespace Prism.Regions
             this.manager = manager;
             this.host = host;
             this.Journal = new RegionNavigationJournal { NavigationTarget = this };
+            if (host != null)
+            {
+                this.FollowSelection();
+            }
+        }
+
+        private void FollowSelection()
+        {
+            if (this.host is Selector selector)
+            {
+                selector.SelectionChanged += (sender, e) =>
+                {
+                    if (e.OriginalSource == selector)
+                    {
+                        foreach (object view in e.RemovedItems)
+                        {
+                            this.Deactivate(view);
+                        }
+                        foreach (object view in e.AddedItems)
+                        {
+                            this.Activate(view);
+                        }
+                    }
+                };
+            }
         }
 
         public string Name { get; }
