@@ -403,7 +403,12 @@ namespace Prism.Regions
         public static string GetRegionName(DependencyObject target) => (string)target.GetValue(RegionNameProperty);
 
         private static void OnRegionNameChanged(DependencyObject target, DependencyPropertyChangedEventArgs e)
-            => ((RegionManager)ContainerLocator.Current.Resolve<IRegionManager>()).AddRegion((string)e.NewValue, target);
+        {
+            if (e.NewValue is string regionName)
+            {
+                ((RegionManager)ContainerLocator.Current.Resolve<IRegionManager>()).AddRegion(regionName, target);
+            }
+        }
 
         private readonly Dictionary<string, Region> regions = new Dictionary<string, Region>();
         private readonly Dictionary<string, Type> viewTypes = new Dictionary<string, Type>();
