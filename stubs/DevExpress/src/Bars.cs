@@ -101,6 +101,7 @@ namespace DevExpress.Xpf.Bars
     public class PopupControlContainer : FrameworkElement
     {
         public UIElement Content { get; set; }
+        public event System.ComponentModel.CancelEventHandler Opening;
     }
 
     public static class PopupMenuManager
@@ -108,7 +109,7 @@ namespace DevExpress.Xpf.Bars
         public static void CloseAllPopups() { }
     }
 
-    public class BarManager : Control { }
+    public class BarManager : ContentControl { }
 
     public class BarItemLink : BarItemLinkBase
     {
@@ -143,7 +144,10 @@ namespace DevExpress.Xpf.Bars
 
     public class Bar : System.Windows.Controls.Control { }
 
-    public class BarContainerControl : System.Windows.Controls.Control { }
+    public class BarContainerControl : System.Windows.Controls.ItemsControl
+    {
+        public System.Windows.Controls.Orientation Orientation { get; set; }
+    }
 
     public class SuperTip : FrameworkContentElement
     {

@@ -85,6 +85,7 @@ namespace DevExpress.Xpf.Docking
         public override LayoutItemType ItemType => LayoutItemType.Document;
     }
 
+    [System.Windows.Markup.ContentProperty(nameof(Items))]
     public class LayoutGroup : BaseLayoutItem
     {
         public LayoutGroup()
@@ -279,6 +280,7 @@ namespace DevExpress.Xpf.Docking
     public delegate void ShowingMenuEventHandler(object sender, ShowingMenuEventArgs e);
 
     /// <summary>The docking host: a layout root, floating, auto-hidden and closed items.</summary>
+    [System.Windows.Markup.ContentProperty(nameof(LayoutRoot))]
     public partial class DockLayoutManager : Control
     {
         public static readonly DependencyProperty ActiveDockItemProperty = DependencyProperty.Register(

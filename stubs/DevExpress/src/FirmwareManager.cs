@@ -13,7 +13,15 @@ namespace DevExpress.Xpf.Bars
         public string Name { get; set; }
     }
 
-    public class BarSplitButtonItem : BarButtonItem { }
+    public class BarSplitButtonItem : BarButtonItem
+    {
+        public object PopupControl { get; set; }
+    }
+
+    public class BarSplitCheckItem : BarSplitButtonItem
+    {
+        public bool? IsChecked { get; set; }
+    }
 
     public class BarButtonItemLink : BarItemLink { }
 

@@ -171,10 +171,25 @@ namespace DevExpress.Xpf.Editors
         public object EditValue { get; set; }
     }
 
+    public delegate void EditValueChangedEventHandler(object sender, EditValueChangedEventArgs e);
+
     /// <summary>A text box whose text is its edit value.</summary>
     public class TextEdit : System.Windows.Controls.Control
     {
-        public string Text { get; set; } = string.Empty;
+        private string text = string.Empty;
+
+        public string Text
+        {
+            get => text;
+            set
+            {
+                string old = text;
+                text = value;
+                if (old != value) EditValueChanged?.Invoke(this, new EditValueChangedEventArgs(old, value));
+            }
+        }
+
+        public event EditValueChangedEventHandler EditValueChanged;
         public object EditValue { get => Text; set => Text = value?.ToString() ?? string.Empty; }
 
         /// <summary>Selects part of the text; nothing is shown here.</summary>
@@ -183,7 +198,20 @@ namespace DevExpress.Xpf.Editors
 
     public class ListBoxEdit : System.Windows.Controls.Control
     {
-        public int SelectedIndex { get; set; } = -1;
+        private int selectedIndex = -1;
+
+        public int SelectedIndex
+        {
+            get => selectedIndex;
+            set
+            {
+                bool changed = selectedIndex != value;
+                selectedIndex = value;
+                if (changed) SelectedIndexChanged?.Invoke(this, new RoutedEventArgs());
+            }
+        }
+
+        public event RoutedEventHandler SelectedIndexChanged;
     }
 }
 
