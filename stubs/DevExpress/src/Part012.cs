@@ -78,7 +78,7 @@ namespace DevExpress.Xpf.Grid
         public object Row { get; set; }
     }
 
-    public class DataControlBase : Control
+    public partial class DataControlBase : Control
     {
         public const int InvalidRowHandle = int.MinValue;
 
@@ -166,31 +166,18 @@ namespace DevExpress.Xpf.Editors
 
     public class ClosePopupEventArgs : RoutedEventArgs { }
 
-    public partial class ComboBoxEdit
-    {
-        public object EditValue { get; set; }
-    }
-
     public delegate void EditValueChangedEventHandler(object sender, EditValueChangedEventArgs e);
 
-    /// <summary>A text box whose text is its edit value.</summary>
-    public class TextEdit : System.Windows.Controls.Control
+    /// <summary>A text box whose text is its edit value (see EditValueProperty).</summary>
+    public partial class TextEdit : System.Windows.Controls.Control
     {
-        private string text = string.Empty;
-
         public string Text
         {
-            get => text;
-            set
-            {
-                string old = text;
-                text = value;
-                if (old != value) EditValueChanged?.Invoke(this, new EditValueChangedEventArgs(old, value));
-            }
+            get => EditValue?.ToString() ?? string.Empty;
+            set => EditValue = value;
         }
 
         public event EditValueChangedEventHandler EditValueChanged;
-        public object EditValue { get => Text; set => Text = value?.ToString() ?? string.Empty; }
 
         /// <summary>Selects part of the text; nothing is shown here.</summary>
         public void Select(int start, int length) { }
