@@ -202,8 +202,9 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                     // When no platform connection is required, the accessor is
                                     // null. A using statement accepts null, so no dispose happens
                                     // in that case. Every later use of the accessor depends on
-                                    // PlatformConnectionRequired being true.
-                                    using (PlatformManagementAccessor platformManagementAccessor = commandOptions.PlatformConnectionRequired ? new PlatformManagementAccessor() : null)
+                                    // PlatformConnectionRequired being true, except supportinfo,
+                                    // which needs no platform but writes the registered ones.
+                                    using (PlatformManagementAccessor platformManagementAccessor = commandOptions.PlatformConnectionRequired || commandOptions.CmdSupportInfo ? new PlatformManagementAccessor() : null)
                                     {
                                         using (TempDirectoryProvider tempDirectory = new TempDirectoryProvider())
                                         {

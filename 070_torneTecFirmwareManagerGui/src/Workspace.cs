@@ -1279,7 +1279,7 @@ namespace torneTec.FirmwareManager.Gui
                 // Builds the menu label from the end of the path. Segments are added in front of
                 // the file name until the text reaches 50 characters or the segments run out.
                 var offset = 1;
-                var split = item.Split('\\').Reverse();
+                var split = Enumerable.Reverse(item.Split('\\'));
                 var result = split.First();
                 while (result.Length < 50 && offset < split.Count())
                 {

@@ -144,15 +144,15 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
-                // FORCEDOWNGRADE types run a download command rather than a downgrade modifier on
-                // an upgrade.
+                // FORCEDOWNGRADE types run the download (repair) command: only the components whose
+                // versions on the hardware equal those of the archive.
                 case FWUpdateInfoType.FORCEDOWNGRADE_SHOWARCHIVEINFO:
                     fwInfoList.Add(FWUpdateInfo.VersionsOnHardware);
                     fwInfoList.Add(FWUpdateInfo.VersionsInArchiveForHardware);
                     fwInfoList.Add(FWUpdateInfo.Description);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommand = FWCommand.Repair;
                     selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
@@ -165,7 +165,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Enumeration);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommand = FWCommand.Repair;
                     selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 
@@ -179,7 +179,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     fwInfoList.Add(FWUpdateInfo.Description);
                     fwInfoList.Add(FWUpdateInfo.HWComponentName);
                     fwInfoList.Add(FWUpdateInfo.FwElementDisplayOrder);
-                    selectedFWCommand = FWCommand.Program;
+                    selectedFWCommand = FWCommand.Repair;
                     selectedFWCommandModifier = FWCommandModifier.Default;
                     break;
 

@@ -62,28 +62,31 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         FwUpdateUpgradeInfoGet,
         FwUpdateUpgdInfoGet = FwUpdateUpgradeInfoGet,
         FwUpdateDowngradeInfoGet,
-        // The versions that the engine's log writes before and after a command: all that were detected.
-        V_Version_Output = DETECTALL_DETECT,
+        // The versions that the engine's log writes before and after a command, for all components:
+        // compare result, component, version on hardware, in archive, result and description.
+        V_Version_Output = UPGRADENEEDED_SHOWARCHIVEINFO,
         // The command line tool's names for the engine's info types, by meaning:
         // -view: versions on hardware and in the archive, only in the archive, only on hardware.
         CurrentOnBothControllers = DETECTALL_SHOWHWANDARCHIVEINFO,
         OnlyOnArchive = DETECTALL_SHOWARCHIVEINFO,
         OnlyOnController = DETECTALL_SHOWHWINFO,
-        // -program (program all that the archive holds for the hardware), with -select the
-        // enumerated list, and its result.
+        // -program (program all that the archive holds in another version than the hardware) and
+        // its result; -select (-program and -repair) enumerates all components whatever their
+        // versions (-repair keeps those with equal versions), its result lists them the same way.
         PrgOptionProgram = UPGRADEALL_SHOWARCHIVEINFO,
-        PrgOptionSelect = UPGRADEALL_SHOWARCHIVEINFOENUM,
+        PrgOptionSelect = UPGRADEALL_SHOWARCHIVEINFOENUMDOWNGRADE,
         PrgOptionResult = UPGRADEALL_UPDATE,
-        PrgOptionSelectResult = UPGRADEALL_UPDATE,
-        // -repair (program the archive's versions whatever the hardware holds) and its result.
+        PrgOptionSelectResult = UPGRADEALL_UPDATEDOWNGRADE,
+        // -repair (program the archive's versions again where the hardware holds them) and its result.
         PrgOptionRepair = FORCEDOWNGRADE_SHOWARCHIVEINFO,
         RepOptionResult = FORCEDOWNGRADE_UPDATE,
         // -update (newer versions only), with -select the enumerated list, and its result.
         PrgOptionUpdate = FORCEUPGRADE_SHOWARCHIVEINFO,
         UpdOptionSelect = FORCEUPGRADE_SHOWARCHIVEINFOENUM,
         UpdOptionResult = FORCEUPGRADE_UPDATE,
-        // When nothing was to be done: what the archive holds for the platform's hardware at all.
-        PrgOptionUpdateCheck = DETECTALL_SHOWARCHIVEINFO
+        // -program -all, and when nothing was to be done: what the archive holds for the platform's
+        // hardware at all, whatever the versions.
+        PrgOptionUpdateCheck = UPGRADEALL_SHOWARCHIVEINFODOWNGRADE
     }
 
     /// <summary>

@@ -82,11 +82,12 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         Repair = 0x04,
 
         /// <summary>
-        /// Program ignores the version condition of the hardware in gold code; Downgrade lets an
-        /// update write older archive versions. Written from the update engine's callers.
+        /// Program ignores the version condition of the hardware in gold code; Downgrade (the name
+        /// the engine's info types use) is the same flag: programming whatever the versions, so
+        /// older archive versions too. Written from the update engine's callers.
         /// </summary>
         IgnoreHwInGoldCode = 0x0100,
-        Downgrade = 0x0200,
+        Downgrade = IgnoreHwInGoldCode,
 
         /// <summary>
         /// The custom flags sit far above the mode bits, so they combine with any mode value

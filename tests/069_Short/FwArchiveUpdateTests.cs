@@ -8,8 +8,9 @@ using Xunit;
 namespace Tests.FwManagerCmd
 {
     /// <summary>
-    /// Runs -update and -repair of the firmware manager console (069) with a firmware archive made
-    /// here: FwArchive/FWArchive.xml and x64.arc holding the native updater stand-in of the build
+    /// Runs -update, -repair, -program -all and -supportinfo of the firmware manager console (069)
+    /// with a firmware archive made here: FwArchive/FWArchive.xml, the firmware image ds1006.bin
+    /// (holding its version) and x64.arc holding the native updater stand-in of the build
     /// (libBaseFwUpdater.so as DS1006BaseFwUpdater.dll). The engine (097) extracts it, loads the
     /// updater through its kernel32 imports (stubs/FwUpdaterNative) and checks it.
     /// </summary>
@@ -40,12 +41,20 @@ namespace Tests.FwManagerCmd
             Directory.Delete(folder, true);
         }
 
-        private static string ArchiveDescription([CallerFilePath] string source = "")
+        internal static string ArchiveDescription() => ArchiveDescriptionBeside();
+
+        private static string ArchiveDescriptionBeside([CallerFilePath] string source = "")
         {
             return File.ReadAllText(Path.Combine(Path.GetDirectoryName(source), "FwArchive", "FWArchive.xml"));
         }
 
         private void MakeArchive(string description)
+        {
+            MakeArchive(folder, description);
+        }
+
+        /// <summary>DS1006FwArchive.arc in the folder; its firmware image holds the version 4.2.0.</summary>
+        internal static void MakeArchive(string folder, string description)
         {
             string x64 = Path.Combine(folder, "x64.arc");
             using (ZipArchive zip = ZipFile.Open(x64, ZipArchiveMode.Create))
@@ -59,6 +68,10 @@ namespace Tests.FwManagerCmd
                     writer.Write(description);
                 }
                 zip.CreateEntryFromFile(x64, "x64.arc");
+                using (StreamWriter writer = new StreamWriter(zip.CreateEntry("ds1006.bin").Open()))
+                {
+                    writer.Write("4.2.0\n");
+                }
             }
         }
 
@@ -84,17 +97,22 @@ namespace Tests.FwManagerCmd
         }
 
         [Fact]
-        public void UpdateRunsTheArchiveCommandAndChecksTheVersionOnTheBoardAfterwards()
+        public void UpdateProgramsTheNewerVersionAndTheBoardKeepsIt()
         {
             MakeArchive(ArchiveDescription());
 
             var run = Run("-update", "-platform", "RigA", "-f", "DS1006FwArchive.arc", "-silent");
 
-            // The stand-in board keeps reporting 3.5.0, so the check after the update fails.
-            Assert.Equal(1, run.ExitCode);
+            Assert.Equal(0, run.ExitCode);
+            Assert.Contains("Platform name: RigA", run.Out);
             Assert.Matches(@"DS1006 board firmware\s+4\.2\.0\s+3\.5\.0", run.Out);
             Assert.Contains("Updating DS1006 board firmware ...", run.Out);
-            Assert.Matches(@"DS1006 board firmware\s+3\.5\.0\s+3\.5\.0\s+4\.2\.0\s+FAILED", run.Out);
+            Assert.Matches(@"DS1006 board firmware\s+3\.5\.0\s+4\.2\.0\s+4\.2\.0\s+OK", run.Out);
+            Assert.Contains("Platform RigA has been updated successfully.", run.Out);
+            Assert.StartsWith("RigA;DS1006;4711;Local;4.2.0", File.ReadAllText(Path.Combine(folder, "Platforms.txt")));
+            // The engine's log lists the versions under their labels, and the DS1006 is stopped without error.
+            Assert.Matches(@"- CURRENT VS ON HW -\n[^\n]*Index: 0: 4\.2\.0\n[^\n]*- VS IN ARCHIVE -", run.Log);
+            Assert.DoesNotContain("Error during stop of DS1006 application.", run.Log);
         }
 
         [Fact]
@@ -110,15 +128,55 @@ namespace Tests.FwManagerCmd
         }
 
         [Fact]
-        public void RepairProgramsTheVersionsOfTheArchive()
+        public void RepairProgramsTheEqualVersionsAgain()
+        {
+            PlatformFirmware("4.2.0");
+            MakeArchive(ArchiveDescription());
+
+            var run = Run("-repair", "-platform", "RigA", "-f", "DS1006FwArchive.arc", "-silent");
+
+            Assert.Equal(0, run.ExitCode);
+            Assert.Contains("Performing repair for DS1006 board firmware ...", run.Out);
+            Assert.Matches(@"DS1006 board firmware\s+4\.2\.0\s+4\.2\.0\s+4\.2\.0\s+OK", run.Out);
+            Assert.Contains("Platform RigA has been repaired successfully.", run.Out);
+            Assert.Contains("Update Count: 1", run.Log);
+        }
+
+        [Fact]
+        public void RepairWithOtherVersionsOnTheBoardChangesNothing()
         {
             MakeArchive(ArchiveDescription());
 
             var run = Run("-repair", "-platform", "RigA", "-f", "DS1006FwArchive.arc", "-silent");
 
             Assert.Equal(0, run.ExitCode);
-            Assert.Contains("Repair", run.Out);
-            Assert.Contains("has been repaired successfully.", run.Out);
+            Assert.Contains("No repair possible, because no equal firmware versions on platform and in archive.", run.Out);
+            Assert.DoesNotContain("Performing repair", run.Out);
+        }
+
+        [Fact]
+        public void ProgramAllListsEveryComponentWithBothVersions()
+        {
+            PlatformFirmware("4.2.0");
+            MakeArchive(ArchiveDescription());
+
+            var run = Run("-program", "-all", "-platform", "RigA", "-f", "DS1006FwArchive.arc", "-silent");
+
+            Assert.Equal(0, run.ExitCode);
+            Assert.Matches(@"Firmware Description\s+Available\s+Current", run.Out);
+            Assert.Matches(@"DS1006 board firmware\s+4\.2\.0\s+4\.2\.0\s", run.Out);
+            Assert.Contains("Platform RigA has been programmed successfully.", run.Out);
+        }
+
+        [Fact]
+        public void SupportInfoWritesTheRegisteredPlatforms()
+        {
+            var run = Run("-supportinfo");
+
+            Assert.Equal(0, run.ExitCode);
+            string info = File.ReadAllText(Path.Combine(folder, "PlatformManagementSupportInfo.xml"));
+            Assert.Contains("<Platform Name=\"RigA\" Type=\"DS1006\">", info);
+            Assert.Contains("<PlatformFwVersionStatusString>RigB</PlatformFwVersionStatusString>", info);
         }
 
         [Fact]

@@ -136,7 +136,10 @@ namespace torneTec.InterfaceDefinitions.PlatformManagement
         ShowRecentPlatformConfigurations = ManageRecentPlatformConfiguration,
         RefreshInterfaceConnections = 41031,
         CreateSupportInfo = 41043,
-        ClearSystem = 41049
+        ClearSystem = 41049,
+        BrowseArchive = 41089,
+        UpdateMode = 56007,
+        RepairMode = 56008
     }
 
     /// <summary>The menus that the platform management adds items to.</summary>

@@ -4,8 +4,9 @@ using torneTec.InterfaceDefinitions.PlatformManagement;
 
 // Stand-in for the product's platform management (see PlatformManagementCoordinator.cs): the side
 // that a GUI host (the firmware manager GUI) drives: product context, menu/toolbar/window hooks,
-// start-up and shut-down, its commands and the transaction state events. Features (e.g. the firmware
-// update provider) are those registered with AddFeature; the stand-in brings none of its own.
+// start-up and shut-down, its commands and the transaction state events. Features are those
+// registered with AddFeature; connecting the components adds the firmware update feature
+// (UpdateFirmwareProvider), which the update/repair mode and browse commands reach.
 namespace torneTec.PlatformManagement
 {
     public partial class PlatformManagementCoordinator : ICommandManager, ITransactionStateEvents
@@ -38,6 +39,7 @@ namespace torneTec.PlatformManagement
         /// <summary>Connects the platform management components (after <see cref="Connect"/> registered the platforms).</summary>
         public bool ConnectToOtherComponents()
         {
+            AddFeature(PlatformManagementConstants.UpdateFirmwareProvider2, new UpdateFirmwareProvider(this));
             connected = true;
             return true;
         }
@@ -113,7 +115,10 @@ namespace torneTec.PlatformManagement
             }
         }
 
-        /// <summary>Refresh commands read the settings file again; clearing the system unregisters all platforms.</summary>
+        /// <summary>
+        /// Refresh commands read the settings file again; clearing the system unregisters all platforms;
+        /// the mode commands and browse go to the firmware update feature.
+        /// </summary>
         public void OnCommand(int commandId)
         {
             switch ((CommandId)commandId)
@@ -125,6 +130,19 @@ namespace torneTec.PlatformManagement
                     break;
                 case CommandId.ClearSystem:
                     platforms.Clear();
+                    break;
+                case CommandId.UpdateMode:
+                case CommandId.RepairMode:
+                    ((UpdateFirmwareProvider)GetFeature(PlatformManagementConstants.UpdateFirmwareProvider2)).RepairMode = commandId == (int)CommandId.RepairMode;
+                    break;
+                case CommandId.BrowseArchive:
+                    using (var dialog = new System.Windows.Forms.OpenFileDialog { Filter = "Firmware archives (*.arc)|*.arc" })
+                    {
+                        if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                        {
+                            ((UpdateFirmwareProvider)GetFeature(PlatformManagementConstants.UpdateFirmwareProvider2)).SetCurrentArchive(dialog.FileName);
+                        }
+                    }
                     break;
             }
         }

@@ -10,8 +10,11 @@ using torneTec.InterfaceDefinitions.PlatformManagement.PlatformInterfaces;
 // real-time hardware, not part of the sources). It offers the platforms that a settings file
 // lists, one a line: Name;PlatformType;SerialNumber;ConnectionType (Local or Net)[;FirmwareVersion]
 // (with a firmware version the platform's root inventory names its board and that version). The file is
-// the environment variable TORNETEC_PLATFORMS, else ~/.torneTec/Platforms.txt. Platforms that
-// take part in a transaction are reserved until it ends.
+// the environment variable TORNETEC_PLATFORMS, else ~/.torneTec/Platforms.txt. A platform's board
+// index is its position among the platforms of the file, its firmware status string its name; the
+// board keeps the version that is programmed into it (the native updater stand-in writes it into its
+// line), and a platform reads its line again when it is verified. Platforms that take part in a
+// transaction are reserved until it ends.
 namespace torneTec.PlatformManagement
 {
     public partial class PlatformManagementCoordinator : IPlatformManagementCoordinator, IFeatureManager, IPlatformObjectManager2, ITransactionState, IPlatformManagementAccess, IPlatformRegisterInfoServer, IRecentHardware
@@ -52,7 +55,7 @@ namespace torneTec.PlatformManagement
                 platforms.Add(new StandInPlatform(fields[0].Trim(), type,
                     fields.Length > 2 ? fields[2].Trim() : string.Empty,
                     fields.Length > 3 && fields[3].Trim().Equals("Net", StringComparison.OrdinalIgnoreCase) ? ConnectionType.Net : ConnectionType.Local,
-                    fields.Length > 4 ? fields[4].Trim() : string.Empty));
+                    fields.Length > 4 ? fields[4].Trim() : string.Empty, platforms.Count));
             }
         }
 
@@ -133,11 +136,11 @@ namespace torneTec.PlatformManagement
     }
 
     /// <summary>A registered platform of the stand-in: its information comes from the settings line.</summary>
-    public class StandInPlatform : IPlatformObject, IPlatformInformation, IMultiprocessorPlatform
+    public class StandInPlatform : IPlatformObject, IPlatformInformation, IMultiprocessorPlatform, IAdvancedPlatformVerification
     {
         private readonly Dictionary<PlatformInformation, object> information = new Dictionary<PlatformInformation, object>();
 
-        public StandInPlatform(string name, PfmPlatformType type, string serialNumber, ConnectionType connectionType, string firmwareVersion = "")
+        public StandInPlatform(string name, PfmPlatformType type, string serialNumber, ConnectionType connectionType, string firmwareVersion = "", int boardIndex = 0)
         {
             PoName = name;
             ProvidedPlatformType = type;
@@ -150,15 +153,32 @@ namespace torneTec.PlatformManagement
             information[PlatformInformation.SerialNumber] = serialNumber;
             information[PlatformInformation.MajorConnectionType] = connectionType.ToString();
             information[PlatformInformation.ConnectionType] = connectionType;
+            information[PlatformInformation.PfmConnectionType] = connectionType;
+            information[PlatformInformation.PlatformConnectionType] = connectionType;
+            information[PlatformInformation.PfmBoardIndex] = boardIndex;
             information[PlatformInformation.PlugState] = "Plugged";
-            information[PlatformInformation.PlatformFwVersionStatusString] = string.Empty;
+            information[PlatformInformation.ProcessorState] = PfmProcessorState.StateRunning;
+            information[PlatformInformation.PlatformFwVersionStatusString] = name;
+            FirmwareVersionSet(firmwareVersion);
+        }
+
+        private void FirmwareVersionSet(string firmwareVersion)
+        {
             if (firmwareVersion.Length > 0)
             {
                 // The root inventory that the board reports: its module id is the number in its type name.
-                string moduleId = new string(type.ToString().Where(char.IsDigit).ToArray());
+                string moduleId = new string(ProvidedPlatformType.ToString().Where(char.IsDigit).ToArray());
                 information[PlatformInformation.ModuleId] = string.Format(
-                    "<Board Name=\"{0}\" ModuleID=\"{1}\" Version=\"{2}\" HWCompatibilityID=\"1\" BurnCount=\"1\" />", type, moduleId, firmwareVersion);
+                    "<Board Name=\"{0}\" ModuleID=\"{1}\" Version=\"{2}\" HWCompatibilityID=\"1\" BurnCount=\"1\" />", ProvidedPlatformType, moduleId, firmwareVersion);
             }
+        }
+
+        /// <summary>Reads the firmware version of its line in the settings file again (after a board was programmed).</summary>
+        public void Verify(object context)
+        {
+            string path = PlatformManagementCoordinator.PlatformsFile;
+            string[] fields = File.Exists(path) ? File.ReadAllLines(path).Select(l => l.Split(';')).FirstOrDefault(f => f.Length > 4 && f[0].Trim() == PoName) : null;
+            FirmwareVersionSet(fields != null ? fields[4].Trim() : string.Empty);
         }
 
         public string PoName { get; }
