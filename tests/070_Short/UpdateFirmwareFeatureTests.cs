@@ -14,7 +14,7 @@ namespace Tests.FirmwareManagerGui
     /// UpdateFirmwareProvider2: this runs that feature's archive choice and update, which go through
     /// the update engine (097) to the board, without its WPF view. Like the Workspace, the test
     /// registers the environment accessor that the engine takes its temporary folder from (with the
-    /// console's configuration file: the GUI's own is not in the sources).
+    /// GUI's configuration file).
     /// </summary>
     [Collection("torneTec installation folder")]
     public class UpdateFirmwareFeatureTests : IDisposable
@@ -27,7 +27,7 @@ namespace Tests.FirmwareManagerGui
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "Platforms.txt"), "RigA;DS1006;4711;Local;3.5.0\n");
             Environment.SetEnvironmentVariable("TORNETEC_PLATFORMS", Path.Combine(folder, "Platforms.txt"));
-            new ServiceProvider().RegisterService(new EnvironmentAccessor(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FwManagerCmd.exe")), typeof(IEnvironmentAccessor).GUID);
+            new ServiceProvider().RegisterService(new EnvironmentAccessor(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FwManagerGui.exe")), typeof(IEnvironmentAccessor).GUID);
         }
 
         public void Dispose()
