@@ -337,6 +337,19 @@ namespace Prism.Regions
 
         private static object ModelOf(object view) => view is FrameworkElement element && element.DataContext != null ? element.DataContext : view;
 
+        /// <summary>The view, then its DataContext (read after the view's turn), where each is a T: Prism calls the navigation members on both.</summary>
+        private static IEnumerable<T> ViewAndModel<T>(object view) where T : class
+        {
+            if (view is T viewAsT)
+            {
+                yield return viewAsT;
+            }
+            if (view is FrameworkElement element && element.DataContext is T modelAsT)
+            {
+                yield return modelAsT;
+            }
+        }
+
         public void RequestNavigate(Uri target, Action<NavigationResult> navigationCallback = null, NavigationParameters navigationParameters = null)
         {
             navigationCallback = navigationCallback ?? (_ => { });
@@ -354,7 +367,10 @@ namespace Prism.Regions
                 {
                     if (current != null)
                     {
-                        (ModelOf(current) as INavigationAware)?.OnNavigatedFrom(context);
+                        foreach (INavigationAware aware in ViewAndModel<INavigationAware>(current))
+                        {
+                            aware.OnNavigatedFrom(context);
+                        }
                         this.Deactivate(current);
                         if (ModelOf(current) is IRegionMemberLifetime lifetime && !lifetime.KeepAlive)
                         {
@@ -362,7 +378,7 @@ namespace Prism.Regions
                         }
                     }
                     object view = this.views.Where(v => v.Name == viewName).Select(v => v.View)
-                        .FirstOrDefault(v => !(ModelOf(v) is INavigationAware aware) || aware.IsNavigationTarget(context));
+                        .FirstOrDefault(v => ViewAndModel<INavigationAware>(v).All(aware => aware.IsNavigationTarget(context)));
                     if (view == null)
                     {
                         view = this.manager.CreateView(this.manager.ViewType(viewName));
@@ -370,7 +386,10 @@ namespace Prism.Regions
                     }
                     this.Activate(view);
                     this.Journal.RecordNavigation(new RegionNavigationJournalEntry { Uri = target, Parameters = context.Parameters }, true);
-                    (ModelOf(view) as INavigationAware)?.OnNavigatedTo(context);
+                    foreach (INavigationAware aware in ViewAndModel<INavigationAware>(view))
+                    {
+                        aware.OnNavigatedTo(context);
+                    }
                     navigationCallback(new NavigationResult(context, true));
                 }
                 catch (Exception ex)
