@@ -6,7 +6,8 @@ using System.Windows.Controls;
 
 // Part of the product's platform management basic controls, missing from the sources; written from
 // its callers (the firmware manager GUI): the view of the firmware update feature, listing the
-// firmware items of the current archive with their selection, and its view model.
+// firmware items of the current archive with their selection and the button that raises
+// AppCommands.UpdateFirmware to the host (enabled as the host's binding answers), and its view model.
 namespace torneTec.PlatformManagement.BasicControls.Controls.UpdateFirmware
 {
     public class UpdateFirmwareControl : UserControl
@@ -16,7 +17,12 @@ namespace torneTec.PlatformManagement.BasicControls.Controls.UpdateFirmware
             DataContext = viewModel;
             var list = new ListBox { DisplayMemberPath = nameof(FirmwareItem.Name) };
             list.SetBinding(ItemsControl.ItemsSourceProperty, nameof(UpdateFirmwareControlViewModel.FirmwareItems));
-            Content = list;
+            var update = new Button { Content = AppCommands.UpdateFirmware.Text, Command = AppCommands.UpdateFirmware };
+            DockPanel.SetDock(update, Dock.Bottom);
+            var panel = new DockPanel();
+            panel.Children.Add(update);
+            panel.Children.Add(list);
+            Content = panel;
         }
 
         /// <summary>An update can start once at least one firmware item is selected.</summary>
