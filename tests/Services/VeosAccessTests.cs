@@ -20,13 +20,9 @@ namespace Services.Tests
         public void ScanConnectPreLoadLoadAndStartReportTheStateEvents()
         {
             var version = new Version(26, 1);
-            string standIn = Path.Combine(ServiceProcesses.RepositoryRoot, "stubs", "VeosSimulator", "bin", "Debug", "net10.0", "VeosSimulator");
-            // The simulator of this computer is found through its configuration, as installed
-            // (below the shared tornetec folder, which the installation creates).
-            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "tornetec"));
-            Assert.True(SharedVeosEnvironment.WriteConfig(version, new GenericVeosSimulatorSettings { Version = version, ExecutablePath = standIn, RootDirectoryPath = Path.GetDirectoryName(standIn) }));
             string work = Directory.CreateTempSubdirectory("veos").FullName;
-            var simulator = ServiceProcesses.Start(standIn + ".dll", work, null, version.ToString());
+            // The stand-in leaves its configuration as an installation does; 088 finds it there.
+            var simulator = ServiceProcesses.Start(Path.Combine(ServiceProcesses.RepositoryRoot, "stubs", "VeosSimulator", "bin", "Debug", "net10.0", "VeosSimulator.dll"), work, null, version.ToString());
             try
             {
                 ServiceProcesses.WaitFor(() => Listens(SharedVeosEnvironment.ServicePort) && Listens(SharedVeosEnvironment.DefaultSimulatorPort), "the simulator stand-in");
