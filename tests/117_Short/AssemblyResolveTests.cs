@@ -14,7 +14,8 @@ namespace Tests.Part117
     /// folder (on Linux /opt/tornetec/common/installationmanager/bin/), resolves it when its
     /// AssemblyResolveInitializer is asked for, and hands the loaded assemblies and the log to it.
     /// The test writes a small SessionManager.dll whose initializer records what it is given, and
-    /// runs the job in a new application domain whose base folder does not hold that file.
+    /// runs the job in a new application domain whose base folder does not hold that file. An installed
+    /// SessionManager.dll (the README's firmware manager steps copy 116's) is set aside meanwhile.
     /// </summary>
     [Collection("torneTec installation folder")]
     public class AssemblyResolveTests
@@ -25,10 +26,15 @@ namespace Tests.Part117
         public void SessionManagerIsResolvedFromTheInstallationFolderAndInitialized()
         {
             string sessionManager = Path.Combine(BinFolder, "SessionManager.dll");
-            Assert.False(File.Exists(sessionManager), "a SessionManager.dll is already installed in " + BinFolder);
             string domainBase = Path.Combine(Path.GetTempPath(), "h1resolve-" + Guid.NewGuid().ToString("N"));
+            string setAside = domainBase + "-SessionManager.dll";
             Directory.CreateDirectory(BinFolder);
             Directory.CreateDirectory(domainBase);
+            if (File.Exists(sessionManager))
+            {
+                File.Move(sessionManager, setAside);
+            }
+
             AppDomain domain = null;
             try
             {
@@ -53,6 +59,11 @@ namespace Tests.Part117
                 }
 
                 File.Delete(sessionManager);
+                if (File.Exists(setAside))
+                {
+                    File.Move(setAside, sessionManager);
+                }
+
                 Directory.Delete(domainBase, true);
             }
         }
