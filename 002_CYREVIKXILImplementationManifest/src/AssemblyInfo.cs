@@ -119,7 +119,7 @@ namespace CYREVIK.XIL.Implementation.ManifestReader
             get
             {
                 return String.Format("{0}, Version={1}, Culture={2}, PublicKeyToken={3}", 
-                    Name, Version, Culture, KeyToken);
+                    Name, Version, Culture ?? "neutral", KeyToken);
             }
         }
 

@@ -69,7 +69,7 @@ namespace CYREVIK.XIL.Implementation.ManifestReader
         {
             get
             {
-                // Passed unchanged into the Culture part of QualifiedAssemblyName.
+                // Passed into the Culture part of QualifiedAssemblyName ("neutral" when absent).
                 return m_culture;
             }
         }

@@ -53,7 +53,7 @@ namespace CYREVIK.XIL.Implementation.ManifestReader
                 // "CYREVIK.XIL.Implementation.TestbenchFactory, Version=1.1.0.11112,
                 // Culture=neutral, PublicKeyToken=6a27f3bd6bb08476". The field order follows the
                 // .NET assembly display name format.
-                return String.Format("{0}, Version={1}, Culture={2}, PublicKeyToken={3}", Name, Version, Culture, KeyToken);
+                return String.Format("{0}, Version={1}, Culture={2}, PublicKeyToken={3}", Name, Version, Culture ?? "neutral", KeyToken);
             }
         }
 

@@ -49,7 +49,7 @@ namespace Tests.ManifestReaderParts
 
             Assert.Equal("Fw.Impl.Framework", info.ClassName);
             Assert.True(info.IsGlobalRegistered);
-            Assert.Equal("Fw.Impl, Version=, Culture=, PublicKeyToken=", info.QualifiedAssemblyName);
+            Assert.Equal("Fw.Impl, Version=, Culture=neutral, PublicKeyToken=", info.QualifiedAssemblyName);
         }
 
         [Fact]
