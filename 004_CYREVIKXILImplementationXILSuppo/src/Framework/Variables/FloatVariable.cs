@@ -108,16 +108,16 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
                 case DataType.eINT:
                     var intValueTemp = (IIntValue)testbenchValue;
                     var intValue = (IntQuantity)this.QuantityFactory.CreateIntQuantity(intValueTemp.Value, ((IntMetaData)this.TestbenchMetaData).Unit);
-                    // The unit conversion runs on the integer quantity before it becomes a float,
-                    // so the unit is changed in the testbench's integer type.
-                    intValue = (IntQuantity)intValue.ConvertToUnit(this.FrameworkMetaData.Unit);
+                    // The integer quantity becomes a float before the unit conversion, so the unit
+                    // is changed in floating point and no fractional part is lost.
                     retVal = (FloatQuantity)intValue.ConvertToFloat();
+                    retVal = (FloatQuantity)retVal.ConvertToUnit(this.FrameworkMetaData.Unit);
                     break;
                 case DataType.eUINT:
                     var uintValueTemp = (IUintValue)testbenchValue;
                     var uintValue = (UIntQuantity)this.QuantityFactory.CreateUIntQuantity(uintValueTemp.Value, ((UIntMetaData)this.TestbenchMetaData).Unit);
-                    uintValue = (UIntQuantity)uintValue.ConvertToUnit(this.FrameworkMetaData.Unit);
                     retVal = (FloatQuantity)uintValue.ConvertToFloat();
+                    retVal = (FloatQuantity)retVal.ConvertToUnit(this.FrameworkMetaData.Unit);
                     break;
                 case DataType.eFLOAT:
                     var floatValue = (IFloatValue)testbenchValue;
