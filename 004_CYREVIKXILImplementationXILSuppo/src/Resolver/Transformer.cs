@@ -229,10 +229,9 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver
         {
             IList<IList<long>> list = new List<IList<long>>();
             // Each inner list is handed to the value factory as one entry of the outer list, so
-            // the nesting order of the input is kept exactly as given. The loop variable is cast
-            // to the concrete List type, so every inner list must be a List of quantities for the
-            // iteration to succeed.
-            foreach (List<IIntQuantity> column in frameworkQuantity)
+            // the nesting order of the input is kept exactly as given. Each inner list may be any
+            // IList of quantities.
+            foreach (IList<IIntQuantity> column in frameworkQuantity)
             {
                 IList<long> subList = new List<long>();
                 // Every element must be the concrete IntQuantity implementation, because of the
@@ -254,7 +253,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver
         public IUintMatrixValue TransformUIntMatrixQuantity(IList<IList<IUIntQuantity>> frameworkQuantity, IUnit testbenchUnit)
         {
             IList<IList<ulong>> list = new List<IList<ulong>>();
-            foreach (List<IUIntQuantity> column in frameworkQuantity)
+            foreach (IList<IUIntQuantity> column in frameworkQuantity)
             {
                 IList<ulong> subList = new List<ulong>();
                 foreach (UIntQuantity row in column)
@@ -270,7 +269,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver
         public IFloatMatrixValue TransformFloatMatrixQuantity(IList<IList<IFloatQuantity>> frameworkQuantity, IUnit testbenchUnit)
         {
             IList<IList<double>> list = new List<IList<double>>();
-            foreach (List<IFloatQuantity> column in frameworkQuantity)
+            foreach (IList<IFloatQuantity> column in frameworkQuantity)
             {
                 IList<double> subList = new List<double>();
                 foreach (FloatQuantity row in column)
@@ -290,7 +289,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver
         public IBooleanMatrixValue TransformBoolMatrixQuantity(IList<IList<IBoolQuantity>> frameworkQuantity)
         {
             IList<IList<bool>> list = new List<IList<bool>>();
-            foreach (List<IBoolQuantity> column in frameworkQuantity)
+            foreach (IList<IBoolQuantity> column in frameworkQuantity)
             {
                 IList<bool> subList = new List<bool>();
                 foreach (BoolQuantity row in column)
@@ -310,7 +309,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Resolver
         public IStringMatrixValue TransformStringMatrixQuantity(IList<IList<IStringQuantity>> frameworkQuantity)
         {
             IList<IList<string>> list = new List<IList<string>>();
-            foreach (List<IStringQuantity> column in frameworkQuantity)
+            foreach (IList<IStringQuantity> column in frameworkQuantity)
             {
                 IList<string> subList = new List<string>();
                 foreach (StringQuantity row in column)

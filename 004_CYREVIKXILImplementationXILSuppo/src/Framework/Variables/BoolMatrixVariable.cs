@@ -82,9 +82,9 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
             // XCount 3 and YCount 2 the input must be two lists of three.
             bool xLengthMismatch = false;
 
-            // Each row must be a List, not any other IList, or the foreach cast throws; a null
-            // value throws before the length check.
-            foreach (List<IBoolQuantity> element in value)
+            // Each row may be any IList implementation; a null value throws before the length
+            // check.
+            foreach (IList<IBoolQuantity> element in value)
             {
                 if (this.XCount != element.Count)
                 {

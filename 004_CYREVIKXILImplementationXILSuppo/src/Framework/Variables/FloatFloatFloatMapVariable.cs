@@ -123,7 +123,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
             bool fcnInvalid = false;
             // A row whose length differs from XCount flags the table, but the exception is raised
             // only after the combined check.
-            foreach (List<IFloatQuantity> fcnList in value.FcnValues)
+            foreach (IList<IFloatQuantity> fcnList in value.FcnValues)
             {
                 if (this.XCount != fcnList.Count)
                 {

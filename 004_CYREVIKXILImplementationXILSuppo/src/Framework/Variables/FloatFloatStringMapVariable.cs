@@ -154,9 +154,8 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 
             //check for fcn mismatch
             bool fcnValueMismatch = false;
-            // Every row must contain exactly XCount entries, and each row must be a List or the
-            // cast throws.
-            foreach (List<IStringQuantity> fcnValue in value.FcnValues)
+            // Every row must contain exactly XCount entries; each row may be any IList.
+            foreach (IList<IStringQuantity> fcnValue in value.FcnValues)
             {
                 // One mismatching row is enough to reject the whole map.
                 if (XCount != fcnValue.Count)

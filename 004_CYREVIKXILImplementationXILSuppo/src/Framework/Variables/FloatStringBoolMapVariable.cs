@@ -99,7 +99,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
       bool wrongFcnMatrix = false;
       // Every row of the function matrix must have XCount entries. The loop keeps checking the
       // remaining rows after a mismatch, but the outcome is the same.
-      foreach (List<Interfaces.Framework.Variables.Quantities.IBoolQuantity> entry in value.FcnValues)
+      foreach (IList<Interfaces.Framework.Variables.Quantities.IBoolQuantity> entry in value.FcnValues)
       {
         if (XCount != entry.Count)
         {

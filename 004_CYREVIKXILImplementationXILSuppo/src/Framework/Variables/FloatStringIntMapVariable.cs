@@ -124,9 +124,9 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 
             bool xLengthMismatch = false;
 
-            // Each Fcn row must be a List with XCount entries; for example, with XCount 4 and
+            // Each Fcn row must be an IList with XCount entries; for example, with XCount 4 and
             // YCount 3 there must be three rows of four, four X values and three Y values.
-            foreach (List<IIntQuantity> element in value.FcnValues)
+            foreach (IList<IIntQuantity> element in value.FcnValues)
             {
                 if (this.XCount != element.Count)
                 {

@@ -89,7 +89,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
             // Each function row must match the X axis length. The row count against YCount is
             // checked after the loop.
             bool sizeDifference = false;
-            foreach (List<IStringQuantity> curveRow in value.FcnValues)
+            foreach (IList<IStringQuantity> curveRow in value.FcnValues)
             {
                 if (XCount != curveRow.Count)
                 {

@@ -94,7 +94,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
             bool fcnInvalid = false;
             // Every row must have XCount entries; one short or long row marks the whole table
             // invalid.
-            foreach (List<IBoolQuantity> fcnList in value.FcnValues)
+            foreach (IList<IBoolQuantity> fcnList in value.FcnValues)
             {
                 if (this.XCount != fcnList.Count)
                 {

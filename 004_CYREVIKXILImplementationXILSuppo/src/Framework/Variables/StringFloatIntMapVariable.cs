@@ -102,7 +102,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
             bool fcnInvalid = false;
             // Each row must hold XCount cells; the loop keeps going after a bad row, and the
             // result is only acted on in the combined check below.
-            foreach (List<IIntQuantity> fcnList in value.FcnValues)
+            foreach (IList<IIntQuantity> fcnList in value.FcnValues)
             {
                 if (this.XCount != fcnList.Count)
                 {

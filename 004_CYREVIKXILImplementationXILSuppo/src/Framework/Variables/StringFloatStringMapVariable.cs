@@ -159,9 +159,8 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 
             //check for fcn mismatch
             bool fcnValueMismatch = false;
-            // Every row has to contain exactly XCount entries. Each row is cast to List, so a row
-            // held in another IList type throws an invalid cast exception in this loop.
-            foreach (List<IStringQuantity> fcnValue in value.FcnValues)
+            // Every row has to contain exactly XCount entries; each row may be any IList.
+            foreach (IList<IStringQuantity> fcnValue in value.FcnValues)
             {
                 // The flag is only ever set, never cleared, so one short or long row is enough to
                 // reject the whole map.

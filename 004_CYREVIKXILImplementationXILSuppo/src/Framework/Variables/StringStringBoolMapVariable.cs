@@ -89,7 +89,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
             // Every row must hold XCount entries. With XCount 3, rows of lengths 3, 3 and 2 set
             // the flag. An empty FcnValues leaves it false, and the YCount check below catches
             // that.
-            foreach (List<IBoolQuantity> curveRow in value.FcnValues)
+            foreach (IList<IBoolQuantity> curveRow in value.FcnValues)
             {
                 if(XCount != curveRow.Count)
                 {

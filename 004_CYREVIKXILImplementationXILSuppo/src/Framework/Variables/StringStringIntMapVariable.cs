@@ -121,7 +121,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
             // This flag is set when any row's length differs from XCount. Each comparison queries
             // the testbench again through XCount.
             bool checkFcn=false;
-            foreach (List<IIntQuantity> fcnValML in value.FcnValues)
+            foreach (IList<IIntQuantity> fcnValML in value.FcnValues)
             {
                 if (XCount != fcnValML.Count)
                     checkFcn = true;

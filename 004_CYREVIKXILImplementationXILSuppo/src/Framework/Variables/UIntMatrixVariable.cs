@@ -73,9 +73,8 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
                 throw Error.VariablesExceptionFactory.Create_eVARIABLES_NOT_WRITEABLE(AbstractIdentifier);
 
             bool wrongCount = false;
-            // Each row must be a List; any other IList implementation makes the foreach cast
-            // throw.
-            foreach (List<IUIntQuantity> axisY in value)
+            // Each row may be any IList implementation.
+            foreach (IList<IUIntQuantity> axisY in value)
             {
                 // All rows are checked rather than stopping at the first mismatch; for example,
                 // with XCount 3, a row of 2 sets the flag.
