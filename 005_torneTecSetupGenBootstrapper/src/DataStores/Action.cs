@@ -260,6 +260,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                         Logger.Instance.LogTraceMessage("Final WaitForExit ...");
                         // 3000 * 100 = 300,000 ms, a limit of five minutes.
                         theProcess.WaitForExit(3000 * 100); // Make sure that all threads that are started from there have finished.
+                        theProcess.WaitForExit(); // Wait until the asynchronous output and error reads have completed.
                         exitCode = theProcess.ExitCode;
                         break;
                     }
@@ -270,6 +271,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                     {
                         Logger.Instance.LogTraceMessage("Final WaitForExit ...");
                         theProcess.WaitForExit(3000 * 100); // Make sure that all threads that are started from there have finished.
+                        theProcess.WaitForExit(); // Wait until the asynchronous output and error reads have completed.
                         Logger.Instance.LogWarningMessage("The process for the command is no longer running. To make sure that the command is no longer active, try to kill it.");
 #pragma warning disable S112 // General exceptions should never be thrown
 
