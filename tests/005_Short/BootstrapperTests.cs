@@ -155,5 +155,16 @@ namespace torneTec.Tests.Bootstrapper
             Assert.Contains("Direct calls of BootStrapper are not allowed. Use torneTec Setup", Log);
             Assert.False(File.Exists(Products));
         }
+
+        [Fact]
+        public void AnErrorLineOfAHelperStaysReportedAfterLaterCommandLines()
+        {
+            string commands, shortError, longError;
+            Assert.False(torneTec.SetupGen.Bootstrapper.DataStores.ActionIO.InterpretCommandOutput(
+                "Error \"Disk\" (\"Not enough space\")" + Environment.NewLine + "SetProperty BS005_HELPER_DONE=\"1\"",
+                out commands, out shortError, out longError));
+            Assert.Equal("Disk", shortError);
+            Assert.Equal("Not enough space", longError);
+        }
     }
 }

@@ -52,11 +52,15 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
             {
                 lineNumber++;
                 Logger.Instance.LogTraceMessage("  Line {0}: \"{1}\"", lineNumber, line);
-                // Each call overwrites shortError and longError, so after the loop they hold what
-                // the last interpreted line set. Example: lines `SetProperty A="1"`, `hello`,
+                // Each call's error text is appended to shortError and longError, so after the loop
+                // they hold what all interpreted lines set. Example: lines `SetProperty A="1"`, `hello`,
                 // `SetProperty B="2"` apply only A.
-                if (InterpretCommandOutputLine(line, out shortError, out longError))
+                string lineShortError;
+                string lineLongError;
+                if (InterpretCommandOutputLine(line, out lineShortError, out lineLongError))
                 {
+                    shortError += lineShortError;
+                    longError += lineLongError;
                     collectedCommands.AppendLine(line);
                     line = textReader.ReadLine();
                 }
