@@ -454,6 +454,12 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
 								ErrorState.InternalBSActionStoreErrorLevel_5 = (int)InternalBSActionStoreErrorLevels.ActionStore_ExecuteInternalAction_GeneralError;
 								Logger.Instance.LogErrorMessage("Error while executing internal action \"{0}\", exception: \"{1}\".", action.Name, ex.Message);
 								Logger.Instance.LogErrorMessage("Stack trace: {0}", Logger.Instance.GetFullStackTrace(ex));
+								if (action.IsVital)
+								{
+									Logger.Instance.LogErrorMessage("Internal BS Action is marked as vital. Can't continue.");
+									cancelSetup = true;
+									break;
+								}
 							}
 						}
 						else
