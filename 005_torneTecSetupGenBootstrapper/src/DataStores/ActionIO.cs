@@ -232,7 +232,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                 // Example:
                 //  ##setup-> Error "Sample" ("This is just a sample")
 
-                MatchCollection errors = Regex.Matches(line, @"^(?<Command>(Error)[ \t]*\""(?<ShortMessage>[^\""]+)\""[ \t]*\([ \t]*\""(?<LongMessage>[^\""]*)\""[ \t]*\))$");
+                MatchCollection errors = Regex.Matches(line, @"^(?<Command>(Error))[ \t]*\""(?<ShortMessage>[^\""]+)\""[ \t]*\([ \t]*\""(?<LongMessage>[^\""]*)\""[ \t]*\)$");
                 // The short message must be non-empty; the long one may be empty. Example: `Error
                 // "Disk" ("Not enough space")` gives short "Disk" and long "Not enough space".
                 foreach (Match error in errors)

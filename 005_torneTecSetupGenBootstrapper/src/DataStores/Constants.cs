@@ -187,14 +187,14 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
         /// Form: Error "short" ("long"). The short message must not be empty; the long one may be.
         /// </summary>
         public const string FindErrorCommandInComandOutputRegex =
-            @"^(?<Command>(" + ErrorCommandName + @")" +
+            @"^(?<Command>(" + ErrorCommandName + @"))" +
             @"[ \t]*" +
             @"\""(?<ShortMessage>[^\""]+)\""" +
             @"[ \t]*" +
             @"\([ \t]*" +
             @"\""(?<LongMessage>[^\""]*)\""" +
             @"[ \t]*" +
-            @"\))$";
+            @"\)$";
 
         public const string ErrorCommandMatchGroupsIndex = "Command";
         public const string ErrorShortMessageMatchGroupsIndex = "ShortMessage";
