@@ -637,7 +637,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
         /// Parameter featurePath is not allowed to be null or string.Empty.
         /// </summary>
         /// <param name="featurePath">the path to the feature</param>
-        /// <returns>always null</returns>
+        /// <returns>the Feature or null</returns>
         public Feature GetFeatureByPath(string featurePath)
         {
             if ((featurePath == null) || (string.Empty == featurePath))
@@ -673,6 +673,14 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
             if (Features == null)
             {
                 Logger.Instance.LogErrorMessage("GetFeatureAndTwins returns null");
+            }
+            else
+            {
+                foreach (Feature pos in Features)
+                {
+                    feature = pos;
+                    break;
+                }
             }
             return feature;
         }
