@@ -626,10 +626,9 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
 
                 LogNotInstalledRequestedFeatures(installFeatureGuids, globalFeaturesToInstall);
 
-                // The result of the commit is not assigned to result, so noError below reflects
-                // the last MsiInstall result. A failed commit after successful package installs
-                // does not set noError to false.
-                MsiEndTransaction(installSuccessful);
+                // The result of the commit is assigned to result, so noError below reflects
+                // the outcome of the transaction end.
+                result = MsiEndTransaction(installSuccessful);
             }
             catch (Exception e)
             {
@@ -1573,7 +1572,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                 Logger.Instance.LogErrorMessage("Stack trace: {0}", Logger.Instance.GetFullStackTrace(e));
                 throw new MsiInstallException("Error on ending the MSI uninstall sequence.", e);
             }
-            // A failed commit is only logged; the installed-programs entry below is still removed.
+            // A failed commit is logged and thrown; the installed-programs entry is then left as it is.
             if (0 == result)
             {
                 Logger.Instance.LogTraceMessage("MsiEndTransaction: commit successful");
@@ -1591,6 +1590,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                 ErrorState.ExecuteErrorLevel_4 = -1000;
                 Logger.Instance.LogErrorMessage("Error on MsiEndTransaction(): commit: {0} (0x{0:x8})", result);
                 Logger.Instance.LogErrorMessage("MSI Message: {0}.", Msi.MsiErrorMessage(result));
+                throw new MsiInstallException(string.Format("Error on ending the MSI uninstall sequence. The returned error was: {0} (0x{0:x8})", result));
             }
 
             Helpers.RemovePathExtensionRegistryValue();
