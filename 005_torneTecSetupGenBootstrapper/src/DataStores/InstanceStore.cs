@@ -30,8 +30,9 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
             set
             {
                 // The old list is emptied before the swap, so any caller still holding it sees it
-                // cleared; passing the same list back leaves it empty.
-                m_installedInstances.Clear();
+                // cleared; passing the same list back keeps its entries.
+                if (!ReferenceEquals(m_installedInstances, value))
+                    m_installedInstances.Clear();
                 m_installedInstances = value;
             }
         }
