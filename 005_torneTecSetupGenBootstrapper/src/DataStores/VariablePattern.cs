@@ -64,14 +64,13 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                   throw;
                }
 
-               // Stops the outer loop when the value would contain the whole current text, so a
+               // Stops the outer loop when the value contains its own token, so a
                // self-embedding value cannot grow without end. For example, "[A]" where A is
                // "x[A]" is replaced once and not expanded again.
-               if (replaceValue.Contains(result.ToString()))
+               if (replaceValue.Contains("[" + replType + replPattern + "]"))
                {
                   matched = false;
                }
-               else
                {
                   // Reassemble string
                   result.Length = 0;
@@ -256,6 +255,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
       private static string ReplaceEnvironmentVariable(string environmentVariableName)
       {
          string replaceValue = string.Empty;
+         bool foundInProcess = false;
 
          // Check process environment
          IDictionary processEnv = System.Environment.GetEnvironmentVariables(EnvironmentVariableTarget.Process);
@@ -266,6 +266,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
             // Names are compared case-insensitively through culture-sensitive ToUpper.
             if (((string)de.Key).ToUpper() == environmentVariableName.ToUpper())
             {
+               foundInProcess = true;
                replaceValue = (string)de.Value;
                if (null == replaceValue)
                {
@@ -278,7 +279,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
          // Check machine environment
          foreach (DictionaryEntry de in machineEnv)
          {
-            if (((string)de.Key).ToUpper() == environmentVariableName.ToUpper())
+            if (!foundInProcess && ((string)de.Key).ToUpper() == environmentVariableName.ToUpper())
             {
                replaceValue = (string)de.Value;
                if (null == replaceValue)
