@@ -21,6 +21,7 @@ namespace torneTec.SetupGen.Bootstrapper.Exceptions
 
             // write exception data to log file
             string logfile =Path.Combine(Path.GetTempPath(), "torneTecInstaller", "torneTecInstaller.log");
+            Directory.CreateDirectory(Path.GetDirectoryName(logfile));
             string longMessageText = DateTime.Now.ToString(CultureInfo.InvariantCulture) + @" ERROR torneTec.SetupGen.BootStrapper: Execution ended with error";
 
             using (TextWriter wr = new StreamWriter(logfile, true, Encoding.UTF8))
