@@ -80,6 +80,7 @@ namespace torneTec.SetupGen.Bootstrapper.UserInterface
 
 		public static void CloseForm()
 		{
+			if (BackgroundForm == null) { return; }
 			// Close must run on the form's own thread, so it is marshalled there with Invoke.
 			BackgroundForm.Invoke(new AsyncCloseDelegate(AsyncCloseForm));
 			BackgroundForm = null;
@@ -87,7 +88,10 @@ namespace torneTec.SetupGen.Bootstrapper.UserInterface
 
 		public static void HideForm()
 		{
-			BackgroundForm.Visible = false;
+			BackgroundForm form = BackgroundForm;
+			if (form == null) { return; }
+			// The form marshals the change to its own thread (BackgroundForm.SetVisibleCore).
+			form.Visible = false;
 		}
 
 		private static void AsyncCloseForm()
