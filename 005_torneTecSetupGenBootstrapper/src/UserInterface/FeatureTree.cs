@@ -556,11 +556,11 @@ namespace torneTec.SetupGen.Bootstrapper.UserInterface
 
 				if (!curNode.Feature.ToBeInstalled)
 				{
-					// Toggles the parent passed in, not the child that is not to be installed, so
-					// the whole branch is deselected.
-					if (node.Selected)
+					// Toggles the child that is not to be installed, so only its branch is
+					// deselected.
+					if (curNode.Selected)
 					{
-						NodeClicked(node);
+						NodeClicked(curNode);
 					}
 				}
 				else
