@@ -858,9 +858,10 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             }
             else
             {
-                // A rejected write is reported to the protocol instead of throwing. The method
-                // still returns the value, so the caller updates this comparison's side anyway.
+                // A rejected write is reported to the protocol instead of throwing. The old value
+                // is returned, so the caller keeps this comparison's side as the model holds it.
                 protocol.TransferFailed(this, string.Format(CultureInfo.CurrentCulture, Properties.Resources.TransferFailedReason_CouldNotSetProperty, propertyName));
+                return oldValue;
             }
 
             return value;

@@ -23,6 +23,11 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
         /// </summary>
         private static readonly EmptyChildCollection EmptyChildCollection = new EmptyChildCollection();
 
+        /// <summary>
+        /// Set by SetValueInProperty when the target object refused the new value.
+        /// </summary>
+        private bool propertySetRefused;
+
         public override ComparisonType ComparisonType => ComparisonType.ValueType;
 
         #region Creation
@@ -196,6 +201,10 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
             else
             {
                 SetValueInProperty(targetSide, value, protocol);
+                if (propertySetRefused)
+                {
+                    return;
+                }
             }
 
             if (targetSide == Side.Left)
@@ -346,7 +355,8 @@ namespace torneTec.AutosarCompare.Components.Comparator.Comparisons
                 undoCommand = new UndoTransferValueInPropertyCommand(root, parentComparison, property, targetSide, GenericApi.GetValue(this, targetSide), protocol.UndoCommandInitializer);
             }
 
-            if (objectToManipulate.SetPropertyValue(property, value))
+            propertySetRefused = !objectToManipulate.SetPropertyValue(property, value);
+            if (!propertySetRefused)
             {
                 if (hasUndoStack)
                 {
