@@ -52,9 +52,10 @@ namespace torneTec.AutosarCompare.Components.Comparator.Options
 
       CreateViewModelsFromModel(autosarCompareSettings);
       // The placeholder is skipped when picking the first selection. With no stored sets a fresh,
-      // unnamed-numbered set is shown, but it is not added to the list.
-      SelectedMinorDifferencesSet = minorDifferencesSets.Skip(1).FirstOrDefault() ??
-                                      new MinorDifferencesSetViewModel(this, GetNextFreeMinorDiffsSetName(), string.Empty);
+      // unnamed-numbered set is added to the list and shown.
+      if (minorDifferencesSets.Count == 1)
+        minorDifferencesSets.Add(new MinorDifferencesSetViewModel(this, GetNextFreeMinorDiffsSetName(), string.Empty));
+      SelectedMinorDifferencesSet = minorDifferencesSets.Skip(1).FirstOrDefault();
 
       // A stored index of -1 maps to the placeholder. Any other stored index n maps to n + 1 in
       // the full list, so a stored 0 selects the first visible set at position 1.
