@@ -54,8 +54,8 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.Commands
             }
 
             // The focused item has the final say. This button only works when the item's own copy
-            // command accepts the right side as the target.
-            if (actualViewModel.FocusedItem != null && actualViewModel.FocusedItem.CopyToCommand.CanExecute(Side.Right))
+            // command accepts the left side as the source.
+            if (actualViewModel.FocusedItem != null && actualViewModel.FocusedItem.CopyToCommand.CanExecute(Side.Left))
             {
                 return true;
             }
@@ -71,7 +71,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.Commands
             ViewModel.ComparisonViewModel viewModel = ComparisonViewer.ActiveWindow.ViewModel;
             // The item's own command does the copy, so the toolbar and the item apply the same
             // rules.
-            viewModel.FocusedItem.CopyToCommand.Execute(Side.Right);
+            viewModel.FocusedItem.CopyToCommand.Execute(Side.Left);
         }
 
         #endregion
