@@ -37,8 +37,8 @@ public class ReloadRightButtonCommand : ButtonCommand
             return;
         }
 
-        // Nothing is reloaded until a left file name exists.
-        if (string.IsNullOrEmpty(viewModel.LeftFileName))
+        // Nothing is reloaded until a right file name exists.
+        if (string.IsNullOrEmpty(viewModel.RightFileName))
         {
             return;
         }
