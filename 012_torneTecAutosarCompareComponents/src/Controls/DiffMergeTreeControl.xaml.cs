@@ -633,7 +633,7 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.Controls
     /// </summary>
     void SetCurrentFileName(bool force = false)
     {
-      if (this.ViewModel == null || this.Side == null)
+      if (this.ViewModel == null || this.Side == null || this.FileComboBox.EditValue == null)
       {
         return;
       }
