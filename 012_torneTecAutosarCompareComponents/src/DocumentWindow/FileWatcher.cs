@@ -131,7 +131,8 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.DocumentWindow
                     return;
                 }
 
-                if (leftFileLastWriteTime != autosarRootComparisonDocumentWindow.ViewModel.LeftFile.LastWriteTime)
+                if (autosarRootComparisonDocumentWindow.ViewModel.LeftFile.Exists
+                    && leftFileLastWriteTime != autosarRootComparisonDocumentWindow.ViewModel.LeftFile.LastWriteTime)
                 {
                     isLeftFileChanged = true;
                 }
@@ -146,7 +147,8 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.DocumentWindow
                     return;
                 }
 
-                if (rightFileLastWriteTime != autosarRootComparisonDocumentWindow.ViewModel.RightFile.LastWriteTime)
+                if (autosarRootComparisonDocumentWindow.ViewModel.RightFile.Exists
+                    && rightFileLastWriteTime != autosarRootComparisonDocumentWindow.ViewModel.RightFile.LastWriteTime)
                 {
                     isRightFileChanged = true;
                 }
