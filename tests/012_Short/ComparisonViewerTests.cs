@@ -29,12 +29,12 @@ namespace Tests.ComparisonViewer
             public IWriteSettings WriteSettings { get; } = new WriteSettings();
         }
 
-        private static AutosarRootComparisonViewModel OpenDocument(out IAutosarRootComparison root)
+        private static AutosarRootComparisonViewModel OpenDocument(out IAutosarRootComparison root, string data = null)
         {
             _ = TestAppEnvironment.Instance;
             if (!CoreServices.IsRegistered<IReadWriteSettingsProvider>())
                 CoreServices.Register<IReadWriteSettingsProvider>(new LocalSettings());
-            var data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutosarCompareData");
+            data = data ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutosarCompareData");
             root = AutosarRootComparison.Create(new FileInfo(Path.Combine(data, "Left.arxml")), new FileInfo(Path.Combine(data, "Right.arxml")));
             return new AutosarRootComparisonViewModel(root, null);
         }
@@ -130,6 +130,29 @@ namespace Tests.ComparisonViewer
             // The copy and the view's selection and refresh steps form one user action.
             Assert.Equal(1, undoManager.Commands.UndoStackSize);
             Assert.Equal("Copy to Right", undoManager.Commands.CurrentUndoDescription);
+        }
+
+        [Fact]
+        public void AReloadThatCannotLoadAFileEndsTheDataUpdate()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "ComparisonViewer_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (var name in new[] { "Left.arxml", "Right.arxml" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutosarCompareData", name), Path.Combine(dir, name));
+            var viewModel = OpenDocument(out _, dir);
+
+            // The left file is gone when the user reloads: the load error is reported and the
+            // view is no longer held in its data update.
+            File.Delete(Path.Combine(dir, "Left.arxml"));
+            try
+            {
+                viewModel.ReloadDocuments();
+            }
+            catch (FileNotFoundException) when (Type.GetType("Mono.Runtime") != null)
+            {
+                // The load error's message box needs WPF, which Mono does not load.
+            }
+            Assert.False(viewModel.IsInDataUpdate);
         }
     }
 }

@@ -604,8 +604,14 @@ namespace torneTec.AutosarCompare.Components.ComparisonViewer.ViewModel
                 using (ProgressReporter.Specified(Properties.Resources.ReloadProgressDescription, 4, 0))
                 {
                     BeginDataUpdate();
-                    AutosarRootComparison.Reload();
-                    EndDataUpdate();
+                    try
+                    {
+                        AutosarRootComparison.Reload();
+                    }
+                    finally
+                    {
+                        EndDataUpdate();
+                    }
                     RemoveError(nameof(LeftFileName));
                     RemoveError(nameof(RightFileName));
                     MergeResult = null;
