@@ -7,7 +7,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Model;
 /// Base for the side constraints; it declares no Accept, so each concrete side class must dispatch
 /// itself to the visitor.
 /// </summary>
-public class GenericSideCondition: AbstractCondition, IGenericSideCondition
+public abstract class GenericSideCondition: AbstractCondition, IGenericSideCondition
 {
     public GenericSideCondition(string sideValue)
     {
