@@ -117,9 +117,9 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Alignment.Implement
             {
                 if (comp.RightAutosarObjectRef?.TargetAsReferrable != null)
                 {
-                    if (MergerEnv.Get<IAutosarToComparisonService>().GetComparisonFor(comp.LeftAutosarObjectRef.TargetAsReferrable).IsOrphan)
+                    if (MergerEnv.Get<IAutosarToComparisonService>().GetComparisonFor(comp.LeftAutosarObjectRef.TargetAsReferrable)?.IsOrphan == true)
                     {
-                        return MergerEnv.Get<IAutosarToComparisonService>().GetComparisonFor(comp.RightAutosarObjectRef.TargetAsReferrable).IsOrphan;
+                        return MergerEnv.Get<IAutosarToComparisonService>().GetComparisonFor(comp.RightAutosarObjectRef.TargetAsReferrable)?.IsOrphan == true;
                     }
                 }
             }

@@ -110,7 +110,7 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Services.Implementa
                     if (sourceObjRef != null && targetObjRef != null && sourceObjRef.TargetAsReferrable == null && targetObjRef.TargetAsReferrable != null)
                     {
                         var dependent = MergerEnv.Get<IAutosarToComparisonService>().GetComparisonFor(targetObjRef.TargetAsReferrable);
-                        if (dependent.IsInShadowAlignment(out _) && (responsibleForSide == Side.Left ? dependent.LeftAutosarObject : dependent.RightAutosarObject) != null)
+                        if (dependent != null && dependent.IsInShadowAlignment(out _) && (responsibleForSide == Side.Left ? dependent.LeftAutosarObject : dependent.RightAutosarObject) != null)
                         {
                             // Invert passes the side whose target is taken over, the side opposite
                             // the one being repaired.
