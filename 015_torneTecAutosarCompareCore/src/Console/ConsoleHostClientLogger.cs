@@ -15,7 +15,7 @@ namespace torneTec.AutosarCompare.Core.Console;
 public class ConsoleHostClientLogger : IConsoleHostClientLogger
 {
     /// <summary>
-    /// A plain Dictionary, which gives no synchronisation for concurrent tasks.
+    /// A plain Dictionary; every access to it is made while holding a lock on it.
     /// </summary>
     private readonly Dictionary<int, TextWriter> taskSpecificLoggers = new();
 
@@ -35,7 +35,7 @@ public class ConsoleHostClientLogger : IConsoleHostClientLogger
         if (!Task.CurrentId.HasValue) return;
 
         // Override any previously registered output stream here
-        taskSpecificLoggers[Task.CurrentId.Value] = connectionOut;
+        lock (taskSpecificLoggers) taskSpecificLoggers[Task.CurrentId.Value] = connectionOut;
     }
 
     /// <summary>
@@ -45,7 +45,7 @@ public class ConsoleHostClientLogger : IConsoleHostClientLogger
     {
         if (!Task.CurrentId.HasValue) return;
 
-        taskSpecificLoggers.Remove(Task.CurrentId.Value);
+        lock (taskSpecificLoggers) taskSpecificLoggers.Remove(Task.CurrentId.Value);
     }
 
     /// <summary>
@@ -65,9 +65,13 @@ public class ConsoleHostClientLogger : IConsoleHostClientLogger
     {
         // The message is dropped, and false is returned, when no Task is running or when nothing
         // is registered for it.
-        if (!Task.CurrentId.HasValue || !this.taskSpecificLoggers.TryGetValue(Task.CurrentId.Value, out TextWriter connectionOut))
+        TextWriter connectionOut;
+        lock (this.taskSpecificLoggers)
         {
-            return false;
+            if (!Task.CurrentId.HasValue || !this.taskSpecificLoggers.TryGetValue(Task.CurrentId.Value, out connectionOut))
+            {
+                return false;
+            }
         }
 
         connectionOut.WriteLine(Format(severity, message));
@@ -109,12 +113,15 @@ public class ConsoleHostClientLogger : IConsoleHostClientLogger
             this.owner = owner;
             // The writer is removed only if one was registered; otherwise Dispose has nothing to
             // restore.
-            if (Task.CurrentId.HasValue &&
-                this.owner.taskSpecificLoggers.TryGetValue(Task.CurrentId.Value, out var logger))
+            lock (this.owner.taskSpecificLoggers)
             {
-                this.taskId = Task.CurrentId;
-                this.logger = logger;
-                this.owner.taskSpecificLoggers.Remove(this.taskId.Value);
+                if (Task.CurrentId.HasValue &&
+                    this.owner.taskSpecificLoggers.TryGetValue(Task.CurrentId.Value, out var logger))
+                {
+                    this.taskId = Task.CurrentId;
+                    this.logger = logger;
+                    this.owner.taskSpecificLoggers.Remove(this.taskId.Value);
+                }
             }
         }
 
@@ -123,7 +130,7 @@ public class ConsoleHostClientLogger : IConsoleHostClientLogger
             if (this.taskId.HasValue)
             {
                 // Puts the saved writer back, overwriting anything registered in the meantime.
-                owner.taskSpecificLoggers[this.taskId.Value] = this.logger!;
+                lock (owner.taskSpecificLoggers) owner.taskSpecificLoggers[this.taskId.Value] = this.logger!;
             }
         }
     }
