@@ -14,8 +14,8 @@ namespace torneTec.SetupGen.DeploymentToolSet.Ext.InstallationManagerConnection
         /// <param name="errorCode">Error code generated.</param>
         public bool ConfigureMatlabIntegration(MatlabIntegrationWithProduct matlabIntegration, out ErrorCode errorCode)
         {
-            // Set first so every exit path leaves a defined error code; only the later failure
-            // branches overwrite it.
+            // Set first so every exit path leaves a defined error code; the failure branches
+            // overwrite it.
             errorCode = ErrorCode.noError;            
             // The product installation is resolved before MATLAB, so a missing installation is
             // logged without any MATLAB lookup.
@@ -23,6 +23,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Ext.InstallationManagerConnection
             if (instll == null)
             {
                 Logger.LogError(string.Format(Resources.InstallationNotFound, matlabIntegration.Installation));
+                errorCode = ErrorCode.failedToWriteToIMPropFile;
                 return true;
             }
             // MATLAB is identified by name, release and version together, and all three appear in
