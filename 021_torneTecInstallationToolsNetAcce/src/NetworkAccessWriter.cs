@@ -68,7 +68,9 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
             if (firewallWriter.RemoveOutdatedFirewallEntries(existingEntries.FindAll(entry => !naiEntries.Any(e => e.Equals(entry))), installationSetName, version,
                 instance))
             {
-                // If any removal fails, no new rules are written.
+                // If any removal fails, no new rules are written and the previous summary is put
+                // back so that a later run still finds the outdated rules.
+                summaryWriter.WriteToSummary(summaryFolder, existingEntries, installationSetName, version, instance, out _);
                 result = false;
                 return result;
             }

@@ -76,5 +76,16 @@ namespace Tests.Part021
             Assert.Equal(new[] { "MySet 1.0 2 - New.exe", "MySet 1.0 2 - New.exe" }, rules.Select(rule => rule.Name));
             Assert.True(File.Exists(Path.Combine(summary, "MySet_1.0_2.csv")));
         }
+
+        [Fact]
+        public void FailedRemovalOfOutdatedRulesKeepsThemInTheSummary()
+        {
+            string summary = Path.Combine(folder, "summary");
+            Assert.True(writer.Write(summary, new[] { Server("/opt/set/bin/Old.exe", Direction.Inbound) }, true, "MySet", "1.0", "0"));
+            File.WriteAllText(Path.Combine(folder, "rules.xml"), "unreadable");
+
+            Assert.False(writer.Write(summary, new[] { Server("/opt/set/bin/New.exe", Direction.Inbound) }, true, "MySet", "1.0", "0"));
+            Assert.Contains(File.ReadAllLines(Path.Combine(summary, "MySet_1.0.csv")), line => line.Contains("Old.exe"));
+        }
     }
 }
