@@ -119,9 +119,8 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
       var errorCode = ErrorCode.Success;
       foreach (var patchToCopy in GlobalConfiguration.ListOfPatches.Where(p => p.IsInstalled))
       {
-        // Relative strings also count as well formed, so this branch can catch paths as well as
-        // URLs.
-        if (Uri.IsWellFormedUriString(patchToCopy.Path, UriKind.RelativeOrAbsolute))
+        // Only absolute, non-file URIs are downloaded; local paths go to the copy branch below.
+        if (Uri.IsWellFormedUriString(patchToCopy.Path, UriKind.Absolute) && !new Uri(patchToCopy.Path).IsFile)
         {
           var downloadResult = WebRequestHandler.DownloadFile(patchToCopy.Path, Path.Combine(targetDirectory, patchToCopy.Name), out _);
           if (downloadResult == ErrorCode.Success)
@@ -303,8 +302,9 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
 
       if (!preview)
       {
-        // new Uri throws on a relative path, so the target is expected to be absolute. Missing UNC
-        // shares are not created here.
+        // A relative target is resolved to a full path first, as new Uri and the validator need
+        // one. Missing UNC shares are not created here.
+        targetDirectory = Path.GetFullPath(targetDirectory);
         if (!new Uri(targetDirectory).IsUnc && !Directory.Exists(targetDirectory))
         {
           try

@@ -101,6 +101,14 @@ namespace torneTec.Tests.DeploymentToolSet
             return config;
         }
 
+        /// <summary>The configuration with the test patch, which lies in a local folder.</summary>
+        private static string WithLocalPatch(string config)
+        {
+            File.WriteAllText(config, File.ReadAllText(config).Replace("ListOfPatches: []\n",
+                "ListOfPatches:\n- Name: DS_Demo_Patch_1.exe\n  Version: 1.0.1.0\n  Path: " + Path.Combine(Root, "patches") + "\n  IsInstalled: true\n"));
+            return config;
+        }
+
         [Fact]
         public void CreateWritesTheGlobalConfigurationOfTheInstallationSource()
         {
@@ -188,6 +196,17 @@ namespace torneTec.Tests.DeploymentToolSet
 
             Assert.Equal(ErrorCode.Success, result);
             Assert.True(File.Exists(Path.Combine(destination, "RLS_DVD1", "DVD1", "DVDInfo.xml")));
+        }
+
+        [Fact]
+        public void CopyWritesThePatchInstallersOfALocalFolderToTheFolder()
+        {
+            var destination = Path.Combine(Root, "copy_" + Guid.NewGuid().ToString("N"));
+
+            var result = CreateDts().CopyInstallers(WithLocalPatch(Configuration()), destination, Logs, false);
+
+            Assert.Equal(ErrorCode.Success, result);
+            Assert.True(File.Exists(Path.Combine(destination, "DS_Demo_Patch_1.exe")));
         }
 
         [Fact]
