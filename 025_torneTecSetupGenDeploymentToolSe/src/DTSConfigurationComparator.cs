@@ -326,7 +326,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
                 CompareWithCurrentConfiguration(expectedConfiguration, fixedConfigFilePath, createMultipleReport, out compareResultIsOk);
                 ExportConfigurationXml(DateTime.Now.ToString("yyyy-MM-dd_HH-mm", System.Globalization.CultureInfo.InvariantCulture), exportPath, true);
 
-                if (compareResultIsOk == false)
+                if (compareResultIsOk == true)
                     errorCodes.Add(ErrorCode.FixDeviationError);
 
                 // The report opened afterwards is the after-fix one. Its HTML form exists only if
@@ -399,12 +399,12 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
                 }
             }
 
-            // An installed product is excluded only when every expected product differs from it in
-            // both name and main product code; a match on either one keeps it out of this list.
+            // An installed product is excluded when no expected product matches it in both name
+            // and main product code.
             // The code is compared case-insensitively here but case-sensitively in the lookup
             // above.
             var excluded = currentProducts.FindAll(p =>
-                expectedProducts.All(product => product.Name != p.Name && !string.Equals(product.MainProductCode, p.MainProductCode, StringComparison.OrdinalIgnoreCase)));
+                expectedProducts.All(product => !(product.Name == p.Name && string.Equals(product.MainProductCode, p.MainProductCode, StringComparison.OrdinalIgnoreCase))));
 
             // Display excluded products as not expected
             if (excluded.Any() && expectedProducts.Count != 0)
@@ -573,7 +573,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
                     // Patches match on version and on the main product code with its last
                     // character dropped, compared case-insensitively. For example, codes "ABC1"
                     // and "abc2" both reduce to "ABC"/"abc" and count as the same patch.
-                    bool isInstalled = currentPatches.Any(p => p.Version == patch.Version && string.Equals(p.MainProductCode.Substring(0, p.MainProductCode.Length - 1), patch.MainProductCode?.Substring(0, patch.MainProductCode.Length - 1), StringComparison.OrdinalIgnoreCase));
+                    bool isInstalled = !string.IsNullOrWhiteSpace(patch.MainProductCode) && currentPatches.Any(p => p.Version == patch.Version && string.Equals(p.MainProductCode.Substring(0, p.MainProductCode.Length - 1), patch.MainProductCode?.Substring(0, patch.MainProductCode.Length - 1), StringComparison.OrdinalIgnoreCase));
                     patchValidationResults.Add(new ValidationResult
                     {
                         Software = patch.Name + " (" + patch.Version + ")",
@@ -589,8 +589,8 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
 
             // Find all installed patches that do not belong to the expected patch list.
             var extraPatches = currentPatches.FindAll(p => p.IsInstalled
-                && (expectedPatches.Any(patch => patch.Version == p.Version && string.Equals(patch.MainProductCode?.Substring(0, patch.MainProductCode.Length - 1), p.MainProductCode.Substring(0, p.MainProductCode.Length - 1), StringComparison.OrdinalIgnoreCase) && !patch.IsInstalled)
-                || expectedPatches.All(patch => patch.Version != p.Version && !string.Equals(patch.MainProductCode?.Substring(0, patch.MainProductCode.Length - 1), p.MainProductCode?.Substring(0, p.MainProductCode.Length - 1), StringComparison.OrdinalIgnoreCase))));
+                && (expectedPatches.Any(patch => patch.Version == p.Version && !string.IsNullOrWhiteSpace(patch.MainProductCode) && string.Equals(patch.MainProductCode?.Substring(0, patch.MainProductCode.Length - 1), p.MainProductCode.Substring(0, p.MainProductCode.Length - 1), StringComparison.OrdinalIgnoreCase) && !patch.IsInstalled)
+                || expectedPatches.All(patch => !(patch.Version == p.Version && !string.IsNullOrWhiteSpace(patch.MainProductCode) && string.Equals(patch.MainProductCode?.Substring(0, patch.MainProductCode.Length - 1), p.MainProductCode?.Substring(0, p.MainProductCode.Length - 1), StringComparison.OrdinalIgnoreCase)))));
 
             // Remove sub packs of installed service packs from excluded list
             for (int pIndex = extraPatches.Count - 1; pIndex > -1; pIndex--)

@@ -221,6 +221,18 @@ namespace torneTec.Tests.DeploymentToolSet
         }
 
         [Fact]
+        public void ValidateWithFixReportsAFixThatLeavesTheDeviations()
+        {
+            // The test DVD's setup records its call and installs nothing, so the deviation stays.
+            SetInstalled(false);
+
+            var result = CreateDts().CreateComparisonReport(Configuration(), Path.Combine(Root, "fixreport.yaml"), Logs, true, null, false);
+
+            Assert.Equal(ErrorCode.FixDeviationError, result);
+            Assert.Contains("Setup.exe --install", RecordedCalls());
+        }
+
+        [Fact]
         public void ValidateReportsTheDeviationsOfTheSystemFromTheConfiguration()
         {
             var report = Path.Combine(Root, "report.yaml");
