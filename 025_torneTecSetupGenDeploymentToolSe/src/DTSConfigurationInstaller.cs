@@ -1391,9 +1391,9 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
             var errorCode = ErrorCode.TOOL_SUCCESS;
             var downloadDestination = Path.Combine(downloadToFolder, patch.Name);
             var fileWithVersion = new FileInfo(downloadDestination);
-            // This throws for a DownloadUrl that is not a valid absolute URI, before any of the
-            // checks below run.
-            var destinationUri = new Uri(patch.DownloadUrl);
+            // Stays null for a DownloadUrl that is not a valid absolute URI; the URI-based checks
+            // below are then skipped.
+            Uri.TryCreate(patch.DownloadUrl, UriKind.Absolute, out var destinationUri);
 
             // Patches marked SmsRequired are never downloaded here; they must already be present
             // locally.
@@ -1406,12 +1406,12 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
             {
                 patch.Path = Path.GetDirectoryName(patch.DownloadUrl);
             }
-            else if (File.Exists(destinationUri.LocalPath) ||
-                     File.Exists(destinationUri.LocalPath + ".exe"))
+            else if (destinationUri != null && (File.Exists(destinationUri.LocalPath) ||
+                     File.Exists(destinationUri.LocalPath + ".exe")))
             {
                 patch.Path = Path.GetDirectoryName(destinationUri.LocalPath);
             }
-            else if (File.Exists(Path.Combine(destinationUri.LocalPath, patch.Name)))
+            else if (destinationUri != null && File.Exists(Path.Combine(destinationUri.LocalPath, patch.Name)))
             {
                 patch.Path = destinationUri.LocalPath;
             }
@@ -1440,6 +1440,16 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
                     }
 
                     Logger.LogError(string.Format(Properties.Resources.PatchVersionMismatchError, fileWithVersion.FullName, patch.Version));
+                }
+
+                try
+                {
+                    File.Delete(fileWithVersion.FullName);
+                }
+                catch (Exception ex)
+                {
+                    Logger.LogWarning(string.Format(Properties.Resources.ErrorRemovingInstaller, patch.Name,
+                        downloadToFolder, ex.Message));
                 }
 
                 Logger.LogInfo(string.IsNullOrWhiteSpace(patch.InformationUrl) ? string.Format(Properties.Resources.VisitForPatchInfo, "https://patches.example/go/patches", patch.Name) : string.Format(Properties.Resources.VisitForPatchInfo, patch.InformationUrl, patch.Name));
