@@ -443,7 +443,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
             collectedPatches.Sort((firstPatch, secondPatch) =>
             {
                 // If the product is different compare the products
-                int productComparison = firstPatch.Product.CompareTo(secondPatch.Product);
+                int productComparison = string.Compare(firstPatch.Product, secondPatch.Product);
 
                 // Else if version is not available ignore
                 if (productComparison == 0)
