@@ -222,9 +222,9 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
                 if (patch.IsInstalled && !patch.SmsRequired && patch.Path != null )
                 {
                     // Any string that forms a well-formed relative or absolute URI is treated as a
-                    // download. This includes many plain folder paths, which then go through the
-                    // downloader first.
-                    if (Uri.IsWellFormedUriString(patch.Path, UriKind.RelativeOrAbsolute))
+                    // download, unless the patch file is already present at that path as a local
+                    // folder.
+                    if (!File.Exists(Path.Combine(patch.Path, patch.Name)) && Uri.IsWellFormedUriString(patch.Path, UriKind.RelativeOrAbsolute))
                     {
                         // The file is always saved in the user's Downloads folder under the patch
                         // name, overwriting whatever the downloader overwrites there.

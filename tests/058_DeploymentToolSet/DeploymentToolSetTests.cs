@@ -135,6 +135,17 @@ namespace torneTec.Tests.DeploymentToolSet
         }
 
         [Fact]
+        public void InstallAcceptsAPatchThatLiesInALocalFolder()
+        {
+            SetInstalled(false);
+
+            var result = CreateDts().InstallConfiguration(WithLocalPatch(Configuration()), null, Logs, true, false, false, false, null, false, Clean.None, false, false, false);
+
+            Assert.Equal(ErrorCode.Success, result);
+            Assert.Contains("Setup.exe --install --load", RecordedCalls());
+        }
+
+        [Fact]
         public void InstallStopsWhenAEulaIsNotAccepted()
         {
             SetInstalled(false);
