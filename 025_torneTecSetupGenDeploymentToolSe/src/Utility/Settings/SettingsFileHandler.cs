@@ -174,9 +174,14 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility.Settings
                 SaveSettings(settings);
             }
 
-            // The stored type has no dot, so ".yaml" matches "yaml"; First throws when no entry
-            // matches, and settings is assumed non-null here.
-            EditorSettings editorPathSetting = settings!.DefaultEditors!.Where(e => e.FileType == fileType.Replace(".", string.Empty)).Select(e => e).First();
+            // The stored type has no dot, so ".yaml" matches "yaml"; without settings or a matching
+            // entry no editor is used.
+            EditorSettings? editorPathSetting = settings?.DefaultEditors?.Where(e => e.FileType == fileType.Replace(".", string.Empty)).Select(e => e).FirstOrDefault();
+            if (editorPathSetting is null)
+            {
+                defaultEditor = null;
+                return false;
+            }
             defaultEditor = editorPathSetting.Editor;
             // True only when an editor is set and automatic opening has not been switched off.
             return !string.IsNullOrWhiteSpace(defaultEditor) && editorPathSetting.OpenFileAutomatically;
