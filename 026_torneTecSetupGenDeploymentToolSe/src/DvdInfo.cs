@@ -159,9 +159,8 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Data
         /// <returns>A hash code for the current <see cref="T:System.Object" />.</returns>
         public override int GetHashCode()
         {
-            // Equals compares by Id, but this hash is per instance, so two equal objects usually
-            // hash differently and hashed sets or dictionary keys will not match them.
-            return base.GetHashCode();
+            // Equals compares by Id, so the hash is derived from Id as well.
+            return this.Id == null ? 0 : StringComparer.Ordinal.GetHashCode(this.Id);
         }
 
         /// <summary>
