@@ -86,9 +86,6 @@ namespace torneTec.Common.Help
                     _ = MessageBox.Show($"Attach to HelpAbsLayerSender.exe process (ID: {Process.GetCurrentProcess().Id}) now!", "HelpAbsLayerSender");
                 }
 
-                server = DefaultValueServer;
-                accessIdentifier = DefaultValueAccessIdentifier;
-
                 string exceptionMessageMask;
                 if (string.IsNullOrWhiteSpace(productName))
                 {
