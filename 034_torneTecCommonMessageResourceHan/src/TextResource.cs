@@ -25,8 +25,8 @@ namespace torneTec.Common.MessageResourceHandler
         private CultureInfo language = CultureInfo.CurrentCulture;
 
         /// <summary>
-        /// Message texts by ID, filled lazily by GetMessageText. Excluded from serialization; only
-        /// the constructors create it.
+        /// Message texts by ID, filled lazily by GetMessageText. Excluded from serialization; the
+        /// constructors create it, and GetMessageText recreates it after deserialization.
         /// </summary>
         [NonSerialized]
         Dictionary<int, string> cachedMessages = null;
@@ -195,6 +195,11 @@ namespace torneTec.Common.MessageResourceHandler
             // A null path yields null, which the container turns into the message-not-found text.
             if (this.path != null)
             {
+                if (this.cachedMessages == null)
+                {
+                    this.cachedMessages = new Dictionary<int, string>();
+                }
+
                 // Only found texts are cached, so an unknown ID rescans the file on every call.
                 if (!this.cachedMessages.TryGetValue(msgCode, out message))
                 {
