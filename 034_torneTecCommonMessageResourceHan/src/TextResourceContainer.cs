@@ -23,7 +23,8 @@ namespace torneTec.Common.MessageResourceHandler
             new Dictionary<string, Dictionary<ModuleNumber, TextResource>>();
 
         /// <summary>
-        /// Held by AddResources, GetMessageText, Count and Clear around access to resources.
+        /// Held by AddResources, GetMessageText, GetHelpFile, GetResource, Count and Clear around
+        /// access to resources.
         /// </summary>
         readonly object lockObject = new object();
 
@@ -76,7 +77,11 @@ namespace torneTec.Common.MessageResourceHandler
         {
             // No fallback to another language; an unknown module or language gives an empty
             // string.
-            TextResource res = GetTextResource(mainModNum, subModNum, language);
+            TextResource res;
+            lock (this.lockObject)
+            {
+                res = GetTextResource(mainModNum, subModNum, language);
+            }
 
             if (res != null)
             {
@@ -141,7 +146,10 @@ namespace torneTec.Common.MessageResourceHandler
         ///</returns>
         public ITextResource GetResource(int mainModNum, int subModNum, CultureInfo lang)
         {
-            return GetTextResource(mainModNum, subModNum, lang);
+            lock (this.lockObject)
+            {
+                return GetTextResource(mainModNum, subModNum, lang);
+            }
         }
 
         /// <summary>
