@@ -55,9 +55,9 @@ namespace torneTec.ArchiveLogSchema
                 // The stream sits at its end after writing; it must be rewound or ReadToEnd
                 // returns an empty string.
                 memoryStream.Seek(0, SeekOrigin.Begin);
-                // The reader detects the encoding from a byte order mark and falls back to UTF-8,
-                // so the string is decoded as UTF-8 unless a mark names another encoding.
-                streamReader = new StreamReader(memoryStream);
+                // The reader detects the encoding from a byte order mark and falls back to the
+                // given encoding, so the string is decoded with it unless a mark names another.
+                streamReader = new StreamReader(memoryStream, encoding);
                 return streamReader.ReadToEnd();
             }
             finally
