@@ -633,7 +633,21 @@ namespace torneTec.InstallationSetArchive
             // after.
             if (isGlobalMutexOwned)
             {
-                extractionState = extractFunction.Invoke();
+                try
+                {
+                    extractionState = extractFunction.Invoke();
+                }
+                catch
+                {
+                    if (!mutex.SafeWaitHandle.IsClosed)
+                    {
+                        mutex.ReleaseMutex();
+                    }
+
+                    mutex.Dispose();
+                    throw;
+                }
+
                 if (!mutex.SafeWaitHandle.IsClosed)
                 {
                     mutex.ReleaseMutex();
