@@ -66,7 +66,7 @@ namespace torneTec.InstallationSetArchive
         {
             get
             {
-                // Always 0, although AnyArchive below reports true.
+                // Always 0, matching AnyArchive below.
                 return 0;
             }
         }
@@ -129,11 +129,11 @@ namespace torneTec.InstallationSetArchive
         /// <summary>
         /// Method stub for <see cref="IInstallationSetArchives.AnyArchive"/>.
         /// </summary>
-        /// <returns>true</returns>
+        /// <returns>false</returns>
         bool IInstallationSetArchives.AnyArchive(IArchiveFilter filter)
         {
-            // Always true, even though AllArchives returns no archives.
-            return true;
+            // Always false, as AllArchives returns no archives.
+            return false;
         }
 
         /// <summary>
