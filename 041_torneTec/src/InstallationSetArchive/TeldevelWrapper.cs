@@ -358,6 +358,7 @@ namespace torneTec.InstallationSetArchive
           catch (Exception ex)
           {
             Logger.Instance.LogException(false, "Could not 'UnregisterFunction'.", ex);
+            flag = false;
           }
           if (flag)
             this.progressProvider = (TeldevelWrapper.ArchiveExtractProgressCallbackDelegate) null;
@@ -374,10 +375,10 @@ namespace torneTec.InstallationSetArchive
       {
         if (this.progressProvider != null)
         {
-          ((ITeldevelWrapper) this).UnregisterFunction();
-          // Cleared here even when unregistration failed, so after cleanup the delegate can be
-          // collected.
-          this.progressProvider = (TeldevelWrapper.ArchiveExtractProgressCallbackDelegate) null;
+          // Cleared here only when unregistration succeeded, so the native pointer stays valid
+          // otherwise.
+          if (((ITeldevelWrapper) this).UnregisterFunction())
+            this.progressProvider = (TeldevelWrapper.ArchiveExtractProgressCallbackDelegate) null;
         }
         GC.Collect(GC.MaxGeneration, GCCollectionMode.Forced);
       }
