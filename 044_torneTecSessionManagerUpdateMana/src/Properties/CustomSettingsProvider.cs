@@ -196,7 +196,7 @@ namespace torneTec.SessionManager.UpdateManager.Properties
                         else
                         {
                             // Serialize the value as string
-                            xmlWriter.WriteValue(setting.PropertyValue);
+                            xmlWriter.WriteString(setting.SerializedValue as string);
                         }
                         xmlWriter.WriteEndElement();
                     }
