@@ -886,8 +886,8 @@ public class DTSConfigurationCreator : DTSController, IDtsConfigurationCreator
         GlobalConfiguration.ListOfPatches.Sort(
             (firstPatch, secondPatch) =>
             {
-                // This throws if a Product is null, because string.CompareTo is called on it.
-                int productCompare = firstPatch.Product.CompareTo(secondPatch.Product);
+                // A null Product sorts before any other product name.
+                int productCompare = string.Compare(firstPatch.Product, secondPatch.Product);
                 if (productCompare != 0)
                 {
                     return productCompare;
