@@ -219,11 +219,21 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
             if (errorCodes.All(e => e == ErrorCode.Success))
             {
                 Logger.LogInfo(string.Format(Properties.Resources.LoadingConfigFile, installationsConfigXml));
-                errorCodes.Add(LoadInstallationsConfiguration(installationsConfigPath, installationsConfigXml));
+                try
+                {
+                    errorCodes.Add(LoadInstallationsConfiguration(installationsConfigPath, installationsConfigXml));
+                }
+                catch (FileNotFoundException)
+                {
+                    errorCodes.Add(ErrorCode.ErrorGettingUpdateInformation);
+                }
             }
 
             // Export the generated InstallationsConfiguration.xml or AvailablePatches.xml
-            ExportInstallationsConfigXml(exportFile, installationsConfigXml);
+            if (File.Exists(installationsConfigXml))
+            {
+                ExportInstallationsConfigXml(exportFile, installationsConfigXml);
+            }
 
             if (errorCodes.Any(e => e != ErrorCode.Success))
             {
