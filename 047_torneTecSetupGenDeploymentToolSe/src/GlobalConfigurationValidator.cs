@@ -247,7 +247,8 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
                 if (productInformation.IsInstalled && !productInformation.SmsRequired && productInformation.Path != null)
                 {
                     //Check for path and for web link
-                    if (Uri.IsWellFormedUriString(productInformation.Path, UriKind.RelativeOrAbsolute))
+                    Uri patchUri;
+                    if (Uri.TryCreate(productInformation.Path, UriKind.Absolute, out patchUri) && !patchUri.IsFile)
                     {
                         // Downloads the file from internet
                         if (_webRequestHandler.DownloadFile(productInformation.Path, 
