@@ -176,7 +176,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
             // that namespace or none.
             var xmlNs = doc?.GetDefaultNamespace()?.NamespaceName;
             var executables = doc.Descendants(XName.Get("Executable", xmlNs)).
-                Where(e => e.Attribute(XName.Get("Kind", xmlNs))?.Value == "GUI");
+                Where(e => e.Attribute(XName.Get("Kind"))?.Value == "GUI");
 
             // Where() never returns null, so a list with no GUI entries comes back as an empty
             // sequence. The result is evaluated lazily, and entries without a Name yield null.
@@ -185,7 +185,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
                 return null;
             }
 
-            return executables.Select(e => e.Attribute(XName.Get("Name", xmlNs))?.Value);
+            return executables.Select(e => e.Attribute(XName.Get("Name"))?.Value);
         }
 
         /// <summary>

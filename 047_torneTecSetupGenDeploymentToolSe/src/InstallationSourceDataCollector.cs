@@ -187,10 +187,10 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
             // not a namespace is declared.
             string xmlNs = xmlElement?.GetDefaultNamespace()?.NamespaceName;
             var guiExecutableElements = xmlElement.Descendants(XName.Get("Executable", xmlNs))
-                .Where(e => e.Attribute(XName.Get("Kind", xmlNs))?.Value == "GUI");
+                .Where(e => e.Attribute(XName.Get("Kind"))?.Value == "GUI");
 
             // An executable marked GUI with no Name attribute gives a null entry in the result.
-            return guiExecutableElements?.Select(e => e.Attribute(XName.Get("Name", xmlNs))?.Value);
+            return guiExecutableElements?.Select(e => e.Attribute(XName.Get("Name"))?.Value);
         }
 
         /// <summary>
