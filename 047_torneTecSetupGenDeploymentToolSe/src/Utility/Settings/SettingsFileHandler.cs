@@ -146,14 +146,14 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility.Settings
                 SaveSettings(settings);
             }
 
-            // First throws if no entry matches the type, and the dereference of settings throws if
-            // the file is empty or missing.
-            var editorSettings = settings.DefaultEditors.Where(e => e.FileType == fileType.Replace(".", string.Empty)).Select(e => e).First();
-            defaultEditor = editorSettings.Editor;
+            // No editor is found if no entry matches the type, or if the settings file is empty or
+            // missing.
+            var editorSettings = settings?.DefaultEditors?.Where(e => e.FileType == fileType.Replace(".", string.Empty)).Select(e => e).FirstOrDefault();
+            defaultEditor = editorSettings?.Editor;
             
             // Returns false, meaning do not open, when no editor is set or automatic opening is
             // turned off for that type.
-            return !string.IsNullOrWhiteSpace(defaultEditor) && editorSettings.OpenFileAutomatically;
+            return editorSettings != null && !string.IsNullOrWhiteSpace(defaultEditor) && editorSettings.OpenFileAutomatically;
         }
 
         /// <summary>
