@@ -105,6 +105,12 @@ namespace SetHelpVariable
                             Environment.Exit((int)ExitCodes.ret_not_installed);
                         }
                     }
+                    else
+                    {
+                        Console.WriteLine("Error: torneTec Help not found!");
+
+                        Environment.Exit((int)ExitCodes.ret_not_installed);
+                    }
             }
             catch (Exception excep)
             {

@@ -79,5 +79,12 @@ namespace Tests.Part052
             Assert.Equal(3, Run("HelpLanguage en", out string output));
             Assert.Contains("torneTec Help not found", output);
         }
+
+        [Fact]
+        public void MissingUninstallKeyGivesNotInstalled()
+        {
+            Assert.Equal(3, Run("HelpLanguage en", out string output));
+            Assert.Contains("torneTec Help not found", output);
+        }
     }
 }
