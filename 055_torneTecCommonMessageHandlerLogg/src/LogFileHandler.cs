@@ -54,11 +54,12 @@ namespace torneTec.Common.MessageHandler.Logging
             List<string> dirs = new List<string>();
             try
             {
-                // If this base folder is missing, GetDirectories throws and the outer catch
-                // returns an empty list, so the temp folder is not checked either.
+                // If this base folder is missing, the product folders are skipped and the
+                // remaining folders are still checked.
                 string basepath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), TorneTecSubfolderName);
 
                 // Get the "Log" folders of torneTec products if exists.
+                if (Directory.Exists(basepath))
                 foreach (string path in Directory.GetDirectories(basepath))
                 {
                     string logpath = Path.Combine(path, LogSubfolderName);
