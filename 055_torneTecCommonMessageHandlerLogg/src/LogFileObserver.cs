@@ -84,6 +84,10 @@ namespace torneTec.Common.MessageHandler.Logging
                         so = null;
                     }
                 }
+                catch (Exception ex)
+                {
+                    this.Trace.ExceptionIgnored(ex);
+                }
                 finally
                 {
                     so?.Dispose();
