@@ -215,11 +215,16 @@ namespace torneTec.Common.MessageHandler.Logging
                 {
                     list.Sort((r1, r2) => r1.Session.UtcStartTime.CompareTo(r2.Session.UtcStartTime));
                     // With count 3 and 5 sessions, skip is 2, so the two oldest are left out;
-                    // those skipped readers are not disposed here.
+                    // those skipped readers are disposed here.
                     int skip = list.Count - maximalSessionCount;
                     if (skip < 0)
                     {
                         skip = 0;
+                    }
+
+                    for (int i = 0; i < skip; i++)
+                    {
+                        list[i].Dispose();
                     }
 
                     for (int i = skip; i < list.Count; i++)
