@@ -40,10 +40,15 @@ namespace torneTec.Common.MessageHandler.Logging
                 // on every call.
                 if (this.timeStamp.Ticks == 0)
                 {
-                    // Without a UTC stamp or a session, the uncached default value is returned.
+                    // Without a UTC kind the stamp value itself is returned uncached; without a session,
+                    // the uncached default value is returned.
                     if (this.UtcTimeStamp.Kind == DateTimeKind.Utc && this.session != null)
                     {
                         this.timeStamp = this.session.ToSessionTime(this.UtcTimeStamp);
+                    }
+                    else if (this.UtcTimeStamp.Kind != DateTimeKind.Utc)
+                    {
+                        return this.UtcTimeStamp;
                     }
                 }
 
