@@ -140,6 +140,7 @@ namespace torneTec.Common.MessageHandler.Logging
                                     // time is ignored for it.
                                     goto case (byte)'C';
                                 case (byte)'C': // active file, session closed
+                                    session.IsOpen = activationFlag == (byte)'O';
                                     session.ActiveFilePath = fullPath;
                                     var closeTime = reader.ReadInt64();
                                     if (!session.IsOpen && closeTime != 0)
@@ -600,6 +601,7 @@ namespace torneTec.Common.MessageHandler.Logging
                         if (!headerSkipped)
                         {
                             // no header => retry
+                            continueReading = true;
                             file.Seek(0, SeekOrigin.Begin);
                             return;
                         }
