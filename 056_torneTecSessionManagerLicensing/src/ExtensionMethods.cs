@@ -1730,7 +1730,7 @@ namespace torneTec.SessionManager.Licensing
                         foreach (string columnName in ReportAccess.CsvTicketColumns.Keys)
                         {
                             ticket.TryGetValue(columnName, out string value2);
-                            builder.Append(string.IsNullOrEmpty(value2) ? string.Empty : value2);
+                            builder.Append(string.IsNullOrEmpty(value2) ? string.Empty : ToCsvCell(value2, separator));
                             // Every row, including the header, ends with a trailing separator.
                             builder.Append(separator);
                         }
@@ -1870,9 +1870,9 @@ namespace torneTec.SessionManager.Licensing
                     return false;
                 }
 
-                // The separator is used as a regular-expression pattern and is not escaped. Quoted
-                // fields are not treated specially.
-                string[] headerColumns = Regex.Split(csvLines[0], separator);
+                // The separator is matched as plain text. A quoted field may contain the separator
+                // and doubled quotes.
+                string[] headerColumns = SplitCsvLine(csvLines[0], separator);
                 for (int i = 0; i < headerColumns.Length; i++)
                 {
                     if (string.Equals(headerColumns[i], identificationColumnName, StringComparison.InvariantCultureIgnoreCase))
@@ -1895,7 +1895,7 @@ namespace torneTec.SessionManager.Licensing
                     // import. Empty identifier cells are still added.
                     try
                     {
-                        string[] columns = Regex.Split(csvLines[i], separator);
+                        string[] columns = SplitCsvLine(csvLines[i], separator);
                         identifiers.Add(columns[identificationColumnIndex]);
                     }
                     catch (Exception ex)
@@ -1911,6 +1911,59 @@ namespace torneTec.SessionManager.Licensing
             }
 
             return true;
+        }
+        private static string ToCsvCell(string cell, string separator)
+        {
+            if ((separator.Length > 0 && cell.Contains(separator)) || cell.Contains("\""))
+            {
+                return "\"" + cell.Replace("\"", "\"\"") + "\"";
+            }
+            return cell;
+        }
+        private static string[] SplitCsvLine(string line, string separator)
+        {
+            List<string> cells = new List<string>();
+            StringBuilder cell = new StringBuilder();
+            bool quoted = false;
+            int i = 0;
+            while (i < line.Length)
+            {
+                if (quoted)
+                {
+                    if (line[i] == '"')
+                    {
+                        if (i + 1 < line.Length && line[i + 1] == '"')
+                        {
+                            cell.Append('"');
+                            i += 2;
+                            continue;
+                        }
+                        quoted = false;
+                        i++;
+                        continue;
+                    }
+                    cell.Append(line[i]);
+                    i++;
+                }
+                else if (line[i] == '"' && cell.Length == 0)
+                {
+                    quoted = true;
+                    i++;
+                }
+                else if (separator.Length > 0 && string.CompareOrdinal(line, i, separator, 0, separator.Length) == 0)
+                {
+                    cells.Add(cell.ToString());
+                    cell.Clear();
+                    i += separator.Length;
+                }
+                else
+                {
+                    cell.Append(line[i]);
+                    i++;
+                }
+            }
+            cells.Add(cell.ToString());
+            return cells.ToArray();
         }
         #endregion FileInfo
     }
