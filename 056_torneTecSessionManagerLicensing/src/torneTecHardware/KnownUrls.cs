@@ -175,7 +175,10 @@ namespace torneTec.SessionManager.Licensing.torneTecHardware
                         }
                         else
                         {
-                            SaveSettings();
+                            if (saveUserSettings)
+                            {
+                                SaveSettings();
+                            }
                             break;
                         }
                     }
