@@ -193,7 +193,7 @@ namespace torneTec.PlatformManagement.Service.Grpc
                     if (registeredActivity.State == ActivityState.Running)
                     {
                         // inform subscribers
-                        OnActivityStateChanged(activity, ActivityState.Canceled);
+                        OnActivityStateChanged(registeredActivity, ActivityState.Canceled);
                     }
                 }
                 _subscriptionService.LogInfo(String.Format("The activity {0}{1} has been canceled for client '{2}'.", callingActivity, AffectedItemsAsString(registeredActivity), callingClient));
