@@ -236,12 +236,12 @@ namespace torneTec.PlatformManagement.Service.Grpc.RecentHardware
                         var active = element.Element(RecentHardwareConstants.Active);
 
                         // An invalid platform is kept but marked inactive rather than removed.
-                        active.Value = "0";
+                        if (active != null) { active.Value = "0"; }
                         continue;
                     }
 
                     var currentElement = xObject.Parent;
-                    var localParent = currentElement.Name.LocalName;
+                    var localParent = currentElement != null ? currentElement.Name.LocalName : null;
                     // Climbs from the faulty node to its nearest enclosing platform element.
                     while ((currentElement != null) && (currentElement.Name.LocalName !=
                         RecentHardwareConstants.Platform)) { currentElement = currentElement.Parent; }
@@ -284,7 +284,7 @@ namespace torneTec.PlatformManagement.Service.Grpc.RecentHardware
         {
             // With no files given, the defaults are the INI file and RecentHardware.xml under the
             // common application data folder.
-            if (rhFiles == null)
+            if (rhFiles == null || rhFiles.Count == 0)
             {
                 var path = System.IO.Path.Combine(
                     Environment.GetFolderPath(

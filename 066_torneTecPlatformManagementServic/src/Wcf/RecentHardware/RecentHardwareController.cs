@@ -347,7 +347,7 @@ namespace torneTec.PlatformManagement.Service.Wcf.RecentHardware
                     else
                     {
                         System.Xml.Linq.XElement currentParentPlatform = xobject.Parent;
-                        string localName = currentParentPlatform.Name.LocalName;
+                        string localName = currentParentPlatform != null ? currentParentPlatform.Name.LocalName : null;
                         // Walks up from a nested invalid node to the platform that owns it and
                         // removes that whole platform, never the document root. Nodes with no
                         // platform above them are left alone.
@@ -399,7 +399,7 @@ namespace torneTec.PlatformManagement.Service.Wcf.RecentHardware
         {
             // With no files given, two default files in the common application data folder are
             // used, read in this order: the ini file, then the xml file.
-            if (this.rhFiles == null)
+            if (this.rhFiles == null || this.rhFiles.Count == 0)
             {
                 string path = System.IO.Path.Combine(
                                 Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
