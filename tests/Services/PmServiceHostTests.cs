@@ -61,5 +61,44 @@ namespace Services.Tests
                 ServiceProcesses.Stop(broker);
             }
         }
+
+        [Fact]
+        public async System.Threading.Tasks.Task AddingAPlatformWithAnotherBoardKeepsItsEarlierBoard()
+        {
+            var broker = ServiceProcesses.StartBroker(Directory.CreateTempSubdirectory("pmservice").FullName);
+            var owner = new ActivityManagerAccess(new ClientInfo { Name = "Owner" });
+            try
+            {
+                // The broker starts the service host on the first request.
+                Assert.True(owner.Subscribe(), owner.GetLastError()?.ToString());
+                Assert.True(BrokerServiceAccess.TryGetService("RecentHardwareManager", out string address, out int port, out Exception error), error?.Message);
+                var channel = new Channel($"{address}:{port}", ChannelCredentials.Insecure);
+                var recentHardware = new PmRecentHardwareManager.PmRecentHardwareManagerClient(channel);
+                var subscription = recentHardware.Subscribe(new ClientInfo { Name = "Test", Address = $"127.0.0.1:{ServiceAccessBase.GetFreeTcpPort()}", ProcessID = Environment.ProcessId, RegisterforEventsOnly = true });
+                Assert.True(subscription.Response.ReturnValue == 0, subscription.Response.MessageText);
+                string rig = "Rig" + Guid.NewGuid().ToString("N");
+                foreach (string board in new[] { rig + "A", rig + "B" })
+                {
+                    // The board and the rig that lists it, as a client registers a newly added board.
+                    var withBoard = new PlatformRegistrationInfo { Name = rig, PlatformType = "DS1006" };
+                    withBoard.Children.Add(new PlatformRegistrationInfo { Name = board, PlatformType = "DS2101" });
+                    var added = recentHardware.AddItems(new RecentHardwareRequest
+                    {
+                        Client = subscription.Token,
+                        RegistrationInfos = { new PlatformRegistrationInfo { Name = board, PlatformType = "DS2101" }, withBoard }
+                    });
+                    Assert.True(added.ReturnValue == 0, added.MessageText);
+                }
+                var items = recentHardware.GetItems(new RecentHardwareItemsRequest { Client = subscription.Token, PlatformTypeFilter = { "DS1006" }, IncludePeripherals = true });
+                Assert.Equal(new[] { rig + "A", rig + "B" }, items.RegistrationInfos.Single(item => item.Name == rig).Children.Select(child => child.Name).OrderBy(name => name));
+                recentHardware.Unsubscribe(subscription.Token);
+                await channel.ShutdownAsync();
+            }
+            finally
+            {
+                owner.Dispose();
+                ServiceProcesses.Stop(broker);
+            }
+        }
     }
 }

@@ -100,17 +100,17 @@ namespace torneTec.PlatformManagement.Service.Grpc.RecentHardware
 
         public IEnumerable<PlatformRegistrationInfo> GetPlatformsByFilter(Func<PlatformRegistrationInfo, bool> filter, bool createPeripherals)
         {
-            List<XElement> elements;
+            List<PlatformRegistrationInfo> elements;
             lock (syncRoot)
             {
-                // The platform elements are copied under the lock, then converted outside it. This
+                // The platform elements are converted under the lock, then filtered outside it. This
                 // way a caller that enumerates slowly never holds the lock.
-                elements = new List<XElement>(configModel.GetPlatforms(null));
+                elements = configModel.GetPlatforms(null).Select(x => Convert(x, GetChildFilter(createPeripherals))).ToList();
             }
 
             foreach (var element in elements)
             {
-                var current = Convert(element, GetChildFilter(createPeripherals));
+                var current = element;
                 if ((filter == null) || filter(current))
                 {
                     yield return current;
@@ -132,16 +132,16 @@ namespace torneTec.PlatformManagement.Service.Grpc.RecentHardware
         
         public IEnumerable<PlatformRegistrationInfo> GetPlatformsByType(IEnumerable<string> platformTypes, bool includePeripherals)
         {
-            List<XElement> elements;
+            List<PlatformRegistrationInfo> elements;
             lock (syncRoot)
             {
-                elements = new List<XElement>(configModel.GetPlatforms(platformTypes));
+                // Passing null for platformTypes is forwarded to the model unchanged.
+                elements = configModel.GetPlatforms(platformTypes).Select(x => Convert(x, GetChildFilter(includePeripherals))).ToList();
             }
 
             foreach (var element in elements)
             {
-                // Passing null for platformTypes is forwarded to the model unchanged.
-                yield return Convert(element, GetChildFilter(includePeripherals));
+                yield return element;
             }
         }
 
@@ -397,11 +397,23 @@ namespace torneTec.PlatformManagement.Service.Grpc.RecentHardware
         {
             // adds for example more I/O boards or peripherals
             var children = a.Element(RecentHardwareConstants.Children);
-            // Children and config from the incoming element a are carried into b only where b
-            // lacks them. b's own values always win.
-            if ((children != null) && (b.Element(RecentHardwareConstants.Children) == null))
+            // Children and config from the stored element a are carried into the incoming b only
+            // where b lacks them. b's own values always win.
+            var bChildren = b.Element(RecentHardwareConstants.Children);
+            if ((children != null) && (bChildren == null))
             {
                 b.Add(children);
+            }
+            else if (children != null)
+            {
+                foreach (var item in children.Elements().ToList())
+                {
+                    var itemName = (string)item.Attribute(RecentHardwareConstants.Attr_Name);
+                    if (!bChildren.Elements().Any(x => (string)x.Attribute(RecentHardwareConstants.Attr_Name) == itemName))
+                    {
+                        bChildren.Add(item);
+                    }
+                }
             }
 
             var config = a.Element(RecentHardwareConstants.Configuration);

@@ -490,9 +490,9 @@ namespace torneTec.PlatformManagement.Service.Wcf.RecentHardware
         }
 
         /// <summary>
-        /// When a platform already exists, the new node replaces it, but keeps the old node's
-        /// children if the new one has none, and adds old configuration entries whose names the new
-        /// one lacks. Example: old config {A,B}, new {B,C} gives {B,C,A}, with the new B.
+        /// When a platform already exists, the new node replaces it, but adds the old node's
+        /// children and configuration entries whose names the new one lacks. Example: old config
+        /// {A,B}, new {B,C} gives {B,C,A}, with the new B.
         /// </summary>
         private bool AddHandleDuplicateItem(XElement a, ref XElement b, out bool replace)
         {
@@ -503,9 +503,21 @@ namespace torneTec.PlatformManagement.Service.Wcf.RecentHardware
 
             if (aChildren != null)
             {
-                if (b.Element(RecentHardwareConstants.Children) == null)
+                XElement bChildren = b.Element(RecentHardwareConstants.Children);
+                if (bChildren == null)
                 {
                     b.Add(aChildren);
+                }
+                else
+                {
+                    foreach (XElement aChild in aChildren.Elements())
+                    {
+                        string aChildName = (string)aChild.Attribute(RecentHardwareConstants.Attr_Name);
+                        if (!bChildren.Elements().Any(x => (string)x.Attribute(RecentHardwareConstants.Attr_Name) == aChildName))
+                        {
+                            bChildren.Add(aChild);
+                        }
+                    }
                 }
             }
 
