@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 
 namespace torneTec.PlatformManagement.Service.Grpc.RecentHardware
 {
@@ -44,10 +45,17 @@ namespace torneTec.PlatformManagement.Service.Grpc.RecentHardware
 
         public EventHandler<FileSystemEventArgs> RecentHardwareChanged;
 
+        private int _handling;
+
         private void OnRecentHardwareChanged(FileSystemEventArgs e)
         {
-            // stops watching until the handler is done ...
-            this.EnableRaisingEvents = false;
+            // ignores further events until the handler is done ...
+            if (Interlocked.CompareExchange(ref _handling, 1, 0) != 0)
+            {
+                return;
+            }
+            try
+            {
             if (RecentHardwareChanged != null)
             {
                 var invocationList = RecentHardwareChanged.GetInvocationList();
@@ -63,8 +71,12 @@ namespace torneTec.PlatformManagement.Service.Grpc.RecentHardware
                 }
             }
 
-            // start watching again ...
-            this.EnableRaisingEvents = true;
+            }
+            finally
+            {
+                // accept events again ...
+                Interlocked.Exchange(ref _handling, 0);
+            }
         }
     }
 }

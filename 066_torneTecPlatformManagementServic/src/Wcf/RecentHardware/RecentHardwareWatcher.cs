@@ -2,6 +2,7 @@ namespace torneTec.PlatformManagement.Service.Wcf.RecentHardware
 {
     using System;
     using System.IO;
+    using System.Threading;
 
     /// <summary>
     /// Watches the RecentHardware.xml file and fires an event, when the file changes.
@@ -52,28 +53,38 @@ namespace torneTec.PlatformManagement.Service.Wcf.RecentHardware
             this.OnRecentHardwareChanged(e);
         }
 
+        private int handling;
+
         private void OnRecentHardwareChanged(FileSystemEventArgs e)
         {
-            // Events are turned off while handlers run, so writes they make to the file are not
-            // reported back to them, and turned on again afterwards.
-            this.EnableRaisingEvents = false;
-            if (this.RecentHardwareChanged != null)
+            // Events are ignored while handlers run, so writes they make to the file are not
+            // reported back to them; raising itself stays as the owner set it.
+            if (Interlocked.CompareExchange(ref this.handling, 1, 0) != 0)
             {
-                // Each handler is called on its own so one that throws does not stop the rest.
-                foreach (EventHandler<FileSystemEventArgs> eventHandler in this.RecentHardwareChanged.GetInvocationList())
+                return;
+            }
+            try
+            {
+                if (this.RecentHardwareChanged != null)
                 {
-                    try
+                    // Each handler is called on its own so one that throws does not stop the rest.
+                    foreach (EventHandler<FileSystemEventArgs> eventHandler in this.RecentHardwareChanged.GetInvocationList())
                     {
-                        eventHandler(this, e);
-                    }
-                    catch
-                    {
-                        // For keeping the service running without user side interactions we silently catch exceptions from user code.
+                        try
+                        {
+                            eventHandler(this, e);
+                        }
+                        catch
+                        {
+                            // For keeping the service running without user side interactions we silently catch exceptions from user code.
+                        }
                     }
                 }
             }
-            // Raising is turned on here even if it was off before the event.
-            this.EnableRaisingEvents = true;
+            finally
+            {
+                Interlocked.Exchange(ref this.handling, 0);
+            }
         }
     }
 }
