@@ -13,7 +13,7 @@ namespace torneTec.PlatformManagement.Service.Grpc
     public class SubscriptionService
     {
         /// <summary>
-        /// Incremented without a lock, so IDs stay unique only while Subscribe calls do not run
+        /// Incremented under a lock, so IDs stay unique even when Subscribe calls run
         /// concurrently. The first ID issued is 1.
         /// </summary>
         private ulong _clientCounter;
@@ -394,7 +394,10 @@ namespace torneTec.PlatformManagement.Service.Grpc
 
         protected ulong CreateClientId()
         {
-            return ++_clientCounter;
+            lock (_clientSyncObject)
+            {
+                return ++_clientCounter;
+            }
         }
 
         protected void Unregister(ClientToken clientToken)
