@@ -344,8 +344,8 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
             bool isOldStateFinish = currentState == States.Count - 1;
 
             // NavigateTo stores this as a boxed int, and the cast fails for any other type.
-            currentState = (int)navigationResult.Context.Parameters["NewState"];
-            bool isNewStateBegin = currentState == 0;
+            int newState = (int)navigationResult.Context.Parameters["NewState"];
+            bool isNewStateBegin = newState == 0;
 
             // Only the wrap from the last state to the first resets the scenario. Back from state
             // 1 to state 0 keeps what was entered.
@@ -353,6 +353,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
             {
               Reset();
             }
+            currentState = newState;
           }
         }
       }
