@@ -538,7 +538,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 // ProcessedTicketsCollection ends up holding exactly the tickets sent in this run.
                 ProcessedTicketsCollection.Clear();
                 List<Tuple<string,string,List<CmTicket>>> containerTickets = new List<Tuple<string, string, List<CmTicket>>>();
-                foreach (string serial in lanContainerInfos.Keys)
+                foreach (string serial in CheckedContainers.Select(c => c.Serial).Where(lanContainerInfos.ContainsKey))
                 {
                     var info = lanContainerInfos[serial];
                     var cmTickets = new List<CmTicket>();
