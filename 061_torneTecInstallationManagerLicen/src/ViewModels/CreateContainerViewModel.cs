@@ -481,12 +481,12 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     return;
                 }
 
-                // gather update file path and overwrite existing file with empty string, so user is informed at once in case of failure
+                // gather update file path and open it for writing (existing content is kept), so user is informed at once in case of failure
                 if (this.BrowseUpdateFile())
                 {
                     try
                     {
-                        File.WriteAllText(this.UpdateFilePath, string.Empty);
+                        File.Open(this.UpdateFilePath, FileMode.OpenOrCreate, FileAccess.Write).Dispose();
                     }
                     catch (Exception e)
                     {

@@ -2144,11 +2144,11 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 
                                         try
                                         {
-                                            // Writing an empty file checks that the chosen path
-                                            // can be written before activation starts.
-                                            // ActivateLicensesForContextCompleted later overwrites
-                                            // it with the update content.
-                                            File.WriteAllText(this.UpdateFilePath, string.Empty);
+                                            // Opening the file for writing checks that the chosen
+                                            // path can be written before activation starts; existing
+                                            // content is kept. ActivateLicensesForContextCompleted
+                                            // later overwrites it with the update content.
+                                            File.Open(this.UpdateFilePath, FileMode.OpenOrCreate, FileAccess.Write).Dispose();
                                         }
                                         catch (Exception exception)
                                         {

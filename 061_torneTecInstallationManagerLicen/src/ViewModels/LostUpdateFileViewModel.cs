@@ -556,9 +556,9 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                     // Write file.
                     try
                     {
-                        // An empty file is written first to check that the chosen path is writable
-                        // before the server request is made.
-                        File.WriteAllText(this.UpdateFilePath, string.Empty);
+                        // The file is opened for writing first to check that the chosen path is
+                        // writable before the server request is made; existing content is kept.
+                        File.Open(this.UpdateFilePath, FileMode.OpenOrCreate, FileAccess.Write).Dispose();
                     }
                     catch (Exception exception)
                     {
