@@ -463,6 +463,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
                 wrappedItem = newItem;
             }
 
+            supportedTargetContainers = null;
             Initialize();
             OnPropertyChanged(string.Empty);
         }
