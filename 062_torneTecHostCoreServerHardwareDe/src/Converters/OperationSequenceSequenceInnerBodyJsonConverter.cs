@@ -55,14 +55,14 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Converters
                 }
             }
 
-            // A top-level bare string has no properties to probe, so it is read straight from the
+            // A bare string has no properties to probe, so it is read straight from the
             // current token.
-            if (currentDepth == 0 && utf8JsonReader.TokenType == JsonTokenType.String)
+            if (utf8JsonReader.TokenType == JsonTokenType.String)
                     stringValue = utf8JsonReader.GetString();
 
             // Advances the caller's reader to the end of this value, as the serializer expects the
             // reader to finish on the value's last token.
-            while (utf8JsonReader.Read())
+            while (startingTokenType != JsonTokenType.String && utf8JsonReader.Read())
             {
                 if (startingTokenType == JsonTokenType.StartObject && utf8JsonReader.TokenType == JsonTokenType.EndObject && currentDepth == utf8JsonReader.CurrentDepth)
                     break;
