@@ -61,9 +61,9 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Converters
             }
 
             
-            // Bare scalars are read only at depth 0; a scalar nested in a larger document is not
+            // Bare scalars are read at any depth, so a scalar nested in a larger document is
             // picked up by this branch.
-            if (currentDepth == 0) {
+            if (startingTokenType is not JsonTokenType.StartObject and not JsonTokenType.StartArray) {
                 if (utf8JsonReader.TokenType == JsonTokenType.String)
                     stringValue = utf8JsonReader.GetString();
 
@@ -96,8 +96,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Converters
         if (stringValue != null)
                 return new ParameterValue(stringValue);
 
-            // Thrown when no candidate type matched, for example on null or on a scalar below
-            // depth 0.
+            // Thrown when no candidate type matched, for example on null.
             throw new System.Text.Json.JsonException();
         }
     }
