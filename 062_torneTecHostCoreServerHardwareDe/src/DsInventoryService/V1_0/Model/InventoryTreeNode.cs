@@ -45,7 +45,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.DsInventoryService
         /// </summary>
         /// <value>Tree node component(s), optional</value>
         [JsonPropertyName("TreeNode")]
-        public object TreeNode { get { return this.TreeNodeOption; } set { this.TreeNodeOption = new(value); } }
+        public object TreeNode { get { return this.TreeNodeOption.Value; } set { this.TreeNodeOption = new(value); } }
 
         /// <summary>
         /// Returns the string presentation of the object
