@@ -29,17 +29,32 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.DsInventoryService
             // ignore property names nested deeper inside the value.
             int currentDepth = utf8JsonReader.CurrentDepth;
 
-            // Only an object or array can start this value; any other token, including a bare
-            // number or string, throws here.
-            if (utf8JsonReader.TokenType != JsonTokenType.StartObject && utf8JsonReader.TokenType != JsonTokenType.StartArray)
-                throw new JsonException();
-
-            JsonTokenType startingTokenType = utf8JsonReader.TokenType;
-
             int? @int = default;
             bool? @bool = default;
             decimal? @decimal = default;
             string? @string = default;
+
+            // A bare number, boolean or string is read directly from the current token, which
+            // is already the last token of the value.
+            if (utf8JsonReader.TokenType != JsonTokenType.StartObject && utf8JsonReader.TokenType != JsonTokenType.StartArray)
+            {
+                Utf8JsonReader utf8JsonReaderPrimitive0 = utf8JsonReader;
+                ClientUtils.TryDeserialize(ref utf8JsonReaderPrimitive0, jsonSerializerOptions, out @int);
+                Utf8JsonReader utf8JsonReaderPrimitive1 = utf8JsonReader;
+                ClientUtils.TryDeserialize(ref utf8JsonReaderPrimitive1, jsonSerializerOptions, out @bool);
+                Utf8JsonReader utf8JsonReaderPrimitive2 = utf8JsonReader;
+                ClientUtils.TryDeserialize(ref utf8JsonReaderPrimitive2, jsonSerializerOptions, out @decimal);
+                Utf8JsonReader utf8JsonReaderPrimitive3 = utf8JsonReader;
+                ClientUtils.TryDeserialize(ref utf8JsonReaderPrimitive3, jsonSerializerOptions, out @string);
+
+                return @int != null ? new ParameterValue(@int.Value)
+                    : @bool != null ? new ParameterValue(@bool.Value)
+                    : @decimal != null ? new ParameterValue(@decimal.Value)
+                    : @string != null ? new ParameterValue(@string)
+                    : throw new JsonException();
+            }
+
+            JsonTokenType startingTokenType = utf8JsonReader.TokenType;
 
             // Utf8JsonReader is a struct, so this copy scans ahead while the caller's reader stays
             // on the start token.
