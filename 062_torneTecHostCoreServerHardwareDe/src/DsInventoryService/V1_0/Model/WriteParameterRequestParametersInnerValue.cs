@@ -130,10 +130,32 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.DsInventoryService
             // deeper property names.
             int currentDepth = utf8JsonReader.CurrentDepth;
 
-            // A bare number, boolean or string token is rejected here; only an object or array may
-            // start the value.
+            // A bare number, boolean or string token is read from copies of the reader, so the
+            // caller's reader stays on that token.
             if (utf8JsonReader.TokenType != JsonTokenType.StartObject && utf8JsonReader.TokenType != JsonTokenType.StartArray)
+            {
+                Utf8JsonReader utf8JsonReaderInt = utf8JsonReader;
+                ClientUtils.TryDeserialize(ref utf8JsonReaderInt, jsonSerializerOptions, out int? primitiveInt);
+                if (primitiveInt != null)
+                    return new WriteParameterRequestParametersInnerValue(primitiveInt.Value);
+
+                Utf8JsonReader utf8JsonReaderBool = utf8JsonReader;
+                ClientUtils.TryDeserialize(ref utf8JsonReaderBool, jsonSerializerOptions, out bool? primitiveBool);
+                if (primitiveBool != null)
+                    return new WriteParameterRequestParametersInnerValue(primitiveBool.Value);
+
+                Utf8JsonReader utf8JsonReaderDecimal = utf8JsonReader;
+                ClientUtils.TryDeserialize(ref utf8JsonReaderDecimal, jsonSerializerOptions, out decimal? primitiveDecimal);
+                if (primitiveDecimal != null)
+                    return new WriteParameterRequestParametersInnerValue(primitiveDecimal.Value);
+
+                Utf8JsonReader utf8JsonReaderString = utf8JsonReader;
+                ClientUtils.TryDeserialize(ref utf8JsonReaderString, jsonSerializerOptions, out string? primitiveString);
+                if (primitiveString != null)
+                    return new WriteParameterRequestParametersInnerValue(primitiveString);
+
                 throw new JsonException();
+            }
 
             JsonTokenType startingTokenType = utf8JsonReader.TokenType;
 
