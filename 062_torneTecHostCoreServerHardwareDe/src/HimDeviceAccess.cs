@@ -404,8 +404,21 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI
 
             // The discovery client is chosen by the version found during discovery, so a handle
             // talks to the service version its device reported.
-            discoveryApi = this.ServiceProvider.GetRequiredKeyedService<IDiscoveryApi>(info.DiscoveryServiceVersion);
-            await deviceHandle.InitializeDeviceHandle(discoveryApi, syncInventory).ConfigureAwait(false);
+            try
+            {
+                discoveryApi = this.ServiceProvider.GetRequiredKeyedService<IDiscoveryApi>(info.DiscoveryServiceVersion);
+                await deviceHandle.InitializeDeviceHandle(discoveryApi, syncInventory).ConfigureAwait(false);
+            }
+            catch
+            {
+                lock (this.lockDeviceHandleList)
+                {
+                    _ = this.deviceHandleList.Remove(deviceHandle);
+                }
+
+                throw;
+            }
+
             return deviceHandle;
         }
 
@@ -777,7 +790,13 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI
                     var discoveryApi = handle.ServiceProvider.GetRequiredKeyedService<IDiscoveryApi>(DefaultDiscoveryServiceVersion);
 
                     // Device is no longer reachable
-                    foreach (var webApiDeviceHandle in handle.deviceHandleList.ToList())
+                    List<IWebApiDeviceHandle> knownHandles;
+                    lock (handle.lockDeviceHandleList)
+                    {
+                        knownHandles = handle.deviceHandleList.ToList();
+                    }
+
+                    foreach (var webApiDeviceHandle in knownHandles)
                     {
                         // The second argument here is true, while filter checks and lookups pass
                         // false; the shown code does not say what the flag selects. The call is
@@ -810,7 +829,13 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI
                     // Filters are checked in parallel because each reachability probe blocks; the
                     // snapshot taken by ToList lets the predicate remove entries from the
                     // dictionary without breaking the enumeration.
-                    foreach (var filter in handle.onNewDeviceDetected.ToList().AsParallel().Where(entry =>
+                    List<KeyValuePair<IHimFilter, HashSet<Action<IHimFilter, BasicDeviceDetectedEventArgs>>>> filterSnapshot;
+                    lock (handle.lockOnNewDeviceDetected)
+                    {
+                        filterSnapshot = handle.onNewDeviceDetected.ToList();
+                    }
+
+                    foreach (var filter in filterSnapshot.AsParallel().Where(entry =>
                     {
                         var ipAddress = entry.Key.GetIpAddress();
 
@@ -865,7 +890,13 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI
                             // A reachable address that yields no device info is reported once with
                             // a null handle and the filter itself, and the filter is then removed,
                             // so that address is not probed again.
-                            foreach (var callback in filter.Value)
+                            List<Action<IHimFilter, BasicDeviceDetectedEventArgs>> callbacks;
+                            lock (handle.lockOnNewDeviceDetected)
+                            {
+                                callbacks = filter.Value.ToList();
+                            }
+
+                            foreach (var callback in callbacks)
                             {
                                 _ = DelegateCaller.AsyncInvoke(callback, null, null,
                                     new BasicDeviceDetectedEventArgs(null, filter.Key));
@@ -882,13 +913,31 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI
                         // The synchronous CreateDeviceHandle is used because the loop runs on a
                         // plain thread. If another path added a handle for the same link first,
                         // the existing handle comes back and the callbacks still run.
-                        if (handle.CreateDeviceHandle(deviceInfo, false, handle) is WebApiDeviceHandle webApiDeviceHandle)
+                        IBasicDeviceHandle createdHandle;
+                        try
+                        {
+                            createdHandle = handle.CreateDeviceHandle(deviceInfo, false, handle);
+                        }
+                        catch (Exception e)
+                        {
+                            handle.ServiceProvider.GetRequiredService<ILogger<HimDeviceAccess>>().LogError(
+                                e, "Failed creating device handle");
+                            continue;
+                        }
+
+                        if (createdHandle is WebApiDeviceHandle webApiDeviceHandle)
                         {
                             handle.ServiceProvider.GetRequiredService<ILogger<HimDeviceAccess>>().LogInformation(
                                 Messages.NewHwConnection,
                                 webApiDeviceHandle.SerialNumber);
 
-                            foreach (var callback in filter.Value)
+                            List<Action<IHimFilter, BasicDeviceDetectedEventArgs>> callbacks;
+                            lock (handle.lockOnNewDeviceDetected)
+                            {
+                                callbacks = filter.Value.ToList();
+                            }
+
+                            foreach (var callback in callbacks)
                             {
                                 _ = DelegateCaller.AsyncInvoke(callback, null, null,
                                     new BasicDeviceDetectedEventArgs(webApiDeviceHandle, null));
