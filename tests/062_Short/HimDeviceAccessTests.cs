@@ -183,6 +183,33 @@ namespace Tests.HardwareDeviceAccess
             Assert.Empty(device.IdleServer.Applications);
         }
 
+        [Fact]
+        public void Stop_ProcessOfGroupListedBeforeEmptyGroup_StopsTheProcessGroup()
+        {
+            var handle = (IHimDeviceHandle)device.OpenHandle();
+            var binary = Path.GetTempFileName();
+            File.WriteAllText(binary, "application image");
+            var withProcess = device.Access.RegisterNewApplication("App", binary, DateTime.UtcNow, ApplicationTarget.Ram, new[] { handle });
+            var empty = 0ul;
+            try
+            {
+                var process = new ApplicationProcessConfiguration { ApplicationInfo = new ApplicationInfo { Name = "Process1", Path = binary }, Number = 1 };
+                Assert.True(device.Access.LoadApplication((long)withProcess, new Dictionary<IHimDeviceHandle, List<ApplicationProcessConfiguration>> { [handle] = new List<ApplicationProcessConfiguration> { process } }));
+                empty = device.Access.RegisterNewApplication("Empty", "/nowhere", DateTime.UtcNow, ApplicationTarget.Ram, new[] { handle });
+
+                handle.ApplicationControl.Stop(1, null);
+
+                Assert.Equal("stopped", device.Server.Applications[(long)withProcess].State);
+                Assert.NotEqual("stopped", device.Server.Applications[(long)empty].State);
+            }
+            finally
+            {
+                File.Delete(binary);
+                device.Server.Applications.TryRemove((long)withProcess, out _);
+                device.Server.Applications.TryRemove((long)empty, out _);
+            }
+        }
+
         private sealed class Progress : ApplicationProgressCallback
         {
             private readonly List<ApplicationProgress> reports;

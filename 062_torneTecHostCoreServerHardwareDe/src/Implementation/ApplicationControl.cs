@@ -732,7 +732,7 @@ public class ApplicationControl : IApplicationControl
                 // A group without any processes is remembered as a fallback target; a later group
                 // containing the process overrides it, and the last empty group seen wins
                 // otherwise.
-                if (applicationProcesses.Count == 0)
+                if (applicationProcesses.Count == 0 && count == 0)
                 {
                     applicationId = application;
                 }
