@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net.WebSockets;
+using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -89,9 +90,9 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Implementation
                 // scanning starts the prefix is null and the address is used unchanged.
                 var newAddress = string.IsNullOrEmpty(this.inventoryAddressPrefix) ? address : address.Replace(this.inventoryAddressPrefix, string.Empty);
 
-                // The write is neither awaited nor observed, so failures that occur after the call
-                // returns never reach the catch block or the caller.
-                _ = this.deviceHandle.InventoryApi?.WriteInventoryParameterAsync(newAddress, value).ConfigureAwait(false);
+                // Blocks on the asynchronous write, so any failure reaches the catch block and is
+                // logged.
+                this.deviceHandle.InventoryApi?.WriteInventoryParameterAsync(newAddress, value).ConfigureAwait(false).GetAwaiter().GetResult();
             }
             catch (Exception e)
             {
@@ -200,7 +201,15 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Implementation
                     // cancellation token. This lets a stop end a blocked receive by throwing
                     // OperationCanceledException.
                     var task = Task.Run(() => { return recieveTask.ConfigureAwait(false).GetAwaiter().GetResult(); }, cancellationToken);
-                    task.Wait(cancellationToken);
+                    try
+                    {
+                        task.Wait(cancellationToken);
+                    }
+                    catch (AggregateException ex) when (ex.InnerException is WebSocketException inner)
+                    {
+                        ExceptionDispatchInfo.Capture(inner).Throw();
+                    }
+
                     if (task.IsCompleted)
                     {
                         if (recieveTask.Result.MessageType == WebSocketMessageType.Close)
