@@ -244,7 +244,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Services
             return Check("GetOperationStatusAsync", response, response.TryOk(out var status), status);
         }
 
-        public Task<WebSocket> CreateEventChannelAsync() => InventoryApiV1_0.CreateWebSocketAsync(new Uri(BaseUrl.Replace("http:", "ws:") + "/events/ws"));
+        public Task<WebSocket> CreateEventChannelAsync() => InventoryApiV1_0.CreateWebSocketAsync(new Uri(BaseUrl.Replace("https:", "wss:").Replace("http:", "ws:") + "/events/ws"));
 
         public async Task CloseEventChannelAsync(WebSocket webSocket)
         {

@@ -162,9 +162,9 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Services
 
             try
             {
-                // Only a plain "http:" prefix is rewritten, so an "https:" base URL keeps an https
-                // scheme and the Uri would not be a websocket address.
-                var webSocketUrl = new Uri(BaseUrl.Replace("http:", "ws:") + "/events/ws");
+                // An "https:" prefix becomes "wss:" and a plain "http:" prefix becomes "ws:", so the
+                // Uri is a websocket address.
+                var webSocketUrl = new Uri(BaseUrl.Replace("https:", "wss:").Replace("http:", "ws:") + "/events/ws");
                 var resiliencePolicies = serviceProvider.GetRequiredService<ResiliencePolicies>();
 
                 var retryPolicy = resiliencePolicies.GetRetryPolicy<WebSocketException>();
@@ -224,7 +224,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Services
                     await webSocket.CloseAsync(WebSocketCloseStatus.NormalClosure, "Connection closed.", CancellationToken.None).ConfigureAwait(false);
                 }).ConfigureAwait(false);
 
-                var webSocketUrl = new Uri(BaseUrl.Replace("http:", "ws:") + "/events/ws");
+                var webSocketUrl = new Uri(BaseUrl.Replace("https:", "wss:").Replace("http:", "ws:") + "/events/ws");
                 Logger.LogInformation("Closed websocket connection to {Location}", webSocketUrl);
             }
             catch (Exception ex)
