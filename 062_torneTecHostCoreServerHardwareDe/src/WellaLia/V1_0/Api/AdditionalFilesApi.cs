@@ -644,13 +644,13 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Api
                 StreamContent fileContent = new StreamContent(file);
                 multipartContentLocalVar.Add(fileContent);
                 httpRequestMessageLocalVar.RequestUri = uriBuilderLocalVar.Uri;
-                // The Content-Type header is replaced with a plain "multipart/form-data" value set
-                // after the content is built. The builder ran first so that both parts are already
-                // attached.
+                // The media type of the Content-Type header is set to "multipart/form-data" after
+                // the content is built, keeping its boundary parameter. The builder ran first so
+                // that both parts are already attached.
                 string? contentTypeLocalVar = ClientUtils.SelectHeaderContentType("multipart/form-data");
                 if (contentTypeLocalVar != null && httpRequestMessageLocalVar.Content != null)
                 {
-                    httpRequestMessageLocalVar.Content.Headers.ContentType = new MediaTypeHeaderValue(contentTypeLocalVar);
+                    (httpRequestMessageLocalVar.Content.Headers.ContentType ??= new MediaTypeHeaderValue(contentTypeLocalVar)).MediaType = contentTypeLocalVar;
                 }
 
                 string? acceptLocalVar = ClientUtils.SelectHeaderAccept("application/json");

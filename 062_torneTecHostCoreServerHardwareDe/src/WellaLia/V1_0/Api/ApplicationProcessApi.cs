@@ -679,9 +679,9 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Api
                     // request has content.
                     if (selectedHeaderContentType != null && httpRequestMessageLocalVar.Content != null)
                     {
-                        // Replacing the content type this way sets "multipart/form-data" with no
-                        // boundary parameter.
-                        httpRequestMessageLocalVar.Content.Headers.ContentType = new MediaTypeHeaderValue(selectedHeaderContentType);
+                        // Only the media type is set to "multipart/form-data", so the boundary
+                        // parameter stays.
+                        (httpRequestMessageLocalVar.Content.Headers.ContentType ??= new MediaTypeHeaderValue(selectedHeaderContentType)).MediaType = selectedHeaderContentType;
                     }
 
                     string selectedHeaderAccept = ClientUtils.SelectHeaderAccept(
