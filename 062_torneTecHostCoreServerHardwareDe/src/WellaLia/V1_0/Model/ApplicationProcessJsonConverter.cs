@@ -391,10 +391,13 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Mode
 
             writer.WriteString("uuid", applicationProcess.Uuid);
 
-            // The kind is written unconditionally and its Option is unwrapped, so serializing an
-            // object whose ApplicationProcessKindOption holds no value throws here.
-            var applicationProcessKindRawValue = ApplicationProcess.ApplicationProcessKindEnumToJsonValue(applicationProcess.ApplicationProcessKindOption.Value!.Value);
-            writer.WriteString("applicationProcessKind", applicationProcessKindRawValue);
+            // The kind is written only when its ApplicationProcessKindOption holds a value; otherwise
+            // it is left out.
+            if (applicationProcess.ApplicationProcessKindOption.IsSet && applicationProcess.ApplicationProcessKindOption.Value != null)
+            {
+                var applicationProcessKindRawValue = ApplicationProcess.ApplicationProcessKindEnumToJsonValue(applicationProcess.ApplicationProcessKindOption.Value!.Value);
+                writer.WriteString("applicationProcessKind", applicationProcessKindRawValue);
+            }
             if (applicationProcess.AuthorOption.IsSet)
                 writer.WriteString("author", applicationProcess.Author);
 
