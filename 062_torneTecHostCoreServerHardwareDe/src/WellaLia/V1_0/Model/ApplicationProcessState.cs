@@ -137,7 +137,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Mode
 
         public override void Write(Utf8JsonWriter writer, ApplicationProcessState applicationProcessState, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(applicationProcessState.ToString());
+            writer.WriteStringValue(ApplicationProcessStateValueConverter.ToJsonValue(applicationProcessState));
         }
     }
 
@@ -161,7 +161,10 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Mode
 
         public override void Write(Utf8JsonWriter writer, ApplicationProcessState? applicationProcessState, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(applicationProcessState?.ToString() ?? "null");
+            if (applicationProcessState.HasValue)
+                writer.WriteStringValue(ApplicationProcessStateValueConverter.ToJsonValue(applicationProcessState.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }
