@@ -1,12 +1,16 @@
 using System.Net;
 using System.Net.Sockets;
+using System.Text.Json;
 using System.Text.Json.Nodes;
 using DeviceWebApi;
+using Microsoft.Extensions.DependencyInjection;
 using torneTec.HostCoreServer.HardwareDeviceAccess;
 using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI;
 using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Implementation;
 using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Interfaces;
 using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Model;
+using torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Extensions;
+using WellaLia = torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0;
 using Xunit;
 
 namespace Tests.HardwareDeviceAccess
@@ -208,6 +212,18 @@ namespace Tests.HardwareDeviceAccess
                 device.Server.Applications.TryRemove((long)withProcess, out _);
                 device.Server.Applications.TryRemove((long)empty, out _);
             }
+        }
+
+        [Fact]
+        public void FlashAutoStartPatch_IsWrittenWithTheWireValue()
+        {
+            var services = new ServiceCollection();
+            services.AddWellaLiaV1_0();
+            var options = services.BuildServiceProvider().GetRequiredService<WellaLia.Client.JsonSerializerOptionsProvider>().Options;
+
+            var json = JsonSerializer.Serialize(new WellaLia.Model.PatchApplication { AutoStart = WellaLia.Model.AutoStartStatus.Enabled }, options);
+
+            Assert.Equal("{\"autoStart\":\"enabled\"}", json);
         }
 
         private sealed class Progress : ApplicationProgressCallback

@@ -92,7 +92,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Mode
 
         public override void Write(Utf8JsonWriter writer, AutoStartStatus autoStartStatus, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(autoStartStatus.ToString());
+            writer.WriteStringValue(AutoStartStatusValueConverter.ToJsonValue(autoStartStatus));
         }
     }
 
@@ -115,7 +115,10 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Mode
 
         public override void Write(Utf8JsonWriter writer, AutoStartStatus? autoStartStatus, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(autoStartStatus?.ToString() ?? "null");
+            if (autoStartStatus.HasValue)
+                writer.WriteStringValue(AutoStartStatusValueConverter.ToJsonValue(autoStartStatus.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }
