@@ -82,7 +82,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Mode
 
         public override void Write(Utf8JsonWriter writer, CpuCoreLimitation cpuCoreLimitation, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(cpuCoreLimitation.ToString());
+            writer.WriteStringValue(CpuCoreLimitationValueConverter.ToJsonValue(cpuCoreLimitation));
         }
     }
 
@@ -105,7 +105,10 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Mode
 
         public override void Write(Utf8JsonWriter writer, CpuCoreLimitation? cpuCoreLimitation, JsonSerializerOptions options)
         {
-            writer.WriteStringValue(cpuCoreLimitation?.ToString() ?? "null");
+            if (cpuCoreLimitation.HasValue)
+                writer.WriteStringValue(CpuCoreLimitationValueConverter.ToJsonValue(cpuCoreLimitation.Value));
+            else
+                writer.WriteNullValue();
         }
     }
 }
