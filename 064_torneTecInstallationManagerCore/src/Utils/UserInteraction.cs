@@ -123,7 +123,7 @@ namespace torneTec.InstallationManager.Core.Utils
                             _ = programList.AppendLine(program);
                         }
 
-                        MessageBoxResult result = ShowMessageBox($"Please close the applications below. Press OK to retry or Cancel to abort.{programList}", "Close running applications", MessageBoxButton.OKCancel, MessageBoxImage.Warning);
+                        MessageBoxResult result = ContainerLocator.Current.Resolve<IUserInteraction>().ShowMessageBox($"Please close the applications below. Press OK to retry or Cancel to abort.{programList}", "Close running applications", MessageBoxButton.OKCancel, MessageBoxImage.Warning);
 
                         if (result == MessageBoxResult.Cancel)
                         {
