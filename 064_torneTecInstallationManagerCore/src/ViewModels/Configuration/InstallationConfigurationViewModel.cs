@@ -545,6 +545,8 @@ namespace torneTec.InstallationManager.Core.ViewModels.Configuration
 
         private static bool modified;
 
+        private static EventHandler modifiedChangedHandler;
+
         private ConfigurationSourceType comparisonType;
 
         private InstallationsConfiguration comparisonConfigurationForFile;
@@ -620,9 +622,16 @@ namespace torneTec.InstallationManager.Core.ViewModels.Configuration
             // UpdateDifferences here. It still does so on every earlier instance that is
             // subscribed.
             Modified = false;
-            // The static event holds a reference to this instance. From now on, any change to
-            // Modified, from any installation or setter, recomputes this instance's differences.
-            ModifiedChanged += (_, _) => this.UpdateDifferences();
+            // The static event holds a reference to this instance and replaces the handler of the
+            // previous instance. Until the next instance is created, any change to Modified, from
+            // any installation or setter, recomputes this instance's differences.
+            if (modifiedChangedHandler != null)
+            {
+                ModifiedChanged -= modifiedChangedHandler;
+            }
+
+            modifiedChangedHandler = (_, _) => this.UpdateDifferences();
+            ModifiedChanged += modifiedChangedHandler;
         }
         #endregion
 
