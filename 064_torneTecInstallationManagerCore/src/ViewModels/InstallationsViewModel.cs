@@ -9,6 +9,7 @@ using Prism.Mvvm;
 using Prism.Regions;
 
 using System;
+using System.Runtime.InteropServices;
 using System.Windows.Media.Imaging;
 
 using static System.Windows.Interop.Imaging;
@@ -98,7 +99,24 @@ namespace torneTec.InstallationManager.Core.ViewModels
         /// <summary>
         /// Gets the Image
         /// </summary>
-        public BitmapSource Image => CreateBitmapSourceFromHBitmap(Properties.Resources.Setup_Install.GetHbitmap(), IntPtr.Zero, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+        public BitmapSource Image
+        {
+            get
+            {
+                IntPtr hBitmap = Properties.Resources.Setup_Install.GetHbitmap();
+                try
+                {
+                    return CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                }
+            }
+        }
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         #endregion
 
