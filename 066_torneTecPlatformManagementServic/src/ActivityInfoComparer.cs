@@ -111,7 +111,7 @@ namespace torneTec.PlatformManagement.Service
 
             // When items are checked, equality needs equal item counts and every key of x present
             // in y; the values are not compared.
-            return x.CheckAffectedItems ? x.AffectedItems.Count() == y.AffectedItems.Count() && x.AffectedItems.Keys.All(affactedItem => y.AffectedItems.Keys.Contains(affactedItem)) : true;
+            return x.CheckAffectedItems ? (x.AffectedItems is null || y.AffectedItems is null ? x.AffectedItems is null && y.AffectedItems is null : x.AffectedItems.Count() == y.AffectedItems.Count() && x.AffectedItems.Keys.All(affactedItem => y.AffectedItems.Keys.Contains(affactedItem))) : true;
         }
 
         /// <summary>
