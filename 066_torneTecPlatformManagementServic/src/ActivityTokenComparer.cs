@@ -23,7 +23,7 @@ namespace torneTec.PlatformManagement.Service
 
         public int GetHashCode(ActivityToken obj)
         {
-            return obj.GetHashCode();
+            return EqualityComparer<object>.Default.GetHashCode(obj.ID);
         }
     }
 }

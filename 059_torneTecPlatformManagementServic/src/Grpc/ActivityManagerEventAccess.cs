@@ -325,10 +325,8 @@ namespace torneTec.PlatformManagement.Service.Grpc
 
       public int GetHashCode(ActivityToken obj)
       {
-         // The hash comes from the token object itself, not from its ID. Tokens with equal IDs can
-         // therefore get different hashes, which affects hashed collections that use this
-         // comparer.
-         return obj.GetHashCode();
+         // The hash comes from the ID, so tokens with equal IDs get equal hashes.
+         return obj.ID.GetHashCode();
       }
    }
 }
