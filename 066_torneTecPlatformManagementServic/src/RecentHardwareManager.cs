@@ -326,11 +326,10 @@ namespace torneTec.PlatformManagement.Service
 
                     RecentHardwareInfo info = new RecentHardwareInfo();
 
-                    // info.Added.ToList() builds a new list each time, so the items added here are
-                    // not stored in info.
-                    e.ChangeInfo.Added.ToList().ForEach(x => info.Added.ToList().Add(x.ToWcfRegisterInfo()));
-                    e.ChangeInfo.Changed.ToList().ForEach(x => info.Changed.ToList().Add(x.ToWcfRegisterInfo()));
-                    e.ChangeInfo.Removed.ToList().ForEach(x => info.Removed.ToList().Add(x.ToWcfRegisterInfo()));
+                    // The converted items are stored in info as new lists.
+                    info.Added = e.ChangeInfo.Added.Select(x => x.ToWcfRegisterInfo()).ToList();
+                    info.Changed = e.ChangeInfo.Changed.Select(x => x.ToWcfRegisterInfo()).ToList();
+                    info.Removed = e.ChangeInfo.Removed.Select(x => x.ToWcfRegisterInfo()).ToList();
 
                     // call RecentHardwareChanged of client
                     IRecentHardwareCallbackService proxy = ch.CreateChannel();
