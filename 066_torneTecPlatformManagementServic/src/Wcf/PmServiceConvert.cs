@@ -23,8 +23,8 @@ namespace torneTec.PlatformManagement.Service.Wcf
                 ProcessID = System.Diagnostics.Process.GetCurrentProcess().Id,
                 OriginalProcessID = clientInfo.ProcessID,
                 RegisterforEventsOnly = false,
-                OriginalBaseAddress = clientInfo.BaseAddress,
-                OriginalEndpointAddress = clientInfo.EndpointAddress
+                OriginalBaseAddress = clientInfo.BaseAddress ?? string.Empty,
+                OriginalEndpointAddress = clientInfo.EndpointAddress ?? string.Empty
             };
         }
 
