@@ -100,6 +100,10 @@ namespace torneTec.PlatformManagement.Service.Grpc.RecentHardware
                                 {
                                     name = nameAttr.Value;
                                 }
+                                if (hwdIoBoard.Parent != null)
+                                {
+                                    hwdIoBoard = new XElement(hwdIoBoard);
+                                }
                                 platformElement.ReplaceWith(hwdIoBoard);
                                 // Old peripherals are dropped only when Active really changed and
                                 // the old value was not "0".
