@@ -122,13 +122,16 @@ namespace torneTec.PlatformManagement.Service.Grpc.RecentHardware
                             // A reader that can also write is reused. Otherwise the factory makes
                             // a writer for the same path.
                             var writer = reader as IHostConfigurationWriter;
-                            if (writer != null)
+                            lock (_recentHardware.SyncRoot)
                             {
-                                writer.Write(_recentHardware.Data);
-                            }
-                            else
-                            {
-                                factory.CreateWriter(reader.Path).Write(_recentHardware.Data);
+                                if (writer != null)
+                                {
+                                    writer.Write(_recentHardware.Data);
+                                }
+                                else
+                                {
+                                    factory.CreateWriter(reader.Path).Write(_recentHardware.Data);
+                                }
                             }
                         }
                     }

@@ -181,13 +181,16 @@ namespace torneTec.PlatformManagement.Service.Wcf.RecentHardware
                             // A reader that can also write is reused; otherwise a fresh writer is
                             // made for the same path.
                             IHostConfigurationWriter writer = reader as IHostConfigurationWriter;
-                            if (writer != null)
+                            lock (this.recentHardware.SyncRoot)
                             {
-                                writer.Write(this.recentHardware.Data);
-                            }
-                            else
-                            {
-                                this.factory.CreateWriter(reader.Path).Write(this.recentHardware.Data);
+                                if (writer != null)
+                                {
+                                    writer.Write(this.recentHardware.Data);
+                                }
+                                else
+                                {
+                                    this.factory.CreateWriter(reader.Path).Write(this.recentHardware.Data);
+                                }
                             }
                         }
                     }
@@ -342,7 +345,11 @@ namespace torneTec.PlatformManagement.Service.Wcf.RecentHardware
                     {
                         // An invalid platform node is kept but marked inactive instead of being
                         // removed.
-                        element.Element((System.Xml.Linq.XName)RecentHardwareConstants.Active).Value = "0";
+                        System.Xml.Linq.XElement activeElement = element.Element((System.Xml.Linq.XName)RecentHardwareConstants.Active);
+                        if (activeElement != null)
+                        {
+                            activeElement.Value = "0";
+                        }
                     }
                     else
                     {
