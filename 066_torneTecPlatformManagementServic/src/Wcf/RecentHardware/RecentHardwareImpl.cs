@@ -139,17 +139,21 @@ namespace torneTec.PlatformManagement.Service.Wcf.RecentHardware
         public IEnumerable<PlatformRegisterInfo> GetPlatformsByFilter(Func<PlatformRegisterInfo, bool> filter, bool createPeripherals)
         {
             List<XElement> elementList;
+            List<PlatformRegisterInfo> infoList = new List<PlatformRegisterInfo>();
             lock (this.syncRoot)
             {
-                // The platform list is copied under the lock and converted outside it, so callers
-                // can enumerate slowly without blocking writers.
+                // The platform list is copied and converted under the lock and yielded outside it,
+                // so callers can enumerate slowly without blocking writers.
                 elementList = new List<XElement>(this.configModel.GetPlatforms(null));
+
+                foreach (XElement platformElement in elementList)
+                {
+                    infoList.Add(this.Convert(platformElement, this.GetChildFilter(createPeripherals)));
+                }
             }
 
-            foreach (XElement platformElement in elementList)
+            foreach (PlatformRegisterInfo info in infoList)
             {
-                PlatformRegisterInfo info = this.Convert(platformElement, this.GetChildFilter(createPeripherals));
-
                 if (filter == null || filter(info))
                 {
                     yield return info;
@@ -184,15 +188,18 @@ namespace torneTec.PlatformManagement.Service.Wcf.RecentHardware
         /// <returns>List of platforms</returns>
         public IEnumerable<PlatformRegisterInfo> GetPlatformsByType(IEnumerable<string> platformTypes, bool includePeripherals)
         {
-            List<XElement> elementList;
+            List<PlatformRegisterInfo> infoList = new List<PlatformRegisterInfo>();
             lock (this.syncRoot)
             {
-                elementList = new List<XElement>(this.configModel.GetPlatforms(platformTypes));
+                foreach (XElement platformElement in this.configModel.GetPlatforms(platformTypes))
+                {
+                    infoList.Add(this.Convert(platformElement, this.GetChildFilter(includePeripherals)));
+                }
             }
 
-            foreach (XElement platformElement in elementList)
+            foreach (PlatformRegisterInfo info in infoList)
             {
-                yield return this.Convert(platformElement, this.GetChildFilter(includePeripherals));
+                yield return info;
             }
         }
 
