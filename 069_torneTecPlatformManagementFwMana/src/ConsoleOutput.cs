@@ -688,9 +688,9 @@ namespace torneTec.PlatformManagement.FwManagerCmd
              
                 for (cnt1 = 0; cnt1 < length; cnt1++)
                 {
-                  // cnt2 only runs up to the highest Order, not up to the number of formats. That
-                  // means every format after that position is skipped for the headline.
-                  for (cnt2  = 0; cnt2 < length; cnt2++)
+                  // cnt2 runs over every format, so each format with a matching Order adds its
+                  // headline.
+                  for (cnt2  = 0; cnt2 < cnt4; cnt2++)
                    {
                       if (fwUpdateOutputFormat[cnt2].Order == (cnt1 + 1)) // headline
                       {
@@ -791,7 +791,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                 {
                    // Tables are printed row by row, joining the cells of every column. The first
                    // table is the headline and is followed by an empty line.
-                   for (cnt2 = 0; cnt2 < columnStringListList[cnt1][0].Count; cnt2++)
+                   for (cnt2 = 0; (columnStringListList[cnt1].Count > 0) && (cnt2 < columnStringListList[cnt1][0].Count); cnt2++)
                    {
                       for (cnt3 = 0; cnt3 < columnStringListList[cnt1].Count; cnt3++)
                       {
@@ -812,7 +812,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
              {
                 // When there is nothing to list, the message depends on whether the file name has
                 // an ".arc" extension.
-                if (archiveFilename.Contains(".arc") == false)
+                if ((archiveFilename == null) || (archiveFilename.Contains(".arc") == false))
                 {
                    TextOutputAndLog("No information available (no installed archive found).");
                 }
