@@ -28,9 +28,8 @@ namespace torneTec.PlatformManagement.FwManagerCmd.FwMgrCmdCmds
                     {
                         shortName = dllName.Substring(dllName.LastIndexOf("\\") + 1);
                         FileVersionInfo fileInfo = new FileVersionInfo(dllName);
-                        // PrintToConsole cuts this text at fixed offsets: the name is padded to 42
-                        // characters and followed by " :: " (up to 46). Changing the padding or
-                        // the separator breaks those offsets.
+                        // PrintToConsole splits this text at the " :: " separators after the name,
+                        // which is padded to 42 characters. Changing the separator breaks that split.
                         string completeInfo = shortName.PadRight(42) + " :: " + fileInfo.version + " :: " + fileInfo.fileDate;
                         // Add throws on a duplicate short name; the empty catch then drops the
                         // second file.
@@ -55,11 +54,10 @@ namespace torneTec.PlatformManagement.FwManagerCmd.FwMgrCmdCmds
             foreach (string dllName in key_list)
             {
                 shortName = dllName;
-                // Offset 48 and length 13 assume that the version starts right after the
-                // 46-character prefix; the exact bounds are not derived here. A version shorter
-                // than 13 characters would make Substring throw.
-                fileVers = dllInformationList[dllName].Substring(48, 13);
-                fileDate = dllInformationList[dllName].Substring(64);
+                // The stored text is "name :: version :: date"; split it at the separators.
+                string[] infoParts = dllInformationList[dllName].Split(new[] { " :: " }, 3, StringSplitOptions.None);
+                fileVers = infoParts.Length > 1 ? infoParts[1] : string.Empty;
+                fileDate = infoParts.Length > 2 ? infoParts[2] : string.Empty;
 
                 Console.Write(shortName.PadRight(42) + " : ");
                 shortName = "::   Version " + fileVers;
