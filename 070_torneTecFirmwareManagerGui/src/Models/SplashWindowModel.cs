@@ -92,10 +92,14 @@ namespace torneTec.FirmwareManager.Gui.Models
             }
             catch (Exception ex)
             {
-                // On failure the message is shown and the caller's ShowDialog returns false.
+                // On failure the message is shown and the caller, which shows the splash
+                // modeless, is told through InitializationFailed; the worker is not started.
                 MessageBox.Show(ex.Message, "Firmware Manager", MessageBoxButton.OK, MessageBoxImage.Warning);
-                _view.DialogResult = false;
-                _view.Close();
+                if (InitializationFailed != null)
+                {
+                    InitializationFailed(this, new EventArgs());
+                }
+                return;
             }
 
             // The worker receives the access object as its argument. A null argument, or one that
@@ -140,8 +144,8 @@ namespace torneTec.FirmwareManager.Gui.Models
         private void _worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // e.Result holds a boxed bool, and object.Equals compares its value. If DoWork threw,
-            // reading e.Result rethrows that exception wrapped in a TargetInvocationException.
-            if (object.Equals(e.Result, true))
+            // reading e.Result would rethrow that exception, so e.Error is checked first.
+            if (e.Error == null && object.Equals(e.Result, true))
             {
                 if (InitializationSucceeded != null)
                 {
