@@ -1243,7 +1243,7 @@ namespace torneTec.FirmwareManager.Gui
                         this.RecentFiles.Move(nIndex, 0);
 
                     // Remove too big older entries.
-                    for (int i = this._maxRecentFiles - 1; i < this.RecentFiles.Count; i++)
+                    for (int i = this.RecentFiles.Count - 1; i >= this._maxRecentFiles; i--)
                     {
                         this.RecentFiles.RemoveAt(i);
                     }
