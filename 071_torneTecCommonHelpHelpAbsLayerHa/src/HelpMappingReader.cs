@@ -103,13 +103,13 @@ namespace torneTec.Common.Help.HelpAbsLayerHandler
                     if (!File.Exists(filepath))
                     {
                         this.logger.Log("No help mapping file at: " + filepath, MessageType.ERROR);
-                        return;
+                        continue;
                     }
 
                     if (this.helpMappings.ContainsKey(filepath))
                     {
                         this.logger.Log("Skipped adding redundant help mapping.", MessageType.ERROR);
-                        return;
+                        continue;
                     }
 
                     // The second argument lets the reader pick the encoding from a byte order

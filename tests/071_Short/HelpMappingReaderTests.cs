@@ -46,6 +46,23 @@ namespace torneTec.Tests.Part071
             Assert.Equal(Path.Combine(folder, "RLS2024-B") + Path.DirectorySeparatorChar, reader.ReadPathToHelpLocation(reader.HelpMappings.First()));
         }
 
+        [Fact]
+        public void MissingMappingFileIsSkippedAndTheOthersAreRead()
+        {
+            var older = WriteMapping("RLS2023-A", ("ControlDesk", 7, 2));
+            var removed = Path.Combine(folder, "RLS2023-B", "Main", "HelpDeskMapping.hmap");
+            var newer = WriteMapping("RLS2024-B", ("ControlDesk", 7, 2));
+            var pathProvider = (PathProvider)FormatterServices.GetUninitializedObject(typeof(PathProvider));
+            typeof(PathProvider).GetProperty(nameof(PathProvider.HelpMappingPaths))
+                .SetValue(pathProvider, new List<string> { older, removed, newer });
+            var reader = new HelpMappingReader(new FileLogger(Path.Combine(folder, "reader.log")), pathProvider);
+
+            reader.Read();
+
+            Assert.Equal(new[] { newer, older }, reader.HelpMappings.Keys.ToArray());
+            Assert.Equal(2, reader.ReleaseSpreadProducts.Count);
+        }
+
         private string WriteMapping(string release, params (string Name, int Major, int Minor)[] products)
         {
             var path = Path.Combine(folder, release, "Main", "HelpDeskMapping.hmap");
