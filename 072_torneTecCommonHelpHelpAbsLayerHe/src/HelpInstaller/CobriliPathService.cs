@@ -177,9 +177,17 @@ namespace torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller
                     return;
                 }
 
-                // The default value is used directly as a file path; a value with quotes or
-                // arguments yields an unexpected directory or an exception.
-                var tornetecHelpDirectoryPath = Path.GetDirectoryName(commandLineFullPathString);
+                // The executable path is taken from the default value; when it is quoted, the
+                // quoted part is used and any arguments after it are ignored.
+                var executablePath = commandLineFullPathString.Trim();
+
+                if (executablePath.StartsWith("\"", StringComparison.Ordinal))
+                {
+                    var closingQuoteIndex = executablePath.IndexOf('"', 1);
+                    executablePath = closingQuoteIndex > 0 ? executablePath.Substring(1, closingQuoteIndex - 1) : executablePath.Trim('"');
+                }
+
+                var tornetecHelpDirectoryPath = Path.GetDirectoryName(executablePath);
 
                 if (!Directory.Exists(tornetecHelpDirectoryPath))
                 {
