@@ -59,7 +59,7 @@ namespace torneTec.Common.Help.HelpAbsLayerHelper.HelpInstaller
                     return false;
                 }
 
-                if (!Directory.Exists(directoryName))
+                if (directoryName.Length > 0 && !Directory.Exists(directoryName))
                 {
                     Directory.CreateDirectory(directoryName);
                 }
