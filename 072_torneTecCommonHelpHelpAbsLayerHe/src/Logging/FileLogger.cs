@@ -142,11 +142,17 @@ namespace torneTec.Common.Help.HelpAbsLayerHelper.Logging
             catch (Exception exception)
             {
                 // Event log write is attempted here even when event viewer logging is not yet
-                // checked; this call is outside the logger's own guarded path.
-                EventLog.WriteEntry(
-                    "torneTec GR HelpAccess",
-                    $"Unable to initialize file logging for: {this.logEnvironmentVariable}{Environment.NewLine}Error: {exception}",
-                    EventLogEntryType.Error);
+                // checked; a failure of it is ignored, so the constructor still completes.
+                try
+                {
+                    EventLog.WriteEntry(
+                        "torneTec GR HelpAccess",
+                        $"Unable to initialize file logging for: {this.logEnvironmentVariable}{Environment.NewLine}Error: {exception}",
+                        EventLogEntryType.Error);
+                }
+                catch
+                {
+                }
             }
         }
 
