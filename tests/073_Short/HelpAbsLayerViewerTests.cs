@@ -85,6 +85,36 @@ namespace torneTec.Tests.Part073
             Assert.Contains("Close", WaitForText(journal, "Close"));
         }
 
+        [Fact]
+        public void ChmTopicOpensWithoutSearchText()
+        {
+            var chm = Path.Combine(folder, "Help.chm");
+            File.WriteAllText(chm, "chm");
+            var chmOut = Path.Combine(folder, "chm.out");
+            var chmViewer = Path.Combine(folder, "chmviewer.sh");
+            File.WriteAllText(chmViewer, "#!/bin/sh\necho \"$@\" >> '" + chmOut + "'\n");
+            Process.Start("chmod", "+x \"" + chmViewer + "\"").WaitForExit();
+
+            var port = FreePort();
+            viewer = HelpProgram.Start("HelpAbsLayerViewer.exe", $"{port} {Guid.NewGuid()}", new Dictionary<string, string>
+            {
+                ["HAL_CHM_VIEWER"] = chmViewer,
+                ["DS_HAL_TRACELOGFILEPATH_VIEWER"] = Path.Combine(folder, "viewer.log"),
+            });
+            channel = new Channel("127.0.0.1", port, ChannelCredentials.Insecure);
+
+            Send(new DefaultCallInvoker(channel), new HelpRequest
+            {
+                InternalHelpDeskType = "Chm",
+                CommandName = "Open",
+                Filepath = chm,
+                DocId = "topics/start.htm",
+                ShowNavigator = true,
+            });
+
+            Assert.Contains("Help.chm::/topics/start.htm", WaitForText(chmOut, "start.htm"));
+        }
+
         private static HelpReply Send(CallInvoker invoker, HelpRequest request)
         {
             return invoker.BlockingUnaryCall(SendHelpRequest, null,

@@ -48,16 +48,13 @@ namespace torneTec.Common.Help.HelpAbsLayerViewer.HelpTypes.Chm
 
                 if (string.IsNullOrWhiteSpace(helpRequest.DocId))
                 {
-                    logger.Log("helpRequest.DocId must not be null or empty", MessageType.Error);
-                    return;
+                    logger.Log("helpRequest.DocId is empty", MessageType.Debug);
                 }
 
-                // Because empty search text is rejected here, the empty-text branch under Search
-                // never runs, and every request must carry a DocId as well.
+                // Empty search text and a missing DocId are allowed; the branches below handle them.
                 if (string.IsNullOrWhiteSpace(helpRequest.SearchText))
                 {
-                    logger.Log("helpRequest.SearchText must not be null or empty", MessageType.Error);
-                    return;
+                    logger.Log("helpRequest.SearchText is empty", MessageType.Debug);
                 }
 
                 // Normal procedure:
