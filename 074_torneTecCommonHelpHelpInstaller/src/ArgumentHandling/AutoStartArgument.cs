@@ -81,9 +81,9 @@ namespace torneTec.Common.Help.HelpInstaller.ArgumentHandling
             // ignored.
             if (this.options.EnableAutoStart)
             {
-                // The path is written without quotes, so it must not contain spaces to start as
-                // intended.
-                string appPath = $"{handlerPath} --autostart --quiet";
+                // The path is written in quotes, so it starts as intended even when it contains
+                // spaces.
+                string appPath = $"\"{handlerPath}\" --autostart --quiet";
                 try
                 {
                     autoStartRegistryKey.SetValue(appName, appPath, RegistryValueKind.String);
