@@ -62,10 +62,10 @@ namespace torneTec.Common.Help.HelpInstallerHandler
             }
             else if (job.Options.Action == Action.Repair)
             {
-                // A repair of the master help set goes through InstallHelpSet, which imports it as
-                // an ordinary help set with the job's own overwrite flag. Every other repair goes
-                // through RepairHelpSet, which always overwrites.
-                success = job.Options.IsMasterHelpSet ? InstallHelpSet(job) : RepairHelpSet(job);
+                // A repair of the master help set re-imports it as the master help set with
+                // overwrite forced on. Every other repair goes through RepairHelpSet, which always
+                // overwrites.
+                success = job.Options.IsMasterHelpSet ? InstallMasterHelpSet(job, true) : RepairHelpSet(job);
             }
             else if (job.Options.Action == Action.Uninstall)
             {
@@ -245,6 +245,14 @@ namespace torneTec.Common.Help.HelpInstallerHandler
         /// </summary>
         public bool InstallMasterHelpSet(Job job)
         {
+            return InstallMasterHelpSet(job, job != null && job.Options.OverwriteHelpSet);
+        }
+
+        /// <summary>
+        /// Installs the Master HelpSet with the given overwrite mode.
+        /// </summary>
+        private bool InstallMasterHelpSet(Job job, bool overwrite)
+        {
             String lastError = string.Empty;
             var cobriliBuilderControl = Initialize(job);
             var success = false;
@@ -262,14 +270,14 @@ namespace torneTec.Common.Help.HelpInstallerHandler
                 }
 
                 logger.Log($"{job.Options.HelpFilename}, " +
-                    $"{nameof(job.Options.OverwriteHelpSet).ToLower()}: {job.Options.OverwriteHelpSet.ToString().ToLower()}, " +
+                    $"{nameof(job.Options.OverwriteHelpSet).ToLower()}: {overwrite.ToString().ToLower()}, " +
                     $"{nameof(job.Options.CobriliProgressDialogShown).ToLower()}: {job.Options.CobriliProgressDialogShown.ToString().ToLower()}, " +
                     $"helpsetpath: {job.Options.HelpFilepath} ", MessageType.Info);
 
                 // Both flags cross the COM boundary as integers, 1 for true and 0 for false, and
                 // are not passed as bools.
                 success = cobriliBuilderControl.ImportMasterHelpset(job.Options.HelpFilepath,
-                    job.Options.CobriliProgressDialogShown ? 1 : 0, job.Options.OverwriteHelpSet ? 1 : 0);
+                    job.Options.CobriliProgressDialogShown ? 1 : 0, overwrite ? 1 : 0);
                 if (!success)
                 {
                     lastError = cobriliBuilderControl.GetLastErrorMessage();
@@ -285,7 +293,7 @@ namespace torneTec.Common.Help.HelpInstallerHandler
                     }
 
                     var retryResult = cobriliBuilderControl.ImportMasterHelpset(job.Options.HelpFilepath,
-                        job.Options.CobriliProgressDialogShown ? 1 : 0, job.Options.OverwriteHelpSet ? 1 : 0);
+                        job.Options.CobriliProgressDialogShown ? 1 : 0, overwrite ? 1 : 0);
                     // Unlike the other retries, this one reads the error even when the retry
                     // succeeds, so lastError may hold a message on a successful run.
                     lastError = cobriliBuilderControl.GetLastErrorMessage();
