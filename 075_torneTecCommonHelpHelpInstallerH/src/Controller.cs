@@ -42,9 +42,9 @@ public class Controller
 		// Create wait handles for other fileInstaller (client processes)
 		handlerStartHandle = new EventWaitHandle(false, EventResetMode.ManualReset,
 			"B741D4F2-086D-4472-BC8E-6EF9781F47B3");
-		// Created signalled, and reset on every exit path, so that clients see the handler as
-		// ready only while this process is alive.
-		handlerReceiveReadyHandle = new EventWaitHandle(true, EventResetMode.ManualReset,
+		// Created unsignalled, set once the handler is ready, and reset on every exit path, so that
+		// clients see the handler as ready only while this process is alive.
+		handlerReceiveReadyHandle = new EventWaitHandle(false, EventResetMode.ManualReset,
 			"F970676E-E778-4AA0-B8CD-DB401EABAD52");
 		signalWriterPortFileWritten = new SignalWriter(logger, "{94778D37-4AB0-4510-BE00-D383CF697241}");
 
@@ -198,6 +198,7 @@ public class Controller
 		catch (Exception e)
 		{
 			logger.Log(e, MessageType.Fatal);
+			Exit(8);
 		}
 	}
 
