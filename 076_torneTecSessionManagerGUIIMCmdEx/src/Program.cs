@@ -24,8 +24,7 @@ namespace torneTec.SessionManagerGUI.IMCmdExec
 
 		static Int32 Main(String[] args)
 		{
-			// Starts at Success, so Help, Version, LogFile and even the syntax-error branch under
-			// default all exit with 0.
+			// Starts at Success, so Help, Version and LogFile exit with 0.
 			ReturnCode returnCode = ReturnCode.Success;
 
 			try
@@ -95,6 +94,7 @@ namespace torneTec.SessionManagerGUI.IMCmdExec
 							// (conflicting options).
 							ConsoleWriter.WriteErrorToConsole("SYNTAX ERROR -->");
 							ConsoleWriter.WriteUsage();
+							returnCode = ReturnCode.CommandLineSyntax;
 							break;
 					}
 				}

@@ -97,6 +97,7 @@ namespace Tests.IMCmdExec
         {
             var result = Run("-Help", "-Version");
             Assert.Contains("SYNTAX ERROR", result.Out);
+            Assert.Equal(1, result.ExitCode);
         }
     }
 }
