@@ -604,6 +604,11 @@ namespace torneTec.InstallationManager.Core.ViewModels
                         BaseConfigurationForLocalInstallations.RemoveUnnecessarySoftwareUpdates(baseInstallations);
 
                         DoInstallUpdates(BaseConfigurationForLocalInstallations.RemoveUpdatesWithSms());
+
+                        // The application is still running here, so the narrowed configuration is
+                        // dropped and the list is built again from the whole local system.
+                        baseConfigurationForLocalInstallations = null;
+                        CheckForSoftwareUpdates(false);
                     }
                 }
                 SessionManagerLogging.WriteInfoLogEntry(GetType(), "End.", nameof(InstallUpdatesForSelectedInstallation));

@@ -449,6 +449,11 @@ namespace torneTec.InstallationManager.Core.ViewModels
                     // configuration itself. Installing then starts from that same cached object.
                     this.BaseConfigurationForLocalInstallations.RemoveUnnecessarySoftwareUpdates(unusedConfigurations);
                     this.DoInstallUpdates(this.BaseConfigurationForLocalInstallations.RemoveUpdatesWithSms());
+
+                    // The narrowed configuration is dropped and the list is built again from the
+                    // whole local system.
+                    this.baseConfigurationForLocalInstallations = null;
+                    this.CheckForSoftwareUpdates(false);
                 }
 
                 SessionManagerLogging.WriteInfoLogEntry(this.GetType(), "End.", nameof(InstallUpdatesForSelectedInstallation));
