@@ -1348,7 +1348,7 @@ namespace torneTec.InstallationManager.Licensing.Models
                         true,
                         (_, _) =>
                         {
-                            Task.WhenAll(new[] { localTcs.Task, lanTcs.Task });
+                            Task.WhenAll(new[] { localTcs.Task, lanTcs.Task }).Wait();
 
                             // The handler is removed from inside the background operation, so the
                             // notifications that complete the two sources are only observed until
@@ -1608,6 +1608,7 @@ namespace torneTec.InstallationManager.Licensing.Models
             catch (Exception ex)
             {
                 SessionManagerLogging.WriteExceptionLogEntry(GetType(), true, ex);
+                SuppressOnPropertyChanged = false;
             }
 
             SessionManagerLogging.WriteInfoLogEntry(GetType(), "End.");
