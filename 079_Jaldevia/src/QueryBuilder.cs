@@ -288,7 +288,7 @@ namespace Jaldevia
                             }
                             else
                             {
-                                usedCombinedFacet = new CombinedFacet(str_id);
+                                usedCombinedFacet = new CombinedFacet(array_meta[0]);
                                 usedCombinedFacet.MetaValues.AddRange(array_data);
 
                                 new_Dict_MetaKey_MetaValues_forCombinedFacets.Add(str_id, usedCombinedFacet);
@@ -722,6 +722,8 @@ namespace Jaldevia
                             foreach (var str_part in li_parts)
                             {
                                 string str_part_cleared = str_part.Trim(separator_chars);
+                                // A '+' or '-' right before a quote belongs to the next phrase.
+                                str_part_cleared = str_part_cleared.TrimEnd(prefix_chars);
 
                                 if (!string.IsNullOrEmpty(str_part_cleared))
                                 {
