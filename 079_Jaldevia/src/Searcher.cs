@@ -102,9 +102,9 @@ namespace Jaldevia
             // queries may use.
             this.InitIndexReader(str_index_path);
 
-            this.InitQueryConfiguration(str_file_with_query_configuration);
-
             this.LastErrorMessage = "";
+
+            this.InitQueryConfiguration(str_file_with_query_configuration);
         } // End of ctor Searcher
 
 
@@ -898,14 +898,14 @@ namespace Jaldevia
         {
             List<string> list_ret           = new List<string>(Searcher.MAX_NUMBER_OF_SUGGESTIONS*2);
 
-            // Escaping happens before the input is split into words. The reassembled suggestions
-            // therefore carry the escaped form.
-            str_input                       = Searcher.EscapeForLucene(str_input);
+            // The search terms are escaped later by MakeValidSearchString. The reassembled
+            // suggestions carry the escaped form.
+            string str_escaped_input        = Searcher.EscapeForLucene(str_input);
 
             BuildSearchTermsAndFindSuggestions(str_input, str_prefix, str_postfix, str_operator_for_combining_terms, ref list_ret, str_extra_query_data_as_xml_string, 
                                                 str_languageToSearchIn, str_otherLanguages, str_wanted_analyzer, search_in_these_topicIDs_only);
 
-            List<string> list_retOut        = BuildSuggestionsReturnList(list_ret, str_input, b_suggestionsShouldContainCompleteUserInput);
+            List<string> list_retOut        = BuildSuggestionsReturnList(list_ret, str_escaped_input, b_suggestionsShouldContainCompleteUserInput);
             return list_retOut;
         } // End of GetSuggestions
 
@@ -969,11 +969,11 @@ namespace Jaldevia
             if (str_ret.Contains("AND"))
             {
                 int i_pos = str_ret.IndexOf("AND");
-                if(i_pos == 0) //beginning
+                if(i_pos == 0 && (str_ret.Length == 3 || false == char.IsLetterOrDigit(str_ret[3]))) //beginning
                 {
                     str_ret = str_ret.Substring(3).Trim();
                 }
-                else if(i_pos == str_ret.Length - 3) //end
+                else if(i_pos == str_ret.Length - 3 && i_pos > 0 && false == char.IsLetterOrDigit(str_ret[i_pos - 1])) //end
                 {
                     str_ret = str_ret.Substring(0, i_pos).Trim();
                 }
@@ -981,11 +981,11 @@ namespace Jaldevia
             if (str_ret.Contains("OR"))
             {
                 int i_pos = str_ret.IndexOf("OR");
-                if (i_pos == 0) //beginning
+                if (i_pos == 0 && (str_ret.Length == 2 || false == char.IsLetterOrDigit(str_ret[2]))) //beginning
                 {
                     str_ret = str_ret.Substring(2).Trim();
                 }
-                else if (i_pos == str_ret.Length - 2) //end
+                else if (i_pos == str_ret.Length - 2 && i_pos > 0 && false == char.IsLetterOrDigit(str_ret[i_pos - 1])) //end
                 {
                     str_ret = str_ret.Substring(0, i_pos).Trim();
                 }
@@ -1140,7 +1140,7 @@ namespace Jaldevia
                         i_start = i_pos + 1;
                         i_pos = str_input.IndexOf(' ', i_start);
                     }
-                    if (i_start < str_input.Length - 1 && str_input[str_input.Length - 1] != ' ')
+                    if (i_start < str_input.Length && str_input[str_input.Length - 1] != ' ')
                     {
                         if (b_WithoutLastWord == true)
                         {

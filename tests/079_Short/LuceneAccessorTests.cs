@@ -29,6 +29,10 @@ namespace torneTec.Tests.Part079
                 Assert.True(Search(accessor, "calibrat", 2.0, true), accessor.GetLastErrorMessage());
                 Assert.Equal(2, accessor.GetNumberOfHitsFromSearchResults(2.0));
 
+                // An uppercase word ending in "OR" is searched as it is, not cut to "MOT".
+                Assert.True(Search(accessor, "MOTOR", 4.0, false), accessor.GetLastErrorMessage());
+                Assert.Equal(2, accessor.GetNumberOfHitsFromSearchResults(4.0));
+
                 // An empty query is kept as an empty search without hits.
                 Assert.True(Search(accessor, "", 3.0, false));
                 Assert.Equal(0, accessor.GetNumberOfHitsFromSearchResults(3.0));
