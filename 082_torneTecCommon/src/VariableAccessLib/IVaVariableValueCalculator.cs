@@ -41,7 +41,7 @@ namespace torneTec.Common.VariableAccessLib
         /// <summary>
         /// Returns one BStr text per input value.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.BStr)]
+        [return: MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.BStr, SizeParamIndex = 0)]
         string[] SourceToConvertedVerbal([In] int numberOfValues, [In, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)] double[] inValues);
 
         [return: MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 0)]
