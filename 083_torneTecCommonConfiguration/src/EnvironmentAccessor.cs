@@ -602,7 +602,7 @@ namespace torneTec.Common.Configuration
 
         private void CreateOnlineHelpPath()
         {
-            if (releaseGuid != null)
+            if (releaseGuid != null && RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
             {
                 // A 64-bit process reads the WOW6432Node view, e.g.
                 // "SOFTWARE\\Wow6432Node\\torneTec\\HelpDesk\\LocationMap". The release GUID is
@@ -774,9 +774,9 @@ namespace torneTec.Common.Configuration
                                                         toolVersion = installationSetReader.GetAttribute("Version");
                                                     }
 
-                                                    // When Release is null, the last element makes
-                                                    // Path.Combine throw.
-                                                    userWorkFolder = CreatePathFromList(new string[] { Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), torneTecPart, productPart, this.Release }, PathConstraints.None);
+                                                    // When Release is null, the last element is
+                                                    // left empty.
+                                                    userWorkFolder = CreatePathFromList(new string[] { Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), torneTecPart, productPart, this.Release ?? string.Empty }, PathConstraints.None);
 
                                                     if (null != relativePath)
                                                     {
