@@ -18,7 +18,7 @@ namespace torneTec.Common.Configuration
         private Uri uri;
 
         /// <summary>
-        /// A null path leaves both fields null, and Equals then dereferences a null uri.
+        /// A null path leaves both fields null, and such a key equals only itself.
         /// </summary>
         public ExecutablePathKey(string path)
         {
@@ -88,8 +88,8 @@ namespace torneTec.Common.Configuration
         }
 
         /// <summary>
-        /// The hash uses the exact path, while Equals uses the URI comparison below, so the two
-        /// must agree for keys used in dictionaries.
+        /// The hash and Equals both use the exact path, so the two agree for keys used in
+        /// dictionaries.
         /// </summary>
         internal class PathComparer : EqualityComparer<ExecutablePathKey>
         {
@@ -133,10 +133,8 @@ namespace torneTec.Common.Configuration
                 
                 if (!result)
                 {
-                    // Two keys count as equal when MakeRelativeUri returns a relative URI rather
-                    // than the other absolute URI, i.e. when it can express the other path
-                    // relative to this one.
-                    result = (uri.MakeRelativeUri(other.uri) != other.uri);
+                    // Two keys count as equal when their exact paths match, in line with the hash.
+                    result = (this.executablePath != null && this.executablePath == other.executablePath);
                 }
             }
 
