@@ -58,9 +58,9 @@ namespace com.teldevel.cps.rt
             ElementKeys = new Dictionary<string, string>();
             ElementKeys.Add("CountryCode", "C");
             ElementKeys.Add("Organization", "O");
-            // The key is lowercase "ou" while the other keys are uppercase, and lookups into the
+            // All keys are uppercase, and lookups into the
             // parsed dictionary are case-sensitive.
-            ElementKeys.Add("OrganizationUnit", "ou");
+            ElementKeys.Add("OrganizationUnit", "OU");
             ElementKeys.Add("CommonName", "CN");
         }
 
