@@ -13,7 +13,7 @@ namespace com.teldevel.cps.rt
 			int size = Marshal.SizeOf(value);
 			byte[] array = new byte[size];
 			IntPtr intPtr = Marshal.AllocHGlobal(size);
-			Marshal.StructureToPtr(value, intPtr, fDeleteOld: true);
+			Marshal.StructureToPtr(value, intPtr, fDeleteOld: false);
 			Marshal.Copy(intPtr, array, 0, size);
 			Marshal.FreeHGlobal(intPtr);
 			return array;
@@ -114,6 +114,7 @@ namespace com.teldevel.cps.rt
 			catch
 			{
 				Free();
+				throw;
 			}
 		}
 
