@@ -59,15 +59,19 @@ namespace torneTec.Common.Automation
                     // the apartment, which is the thing COM marshaling depends on.
                     creationThreadID = GetCurrentThreadId();
                     // At most one helper exists per STA thread, and every instance created on that
-                    // thread reuses it. Entries are never removed, so an id the OS later reuses
-                    // for a new thread maps back to the helper that was created first.
-                    if (!apartmentToStaInvokerMap.TryGetValue(creationThreadID, out comSTAInvoker))
+                    // thread reuses it. Entries are never removed; when the OS reuses an id for a
+                    // new thread, the entry is replaced by a helper created on that new thread.
+                    Thread owner;
+                    if (!apartmentToStaInvokerMap.TryGetValue(creationThreadID, out comSTAInvoker)
+                        || !apartmentOwnerMap.TryGetValue(creationThreadID, out owner)
+                        || owner != Thread.CurrentThread)
                     {
                         // The helper is created on this STA thread, so it lives in this thread's
                         // apartment. Calls made into it from other threads are marshaled back here
                         // by COM.
                         comSTAInvoker = Activator.CreateInstance(serverType);
-                        apartmentToStaInvokerMap.Add(creationThreadID, comSTAInvoker);
+                        apartmentToStaInvokerMap[creationThreadID] = comSTAInvoker;
+                        apartmentOwnerMap[creationThreadID] = Thread.CurrentThread;
                     }
                 }
             }
@@ -273,6 +277,7 @@ namespace torneTec.Common.Automation
         private object comSTAInvoker = null;
         private uint creationThreadID = 0;
         private static Dictionary<uint, Object> apartmentToStaInvokerMap = new Dictionary<uint, object>();
+        private static Dictionary<uint, Thread> apartmentOwnerMap = new Dictionary<uint, Thread>();
         private static object apartmentToStaInvokerAccess = new object();
         /// <summary>
         /// Resolved once per process. It is null when the ProgID is not registered, which turns off
