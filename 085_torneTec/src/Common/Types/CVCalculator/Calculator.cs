@@ -205,9 +205,9 @@ namespace torneTec.Common.Types.CVCalculator
                 {
                     classIdentifier++;
                 }
-            }
 
-            return classIdentifier;
+                return classIdentifier;
+            }
         }
 
         /// <summary>
@@ -326,7 +326,11 @@ namespace torneTec.Common.Types.CVCalculator
             if (formula.StartsWith("lambda"))
             {
                 formula = formula.Replace("lambda", "(");
-                formula = formula.Replace(":", ")=>");
+                int colonIndex = formula.IndexOf(':');
+                if (colonIndex >= 0)
+                {
+                    formula = formula.Substring(0, colonIndex) + ")=>" + formula.Substring(colonIndex + 1);
+                }
             }
             string[] loSplit = formula.Split('=');
             if (loSplit.Length >= 1)
