@@ -31,5 +31,21 @@ namespace torneTec.Tests.CommonTypes
                 Assert.Throws<ArgumentException>(() => calculator.Calculate(new object[] { history }));
             }
         }
+
+        [Fact]
+        public void EachCalculatorKeepsTheHistoryLengthsOfItsFormula()
+        {
+            var speed = new HistoryObject<double>(7.0) { Name = "Speed", Values = new double[] { 1, 2, 3, 4, 5, 6, 7 } };
+            var unnamed = new HistoryObject<double>(7.0) { Values = new double[] { 1, 2, 3, 4, 5, 6, 7 } };
+            using (var first = new EvalCalculator("lambda x: average(x, 5)"))
+            using (var second = new EvalCalculator("lambda x, y: sum(x, 2) + sum(y, 4)"))
+            {
+                second.Calculate(new object[] { unnamed, unnamed });
+                first.Calculate(new object[] { speed });
+                Assert.Equal(3, second.GetParameterLength(0));
+                Assert.Equal(5, second.GetParameterLength(1));
+                Assert.Equal(6, first.GetParameterLength("Speed"));
+            }
+        }
     }
 }

@@ -144,6 +144,7 @@ namespace torneTec.Common.Types.CVCalculator
         /// <returns>return value of the formula calculation.</returns>
         public object Calculate(object[] formulaParameters)
         {
+            (DynamicCalculator as DynamicCalculatorEvalBase)?.Activate();
             return delegateEval(formulaParameters);
         }
 

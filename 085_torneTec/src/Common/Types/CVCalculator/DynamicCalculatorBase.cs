@@ -17,8 +17,8 @@ namespace torneTec.Common.Types.CVCalculator
         /// </summary>
         protected const long MaxHistorySize = 100;
         /// <summary>
-        /// Static, so every calculator instance shares one delegate; the most recently constructed
-        /// DynamicCalculatorEvalBase decides how history lengths are checked and recorded.
+        /// Static, so every calculator instance shares one delegate; the DynamicCalculatorEvalBase
+        /// constructed or calculating last decides how history lengths are checked and recorded.
         /// </summary>
         private static ParameterLengthDelegate delegateParamLength;
 

@@ -7,15 +7,24 @@ namespace torneTec.Common.Types.CVCalculator
     public class DynamicCalculatorEvalBase : DynamicCalculatorBase
     {
         /// <summary>
-        /// Static and cleared by every constructor, so the recorded lengths belong to the
-        /// calculator constructed most recently.
+        /// Held per calculator and cleared by its constructor, so the recorded lengths belong
+        /// to this calculator.
         /// </summary>
-        private static readonly Dictionary<string, int> ParamLengthDictionary = new Dictionary<string, int>();
+        private readonly Dictionary<string, int> ParamLengthDictionary = new Dictionary<string, int>();
         private const string ErrorHistorySize = "{0}: Value {1} exceeds maximum defined history size: {2}";
 
         public DynamicCalculatorEvalBase()
         {
             ParamLengthDictionary.Clear();
+            DelegateParamLength = new ParameterLengthDelegate(ParameterLengthDelegate);
+        }
+
+        /// <summary>
+        /// The delegate is shared by all calculators, so each calculator makes its own current
+        /// before it calculates, and the lengths go to its own table.
+        /// </summary>
+        internal void Activate()
+        {
             DelegateParamLength = new ParameterLengthDelegate(ParameterLengthDelegate);
         }
 
@@ -67,9 +76,8 @@ namespace torneTec.Common.Types.CVCalculator
             }
             else
             {
-                // Unnamed histories are keyed by position, but Count - 1 reuses the last key, so a
-                // second unnamed entry overwrites the first.
-                var index = ParamLengthDictionary.Count == 0 ? 0 : ParamLengthDictionary.Count - 1;
+                // Unnamed histories are keyed by position, each taking the next unused key.
+                var index = ParamLengthDictionary.Count;
                 ParamLengthDictionary[index.ToString()] = length;
             }
         }
