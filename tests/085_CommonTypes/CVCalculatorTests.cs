@@ -33,6 +33,18 @@ namespace torneTec.Tests.CommonTypes
         }
 
         [Fact]
+        public void ComparisonWithAHistoryObjectKeepsTheOrderOfItsOperands()
+        {
+            HistoryObjectBase seven = 7.0;
+            using (var numberFirst = new Calculator("lambda x: 5 < x"))
+            using (var historyFirst = new Calculator("lambda x: x < 5"))
+            {
+                Assert.Equal(true, numberFirst.Calculate(new object[] { seven }));
+                Assert.Equal(false, historyFirst.Calculate(new object[] { seven }));
+            }
+        }
+
+        [Fact]
         public void EachCalculatorKeepsTheHistoryLengthsOfItsFormula()
         {
             var speed = new HistoryObject<double>(7.0) { Name = "Speed", Values = new double[] { 1, 2, 3, 4, 5, 6, 7 } };

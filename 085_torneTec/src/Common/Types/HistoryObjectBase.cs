@@ -100,7 +100,7 @@ namespace torneTec.Common.Types
 
             public static object operator -(dynamic calculationValue, HistoryObjectBase historyObject)
             {
-                return historyObject.Value - calculationValue;
+                return calculationValue - historyObject.Value;
             }
 
             /// <summary>
@@ -137,7 +137,7 @@ namespace torneTec.Common.Types
 
             public static object operator /(dynamic calculationValue, HistoryObjectBase historyObject)
             {
-                return historyObject.Value / calculationValue;
+                return calculationValue / historyObject.Value;
             }
             
             /// <summary>
@@ -145,27 +145,36 @@ namespace torneTec.Common.Types
             /// </summary>
             public static object operator <=(dynamic calculationValue, HistoryObjectBase historyObject)
             {
-                return historyObject.Value <= calculationValue;
+                return ValueOf(calculationValue) <= historyObject.Value;
             }
             
             public static object operator >=(dynamic calculationValue, HistoryObjectBase historyObject)
             {
-                return historyObject.Value >= calculationValue;
+                return ValueOf(calculationValue) >= historyObject.Value;
             }
             
             public static object operator <(dynamic calculationValue, HistoryObjectBase historyObject)
             {
-                return historyObject.Value < calculationValue;
+                return ValueOf(calculationValue) < historyObject.Value;
             }
             
             public static object operator >(dynamic calculationValue, HistoryObjectBase historyObject)
             {
-                return historyObject.Value > calculationValue;
+                return ValueOf(calculationValue) > historyObject.Value;
             }
 
             public static object operator %(dynamic calculationValue, HistoryObjectBase historyObject)
             {
-                return historyObject.Value % calculationValue;
+                return ValueOf(calculationValue) % historyObject.Value;
+            }
+
+            /// <summary>
+            /// A history object on the left, e.g. x &lt; 5, binds to the operators above as well, so
+            /// its value is taken.
+            /// </summary>
+            private static dynamic ValueOf(dynamic value)
+            {
+                return value is HistoryObjectBase ? value.Value : value;
             }
 
             /// <summary>
