@@ -270,14 +270,14 @@ namespace torneTec.Common.Types.PropertiesReconciliation
 					break;
 
 				default: // need to search existing node or create new
-					// Looks up the row for all segments but the last, then the first segment alone
-					// as a full path from the root.
-					RowModel existingNode = FindTreeNodeByPath(treePath);
+					// Looks up the row for the first segment among the rows of root, since the
+					// segments are relative to the current level.
+					RowModel existingNode = root.FirstOrDefault(r => r.PropertyName == treeList.First());
 
 					if (existingNode != null) // node found
 					{
-						// calculating the level where the existing node is located
-						int startIndex = existingNode.Parent == null ? 1 : GetElementDepth(existingNode) + 1;
+						// the existing node holds the first segment of the path
+						int startIndex = 1;
 
 						// This branch returns 0, since no row was added to root itself.
 						if (LoadTreeElement(existingNode.Children, treePath.Skip(startIndex), values, existingNode) > 0)
@@ -305,13 +305,12 @@ namespace torneTec.Common.Types.PropertiesReconciliation
 		}
 
 		/// <summary>
-		/// Zero-based depth, counted as the number of separators in FullPath. Convert.ToChar needs
-		/// a one-character string, so this relies on a single-character separator.
+		/// Zero-based depth, counted as the number of ancestors of the row.
 		/// </summary>
 		private int GetElementDepth(RowModel existingNode)
 		{
-			char separator = Convert.ToChar(treeSeparator[0]);
-			int count = existingNode.FullPath.Count(f => f == separator);
+			int count = 0;
+			for (RowModel p = existingNode.Parent; p != null; p = p.Parent) count++;
 
 			return count;
 		}
