@@ -207,7 +207,7 @@ namespace torneTec.Common.Types.PropertiesReconciliation
           int index = selectedColumn.DisplayIndex - 2;
           //column with index equal to the number of columns is the result column hence it cannot be selected
           // index -1 -> unselect has been clicked
-          if (index >= 0 && index < (this.dataGrid.Columns.Count - 1) && rowModel.Cells[index].Selectable)
+          if (index >= 0 && index < gridModel.Columns.Count && rowModel.Cells[index].Selectable)
           {
             rowModel.SelectCellInTree(index);
           }
@@ -249,7 +249,7 @@ namespace torneTec.Common.Types.PropertiesReconciliation
           int cellIndex = cell.Column.DisplayIndex - 2;
           //column with index equal to the number of columns is the result column hence it cannot be selected
           // index -1 -> unselect has been clicked
-          if (cellIndex >= 0 && cellIndex < (this.dataGrid.Columns.Count - 1) && rowModel.Cells[cellIndex].Selectable)
+          if (cellIndex >= 0 && cellIndex < gridModel.Columns.Count && rowModel.Cells[cellIndex].Selectable)
           {
             // Enter and leave events call this with true and false, so every highlight set here is
             // cleared again on leave or lost focus.
@@ -393,6 +393,7 @@ namespace torneTec.Common.Types.PropertiesReconciliation
         while (this.Width < this.MaxWidth && mesageTextscrollViewer.ComputedVerticalScrollBarVisibility == Visibility.Visible)
         {
           this.Width = this.Width + 50;
+          this.UpdateLayout();
         }
       }
 
@@ -403,6 +404,7 @@ namespace torneTec.Common.Types.PropertiesReconciliation
         while (this.Width < this.MaxWidth && optionalMesageTextscrollViewer.ComputedVerticalScrollBarVisibility == Visibility.Visible)
         {
           this.Width = this.Width + 50;
+          this.UpdateLayout();
         }
       }
       this.FitDataGridWidthToWindow();
