@@ -92,9 +92,9 @@ namespace torneTec.Common.Types.Serialization
                 string name = SectionName;
                 if (stream.OpenSection(ref name) != 0)
                 {
-                    // The section could not be opened. Clearing the name skips the closing
-                    // CloseSection, so the stream's nesting stays balanced.
-                    SectionName = null;
+                    // The section could not be opened. Returning here leaves the tree empty and
+                    // skips the closing CloseSection, so the stream's nesting stays balanced.
+                    return;
                 }
             }
 
