@@ -26,6 +26,11 @@ namespace torneTec.Common.Types.ServiceProvider
             }
         }
 
+        private static string ServiceKey(Type type)
+        {
+            return type.IsGenericType ? type.GUID.ToString() + type.AssemblyQualifiedName : type.GUID.ToString();
+        }
+
         /// <summary>
         /// Registers the service.
         /// </summary>
@@ -40,7 +45,7 @@ namespace torneTec.Common.Types.ServiceProvider
                 {
                     // Passing null removes the registration without the type or duplicate checks,
                     // so the same type can be registered again afterwards.
-                    System.AppDomain.CurrentDomain.SetData(typeof(T).GUID.ToString(), null);
+                    System.AppDomain.CurrentDomain.SetData(ServiceKey(typeof(T)), null);
 
                     return;
                 }
@@ -50,14 +55,14 @@ namespace torneTec.Common.Types.ServiceProvider
                     throw new ArgumentException("Given service type is not assignable from specified object.");
                 }
 
-                // Entries live in the current AppDomain's data store, keyed by the type's GUID
-                // string, so one object per type is shared by every caller in the domain.
-                if (System.AppDomain.CurrentDomain.GetData(typeof(T).GUID.ToString()) != null)
+                // Entries live in the current AppDomain's data store, keyed by a string built from
+                // the type, so one object per type is shared by every caller in the domain.
+                if (System.AppDomain.CurrentDomain.GetData(ServiceKey(typeof(T))) != null)
                 {
                     throw new ArgumentException(string.Format("Service {0} was already registered.", typeof(T).Name));
                 }
 
-                System.AppDomain.CurrentDomain.SetData(typeof(T).GUID.ToString(), obj);
+                System.AppDomain.CurrentDomain.SetData(ServiceKey(typeof(T)), obj);
             }
             catch (Exception ex)
             {
@@ -81,7 +86,7 @@ namespace torneTec.Common.Types.ServiceProvider
             T result;
             try
             {
-                object plugIn = System.AppDomain.CurrentDomain.GetData(typeof(T).GUID.ToString());
+                object plugIn = System.AppDomain.CurrentDomain.GetData(ServiceKey(typeof(T)));
                 // With the flag false, a missing service yields null for reference types; for a
                 // value type the cast below fails on null and is wrapped.
                 if (throwExceptionIfNotAvailable && plugIn == null)
