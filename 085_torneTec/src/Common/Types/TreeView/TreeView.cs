@@ -514,7 +514,7 @@ namespace torneTec.Common.Types.TreeView
       {
         if (value != itemHeight)
         {
-          itemHeight = Math.Min(17, value);
+          itemHeight = Math.Max(17, value);
         }
       }
     }
@@ -609,7 +609,7 @@ namespace torneTec.Common.Types.TreeView
         if (automationUpdateBoundsRequired)
         {
           automationUpdateBoundsRequired = false;
-          UpdateBoundsInternal();
+          UpdateBoundsInternal(false);
         }
         this.Invalidate();
       }
