@@ -98,5 +98,23 @@ namespace torneTec.Tests.CommonTypes
             Assert.Null(b.NextSibling);
             Assert.Throws<System.IndexOutOfRangeException>(() => tree.Items.Insert(5, b));
         }
+
+        [Fact]
+        public void Replace_RelinksSiblings_AndADetachedItemClears()
+        {
+            var tree = new TreeView();
+            TextTreeViewItem a = Node("A"), b = Node("B"), c = Node("C"), d = Node("D");
+            tree.Items.AddRange(new TreeViewItem[] { a, b, c });
+
+            tree.Items[1] = d;
+            Assert.Same(d, a.NextSibling);
+            Assert.Same(d, c.PrevSibling);
+            Assert.Same(c, d.NextSibling);
+            Assert.Same(tree, d.OwningTree);
+
+            TextTreeViewItem detached = Node("E", Node("F"));
+            detached.Items.Clear();
+            Assert.Equal(0, detached.Items.Count);
+        }
     }
 }

@@ -78,6 +78,29 @@ namespace torneTec.Common.Types.TreeView
                 }
 
                 this.items[index] = value;
+                value.PrevSibling = item.PrevSibling;
+                value.NextSibling = item.NextSibling;
+                if (value.PrevSibling != null)
+                {
+                    value.PrevSibling.NextSibling = value;
+                }
+
+                if (value.NextSibling != null)
+                {
+                    value.NextSibling.PrevSibling = value;
+                }
+
+                item.PrevSibling = null;
+                item.NextSibling = null;
+                value.OwningTree = this.OwningTree;
+                value.Items.OwningTree = this.OwningTree;
+                value.OwningCollection = this;
+                if (this.OwningTree != null)
+                {
+                    this.OwningTree.UpdateBoundsInternal();
+                    this.OwningTree.InvalidateInternal();
+                }
+
                 this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(
                                              NotifyCollectionChangedAction.Replace,
                                              value, item));
@@ -156,11 +179,14 @@ namespace torneTec.Common.Types.TreeView
         {
             // Selection start and focus are cleared because they may refer to the items just
             // removed; BeginUpdate and EndUpdate group these changes.
-            this.OwningTree.BeginUpdate();
+            this.OwningTree?.BeginUpdate();
             this.items.Clear();
-            this.OwningTree.SelectionStartItem = null;
-            this.OwningTree.FocusedItem = null;
-            this.OwningTree.EndUpdate();
+            if (this.OwningTree != null)
+            {
+                this.OwningTree.SelectionStartItem = null;
+                this.OwningTree.FocusedItem = null;
+                this.OwningTree.EndUpdate();
+            }
 
             if (this.OwningTree != null)
             {
