@@ -253,6 +253,12 @@ namespace torneTec.Common.Types.Visualization.TreeView
 
         public IRawElementProviderFragment GetFocus()
         {
+            if (this.treeView.InvokeRequired)
+            {
+                return (IRawElementProviderFragment)this.treeView.Invoke(
+                    new Func<IRawElementProviderFragment>(this.GetFocus));
+            }
+
             // Without keyboard focus on the tree, no element inside it is reported as focused.
             if (!this.treeView.Focused)
             {
@@ -341,7 +347,17 @@ namespace torneTec.Common.Types.Visualization.TreeView
 
         public ProviderOptions ProviderOptions => ProviderOptions.ServerSideProvider;
 
-        public void SetFocus() => this.treeView.Focus();
+        public void SetFocus()
+        {
+            if (this.treeView.InvokeRequired)
+            {
+                this.treeView.Invoke(new Action(this.SetFocus));
+            }
+            else
+            {
+                this.treeView.Focus();
+            }
+        }
 
         public IRawElementProviderSimple[] GetSelection()
         {
