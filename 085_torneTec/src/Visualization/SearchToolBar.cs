@@ -732,6 +732,10 @@ namespace torneTec.Visualization
                 buttonFilterResults.Click -= ButtonFilterResults_Click;
             }
 
+            delayTimer?.Stop();
+            delayTimer?.Dispose();
+            delayTimer = null;
+
             owner = null;
             
             base.Dispose(disposing);
@@ -742,6 +746,12 @@ namespace torneTec.Visualization
         /// </summary>
         protected virtual void OnSearchCriterionChanged()
         {
+            // Before Initialize the controls do not exist; Initialize applies the selection.
+            if (textBoxSearchPhrase == null)
+            {
+                return;
+            }
+
             // Clear the search results when another criterion than a bool one is
             // activated but no search text is provided:
             if (CurrentSearchCriterion == null ||
