@@ -58,7 +58,7 @@ namespace torneTec.Visualization
             // 1114112.
             TextBox.Controls.Add(xButton);
             //For decent margins in the TextBox
-            SendMessage(TextBox.Handle, 0x00d3, 2, xButton.Width << 16);
+            SendMessage(TextBox.Handle, 0x00d3, (IntPtr)2, (IntPtr)(xButton.Width << 16));
         }
 
         private void XButton_Click(object sender, EventArgs eventArgs)
@@ -220,7 +220,7 @@ namespace torneTec.Visualization
             xButton.Size = new System.Drawing.Size(TextBox.ClientSize.Height - 3, TextBox.ClientSize.Height);
             xButton.Location = new System.Drawing.Point(TextBox.ClientSize.Width - xButton.Width, 0);
             //Re-layout margins
-            SendMessage(TextBox.Handle, 0x00d3, 2, xButton.Width << 16);
+            SendMessage(TextBox.Handle, 0x00d3, (IntPtr)2, (IntPtr)(xButton.Width << 16));
         }
 
         /// <summary>
