@@ -525,7 +525,7 @@ internal class GrpcSimulatorClient : ISimulatorClient
         {
             Utilities.SendTraceMessage(
                 "The following exception occurred in event receiver: " + Utilities.GetReason(exception), ipAddress);
-            veosAccess?.OnConnectionLost();
+            if (!closing) veosAccess?.OnConnectionLost();
         }
         Utilities.SendTraceMessage(callbacksThreadName + " stopped.", null);
     }
