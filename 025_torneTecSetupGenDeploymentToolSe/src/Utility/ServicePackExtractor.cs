@@ -135,6 +135,8 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core.Utility
 					proc.StartInfo.UseShellExecute = false;
 					proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 					proc.Start();
+					// The output is read while the process runs, so a full pipe cannot block it.
+					proc.StandardOutput.ReadToEnd();
 					proc.WaitForExit();
 
 					// Exit code 0 is taken as success; the extracted file is not checked for

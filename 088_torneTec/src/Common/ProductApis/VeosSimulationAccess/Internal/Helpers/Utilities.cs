@@ -213,12 +213,14 @@ namespace torneTec.Common.ProductApis.VeosSimulationAccess.Internal.Helpers
                 process.StartInfo = processInfo;
                 SendInfoMessage($"Running the following command: \"{executablePath}\" {arguments}");
                 process.Start();
+                var standardOutput = process.StandardOutput.ReadToEndAsync();
+                var standardError = process.StandardError.ReadToEndAsync();
                 // Blocks until the process exits, the deadline passes or cancellation is
                 // requested.
                 process.WaitForExit(callOptions);
 
                 var processSucceeded = process.ExitCode == 0;
-                var output = (process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd()).Trim();
+                var output = (standardOutput.Result + standardError.Result).Trim();
 
                 if (!string.IsNullOrWhiteSpace(output))
                 {
