@@ -245,7 +245,7 @@ internal sealed class VeosAccess : IVeosAccess
             OnDisconnect(true, default);
             // Handlers run while the lock is held and already see the new state.
             ConnectionLostInternal?.Invoke(this, args);
-            if (automaticReconnect)
+            if (ConnectionState == ConnectionState.Unplugged)
             {
                 // Reestablishing starts only after the lost handlers have returned.
                 connector.StartReestablishing();
