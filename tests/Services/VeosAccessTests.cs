@@ -55,6 +55,13 @@ namespace Services.Tests
             }
         }
 
+        [Fact]
+        public void InfiniteAccelerationFactorIsTheMaxValueAndZeroIsNot()
+        {
+            Assert.True(double.IsPositiveInfinity(Factor.FromString("Infinity").ToDouble()));
+            Assert.False(Factor.FromDouble(0).IsMaxValue);
+        }
+
         private static bool Listens(int port)
         {
             try

@@ -32,7 +32,7 @@ public readonly struct Factor : IComparable, IComparable<Factor>, IEquatable<Fac
     {
         if (Double.IsPositiveInfinity(value))
         {
-            value = 0.0;
+            value = Double.PositiveInfinity;
         }
         Value = value;
     }
