@@ -381,13 +381,13 @@ public sealed class VeosAccessFactory : IVeosAccessFactory
 
     private void Initialize()
     {
-        if (eventForwarder != null)
+        if (client != null)
         {
             return;
         }
 
         // Checked again under the lock so that two threads passing the first check create only one
-        // forwarder. The check above skips the lock once setup has begun.
+        // forwarder. The check above skips the lock once setup has finished.
         lock (lockObject)
         {
             if (eventForwarder != null)
@@ -398,36 +398,36 @@ public sealed class VeosAccessFactory : IVeosAccessFactory
             // calls Initialize again, and the nested call returns at once only because this field
             // is already set.
             eventForwarder = new EventForwarder(SendMessage);
+
+            Process process = Process.GetCurrentProcess();
+            string processName = process.ProcessName;
+            int processId = process.Id;
+            string userName = Environment.UserName;
+            string hostName = GetDnsHostName();
+
+            Utilities.SendTraceMessage("DNS host name: " + hostName, null);
+            Utilities.SendTraceMessage("Process name: " + processName, null);
+            Utilities.SendTraceMessage($"Process id: {processId}", null);
+            Utilities.SendTraceMessage("User name: " + userName, null);
+            Utilities.SendTraceMessage($"VEOS version: {CurrentVersion}", null);
+            ConfigurationWrapper.Instance.ShowConfigurationMessages();
+
+            // Built after the setup traces. Create, find, scan and remote shutdown hand this client
+            // data on.
+            client = new ClientData
+            {
+                HostName = hostName,
+                ProcessId = process.Id,
+                ProcessName = processName,
+                UserName = userName,
+            };
+
+            // These handlers are attached only once, since only the first Initialize call gets past
+            // the checks above.
+            AppDomain.CurrentDomain.DomainUnload += CurrentDomainOnDomainUnload;
+            AppDomain.CurrentDomain.UnhandledException += CurrentDomainOnUnhandledException;
+            AppDomain.CurrentDomain.ProcessExit += CurrentDomainOnProcessExit;
+            Console.CancelKeyPress += ConsoleOnCancelKeyPress;
         }
-
-        Process process = Process.GetCurrentProcess();
-        string processName = process.ProcessName;
-        int processId = process.Id;
-        string userName = Environment.UserName;
-        string hostName = GetDnsHostName();
-
-        Utilities.SendTraceMessage("DNS host name: " + hostName, null);
-        Utilities.SendTraceMessage("Process name: " + processName, null);
-        Utilities.SendTraceMessage($"Process id: {processId}", null);
-        Utilities.SendTraceMessage("User name: " + userName, null);
-        Utilities.SendTraceMessage($"VEOS version: {CurrentVersion}", null);
-        ConfigurationWrapper.Instance.ShowConfigurationMessages();
-
-        // Built after the setup traces. Create, find, scan and remote shutdown hand this client
-        // data on.
-        client = new ClientData
-        {
-            HostName = hostName,
-            ProcessId = process.Id,
-            ProcessName = processName,
-            UserName = userName,
-        };
-
-        // These handlers are attached only once, since only the first Initialize call gets past
-        // the checks above.
-        AppDomain.CurrentDomain.DomainUnload += CurrentDomainOnDomainUnload;
-        AppDomain.CurrentDomain.UnhandledException += CurrentDomainOnUnhandledException;
-        AppDomain.CurrentDomain.ProcessExit += CurrentDomainOnProcessExit;
-        Console.CancelKeyPress += ConsoleOnCancelKeyPress;
     }
 }
