@@ -6,6 +6,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 using torneTec.DomainClasses.Autosar.Foundation.Validation;
 using torneTec.DomainClasses.Autosar.V4xx;
 using SwBaseType = torneTec.DomainClasses.Autosar.V4xx.Implementation.SwBaseType;
+using ArPackage_ElementsCollection = torneTec.DomainClasses.Autosar.V4xx.Implementation.ArPackage_ElementsCollection;
 using Xunit;
 
 namespace Tests.AutosarV4xx
@@ -48,6 +49,23 @@ namespace Tests.AutosarV4xx
             Assert.Equal("Uint8", baseType.ShortName);
             Assert.Same(package.Elements, baseType.ParentElement);
             Assert.IsType<SwBaseType>(baseType);
+        }
+
+        [Fact]
+        public void Subcollection_DeleteAll_KeepsThePackagesOtherElements()
+        {
+            GalroDorPackage package = V4xxMain.Factory.CreateArPackage("Types");
+            ISwBaseType baseType = V4xxMain.Factory.CreateSwBaseType("Uint8");
+            ISwAddrMethod method = V4xxMain.Factory.CreateSwAddrMethod("CODE");
+            package.Elements.Add(baseType);
+            package.Elements.Add(method);
+
+            // Deleting every base type through the typed view of the package's elements.
+            ((ArPackage_ElementsCollection)package.Elements).GetSubcollection<ISwBaseType>().DeleteChild(null);
+
+            Assert.True(baseType.IsDeleted);
+            Assert.Same(method, Assert.Single(package.Elements));
+            Assert.False(method.IsDeleted);
         }
 
         [Fact]

@@ -645,6 +645,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation.Implementation
         while (enumerator.MoveNext())
         {
           TChoice elem = enumerator.Current;
+          if (!(elem is TSub)) continue;
 
           elem.DeleteChild(null);
           elem.IsDeleted = true;
