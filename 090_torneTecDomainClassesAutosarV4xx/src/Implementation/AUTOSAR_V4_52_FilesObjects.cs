@@ -709,8 +709,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		#region IChildDeletingObject Implementation
 		
 		/// <summary>
-		/// A null argument deletes the whole subtree: the first null-accepting branch clears Desc
-		/// and returns. As a result, Introduction and AdminData are not cleared by a null call. A
+		/// A null argument deletes the whole subtree: each present child among Desc, Introduction
+		/// and AdminData is deleted in turn through this method. A
 		/// non-null child is first told to delete its own children and is marked deleted before it
 		/// is detached. A non-null object that is not one of the three children throws only after
 		/// it has already been marked deleted.
@@ -722,6 +722,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
+			if (objectToBeDeleted == null)
+			{
+				if (this.Desc != null) this.DeleteChild(this.Desc);
+				if (this.Introduction != null) this.DeleteChild(this.Introduction);
+				if (this.AdminData != null) this.DeleteChild(this.AdminData);
+				return;
+			}
 			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
