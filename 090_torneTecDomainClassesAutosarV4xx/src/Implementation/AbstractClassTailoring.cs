@@ -415,6 +415,7 @@ public IClassContentConditionalCollection ClassContents {
           IClassContentConditional val = enumerator.Current;
           this.ClassContents.Add(val);
         }
+        return true;
       }
       return false;
     }
@@ -436,13 +437,12 @@ public IClassContentConditionalCollection ClassContents {
         objectToBeDeleted.IsDeleted = true;
       }
       
-      // A null argument matches the first branch only, so DeleteChild(null) clears only the
-      // ShortNameFragments and returns. Each later "objectToBeDeleted == null" test is never
-      // reached with null.
+      // A null argument matches every branch, so DeleteChild(null) clears all members. A non-null
+      // argument returns after its matching branch.
       if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ShortNameFragments.DeleteChild (objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
@@ -450,43 +450,43 @@ public IClassContentConditionalCollection ClassContents {
         // Single-valued members are detached by setting them to null; list members delegate to the
         // collection's DeleteChild.
         LongName = null; // can't be a list
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
       {
         Desc = null; // can't be a list
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
       {
         AdminData = null; // can't be a list
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         Introduction = null; // can't be a list
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         Annotations.DeleteChild (objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (MultiplicityRestriction == objectToBeDeleted))
       {
         MultiplicityRestriction = null; // can't be a list
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (VariationRestriction == objectToBeDeleted))
       {
         VariationRestriction = null; // can't be a list
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (ClassContents.Contains(objectToBeDeleted as IClassContentConditional)))
