@@ -283,7 +283,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 // Reached only by a non-null value that implements none of the event interfaces
                 // above.
-                throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + ((object)value).GetType().Name);
+                if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + ((object)value).GetType().Name);
             }
         }
 

@@ -127,7 +127,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Dest = ApplicationCompositeElementDataPrototypeSubtypesEnum.APPLICATION_COMPOSITE_ELEMENT_DATA_PROTOTYPE;
           return;
         }
-        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+        if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
 

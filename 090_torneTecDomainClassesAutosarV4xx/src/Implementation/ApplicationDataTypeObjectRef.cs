@@ -129,7 +129,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           if ( value != null )
           Dest = ApplicationDataTypeSubtypesEnum.APPLICATION_DATA_TYPE;
         else
-          throw new AutosarArgumentOutOfRangeException( "Invalid type of target object: " + value.GetType().Name );
+          if (value != null) throw new AutosarArgumentOutOfRangeException( "Invalid type of target object: " + value.GetType().Name );
       }
     }
     /// <summary>

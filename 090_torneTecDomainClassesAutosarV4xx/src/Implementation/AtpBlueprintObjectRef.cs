@@ -1527,9 +1527,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                  }
                  else
                  {
-                     // Reached only when value is null. TargetAsReferrable has already been
-                     // assigned above.
-                     throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                     // Reached only when value is null, which only clears the target.
+                     if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                  }
             }
         }

@@ -181,7 +181,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             else if (value is IAtpDefinition)
                Dest = AtpDefinitionSubtypesEnum.ATP_DEFINITION;
             else
-               throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+               if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
          }
       }
 

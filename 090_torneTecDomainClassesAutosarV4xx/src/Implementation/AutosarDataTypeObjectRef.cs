@@ -181,9 +181,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 else
                 {
-                    // This branch is reached only for a null value, so value.GetType() is called
-                    // on null here.
-                    throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                    // A null value only clears the target and leaves Dest as it was.
+                    if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                 }
             }
         }

@@ -411,7 +411,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (value is IServerCallPoint) { Dest = AbstractAccessPointSubtypesEnum.SERVER_CALL_POINT; return; }
 			// Any other non-null target is still accepted, with Dest set to ABSTRACT_ACCESS_POINT.
 			if (value != null) { Dest = AbstractAccessPointSubtypesEnum.ABSTRACT_ACCESS_POINT; return; }
-			throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+			if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 }
 	    }
 	    #endregion
@@ -662,7 +662,7 @@ _typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
 			// Any other non-null target is accepted with Dest set to
 			// ABSTRACT_CAN_COMMUNICATION_CONTROLLER.
 			if (value != null) { Dest = AbstractCanCommunicationControllerSubtypesEnum.ABSTRACT_CAN_COMMUNICATION_CONTROLLER; return; }
-			throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+			if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 }
 	    }
 	    #endregion

@@ -183,9 +183,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation{
           Dest = CommunicationClusterSubtypesEnum.COMMUNICATION_CLUSTER;
           return;
         }
-        // A null value reaches here too, since no type test matches null, and then value.GetType()
-        // throws a NullReferenceException after the target has already been cleared.
-        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+        // A null value only clears the target and leaves Dest as it was.
+        if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
     

@@ -171,9 +171,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
 				else
 				{
-					// Reached for a non-connector value; a null value ends up here too and throws
-					// a NullReferenceException when reading its type name.
-					throw new AutosarArgumentOutOfRangeException("Invalid type of target object: "
+					// Reached for a non-connector value; a null value ends up here too and only
+					// clears the target.
+					if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: "
 						+ value.GetType().Name);
 				}
 			}

@@ -100,7 +100,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 else if (value != null)
                     Dest = CommunicationControllerSubtypesEnum.COMMUNICATION_CONTROLLER;
                 else
-                throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
 

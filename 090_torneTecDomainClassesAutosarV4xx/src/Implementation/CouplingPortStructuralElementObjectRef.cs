@@ -94,10 +94,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		      Dest = CouplingPortStructuralElementSubtypesEnum.COUPLING_PORT_STRUCTURAL_ELEMENT;
 		      return;
 		    }
-		    // Only reached for null, and value.GetType() then throws a NullReferenceException
-		    // before the intended message is built; TargetAsReferrable has already been set to
-		    // null by then.
-		    throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+		    // A null value only clears the target and leaves Dest as it was.
+		    if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 		  }
 		}
 

@@ -89,9 +89,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         else
         {
-          // Reached only for null. Calling value.GetType() on null throws NullReferenceException
-          // here, not the exception being constructed.
-          throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+          // A null value only clears the target and leaves Dest as it was.
+          if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
         }
       }
     }

@@ -126,7 +126,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Dest = CppImplementationDataTypeContextTargetSubtypesEnum.CPP_IMPLEMENTATION_DATA_TYPE_CONTEXT_TARGET;
         }
         else
-          throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+          if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
               }
     }
     /// <summary>

@@ -2116,7 +2116,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Dest = DiagnosticCommonElementSubtypesEnum.DIAGNOSTIC_COMMON_ELEMENT;
           return;
         }
-        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+        if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
     /// <summary>

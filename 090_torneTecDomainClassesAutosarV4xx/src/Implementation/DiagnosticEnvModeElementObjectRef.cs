@@ -80,7 +80,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 else if (value != null)
                     Dest = DiagnosticEnvModeElementSubtypesEnum.DIAGNOSTIC_ENV_MODE_ELEMENT;
                 else
-                    throw new AutosarArgumentOutOfRangeException(string.Format("Invalid type of target object: {0}",value.GetType().Name));
+                    if (value != null) throw new AutosarArgumentOutOfRangeException(string.Format("Invalid type of target object: {0}",value.GetType().Name));
             }
         }
         

@@ -69,11 +69,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           this.Dest = DiagnosticRoutineSubfunctionSubtypesEnum.DIAGNOSTIC_ROUTINE_SUBFUNCTION;
           return;
         } 
-              
-        // Only reachable with a null value, so GetType() here dereferences null and a
-        // NullReferenceException is raised before this message is built.
-        string msg = "Invalid type of target object: " + value.GetType().Name;
-        throw new AutosarArgumentOutOfRangeException(msg);
       }
     }
     

@@ -470,7 +470,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Dest = DiagnosticServiceInstanceSubtypesEnum.DIAGNOSTIC_SERVICE_INSTANCE;
           return;
         }
-        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+        if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
     

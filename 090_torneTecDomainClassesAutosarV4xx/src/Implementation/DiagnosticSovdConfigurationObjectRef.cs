@@ -74,7 +74,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (value is torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSovdConfigurationBulkData) { Dest = DiagnosticSovdConfigurationSubtypesEnum.DIAGNOSTIC_SOVD_CONFIGURATION_BULK_DATA;} else
                 if (value is torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSovdConfigurationParameter) { Dest = DiagnosticSovdConfigurationSubtypesEnum.DIAGNOSTIC_SOVD_CONFIGURATION_PARAMETER;} else
                 if (value != null) { Dest = DiagnosticSovdConfigurationSubtypesEnum.DIAGNOSTIC_SOVD_CONFIGURATION;} else
-                { throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);}
+                { if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);}
             }
         }
         /// <summary>

@@ -114,7 +114,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 else if (value != null)
                     this.Dest = DiagnosticTroubleCodeSubtypesEnum.DIAGNOSTIC_TROUBLE_CODE;
                 else
-                    throw new AutosarArgumentOutOfRangeException(string.Concat("Invalid type of target object: ", value.GetType().Name));
+                    if (value != null) throw new AutosarArgumentOutOfRangeException(string.Concat("Invalid type of target object: ", value.GetType().Name));
             }
         }
 

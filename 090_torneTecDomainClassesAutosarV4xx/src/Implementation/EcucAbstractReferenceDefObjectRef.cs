@@ -85,7 +85,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             } else if ((value) != null) {
                Dest = EcucAbstractReferenceDefSubtypesEnum.ECUC_ABSTRACT_REFERENCE_DEF;
             } else {
-               throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+               if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
          } }
 

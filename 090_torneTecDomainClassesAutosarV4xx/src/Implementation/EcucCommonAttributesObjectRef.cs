@@ -189,9 +189,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 else
                 {
-                    // This branch runs only when value is null, and value.GetType() is then called
-                    // on that null.
-                    throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                    // A null value only clears the target and leaves Dest as it was.
+                    if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                 }
             }
         }

@@ -145,7 +145,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         else if (value != null)
           Dest = EcucDefinitionElementSubtypesEnum.ECUC_DEFINITION_ELEMENT;
         else
-          throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+          if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
 

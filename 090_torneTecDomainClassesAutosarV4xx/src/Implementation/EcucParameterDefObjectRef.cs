@@ -111,7 +111,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				else if (value is torneTec.DomainClasses.Autosar.V4xx.IEcucStringParamDef) Dest = torneTec.DomainClasses.Autosar.V4xx.EcucParameterDefSubtypesEnum.ECUC_STRING_PARAM_DEF;
 				else if (value is torneTec.DomainClasses.Autosar.V4xx.IEcucAbstractStringParamDef) Dest = torneTec.DomainClasses.Autosar.V4xx.EcucParameterDefSubtypesEnum.ECUC_ABSTRACT_STRING_PARAM_DEF;
 				else if (value != null) Dest = torneTec.DomainClasses.Autosar.V4xx.EcucParameterDefSubtypesEnum.ECUC_PARAMETER_DEF;
-				else throw new torneTec.DomainClasses.Autosar.Foundation.AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+				else if (value != null) throw new torneTec.DomainClasses.Autosar.Foundation.AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 			}
 		}
 

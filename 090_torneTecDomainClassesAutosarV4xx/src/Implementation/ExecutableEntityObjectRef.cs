@@ -103,10 +103,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
 				else
 				{
-					// Only null reaches this branch. TargetAsReferrable has already been set to
-					// null, and value.GetType() throws a NullReferenceException instead of the
-					// intended exception.
-					throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+					// A null value only clears the target and leaves Dest as it was.
+					if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 				}
 			}
 		}

@@ -301,7 +301,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // Any non-null element that matched none of the interfaces above is recorded with the most
         // general kind.
         if (value != null) { Dest = FibexElementSubtypesEnum.FIBEX_ELEMENT; return; }
-        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+        if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
 

@@ -151,7 +151,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					Dest = FrameSubtypesEnum.FRAME;
 					return;
 				}
-				throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+				if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 			}
 		}
 

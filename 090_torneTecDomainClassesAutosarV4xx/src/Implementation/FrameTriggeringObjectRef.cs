@@ -95,9 +95,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     Dest = FrameTriggeringSubtypesEnum.FRAME_TRIGGERING;
                     return;
                 }
-                // Reached only for null, so value.GetType() here raises NullReferenceException
-                // rather than the intended exception.
-                throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                // A null value only clears the target and leaves Dest as it was.
+                if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
 

@@ -90,7 +90,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (value is IGlobalTimeSlave)
           Dest = GlobalTimeSlaveSubtypesEnum.GLOBAL_TIME_SLAVE;
         else
-          throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+          if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       } 
     }
 

@@ -114,7 +114,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (value is IGrant)
           Dest = GrantSubtypesEnum.GRANT;
         else
-          throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+          if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       } 
     }
 

@@ -96,10 +96,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					this.Dest = HwDescriptionEntitySubtypesEnum.HW_DESCRIPTION_ENTITY;
 					return;
 				}
-				// Reached only when value is null, after the base target has already been cleared,
-				// so value.GetType() throws a NullReferenceException rather than the range
-				// exception.
-				throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+				// A null value only clears the target and leaves Dest as it was.
+				if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 			}
 		}
 		/// <summary>

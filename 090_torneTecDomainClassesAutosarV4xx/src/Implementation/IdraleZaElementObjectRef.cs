@@ -230,9 +230,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           return;
         }
 
-        // Reached only when value is null, so value.GetType() throws NullReferenceException here
-        // rather than the intended exception.
-        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+        // A null value only clears the target and leaves Dest as it was.
+        if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
 

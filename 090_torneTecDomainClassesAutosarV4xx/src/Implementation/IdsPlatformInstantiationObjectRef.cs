@@ -77,7 +77,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				else if (value != null)
 				{ Dest = IdsPlatformInstantiationSubtypesEnum.IDS_PLATFORM_INSTANTIATION; }
 				else
-				{ throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name); }
+				{ if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name); }
 			}
 		}
 		#endregion

@@ -60,7 +60,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 else if (value != null)
                     Dest = Ieee1722TpAcfBusSubtypesEnum.IEEE_1722_TP_ACF_BUS;
                 else
-                    throw new AutosarArgumentOutOfRangeException($"Invalid type of target object: {value.GetType().Name}");
+                    if (value != null) throw new AutosarArgumentOutOfRangeException($"Invalid type of target object: {value.GetType().Name}");
             }
         }
 

@@ -103,8 +103,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					Dest = Ieee1722TpConnectionSubtypesEnum.IEEE_1722_TP_CONNECTION;
 					return;
 				}
-				// This line is reached only when value is null.
-				throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);			
+				// This line is reached only when value is null, which only clears the target.
+				if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);			
 			}			
 		}
 		

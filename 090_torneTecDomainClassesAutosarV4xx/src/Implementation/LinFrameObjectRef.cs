@@ -95,7 +95,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           else if (value is ILinFrame)
             this.Dest = LinFrameSubtypesEnum.LIN_FRAME;
           else if (value == null)
-            throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+            if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
         }
       }
 

@@ -272,7 +272,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 else
                 {
                     // Only reached for a target that is not an INonOsModuleInstantiation.
-                    throw new AutosarArgumentOutOfRangeException(string.Format("Invalid type of target object: {0}", value.GetType().Name));
+                    if (value != null) throw new AutosarArgumentOutOfRangeException(string.Format("Invalid type of target object: {0}", value.GetType().Name));
                 }
             }
         }

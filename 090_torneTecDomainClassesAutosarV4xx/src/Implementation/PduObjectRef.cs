@@ -189,7 +189,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         break;
 
                     default:
-                        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                        if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                        break;
                 }
             }
         }

@@ -127,7 +127,7 @@ private string _blueprintValue;
         }
         // Assigning the link comes first, so the target is already replaced when the type checks
         // below run.
-        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+        if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
 

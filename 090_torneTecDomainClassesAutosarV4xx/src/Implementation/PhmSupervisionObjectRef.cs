@@ -123,9 +123,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 else
                 {
-                    // A null value reaches this branch, and value.GetType() then throws a
-                    // NullReferenceException instead of the argument exception.
-                    throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                    // A null value only clears the target and leaves Dest as it was.
+                    if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                 }
             }
         }

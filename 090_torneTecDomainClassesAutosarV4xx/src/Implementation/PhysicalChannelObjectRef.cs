@@ -194,7 +194,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 else
                 {
-                    throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                    if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                 }
             }
         }

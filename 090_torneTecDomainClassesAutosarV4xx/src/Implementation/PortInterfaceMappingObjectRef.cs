@@ -130,9 +130,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 else
                 {
-                   // A null value reaches this line and value.GetType() is then called on null, so
-                   // setting null throws a NullReferenceException, not this exception.
-                   throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                   // A null value only clears the target and leaves Dest as it was.
+                   if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                 }
             }
         }

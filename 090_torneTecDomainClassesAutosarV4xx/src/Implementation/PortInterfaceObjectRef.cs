@@ -479,7 +479,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				else if(value != null)
 					this.Dest = PortInterfaceSubtypesEnum.PORT_INTERFACE;
 				else
-					throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+					if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 			}
 		}
 

@@ -149,7 +149,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 else if (value != null)
                     Dest = PortPrototypeSubtypesEnum.PORT_PROTOTYPE;
                 else
-                    throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                    if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
 

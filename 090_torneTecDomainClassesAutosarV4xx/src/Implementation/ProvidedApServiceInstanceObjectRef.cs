@@ -114,10 +114,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		            this.Dest = ProvidedApServiceInstanceSubtypesEnum.PROVIDED_AP_SERVICE_INSTANCE;
 		            return;
 		        }
-		        // Null matches none of the type checks and reaches this line, where
-		        // value.GetType() throws a NullReferenceException instead of the intended
-		        // exception.
-		        throw new torneTec.DomainClasses.Autosar.Foundation.AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+		        // A null value only clears the target and leaves Dest as it was.
+		        if (value != null) throw new torneTec.DomainClasses.Autosar.Foundation.AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 		    }
 		}
 

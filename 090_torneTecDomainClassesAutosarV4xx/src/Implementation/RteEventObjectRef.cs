@@ -239,7 +239,7 @@ public class RteEventObjectRef : AutosarObjectRef, IRteEventObjectRef
 				return;
 			}
 			
-			throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+			if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 		}
 	}
 

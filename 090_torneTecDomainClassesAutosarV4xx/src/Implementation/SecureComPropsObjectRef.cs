@@ -50,8 +50,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         // The target is stored before its type is checked, so a value of the wrong type stays
-        // stored after the exception. A null value is not an ISecureComProps, so it reaches the
-        // throw, where value.GetType() raises NullReferenceException.
+        // stored after the exception. A null value only clears the target.
         TargetAsReferrable = value;
         // The most specific interfaces are tested first so that a subtype never ends up recorded
         // as the general SECURE_COM_PROPS.
@@ -59,7 +58,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         else if (value is ISecOcSecureComProps) Dest = SecureComPropsSubtypesEnum.SEC_OC_SECURE_COM_PROPS;
         else if (value is ITlsSecureComProps) Dest = SecureComPropsSubtypesEnum.TLS_SECURE_COM_PROPS;
         else if (value is ISecureComProps) Dest = SecureComPropsSubtypesEnum.SECURE_COM_PROPS;
-        else throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+        else if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
 

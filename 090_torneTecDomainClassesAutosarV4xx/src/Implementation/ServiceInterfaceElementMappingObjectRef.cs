@@ -125,7 +125,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     return;
                 }
 
-                throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
 

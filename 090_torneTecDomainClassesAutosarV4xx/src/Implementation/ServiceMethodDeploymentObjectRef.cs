@@ -70,7 +70,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Dest = ServiceMethodDeploymentSubtypesEnum.USER_DEFINED_METHOD_DEPLOYMENT;
         else if (value != null)
           Dest = ServiceMethodDeploymentSubtypesEnum.SERVICE_METHOD_DEPLOYMENT;
-        else throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+        else if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
     #endregion

@@ -48,15 +48,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 // The target is stored before its type is checked. A value of unsupported type is
-                // kept, then an exception is thrown. A null value ends in a NullReferenceException
-                // from value.GetType().
+                // kept, then an exception is thrown. A null value only clears the target.
                 TargetAsReferrable = value as IAutosarReferrableObject;
                 // Checks go from most to least specific interface, so an object implementing
                 // several of them gets the first matching subtype.
                 if (value is IStateManagementRequestError) Dest = StateManagementStateRequestSubtypesEnum.STATE_MANAGEMENT_REQUEST_ERROR;
                 else if (value is IStateManagementRequestTrigger) Dest = StateManagementStateRequestSubtypesEnum.STATE_MANAGEMENT_REQUEST_TRIGGER;
                 else if (value is IStateManagementStateRequest) Dest = StateManagementStateRequestSubtypesEnum.STATE_MANAGEMENT_STATE_REQUEST;
-                else throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                else if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
 

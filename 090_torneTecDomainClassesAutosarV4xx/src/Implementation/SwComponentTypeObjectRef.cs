@@ -128,11 +128,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Dest = SwComponentTypeSubtypesEnum.ATOMIC_SW_COMPONENT_TYPE;
         else if (value != null)
           Dest = SwComponentTypeSubtypesEnum.SW_COMPONENT_TYPE;
-        else
-        {
-          string message = "Invalid type of target object: " + value.GetType().Name;
-          throw new AutosarArgumentOutOfRangeException(message);
-        }
       }
     }
 

@@ -119,7 +119,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     Dest = TdEventVfbSubtypesEnum.TD_EVENT_VFB;
 
                 else
-                    throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+                    if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
             }
         }
         /// <summary>

@@ -133,9 +133,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Dest =  TimeBaseResourceSubtypesEnum.TIME_BASE_RESOURCE;
 		  return;
         }
-        // Only reached for null, where value.GetType() itself throws NullReferenceException
-        // instead of this exception.
-        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+        // A null value only clears the target and leaves Dest as it was.
+        if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
 

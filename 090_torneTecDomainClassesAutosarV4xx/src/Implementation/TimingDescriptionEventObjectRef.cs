@@ -139,7 +139,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				else if (value is torneTec.DomainClasses.Autosar.V4xx.ITdEventVfb) Dest = torneTec.DomainClasses.Autosar.V4xx.TimingDescriptionEventSubtypesEnum.TD_EVENT_VFB;
 				else if (value is torneTec.DomainClasses.Autosar.V4xx.ITdEventCom) Dest = torneTec.DomainClasses.Autosar.V4xx.TimingDescriptionEventSubtypesEnum.TD_EVENT_COM;
 				else if (value != null) Dest = torneTec.DomainClasses.Autosar.V4xx.TimingDescriptionEventSubtypesEnum.TIMING_DESCRIPTION_EVENT;
-				else throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+				else if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 			}
 		}
 		/// <summary>

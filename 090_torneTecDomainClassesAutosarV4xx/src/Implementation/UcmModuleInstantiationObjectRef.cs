@@ -74,7 +74,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     if (value == null)
                     {
-                        throw new AutosarArgumentOutOfRangeException(
+                        if (value != null) throw new AutosarArgumentOutOfRangeException(
                             "Invalid type of target object: " + value.GetType().Name);
                     }
                     Dest = UcmModuleInstantiationSubtypesEnum.UCM_MODULE_INSTANTIATION;

@@ -864,7 +864,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Dest = UploadableDesignElementSubtypesEnum.UPLOADABLE_DESIGN_ELEMENT;
           return;
         }
-        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+        if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
 

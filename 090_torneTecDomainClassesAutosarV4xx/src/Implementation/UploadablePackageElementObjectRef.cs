@@ -1642,7 +1642,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         
         // This line runs only when no branch above has returned, because every non-null value is
         // caught by the catch-all branch just before it.
-        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
+        if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
 
