@@ -132,6 +132,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					return;
 				}
 
+				if (value == null)
+				{
+					return;
+				}
+
 				throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
 			}
 		}
