@@ -97,8 +97,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 return null;
             }
             set {
-                // The referrable is stored before Dest is derived, so Dest always follows the
-                // runtime type of the value most recently assigned.
+                // The referrable is stored before Dest is derived, so Dest follows the
+                // runtime type of the last non-null value assigned; null leaves it as it was.
                 this.TargetAsReferrable = value;
                 // The concrete interfaces are checked in a fixed order and the first match sets
                 // Dest; any other object falls back to ABSTRACT_RAW_DATA_STREAM_INTERFACE.
@@ -114,8 +114,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     this.Dest = AbstractRawDataStreamInterfaceSubtypesEnum.RAW_DATA_STREAM_SERVER_INTERFACE;
                 } else if (value != null) {
                     this.Dest = AbstractRawDataStreamInterfaceSubtypesEnum.ABSTRACT_RAW_DATA_STREAM_INTERFACE;
-                } else {
-                    throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
                 }
             }
         }
