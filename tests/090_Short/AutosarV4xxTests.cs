@@ -7,6 +7,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Validation;
 using torneTec.DomainClasses.Autosar.V4xx;
 using SwBaseType = torneTec.DomainClasses.Autosar.V4xx.Implementation.SwBaseType;
 using ArPackage_ElementsCollection = torneTec.DomainClasses.Autosar.V4xx.Implementation.ArPackage_ElementsCollection;
+using AbstractRequiredPortPrototypeObjectRef = torneTec.DomainClasses.Autosar.V4xx.Implementation.AbstractRequiredPortPrototypeObjectRef;
 using Xunit;
 
 namespace Tests.AutosarV4xx
@@ -66,6 +67,17 @@ namespace Tests.AutosarV4xx
             Assert.True(baseType.IsDeleted);
             Assert.Same(method, Assert.Single(package.Elements));
             Assert.False(method.IsDeleted);
+        }
+
+        [Fact]
+        public void Reference_ClearedWithNull_KeepsItsKind()
+        {
+            var reference = new AbstractRequiredPortPrototypeObjectRef();
+            reference.Target = V4xxMain.Factory.CreateRPortPrototype("In");
+
+            reference.Target = null;
+
+            Assert.Equal(AbstractRequiredPortPrototypeSubtypesEnum.R_PORT_PROTOTYPE, reference.Dest);
         }
 
         [Fact]

@@ -120,9 +120,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        // The referrable target is stored before Dest is derived, so Dest always describes the
+        // The referrable target is stored before Dest is derived, so Dest describes any non-null
         // value just assigned.
         TargetAsReferrable = value;
+        if (value == null)
+          return;
 
         // The tests run in order and the first match wins; a target that is neither PR nor R port
         // prototype gets the abstract tag.
