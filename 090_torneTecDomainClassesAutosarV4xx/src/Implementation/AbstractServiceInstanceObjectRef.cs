@@ -139,8 +139,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Dest = AbstractServiceInstanceSubtypesEnum.PROVIDED_SERVICE_INSTANCE;
         else if (value != null)
           Dest = AbstractServiceInstanceSubtypesEnum.ABSTRACT_SERVICE_INSTANCE;
-        else
-          throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
     
