@@ -134,6 +134,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Dest = AbstractSignalBasedToISignalTriggeringMappingSubtypesEnum.ABSTRACT_SIGNAL_BASED_TO_I_SIGNAL_TRIGGERING_MAPPING;
           return;
         }
+        if (value == null)
+          return;
         throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + value.GetType().Name);
       }
     }
