@@ -252,9 +252,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (AccessCounts.Contains(objectToBeDeleted as IAccessCount)))
             {
                 AccessCounts.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null)
+                {
+                    return;
+                }
             }
-            else if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;
                 return;
