@@ -625,6 +625,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.BlueprintPolicys.Add(anyValue);
                 }
+                return true;
             }
             else if (propertyName == "ShortNamePattern")
             {
@@ -638,6 +639,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.AclObjectClasss.Add(anyValue);
                 }
+                return true;
             }
             else if (propertyName == "AclScope")
             {
@@ -665,6 +667,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.DerivedFromBlueprintRefs.Add(anyValue);
                 }
+                return true;
             }
             else if (propertyName == "EngineeringObjects")
             {
@@ -673,6 +676,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.EngineeringObjects.Add(anyValue);
                 }
+                return true;
             }
             else if (propertyName == "ObjectDefinitionRefs")
             {
@@ -681,6 +685,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ObjectDefinitionRefs.Add(anyValue);
                 }
+                return true;
             }
             else if (propertyName == "ObjectDefintionRefs")
             {
@@ -689,6 +694,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ObjectDefintionRefs.Add(anyValue);
                 }
+                return true;
             }
             else if (propertyName == "ObjectRefs")
             {
@@ -697,6 +703,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ObjectRefs.Add(anyValue);
                 }
+                return true;
             }
             return false;
         }
