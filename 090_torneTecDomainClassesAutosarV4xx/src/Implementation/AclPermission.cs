@@ -405,6 +405,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					BlueprintPolicys.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "ShortNamePattern")
 			{
@@ -418,6 +419,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					AclContexts.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "AclObjectRefs")
 			{
@@ -426,6 +428,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					AclObjectRefs.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "AclOperationRefs")
 			{
@@ -434,6 +437,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					AclOperationRefs.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "AclRoleRefs")
 			{
@@ -442,6 +446,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					AclRoleRefs.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "AclScope")
 			{
