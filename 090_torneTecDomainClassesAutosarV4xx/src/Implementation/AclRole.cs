@@ -263,9 +263,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					foreach (IAtpBlueprint_BlueprintPolicy elem in value as IEnumerable<IAtpBlueprint_BlueprintPolicy>) {
                         BlueprintPolicys.Add(elem);
 				    }
-                    // This case breaks out of the switch instead of returning, so the method
-                    // returns false even after the collection has been replaced.
-                    break;
+                    // This case returns true once the collection has been replaced.
+                    return true;
 				}
 
                 case "ShortNamePattern": {
