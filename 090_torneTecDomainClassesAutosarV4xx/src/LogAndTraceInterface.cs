@@ -423,16 +423,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         if (propertyName == "BlueprintPolicys")
         {
           BlueprintPolicys.Clear();
-          // A null or wrongly typed value makes the "as" cast yield null and GetEnumerator throw,
-          // after the collection has already been cleared. This branch does not return true, so it
-          // falls through the remaining name checks and the method returns false even though the
-          // collection was replaced.
           IEnumerator<IAtpBlueprint_BlueprintPolicy> enumerator = (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>).GetEnumerator();
           while (enumerator.MoveNext())
           {
             IAtpBlueprint_BlueprintPolicy item = enumerator.Current;
             BlueprintPolicys.Add(item);
           }
+          return true;
         }
         if (propertyName == "ShortNamePattern")
         {
@@ -456,6 +453,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             ISymbolProps item = enumerator.Current;
             Namespaces.Add(item);
           }
+          return true;
         }
         if (propertyName == "ServiceKind")
         {

@@ -70,6 +70,16 @@ namespace Tests.AutosarV4xx
         }
 
         [Fact]
+        public void SetPropertyValue_OfACollection_ReplacesItAndReportsSuccess()
+        {
+            var component = V4xxMain.Factory.CreateAdaptiveApplicationSwComponentType("App");
+            IRPortPrototype port = V4xxMain.Factory.CreateRPortPrototype("In");
+
+            Assert.True(component.SetPropertyValue("Ports", new ISwComponentType_Port[] { port }));
+            Assert.Same(port, Assert.Single(component.Ports));
+        }
+
+        [Fact]
         public void Reference_ClearedWithNull_KeepsItsKind()
         {
             var reference = new AbstractRequiredPortPrototypeObjectRef();

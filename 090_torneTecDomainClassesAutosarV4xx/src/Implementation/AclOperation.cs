@@ -259,6 +259,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				foreach (IAtpBlueprint_BlueprintPolicy item in (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>)) {
 					BlueprintPolicys.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "ShortNamePattern") {
 				ShortNamePattern = value as string;
@@ -271,6 +272,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				foreach (IAclOperationObjectRef item in (value as IEnumerable<IAclOperationObjectRef>)) {
 					ImpliedOperationRefs.Add(item);
 				}
+				return true;
 			}
 			return false;
 		}

@@ -460,7 +460,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					this.BlueprintPolicys.Clear();
 					foreach (IAtpBlueprint_BlueprintPolicy varBlueprintPolicys in (IEnumerable<IAtpBlueprint_BlueprintPolicy>)value)
 						this.BlueprintPolicys.Add(varBlueprintPolicys);
-					break;
+					return true;
 				}
 				case "ShortNamePattern":
 				{
@@ -473,49 +473,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					this.SwComponentDocumentations.Clear();
 					foreach (ISwComponentDocumentation varSwComponentDocumentations in (IEnumerable<ISwComponentDocumentation>)value)
 						this.SwComponentDocumentations.Add(varSwComponentDocumentations);
-					break;
+					return true;
 				}
 				case "ConsistencyNeedss":
 				{
 					this.ConsistencyNeedss.Clear();
 					foreach (IConsistencyNeeds varConsistencyNeedss in (IEnumerable<IConsistencyNeeds>)value)
 						this.ConsistencyNeedss.Add(varConsistencyNeedss);
-					break;
+					return true;
 				}
 				case "Ports":
 				{
 					this.Ports.Clear();
 					foreach (ISwComponentType_Port varPorts in (IEnumerable<ISwComponentType_Port>)value)
 						this.Ports.Add(varPorts);
-					break;
+					return true;
 				}
 				case "PortGroups":
 				{
 					this.PortGroups.Clear();
 					foreach (IPortGroup varPortGroups in (IEnumerable<IPortGroup>)value)
 						this.PortGroups.Add(varPortGroups);
-					break;
+					return true;
 				}
 				case "SwcMappingConstraintRefs":
 				{
 					this.SwcMappingConstraintRefs.Clear();
 					foreach (ISwComponentMappingConstraintsObjectRef varSwcMappingConstraintRefs in (IEnumerable<ISwComponentMappingConstraintsObjectRef>)value)
 						this.SwcMappingConstraintRefs.Add(varSwcMappingConstraintRefs);
-					break;
+					return true;
 				}
 				case "UnitGroupRefs":
 				{
 					this.UnitGroupRefs.Clear();
 					foreach (IUnitGroupObjectRef varUnitGroupRefs in (IEnumerable<IUnitGroupObjectRef>)value)
 						this.UnitGroupRefs.Add(varUnitGroupRefs);
-					break;
+					return true;
 				}
 				case "InternalBehaviors":
 				{
 					this.InternalBehaviors.Clear();
 					foreach (IAdaptiveSwcInternalBehavior varInternalBehaviors in (IEnumerable<IAdaptiveSwcInternalBehavior>)value)
 						this.InternalBehaviors.Add(varInternalBehaviors);
-					break;
+					return true;
 				}
 			}
 			return false;

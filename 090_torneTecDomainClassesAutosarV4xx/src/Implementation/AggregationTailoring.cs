@@ -343,10 +343,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 			else if (propertyName == "TypeTailorings")
 			{
-				// The collection is cleared before the input is enumerated; a null or wrongly
-				// typed value then throws on the cast result after the old items are already gone.
-				// Unlike the other branches, this one falls through to return false even on
-				// success.
 				TypeTailorings.Clear();
 				IEnumerator<IAggregationTailoring_TypeTailoring> en = (value as IEnumerable<IAggregationTailoring_TypeTailoring>).GetEnumerator();
 				while (en.MoveNext())
@@ -354,6 +350,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IAggregationTailoring_TypeTailoring item = en.Current;
 					 TypeTailorings.Add(item);
 				}
+				return true;
 			}
 			return false;
 		}

@@ -311,9 +311,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         ISymbolProps item = iEnumerator.Current;
                         Namespaces.Add(item);
                     }
-                    // This case breaks instead of returning true, so the method reports false
-                    // although the items were written.
-                    break;
+                    return true;
             }
             return false;
         }

@@ -687,6 +687,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IDependencyOnArtifactObjectRef element = elements.Current;
 					this.IncludedLibraryRefs.Add(element);
 				}
+				return true;
 			}
 
 			if (propertyName == "MemorySectionLocations")
@@ -698,6 +699,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IMemorySectionLocation element = elements.Current;
 					this.MemorySectionLocations.Add(element);
 				}
+				return true;
 			}
 
 			if (propertyName == "SoftwareContext")

@@ -177,9 +177,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			var result = base.SetPropertyValue(propertyName, value);
 			if (result) return true;
 
-			// Replaces the whole list; a value that is not an enumerable of the element type makes
-			// the cast yield null and the GetEnumerator call throw. Without a return, this branch
-			// falls through and the method reports false even after the list was replaced.
 			if (string.Equals(propertyName,"ContextElementRefs", StringComparison.Ordinal))
 			{ 
 				ContextElementRefs.Clear();
@@ -189,6 +186,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var item = objValueEnumerator.Current;
 					ContextElementRefs.Add(item); 
 				}
+				return true;
 			}
 			if (string.Equals(propertyName,"TargetRef", StringComparison.Ordinal))
 			{ 

@@ -245,6 +245,7 @@
           {
             ApApplicationErrorRefs.Add(item);
           }
+          return true;
         }
         #endregion
 

@@ -400,10 +400,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IApmcParamConfContainerDef current = enumerator.Current;
                     Choices.Add(current);
                 }
+                return true;
             }
 
-            // The Choices branch falls through to here, so it returns false even though it
-            // replaced the contents.
             return false;
         }
 

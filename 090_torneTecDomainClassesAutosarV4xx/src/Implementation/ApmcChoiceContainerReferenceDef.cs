@@ -571,6 +571,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.DestinationRefs.Add(i.Current);
                 }
+                return true;
             }
 
             return false;

@@ -315,6 +315,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.Containers.Add(itor.Current);
             }
+            return true;
          }
          else if (propertyName == "DefinitionRef")
          {
@@ -330,9 +331,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.Elements.Add(itor.Current);
             }
+            return true;
          }
-         // Containers and Elements are replaced above but still fall through to return false;
-         // callers cannot rely on the result to tell whether a collection was set.
          return false;
       }
       #endregion

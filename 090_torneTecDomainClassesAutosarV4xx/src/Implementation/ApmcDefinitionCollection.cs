@@ -380,9 +380,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             IAtpBlueprint_BlueprintPolicy value2 = enumerator.Current;
             ((ICollection<IAtpBlueprint_BlueprintPolicy>)BlueprintPolicys).Add(value2);
           }
-          // This breaks instead of returning, so the method still returns false after a successful
-          // replacement. The same applies to FunctionalClusterRefs.
-          break;
+          return true;
         case "ShortNamePattern":
           ShortNamePattern = value as string;
           return true;
@@ -397,7 +395,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             IApmcFunctionalClusterDefObjectRef value1 = enumerator1.Current;
             ((ICollection<IApmcFunctionalClusterDefObjectRef>)FunctionalClusterRefs).Add(value1);
           }
-          break;
+          return true;
         default:
           break;
       }

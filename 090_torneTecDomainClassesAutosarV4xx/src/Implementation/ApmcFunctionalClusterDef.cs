@@ -465,9 +465,7 @@ public class ApmcFunctionalClusterDef : AutosarIdentifiableObject, IApmcFunction
           IAtpBlueprint_BlueprintPolicy newElement = enumerator.Current;
           this.BlueprintPolicys.Add(newElement);
         	}
-        // Breaks out of the switch instead of returning true, so the method reports false even
-        // though the collection was replaced.
-        break;
+        return true;
       case "ShortNamePattern":
         // A value of the wrong type becomes null through the 'as' cast, which clears the property
         // rather than failing.
@@ -499,7 +497,7 @@ public class ApmcFunctionalClusterDef : AutosarIdentifiableObject, IApmcFunction
           IApmcFunctionalClusterDef_Container newContainer = containerEnumerator.Current;
           this.Containers.Add(newContainer);
         	}
-        break;
+        return true;
       }
     
 		return false;

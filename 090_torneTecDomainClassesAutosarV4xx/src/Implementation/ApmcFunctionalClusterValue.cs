@@ -415,9 +415,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var val = values.Current;
                     Containers.Add(val);
                 }
+                return true;
             }
-            // A successful Containers assignment falls through to the final return false, so
-            // callers see false even though the collection was replaced.
             if (propertyName == "DefinitionRef")
             {
                 // DefinitionRef is always owned by this object; change its target through the

@@ -539,7 +539,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         Containers.Add(item);
                     }
-                    break;
+                    return true;
                 }
                 case "Elements":
                 {
@@ -548,11 +548,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         Elements.Add(item);
                     }
-                    break;
+                    return true;
                 }
             }
-            // Containers and Elements break out of the switch, so they report false even though
-            // they were applied; an unknown name also returns false.
             return false;
         }
 

@@ -375,7 +375,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     }
                     // After replacing the collection this falls through and returns false, unlike
                     // the VariationPoint case.
-                    break;
+                    return true;
             }
             return false;
         }

@@ -292,8 +292,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         StdRefs.Add(o);
                     }
-                    // Falls through to return false even though the list was replaced.
-                    break;
+                    return true;
                 case "TraceRef":
                     throw new AutosarArgumentOutOfRangeException("Object reference property 'ApplicabilityInfo.TraceRef' is readonly.");
             }

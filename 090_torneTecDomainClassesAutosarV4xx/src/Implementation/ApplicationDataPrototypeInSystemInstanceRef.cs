@@ -262,6 +262,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwComponentPrototypeObjectRef substitute_ContextComponentRefs = enumerator_ContextComponentRefs.Current;
           this.ContextComponentRefs.Add( substitute_ContextComponentRefs );
         }
+        return true;
       }
       if ( propertyName == "ContextPortRef" )
         throw new AutosarArgumentOutOfRangeException( "Object reference property 'ApplicationDataPrototypeInSystemInstanceRef.ContextPortRef' is readonly." );
@@ -276,6 +277,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IApplicationCompositeElementDataPrototypeObjectRef substitute_ContextDataPrototypeRefs = enumerator_ContextDataPrototypeRefs.Current;
           this.ContextDataPrototypeRefs.Add( substitute_ContextDataPrototypeRefs );
         }
+        return true;
       }
       if ( propertyName == "TargetDataPrototypeRef" )
         throw new AutosarArgumentOutOfRangeException( "Object reference property 'ApplicationDataPrototypeInSystemInstanceRef.TargetDataPrototypeRef' is readonly." );

@@ -754,6 +754,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.ConsumedServiceInstances.Add(item);
 				}
+				return true;
 			}
 			// No return follows the collection branches, so after a collection is replaced the
 			// later tests run, none match, and the method returns false.
@@ -783,6 +784,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.ProvidedServiceInstances.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "RemotingTechnology")
 			{

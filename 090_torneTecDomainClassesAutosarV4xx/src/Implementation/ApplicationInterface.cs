@@ -543,6 +543,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     BlueprintPolicys.Add(elem);
                 } 
+                return true;
             }
             if (propertyName == "ShortNamePattern")
             {
@@ -561,6 +562,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     Namespaces.Add(elem);
                 } 
+                return true;
             }
             if (propertyName == "ServiceKind")
             {
@@ -582,6 +584,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     Attributes.Add(elem);
                 } 
+                return true;
             }
             if (propertyName == "Commands")
             {
@@ -590,6 +593,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     Commands.Add(elem);
                 } 
+                return true;
             }
             if (propertyName == "Indications")
             {
@@ -598,6 +602,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     Indications.Add(elem);
                 } 
+                return true;
             }
             return false;
         }

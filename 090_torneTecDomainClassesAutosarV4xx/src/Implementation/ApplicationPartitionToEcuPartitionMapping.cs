@@ -290,6 +290,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ApplicationPartitionRefs.Add(item);
                 }
+				return true;
 			}
             if (propertyName == "EcuPartitionRef")
 			{

@@ -667,6 +667,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IAtpBlueprint_BlueprintPolicy item = enumerator.Current;
                     this.BlueprintPolicys.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ShortNamePattern")
             {
@@ -684,6 +685,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISwComponentDocumentation item = enumerator.Current;
                     this.SwComponentDocumentations.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ConsistencyNeedss")
             {
@@ -694,6 +696,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IConsistencyNeeds item = enumerator.Current;
                     this.ConsistencyNeedss.Add(item);
                 }
+                return true;
             }
             if (propertyName == "Ports")
             {
@@ -704,6 +707,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISwComponentType_Port item = enumerator.Current;
                     this.Ports.Add(item);
                 }
+                return true;
             }
             if (propertyName == "PortGroups")
             {
@@ -714,6 +718,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IPortGroup item = enumerator.Current;
                     this.PortGroups.Add(item);
                 }
+                return true;
             }
             if (propertyName == "SwcMappingConstraintRefs")
             {
@@ -724,6 +729,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISwComponentMappingConstraintsObjectRef item = enumerator.Current;
                     this.SwcMappingConstraintRefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "UnitGroupRefs")
             {
@@ -734,6 +740,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IUnitGroupObjectRef item = enumerator.Current;
                     this.UnitGroupRefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "InternalBehaviors")
             {
@@ -744,6 +751,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISwcInternalBehavior item = enumerator.Current;
                     this.InternalBehaviors.Add(item);
                 }
+                return true;
             }
             if (propertyName == "SymbolProps")
             {

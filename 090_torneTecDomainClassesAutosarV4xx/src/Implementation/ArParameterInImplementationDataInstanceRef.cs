@@ -226,6 +226,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ContextDataPrototypeRefs.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "PortPrototypeRef")
             {

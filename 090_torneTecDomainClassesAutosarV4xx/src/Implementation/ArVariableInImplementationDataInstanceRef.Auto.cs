@@ -182,8 +182,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{ 
 				throw new AutosarArgumentOutOfRangeException("Object reference property 'ArVariableInImplementationDataInstanceRef.RootVariableDataPrototypeRef' is readonly.");
 			}
-			// Replaces the whole list; a value of the wrong type makes the cast yield null and
-			// GetEnumerator throw. This branch also falls through to return false.
 			if (string.Equals(propertyName,"ContextDataPrototypeRefs", StringComparison.Ordinal))
 			{ 
 				ContextDataPrototypeRefs.Clear();
@@ -193,6 +191,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var item = objValueEnumerator.Current;
 					ContextDataPrototypeRefs.Add(item); 
 				}
+				return true;
 			}
 			if (string.Equals(propertyName,"TargetDataPrototypeRef", StringComparison.Ordinal))
 			{ 

@@ -388,6 +388,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           var @ref = refs.Current;
           TraceRefs.Add(@ref);
         }
+        return true;
       }
       if (propertyName == "TimingConditionRef")
       {
@@ -413,6 +414,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           var @ref = refs.Current;
           MinimumDistances.Add(@ref);
         }
+        return true;
       }
       if (propertyName == "MaximumDistances")
       {
@@ -423,6 +425,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           var @ref = refs.Current;
           MaximumDistances.Add(@ref);
         }
+        return true;
       }
       if (propertyName == "ConfidenceIntervals")
       {
@@ -433,6 +436,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           var @ref = refs.Current;
           ConfidenceIntervals.Add(@ref);
         }
+        return true;
       }
       // The collection branches do not return true, so the caller sees false even after a
       // successful replace; only VariationPoint reports true.

@@ -362,6 +362,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IArtifactChecksumObjectRef entry = objEnum.Current;
                     ArtifactChecksumRefs.Add(entry);
                 }
+                return true;
             }
             if (propertyName == @"CryptoProviderRef")
             {

@@ -636,6 +636,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IBinaryManifestItem item = enumerator.Current;
                     AuxiliaryFields.Add(item);
                 }
+                return true;
             }
             return false;
         }

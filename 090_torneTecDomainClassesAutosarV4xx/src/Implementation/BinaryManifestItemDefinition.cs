@@ -300,10 +300,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				return true;
 			}
-				// The branch below has no return, so control falls through to the remaining name
-				// checks and then returns false even though the collection was replaced. If the
-				// value is not an IEnumerable of IBinaryManifestItemDefinition, the cast yields
-				// null and the foreach throws after the collection has already been cleared.
 				if (propertyName == "AuxiliaryFieldDefinitions")
 				{
 						this.AuxiliaryFieldDefinitions.Clear();
@@ -311,6 +307,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						{
 							this.AuxiliaryFieldDefinitions.Add(element);
 						}
+						return true;
 				}
 				if (propertyName == "IsOptional")
 				{

@@ -401,6 +401,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IBinaryManifestItem item = enumerator.Current;
                     Items.Add(item);
                 }
+                return true;
             }
             if ((propertyName == "ResourceDefinitionRef"))
             {

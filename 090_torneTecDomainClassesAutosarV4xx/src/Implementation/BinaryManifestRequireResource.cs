@@ -381,6 +381,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBinaryManifestItem item = iter.Current;
 					this.Items.Add(item);
 				}
+				return true;
 			}
 			// Reference properties are created lazily and kept for the life of the object; they
 			// change through their target path, not by replacement.

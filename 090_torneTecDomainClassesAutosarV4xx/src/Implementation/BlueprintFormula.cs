@@ -135,7 +135,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         this.MixedContentItems.Add(mixedContentItem);
                     }
-                    break;
+                    return true;
 
             }
             return false;

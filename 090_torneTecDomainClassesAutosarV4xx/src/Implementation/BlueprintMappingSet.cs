@@ -292,6 +292,7 @@ public partial class BlueprintMappingSet : AutosarIdentifiableObject, IBlueprint
             {
                 BlueprintMaps.Add(item);
             }
+            return true;
         }
         return false;
     }

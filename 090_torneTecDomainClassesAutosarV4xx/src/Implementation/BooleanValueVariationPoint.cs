@@ -285,6 +285,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IBooleanValueVariationPoint_MixedContentItem tempCol = enumerator.Current;
           this.MixedContentItems.Add(tempCol);
         }
+        return true;
       }
       return false;
     }

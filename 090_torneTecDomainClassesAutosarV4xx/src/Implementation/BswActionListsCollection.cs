@@ -187,6 +187,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 while (ienum.MoveNext()) {
                     this.ActionItems.Add(ienum.Current);
                 }
+                return true;
             }
             if ((propertyName == "AffectedStateIref")) {
                 // A value of another type sets the reference to null.

@@ -235,10 +235,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         return true;
       }
 
-      // The collection is cleared before the value is cast to IEnumerable. A value of another type
-      // therefore clears the list and then throws on GetEnumerator, because the cast yields null.
-      // This branch does not return, so the later name checks also run and the method returns
-      // false even after a successful copy.
       if (propertyName.Equals("ContextLimitationRefs"))
       {
         this.ContextLimitationRefs.Clear();
@@ -248,6 +244,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IBswDistinguishedPartitionObjectRef objToAdd = enumerator.Current;
           this.ContextLimitationRefs.Add(objToAdd);
         }
+        return true;
       }
       if (propertyName.Equals("VariationPoint"))
       {

@@ -593,6 +593,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingClocks.Add( item );
                 }
+                return true;
             }
             if ( propertyName == "TimingClockSyncAccuracys" )
             {
@@ -601,6 +602,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingClockSyncAccuracys.Add( item );
                 }
+                return true;
             }
             if ( propertyName == "TimingConditions" )
             {
@@ -609,6 +611,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingConditions.Add( item );
                 }
+                return true;
             }
             if ( propertyName == "TimingDescriptions" )
             {
@@ -617,6 +620,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingDescriptions.Add( item );
                 }
+                return true;
             }
             if ( propertyName == "TimingGuarantees" )
             {
@@ -625,6 +629,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingGuarantees.Add( item );
                 }
+                return true;
             }
             if ( propertyName == "TimingRequirements" )
             {
@@ -633,6 +638,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingRequirements.Add( item );
                 }
+                return true;
             }
             if ( propertyName == "TimingResource" )
             {
@@ -647,6 +653,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ImplementationRefs.Add( item );
                 }
+                return true;
             }
 
         	return false;

@@ -431,6 +431,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                ContextLimitationRefs.Add(iterator.Current);
             }
+            return true;
          }
          if (propertyName == "DisabledInModeIrefs")
          {
@@ -440,6 +441,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                DisabledInModeIrefs.Add(iterator.Current);
             }
+            return true;
          }
          if (propertyName == "StartsOnEventRef")
          {

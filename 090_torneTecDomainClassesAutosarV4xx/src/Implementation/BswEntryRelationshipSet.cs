@@ -247,6 +247,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					BlueprintPolicys.Add(item);
 				}
+				return true;
 			}
 			if(propertyName == "ShortNamePattern")
 			{
@@ -260,6 +261,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					BswEntryRelationships.Add(item);
 				}
+				return true;
 			}
 			return false;
 		}

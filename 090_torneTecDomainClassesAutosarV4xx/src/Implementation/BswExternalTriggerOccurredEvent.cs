@@ -359,7 +359,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             ContextLimitationRefs.Add(item);
                         }
-                        break;
+                        return true;
                     }
                 case "DisabledInModeIrefs":
                     {
@@ -368,7 +368,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             DisabledInModeIrefs.Add(item);
                         }
-                        break;
+                        return true;
                     }
                 case "StartsOnEventRef":
                     {

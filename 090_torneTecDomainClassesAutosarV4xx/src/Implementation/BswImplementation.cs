@@ -1437,6 +1437,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.BuildActionManifests.Clear();
                 foreach(IBuildActionManifestRefConditional element in (value as IEnumerable<IBuildActionManifestRefConditional>))
                     this.BuildActionManifests.Add(element);
+                return true;
             }
 
             if(propertyName == "CodeDescriptors")
@@ -1444,6 +1445,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.CodeDescriptors.Clear();
                 foreach(ICode element in (value as IEnumerable<ICode>))
                     this.CodeDescriptors.Add(element);
+                return true;
             }
 
             if(propertyName == "Compilers")
@@ -1451,6 +1453,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.Compilers.Clear();
                 foreach(ICompiler element in (value as IEnumerable<ICompiler>))
                     this.Compilers.Add(element);
+                return true;
             }
 
             if(propertyName == "GeneratedArtifacts")
@@ -1458,6 +1461,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.GeneratedArtifacts.Clear();
                 foreach(IDependencyOnArtifact element in (value as IEnumerable<IDependencyOnArtifact>))
                     this.GeneratedArtifacts.Add(element);
+                return true;
             }
 
             if(propertyName == "HwElementRefs")
@@ -1465,6 +1469,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.HwElementRefs.Clear();
                 foreach(IHwElementObjectRef element in (value as IEnumerable<IHwElementObjectRef>))
                     this.HwElementRefs.Add(element);
+                return true;
             }
 
             if(propertyName == "Linkers")
@@ -1472,6 +1477,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.Linkers.Clear();
                 foreach(ILinker element in (value as IEnumerable<ILinker>))
                     this.Linkers.Add(element);
+                return true;
             }
 
             if(propertyName == "McSupport")
@@ -1499,6 +1505,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.RequiredArtifacts.Clear();
                 foreach(IDependencyOnArtifact element in (value as IEnumerable<IDependencyOnArtifact>))
                     this.RequiredArtifacts.Add(element);
+                return true;
             }
 
             if(propertyName == "RequiredGeneratorTools")
@@ -1506,6 +1513,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.RequiredGeneratorTools.Clear();
                 foreach(IDependencyOnArtifact element in (value as IEnumerable<IDependencyOnArtifact>))
                     this.RequiredGeneratorTools.Add(element);
+                return true;
             }
 
             if(propertyName == "ResourceConsumption")
@@ -1557,6 +1565,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.DebugInfos.Clear();
                 foreach(IBswDebugInfo element in (value as IEnumerable<IBswDebugInfo>))
                     this.DebugInfos.Add(element);
+                return true;
             }
 
             if(propertyName == "PreconfiguredConfigurationRefs")
@@ -1564,6 +1573,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.PreconfiguredConfigurationRefs.Clear();
                 foreach(IEcucModuleConfigurationValuesObjectRef element in (value as IEnumerable<IEcucModuleConfigurationValuesObjectRef>))
                     this.PreconfiguredConfigurationRefs.Add(element);
+                return true;
             }
 
             if(propertyName == "RecommendedConfigurationRefs")
@@ -1571,6 +1581,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.RecommendedConfigurationRefs.Clear();
                 foreach(IEcucModuleConfigurationValuesObjectRef element in (value as IEnumerable<IEcucModuleConfigurationValuesObjectRef>))
                     this.RecommendedConfigurationRefs.Add(element);
+                return true;
             }
 
             if(propertyName == "VendorApiInfix")
@@ -1584,9 +1595,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.VendorSpecificModuleDefRefs.Clear();
                 foreach(IEcucModuleDefObjectRef element in (value as IEnumerable<IEcucModuleDefObjectRef>))
                     this.VendorSpecificModuleDefRefs.Add(element);
+                return true;
             } 
-            // The collection branches above fall through to this line, so they report false even
-            // after the collection was replaced.
             return false;
         }
 

@@ -1124,6 +1124,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IParameterDataPrototype innerObject = enumerator.Current;
 					ConstantMemorys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ConstantValueMappingRefs")
@@ -1135,6 +1136,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IConstantSpecificationMappingSetObjectRef innerObject = enumerator.Current;
 					ConstantValueMappingRefs.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "DataTypeMappingRefs")
@@ -1146,6 +1148,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IDataTypeMappingSetObjectRef innerObject = enumerator.Current;
 					DataTypeMappingRefs.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ExclusiveAreas")
@@ -1157,6 +1160,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IExclusiveArea innerObject = enumerator.Current;
 					ExclusiveAreas.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ExclusiveAreaNestingOrders")
@@ -1168,6 +1172,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IExclusiveAreaNestingOrder innerObject = enumerator.Current;
 					ExclusiveAreaNestingOrders.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "StaticMemorys")
@@ -1179,6 +1184,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IVariableDataPrototype innerObject = enumerator.Current;
 					StaticMemorys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ArTypedPerInstanceMemorys")
@@ -1190,6 +1196,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IVariableDataPrototype innerObject = enumerator.Current;
 					ArTypedPerInstanceMemorys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "BswPerInstanceMemoryPolicys")
@@ -1201,6 +1208,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswPerInstanceMemoryPolicy innerObject = enumerator.Current;
 					BswPerInstanceMemoryPolicys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ClientPolicys")
@@ -1212,6 +1220,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswClientPolicy innerObject = enumerator.Current;
 					ClientPolicys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ExclusiveAreaPolicys")
@@ -1223,6 +1232,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswExclusiveAreaPolicy innerObject = enumerator.Current;
 					ExclusiveAreaPolicys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "IncludedDataTypeSets")
@@ -1234,6 +1244,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IIncludedDataTypeSet innerObject = enumerator.Current;
 					IncludedDataTypeSets.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "IncludedModeDeclarationGroupSets")
@@ -1245,6 +1256,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IIncludedModeDeclarationGroupSet innerObject = enumerator.Current;
 					IncludedModeDeclarationGroupSets.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "InternalTriggeringPointPolicys")
@@ -1256,6 +1268,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswInternalTriggeringPointPolicy innerObject = enumerator.Current;
 					InternalTriggeringPointPolicys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ParameterPolicys")
@@ -1267,6 +1280,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswParameterPolicy innerObject = enumerator.Current;
 					ParameterPolicys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ReleasedTriggerPolicys")
@@ -1278,6 +1292,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswReleasedTriggerPolicy innerObject = enumerator.Current;
 					ReleasedTriggerPolicys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "SendPolicys")
@@ -1289,6 +1304,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswDataSendPolicy innerObject = enumerator.Current;
 					SendPolicys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "VariationPointProxys")
@@ -1300,6 +1316,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IVariationPointProxy innerObject = enumerator.Current;
 					VariationPointProxys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "InternalTriggeringPoints")
@@ -1311,6 +1328,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswInternalTriggeringPoint innerObject = enumerator.Current;
 					InternalTriggeringPoints.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "Entitys")
@@ -1322,6 +1340,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswInternalBehavior_Entity innerObject = enumerator.Current;
 					Entitys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "Events")
@@ -1333,6 +1352,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswInternalBehavior_Event innerObject = enumerator.Current;
 					Events.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "TriggerDirectImplementations")
@@ -1344,6 +1364,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswTriggerDirectImplementation innerObject = enumerator.Current;
 					TriggerDirectImplementations.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ModeSenderPolicys")
@@ -1355,6 +1376,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswModeSenderPolicy innerObject = enumerator.Current;
 					ModeSenderPolicys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ModeReceiverPolicys")
@@ -1366,6 +1388,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswModeReceiverPolicy innerObject = enumerator.Current;
 					ModeReceiverPolicys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ServiceDependencys")
@@ -1377,6 +1400,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswServiceDependency innerObject = enumerator.Current;
 					ServiceDependencys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "PerInstanceParameters")
@@ -1388,6 +1412,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IParameterDataPrototype innerObject = enumerator.Current;
 					PerInstanceParameters.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "SchedulerNamePrefixs")
@@ -1399,6 +1424,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswSchedulerNamePrefix innerObject = enumerator.Current;
 					SchedulerNamePrefixs.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ReceptionPolicys")
@@ -1410,6 +1436,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswQueuedDataReceptionPolicy innerObject = enumerator.Current;
 					ReceptionPolicys.Add(innerObject);
 				}
+				return true;
 			}
 			
 			if (propertyName == "DistinguishedPartitions")
@@ -1421,6 +1448,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBswDistinguishedPartition innerObject = enumerator.Current;
 					DistinguishedPartitions.Add(innerObject);
 				}
+				return true;
 			}
 			return false;
 		}

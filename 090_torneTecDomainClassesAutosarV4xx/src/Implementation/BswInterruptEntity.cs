@@ -1218,6 +1218,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ActivationReasons.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "CanEnters")
@@ -1228,6 +1229,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.CanEnters.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "CanEnterExclusiveAreaRefs")
@@ -1238,6 +1240,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.CanEnterExclusiveAreaRefs.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "ExclusiveAreaNestingOrderRefs")
@@ -1248,6 +1251,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ExclusiveAreaNestingOrderRefs.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "MinimumStartInterval")
@@ -1288,6 +1292,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.RunsInsides.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "RunsInsideExclusiveAreaRefs")
@@ -1298,6 +1303,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.RunsInsideExclusiveAreaRefs.Add(tmpArValue);
                 }
+                return true;
             }
 
             // Object references are changed through their own TargetPath and never replaced as a
@@ -1316,6 +1322,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.AccessedModeGroups.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "ActivationPoints")
@@ -1326,6 +1333,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ActivationPoints.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "CallPoints")
@@ -1336,6 +1344,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.CallPoints.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "CalledEntrys")
@@ -1346,6 +1355,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.CalledEntrys.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "DataReceivePoints")
@@ -1356,6 +1366,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.DataReceivePoints.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "DataSendPoints")
@@ -1366,6 +1377,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.DataSendPoints.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "ImplementedEntryRef")
@@ -1382,6 +1394,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.IssuedTriggers.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "ManagedModeGroups")
@@ -1392,6 +1405,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ManagedModeGroups.Add(tmpArValue);
                 }
+                return true;
             }
 
             if (propertyName == "SchedulerNamePrefixRef")

@@ -428,6 +428,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ContextLimitationRefs.Add(item);
                 }
+                return true;
             }
             // This branch and the one above do not return true. They fall through to the false at
             // the end, so callers are told the property is unknown even though it was set.
@@ -439,6 +440,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     DisabledInModeIrefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "StartsOnEventRef")
             {

@@ -493,6 +493,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IBswDistinguishedPartitionObjectRef item = enumerator.Current as IBswDistinguishedPartitionObjectRef;
                     ContextLimitationRefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "DisabledInModeIrefs")
             {
@@ -505,6 +506,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IModeInBswModuleDescriptionInstanceRef item = enumerator.Current as IModeInBswModuleDescriptionInstanceRef;
                     DisabledInModeIrefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "StartsOnEventRef")
             {

@@ -483,6 +483,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ContextLimitationRefs.Add(arObject);
                 }
+                return true;
             }
             if (propertyName == ("DisabledInModeIrefs"))
             {
@@ -491,6 +492,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.DisabledInModeIrefs.Add(arObject);
                 }
+                return true;
             }
             if (propertyName == ("StartsOnEventRef"))
             {
@@ -522,6 +524,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ModeIrefs.Add(arObject);
                 }
+                return true;
             }
             return false;
         }

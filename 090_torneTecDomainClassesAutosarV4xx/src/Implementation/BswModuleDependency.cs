@@ -441,6 +441,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					obj = enumerator.Current;
 					this.TargetModuleRefs.Add(obj);
 				}
+				return true;
 			}
 			if (propertyName.Equals("RequiredEntrys", StringComparison.Ordinal) == true)
 			{
@@ -452,6 +453,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					obj = enumerator.Current;
 					this.RequiredEntrys.Add(obj);
 				}
+				return true;
 			}
 			if (propertyName.Equals("ExpectedCallbacks", StringComparison.Ordinal) == true)
 			{
@@ -463,6 +465,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					obj = enumerator.Current;
 					this.ExpectedCallbacks.Add(obj);
 				}
+				return true;
 			}
 			if (propertyName.Equals("ServiceItems", StringComparison.Ordinal) == true)
 			{
@@ -474,6 +477,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					obj = enumerator.Current;
 					this.ServiceItems.Add(obj);
 				}
+				return true;
 			}
 			if (propertyName.Equals("VariationPoint", StringComparison.Ordinal) == true)
 			{

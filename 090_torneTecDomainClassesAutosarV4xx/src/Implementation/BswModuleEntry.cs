@@ -789,6 +789,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                BlueprintPolicys.Add(item);
             }
+            return true;
          }
          if (propertyName == @"ShortNamePattern")
          {
@@ -874,6 +875,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                Arguments.Add(item);
             }
+            return true;
          }
          return false;
       }

@@ -477,6 +477,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingClocks.Add(aObj);
                 }
+                return true;
             }
 
             if (propertyName == "TimingClockSyncAccuracys")
@@ -486,6 +487,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingClockSyncAccuracys.Add(aObj);
                 }
+                return true;
             }
 
             if (propertyName == "TimingConditions")
@@ -495,6 +497,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingConditions.Add(aObj);
                 }
+                return true;
             }
 
             if (propertyName == "TimingDescriptions")
@@ -504,6 +507,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingDescriptions.Add(aObj);
                 }
+                return true;
             }
 
             if (propertyName == "TimingGuarantees")
@@ -513,6 +517,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingGuarantees.Add(aObj);
                 }
+                return true;
             }
 
             if (propertyName == "TimingRequirements")
@@ -522,6 +527,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingRequirements.Add(aObj);
                 }
+                return true;
             }
 
             // A value of the wrong type becomes null and clears the resource.

@@ -347,8 +347,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     } // GetPropertyValue
 
     /// <summary>
-    /// Returns true only when the base or the VariationPoint branch handles the name; the two list
-    /// branches replace their contents but fall through to return false.
+    /// Sets the named property; true when it was set.
     /// </summary>
     public override bool SetPropertyValue(string propertyName, object value)
     {
@@ -376,6 +375,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IBswDistinguishedPartitionObjectRef obj = it.Current;
           this.ContextLimitationRefs.Add(obj); 
         } 
+        return true;
       }
 
       if (propertyName == "DisabledInModeIrefs")
@@ -387,6 +387,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IModeInBswModuleDescriptionInstanceRef obj = it.Current;
           this.DisabledInModeIrefs.Add(obj); 
         } 
+        return true;
       }
 
       if (propertyName == "StartsOnEventRef")

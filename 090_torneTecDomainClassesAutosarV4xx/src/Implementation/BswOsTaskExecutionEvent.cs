@@ -394,17 +394,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                   this.ContextLimitationRefs.Add(item);
                }
-               // The collection cases break out of the switch and then return false even though
-               // the values were written. A caller cannot use the return value to tell that these
-               // names were handled.
-               break;
+               return true;
             case "DisabledInModeIrefs":
                this.DisabledInModeIrefs.Clear(); 
                foreach (IModeInBswModuleDescriptionInstanceRef item in value as IEnumerable<IModeInBswModuleDescriptionInstanceRef>)
                {
                   this.DisabledInModeIrefs.Add(item);
                }
-               break;
+               return true;
             case "StartsOnEventRef":
                throw new AutosarArgumentOutOfRangeException("Object reference property 'BswOsTaskExecutionEvent.StartsOnEventRef' is readonly.");
             case "VariationPoint":

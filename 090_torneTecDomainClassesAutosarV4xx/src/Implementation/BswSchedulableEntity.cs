@@ -1344,12 +1344,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return true;
             }
 
-            // Collection properties are replaced as a whole: the collection is cleared and then
-            // refilled from the given sequence. A value that does not implement the matching
-            // IEnumerable gives null after the cast, and the foreach then throws after the
-            // collection has already been cleared. These branches do not return true, so execution
-            // falls through to the end of the method and returns false even though the collection
-            // was changed.
             if (propertyName == "ActivationReasons")
             {
                 this.ActivationReasons.Clear();
@@ -1357,6 +1351,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ActivationReasons.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "CanEnters")
@@ -1366,6 +1361,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.CanEnters.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "CanEnterExclusiveAreaRefs")
@@ -1375,6 +1371,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.CanEnterExclusiveAreaRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ExclusiveAreaNestingOrderRefs")
@@ -1384,6 +1381,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ExclusiveAreaNestingOrderRefs.Add(item);
                 }
+                return true;
             }
 
             // Passing null clears the optional value by resetting the Has flag. Any other value is
@@ -1419,6 +1417,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.RunsInsides.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "RunsInsideExclusiveAreaRefs")
@@ -1428,6 +1427,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.RunsInsideExclusiveAreaRefs.Add(item);
                 }
+                return true;
             }
 
             // Single object references cannot be replaced through this method. Callers have to
@@ -1444,6 +1444,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.AccessedModeGroups.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ActivationPoints")
@@ -1453,6 +1454,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ActivationPoints.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "CallPoints")
@@ -1462,6 +1464,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.CallPoints.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "CalledEntrys")
@@ -1471,6 +1474,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.CalledEntrys.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "DataReceivePoints")
@@ -1480,6 +1484,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.DataReceivePoints.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "DataSendPoints")
@@ -1489,6 +1494,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.DataSendPoints.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ImplementedEntryRef")
@@ -1503,6 +1509,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.IssuedTriggers.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ManagedModeGroups")
@@ -1512,6 +1519,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ManagedModeGroups.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "SchedulerNamePrefixRef")

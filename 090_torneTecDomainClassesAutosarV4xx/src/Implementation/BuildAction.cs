@@ -533,6 +533,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IAtpBlueprint_BlueprintPolicy current = enumerator.Current;
 					BlueprintPolicys.Add(current);
 				}
+				return true;
 			}
 			if (propertyName == "ShortNamePattern")
 			{
@@ -548,6 +549,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IAutosarEngineeringObject current2 = enumerator2.Current;
 					DeliveryArtifacts.Add(current2);
 				}
+				return true;
 			}
 			if (propertyName == "Invocation")
 			{
@@ -563,6 +565,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBuildActionObjectRef current3 = enumerator3.Current;
 					PredecessorActionRefs.Add(current3);
 				}
+				return true;
 			}
 			if (propertyName == "FollowUpActionRefs")
 			{
@@ -573,6 +576,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBuildActionObjectRef current4 = enumerator4.Current;
 					FollowUpActionRefs.Add(current4);
 				}
+				return true;
 			}
 			if (propertyName == "CreatedDatas")
 			{
@@ -583,6 +587,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBuildActionIoElement current5 = enumerator5.Current;
 					CreatedDatas.Add(current5);
 				}
+				return true;
 			}
 			if (propertyName == "InputDatas")
 			{
@@ -593,6 +598,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBuildActionIoElement current6 = enumerator6.Current;
 					InputDatas.Add(current6);
 				}
+				return true;
 			}
 			if (propertyName == "ModifiedDatas")
 			{
@@ -603,6 +609,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IBuildActionIoElement current7 = enumerator7.Current;
 					ModifiedDatas.Add(current7);
 				}
+				return true;
 			}
 			if (propertyName == "RequiredEnvironmentRef")
 			{

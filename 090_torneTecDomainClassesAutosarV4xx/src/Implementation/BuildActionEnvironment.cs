@@ -474,9 +474,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             BlueprintPolicys.Add(item);
                         }
 
-                        // The collection cases break and fall through to return false even when
-                        // the copy succeeded. Only the scalar cases return true.
-                        break;
+                        return true;
                     }
 
                 case "ShortNamePattern":
@@ -497,7 +495,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             Sdgs.Add(item);
                         }
 
-                        break;
+                        return true;
                     }
 
                 case "VariationPoint":

@@ -329,32 +329,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // then every item of the given sequence is added in order.
             BlueprintPolicys.Clear();
             foreach( IAtpBlueprint_BlueprintPolicy item in (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>)) { BlueprintPolicys.Add( item); }
+            return true;
          }
          if( propertyName == "ShortNamePattern") { ShortNamePattern = value as string; return true; }
          if( propertyName == "StartActionRefs") 
          { 
             StartActionRefs.Clear();
             foreach( IBuildActionObjectRef item in (value as IEnumerable<IBuildActionObjectRef>)) { StartActionRefs.Add( item); }
+            return true;
          }
          if( propertyName == "TearDownActionRefs") 
          { 
             TearDownActionRefs.Clear();
             foreach( IBuildActionObjectRef item in (value as IEnumerable<IBuildActionObjectRef>)) { TearDownActionRefs.Add( item); }
+            return true;
          }
          if( propertyName == "BuildActions") 
          { 
             BuildActions.Clear();
             foreach( IBuildAction item in (value as IEnumerable<IBuildAction>)) { BuildActions.Add( item); }
+            return true;
          }
          if( propertyName == "BuildActionEnvironments") 
          { 
             BuildActionEnvironments.Clear();
             foreach( IBuildActionEnvironment item in (value as IEnumerable<IBuildActionEnvironment>)) { BuildActionEnvironments.Add( item); }
+            return true;
          }
          if( propertyName == "DynamicActionRefs") 
          { 
             DynamicActionRefs.Clear();
             foreach( IBuildActionObjectRef item in (value as IEnumerable<IBuildActionObjectRef>)) { DynamicActionRefs.Add( item); }
+            return true;
          }
          return false;
       } 

@@ -223,9 +223,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IPhysicalChannelRefConditional v = enumerator.Current;
                     Channels.Add(v);
                 }
+                return true;
             }
-            // The Channels branch also ends up here and returns false even though the collection
-            // has been replaced.
             return false;
         }
 

@@ -638,6 +638,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.EcuInstances.Clear();
                 foreach (IEcuInstanceRefConditional item in value as IEnumerable<IEcuInstanceRefConditional>)
                     this.EcuInstances.Add(item);
+                return true;
             }
 
             if (propertyName == "GlobalTimeDomains")
@@ -645,6 +646,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.GlobalTimeDomains.Clear();
                 foreach (IGlobalTimeDomainRefConditional item in value as IEnumerable<IGlobalTimeDomainRefConditional>)
                     this.GlobalTimeDomains.Add(item);
+                return true;
             }
 
             if (propertyName == "MirroringProtocol")
@@ -677,6 +679,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.TargetPduTriggerings.Clear();
                 foreach (IPduTriggeringRefConditional item in value as IEnumerable<IPduTriggeringRefConditional>)
                     this.TargetPduTriggerings.Add(item);
+                return true;
             }
 
             if (propertyName == "TransmissionDeadline")
@@ -697,6 +700,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.CanIdRangeMappings.Clear();
                 foreach (IBusMirrorCanIdRangeMapping item in value as IEnumerable<IBusMirrorCanIdRangeMapping>)
                     this.CanIdRangeMappings.Add(item);
+                return true;
             }
 
             if (propertyName == "CanIdToCanIdMappings")
@@ -704,6 +708,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.CanIdToCanIdMappings.Clear();
                 foreach (IBusMirrorCanIdToCanIdMapping item in value as IEnumerable<IBusMirrorCanIdToCanIdMapping>)
                     this.CanIdToCanIdMappings.Add(item);
+                return true;
             }
 
             if (propertyName == "LinPidToCanIdMappings")
@@ -711,6 +716,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.LinPidToCanIdMappings.Clear();
                 foreach (IBusMirrorLinPidToCanIdMapping item in value as IEnumerable<IBusMirrorLinPidToCanIdMapping>)
                     this.LinPidToCanIdMappings.Add(item);
+                return true;
             }
 
             if (propertyName == "MirrorSourceLinToCanRangeBaseId")

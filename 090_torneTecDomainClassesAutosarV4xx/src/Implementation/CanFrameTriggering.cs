@@ -743,7 +743,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               FramePortRefs.Add(val);
             }
-            break;
+            return true;
           }
         case "FrameRef":
           {
@@ -758,7 +758,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               PduTriggerings.Add(val);
             }
-            break;
+            return true;
           }
         case "VariationPoint":
           {
@@ -772,7 +772,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               AbsolutelyScheduledTimings.Add(val);
             }
-            break;
+            return true;
           }
         case "CanAddressingMode":
           {

@@ -269,6 +269,7 @@ public class CanGlobalTimeDomainProps : AutosarObject, ICanGlobalTimeDomainProps
 			var typedValue = value as IEnumerable<string>;
 			foreach (var item in typedValue)
 				this.FupDataIdLists.Add(item);
+			return true;
 		}
 		if( propertyName == "OfnsDataIdLists")
 		{
@@ -276,6 +277,7 @@ public class CanGlobalTimeDomainProps : AutosarObject, ICanGlobalTimeDomainProps
 			var typedValue = value as IEnumerable<string>;
 			foreach (var item in typedValue)
 				this.OfnsDataIdLists.Add(item);
+			return true;
 		}
 		if( propertyName == "OfsDataIdLists")
 		{
@@ -283,6 +285,7 @@ public class CanGlobalTimeDomainProps : AutosarObject, ICanGlobalTimeDomainProps
 			var typedValue = value as IEnumerable<string>;
 			foreach (var item in typedValue)
 				this.OfsDataIdLists.Add(item);
+			return true;
 		}
 		if( propertyName == "SyncDataIdLists")
 		{
@@ -290,6 +293,7 @@ public class CanGlobalTimeDomainProps : AutosarObject, ICanGlobalTimeDomainProps
 			var typedValue = value as IEnumerable<string>;
 			foreach (var item in typedValue)
 				this.SyncDataIdLists.Add(item);
+			return true;
 		}
 		
 		return false;

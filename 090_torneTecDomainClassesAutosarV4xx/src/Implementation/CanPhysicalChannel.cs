@@ -450,6 +450,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     CommConnectors.Add(item); 
                 } 
+                return true;
             }
 
             if (propertyName == "FrameTriggerings")
@@ -459,6 +460,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FrameTriggerings.Add(item); 
                 } 
+                return true;
             }
 
             if (propertyName == "ISignalTriggerings")
@@ -468,6 +470,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ISignalTriggerings.Add(item); 
                 } 
+                return true;
             }
 
             if (propertyName == "ManagedPhysicalChannelRefs")
@@ -477,6 +480,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ManagedPhysicalChannelRefs.Add(item); 
                 } 
+                return true;
             }
 
             if (propertyName == "PduTriggerings")
@@ -486,6 +490,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     PduTriggerings.Add(item); 
                 } 
+                return true;
             }
 
             if (propertyName == "VariationPoint")

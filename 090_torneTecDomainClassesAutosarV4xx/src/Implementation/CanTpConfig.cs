@@ -279,33 +279,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         TpAddresss.Clear();
         foreach (ICanTpAddress entry in (value as System.Collections.Generic.IEnumerable<ICanTpAddress>))
           TpAddresss.Add(entry);
+        return true;
       }
       if (propertyName == "TpChannels") 
       {
         TpChannels.Clear();
         foreach (ICanTpChannel entry in (value as System.Collections.Generic.IEnumerable<ICanTpChannel>))
           TpChannels.Add(entry);
+        return true;
       }
       if (propertyName == "TpConnections") 
       {
         TpConnections.Clear();
         foreach (ICanTpConnection entry in (value as System.Collections.Generic.IEnumerable<ICanTpConnection>))
           TpConnections.Add(entry);
+        return true;
       }
       if (propertyName == "TpEcus") 
       {
         TpEcus.Clear();
         foreach (ICanTpEcu entry in (value as System.Collections.Generic.IEnumerable<ICanTpEcu>))
           TpEcus.Add(entry);
+        return true;
       }
       if (propertyName == "TpNodes") 
       {
         TpNodes.Clear();
         foreach (ICanTpNode entry in (value as System.Collections.Generic.IEnumerable<ICanTpNode>))
           TpNodes.Add(entry);
+        return true;
       }
-      // The collection branches above fall through to this line, so after replacing a collection
-      // the method still returns false.
       return false;
     }
     #endregion

@@ -206,6 +206,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // Add sets each item's parent to this model's collection.
                this.ChoiceItems.Add(Value);
             }
+            return true;
          }
 
          // False is also returned after ChoiceItems has been replaced.

@@ -165,6 +165,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					ChoiceItems.Add(item);
 				}
+				return true;
 			}
 			// The result is false even after ChoiceItems has been replaced.
 			return false;

@@ -497,6 +497,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           AttributeTailorings.Add(item);
         }
+        return true;
       }
       if (propertyName == "ConstraintTailorings")
       {
@@ -506,6 +507,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ConstraintTailorings.Add(item);
         }
+        return true;
       }
       if (propertyName == "SdgTailorings")
       {
@@ -515,6 +517,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           SdgTailorings.Add(item);
         }
+        return true;
       }
       return false;
     }

@@ -273,6 +273,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ClientIdDefinitions.Clear();
                 foreach (var elem in (value as IEnumerable<IClientIdDefinition>))
                 { ClientIdDefinitions.Add(elem); }
+                return true;
             }
             return false;
         }

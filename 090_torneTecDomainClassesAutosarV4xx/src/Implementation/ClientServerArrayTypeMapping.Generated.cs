@@ -194,6 +194,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IClientServerArrayElementMapping o = en.Current;
                     ArrayElementMappings.Add(o);
                 }
+                return true;
             }
             
             return false;

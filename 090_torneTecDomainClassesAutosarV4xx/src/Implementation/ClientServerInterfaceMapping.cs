@@ -401,10 +401,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             this.BlueprintPolicys.Add(par);
                         }
-                        // The collection cases break to the final return false, so they report
-                        // false even though the collection was replaced; only ShortNamePattern and
-                        // VariationPoint report true.
-                        break;
+                        return true;
                     }
                 case "ShortNamePattern":
                     {
@@ -423,7 +420,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             this.ErrorMappings.Add(par);
                         }
-                        break;
+                        return true;
                     }
                 case "OperationMappings":
                     {
@@ -432,7 +429,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             this.OperationMappings.Add(par);
                         }
-                        break;
+                        return true;
                     }
                 default:
                     return false;

@@ -518,6 +518,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.BlueprintPolicys.Add(element);
                 }
+                return true;
             }
 
             if (propertyName == "ShortNamePattern")
@@ -540,6 +541,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.OperationMappings.Add(element);
                 }
+                return true;
             }
 
             if (propertyName == "PortDefinedArgumentBlueprints")
@@ -549,6 +551,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.PortDefinedArgumentBlueprints.Add(element);
                 }
+                return true;
             }
 
             return false;

@@ -415,6 +415,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Arguments.Add(val);
                 }
+                return true;
             }
             else if ((propertyName == "DiagArgIntegrity"))
             {
@@ -434,6 +435,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.PossibleApErrorRefs.Add(val);
                 }
+                return true;
             }
             else if ((propertyName == "PossibleApErrorSetRefs"))
             {
@@ -442,6 +444,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.PossibleApErrorSetRefs.Add(val);
                 }
+                return true;
             }
             else if ((propertyName == "PossibleErrorRefs"))
             {
@@ -450,6 +453,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.PossibleErrorRefs.Add(val);
                 }
+                return true;
             }
             else if ((propertyName == "VariationPoint"))
             {

@@ -232,9 +232,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                var item = enumeratorElement.Current;
                this.ArgumentMappings.Add(item);
             }
+            return true;
          }
-         // Reached after ArgumentMappings too, which then falls through and returns false even
-         // though the items were replaced.
          if (propertyName == "FirstOperationRef")
          {
             // References can be changed only through their own target path, never replaced as a

@@ -129,6 +129,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IClientServerRecordElementMapping entry = enumerator.Current;
                     this.RecordElementMappings.Add(entry);
                 }
+                return true;
             }
            // The RecordElementMappings branch also falls through to false even though the
            // collection was replaced.

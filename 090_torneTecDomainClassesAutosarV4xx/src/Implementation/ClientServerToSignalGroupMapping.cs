@@ -633,6 +633,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                EventGroupRefs.Add(item);
             }
+            return true;
          }
 
          if (propertyName == "EventHandlerRefs")
@@ -642,6 +643,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                EventHandlerRefs.Add(item);
             }
+            return true;
          }
 
          if (propertyName == "Introduction")
@@ -657,6 +659,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                ServiceInstanceRefs.Add(item);
             }
+            return true;
          }
 
          if (propertyName == "VariationPoint")
@@ -684,6 +687,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                CompositeTypeMappings.Add(item);
             }
+            return true;
          }
 
          if (propertyName == "EmptySignal")
@@ -705,6 +709,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                PrimitiveTypeMappings.Add(item);
             }
+            return true;
          }
 
          // RequestGroupRef and ResponseGroupRef are created lazily and are never replaced. Their

@@ -207,6 +207,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
           IAutosarEngineeringObject item = iter.Current;
           this.ArtifactDescriptors.Add(item);
         }
+        return true;
       }
       if ((propertyName == "CallbackHeaderRefs")) {
         this.CallbackHeaderRefs.Clear();
@@ -215,6 +216,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
           IServiceNeedsObjectRef item0 = iter0.Current;
           this.CallbackHeaderRefs.Add(item0);
         }
+        return true;
       }
 		return false;
     }

@@ -318,6 +318,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var current = enumerator.Current;
                     MixedContentItems.Add(current);
                 }
+                return true;
             }
 
             return false;

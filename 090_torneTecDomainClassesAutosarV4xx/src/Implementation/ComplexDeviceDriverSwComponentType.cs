@@ -574,9 +574,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Returns true only when the base class or a single-valued case handles the name. The
-        /// collection cases break out and return false even though they have already replaced the
-        /// contents.
+        /// Sets the named property; true when it was set.
         /// </summary>
         public override bool SetPropertyValue(string propertyName, object value)
         {
@@ -602,7 +600,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                          this.BlueprintPolicys.Add(eachValue);
                     }
-                    break;
+                    return true;
                 case "ShortNamePattern":
                     this.ShortNamePattern = value as string;
                     return true;
@@ -614,7 +612,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                          this.SwComponentDocumentations.Add(eachValue);
                     }
-                    break;
+                    return true;
                 case "ConsistencyNeedss":
                     this.ConsistencyNeedss.Clear();
                     // Check if value is a (sub)collection itself or an enumerable object (such 
@@ -623,7 +621,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                          this.ConsistencyNeedss.Add(eachValue);
                     }
-                    break;
+                    return true;
                 case "Ports":
                     this.Ports.Clear();
                     // Check if value is a (sub)collection itself or an enumerable object (such 
@@ -632,7 +630,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                          this.Ports.Add(eachValue);
                     }
-                    break;
+                    return true;
                 case "PortGroups":
                     this.PortGroups.Clear();
                     // Check if value is a (sub)collection itself or an enumerable object (such 
@@ -641,7 +639,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                          this.PortGroups.Add(eachValue);
                     }
-                    break;
+                    return true;
                 case "SwcMappingConstraintRefs":
                     this.SwcMappingConstraintRefs.Clear();
                     // Check if value is a (sub)collection itself or an enumerable object (such 
@@ -650,7 +648,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                          this.SwcMappingConstraintRefs.Add(eachValue);
                     }
-                    break;
+                    return true;
                 case "UnitGroupRefs":
                     this.UnitGroupRefs.Clear();
                     // Check if value is a (sub)collection itself or an enumerable object (such 
@@ -659,7 +657,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                          this.UnitGroupRefs.Add(eachValue);
                     }
-                    break;
+                    return true;
                 case "InternalBehaviors":
                     this.InternalBehaviors.Clear();
                     // Check if value is a (sub)collection itself or an enumerable object (such 
@@ -668,7 +666,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                          this.InternalBehaviors.Add(eachValue);
                     }
-                    break;
+                    return true;
                 case "SymbolProps":
                     this.SymbolProps = value as ISymbolProps;
                     return true;
@@ -680,7 +678,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                          this.HardwareElementRefs.Add(eachValue);
                     }
-                    break;
+                    return true;
             }
             return false;
         }

@@ -388,6 +388,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IComponentInSystemInstanceRef item = enumerator.Current;
                     this.ClusteredComponentIrefs.Add(item);
                 }
+                return true;
                 
             }
             // After the ClusteredComponentIrefs branch the result is false even though items were

@@ -201,6 +201,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISwComponentPrototypeObjectRef item = enumerator.Current;
                     this.ContextComponentRefs.Add(item);
                 }
+                return true;
                 
             }
             // Assigning the target reference is refused; callers must edit the object returned by

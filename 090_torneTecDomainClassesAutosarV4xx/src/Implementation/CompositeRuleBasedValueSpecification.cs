@@ -347,6 +347,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					Arguments.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "CompoundPrimitiveArguments")
 			{
@@ -355,6 +356,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					CompoundPrimitiveArguments.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "MaxSizeToFill")
 			{

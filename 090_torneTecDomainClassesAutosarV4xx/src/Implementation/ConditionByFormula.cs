@@ -229,9 +229,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IConditionByFormula_MixedContentItem item = mixedContentItemsEnum.Current;
                     MixedContentItems.Add(item);
                 }
-                    // Unlike BindingTime, this case falls through to return false even after
-                    // replacing the items.
-                    break;
+                    return true;
                 }
             }
             return false;

@@ -773,6 +773,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IContainedIPduProps item = torneTec_DomainClasses_Autosar_V4xx_IContainedIPduPropsEnumerator.Current;
           ContainedIPduTriggeringPropss.Add(item);
         }
+        return true;
       }
       if (propertyName == "ContainedPduTriggeringRefs")
       {
@@ -783,6 +784,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IPduTriggeringObjectRef item = torneTec_DomainClasses_Autosar_V4xx_IPduTriggeringObjectRefEnumerator.Current;
           ContainedPduTriggeringRefs.Add(item);
         }
+        return true;
       }
       if (propertyName == "ContainerTimeout")
       {

@@ -672,9 +672,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             ICouplingElementSwitchDetails item = enumerator.Current;
                             this.CouplingElementDetails.Add(item);
                         }
-                        // Collection cases break out of the switch and return false even though
-                        // the content was replaced, as the summary of this method describes.
-                        break;
+                        return true;
                     }
                 case "CouplingPorts":
                     {
@@ -685,7 +683,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             ICouplingPort item = enumerator.Current;
                             this.CouplingPorts.Add(item);
                         }
-                        break;
+                        return true;
                     }
                 case "CouplingType":
                     {
@@ -714,7 +712,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             IStateDependentFirewallObjectRef item = enumerator.Current;
                             this.FirewallRuleRefs.Add(item);
                         }
-                        break;
+                        return true;
                     }
                 case "SwitchMacAddressLearningMode":
                     {

@@ -359,9 +359,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     NodePorts.Add(node);
                 }
+                return true;
             }
-            // There is no return in the NodePorts branch, so it falls through the remaining name
-            // checks and ends with false although the collection was replaced.
             if (propertyName == "PlcaLocalNodeCount")
             {
                 PlcaLocalNodeCount = value as string;

@@ -460,6 +460,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ICouplingPortDetails_CouplingPortStructuralElement item = e.Current;
                     CouplingPortStructuralElements.Add(item);
                 }
+                return true;
             }
             if (propertyName == "DefaultTrafficClass")
             {
@@ -475,6 +476,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IEthernetPriorityRegeneration item = e.Current;
                     EthernetPriorityRegenerations.Add(item);
                 }
+                return true;
             }
             if (propertyName == "EthernetTrafficClassAssignments")
             {
@@ -485,6 +487,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ICouplingPortTrafficClassAssignment item = e.Current;
                     EthernetTrafficClassAssignments.Add(item);
                 }
+                return true;
             }
             if (propertyName == "FramePreemptionSupport")
             {
@@ -511,6 +514,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ICouplingPortRatePolicy item = e.Current;
                     RatePolicys.Add(item);
                 }
+                return true;
             }
             if (propertyName == "VlanTranslationTables")
             {
@@ -521,6 +525,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IEthernetVlanTranslationTable item = e.Current;
                     VlanTranslationTables.Add(item);
                 }
+                return true;
             }
             return false;
         }

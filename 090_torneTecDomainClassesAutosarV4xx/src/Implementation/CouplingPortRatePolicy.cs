@@ -323,6 +323,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IEthernetPhysicalChannelObjectRef _itemTmp = _i.Current;
           VLanRefs.Add(_itemTmp);
         }
+        return true;
       }
       return false;
     }

@@ -422,6 +422,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwComponentPrototypeAssignment item = enumerator.Current;
           this.SwComponentAssignments.Add(item);
         }
+        return true;
       }
       if (propertyName == "SwCompositions")
       {
@@ -432,6 +433,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ICompositionSwComponentTypeRefConditional item = enumerator.Current;
           this.SwCompositions.Add(item);
         }
+        return true;
       }
       return false;
     }

@@ -510,6 +510,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IBinaryManifestMetaDataField _MetaDataFieldsItem = _MetaDataFieldsEnum.Current;
                     MetaDataFields.Add(_MetaDataFieldsItem);
                 }
+                return true;
             }
             
             // Unlike VariationPoint and SoftwareClusterId, the collection branches fall through
@@ -524,6 +525,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IBinaryManifestProvideResource _ProvideResourcesItem = _ProvideResourcesEnum.Current;
                     ProvideResources.Add(_ProvideResourcesItem);
                 }
+                return true;
             }
             
             if (propertyName == @"RequireResources")
@@ -535,6 +537,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IBinaryManifestRequireResource _RequireResourcesItem = _RequireResourcesEnum.Current;
                     RequireResources.Add(_RequireResourcesItem);
                 }
+                return true;
             }
             
             if (propertyName == @"ResourceDefinitions")
@@ -546,6 +549,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IBinaryManifestResourceDefinition _ResourceDefinitionsItem = _ResourceDefinitionsEnum.Current;
                     ResourceDefinitions.Add(_ResourceDefinitionsItem);
                 }
+                return true;
             }
             
             if (propertyName == @"SoftwareClusterId")

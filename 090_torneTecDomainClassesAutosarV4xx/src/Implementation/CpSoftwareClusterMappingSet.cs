@@ -496,6 +496,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           PortElementToComResourceMappings.Add(cptemp);
         }
+        return true;
       }
       if (propertyName == "ResourceToApplicationPartitionMappings")
       {
@@ -505,6 +506,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ResourceToApplicationPartitionMappings.Add(cptemp);
         }
+        return true;
       }
       if (propertyName == "SoftwareClusterToApplicationPartitionMapping")
       {
@@ -520,6 +522,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           SoftwareClusterToResourceMappings.Add(cptemp);
         }
+        return true;
       }
       if (propertyName == "SwcToApplicationPartitionMappings")
       {
@@ -529,6 +532,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           SwcToApplicationPartitionMappings.Add(cptemp);
         }
+        return true;
       }
       return false;
     }

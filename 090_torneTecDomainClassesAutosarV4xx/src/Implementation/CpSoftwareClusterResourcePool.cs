@@ -266,12 +266,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 EcuScopeRefs.Clear();
                 foreach (IEcuInstanceObjectRef item in value as IEnumerable<IEcuInstanceObjectRef>)
                     EcuScopeRefs.Add(item);
+                return true;
             }
             if (propertyName == "Resources")
             {
                 Resources.Clear();
                 foreach (ICpSoftwareClusterResourcePool_Resource item in value as IEnumerable<ICpSoftwareClusterResourcePool_Resource>)
                     Resources.Add(item);
+                return true;
             }
             return false;
         }

@@ -292,6 +292,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     DependentResources.Add(item);
                 }
+                return true;
             }
             if (propertyName == "GlobalResourceId")
             {
@@ -314,6 +315,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ResourceNeedsRefs.Add(item);
                 }
+                return true;
             }
             return false;
         }

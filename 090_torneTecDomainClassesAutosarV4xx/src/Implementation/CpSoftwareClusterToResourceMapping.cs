@@ -336,9 +336,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 throw new AutosarArgumentOutOfRangeException("Object reference property 'CpSoftwareClusterToResourceMapping.ProviderRef' is readonly.");
             }
 			
-            // The collection is cleared first, so a value that is not an IEnumerable of references
-            // fails in the foreach after the old items are gone. This branch falls through to
-            // return false even after replacing the items.
             if (propertyName == "RequesterRefs")
             {
                 this.RequesterRefs.Clear();
@@ -346,6 +343,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			    {
 			        this.RequesterRefs.Add(item);
 			    }
+                return true;
             }
 			
             if (propertyName == "ServiceResourceRef")

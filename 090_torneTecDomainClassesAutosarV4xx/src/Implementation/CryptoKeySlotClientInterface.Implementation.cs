@@ -743,6 +743,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.BlueprintPolicys.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ShortNamePattern")
@@ -764,6 +765,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Namespaces.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ServiceKind")
@@ -815,6 +817,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.KeySlotContentAllowedUsages.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "SlotCapacity")

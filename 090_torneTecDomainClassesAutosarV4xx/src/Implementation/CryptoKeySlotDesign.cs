@@ -425,6 +425,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ICryptoKeySlotUsageDesignObjectRef element = ownerRefsElementsEnumerator.Current;
                     this.OwnerRefs.Add(element);
                 }
+                return true;
             }
             if (propertyName == "Shared")
             {
@@ -446,6 +447,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ICryptoKeySlotUsageDesignObjectRef element = userRefsElementsEnumerator.Current;
                     this.UserRefs.Add(element);
                 }
+                return true;
             }
             return false;
 

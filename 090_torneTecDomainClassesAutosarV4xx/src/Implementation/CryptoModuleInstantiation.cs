@@ -384,6 +384,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     global::torneTec.DomainClasses.Autosar.V4xx.ICryptoCertificateToCryptoKeySlotMapping element = enumerator.Current;
                     this.CertificateToKeySlotMappings.Add(element);
                 }
+                return true;
             }
             if ((propertyName == "CryptoCertificates"))
             {
@@ -396,6 +397,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     global::torneTec.DomainClasses.Autosar.V4xx.ICryptoCertificate element = enumerator.Current;
                     this.CryptoCertificates.Add(element);
                 }
+                return true;
             }
             if ((propertyName == "CryptoProviders"))
             {
@@ -408,6 +410,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     global::torneTec.DomainClasses.Autosar.V4xx.ICryptoProvider element = enumerator.Current;
                     this.CryptoProviders.Add(element);
                 }
+                return true;
             }
             return false;
         }

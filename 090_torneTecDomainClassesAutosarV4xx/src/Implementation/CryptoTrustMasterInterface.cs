@@ -368,6 +368,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				foreach (IAtpBlueprint_BlueprintPolicy o in (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>)) {
 					BlueprintPolicys.Add (o);
 				}
+				return true;
 			}
 			if (propertyName == "ShortNamePattern") {
 				ShortNamePattern = value as string;
@@ -379,11 +380,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 			if (propertyName == "Namespaces") {
 				Namespaces.Clear ();
-				// As with BlueprintPolicys, this branch falls through to the end and returns false
-				// even though the collection was replaced.
 				foreach (ISymbolProps o in (value as IEnumerable<ISymbolProps>)) {
 					Namespaces.Add (o);
 				}
+				return true;
 			}
 			if (propertyName == "ServiceKind") {
 				// Assigning null clears the optional value by resetting HasServiceKind, while the

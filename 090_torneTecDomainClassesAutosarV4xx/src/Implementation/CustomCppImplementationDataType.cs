@@ -464,6 +464,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 foreach (IAtpBlueprint_BlueprintPolicy item in (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>)) {
                     BlueprintPolicys.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ShortNamePattern") {
                 ShortNamePattern = value as string;
@@ -490,18 +491,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 foreach (ISymbolProps item in (value as IEnumerable<ISymbolProps>)) {
                     Namespaces.Add(item);
                 }
+                return true;
             }
             if (propertyName == "SubElements") {
                 SubElements.Clear();
                 foreach (ICppImplementationDataTypeElement item in (value as IEnumerable<ICppImplementationDataTypeElement>)) {
                     SubElements.Add(item);
                 }
+                return true;
             }
             if (propertyName == "TemplateArguments") {
                 TemplateArguments.Clear();
                 foreach (ICppTemplateArgument item in (value as IEnumerable<ICppTemplateArgument>)) {
                     TemplateArguments.Add(item);
                 }
+                return true;
             }
             if (propertyName == "TypeEmitter") {
                 TypeEmitter = value as string;

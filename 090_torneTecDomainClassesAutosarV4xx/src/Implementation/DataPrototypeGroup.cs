@@ -282,6 +282,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					DataPrototypeGroupIrefs.Add( entry );
 				}
+				return true;
 			}
 			if( propertyName == "ImplicitDataAccessIrefs" )
 			{
@@ -290,6 +291,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					ImplicitDataAccessIrefs.Add( entry );
 				}
+				return true;
 			}
 			// Only the VariationPoint branch reports success; the two collection branches fall
 			// through and return false even after they have replaced the contents.

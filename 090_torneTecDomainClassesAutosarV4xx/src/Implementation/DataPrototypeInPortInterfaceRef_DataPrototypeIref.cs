@@ -340,7 +340,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             var o = ContextDataPrototypeInCsRefs_enumerator.Current;
             this.ContextDataPrototypeInCsRefs.Add(o);
           }
-          break;
+          return true;
         case "TargetDataPrototypeInCsRef":
           throw new AutosarArgumentOutOfRangeException("Object reference property 'DataPrototypeInPortInterfaceRef_DataPrototypeIref.TargetDataPrototypeInCsRef' is readonly.");
         case "RootDataPrototypeInSrRef":
@@ -353,7 +353,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             var o = ContextDataPrototypeInSrRefs_enumerator.Current;
             this.ContextDataPrototypeInSrRefs.Add(o);
           }
-          break;
+          return true;
         case "TargetDataPrototypeInSrRef":
           throw new AutosarArgumentOutOfRangeException("Object reference property 'DataPrototypeInPortInterfaceRef_DataPrototypeIref.TargetDataPrototypeInSrRef' is readonly.");
         case "RootDataPrototypeRef":
@@ -366,7 +366,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             var o = ContextDataPrototypeRefs_enumerator.Current;
             this.ContextDataPrototypeRefs.Add(o);
           }
-          break;
+          return true;
         case "TargetDataPrototypeRef":
           throw new AutosarArgumentOutOfRangeException("Object reference property 'DataPrototypeInPortInterfaceRef_DataPrototypeIref.TargetDataPrototypeRef' is readonly.");
         default:

@@ -277,6 +277,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 foreach (IApplicationCompositeElementDataPrototypeObjectRef contextDataPrototypeInSrRefsElement in (value as IEnumerable<IApplicationCompositeElementDataPrototypeObjectRef>)) {
                     this.ContextDataPrototypeInSrRefs.Add(contextDataPrototypeInSrRefsElement);
                 }
+                return true;
             }
             if ((propertyName == "TargetDataPrototypeInSrRef")) {
                 throw new AutosarArgumentOutOfRangeException("Object reference property \'DataPrototypeInSenderReceiverInterfaceInstanceRef.TargetDataPrototypeInSrRef\' is readonly.");

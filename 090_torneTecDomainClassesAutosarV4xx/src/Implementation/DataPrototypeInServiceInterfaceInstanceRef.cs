@@ -265,6 +265,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 foreach (IApplicationCompositeElementDataPrototypeObjectRef contextDataPrototypeRefsElement in (value as IEnumerable<IApplicationCompositeElementDataPrototypeObjectRef>)) {
                     this.ContextDataPrototypeRefs.Add(contextDataPrototypeRefsElement);
                 }
+                return true;
             }
             if ((propertyName == "TargetDataPrototypeRef")) {
                 throw new AutosarArgumentOutOfRangeException("Object reference property \'DataPrototypeInServiceInterfaceInstanceRef.TargetDataPrototypeRef\' is readonly.");

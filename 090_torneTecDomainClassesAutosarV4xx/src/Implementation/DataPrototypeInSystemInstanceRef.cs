@@ -266,6 +266,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISwComponentPrototypeObjectRef item = listEnum.Current;
 					ContextComponentRefs.Add(item);
 				}
+				return true;
 			}
 
 			if (propertyName == "ContextPortRef")
@@ -287,6 +288,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IApplicationCompositeElementDataPrototypeObjectRef item = listEnum.Current;
 					ContextDataPrototypeRefs.Add(item);
 				}
+				return true;
 			}
 
 			if (propertyName == "TargetDataPrototypeRef")

@@ -296,6 +296,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISubElementMapping newElement = SubElementMappingsEnumerator.Current;
 					SubElementMappings.Add(newElement);
 				}
+				return true;
 			}
 			if (propertyName == "TextTableMappings")
 			{
@@ -306,10 +307,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ITextTableMapping newElement = TextTableMappingsEnumerator.Current;
 					TextTableMappings.Add(newElement);
 				}
+				return true;
 			}
 
-			// Returns false even after a collection was replaced, so callers cannot use the result
-			// to tell whether the name matched.
 			return false;
 		}
 		#endregion

@@ -358,9 +358,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 							IRModeInAtomicSwcInstanceRef item = enumerator.Current;
 							this.DisabledModeIrefs.Add(item);
 						}
-						// This case leaves the switch and returns false even though the list was
-						// replaced.
-						break;
+						return true;
 					}
 				case "StartOnEventRef":
 					{

@@ -407,7 +407,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             DisabledModeIrefs.Add(rModeInAtomicSwcInstanceRef);
           }
-          break;
+          return true;
         case "StartOnEventRef":
           throw new AutosarArgumentOutOfRangeException("Object reference property 'DataSendCompletedEvent.StartOnEventRef' is readonly.");
         case "VariationPoint":

@@ -327,9 +327,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         ITransformationTechnologyObjectRef element = enumTransformerChainRefs.Current;
                         TransformerChainRefs.Add(element);
                     }
-                    // Unlike the other cases this falls through to return false after the list has
-                    // been replaced.
-                    break;
+                    return true;
 
                 #endregion
 

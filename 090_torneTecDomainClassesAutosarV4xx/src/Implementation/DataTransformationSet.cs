@@ -270,7 +270,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     }
                     // The collection cases break to the final return false, so callers see false
                     // even though the values were replaced.
-                    break;
+                    return true;
 
                 case "TransformationTechnologys":
                     this.TransformationTechnologys.Clear();
@@ -278,7 +278,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         this.TransformationTechnologys.Add(item);
                     }
-                    break;
+                    return true;
 
                 default:
                     return false;

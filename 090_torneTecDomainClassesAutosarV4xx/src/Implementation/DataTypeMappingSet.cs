@@ -371,6 +371,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IAtpBlueprint_BlueprintPolicy item = collectionEnumerator.Current;
                BlueprintPolicys.Add(item);
             }
+            return true;
          }
          // The BlueprintPolicys branch above has no return, so control falls through to here and
          // the method ends with false even after the list was replaced.
@@ -390,6 +391,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IDataTypeMap item = collectionEnumerator.Current;
                DataTypeMaps.Add(item);
             }
+            return true;
          }
          if (propertyName == "ModeRequestTypeMaps")
          {
@@ -400,6 +402,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IModeRequestTypeMap item = collectionEnumerator.Current;
                ModeRequestTypeMaps.Add(item);
             }
+            return true;
          }
          // False is also returned for the three collection names, even when they were replaced.
          return false;

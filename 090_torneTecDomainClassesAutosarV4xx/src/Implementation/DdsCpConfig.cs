@@ -304,6 +304,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     DdsDomains.Add(item);
                 }
+                return true;
             }
             if(propertyName == "DdsQosProfiles")
             {
@@ -312,6 +313,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     DdsQosProfiles.Add(item);
                 }
+                return true;
             }
             return false;
         }

@@ -681,6 +681,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ITagWithOptionalValue item = en.Current; 
           CapabilityRecords.Add(item);
         }
+        return true;
       }
       if (propertyName == "MajorVersion")
       {
@@ -698,6 +699,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IPduActivationRoutingGroup item = en.Current; 
           MethodActivationRoutingGroups.Add(item);
         }
+        return true;
       }
       if (propertyName == "RoutingGroupRefs")
       {
@@ -708,6 +710,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISoAdRoutingGroupObjectRef item = en.Current; 
           RoutingGroupRefs.Add(item);
         }
+        return true;
       }
       if (propertyName == "VariationPoint")
       {
@@ -755,6 +758,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IDdsCpServiceInstanceOperation item = en.Current; 
           ConsumedDdsOperations.Add(item);
         }
+        return true;
       }
       if (propertyName == "ConsumedDdsServiceEvents")
       {
@@ -765,6 +769,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IDdsCpServiceInstanceEvent item = en.Current; 
           ConsumedDdsServiceEvents.Add(item);
         }
+        return true;
       }
       if (propertyName == "LocalUnicastAddresses")
       {
@@ -775,6 +780,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IApplicationEndpointRefConditional item = en.Current; 
           LocalUnicastAddresses.Add(item);
         }
+        return true;
       }
       if (propertyName == "MinorVersion")
       {
@@ -790,6 +796,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IApplicationEndpointRefConditional item = en.Current; 
           StaticRemoteMulticastAddresses.Add(item);
         }
+        return true;
       }
       if (propertyName == "StaticRemoteUnicastAddresses")
       {
@@ -800,6 +807,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IApplicationEndpointRefConditional item = en.Current; 
           StaticRemoteUnicastAddresses.Add(item);
         }
+        return true;
       }
       return false;
     }

@@ -320,12 +320,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 DdsPartitions.Clear();
                 foreach (var elem in (value as System.Collections.Generic.IEnumerable<IDdsCpPartition>))
                     DdsPartitions.Add(elem);
+                return true;
             }
             if (propertyName == "DdsTopics")
             {
                 DdsTopics.Clear();
                 foreach (var elem in (value as System.Collections.Generic.IEnumerable<IDdsCpTopic>))
                     DdsTopics.Add(elem);
+                return true;
             }
             if (propertyName == "DomainId")
             {

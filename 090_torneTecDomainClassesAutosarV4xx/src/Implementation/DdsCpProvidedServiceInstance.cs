@@ -799,7 +799,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         ITagWithOptionalValue currentCapabilityRecords = enumeratorCapabilityRecords.Current;
                         this.CapabilityRecords.Add(currentCapabilityRecords);
                     }
-                    break;
+                    return true;
                 case "MajorVersion":
                     // A non-string value becomes null through the "as" cast. Null passes to the
                     // validated setter like any other value.
@@ -813,7 +813,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IPduActivationRoutingGroup currentMethodActivationRoutingGroups = enumeratorMethodActivationRoutingGroups.Current;
                         this.MethodActivationRoutingGroups.Add(currentMethodActivationRoutingGroups);
                     }
-                    break;
+                    return true;
                 case "RoutingGroupRefs":
                     this.RoutingGroupRefs.Clear();
                     System.Collections.Generic.IEnumerator<ISoAdRoutingGroupObjectRef> enumeratorRoutingGroupRefs = (value as System.Collections.Generic.IEnumerable<ISoAdRoutingGroupObjectRef>).GetEnumerator();
@@ -822,7 +822,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         ISoAdRoutingGroupObjectRef currentRoutingGroupRefs = enumeratorRoutingGroupRefs.Current;
                         this.RoutingGroupRefs.Add(currentRoutingGroupRefs);
                     }
-                    break;
+                    return true;
                 case "VariationPoint":
                     // A value of another type becomes null, which clears the variation point.
                     this.VariationPoint = value as IVariationPoint;
@@ -853,7 +853,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IApplicationEndpointRefConditional currentLocalUnicastAddresses = enumeratorLocalUnicastAddresses.Current;
                         this.LocalUnicastAddresses.Add(currentLocalUnicastAddresses);
                     }
-                    break;
+                    return true;
                 case "MinorVersion":
                     this.MinorVersion = value as string;
                     return true;
@@ -865,7 +865,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IDdsCpServiceInstanceOperation currentProvidedDdsOperations = enumeratorProvidedDdsOperations.Current;
                         this.ProvidedDdsOperations.Add(currentProvidedDdsOperations);
                     }
-                    break;
+                    return true;
                 case "ProvidedDdsServiceInstanceEvents":
                     this.ProvidedDdsServiceInstanceEvents.Clear();
                     System.Collections.Generic.IEnumerator<IDdsCpServiceInstanceEvent> enumeratorProvidedDdsServiceInstanceEvents = (value as System.Collections.Generic.IEnumerable<IDdsCpServiceInstanceEvent>).GetEnumerator();
@@ -874,7 +874,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IDdsCpServiceInstanceEvent currentProvidedDdsServiceInstanceEvents = enumeratorProvidedDdsServiceInstanceEvents.Current;
                         this.ProvidedDdsServiceInstanceEvents.Add(currentProvidedDdsServiceInstanceEvents);
                     }
-                    break;
+                    return true;
                 case "StaticRemoteMulticastAddresses":
                     this.StaticRemoteMulticastAddresses.Clear();
                     System.Collections.Generic.IEnumerator<IApplicationEndpointRefConditional> enumeratorStaticRemoteMulticastAddresses = (value as System.Collections.Generic.IEnumerable<IApplicationEndpointRefConditional>).GetEnumerator();
@@ -883,7 +883,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IApplicationEndpointRefConditional currentStaticRemoteMulticastAddresses = enumeratorStaticRemoteMulticastAddresses.Current;
                         this.StaticRemoteMulticastAddresses.Add(currentStaticRemoteMulticastAddresses);
                     }
-                    break;
+                    return true;
                 case "StaticRemoteUnicastAddresses":
                     this.StaticRemoteUnicastAddresses.Clear();
                     System.Collections.Generic.IEnumerator<IApplicationEndpointRefConditional> enumeratorStaticRemoteUnicastAddresses = (value as System.Collections.Generic.IEnumerable<IApplicationEndpointRefConditional>).GetEnumerator();
@@ -892,7 +892,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IApplicationEndpointRefConditional currentStaticRemoteUnicastAddresses = enumeratorStaticRemoteUnicastAddresses.Current;
                         this.StaticRemoteUnicastAddresses.Add(currentStaticRemoteUnicastAddresses);
                     }
-                    break;
+                    return true;
             }
             return false;
         }

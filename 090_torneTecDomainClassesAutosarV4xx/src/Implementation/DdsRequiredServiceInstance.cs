@@ -579,6 +579,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           E2EEventProtectionPropss.Add(item);
         }
+        return true;
       }
       if (propertyName == "E2EMethodProtectionPropss")
       {
@@ -587,6 +588,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           E2EMethodProtectionPropss.Add(item);
         }
+        return true;
       }
       if (propertyName == "SecureComConfigs")
       {
@@ -595,6 +597,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           SecureComConfigs.Add(item);
         }
+        return true;
       }
       if (propertyName == "ServiceInterfaceDeploymentRef")
       {
@@ -619,6 +622,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           BlocklistedVersions.Add(item);
         }
+        return true;
       }
       if (propertyName == "DiscoveryType")
       {
@@ -641,6 +645,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           EventQosPropss.Add(item);
         }
+        return true;
       }
       if (propertyName == "FieldNotifierQosPropss")
       {
@@ -649,6 +654,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           FieldNotifierQosPropss.Add(item);
         }
+        return true;
       }
       if (propertyName == "RequiredServiceInstanceId")
       {

@@ -616,9 +616,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               DomainIds.Add(obj);
             }
 
-            // This case breaks out of the switch and so returns false even though the ranges were
-            // replaced, unlike the other known properties.
-            break;
+            return true;
           }
 
         case "EnableJoinAccessControl":

@@ -609,21 +609,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					}
 					// The collection cases break to the final return false even though the
 					// collection was replaced, unlike the scalar cases, which return true.
-					break;
+					return true;
 				case "FieldDeployments":
 					typedObject.FieldDeployments.Clear();
 					foreach (IServiceInterfaceDeployment_FieldDeployment entry in value as System.Collections.Generic.IEnumerable<IServiceInterfaceDeployment_FieldDeployment>)
 					{
 						typedObject.FieldDeployments.Add(entry);
 					}
-					break;
+					return true;
 				case "MethodDeployments":
 					typedObject.MethodDeployments.Clear();
 					foreach (IServiceInterfaceDeployment_MethodDeployment entry in value as System.Collections.Generic.IEnumerable<IServiceInterfaceDeployment_MethodDeployment>)
 					{
 						typedObject.MethodDeployments.Add(entry);
 					}
-					break;
+					return true;
 				case "ServiceInterfaceRef":
 					// The reference objects have no setter and are changed through their own
 					// members, so setting them by name always throws.
@@ -655,7 +655,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						typedObject.TransportProtocols.Add(entry);
 					}
-					break;
+					return true;
 			}
 			return false;
 		}

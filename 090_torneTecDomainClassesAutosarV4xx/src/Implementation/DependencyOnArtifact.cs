@@ -241,6 +241,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 foreach (DependencyUsageEnum element in (value as IEnumerable<DependencyUsageEnum>)) {
                     this.Usages.Add(element);
                 }
+                return true;
             }
             if ((propertyName == "VariationPoint")) {
                 this.VariationPoint = value as IVariationPoint;

@@ -277,9 +277,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             IDiagnosticOperationCycleRefConditional current = item4enum.Current;
             this.@AgingCycles.Add(current);
           }
-          // This case breaks instead of returning true, so the method reports false even though
-          // the cycles were replaced.
-          break;
+          return true;
         case "Threshold":
           this.@Threshold = value as IPositiveIntegerValueVariationPoint;
           return true;

@@ -160,10 +160,9 @@ public IDiagnosticAuthRoleObjectRefCollection AuthenticationRoleRefs
         {
           AuthenticationRoleRefs.Add(item);
         }
+        return true;
       }
 
-            // Returns false even when this class applied AuthenticationRoleRefs; true only reports
-            // that the base class handled the name.
             return false;
         } // SetPropertyValue
 

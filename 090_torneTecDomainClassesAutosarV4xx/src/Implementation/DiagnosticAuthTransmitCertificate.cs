@@ -436,6 +436,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     CertificateEvaluations.Add(diagnosticAuthTransmitCertificateEvaluation);
                 }
+                return true;
             }
 
             return false;

@@ -438,6 +438,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     BlueprintPolicys.Add(element);
                 }
+                return true;
             }
             if (propertyName == "ShortNamePattern")
             {
@@ -456,6 +457,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     Namespaces.Add(element);
                 }
+                return true;
             }
             // Null clears the optional value by resetting the flag; the stored enum value itself
             // is left unchanged. Any other value must be unboxable to ServiceProviderEnum, or the

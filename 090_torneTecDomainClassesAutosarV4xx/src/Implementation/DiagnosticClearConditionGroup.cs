@@ -256,6 +256,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ClearConditionRefs.Add(taskObjectRef);
                 }
+                return true;
             }
             // Reached after a successful ClearConditionRefs assignment too, so callers get false
             // even though the list was replaced.

@@ -434,6 +434,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.BlueprintPolicys.Clear();
 				foreach(IAtpBlueprint_BlueprintPolicy item in value as IEnumerable<IAtpBlueprint_BlueprintPolicy>)
 					this.BlueprintPolicys.Add(item);
+				return true;
 			}
 
 			if (propertyName == "ShortNamePattern")
@@ -453,6 +454,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.Namespaces.Clear();
 				foreach(ISymbolProps item in value as IEnumerable<ISymbolProps>)
 					this.Namespaces.Add(item);
+				return true;
 			}
 
 			if (propertyName == "ServiceKind")

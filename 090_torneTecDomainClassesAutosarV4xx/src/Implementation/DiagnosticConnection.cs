@@ -416,9 +416,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ITpConnectionIdentObjectRef val = enumerator.Current;
                     this.FunctionalRequestRefs.Add(val);
                 }
+                return true;
             }
-            // The two collection branches do not return true, so the method falls through and
-            // returns false even after a successful replace.
             if ((propertyName == "PeriodicResponseUudtRefs"))
             {
                 this.PeriodicResponseUudtRefs.Clear();
@@ -427,6 +426,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IPduTriggeringObjectRef val = enumerator.Current;
                     this.PeriodicResponseUudtRefs.Add(val);
                 }
+                return true;
             }
             // Single references cannot be replaced by name; callers change the target of the
             // existing reference object instead.

@@ -407,6 +407,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           EcuInstanceRefs.Add(item);
         }
+        return true;
       }
       if (propertyName == "Elements")
       {
@@ -415,6 +416,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           Elements.Add(item);
         }
+        return true;
       }
       if (propertyName == "ServiceTables")
       {
@@ -423,6 +425,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ServiceTables.Add(item);
         }
+        return true;
       }
       return false;
     }

@@ -419,7 +419,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						var item = enumerator.Current;
 						DataElements.Add(item);
 					}
-		        break;
+		        return true;
 
 				case @"DidSize":
 					DidSize = value as string;

@@ -246,6 +246,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IDiagnosticDataIdentifierObjectRef item = enumerator.Current;
           DataIdentifierRefs.Add(item);
         }
+        return true;
       }
       // This branch falls through to false even after replacing the list.
       return false;

@@ -482,6 +482,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     MixedContentItems.Add(item);
                 }
+                return true;
             }
 
             // This branch has no return true, so after replacing MixedContentItems it falls

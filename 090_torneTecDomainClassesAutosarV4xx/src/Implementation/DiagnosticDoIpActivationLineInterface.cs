@@ -381,7 +381,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						BlueprintPolicys.Add(tempBlueprintPolicys);
 					}
-					break;
+					return true;
 				case "ShortNamePattern":
 					ShortNamePattern = value as string;
 					return true;
@@ -394,7 +394,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						Namespaces.Add(tempNamespaces);
 					}
-					break;
+					return true;
 				case "ServiceKind":
 					// Null clears the flag only; the previous enum value stays stored but is
 					// hidden.

@@ -509,6 +509,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IAtpBlueprint_BlueprintPolicy val = blueprintPolicysEnumerator.Current;
                     BlueprintPolicys.Add(val);
                     }
+                return true;
                 }
 
             if (propertyName == "ShortNamePattern")
@@ -534,6 +535,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISymbolProps val = namespacesEnumerator.Current;
                     Namespaces.Add(val);
                     }
+                return true;
                 }
 
             if (propertyName == "ServiceKind")

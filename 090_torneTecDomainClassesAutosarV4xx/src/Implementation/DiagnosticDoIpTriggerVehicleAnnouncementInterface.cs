@@ -439,9 +439,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // of the element type, makes foreach throw after the old items are gone.
                foreach (var newValue in (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>))
                   this.BlueprintPolicys.Add(newValue);
-               // Breaks out of the switch, so the method returns false even though the items were
-               // replaced. Callers cannot rely on the result for these collection properties.
-               break;
+               return true;
             case "ShortNamePattern":
                ShortNamePattern = value as string;
                return true;
@@ -452,7 +450,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                this.Namespaces.Clear();
                foreach (var newValue in (value as IEnumerable<ISymbolProps>))
                   this.Namespaces.Add(newValue);
-               break;
+               return true;
             case "ServiceKind":
                // Null clears the optional value. Any other value is cast by unboxing, so a value
                // that is not a boxed ServiceProviderEnum throws InvalidCastException.

@@ -376,6 +376,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 IEnumerator<IAtpBlueprint_BlueprintPolicy> e = (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>).GetEnumerator();
                 while (e.MoveNext())
                     BlueprintPolicys.Add(e.Current);
+                return true;
             }
             if (propertyName == "ShortNamePattern")
             {
@@ -393,6 +394,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 IEnumerator<ISymbolProps> e = (value as IEnumerable<ISymbolProps>).GetEnumerator();
                 while (e.MoveNext())
                     Namespaces.Add(e.Current);
+                return true;
             }
             if (propertyName == "ServiceKind")
             {

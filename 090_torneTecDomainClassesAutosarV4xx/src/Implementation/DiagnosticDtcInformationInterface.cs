@@ -418,6 +418,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IAtpBlueprint_BlueprintPolicy obj = arrayForEach.Current;
                     BlueprintPolicys.Add(obj);
                 }
+                return true;
             }
             if ((propertyName == "ShortNamePattern"))
             {
@@ -438,6 +439,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISymbolProps obj = arrayForEach.Current;
                     this.Namespaces.Add(obj);
                 }
+                return true;
             }
             if ((propertyName == "ServiceKind"))
             {

@@ -250,6 +250,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     (Parts).Add(item);
                 }
+                return true;
             }
             return false;
         }

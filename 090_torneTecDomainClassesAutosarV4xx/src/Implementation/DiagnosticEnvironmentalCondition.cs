@@ -363,9 +363,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             IDiagnosticEnvironmentalCondition_ModeElement currentModeElements = enumModeElements.Current;
             this.ModeElements.Add(currentModeElements);
           }
-          break;
+          return true;
       }
-      // Also reached after the ModeElements case, so a successful replacement still returns false.
       return false;
     }
 

@@ -736,7 +736,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         ConnectedIndicators.Add(childToBeAdded);
                     }
-                    break;
+                    return true;
                 case "EventClearAllowed":
                     if(value == null)
                     {

@@ -725,6 +725,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     DiagnosticAudienceEnum item = enumerator.Current;
                     Audiences.Add(item);
                 }
+                return true;
             }
             if (propertyName == "DiagRequirement")
             {
@@ -752,6 +753,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IFunctionInhibitionNeedsObjectRef item = enumerator.Current;
                     DeferringFidRefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "DiagEventDebounceAlgorithm")
             {
@@ -792,6 +794,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IFunctionInhibitionNeedsObjectRef item = enumerator.Current;
                     InhibitingSecondaryFidRefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ObdDtcNumber")
             {

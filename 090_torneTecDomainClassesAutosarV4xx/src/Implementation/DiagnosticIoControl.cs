@@ -360,7 +360,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                }
                // Falls out of the switch to "return false", so a successful assignment of
                // ControlEnableMaskBits is reported as not handled.
-               break;
+               return true;
             case @"DataIdentifierRef":
                throw new AutosarArgumentOutOfRangeException(@"Object reference property 'DiagnosticIoControl.DataIdentifierRef' is readonly.");
             case @"FreezeCurrentState":

@@ -461,7 +461,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     }
                     // The collection cases break and return false even though the items were
                     // stored.
-                    break;
+                    return true;
                 case "IumprRefs":
                     this.IumprRefs.Clear();
                     IEnumerator<IDiagnosticIumprObjectRef> enumeratorIumprRefs = (value as IEnumerable<IDiagnosticIumprObjectRef>).GetEnumerator();
@@ -470,7 +470,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IDiagnosticIumprObjectRef o = enumeratorIumprRefs.Current;
                         this.IumprRefs.Add(o);
                     }
-                    break;
+                    return true;
             }
             return false;
         }

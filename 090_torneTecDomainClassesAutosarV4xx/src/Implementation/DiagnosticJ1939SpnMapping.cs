@@ -416,7 +416,7 @@
 								IDiagnosticJ1939NodeObjectRef SendingNodeRefs = enumSendingNodeRefs.Current;
 								this.SendingNodeRefs.Add(SendingNodeRefs);
 							}
-							break;
+							return true;
 						case "SpnRef":
 							throw new AutosarArgumentOutOfRangeException("Object reference property 'DiagnosticJ1939SpnMapping.SpnRef' is readonly.");
 						case "SystemSignalRef":

@@ -307,6 +307,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IDiagnosticMasterToSlaveEventMapping current = enumMasterToSlaveEventMappings.Current;
                MasterToSlaveEventMappings.Add(current);
             }
+            return true;
          }
 
          return false;

@@ -364,6 +364,7 @@ public class DiagnosticMonitorInterface : AutosarIdentifiableObject, IDiagnostic
       	{
          BlueprintPolicys.Add(element);
       	}
+      	return true;
       }
       if (propertyName == "ShortNamePattern")
       {
@@ -383,6 +384,7 @@ public class DiagnosticMonitorInterface : AutosarIdentifiableObject, IDiagnostic
       	{
          Namespaces.Add(element);
       	}
+      	return true;
       }
       if (propertyName == "ServiceKind")
       {

@@ -418,7 +418,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             IAtpBlueprint_BlueprintPolicy newItem = eBlueprintPolicys.Current;
             BlueprintPolicys.Add(newItem);
           }
-          break;
+          return true;
 
         case "ShortNamePattern":
           ShortNamePattern = (value as string);
@@ -436,7 +436,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             ISymbolProps newItem = eNamespaces.Current;
             Namespaces.Add(newItem);
           }
-          break;
+          return true;
 
         case "ServiceKind":
           // A null value only clears the flag. The stored enum value is left as it was, but it

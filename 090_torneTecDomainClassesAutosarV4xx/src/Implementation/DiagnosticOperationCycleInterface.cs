@@ -468,6 +468,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 				BlueprintPolicys.Add(obj);
 				}
+				return true;
 			}
 
 			if(propertyName == "ShortNamePattern")
@@ -490,6 +491,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 				Namespaces.Add(obj);
 				}
+				return true;
 			}
 
 			if(propertyName == "ServiceKind")

@@ -329,6 +329,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                var collectionElement = enumerator.Current;
                this.Audiences.Add(collectionElement);
             }
+            return true;
          }
          if (propertyName == "DiagRequirement")
          {

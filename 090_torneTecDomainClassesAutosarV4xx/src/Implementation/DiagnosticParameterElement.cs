@@ -422,6 +422,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     DataElements.Add(casted);
                 }
+                return true;
             }
             if (propertyName == "ParameterSize") { ParameterSize = value as string; return true;}
             if (propertyName == "ArraySize") { ArraySize = value as string; return true;}
@@ -432,6 +433,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     SubElements.Add(casted);
                 }
+                return true;
             }
             return false;
         }

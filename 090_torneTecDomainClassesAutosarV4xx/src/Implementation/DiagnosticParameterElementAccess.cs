@@ -209,7 +209,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         }
                         // Even after a successful replace, the method falls through and returns
                         // false.
-                        break;
+                        return true;
                     }
                 case "TargetElementRef":
                     {

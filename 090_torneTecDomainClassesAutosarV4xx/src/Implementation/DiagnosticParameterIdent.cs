@@ -199,9 +199,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     SubElements.Add(tmpObject);
                 }
+                return true;
 			}
-            // Returns false even after SubElements was replaced, so the result cannot be used to
-            // tell whether this property was set.
             return false;
         }
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)

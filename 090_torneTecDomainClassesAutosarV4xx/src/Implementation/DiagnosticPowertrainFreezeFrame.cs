@@ -334,6 +334,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IDiagnosticParameterIdentifierObjectRef item = iter.Current;
 					PidRefs.Add(item);
 				}
+				return true;
 			}
 			
 			return false;

@@ -337,6 +337,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 MemoryRangeRefs.Add(elementValue);
             }
+            return true;
          }
 
 

@@ -326,6 +326,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IDiagnosticMemoryIdentifierObjectRef item = enumerator.Current;
           MemoryRangeRefs.Add(item);
         }
+        return true;
       }
       if (propertyName == "RequestDownloadClassRef")
       {

@@ -467,6 +467,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.BlueprintPolicys.Add(currentItem);
                 }
+                return true;
             }
             if ((propertyName == "ShortNamePattern"))
             {
@@ -487,6 +488,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Namespaces.Add(currentItem2);
                 }
+                return true;
             }
             if ((propertyName == "ServiceKind"))
             {

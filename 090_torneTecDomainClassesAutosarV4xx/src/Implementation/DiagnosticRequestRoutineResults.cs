@@ -289,6 +289,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IDiagnosticParameter item = enumerator.Current;
                     Requests.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "Responses")
@@ -300,10 +301,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IDiagnosticParameter item = enumerator.Current;
                     Responses.Add(item);
                 }
+                return true;
             }
 
-            // Returns false even after Requests or Responses were replaced, so callers cannot use
-            // the result to tell whether these two properties were set.
             return false;
         }
 

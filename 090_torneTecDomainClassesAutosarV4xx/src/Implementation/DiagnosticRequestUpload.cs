@@ -398,6 +398,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IDiagnosticMemoryIdentifierObjectRef child = _children.Current;
 					MemoryRangeRefs.Add(child);
 				}
+				return true;
 			}
 			else if (propertyName == "RequestUploadClassRef")
 			{

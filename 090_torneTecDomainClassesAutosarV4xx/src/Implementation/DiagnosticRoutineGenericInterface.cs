@@ -461,6 +461,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IAtpBlueprint_BlueprintPolicy item = (IAtpBlueprint_BlueprintPolicy)enumerator.Current; 
                     this.BlueprintPolicys.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ShortNamePattern")
             {
@@ -485,6 +486,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISymbolProps item = (ISymbolProps)enumerator.Current; 
                     this.Namespaces.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ServiceKind")

@@ -311,6 +311,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IDiagnosticConnectionRefConditional item = enumerator.Current;
 					DiagnosticConnections.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "DiagnosticServiceInstances")
 			{
@@ -321,6 +322,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IDiagnosticServiceInstanceRefConditional item = enumerator.Current;
 					DiagnosticServiceInstances.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "EcuInstanceRef")
 			{
@@ -344,6 +346,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IDiagnosticServiceInstanceObjectRef item = enumerator.Current;
 					ServiceInstanceRefs.Add(item);
 				}
+				return true;
 			}
 
 			return false;

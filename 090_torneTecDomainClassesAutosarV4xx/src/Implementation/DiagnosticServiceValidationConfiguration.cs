@@ -155,8 +155,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
     public override bool SetPropertyValue(string propertyName, object value)
     {
-      // The base class gets the name first. The method reports true only when the base handled it,
-      // so a list set here still returns false.
       if (base.SetPropertyValue(propertyName, value))
         return true;
       switch (propertyName)
@@ -169,19 +167,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IEnumerator<IDiagnosticServiceValidationMappingObjectRef> enManufacturerValidationOrderRefs = (value as IEnumerable<IDiagnosticServiceValidationMappingObjectRef>).GetEnumerator();
           while (enManufacturerValidationOrderRefs.MoveNext())
             this.ManufacturerValidationOrderRefs.Add(enManufacturerValidationOrderRefs.Current);
-          break;
+          return true;
         case "SovdValidationOrderRefs":
           this.SovdValidationOrderRefs.Clear();
           IEnumerator<IDiagnosticSovdServiceValidationPortMappingObjectRef> enSovdValidationOrderRefs = (value as IEnumerable<IDiagnosticSovdServiceValidationPortMappingObjectRef>).GetEnumerator();
           while (enSovdValidationOrderRefs.MoveNext())
             this.SovdValidationOrderRefs.Add(enSovdValidationOrderRefs.Current);
-          break;
+          return true;
         case "SupplierValidationOrderRefs":
           this.SupplierValidationOrderRefs.Clear();
           IEnumerator<IDiagnosticServiceValidationMappingObjectRef> enSupplierValidationOrderRefs = (value as IEnumerable<IDiagnosticServiceValidationMappingObjectRef>).GetEnumerator();
           while (enSupplierValidationOrderRefs.MoveNext())
             this.SupplierValidationOrderRefs.Add(enSupplierValidationOrderRefs.Current);
-          break;
+          return true;
       }
       return false;
     }

@@ -538,6 +538,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     BlueprintPolicys.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ShortNamePattern")
@@ -560,6 +561,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     Namespaces.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ServiceKind")

@@ -442,6 +442,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.BlueprintPolicys.Add(addedValue);
                 }
+                return true;
             }
             if (propertyName == "ShortNamePattern")
             {
@@ -460,6 +461,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Namespaces.Add(addedValue);
                 }
+                return true;
             }
             // A null value marks the optional property as unset. Any other value must be a boxed
             // ServiceProviderEnum, or the cast throws InvalidCastException.

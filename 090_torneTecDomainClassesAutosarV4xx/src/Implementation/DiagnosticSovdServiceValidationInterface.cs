@@ -600,6 +600,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IAtpBlueprint_BlueprintPolicy item = enumerator_BlueprintPolicys.Current;
 					this.BlueprintPolicys.Add(item);
 				}
+				return true;
 			}
 
 			if (propertyName == "ShortNamePattern")
@@ -625,6 +626,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISymbolProps item = enumerator_Namespaces.Current;
 					this.Namespaces.Add(item);
 				}
+				return true;
 			}
 
 			if (propertyName == "ServiceKind")

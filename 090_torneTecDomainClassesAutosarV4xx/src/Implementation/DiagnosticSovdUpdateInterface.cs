@@ -365,6 +365,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           BlueprintPolicys.Add(o);
         }
+        return true;
       }
       if (propertyName == "ShortNamePattern")
       {
@@ -383,6 +384,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           Namespaces.Add(o);
         }
+        return true;
       }
       if (propertyName == "ServiceKind")
       {

@@ -427,6 +427,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IEventObdReadinessGroup valueElementL0 = enumL0.Current;
                     this.EventReadinessGroups.Add(valueElementL0);
                 }
+                return true;
             }
             if (propertyName == "ObdDtcValue") { this.ObdDtcValue = value as IPositiveIntegerValueVariationPoint; return true; }
             if (propertyName == "ObdDtcValue3Byte") { this.ObdDtcValue3Byte = value as IPositiveIntegerValueVariationPoint; return true; }

@@ -832,14 +832,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			else if (propertyName == "ExtendedDataRecords")
 			{
 				((ICollection<IDiagnosticExtendedDataRecordRefConditional>)ExtendedDataRecords).Clear();
-				// The collection is cleared before the value is enumerated. A value that is not
-				// such an enumerable comes through "as" as null, and the foreach then throws with
-				// the collection already empty. Control then falls through to the final return
-				// false.
 				foreach (var item in (value as System.Collections.Generic.IEnumerable<IDiagnosticExtendedDataRecordRefConditional>))
 				{
 					((ICollection<IDiagnosticExtendedDataRecordRefConditional>)ExtendedDataRecords).Add(item);
 				} // end foreach
+				return true;
 			}
 			else if (propertyName == "FdcThresholdStorageValue")
 			{
@@ -853,6 +850,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					((ICollection<IDiagnosticFreezeFrameRefConditional>)FreezeFrames).Add(item);
 				} // end foreach
+				return true;
 			}
 			else if (propertyName == "FreezeFrameContentRef")
 			{
@@ -874,6 +872,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					((ICollection<IDiagnosticDataIdentifierSetRefConditional>)LegislatedFreezeFrameContentUdsObds).Add(item);
 				} // end foreach
+				return true;
 			}
 			else if (propertyName == "LegislatedFreezeFrameContentWwhObds")
 			{
@@ -882,6 +881,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					((ICollection<IDiagnosticDataIdentifierSetRefConditional>)LegislatedFreezeFrameContentWwhObds).Add(item);
 				} // end foreach
+				return true;
 			}
 			else if (propertyName == "MaxNumberFreezeFrameRecords")
 			{
@@ -895,6 +895,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					((ICollection<IDiagnosticMemoryDestinationObjectRef>)MemoryDestinationRefs).Add(item);
 				} // end foreach
+				return true;
 			}
 			else if (propertyName == "ObdPropss")
 			{
@@ -903,6 +904,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					((ICollection<IDiagnosticTroubleCodeObdProps>)ObdPropss).Add(item);
 				} // end foreach
+				return true;
 			}
 			else if (propertyName == "Priority")
 			{
@@ -928,6 +930,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					((ICollection<IDiagnosticDataIdentifierSetRefConditional>)SnapshotRecordContents).Add(item);
 				} // end foreach
+				return true;
 			}
 			return false;
 		} // end of method SetPropertyValue

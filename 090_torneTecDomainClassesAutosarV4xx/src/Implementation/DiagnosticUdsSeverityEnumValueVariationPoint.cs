@@ -335,6 +335,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           MixedContentItems.Add(item);
         }
+        return true;
       }
 
       return false;

@@ -304,6 +304,7 @@ Values are of strings instead of integers for building of expandable formulas*/
         {
           Audiences.Add(item);
         }
+        return true;
       }
 
       if (propertyName == @"DiagRequirement")

@@ -374,7 +374,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						BlueprintPolicys.Add(item);
 					}
-					break;
+					return true;
 				case "ShortNamePattern":
 					ShortNamePattern = value as string;
 					return true;
@@ -387,7 +387,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						Namespaces.Add(item);
 					}
-					break;
+					return true;
 				case "ServiceKind":
 					// Null clears the presence flag and leaves the stored enum value untouched.
 					// Any other value must be a ServiceProviderEnum, or the cast throws.

@@ -379,9 +379,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						IDiagnosticMemoryIdentifierObjectRef refObj = enm.Current;
 						this.MemoryRangeRefs.Add(refObj);
 					}
-					// Leaves the switch and reaches the final return, so it reports false even
-					// though the list was replaced.
-					break;
+					return true;
 				}
 
 				case "WriteClassRef":

@@ -394,6 +394,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           var element = enumerator.Current;
           DltLogChannels.Add( element );          
         }
+        return true;
       }
       
       if( propertyName == "GlobalTimeDomains" )
@@ -407,6 +408,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           var element = enumerator.Current;
           GlobalTimeDomains.Add( element );          
         }
+        return true;
       }
 
       if( propertyName == "SessionIdSupport" )

@@ -568,6 +568,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IDltArgument item = enumerator.Current;
                     this.DltArguments.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "MessageId")

@@ -304,6 +304,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var item = enumerator.Current;
 					DltMessages.Add(item);
 				}
+				return true;
 			}
 
 			// Reached for DltMessages as well, so a successful replacement still reports false.

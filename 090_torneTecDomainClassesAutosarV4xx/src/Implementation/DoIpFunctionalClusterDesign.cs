@@ -507,6 +507,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IDoIpNetworkConfigurationDesign doIpNetworkConfigurationDesign = enumerator.Current;
                     ((ICollection<IDoIpNetworkConfigurationDesign>)NetworkInterfaces).Add(doIpNetworkConfigurationDesign);
                 }
+                return true;
             }
             // The contents are replaced in the same way as for NetworkInterfaces: cleared first,
             // then filled from the given sequence.
@@ -519,6 +520,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IDoIpRequestConfigurationDesign doIpRequestConfigurationDesign = enumerator2.Current;
                     ((ICollection<IDoIpRequestConfigurationDesign>)RequestConfigurationDesigns).Add(doIpRequestConfigurationDesign);
                 }
+                return true;
             }
             return false;
         }

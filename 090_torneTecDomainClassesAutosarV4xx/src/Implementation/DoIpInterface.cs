@@ -704,6 +704,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    IDoIpRoutingActivation item = enumerator.Current;
                    DoIpRoutingActivations.Add(item);
                }
+               return true;
            }
            if (propertyName == "DoipChannelCollectionRef")
            {
@@ -720,6 +721,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    ISocketConnectionBundleObjectRef item = enumerator.Current;
                    DoipConnectionRefs.Add(item);
                }
+               return true;
            }
            if (propertyName == "GeneralInactivityTime")
            {
@@ -772,6 +774,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    IStaticSocketConnectionObjectRef item = enumerator.Current;
                    SocketConnectionRefs.Add(item);
                }
+               return true;
            }
            if (propertyName == "UseMacAddressForIdentification")
            {

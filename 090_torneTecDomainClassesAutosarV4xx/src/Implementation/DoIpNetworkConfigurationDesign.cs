@@ -683,6 +683,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     NetworkConfigurationRefs.Add(item);
                 }
+                return true;
             }
 
             if ("NetworkInterfaceId" == propertyName)
@@ -733,6 +734,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TpConnectionRefs.Add(item);
                 }
+                return true;
             }
 
             if ("VehicleAnnouncementCount" == propertyName)

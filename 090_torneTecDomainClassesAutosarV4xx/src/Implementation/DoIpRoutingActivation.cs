@@ -201,7 +201,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                   DoIpTargetAddressRefs.Add(item);
                }
-               break;
+               return true;
          }
          return false;
       }

@@ -321,12 +321,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           foreach (IDoIpLogicAddress v in (value as IEnumerable<IDoIpLogicAddress>))
             this.DoIpLogicAddresss.Add(v);
           // These cases break to the final return false even after updating the collection.
-          break;
+          return true;
         case "TpConnections":
           this.TpConnections.Clear();
           foreach (IDoIpTpConnection v in (value as IEnumerable<IDoIpTpConnection>))
             this.TpConnections.Add(v);
-          break;
+          return true;
       }
       return false;
     }

@@ -354,6 +354,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					TailoringRefs.Add(iter.Current);
 				}
+				return true;
 			}
 
 			return false;

@@ -173,7 +173,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   // collection.
                   ChoiceItems.Add (obj);
                }
-               break;
+               return true;
          }
          return false;
       }

@@ -431,9 +431,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         this.Audiences.Add(item);
                     }
-                    // Unlike the other cases, this one breaks out of the switch, so execution
-                    // continues to the final return false.
-                    break;
+                    return true;
                 case "DiagRequirement":
                     this.DiagRequirement = (value as string);
                     return true;

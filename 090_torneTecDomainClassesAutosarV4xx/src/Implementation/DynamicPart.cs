@@ -215,6 +215,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					torneTec.DomainClasses.Autosar.V4xx.ISegmentPosition item = enumerator.Current;
 					this.SegmentPositions.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "DynamicPartAlternatives")
 			{
@@ -226,6 +227,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					torneTec.DomainClasses.Autosar.V4xx.IDynamicPartAlternative item = enumerator1.Current;
 					this.DynamicPartAlternatives.Add(item);
 				}
+				return true;
 			}
 			// Only this branch returns true; after a collection is replaced the method falls
 			// through and returns false.

@@ -662,6 +662,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					instance = it.Current;
 					this.BlueprintPolicys.Add(instance);
 				}
+				return true;
 			}
 			if ((propertyName == "ShortNamePattern"))
 			{
@@ -678,6 +679,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					instance = it.Current;
 					this.SwComponentDocumentations.Add(instance);
 				}
+				return true;
 			}
 			if ((propertyName == "ConsistencyNeedss"))
 			{
@@ -689,6 +691,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					instance = it.Current;
 					this.ConsistencyNeedss.Add(instance);
 				}
+				return true;
 			}
 			if ((propertyName == "Ports"))
 			{
@@ -700,6 +703,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					instance = it.Current;
 					this.Ports.Add(instance);
 				}
+				return true;
 			}
 			if ((propertyName == "PortGroups"))
 			{
@@ -711,6 +715,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					instance = it.Current;
 					this.PortGroups.Add(instance);
 				}
+				return true;
 			}
 			if ((propertyName == "SwcMappingConstraintRefs"))
 			{
@@ -722,6 +727,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					instance = it.Current;
 					this.SwcMappingConstraintRefs.Add(instance);
 				}
+				return true;
 			}
 			if ((propertyName == "UnitGroupRefs"))
 			{
@@ -733,6 +739,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					instance = it.Current;
 					this.UnitGroupRefs.Add(instance);
 				}
+				return true;
 			}
 			if ((propertyName == "InternalBehaviors"))
 			{
@@ -744,6 +751,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					instance = it.Current;
 					this.InternalBehaviors.Add(instance);
 				}
+				return true;
 			}
 			if ((propertyName == "SymbolProps"))
 			{
@@ -760,6 +768,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					instance = it.Current;
 					this.HardwareElementRefs.Add(instance);
 				}
+				return true;
 			}
 			// Also reached after a collection property has been replaced, because those branches
 			// fall through to this line.

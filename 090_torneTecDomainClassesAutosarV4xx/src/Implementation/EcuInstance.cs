@@ -1687,6 +1687,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 					this.AssociatedComIPduGroupRefs.Add(item);
 					}
+				return true;
 				}
 			else if (propertyName == "AssociatedConsumedProvidedServiceInstanceGroups")
 				{
@@ -1695,6 +1696,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 					this.AssociatedConsumedProvidedServiceInstanceGroups.Add(item);
 					}
+				return true;
 				}
 			else if (propertyName == "AssociatedPdurIPduGroupRefs")
 				{
@@ -1703,6 +1705,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 					this.AssociatedPdurIPduGroupRefs.Add(item);
 					}
+				return true;
 				}
 			else if (propertyName == "CanTpAddressRefs")
 				{
@@ -1711,6 +1714,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 					this.CanTpAddressRefs.Add(item);
 					}
+				return true;
 				}
 			else if (propertyName == "ChannelSynchronousWakeup")
 				{
@@ -1773,6 +1777,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 					this.CommControllers.Add(item);
 					}
+				return true;
 				}
 			else if (propertyName == "Connectors")
 				{
@@ -1781,6 +1786,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 					this.Connectors.Add(item);
 					}
+				return true;
 				}
 			else if (propertyName == "DiagnosticAddress")
 				{
@@ -1809,6 +1815,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 					this.EcuInstancePropss.Add(item);
 					}
+				return true;
 				}
 			else if (propertyName == "EcuTaskProxyRefs")
 				{
@@ -1817,6 +1824,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 					this.EcuTaskProxyRefs.Add(item);
 					}
+				return true;
 				}
 			else if (propertyName == "EthSwitchPortGroupDerivation")
 				{
@@ -1830,6 +1838,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 					this.FirewallRuleRefs.Add(item);
 					}
+				return true;
 				}
 			else if (propertyName == "Partitions")
 				{
@@ -1838,6 +1847,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 					this.Partitions.Add(item);
 					}
+				return true;
 				}
 			else if (propertyName == "PnResetTime")
 				{
@@ -1895,6 +1905,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 					this.TpAddressRefs.Add(item);
 					}
+				return true;
 				}
 			else if (propertyName == "V2XSupported")
 				{

@@ -427,6 +427,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     CommControllerMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "EcuInstanceRef")
@@ -450,6 +451,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     HwPortMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "VariationPoint")

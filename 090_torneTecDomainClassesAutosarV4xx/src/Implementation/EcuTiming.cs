@@ -694,36 +694,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // and the foreach throws after the collection has already been cleared.
         foreach (ITdletZoneClock item in value as IEnumerable<ITdletZoneClock>)
           TimingClocks.Add(item);
+        return true;
       }
       if (propertyName == "TimingClockSyncAccuracys")
       {
         TimingClockSyncAccuracys.Clear();
         foreach (ITimingClockSyncAccuracy item in value as IEnumerable<ITimingClockSyncAccuracy>)
           TimingClockSyncAccuracys.Add(item);
+        return true;
       }
       if (propertyName == "TimingConditions")
       {
         TimingConditions.Clear();
         foreach (ITimingCondition item in value as IEnumerable<ITimingCondition>)
           TimingConditions.Add(item);
+        return true;
       }
       if (propertyName == "TimingDescriptions")
       {
         TimingDescriptions.Clear();
         foreach (ITimingExtension_TimingDescription item in value as IEnumerable<ITimingExtension_TimingDescription>)
           TimingDescriptions.Add(item);
+        return true;
       }
       if (propertyName == "TimingGuarantees")
       {
         TimingGuarantees.Clear();
         foreach (ITimingExtension_TimingGuarantee item in value as IEnumerable<ITimingExtension_TimingGuarantee>)
           TimingGuarantees.Add(item);
+        return true;
       }
       if (propertyName == "TimingRequirements")
       {
         TimingRequirements.Clear();
         foreach (ITimingExtension_TimingRequirement item in value as IEnumerable<ITimingExtension_TimingRequirement>)
           TimingRequirements.Add(item);
+        return true;
       }
       if (propertyName == "TimingResource")
       {

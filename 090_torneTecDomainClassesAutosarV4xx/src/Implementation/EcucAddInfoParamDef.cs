@@ -1267,10 +1267,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// that the getter creates lazily.
 				throw new AutosarArgumentOutOfRangeException("Object reference property 'EcucAddInfoParamDef.RelatedTraceItemRef' is readonly.");
 			}
-			// Unlike the branches that use a single reference, the three collection branches (this
-			// one, ImplementationConfigClasses, MultiplicityConfigClasses) do not return true
-			// after filling. Control falls through to the end and the method returns false even
-			// though the collection was replaced.
 			if (propertyName == "EcucValidationConds")
 			{
 				// The collection is cleared before the cast is tried. If value is not an
@@ -1282,6 +1278,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var item = i.Current;
 		            this.EcucValidationConds.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "EcucCond")
 			{
@@ -1328,6 +1325,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var item = i.Current;
 		            this.ImplementationConfigClasses.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "MultiplicityConfigClasses")
 			{
@@ -1337,6 +1335,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var item = i.Current;
 		            this.MultiplicityConfigClasses.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "Origin")
 			{
@@ -1366,6 +1365,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var item = i.Current;
 		            this.ValueConfigClasses.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "Derivation")
 			{

@@ -414,6 +414,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IAnnotation item = enumerator.Current;
           ((ICollection<IAnnotation>)Annotations).Add(item);
         }
+        return true;
       }
       if (propertyName == "IsAutoValue")
       {

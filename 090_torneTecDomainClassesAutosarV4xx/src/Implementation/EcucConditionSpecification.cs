@@ -311,6 +311,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var theObject = theCollection.Current;
 					EcucQuerys.Add(theObject);
 				}	
+				return true;
 			}
             // There is no return inside the EcucQuerys branch, so that case falls through to here
             // and ends with false.

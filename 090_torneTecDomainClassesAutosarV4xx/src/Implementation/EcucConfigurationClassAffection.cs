@@ -230,6 +230,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var theObject = theCollection.Current;
 					AffectedRefs.Add(theObject);
 				}	
+				return true;
 			}
             // The AffectedRefs branch has no return, so that case falls through to here and ends
             // with false.

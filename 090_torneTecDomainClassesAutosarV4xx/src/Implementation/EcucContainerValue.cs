@@ -463,6 +463,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ParameterValues.Add(aParameterValues);
                 }
+                return true;
             }
             if (propertyName == "ReferenceValues")
             {
@@ -471,6 +472,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ReferenceValues.Add(aReferenceValues);
                 }
+                return true;
             }
             if (propertyName == "SubContainers")
             {
@@ -479,6 +481,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     SubContainers.Add(aSubContainers);
                 }
+                return true;
             }
             if (propertyName == "VariationPoint")
             {

@@ -338,7 +338,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     this.BlueprintPolicys.Clear();
                     foreach (IAtpBlueprint_BlueprintPolicy item in value as IEnumerable<IAtpBlueprint_BlueprintPolicy>)
                         this.BlueprintPolicys.Add(item);
-                    break;
+                    return true;
                 case "ShortNamePattern":
                     this.ShortNamePattern = value as string;
                     return true;
@@ -346,7 +346,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     this.ModuleRefs.Clear();
                     foreach (IEcucModuleDefObjectRef item in value as IEnumerable<IEcucModuleDefObjectRef>)
                         this.ModuleRefs.Add(item);
-                    break;
+                    return true;
             }
             return false;
         }

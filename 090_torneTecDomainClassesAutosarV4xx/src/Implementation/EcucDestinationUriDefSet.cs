@@ -401,6 +401,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.BlueprintPolicys.Add(atpBlueprint_BlueprintPolicy);
                 }
+                return true;
             }
 
             if (propertyName == @"ShortNamePattern")
@@ -418,6 +419,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.DestinationUriDefs.Add(ecucDestinationUriDef);
                 }
+                return true;
             }
 
             return false;

@@ -890,7 +890,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // Collection cases break to the final return false. By this method's contract,
                     // true is reported only for single-valued properties, even though the
                     // collection was replaced.
-                    break;
+                    return true;
 
                 case "EcucCond":
                     // A value of the wrong type becomes null through the as cast, so it clears the
@@ -934,7 +934,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         ImplementationConfigClasses.Add(implementationConfigClassesItem);
                     }
-                    break;
+                    return true;
 
                 case "MultiplicityConfigClasses":
                     MultiplicityConfigClasses.Clear();
@@ -943,7 +943,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         MultiplicityConfigClasses.Add(multiplicityConfigClassesItem);
                     }
-                    break;
+                    return true;
 
                 case "Origin":
                     Origin = value as string;
@@ -968,7 +968,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         ValueConfigClasses.Add(valueConfigClassesItem);
                     }
-                    break;
+                    return true;
 
                 case "Derivation":
                     Derivation = value as IEcucDerivationSpecification;
@@ -993,7 +993,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         Literals.Add(literalsItem);
                     }
-                    break;
+                    return true;
 
                 default:
                     return false;

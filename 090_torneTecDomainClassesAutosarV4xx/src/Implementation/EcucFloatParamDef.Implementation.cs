@@ -749,6 +749,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         this.EcucValidationConds.Clear();
         foreach(IEcucValidationCondition item in (value as System.Collections.Generic.IEnumerable<IEcucValidationCondition>))
           this.EcucValidationConds.Add(item);
+        return true;
       }
       if (propertyName == "EcucCond")
       {
@@ -793,12 +794,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         this.ImplementationConfigClasses.Clear();
         foreach(IEcucImplementationConfigurationClass item in (value as System.Collections.Generic.IEnumerable<IEcucImplementationConfigurationClass>))
           this.ImplementationConfigClasses.Add(item);
+        return true;
       }
       if (propertyName == "MultiplicityConfigClasses")
       {
         this.MultiplicityConfigClasses.Clear();
         foreach(IEcucMultiplicityConfigurationClass item in (value as System.Collections.Generic.IEnumerable<IEcucMultiplicityConfigurationClass>))
           this.MultiplicityConfigClasses.Add(item);
+        return true;
       }
       if (propertyName == "Origin")
       {
@@ -827,6 +830,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         this.ValueConfigClasses.Clear();
         foreach(IEcucValueConfigurationClass item in (value as System.Collections.Generic.IEnumerable<IEcucValueConfigurationClass>))
           this.ValueConfigClasses.Add(item);
+        return true;
       }
       if (propertyName == "Derivation")
       {

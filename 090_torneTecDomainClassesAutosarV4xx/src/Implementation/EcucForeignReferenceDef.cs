@@ -938,6 +938,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IEcucValidationCondition tmpItem = tmpEnumerator.Current;
                     this.EcucValidationConds.Add(tmpItem);
                 }
+                return true;
             }
 
             if (propertyName == "EcucCond")
@@ -996,6 +997,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IEcucImplementationConfigurationClass tmpItem = tmpEnumerator.Current;
                     this.ImplementationConfigClasses.Add(tmpItem);
                 }
+                return true;
             }
 
             if (propertyName == "MultiplicityConfigClasses")
@@ -1007,6 +1009,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IEcucMultiplicityConfigurationClass tmpItem = tmpEnumerator.Current;
                     this.MultiplicityConfigClasses.Add(tmpItem);
                 }
+                return true;
             }
 
             if (propertyName == "Origin")
@@ -1045,6 +1048,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IEcucValueConfigurationClass tmpItem = tmpEnumerator.Current;
                     this.ValueConfigClasses.Add(tmpItem);
                 }
+                return true;
             }
 
             if (propertyName == "WithAuto")

@@ -981,9 +981,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// The base class is tried first, so inherited properties such as ShortName are handled
-		/// there. Single-valued cases return true, while the collection cases break and fall
-		/// through to return false even though they replaced the contents.
+		/// Sets the named property; true when it was set.
 		/// </summary>
 		public override bool SetPropertyValue(string propertyName, object value)
 		{
@@ -1009,7 +1007,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						IEcucValidationCondition element = enumerator.Current;
 						this.EcucValidationConds.Add(element);
 					}
-					break;
+					return true;
 				}
 				case "EcucCond":
 				{
@@ -1058,7 +1056,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						IEcucImplementationConfigurationClass element = enumerator.Current;
 						this.ImplementationConfigClasses.Add(element);
 					}
-					break;
+					return true;
 				}
 				case "MultiplicityConfigClasses":
 				{
@@ -1069,7 +1067,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						IEcucMultiplicityConfigurationClass element = enumerator.Current;
 						this.MultiplicityConfigClasses.Add(element);
 					}
-					break;
+					return true;
 				}
 				case "Origin":
 				{
@@ -1102,7 +1100,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						IEcucValueConfigurationClass element = enumerator.Current;
 						this.ValueConfigClasses.Add(element);
 					}
-					break;
+					return true;
 				}
 				case "Derivation":
 				{

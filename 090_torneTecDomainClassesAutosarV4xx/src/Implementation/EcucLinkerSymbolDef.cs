@@ -1024,6 +1024,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     EcucValidationConds.Add(element);
                 }
+                return true;
             }
             if (propertyName == "EcucCond")
             {
@@ -1076,6 +1077,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ImplementationConfigClasses.Add(element);
                 }
+                return true;
             }
             if (propertyName == "MultiplicityConfigClasses")
             {
@@ -1085,6 +1087,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     MultiplicityConfigClasses.Add(element);
                 }
+                return true;
             }
             if (propertyName == "Origin")
             {
@@ -1117,6 +1120,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ValueConfigClasses.Add(element);
                 }
+                return true;
             }
             if (propertyName == "Derivation")
             {
@@ -1145,6 +1149,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     EcucLinkerSymbolDefVariants.Add(element);
                 }
+                return true;
             }
             // Returning false tells the caller that no branch returned true for this name.
             return false;

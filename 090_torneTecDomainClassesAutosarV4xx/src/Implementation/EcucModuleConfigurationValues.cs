@@ -488,12 +488,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IEcucContainerValue item = iter5.Current;
 					Containers.Add(item);
 				}
+				return true;
 			}
 			#endregion
 
 
-			// The Containers branch also falls through to here, so a successful replacement still
-			// returns false.
 			return false;
 		}
 

@@ -604,7 +604,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     BlueprintPolicys.Clear();
                     foreach (IAtpBlueprint_BlueprintPolicy item in value as System.Collections.Generic.IEnumerable<IAtpBlueprint_BlueprintPolicy>)
                         this.BlueprintPolicys.Add(item);
-                    break;
+                    return true;
                 case "ShortNamePattern":
                     this.ShortNamePattern = value as string;
                     return true;
@@ -616,7 +616,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     EcucValidationConds.Clear();
                     foreach (IEcucValidationCondition item in value as System.Collections.Generic.IEnumerable<IEcucValidationCondition>)
                         this.EcucValidationConds.Add(item);
-                    break;
+                    return true;
                 case "EcucCond":
                     this.EcucCond = value as IEcucConditionSpecification;
                     return true;
@@ -652,12 +652,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     this.SupportedConfigVariants.Clear();
                     foreach (EcucConfigurationVariantEnum item in value as System.Collections.Generic.IEnumerable<EcucConfigurationVariantEnum>)
                         this.SupportedConfigVariants.Add(item);
-                    break;
+                    return true;
                 case "Containers":
                     Containers.Clear();
                     foreach (IEcucModuleDef_Container item in value as System.Collections.Generic.IEnumerable<IEcucModuleDef_Container>)
                         this.Containers.Add(item);
-                    break;
+                    return true;
                 default:
                     break;
             }

@@ -800,6 +800,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IEcucValidationCondition child = childEnumerator.Current;
 					EcucValidationConds.Add(child);
 				}
+				return true;
 			}
 			
 			if (propertyName == "EcucCond")
@@ -858,6 +859,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IEcucImplementationConfigurationClass child = childEnumerator.Current;
 					ImplementationConfigClasses.Add(child);
 				}
+				return true;
 			}
 			
 			if (propertyName == "MultiplicityConfigClasses")
@@ -869,6 +871,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IEcucMultiplicityConfigurationClass child = childEnumerator.Current;
 					MultiplicityConfigClasses.Add(child);
 				}
+				return true;
 			}
 			
 			if (propertyName == "Origin")
@@ -904,6 +907,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IEcucValueConfigurationClass child = childEnumerator.Current;
 					ValueConfigClasses.Add(child);
 				}
+				return true;
 			}
 			
 			if (propertyName == "Derivation")
@@ -933,6 +937,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IEcucMultilineStringParamDefConditional child = childEnumerator.Current;
 					EcucMultilineStringParamDefVariants.Add(child);
 				}
+				return true;
 			}
 			return false;
 		}

@@ -711,7 +711,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             IEcucValidationCondition child = _enum.Current;
                             ((System.Collections.Generic.ICollection<IEcucValidationCondition>)this.EcucValidationConds).Add(child);
                         }
-                        break;
+                        return true;
                     }
                 case "EcucCond":
                     {
@@ -759,7 +759,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             IEcucImplementationConfigurationClass child = _enum.Current;
                             ((System.Collections.Generic.ICollection<IEcucImplementationConfigurationClass>)this.ImplementationConfigClasses).Add(child);
                         }
-                        break;
+                        return true;
                     }
                 case "MultiplicityConfigClasses":
                     {
@@ -770,7 +770,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             IEcucMultiplicityConfigurationClass child = _enum.Current;
                             ((System.Collections.Generic.ICollection<IEcucMultiplicityConfigurationClass>)this.MultiplicityConfigClasses).Add(child);
                         }
-                        break;
+                        return true;
                     }
                 case "Origin":
                     {
@@ -801,7 +801,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             IEcucValueConfigurationClass child = _enum.Current;
                             ((System.Collections.Generic.ICollection<IEcucValueConfigurationClass>)this.ValueConfigClasses).Add(child);
                         }
-                        break;
+                        return true;
                     }
                 case "WithAuto":
                     {

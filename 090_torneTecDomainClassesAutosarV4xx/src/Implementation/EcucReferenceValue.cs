@@ -400,9 +400,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             IAnnotation currentObject = objectEnumeration.Current;
                             Annotations.Add(currentObject);
                         }
-                        // After the Annotations case the switch falls through to return false even
-                        // though the collection was replaced.
-                        break;
+                        return true;
                     }
                 case "IsAutoValue":
                     IsAutoValue = value as string;

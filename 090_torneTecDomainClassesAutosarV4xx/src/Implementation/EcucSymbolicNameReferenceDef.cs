@@ -723,7 +723,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 					// Leaves the switch and reaches the final return, so a successful collection
 					// replace reports false, unlike the scalar cases.
-					break;
+					return true;
 				}
 
 				case "EcucCond":
@@ -781,7 +781,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						this.ImplementationConfigClasses.Add(item);
 					}
 
-					break;
+					return true;
 				}
 
 				case "MultiplicityConfigClasses":
@@ -792,7 +792,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						this.MultiplicityConfigClasses.Add(item);
 					}
 
-					break;
+					return true;
 				}
 
 				case "Origin":
@@ -827,7 +827,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						this.ValueConfigClasses.Add(item);
 					}
 
-					break;
+					return true;
 				}
 
 				case "WithAuto":

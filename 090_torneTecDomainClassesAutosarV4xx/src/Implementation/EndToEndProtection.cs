@@ -467,6 +467,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     EndToEndProtectionISignalIPdus.Add(item);
                 }
+            	return true;
             }
             if (propertyName == "EndToEndProtectionVariablePrototypes")
             {
@@ -475,6 +476,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     EndToEndProtectionVariablePrototypes.Add(item);
                 }
+            	return true;
             }
             if (propertyName == "VariationPoint")
             {

@@ -353,9 +353,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 AdminData = value as IAdminData; 
                 return true;
             }
-            // After the variants are replaced, execution falls through to return false, unlike the
-            // other properties. A value that is not an enumerable of conditionals makes the
-            // foreach throw NullReferenceException.
             if (propertyName == "EndToEndTransformationISignalPropsVariants")
             {
                 // Cleared before the new items are added, so the call replaces the contents
@@ -365,6 +362,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     EndToEndTransformationISignalPropsVariants.Add(o);
                 }
+                return true;
             }
 
             return false;

@@ -583,6 +583,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var item = enumerator.Current;
 					ChoiceItems.Add(item);
 				}
+				return true;
 			}
 			return false;
 		}

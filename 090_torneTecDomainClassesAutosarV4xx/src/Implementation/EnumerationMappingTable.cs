@@ -249,6 +249,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					Entrys.Add(_entrysItem);
 				}
+                return true;
 			}
 			// Entrys is replaced above, yet false is returned because that branch does not return.
 			return false;

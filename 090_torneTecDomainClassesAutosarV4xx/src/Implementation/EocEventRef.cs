@@ -493,6 +493,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.DirectSuccessorRefs.Add(current_object);
 				}
+				return true;
 			}
 
 			// This reference and the event reference are created on first access and are never
@@ -522,6 +523,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.SuccessorRefs.Add(current_object);
 				}
+				return true;
 			}
 
 			return false;

@@ -347,6 +347,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.DirectSuccessorRefs.Add(item);
 				}
+				return true;
 			}
 			
 			// The lazily created reference objects can only be changed through their own members,
@@ -376,6 +377,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.SuccessorRefs.Add(item);
 				}
+				return true;
 			}
 			
 			return false;

@@ -510,6 +510,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     DirectSuccessorRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "LetDataExchangeParadigm")
@@ -535,6 +536,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     LetIntervalRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "MaxCycleRepetitions")
@@ -571,6 +573,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     NestedElementRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "SuccessorRefs")
@@ -581,6 +584,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     SuccessorRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "TriggeringEventRef")

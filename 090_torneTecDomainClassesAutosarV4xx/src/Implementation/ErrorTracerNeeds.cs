@@ -179,6 +179,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IErrorTracerNeeds_TracedFailure item = enumerator.Current;
                     TracedFailures.Add(item);
                 }
+                return true;
             }
 
             return false;

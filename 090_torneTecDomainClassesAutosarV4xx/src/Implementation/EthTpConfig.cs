@@ -286,6 +286,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IEthTpConnection item = en.Current;
                TpConnections.Add(item);
             }
+            return true;
          }  
 
          return false;

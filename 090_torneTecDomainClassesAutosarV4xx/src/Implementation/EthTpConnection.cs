@@ -171,6 +171,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IPduTriggeringObjectRef item = en.Current;
                TpSduRefs.Add(item);
             }
+            return true;
          }  
 
          return false;

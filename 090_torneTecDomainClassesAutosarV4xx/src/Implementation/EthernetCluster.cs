@@ -439,6 +439,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     EthernetClusterVariants.Add(item);
                 }
+                return true;
             }
 
             return false;

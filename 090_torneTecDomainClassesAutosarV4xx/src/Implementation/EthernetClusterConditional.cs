@@ -593,6 +593,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     PhysicalChannels.Add(_item);
                 }
+                return true;
             }
             if (propertyName == "ProtocolName")
             {
@@ -611,13 +612,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             if (propertyName == "CouplingPortConnections")
             {
-                // As with PhysicalChannels, the contents are replaced and execution falls through
-                // to return false.
                 CouplingPortConnections.Clear();
                 foreach (ICouplingPortConnection _item in (value as System.Collections.Generic.IEnumerable<ICouplingPortConnection>))
                 {
                     CouplingPortConnections.Add(_item);
                 }
+                return true;
             }
             if (propertyName == "CouplingPortStartupActiveTime")
             {
@@ -647,13 +647,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             if (propertyName == "MacMulticastGroups")
             {
-                // As with PhysicalChannels, the contents are replaced and execution falls through
-                // to return false.
                 MacMulticastGroups.Clear();
                 foreach (IMacMulticastGroup _item in (value as System.Collections.Generic.IEnumerable<IMacMulticastGroup>))
                 {
                     MacMulticastGroups.Add(_item);
                 }
+                return true;
             }
             if (propertyName == "VariationPoint")
             {

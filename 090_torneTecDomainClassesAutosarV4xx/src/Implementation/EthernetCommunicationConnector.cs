@@ -588,12 +588,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 foreach (ICommunicationConnector_EcuCommPortInstance obj in (value as IEnumerable<ICommunicationConnector_EcuCommPortInstance>)) {
                     EcuCommPortInstances.Add(obj);
                 }
+                return true;
             }
             if (@"PncFilterArrayMasks" == propertyName) {
                 PncFilterArrayMasks.Clear();
                 foreach (string elem in (value as IEnumerable<string>)) {
                     PncFilterArrayMasks.Add(elem);
                 }
+                return true;
             }
             if (@"PncGatewayType" == propertyName) {
                 if (value == null) {
@@ -617,12 +619,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 foreach (IApApplicationEndpoint obj in (value as IEnumerable<IApApplicationEndpoint>)) {
                     ApApplicationEndpoints.Add(obj);
                 }
+                return true;
             }
             if (@"CanXlPropsRefs" == propertyName) {
                 CanXlPropsRefs.Clear();
                 foreach (ICanXlPropsObjectRef obj in (value as IEnumerable<ICanXlPropsObjectRef>)) {
                     CanXlPropsRefs.Add(obj);
                 }
+                return true;
             }
             if (@"EthIpPropsRef" == propertyName) {
                 throw new AutosarArgumentOutOfRangeException("Object reference property 'EthernetCommunicationConnector.EthIpPropsRef' is readonly.");
@@ -657,6 +661,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 foreach (INetworkEndpointObjectRef obj in (value as IEnumerable<INetworkEndpointObjectRef>)) {
                     NetworkEndpointRefs.Add(obj);
                 }
+                return true;
             }
             if (@"PathMtuEnabled" == propertyName) {
                 PathMtuEnabled = (value as string);
@@ -681,6 +686,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 foreach (INetworkEndpointObjectRef obj in (value as IEnumerable<INetworkEndpointObjectRef>)) {
                     UnicastNetworkEndpointRefs.Add(obj);
                 }
+                return true;
             }
             return false;
         }

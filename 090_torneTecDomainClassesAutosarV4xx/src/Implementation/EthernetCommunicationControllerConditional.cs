@@ -497,12 +497,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// it through this path is refused.
 					throw new AutosarArgumentOutOfRangeException("Object reference property 'EthernetCommunicationControllerConditional.CanXlConfigRef' is readonly.");
 				case "CouplingPorts":
-					// The collection is cleared before the new elements are added. The value must
-					// be an IEnumerable<ICouplingPort>. Because this case breaks instead of
-					// returning true, the method ends with false even though the ports were
-					// replaced.
 					this.CouplingPorts.Clear();foreach (ICouplingPort couplingPort in value as IEnumerable<ICouplingPort>) { this.CouplingPorts.Add(couplingPort); }
-					break;
+					return true;
 				case "MacLayerType":
 					// A null value clears the Has flag and leaves the stored value as it is. A
 					// non-null value must unbox to this enum type, or the cast throws.

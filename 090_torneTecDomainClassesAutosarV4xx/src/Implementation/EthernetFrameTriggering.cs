@@ -363,9 +363,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 		}
 
 		/// <summary>
-		/// Properties the base class does not take fall through to the names below. FramePortRefs
-		/// and PduTriggerings replace the whole list with the given items, yet the method still
-		/// returns false for them, so only VariationPoint reports success.
+		/// Sets the named property; true when it was set.
 		/// </summary>
 		public override bool SetPropertyValue(string propertyName, object value)
 		{
@@ -384,6 +382,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 					IFramePortObjectRef current = enumerator.Current;
 					FramePortRefs.Add(current);
 				}
+				return true;
 			}
 			if (propertyName == "FrameRef")
 			{
@@ -400,6 +399,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 					IPduTriggeringRefConditional current = enumerator.Current;
 					PduTriggerings.Add(current);
 				}
+				return true;
 			}
 			if (propertyName == "VariationPoint")
 			{

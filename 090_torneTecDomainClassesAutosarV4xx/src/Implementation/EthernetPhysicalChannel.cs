@@ -566,6 +566,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     CommConnectors.Add(item);
                 }
+                return true;
             }
             if (propertyName == "FrameTriggerings")
             {
@@ -574,6 +575,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FrameTriggerings.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ISignalTriggerings")
             {
@@ -582,6 +584,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ISignalTriggerings.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ManagedPhysicalChannelRefs")
             {
@@ -590,6 +593,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ManagedPhysicalChannelRefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "PduTriggerings")
             {
@@ -598,6 +602,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     PduTriggerings.Add(item);
                 }
+                return true;
             }
             if (propertyName == "VariationPoint")
             {
@@ -613,6 +618,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     NetworkEndpoints.Add(item);
                 }
+                return true;
             }
             if (propertyName == "SoAdConfig")
             {

@@ -330,12 +330,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                this.EvaluatedElementRefs.Clear();
                foreach (ICollectableElementObjectRef tempItem in (value as IEnumerable<ICollectableElementObjectRef>))
                   this.EvaluatedElementRefs.Add(tempItem);
-               break;
+               return true;
             case "EvaluatedVariantRefs": 
                this.EvaluatedVariantRefs.Clear();
                foreach (IPredefinedVariantObjectRef tempItem in (value as IEnumerable<IPredefinedVariantObjectRef>))
                   this.EvaluatedVariantRefs.Add(tempItem);
-               break;
+               return true;
          }
          return false;
       }

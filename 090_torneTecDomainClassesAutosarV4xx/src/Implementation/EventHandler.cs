@@ -743,6 +743,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IConsumedEventGroupObjectRef item = e2.Current;
           this.ConsumedEventGroupRefs.Add(item);
         }
+        return true;
       }
 
       if (propertyName == @"EventGroupIdentifier")
@@ -763,6 +764,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IApplicationEndpointRefConditional item = e4.Current;
           this.EventMulticastAddresss.Add(item);
         }
+        return true;
       }
 
       if (propertyName == @"MulticastThreshold")
@@ -781,6 +783,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IPduActivationRoutingGroup item = e6.Current;
           this.PduActivationRoutingGroups.Add(item);
         }
+        return true;
       }
 
       if (propertyName == @"RoutingGroupRefs")
@@ -793,6 +796,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISoAdRoutingGroupObjectRef item = e8.Current;
           this.RoutingGroupRefs.Add(item);
         }
+        return true;
       }
 
       if (propertyName == @"SdServerConfig")
@@ -813,6 +817,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISomeipSdServerEventGroupTimingConfigRefConditional item = e10.Current;
           this.SdServerEgTimingConfigs.Add(item);
         }
+        return true;
       }
 
       if (propertyName == @"VariationPoint")

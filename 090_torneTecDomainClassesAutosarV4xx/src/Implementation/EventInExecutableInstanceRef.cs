@@ -262,9 +262,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // Each added item is reparented to this collection by its Add method.
                     ContextSwComponentPrototypeRefs.Add(item);
                 }
+                return true;
             }
-            // Control reaches these checks after the list branch too, and the method then returns
-            // false even though the list was set.
             if (propertyName == "ContextRPortPrototypeRef")
             {
                 throw new AutosarArgumentOutOfRangeException("Object reference property 'EventInExecutableInstanceRef.ContextRPortPrototypeRef' is readonly.");

@@ -534,7 +534,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 					{
 						ImplementationPropss.Add (element);
 					}
-					break;
+					return true;
 				}
 				case "MinimumTimerGranularity":
 				{
@@ -576,7 +576,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 					{
 						TraceSwitchConfigurations.Add (element);
 					}
-					break;
+					return true;
 				}
 				case "Version":
 				{

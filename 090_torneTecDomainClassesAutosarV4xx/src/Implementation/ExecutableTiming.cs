@@ -509,6 +509,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingClocks.Add(element);
                 }
+                return true;
             }
             if (propertyName == "TimingClockSyncAccuracys")
             {
@@ -518,6 +519,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingClockSyncAccuracys.Add(element);
                 }
+                return true;
             }
             if (propertyName == "TimingConditions")
             {
@@ -527,6 +529,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingConditions.Add(element);
                 }
+                return true;
             }
             if (propertyName == "TimingDescriptions")
             {
@@ -536,6 +539,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingDescriptions.Add(element);
                 }
+                return true;
             }
             if (propertyName == "TimingGuarantees")
             {
@@ -545,6 +549,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingGuarantees.Add(element);
                 }
+                return true;
             }
             if (propertyName == "TimingRequirements")
             {
@@ -554,6 +559,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingRequirements.Add(element);
                 }
+                return true;
             }
             if (propertyName == "TimingResource") { TimingResource = value as ITimingExtensionResource; return true; }
             if (propertyName == "ExecutableRefs")
@@ -564,6 +570,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ExecutableRefs.Add(element);
                 }
+                return true;
             }
             return false;
         }

@@ -479,6 +479,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					TraceRefs.Add( collectionElem );
 				}
+				return true;
 			}
 			if( propertyName == "TimingConditionRef" )
 			{
@@ -528,6 +529,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					OrderedElements.Add( collectionElem );
 				}
+				return true;
 			}
 			if( propertyName == "PermitMultipleReferencesToEe" )
 			{

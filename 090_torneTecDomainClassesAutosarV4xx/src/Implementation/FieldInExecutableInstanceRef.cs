@@ -276,6 +276,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                      ISwComponentPrototypeObjectRef item = enumObj.Current;
                      this.ContextSwComponentPrototypeRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ContextRPortPrototypeRef")

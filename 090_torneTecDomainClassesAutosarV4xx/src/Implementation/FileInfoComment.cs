@@ -119,6 +119,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                Sdgs.Add(item);
             }
+            return true;
          }
          return false;
       }

@@ -349,6 +349,7 @@ public class FirewallRuleProps : AutosarObject, IFirewallRuleProps
             {
                 MatchingEgressRuleRefs.Add(item);
             }
+            return true;
         }
 
         if (propertyName == "MatchingIngressRuleRefs")
@@ -358,6 +359,7 @@ public class FirewallRuleProps : AutosarObject, IFirewallRuleProps
             {
                 MatchingIngressRuleRefs.Add(item);
             }
+            return true;
         }
 
         if (propertyName == "MatchingRuleRefs")
@@ -367,6 +369,7 @@ public class FirewallRuleProps : AutosarObject, IFirewallRuleProps
             {
                 MatchingRuleRefs.Add(item);
             }
+            return true;
         }
 
         return false;

@@ -375,6 +375,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.BlueprintPolicys.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ShortNamePattern")
             {
@@ -393,6 +394,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Namespaces.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ServiceKind")
             {
@@ -413,6 +415,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.FirewallStateMachines.Add(item);
                 }
+                return true;
             }
 
             return false;

@@ -443,10 +443,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                       currentAtpBlueprint_BlueprintPolicy in (value as IEnumerable
                       <IAtpBlueprint_BlueprintPolicy>))
                         BlueprintPolicys.Add(currentAtpBlueprint_BlueprintPolicy);
-                    // Collection-valued cases break out and fall through to return false, matching
-                    // the documented contract that true is reported only for single-valued
-                    // properties.
-                    break;
+                    return true;
 
                 case "ShortNamePattern":
                     ShortNamePattern = value as string;
@@ -459,7 +456,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     foreach (IFlatInstanceDescriptor currentIFlatInstanceDescriptor in
                       (value as IEnumerable<IFlatInstanceDescriptor>))
                         Instances.Add(currentIFlatInstanceDescriptor);
-                    break;
+                    return true;
             }
             return false;
         }

@@ -1234,14 +1234,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         this.NPduRefs.Add(currentNPduRef);
                     }
-                    break;
+                    return true;
                 case "PduPools":
                     this.PduPools.Clear();
                     foreach (var currentPdu in value as IEnumerable<INPdu>)
                     {
                         this.PduPools.Add(currentPdu);
                     }
-                    break;
+                    return true;
                 case "TimeBr":
                     if (value == null)
                     {
@@ -1312,7 +1312,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         this.TpConnections.Add(currentFlexrayArTpConnection);
                     }
-                    break;
+                    return true;
                 case "TransmitCancellation":
                     this.TransmitCancellation = value as string;
                     return true;

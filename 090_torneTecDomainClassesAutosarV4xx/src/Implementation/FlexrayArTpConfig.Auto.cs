@@ -358,6 +358,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.TpAddresss.Add(element);
                 }
+                return true;
             }
             if (propertyName == @"TpChannels")
             {
@@ -366,6 +367,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.TpChannels.Add(element);
                 }
+                return true;
             }
             if (propertyName == @"TpNodes")
             {
@@ -374,6 +376,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.TpNodes.Add(element);
                 }
+                return true;
             }
             // Reached after a collection replacement as well as for an unknown name, so false does
             // not mean nothing was changed.

@@ -420,6 +420,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TargetRefs.Add(o);
                 }
+                return true;
             }
             if (propertyName == "TransmitPduRefs")
             {
@@ -428,6 +429,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TransmitPduRefs.Add(o);
                 }
+                return true;
             }
             return false;
         }

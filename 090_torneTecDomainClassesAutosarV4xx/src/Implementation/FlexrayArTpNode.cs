@@ -312,7 +312,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             // This case breaks and falls to 'return false', unlike the other cases, so callers see
             // the set as not handled even though the list was replaced.
-            break;
+            return true;
           }
         case "TpAddressRef":
           {

@@ -265,8 +265,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         FlexrayCommunicationControllerVariants.Add(curValue);
                     }
-                    // Breaks out to return false even though the variants were replaced.
-                    break;
+                    return true;
             }
             return false;
         }

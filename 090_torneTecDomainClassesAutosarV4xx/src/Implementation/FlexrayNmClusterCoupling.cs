@@ -335,7 +335,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
                     // This case returns false rather than true, even though the collection has
                     // been replaced.
-                    break;
+                    return true;
                 case "NmControlBitVectorEnabled":
                     NmControlBitVectorEnabled = value as string;
                     return true;

@@ -552,6 +552,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = enu.Current;
                     CommConnectors.Add(item);
                 }
+                return true;
             }
             if (propertyName == "FrameTriggerings")
             {
@@ -562,6 +563,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = enu.Current;
                     FrameTriggerings.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ISignalTriggerings")
             {
@@ -572,6 +574,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = enu.Current;
                     ISignalTriggerings.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ManagedPhysicalChannelRefs")
             {
@@ -582,6 +585,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = enu.Current;
                     ManagedPhysicalChannelRefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "PduTriggerings")
             {
@@ -592,6 +596,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = enu.Current;
                     PduTriggerings.Add(item);
                 }
+                return true;
             }
             if (propertyName == "VariationPoint")
             {

@@ -518,6 +518,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					PduPools.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "TpAddresss")
 			{
@@ -527,6 +528,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					TpAddresss.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "TpConnections")
 			{
@@ -536,6 +538,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					TpConnections.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "TpConnectionControls")
 			{
@@ -545,6 +548,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					TpConnectionControls.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "TpEcus")
 			{
@@ -554,6 +558,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					TpEcus.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "TpNodes")
 			{
@@ -563,6 +568,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					TpNodes.Add(item);
 				}
+				return true;
 			}
 			return false;
 		}

@@ -456,6 +456,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ConnectorRefs.Add( o);
                 }
+                return true;
             }
             else if( propertyName == "TpAddressRef")
             {

@@ -142,9 +142,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 foreach (IFmConditionByFeaturesAndAttributes_MixedContentItem item in value as System.Collections.Generic.IEnumerable<IFmConditionByFeaturesAndAttributes_MixedContentItem>) {
                     this.MixedContentItems.Add(item);
                 }
+                return true;
             }
-            // This returns false even after MixedContentItems was set, so callers cannot use the
-            // result to tell that this property was matched.
             return false;
         }
 

@@ -135,6 +135,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 foreach (IFmConditionByFeaturesAndSwSystemconsts_MixedContentItem item in value as System.Collections.Generic.IEnumerable<IFmConditionByFeaturesAndSwSystemconsts_MixedContentItem>) {
                     this.MixedContentItems.Add(item);
                 }
+                return true;
             }
             // The result is false even when MixedContentItems was assigned.
             return false;

@@ -451,6 +451,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           AttributeDefs.Add(element);
         }
+        return true;
       }
 
       if (propertyName == "Decompositions")
@@ -461,6 +462,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           Decompositions.Add(element);
         }
+        return true;
       }
 
       if(propertyName == "MaximumIntendedBindingTime")
@@ -495,6 +497,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           Relations.Add(element);
         }
+        return true;
       }
 
       if (propertyName == "Restrictions")
@@ -505,6 +508,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           Restrictions.Add(element);
         }
+        return true;
       }
 
       return false;

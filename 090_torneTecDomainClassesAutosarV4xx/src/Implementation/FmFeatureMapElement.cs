@@ -330,6 +330,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     Assertions.Add( item );
                 }
+                return true;
             }
             if ( propertyName == "Conditions" )
             {
@@ -338,6 +339,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     Conditions.Add( item );
                 }
+                return true;
             }
             if ( propertyName == "PostBuildVariantCriterionValueSetRefs" )
             {
@@ -346,6 +348,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     PostBuildVariantCriterionValueSetRefs.Add( item );
                 }
+                return true;
             }
             if ( propertyName == "SwSystemconstantValueSetRefs" )
             {
@@ -354,9 +357,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     SwSystemconstantValueSetRefs.Add( item );
                 }
+                return true;
             }
 
-            // This returns false even when one of the four names above was handled.
             return false;
         }
 

@@ -253,6 +253,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					((IList<IFmFeatureObjectRef>) this.FeatureRefs).Add(item);
 				}
+				return true;
 			}
 			else if (propertyName == "RootRef")
 			{

@@ -442,6 +442,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         AttributeValues.Add(item);
                     }
+                    return true;
                }
                return false;
           }

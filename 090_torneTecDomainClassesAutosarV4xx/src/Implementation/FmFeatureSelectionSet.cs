@@ -364,6 +364,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.FeatureModelRefs.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "IncludeRefs")
             {
@@ -372,6 +373,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.IncludeRefs.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "Selections")
             {
@@ -380,6 +382,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Selections.Add(item);
                 }
+                return true;
             }
             return false;
         }

@@ -240,6 +240,7 @@ public class ForbiddenSignalPath : AutosarObject, IForbiddenSignalPath
  {
  this.Operations.Add(enumerator.Current);
  }
+ return true;
  }
  if (propertyName == "PhysicalChannelRefs")
  {
@@ -249,6 +250,7 @@ public class ForbiddenSignalPath : AutosarObject, IForbiddenSignalPath
  {
  this.PhysicalChannelRefs.Add(enumerator.Current);
  }
+ return true;
  }
  if (propertyName == "Signals")
  {
@@ -258,6 +260,7 @@ public class ForbiddenSignalPath : AutosarObject, IForbiddenSignalPath
  {
  this.Signals.Add(enumerator.Current);
  }
+ return true;
  }
  return false;
  }

@@ -110,6 +110,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           string item = enumer.Current;
           OfsDataIdLists.Add(item);
         }
+        return true;
       }
       // This check is not else-linked to the one above; only one name matches, so at most one list
       // is replaced per call.
@@ -124,6 +125,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           string item = enumer.Current;
           SyncDataIdLists.Add(item);
         }
+        return true;
       }
       return false;
     }

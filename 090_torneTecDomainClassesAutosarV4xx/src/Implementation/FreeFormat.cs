@@ -140,6 +140,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           string item = enumer.Current;
           ByteValues.Add(item);
         }
+        return true;
       }
       // The ByteValues branch falls through to here, so the caller gets false even though the list
       // was replaced.

@@ -295,6 +295,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IModeDeclarationGroupPrototype obj = valueEnumerator.Current;
                     FunctionGroups.Add(obj);
                 }
+                return true;
             }
 
             // Also reached after FunctionGroups has been replaced, so false does not prove that

@@ -244,7 +244,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           PrmChars.Add(item);
         }
-        break;
+        return true;
       }
 
       // Reached for both unknown names and a handled PrmChars, so false does not mean the property

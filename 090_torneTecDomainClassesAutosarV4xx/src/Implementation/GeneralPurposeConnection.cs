@@ -308,7 +308,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           PduTriggeringRefs.Add(item);
         }
-        break;
+        return true;
       }
 
       return false;

@@ -274,6 +274,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.TpConnectionRefs.Clear();
                 foreach (var v in value as IEnumerable<IGenericTpConnectionObjectRef>)
                     this.TpConnectionRefs.Add(v);
+                return true;
             }
 
             // A successful TpConnectionRefs assignment still falls through to here and returns

@@ -423,6 +423,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.PduToFrameMappings.Add(item);
 				}
+				return true;
 			}
 
 		return false;

@@ -527,6 +527,7 @@ public class GlobalSupervision : AutosarIdentifiableObject, IGlobalSupervision
             {
                 AliveSupervisions.Add(valueObject);
             }
+            return true;
         }
 
         // DeadlineSupervisions
@@ -537,6 +538,7 @@ public class GlobalSupervision : AutosarIdentifiableObject, IGlobalSupervision
             {
                 DeadlineSupervisions.Add(valueObject);
             }
+            return true;
         }
 
         // LogicalSupervisions
@@ -547,6 +549,7 @@ public class GlobalSupervision : AutosarIdentifiableObject, IGlobalSupervision
             {
                 LogicalSupervisions.Add(valueObject);
             }
+            return true;
         }
 
         // NoCheckpointSupervisions
@@ -557,6 +560,7 @@ public class GlobalSupervision : AutosarIdentifiableObject, IGlobalSupervision
             {
                 NoCheckpointSupervisions.Add(valueObject);
             }
+            return true;
         }
 
         // NoSupervisions
@@ -567,6 +571,7 @@ public class GlobalSupervision : AutosarIdentifiableObject, IGlobalSupervision
             {
                 NoSupervisions.Add(valueObject);
             }
+            return true;
         }
 
         // SupervisionModes
@@ -577,6 +582,7 @@ public class GlobalSupervision : AutosarIdentifiableObject, IGlobalSupervision
             {
                 SupervisionModes.Add(valueObject);
             }
+            return true;
         }
 
         // Transitions
@@ -587,6 +593,7 @@ public class GlobalSupervision : AutosarIdentifiableObject, IGlobalSupervision
             {
                 Transitions.Add(valueObject);
             }
+            return true;
         }
 
         // A false result is returned whenever the base class did not handle the name.

@@ -985,6 +985,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				foreach (var item in (value as IEnumerable<ICommunicationClusterObjectRef>)) {
 					CommunicationClusterRefs.Add (item);
 				}
+				return true;
 			}
 			if (propertyName == @"DebounceTime") {
 				// Null clears only the Has flag. The old double stays in the backing field but can
@@ -1017,6 +1018,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				foreach (var item in (value as IEnumerable<IGlobalTimeGateway>)) {
 					Gateways.Add (item);
 				}
+				return true;
 			}
 			if (propertyName == @"GlobalTimeCorrectionProps") {
 				GlobalTimeCorrectionProps = value as IGlobalTimeCorrectionProps;
@@ -1027,6 +1029,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				foreach (var item in (value as IEnumerable<IGlobalTimeDomain_GlobalTimeDomainProperty>)) {
 					GlobalTimeDomainPropertys.Add (item);
 				}
+				return true;
 			}
 			if (propertyName == @"GlobalTimeDomainProps") {
 				GlobalTimeDomainProps = value as IGlobalTimeDomain_GlobalTimeDomainProps;
@@ -1037,6 +1040,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				foreach (var item in (value as IEnumerable<IGlobalTimeDomain_GlobalTimeMaster>)) {
 					GlobalTimeMasters.Add (item);
 				}
+				return true;
 			}
 			if (propertyName == @"GlobalTimePduRef") {
 				// Object references have no setter. Callers must change the target on the
@@ -1051,6 +1055,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				foreach (var item in (value as IEnumerable<IGlobalTimeDomainRefConditional>)) {
 					GlobalTimeSubDomains.Add (item);
 				}
+				return true;
 			}
 			if (propertyName == @"IcvFreshnessValueId") {
 				IcvFreshnessValueId = value as string;
@@ -1061,6 +1066,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				foreach (var item in (value as IEnumerable<ISecOcSecureComPropsRefConditional>)) {
 					IcvSecureComPropss.Add (item);
 				}
+				return true;
 			}
 			if (propertyName == @"Master") {
 				Master = value as IGlobalTimeDomain_Master;
@@ -1086,18 +1092,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				foreach (var item in (value as IEnumerable<IPduTriggeringRefConditional>)) {
 					PduTriggerings.Add (item);
 				}
+				return true;
 			}
 			if (propertyName == @"Slaves") {
 				Slaves.Clear();
 				foreach (var item in (value as IEnumerable<IGlobalTimeDomain_Slave>)) {
 					Slaves.Add (item);
 				}
+				return true;
 			}
 			if (propertyName == @"SubDomainRefs") {
 				SubDomainRefs.Clear();
 				foreach (var item in (value as IEnumerable<IGlobalTimeDomainObjectRef>)) {
 					SubDomainRefs.Add (item);
 				}
+				return true;
 			}
 			if (propertyName == @"SyncLossThreshold") {
 				if (value == null) {

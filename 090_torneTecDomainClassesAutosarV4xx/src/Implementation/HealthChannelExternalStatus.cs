@@ -317,6 +317,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IRecoveryNotificationObjectRef item = objs.Current;
           RecoveryNotificationRefs.Add(item);
         }
+        return true;
       }
 
       if (propertyName == "HealthChannelIref")
@@ -334,6 +335,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IHealthChannelExternalReportedStatus item = objs.Current;
           NotifiedStatuss.Add(item);
         }
+        return true;
       }
 
       if (propertyName == "ProcessRef")

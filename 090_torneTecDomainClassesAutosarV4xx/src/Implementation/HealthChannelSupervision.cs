@@ -272,7 +272,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           this.RecoveryNotificationRefs.Clear();
           foreach (IRecoveryNotificationObjectRef innerElem in (value as IEnumerable<IRecoveryNotificationObjectRef>))
             this.RecoveryNotificationRefs.Add(innerElem);
-          break;
+          return true;
         case "SupervisionRef":
           // The reference object itself cannot be replaced; change its target through the object
           // returned by SupervisionRef instead.

@@ -369,6 +369,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                HwAttributeLiterals.Add( item );
             }
+            return true;
          }
       
          if ( propertyName == "IsRequired" )

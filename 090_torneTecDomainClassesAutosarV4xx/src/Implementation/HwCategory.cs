@@ -363,9 +363,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						HwAttributeDefs.Add(item);
 					}
-					// This branch falls through to return false even after the collection was
-					// replaced.
-					break;
+					return true;
 				}
 			}
 			return false;

@@ -405,6 +405,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.HwCategoryRefs.Add(child);
 				}
+				return true;
 			}
 			if (propertyName == "HwAttributeValues")
 			{
@@ -415,6 +416,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.HwAttributeValues.Add(child);
 				}
+				return true;
 			}
 			if (propertyName == "NestedElements")
 			{
@@ -425,6 +427,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.NestedElements.Add(child);
 				}
+				return true;
 			}
 			if (propertyName == "HwPinGroups")
 			{
@@ -435,6 +438,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.HwPinGroups.Add(child);
 				}
+				return true;
 			}
 			if (propertyName == "HwElementConnections")
 			{
@@ -445,6 +449,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.HwElementConnections.Add(child);
 				}
+				return true;
 			}
 			return false;
             //PRQA L:NC_LENGTH

@@ -336,6 +336,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.HwPinRefs.Add(newItem);
                 }
+                return true;
             }
             if (propertyName == "VariationPoint")
             {

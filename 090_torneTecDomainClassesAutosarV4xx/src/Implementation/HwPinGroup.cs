@@ -422,9 +422,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IHwCategoryObjectRef item = enumHwCategoryObjectRef.Current;
                         HwCategoryRefs.Add(item);
                     }
-                    // Collection cases break to the final return, so they report false even after
-                    // the items were replaced.
-                    break;
+                    return true;
                 case "HwAttributeValues":
                     HwAttributeValues.Clear();
                     IEnumerator<IHwAttributeValue> enumHwAttributeValue = (value as IEnumerable<IHwAttributeValue>).GetEnumerator();
@@ -433,7 +431,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IHwAttributeValue item = enumHwAttributeValue.Current;
                         HwAttributeValues.Add(item);
                     }
-                    break;
+                    return true;
                 case "HwPinGroupContent":
                     // A value of the wrong type is turned into null by the cast, which removes the
                     // current content and still reports success.

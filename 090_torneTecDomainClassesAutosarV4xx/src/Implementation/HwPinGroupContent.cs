@@ -164,6 +164,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                ChoiceItems.Add(val);
             }
+            return true;
          }
          // This is also reached after ChoiceItems has been replaced, so the caller gets false even
          // though the value was applied.

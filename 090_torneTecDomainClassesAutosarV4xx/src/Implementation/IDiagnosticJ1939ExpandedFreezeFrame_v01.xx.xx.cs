@@ -389,6 +389,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     SpnRefs.Add(obj);
                 }
+                return true;
             }
             // False is returned even after SpnRefs was replaced, because that branch falls through
             // to this line.

@@ -331,6 +331,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					ExtHeaderFilterLists.Add(iPv6ExtHeaderFilterList);
 				}
+				return true;
 			};
 			return false;
 		}

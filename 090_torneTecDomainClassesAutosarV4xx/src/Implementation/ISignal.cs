@@ -1127,7 +1127,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         this.DataTransformations.Add(item);
                     }
 
-                    break;
+                    return true;
                 case "DataTypePolicy":
                     // Null is the way to unset an optional enum. It clears the flag and leaves the
                     // stored value hidden. Any other value must be of this enum type, or the cast
@@ -1171,7 +1171,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         this.ReceptionDefaultValues.Add(item);
                     }
 
-                    break;
+                    return true;
                 case "SystemSignalRef":
                     // The reference object is created and owned by this signal, so it can only be
                     // changed through its own members.
@@ -1188,7 +1188,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         this.TransformationISignalPropss.Add(item);
                     }
 
-                    break;
+                    return true;
             }
             return false;
         }        

@@ -302,11 +302,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 VariationPoint = value as IVariationPoint;
                 return true;
             }
-            // When this branch, the ISignalRefs branch or the TransformationISignalPropss branch
-            // is taken, the collection is replaced and then control falls through to return false.
-            // Callers see false even though the value was set. A value that is not the matching
-            // enumerable gives null from 'as', and the foreach then throws after Clear has already
-            // emptied the collection.
             if (propertyName == "ComBasedSignalGroupTransformations")
             {
                 ComBasedSignalGroupTransformations.Clear();
@@ -314,6 +309,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ComBasedSignalGroupTransformations.Add(entry);
                 }
+                return true;
             }
             if (propertyName == "ISignalRefs")
             {
@@ -322,6 +318,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ISignalRefs.Add(entry);
                 }
+                return true;
             }
             if (propertyName == "SystemSignalGroupRef")
             {
@@ -336,6 +333,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TransformationISignalPropss.Add(entry);
                 }
+                return true;
             }
             return false;
         }

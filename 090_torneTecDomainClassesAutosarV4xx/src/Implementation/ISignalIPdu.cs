@@ -628,6 +628,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IIPduTiming nextElem = enumerator.Current;
 					IPduTimingSpecifications.Add(nextElem);
 				}
+				return true;
 			}
 			else if (propertyName == "ISignalToPduMappings")
 			{
@@ -638,6 +639,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IISignalToIPduMapping nextElem = enumerator.Current;
 					ISignalToPduMappings.Add(nextElem);
 				}
+				return true;
 			}
 			else if (propertyName == "PduCounters")
 			{
@@ -648,6 +650,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISignalIPduCounter nextElem = enumerator.Current;
 					PduCounters.Add(nextElem);
 				}
+				return true;
 			}
 			else if (propertyName == "PduReplications")
 			{
@@ -658,6 +661,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISignalIPduReplication nextElem = enumerator.Current;
 					PduReplications.Add(nextElem);
 				}
+				return true;
 			}
 			else if (propertyName == "UnusedBitPattern")
 			{

@@ -507,6 +507,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ContainedISignalIPduGroupRefs.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "ISignalIPdus")
             {
@@ -515,6 +516,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ISignalIPdus.Add(item);
                 }
+                return true;
             }
 
             else if (propertyName == "NmPdus")
@@ -524,6 +526,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     NmPdus.Add(item);
                 }
+                return true;
             }
 
             // The three collection branches fall through to here, so they return false even though

@@ -270,6 +270,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                GrantRefs.Add(item);
             }
+            return true;
          }
          if (propertyName == "LocalComAccessControlEnabled")
          {

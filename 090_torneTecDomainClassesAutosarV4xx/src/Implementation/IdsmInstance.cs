@@ -577,6 +577,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                    BlockStates.Add(item);
                }
+               return true;
            }
            else if (propertyName == "EcuInstances")
            {
@@ -585,6 +586,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                    EcuInstances.Add(item);
                }
+               return true;
            }
            else if (propertyName == "IdsmInstanceId")
            {
@@ -604,6 +606,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                    RateLimitationFilters.Add(item);
                }
+               return true;
            }
            else if (propertyName == "SignatureSupportAp")
            {
@@ -627,6 +630,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                    TrafficLimitationFilters.Add(item);
                }
+               return true;
            }
            return false;
        }

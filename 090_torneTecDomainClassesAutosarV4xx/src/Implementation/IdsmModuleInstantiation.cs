@@ -346,6 +346,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					IdsTimeBaseRefs.Add(item);
 				}
+				return true;
 			}
 
 			if (propertyName == "NetworkInterfaceRefs")
@@ -355,6 +356,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					NetworkInterfaceRefs.Add(item);
 				}
+				return true;
 			}
 
 			if (propertyName == "TimeBases")
@@ -364,6 +366,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					TimeBases.Add(item);
 				}
+				return true;
 			}
 
 			if (propertyName == "ReportableSecurityEventRefs")
@@ -373,6 +376,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					ReportableSecurityEventRefs.Add(item);
 				}
+				return true;
 			}
 
 

@@ -376,6 +376,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IAtpBlueprint_BlueprintPolicy current = enumerator.Current;
 					BlueprintPolicys.Add(current);
 				}
+				return true;
 			}
 			if (propertyName == "ShortNamePattern")
 			{
@@ -395,6 +396,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISymbolProps current = enumerator.Current;
 					Namespaces.Add(current);
 				}
+				return true;
 			}
 			if (propertyName == "ServiceKind")
 			{

@@ -366,6 +366,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				SocketOptions.Clear();
 				foreach(string valueItem in value as IEnumerable<string>)
 				  SocketOptions.Add(valueItem);
+				return true;
 			}
 			if (propertyName == "AcfBusPartRefs")
 			{
@@ -373,6 +374,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				AcfBusPartRefs.Clear();
 				foreach(IIeee1722TpAcfBusPartObjectRef valueItem in value as IEnumerable<IIeee1722TpAcfBusPartObjectRef>)
 				  AcfBusPartRefs.Add(valueItem);
+				return true;
 			}
 			return false;
 		}

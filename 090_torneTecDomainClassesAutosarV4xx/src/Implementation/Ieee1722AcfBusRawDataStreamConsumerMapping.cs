@@ -433,6 +433,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var currentObject = enumerator.Current;
                     this.SocketOptions.Add(currentObject);
                 }
+                return true;
             }
             if (propertyName == "AcfBusRefs") // IIeee1722AcfBusRawDataStreamConsumerMapping (custom readonly property)
             {
@@ -445,6 +446,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var currentObject = enumerator.Current;
                     this.AcfBusRefs.Add(currentObject);
                 }
+                return true;
             }
             return false;
         }

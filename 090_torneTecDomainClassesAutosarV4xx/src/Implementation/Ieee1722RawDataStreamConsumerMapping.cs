@@ -236,13 +236,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 throw new AutosarArgumentOutOfRangeException("Object reference property 'Ieee1722RawDataStreamConsumerMapping.ProcessRef' is readonly.");
             if (propertyName == "LocalCommConnectorRef")
                 throw new AutosarArgumentOutOfRangeException("Object reference property 'Ieee1722RawDataStreamConsumerMapping.LocalCommConnectorRef' is readonly.");
-            // Replaces the whole list with the given strings. A null value throws once the list
-            // has already been cleared. This branch does not return true and falls through to
-            // return false even after updating.
             if (propertyName == "SocketOptions") {
                 SocketOptions.Clear();
                 foreach (string t in (value as IEnumerable<string>))
                     SocketOptions.Add(t);
+                return true;
             }
             if (propertyName == "Ieee1722StreamRef")
                 throw new AutosarArgumentOutOfRangeException("Object reference property 'Ieee1722RawDataStreamConsumerMapping.Ieee1722StreamRef' is readonly.");

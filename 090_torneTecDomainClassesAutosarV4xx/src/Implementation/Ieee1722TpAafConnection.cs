@@ -1101,9 +1101,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			       {
 			         GlobalTimeDomains.Add(item);
 			       }
-			       // The break falls through to the final return, so a list assignment reports
-			       // false even though the items were copied in.
-			       break;
+			       return true;
 				}
 				case "MacAddressStreamId":
 				{
@@ -1151,7 +1149,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			       {
 			         SduRefs.Add(item);
 			       }
-			       break;
+			       return true;
 				}
 				case "AafAes3DataType":
 				{

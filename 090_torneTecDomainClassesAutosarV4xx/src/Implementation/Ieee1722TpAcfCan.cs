@@ -324,7 +324,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                   AcfParts.Add(acfParts);
                }
-               break;
+               return true;
 
             case "BusId":
                BusId = value as string;

@@ -680,6 +680,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = enumerator.Current;
                     GlobalTimeDomains.Add(item);
                 }
+                return true;
             }
             if (propertyName == "MacAddressStreamId")
             {
@@ -731,6 +732,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = enumerator.Current;
                     AcfTransportedBuss.Add(item);
                 }
+                return true;
             }
             if (propertyName == "CollectionThreshold")
             {

@@ -726,6 +726,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IGlobalTimeDomainRefConditional globalTimeDomainsItem = childEnumerator.Current;
                     GlobalTimeDomains.Add(globalTimeDomainsItem);
                 }
+                return true;
             }
             if (propertyName == "MacAddressStreamId")
             {
@@ -771,6 +772,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IPduTriggeringObjectRef sduRefsItem = childEnumerator.Current;
                     SduRefs.Add(sduRefsItem);
                 }
+                return true;
             }
             if (propertyName == "BaseFrequency")
             {

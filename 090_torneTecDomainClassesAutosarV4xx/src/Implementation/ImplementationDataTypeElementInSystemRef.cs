@@ -387,6 +387,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           this.ContextSwcPrototypeRefs.Add(obj);
         }
+        return true;
       }
       if (propertyName == "ContextPortPrototypeRef")
       {
@@ -403,6 +404,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           this.ContextImplementationDataElementRefs.Add(obj);
         }
+        return true;
       }
       if (propertyName == "TargetImplementationDataTypeElementRef")
       {

@@ -147,7 +147,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           DataTypeRefs.Clear();
           foreach (var item in (value as System.Collections.Generic.IEnumerable<IAutosarDataTypeObjectRef>))
             DataTypeRefs.Add(item);
-        break;
+        return true;
         case @"LiteralPrefix":
           LiteralPrefix = value as IIdentifier;
           return true;

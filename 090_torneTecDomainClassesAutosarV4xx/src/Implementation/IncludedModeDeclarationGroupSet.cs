@@ -146,7 +146,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ModeDeclarationGroupRefs.Clear();
           foreach (var item in (value as System.Collections.Generic.IEnumerable<IModeDeclarationGroupObjectRef>))
             ModeDeclarationGroupRefs.Add(item);
-        break;
+        return true;
         case @"Prefix":
           Prefix = value as IIdentifier;
           return true;

@@ -276,8 +276,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ILOverviewParagraph oldItem = enumerator.Current;
           L2s.Add(oldItem);
         }
+        return true;
       }
-      // L2s also ends up here and returns false even after the list has been replaced.
       return false;
     }
     

@@ -167,6 +167,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IIndexEntry_MixedContentItem oldItem = enumerator.Current;
           MixedContentItems.Add(oldItem);
         }
+        return true;
       }
       return false;
     }

@@ -191,9 +191,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwComponentPrototypeObjectRef value_ = value_loopVariable;
           ((AutosarObjectCollection<ISwComponentPrototypeObjectRef>)this.ContextRefs).Add(value_);
         }
+        return true;
       }
-      // The ContextRefs branch above falls through to here without returning, so after replacing
-      // the list this method still returns false.
       if (propertyName == "TargetRef")
       {
         // TargetRef cannot be replaced as a whole. Callers change the existing reference object

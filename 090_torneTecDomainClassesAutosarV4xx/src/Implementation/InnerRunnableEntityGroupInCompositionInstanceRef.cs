@@ -245,6 +245,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwComponentPrototypeObjectRef value_ = value_loopVariable;
           ((AutosarObjectCollection<ISwComponentPrototypeObjectRef>)this.ContextSwComponentPrototypeRefs).Add(value_);
         }
+        return true;
       }
       if (propertyName == "TargetRunnableEntityGroupRef")
       {

@@ -181,6 +181,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ContextComponentPrototypeRefs.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "TargetEventRef")
             {
@@ -188,8 +189,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // swapping the object.
                 throw new AutosarArgumentOutOfRangeException("Object reference property 'InstanceEventInCompositionInstanceRef.TargetEventRef' is readonly.");
             }
-            // The list branch also ends up here and returns false even though it has already
-            // applied the change.
             return false;
         }
 

@@ -366,6 +366,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     EventMappings.Add(aValue);
                 }
+                return true;
             }
             if (propertyName == "FieldMappings")
             {
@@ -376,6 +377,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FieldMappings.Add(aValue);
                 }
+                return true;
             }
             if (propertyName == "FireAndForgetMethodMappings")
             {
@@ -386,6 +388,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FireAndForgetMethodMappings.Add(aValue);
                 }
+                return true;
             }
             if (propertyName == "MethodMappings")
             {
@@ -396,6 +399,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     MethodMappings.Add(aValue);
                 }
+                return true;
             }
             return false;
         }

@@ -305,6 +305,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				InterpolationRoutineMappings.Clear();
 				foreach (IInterpolationRoutineMapping item in value as IEnumerable<IInterpolationRoutineMapping>)
 					InterpolationRoutineMappings.Add(item);
+				return true;
 			}
 			// This path is also reached after the mappings have been replaced, so the return value
 			// is false even though the property was set.

@@ -269,8 +269,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				VariationPoint = value as IVariationPoint;
 				return true;
 			}
-			// The existing entries are cleared before the new ones are added, so the call replaces
-			// the content rather than appending to it, and this branch still returns false.
 			if (propertyName == "AuthenticConnectionPropss")
 			{
 				AuthenticConnectionPropss.Clear();
@@ -278,6 +276,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					AuthenticConnectionPropss.Add(childObject);
 				}
+				return true;
 			}
 			return false;
 		}

@@ -167,12 +167,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 			if (propertyName == "IpSecRules")
 			{
-				// Replaces every rule with the given sequence; this branch still returns false.
 				IpSecRules.Clear();
 				foreach(IIpSecRule childObject in (value as IEnumerable<IIpSecRule>))
 				{
 					IpSecRules.Add(childObject);
 				}
+				return true;
 			}
 			return false;
 		}

@@ -448,6 +448,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.PhysicalChannels.Add(ev);
 				}
+				return true;
 			}
 			if (propertyName == "ProtocolName")
 			{

@@ -279,6 +279,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var item = enumerator.Current;
 					ParticipatingJ1939ClusterRefs.Add(item);
 				}
+				return true;
 
 			}
 			if (propertyName == "VariationPoint")

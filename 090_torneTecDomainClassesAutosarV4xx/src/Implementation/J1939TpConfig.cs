@@ -508,6 +508,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = e.Current;
                     this.TpAddresss.Add(item);
                 }
+                return true;
             }
                  
             // Copy collection TpConnections.
@@ -523,6 +524,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = e.Current;
                     this.TpConnections.Add(item);
                 }
+                return true;
             }
                  
             // Copy collection TpNodes.
@@ -538,6 +540,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = e.Current;
                     this.TpNodes.Add(item);
                 }
+                return true;
             }
                  
 

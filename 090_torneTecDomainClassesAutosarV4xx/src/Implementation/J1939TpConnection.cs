@@ -754,6 +754,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					INPduObjectRef item = enumerator.Current;
 					FlowControlPduRefs.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "MaxBs")
 			{
@@ -765,9 +766,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				MaxExpBs = (value as string);
 				return true;
 			}
-			// Same replace-by-clear-and-copy rule as FlowControlPduRefs: a value of the wrong type
-			// leaves the list empty and then throws, and control falls through to the final return
-			// false.
 			if (propertyName == "ReceiverRefs")
 			{
 				ReceiverRefs.Clear();
@@ -777,6 +775,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IJ1939TpNodeObjectRef item2 = enumerator2.Current;
 					ReceiverRefs.Add(item2);
 				}
+				return true;
 			}
 			if (propertyName == "Retry")
 			{
@@ -794,6 +793,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IJ1939TpPg item3 = enumerator3.Current;
 					TpPgs.Add(item3);
 				}
+				return true;
 			}
 			// Passing null clears the has-value flag instead of storing a default, so
 			// TpProtocolType is omitted from the XML again. A non-null value must unbox to
@@ -821,6 +821,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IIPduObjectRef item4 = enumerator4.Current;
 					TpSduRefs.Add(item4);
 				}
+				return true;
 			}
 			if (propertyName == "TransmitterRef")
 			{

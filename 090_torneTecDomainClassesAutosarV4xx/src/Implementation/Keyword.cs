@@ -310,6 +310,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Classifications.Add(item);
                 }
+                return true;
             }
 
             return false;

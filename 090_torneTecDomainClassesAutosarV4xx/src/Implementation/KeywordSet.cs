@@ -334,6 +334,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		        {
 		            this.BlueprintPolicys.Add(item);
 		        }
+		        return true;
 			}
 			if (propertyName == "ShortNamePattern")
 			{
@@ -349,6 +350,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			    {
 			        this.Keywords.Add(item);
 			    }
+				return true;
 			}
 		    return false;
 		}

@@ -238,9 +238,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           MixedContentItems.Add(item);
         }
+        return true;
       }
-      // The MixedContentItems branch falls through to here, so that property reports false even
-      // though the items were replaced.
       return false;
     }
     

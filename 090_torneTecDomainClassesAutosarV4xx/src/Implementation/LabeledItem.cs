@@ -470,6 +470,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = enumerator.Current;
                     ChoiceItems.Add(item);
                 }
+                return true;
             }
             if (propertyName == "VariationPoint")
             {

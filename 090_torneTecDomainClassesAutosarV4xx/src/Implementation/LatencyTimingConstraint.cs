@@ -615,6 +615,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					TraceRefs.Add(it.Current);
 				}
+				return true;
 			}
 			// Reference properties are fixed objects owned by this element. Change their target
 			// through the returned reference instead of replacing it.

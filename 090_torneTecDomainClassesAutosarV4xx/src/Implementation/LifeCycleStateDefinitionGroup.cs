@@ -289,10 +289,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
       /// <summary>
-      /// Returns true only when a property was assigned. For BlueprintPolicys and LcStates it
-      /// returns false even after the collection has been replaced. A value that is not an
-      /// enumerable of the expected element type causes an exception after the collection was
-      /// already cleared. A VariationPoint value of the wrong type is stored as null.
+      /// Sets the named property; true when it was set.
       /// </summary>
       public override bool SetPropertyValue(string propertyName, object value)
       {
@@ -314,6 +311,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                   BlueprintPolicys.Add(var);
                }
+            return true;
          }
          
          if (propertyName == "ShortNamePattern")
@@ -329,6 +327,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                   LcStates.Add(var);
                }
+            return true;
          }
                return false;
       }

@@ -601,6 +601,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					EcuCommPortInstances.Add(val);
 				}
+				return true;
 				// "containment"
 			} 
 			if (propertyName == "PncFilterArrayMasks") 
@@ -610,6 +611,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					PncFilterArrayMasks.Add(val);
 				}
+				return true;
 				// "string"
 			} 
 			if (propertyName == "PncGatewayType")
@@ -643,6 +645,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					LinConfigurableFrames.Add(val);
 				}
+				return true;
 				// "containment"
 			} 
 			if (propertyName == "LinOrderedConfigurableFrames") 
@@ -652,6 +655,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					LinOrderedConfigurableFrames.Add(val);
 				}
+				return true;
 				// "containment"
 			} 
 			if (propertyName == "ScheduleChangeNextTimeBase") 

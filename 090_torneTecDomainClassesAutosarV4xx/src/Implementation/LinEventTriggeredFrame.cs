@@ -359,8 +359,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Returns true only for names handled by the base class, VariationPoint or FrameLength.
-        /// The collection branches replace their contents but still fall through to return false.
+        /// Sets the named property; true when it was set.
         /// </summary>
         public override bool SetPropertyValue(string propertyName, object value)
         {
@@ -390,6 +389,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IPduToFrameMapping item = enumerator.Current;
                     this.PduToFrameMappings.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "CollisionResolvingScheduleRef")
             {
@@ -406,6 +406,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ILinUnconditionalFrameObjectRef item = enumerator.Current;
                     this.LinUnconditionalFrameRefs.Add(item);
                 }
+                return true;
             }
             return false;
         }

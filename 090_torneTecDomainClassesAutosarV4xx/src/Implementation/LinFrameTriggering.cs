@@ -515,9 +515,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IFramePortObjectRef element = enumFramePortRefs.Current;
                         FramePortRefs.Add(element);
                     }
-                    // The collection cases break out of the switch and fall through to return
-                    // false, even though the values were applied.
-                    break;
+                    return true;
                 case "FrameRef":
                     throw new AutosarArgumentOutOfRangeException("Object reference property 'LinFrameTriggering.FrameRef' is readonly.");
                 case "PduTriggerings":
@@ -528,7 +526,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IPduTriggeringRefConditional element = enumPduTriggerings.Current;
                         PduTriggerings.Add(element);
                     }
-                    break;
+                    return true;
                 case "VariationPoint":
                     this.VariationPoint = value as IVariationPoint;
                     return true;

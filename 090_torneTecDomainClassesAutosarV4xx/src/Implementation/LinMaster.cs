@@ -317,13 +317,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         VariationPoint = value as IVariationPoint;
         return true;
       }
-      // The variants are replaced, not merged. A null value throws in the foreach after the
-      // collection has already been cleared, and this branch still returns false.
       if (propertyName == "LinMasterVariants")
       {
         LinMasterVariants.Clear();
         foreach (ILinMasterConditional element in (value as IEnumerable<ILinMasterConditional>))
           LinMasterVariants.Add(element);
+        return true;
       }
       return false;
     }

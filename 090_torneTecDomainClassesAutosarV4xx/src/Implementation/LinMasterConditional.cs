@@ -417,6 +417,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ILinSlaveConfig linSlavesItem = (ILinSlaveConfig)linSlavesEnum.Current;
                     this.LinSlaves.Add(linSlavesItem);
                 }
+                return true;
             }
             if (propertyName == "TimeBase")
             {

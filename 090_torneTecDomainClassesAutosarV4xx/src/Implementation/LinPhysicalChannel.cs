@@ -441,6 +441,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 					{
 						CommConnectors.Add(item);
 					}
+					return true;
 				}
 				if (propertyName == @"FrameTriggerings")
 				{
@@ -450,6 +451,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 					{
 						FrameTriggerings.Add(item);
 					}
+					return true;
 				}
 				if (propertyName == @"ISignalTriggerings")
 				{
@@ -459,6 +461,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 					{
 						ISignalTriggerings.Add(item);
 					}
+					return true;
 				}
 				if (propertyName == @"ManagedPhysicalChannelRefs")
 				{
@@ -468,6 +471,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 					{
 						ManagedPhysicalChannelRefs.Add(item);
 					}
+					return true;
 				}
 				if (propertyName == @"PduTriggerings")
 				{
@@ -477,6 +481,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 					{
 						PduTriggerings.Add(item);
 					}
+					return true;
 				}
 				if (propertyName == @"VariationPoint")
 				{
@@ -502,6 +507,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 					{
 						ScheduleTables.Add(item);
 					}
+					return true;
 				}
 			return false;
 		}

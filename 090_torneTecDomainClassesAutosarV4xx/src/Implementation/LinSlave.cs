@@ -295,9 +295,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             LinSlaveVariants.Add(entry);
           }
-          // Unlike the other cases this breaks and returns false even though the variants were
-          // replaced.
-          break;
+          return true;
 
       }
       return false;

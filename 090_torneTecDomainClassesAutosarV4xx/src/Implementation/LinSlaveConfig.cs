@@ -562,6 +562,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.LinConfigurableFrames.Add(item);
 				}
+				return true;
 			}
 
 			if (propertyName == "LinErrorResponse")
@@ -577,6 +578,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.LinOrderedConfigurableFrames.Add(item);
 				}
+				return true;
 			}
 
 			if (propertyName == "LinSlaveEcuRef")

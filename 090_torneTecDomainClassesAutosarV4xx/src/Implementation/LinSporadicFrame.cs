@@ -352,6 +352,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IPduToFrameMapping item = enumerator.Current;
           PduToFrameMappings.Add(item);
         }
+        return true;
       }
       if (propertyName == "SubstitutedFrameRefs")
       {
@@ -362,6 +363,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ILinUnconditionalFrameObjectRef item = enumerator.Current;
           SubstitutedFrameRefs.Add(item);
         }
+        return true;
       }
       return false;
     }

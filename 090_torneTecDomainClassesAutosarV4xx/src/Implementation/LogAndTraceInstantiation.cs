@@ -349,6 +349,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IDltLogSinkObjectRef item = enumerator.Current;
                     LogSinkRefs.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "SessionIdSupport")
             {
@@ -364,10 +365,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ITimeBaseResourceObjectRef item = enumerator.Current;
                     TimeBaseResourceRefs.Add(item);
                 }
+                return true;
             }
 
-            // Both collection branches fall through to here, so they report false even after the
-            // list has been replaced; only SessionIdSupport returns true.
             return false;
         }
 

@@ -306,9 +306,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		{
 			if (base.SetPropertyValue(propertyName, value))
 				return true;
-			// The branches below replace the whole collection, but the method still returns false
-			// for these names; callers cannot rely on the result to tell whether a value was
-			// taken.
 			if (propertyName == "InitialCheckpointRefs")
 			{
 				InitialCheckpointRefs.Clear();
@@ -316,18 +313,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// the as-cast and makes the foreach throw.
 				foreach (ISupervisionCheckpointObjectRef supervisionCheckpointObjectRef in (value as IEnumerable<ISupervisionCheckpointObjectRef>))
 					InitialCheckpointRefs.Add((ISupervisionCheckpointObjectRef) supervisionCheckpointObjectRef);
+				return true;
 			}
 			if (propertyName == "FinalCheckpointRefs")
 			{
 				FinalCheckpointRefs.Clear();
 				foreach (ISupervisionCheckpointObjectRef supervisionCheckpointObjectRef in (value as IEnumerable<ISupervisionCheckpointObjectRef>))
 					FinalCheckpointRefs.Add((ISupervisionCheckpointObjectRef) supervisionCheckpointObjectRef);
+				return true;
 			}
 			if (propertyName == "TransitionRefs")
 			{
 				TransitionRefs.Clear();
 				foreach (ICheckpointTransitionObjectRef checkpointTransitionObjectRef in (value as IEnumerable<ICheckpointTransitionObjectRef>))
 					TransitionRefs.Add((ICheckpointTransitionObjectRef) checkpointTransitionObjectRef);
+				return true;
 			}
 			return false;
 		}

@@ -231,6 +231,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                MacMulticastAddressRefs.Add(propertyValue);
             }
+            return true;
          }
          if (propertyName == "VlanRefs")
          {
@@ -239,6 +240,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                VlanRefs.Add(propertyValue);
             }
+            return true;
          }
          if (propertyName == "VariationPoint")
          {

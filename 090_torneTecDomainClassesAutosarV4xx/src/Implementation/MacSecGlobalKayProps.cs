@@ -248,6 +248,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           BypassEtherTypes.Add(val);
         }
+        return true;
       } // if (propertyName == "BypassEtherTypes")
       if (propertyName == "BypassVlans")
       {
@@ -256,6 +257,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           BypassVlans.Add(val);
         }
+        return true;
       } // if (propertyName == "BypassVlans")
 
       return false;

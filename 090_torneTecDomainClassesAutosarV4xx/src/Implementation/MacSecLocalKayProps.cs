@@ -286,6 +286,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           var collectionItem = enum1.Current;
           MkaParticipantRefs.Add(collectionItem);
         }
+        return true;
       }
       if (propertyName == "Role")
       {

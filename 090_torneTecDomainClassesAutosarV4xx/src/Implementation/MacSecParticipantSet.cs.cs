@@ -377,6 +377,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					MkaParticipants.Add(mkaParticipants);
 				}
+				return true;
             }
 
             // Also returned after MkaParticipants has been replaced, so false does not by itself

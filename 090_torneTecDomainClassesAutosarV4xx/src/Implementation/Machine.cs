@@ -556,7 +556,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
                     }
                     // These collection cases break to the final return false, so the caller is
                     // told false even though the collection was replaced.
-                    break;
+                    return true;
                 case "MachineDesignRef":
                     // The reference object itself cannot be replaced; its target has to be changed
                     // through MachineDesignRef.
@@ -567,21 +567,21 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
                     {
                         ModuleInstantiations.Add(current);
                     }
-                    break;
+                    return true;
                 case "Processors":
                     Processors.Clear();
                     foreach (IProcessor current in value as IEnumerable<IProcessor>)
                     {
                         Processors.Add(current);
                     }
-                    break;
+                    return true;
                 case "SecureCommunicationDeployments":
                     SecureCommunicationDeployments.Clear();
                     foreach (IMachine_SecureCommunicationDeployment current in value as IEnumerable<IMachine_SecureCommunicationDeployment>)
                     {
                         SecureCommunicationDeployments.Add(current);
                     }
-                    break;
+                    return true;
                 case "TrustedPlatformExecutableLaunchBehavior":
                     // Setting null clears the Has flag and leaves the stored enum value unchanged.
                     if (value == null)

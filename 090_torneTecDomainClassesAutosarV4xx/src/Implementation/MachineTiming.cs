@@ -619,6 +619,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	            foreach (ITdletZoneClock item in value as IEnumerable<ITdletZoneClock>) {
 	                this.TimingClocks.Add(item);
 	            }
+	            return true;
 	        }
 	        if (propertyName == "TimingClockSyncAccuracys")
 	        {
@@ -626,6 +627,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	            foreach (ITimingClockSyncAccuracy item in value as IEnumerable<ITimingClockSyncAccuracy>) {
 	                this.TimingClockSyncAccuracys.Add(item);
 	            }
+	            return true;
 	        }
 	        if (propertyName == "TimingConditions")
 	        {
@@ -633,6 +635,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	            foreach (ITimingCondition item in value as IEnumerable<ITimingCondition>) {
 	                this.TimingConditions.Add(item);
 	            }
+	            return true;
 	        }
 	        if (propertyName == "TimingDescriptions")
 	        {
@@ -640,6 +643,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	            foreach (ITimingExtension_TimingDescription item in value as IEnumerable<ITimingExtension_TimingDescription>) {
 	                this.TimingDescriptions.Add(item);
 	            }
+	            return true;
 	        }
 	        if (propertyName == "TimingGuarantees")
 	        {
@@ -647,6 +651,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	            foreach (ITimingExtension_TimingGuarantee item in value as IEnumerable<ITimingExtension_TimingGuarantee>) {
 	                this.TimingGuarantees.Add(item);
 	            }
+	            return true;
 	        }
 	        if (propertyName == "TimingRequirements")
 	        {
@@ -654,6 +659,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	            foreach (ITimingExtension_TimingRequirement item in value as IEnumerable<ITimingExtension_TimingRequirement>) {
 	                this.TimingRequirements.Add(item);
 	            }
+	            return true;
 	        }
 	        if (propertyName == "TimingResource")
 	        {

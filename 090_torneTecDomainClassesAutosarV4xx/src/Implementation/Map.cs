@@ -434,6 +434,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IArea  item = enumerator.Current;
                     this.Areas.Add(item);
                 }
+                return true;
             }
 			return false;
         }

@@ -184,6 +184,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IRteEventInEcuInstanceRef  item = enumerator.Current;
                     this.RteEventIrefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "VariableAccessIrefs")
             {
@@ -194,6 +195,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IVariableAccessInEcuInstanceRef  item = enumerator.Current;
                     this.VariableAccessIrefs.Add(item);
                 }
+                return true;
             }
 			return false;
         }

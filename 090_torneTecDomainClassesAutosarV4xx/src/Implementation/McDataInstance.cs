@@ -781,6 +781,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     McDataAssignments.Add(currElem);
                 }
+                return true;
             }
             if (propertyName == "ResultingProperties")
             {
@@ -810,6 +811,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     SubElements.Add(currElem);
                 }
+                return true;
             }
             if (propertyName == "Symbol")
             {

@@ -580,6 +580,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 SubFunctionRefs.Clear();
                 foreach (IMcFunctionObjectRef childObject in (value as IEnumerable<IMcFunctionObjectRef>))
                     SubFunctionRefs.Add(childObject);
+                return true;
             }
             
             return false;

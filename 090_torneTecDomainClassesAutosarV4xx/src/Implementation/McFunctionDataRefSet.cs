@@ -191,6 +191,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.McFunctionDataRefSetVariants.Add(val);
 				}
+				return true;
 			}
 			// ReSharper restore StringLiteralTypo
 			return false;

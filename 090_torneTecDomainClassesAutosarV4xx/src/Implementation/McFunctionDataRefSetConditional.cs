@@ -269,6 +269,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.FlatMapEntryRefs.Add(val);
 				}
+				return true;
 			}
 			if (@"McDataInstanceRefs" == propertyName) 
 			{
@@ -277,6 +278,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.McDataInstanceRefs.Add(val);
 				}
+				return true;
 			}
 			if (@"VariationPoint" == propertyName)
 			{

@@ -358,10 +358,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// Returns true only when a property was assigned. The collection branches clear the
-		/// collection and refill it from value, but then fall through to return false. If value is
-		/// null or the wrong type, the foreach throws after the collection has already been
-		/// cleared.
+		/// Sets the named property; true when it was set.
 		/// </summary>
 		public override bool SetPropertyValue(string propertyName, object value)
 		{
@@ -380,6 +377,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.SubGroupRefs.Add(obj);
 				}
+				return true;
 			}
 
 			if (propertyName == "RefCalprmSet")
@@ -400,6 +398,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.McFunctionRefs.Add(obj);
 				}
+				return true;
 			}
 
 			return false;

@@ -226,7 +226,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         // The reference collections return false after being replaced, while
                         // VariationPoint returns true, so callers cannot rely on the result to
                         // tell whether anything was set.
-                        break;
+                        return true;
                     }
                 case "McDataInstanceRefs":
                     {
@@ -235,7 +235,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             McDataInstanceRefs.Add(item);
                         }
-                        break;
+                        return true;
                     }
                 case "VariationPoint":
                     {

@@ -113,7 +113,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         DataElementRefs.Add(item);
                     }
-                    break;
+                    return true;
                 case "MetaDataItems":
                     // Each item is added through Add, which makes this collection its parent.
                     MetaDataItems.Clear();
@@ -121,7 +121,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         MetaDataItems.Add(item);
                     }
-                    break;
+                    return true;
             }
             return false;
         }

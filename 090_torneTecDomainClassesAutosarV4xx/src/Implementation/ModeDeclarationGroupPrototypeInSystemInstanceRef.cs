@@ -294,6 +294,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					ContextComponentRefs.Add(entry);
 				}
+				return true;
 			}
 			if (propertyName == "ContextPortRef")
 			{
@@ -304,8 +305,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				throw new AutosarArgumentOutOfRangeException("Object reference property 'ModeDeclarationGroupPrototypeInSystemInstanceRef.TargetModeDeclarationGroupPrototypeRef' is readonly.");
 			}
 			#endregion
-			// ContextComponentRefs is handled above but still falls through to here, so setting it
-			// returns false even though the values were applied.
 			return false;
 		}
 		#endregion

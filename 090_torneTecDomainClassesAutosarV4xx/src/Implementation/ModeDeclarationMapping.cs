@@ -340,6 +340,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IModeDeclarationObjectRef item = firstModeRefsEnumerator.Current;
                     FirstModeRefs.Add(item);
                 }
+                return true;
             }
 
             // SecondModeRef has no setter and can only be changed through the reference object it

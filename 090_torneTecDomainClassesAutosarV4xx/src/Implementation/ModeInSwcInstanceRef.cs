@@ -207,7 +207,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         ContextComponentRefs.Add(item);
                     }
-                    break;
+                    return true;
                 // The single references cannot be replaced through this accessor; callers modify
                 // the object returned by the getter instead.
                 case "ContextPortRef":

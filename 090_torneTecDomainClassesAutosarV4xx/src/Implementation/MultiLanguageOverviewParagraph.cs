@@ -159,7 +159,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         ILOverviewParagraph arObject = enumerator.Current;
                         L2s.Add(arObject);
                     }
-                    break;
+                    return true;
                 }
             }
             // Even after "L2s" has been handled this returns false, so callers cannot tell this

@@ -353,9 +353,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         ILParagraph arObject = enumerator.Current;
                         L1s.Add(arObject);
                     }
-                    // As in the other classes, replacing the L1s returns false even though it
-                    // succeeded.
-                    break;
+                    return true;
                 }
                 case "VariationPoint":
                     VariationPoint = value as IVariationPoint;

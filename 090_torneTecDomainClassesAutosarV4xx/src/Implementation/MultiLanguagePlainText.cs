@@ -139,10 +139,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         ILPlainText arObject = enumerator.Current;
                         L10s.Add(arObject);
                     }
-                    break;
+                    return true;
                 }
             }
-            // Returns false even after "L10s" has been handled.
             return false;
         }
 

@@ -230,6 +230,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           this.PartialNetworkRefs.Add(o as IPncMappingIdentObjectRef);
         }
+        return true;
       }
 
       if (propertyName == "VlanRefs")
@@ -239,6 +240,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           this.VlanRefs.Add(o as IEthernetCommunicationConnectorObjectRef);
         }
+        return true;
       }
 
       return false;

@@ -217,7 +217,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   ISupervisionCheckpointObjectRef newValue= enumerator.Current;
                   CheckpointRefs.Add(newValue);
                }
-               break;
+               return true;
          }
          // False is returned even after CheckpointRefs was handled; only the base result reports
          // success.

@@ -1739,6 +1739,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     CompositeNetworkRepresentations.Add(item);
                 }
+                return true;
             }
             if (propertyName == "DataElementRef")
             {
@@ -1833,6 +1834,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TransformationComSpecPropss.Add(item);
                 }
+                return true;
             }
             if (propertyName == "UsesEndToEndProtection")
             {

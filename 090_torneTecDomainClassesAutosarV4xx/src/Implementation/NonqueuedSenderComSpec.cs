@@ -713,7 +713,7 @@ public class NonqueuedSenderComSpec : AutosarObject, INonqueuedSenderComSpec
         ICompositeNetworkRepresentation obj = enumerator.Current;
         CompositeNetworkRepresentations.Add(obj);
       }
-      break;
+      return true;
     case "DataElementRef":
       throw new AutosarArgumentOutOfRangeException("Object reference property 'NonqueuedSenderComSpec.DataElementRef' is readonly.");
     case "DataUpdatePeriod":

@@ -749,6 +749,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IRoleBasedPortAssignment item = (IRoleBasedPortAssignment)tempArray.Current;
 					ClientServerPorts.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "ConstantValueMappingRefs")
 			{
@@ -759,6 +760,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IConstantSpecificationMappingSetObjectRef item = (IConstantSpecificationMappingSetObjectRef)tempArray.Current;
 					ConstantValueMappingRefs.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "DataTypeMappingRefs")
 			{
@@ -769,6 +771,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IDataTypeMappingSetObjectRef item = (IDataTypeMappingSetObjectRef)tempArray.Current;
 					DataTypeMappingRefs.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "InstantiationDataDefPropss")
 			{
@@ -779,6 +782,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IInstantiationDataDefProps item = (IInstantiationDataDefProps)tempArray.Current;
 					InstantiationDataDefPropss.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "ModeSwitchEventTriggeredActivitys")
 			{
@@ -789,6 +793,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IModeSwitchEventTriggeredActivity item = (IModeSwitchEventTriggeredActivity)tempArray.Current;
 					ModeSwitchEventTriggeredActivitys.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "NvBlockDataMappings")
 			{
@@ -799,6 +804,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					INvBlockDataMapping item = (INvBlockDataMapping)tempArray.Current;
 					NvBlockDataMappings.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "NvBlockNeeds")
 			{
@@ -835,6 +841,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IRoleBasedDataAssignment item = (IRoleBasedDataAssignment)tempArray.Current;
 					WritingStrategys.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "WritingStrategyRole")
 			{

@@ -617,10 +617,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return true;
 
             } 
-            // Single-valued members return true. The collection branches below replace the
-            // contents and then fall through to return false, and a value that is not an
-            // enumerable of the expected item type makes the foreach throw NullReferenceException
-            // after Clear has already emptied the collection.
             if (propertyName == "VariationPoint")
             {
                 VariationPoint = value as IVariationPoint;
@@ -635,6 +631,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     BlueprintPolicys.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "ShortNamePattern")
             {
@@ -648,6 +645,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     SwComponentDocumentations.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "ConsistencyNeedss")
             {
@@ -656,6 +654,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ConsistencyNeedss.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "Ports")
             {
@@ -664,6 +663,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     Ports.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "PortGroups")
             {
@@ -672,6 +672,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     PortGroups.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "SwcMappingConstraintRefs")
             {
@@ -680,6 +681,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     SwcMappingConstraintRefs.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "UnitGroupRefs")
             {
@@ -688,6 +690,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     UnitGroupRefs.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "InternalBehaviors")
             {
@@ -696,6 +699,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     InternalBehaviors.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "SymbolProps")
             {
@@ -709,6 +713,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     BulkNvDataDescriptors.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "NvBlockDescriptors")
             {
@@ -717,6 +722,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     NvBlockDescriptors.Add(item);
                 }
+                return true;
             }
 
             return false;

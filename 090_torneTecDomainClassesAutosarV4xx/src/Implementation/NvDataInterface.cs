@@ -365,6 +365,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     IAtpBlueprint_BlueprintPolicy iterValue = iter.Current;
                     this.BlueprintPolicys.Add(iterValue);
                 }
+                return true;
             }
             if ((propertyName == "ShortNamePattern")) {
                 this.ShortNamePattern = (value as string);
@@ -381,6 +382,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     ISymbolProps iterValue = iter.Current;
                     this.Namespaces.Add(iterValue);
                 }
+                return true;
             }
             if ((propertyName == "ServiceKind")) {
                 // A null value is how ServiceKind is unset by name. Any other value must be a
@@ -401,6 +403,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     IVariableDataPrototype iterValue = iter.Current;
                     this.NvDatas.Add(iterValue);
                 }
+                return true;
             }
             return false;
         }

@@ -348,6 +348,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     DiagnosticAudienceEnum singleValue = typedValue.Current;
                     this.Audiences.Add(singleValue);
                 }
+                return true;
             }
 
             if (propertyName == "DiagRequirement")

@@ -382,6 +382,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                Audiences.Add(item);
             }
+            return true;
          }
          // A value of the wrong type becomes null through "as", and the property setter then
          // validates null.

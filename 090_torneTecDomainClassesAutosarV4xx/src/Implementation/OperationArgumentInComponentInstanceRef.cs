@@ -262,6 +262,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		      {
 		         this.ContextComponentRefs.Add(item);
 		      }
+		      return true;
 		   }
 		   // A collection name falls through these checks and reaches the final return false, so a
 		   // successful collection assignment still reports false.
@@ -284,6 +285,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		      {
 		         this.ContextDataPrototypeRefs.Add(item);
 		      }
+		      return true;
 		   }
 		   if (propertyName == "TargetDataPrototypeRef")
 		   {

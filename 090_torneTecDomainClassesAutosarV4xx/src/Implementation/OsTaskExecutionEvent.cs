@@ -345,6 +345,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IRModeInAtomicSwcInstanceRef theItem = enumerator10.Current;
                     this.DisabledModeIrefs.Add(theItem);
                 }
+                return true;
             }
             // Even after DisabledModeIrefs is set successfully, this method falls through to the
             // checks below and returns false, since that branch has no return.

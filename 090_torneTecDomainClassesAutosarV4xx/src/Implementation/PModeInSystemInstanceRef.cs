@@ -287,6 +287,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ContextComponentRefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ContextPPortRef")
             {

@@ -670,6 +670,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               {
                  ClientServerAnnotations.Add(item);
               }
+              return true;
           }
           if (propertyName == "DelegatedPortAnnotation")
           {
@@ -685,6 +686,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               {
                  IoHwAbstractionServerAnnotations.Add(item);
               }
+              return true;
           }
           if (propertyName == "ModePortAnnotations")
           {
@@ -693,6 +695,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               {
                  ModePortAnnotations.Add(item);
               }
+              return true;
           }
           if (propertyName == "NvDataPortAnnotations")
           {
@@ -701,6 +704,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               {
                  NvDataPortAnnotations.Add(item);
               }
+              return true;
           }
           if (propertyName == "ParameterPortAnnotations")
           {
@@ -709,6 +713,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               {
                  ParameterPortAnnotations.Add(item);
               }
+              return true;
           }
           if (propertyName == "PortPrototypeProps")
           {
@@ -722,6 +727,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               {
                  SenderReceiverAnnotations.Add(item);
               }
+              return true;
           }
           if (propertyName == "TriggerPortAnnotations")
           {
@@ -730,6 +736,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               {
                  TriggerPortAnnotations.Add(item);
               }
+              return true;
           }
           if (propertyName == "VariationPoint")
           {
@@ -743,6 +750,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               {
                  ProvidedComSpecs.Add(item);
               }
+              return true;
           }
           // The reference object is created by the getter and cannot be replaced. Change its
           // target through the object returned by the getter instead.

@@ -200,13 +200,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             foreach (ISwComponentPrototypeObjectRef ov in value as System.Collections.Generic.IEnumerable<ISwComponentPrototypeObjectRef>) {
                ContextComponentPrototypeRefs.Add(ov);
             }
+            return true;
          }
          // default setter handling for IPPortPrototypeInExecutableInstanceRef interface
          if (propertyName == "TargetPPortPrototypeRef") {
             throw new AutosarArgumentOutOfRangeException("Object reference property 'PPortPrototypeInExecutableInstanceRef.TargetPPortPrototypeRef' is readonly.");
          }
-         // The collection branch falls through to here, so a successful collection assignment
-         // still returns false.
          return false;
       }
 

@@ -293,9 +293,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             throw new AutosarArgumentOutOfRangeException("Object reference property 'ParameterInAtomicSwcTypeInstanceRef.RootParameterDataPrototypeRef' is readonly.");
          }
-         // The context collection is the only settable part. It is cleared first and then filled
-         // from the value, so the result replaces the old list instead of appending to it. The
-         // method still returns false afterwards, as if the name had not been found.
          if (propertyName == "ContextDataPrototypeRefs")
          {
             ContextDataPrototypeRefs.Clear();
@@ -308,6 +305,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IApplicationCompositeElementDataPrototypeObjectRef theItem = enumerator.Current;
                ContextDataPrototypeRefs.Add(theItem);
             }
+            return true;
          }
          if (propertyName == "TargetDataPrototypeRef")
          {

@@ -449,6 +449,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				BlueprintPolicys.Clear();
 				foreach (IAtpBlueprint_BlueprintPolicy child in value as System.Collections.Generic.IEnumerable<IAtpBlueprint_BlueprintPolicy>)
 					BlueprintPolicys.Add(child);
+				return true;
 			}
 			else if (propertyName == "ShortNamePattern")
 			{
@@ -460,57 +461,64 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				SwComponentDocumentations.Clear();
 				foreach (ISwComponentDocumentation child in value as System.Collections.Generic.IEnumerable<ISwComponentDocumentation>)
 					SwComponentDocumentations.Add(child);
+				return true;
 			}
 			else if (propertyName == "ConsistencyNeedss")
 			{
 				ConsistencyNeedss.Clear();
 				foreach (IConsistencyNeeds child in value as System.Collections.Generic.IEnumerable<IConsistencyNeeds>)
 					ConsistencyNeedss.Add(child);
+				return true;
 			}
 			else if (propertyName == "Ports")
 			{
 				Ports.Clear();
 				foreach (ISwComponentType_Port child in value as System.Collections.Generic.IEnumerable<ISwComponentType_Port>)
 					Ports.Add(child);
+				return true;
 			}
 			else if (propertyName == "PortGroups")
 			{
 				PortGroups.Clear();
 				foreach (IPortGroup child in value as System.Collections.Generic.IEnumerable<IPortGroup>)
 					PortGroups.Add(child);
+				return true;
 			}
 			else if (propertyName == "SwcMappingConstraintRefs")
 			{
 				SwcMappingConstraintRefs.Clear();
 				foreach (ISwComponentMappingConstraintsObjectRef child in value as System.Collections.Generic.IEnumerable<ISwComponentMappingConstraintsObjectRef>)
 					SwcMappingConstraintRefs.Add(child);
+				return true;
 			}
 			else if (propertyName == "UnitGroupRefs")
 			{
 				UnitGroupRefs.Clear();
 				foreach (IUnitGroupObjectRef child in value as System.Collections.Generic.IEnumerable<IUnitGroupObjectRef>)
 					UnitGroupRefs.Add(child);
+				return true;
 			}
 			else if (propertyName == "ConstantMappingRefs")
 			{
 				ConstantMappingRefs.Clear();
 				foreach (IConstantSpecificationMappingSetObjectRef child in value as System.Collections.Generic.IEnumerable<IConstantSpecificationMappingSetObjectRef>)
 					ConstantMappingRefs.Add(child);
+				return true;
 			}
 			else if (propertyName == "DataTypeMappingRefs")
 			{
 				DataTypeMappingRefs.Clear();
 				foreach (IDataTypeMappingSetObjectRef child in value as System.Collections.Generic.IEnumerable<IDataTypeMappingSetObjectRef>)
 					DataTypeMappingRefs.Add(child);
+				return true;
 			}
 			else if (propertyName == "InstantiationDataDefPropss")
 			{
 				InstantiationDataDefPropss.Clear();
 				foreach (IInstantiationDataDefProps child in value as System.Collections.Generic.IEnumerable<IInstantiationDataDefProps>)
 					InstantiationDataDefPropss.Add(child);
+				return true;
 			}
-			// The collection branches above also reach this line, so after a collection is
-			// replaced the method still returns false.
 			return false;
 		}
 

@@ -214,9 +214,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.PayloadBytePatternRuleParts.Add(item);
 				}
+				return true;
 			}
-            // The parts branch also falls through to here, so it returns false even though the
-            // list was replaced.
             return false;
         }
 

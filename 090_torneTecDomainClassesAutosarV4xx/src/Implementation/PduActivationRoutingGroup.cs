@@ -332,6 +332,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISoConIPduIdentifierObjectRef tcpRef = tcpEnumerator.Current;
                     this.IPduIdentifierTcpRefs.Add(tcpRef);
                 }
+                return true;
             }
             if ((propertyName == "IPduIdentifierUdpRefs"))
             {
@@ -342,6 +343,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISoConIPduIdentifierObjectRef udpRef = udpEnumerator.Current;
                     this.IPduIdentifierUdpRefs.Add(udpRef);
                 }
+                return true;
             }
             if ((propertyName == "VariationPoint"))
             {

@@ -149,7 +149,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             IDefaultValueElement obj = enumerator.Current;
                             DefaultValueElements.Add(obj);
                         }
-                        break;
+                        return true;
                     }
                 default:
                     return false;

@@ -444,6 +444,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var castValue = itEnumVal.Current;
                     TraceRefs.Add(castValue);
                 }
+                return true;
             }
             if (string.CompareOrdinal("TimingConditionRef", propertyName) == 0)
             {

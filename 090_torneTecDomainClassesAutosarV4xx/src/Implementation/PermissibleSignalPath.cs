@@ -398,6 +398,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           Operations.Add(item);
         }
+        return true;
       }
       if (propertyName == "PhysicalChannelRefs")
       {
@@ -406,6 +407,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           PhysicalChannelRefs.Add(item);
         }
+        return true;
       }
       if (propertyName == "Signals")
       {
@@ -414,6 +416,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           Signals.Add(item);
         }
+        return true;
       }
 
       return false;

@@ -436,10 +436,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         VariationPoint = value as IVariationPoint;
         return true;
       }
-      // For collection properties the contents are replaced by those of value. Here value must be
-      // enumerable, because the foreach throws on null or on the wrong type. No true is returned,
-      // so execution falls through and the method reports false even after replacing the
-      // collection.
       if (propertyName == "DeploymentUris")
       {
         ((ICollection<IPersistencyDeploymentUri>)DeploymentUris).Clear();
@@ -447,6 +443,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ((ICollection<IPersistencyDeploymentUri>)DeploymentUris).Add(obj);
         }
+        return true;
       }
       if (propertyName == "MaximumAllowedSize")
       {
@@ -465,6 +462,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ((ICollection<IPersistencyDeployment_RedundancyHandling>)RedundancyHandlings).Add(obj);
         }
+        return true;
       }
       if (propertyName == "UpdateStrategy")
       {
@@ -491,6 +489,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ((ICollection<IPersistencyFile>)Files).Add(obj);
         }
+        return true;
       }
 
       return false;

@@ -730,6 +730,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     BlueprintPolicys.Add(newElement);
                 }
+                return true;
             }
 
             if (propertyName == "ShortNamePattern")
@@ -751,6 +752,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     Namespaces.Add(newElement);
                 }
+                return true;
             }
 
             if (propertyName == "ServiceKind")
@@ -800,6 +802,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     RedundancyHandlings.Add(newElement);
                 }
+                return true;
             }
 
             if (propertyName == "UpdateStrategy")
@@ -821,6 +824,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FileElements.Add(newElement);
                 }
+                return true;
             }
 
             if (propertyName == "MaxNumberOfFiles")

@@ -512,6 +512,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         foreach (IAtpBlueprint_BlueprintPolicy item in value as IEnumerable<IAtpBlueprint_BlueprintPolicy>) {
           BlueprintPolicys.Add(item);
         }
+        return true;
       }
       if (propertyName == "ShortNamePattern") {
         ShortNamePattern = value as string;
@@ -526,6 +527,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         foreach (ISymbolProps item in value as IEnumerable<ISymbolProps>) {
           Namespaces.Add(item);
         }
+        return true;
       }
       if (propertyName == "ServiceKind") {
         // Null clears the Has-flag and leaves the stored enum value in place. Any non-null value
@@ -552,6 +554,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         foreach (IPersistencyInterface_RedundancyHandling item in value as IEnumerable<IPersistencyInterface_RedundancyHandling>) {
           RedundancyHandlings.Add(item);
         }
+        return true;
       }
       if (propertyName == "UpdateStrategy") {
         if (value == null) { HasUpdateStrategy = false; return true; }
@@ -563,12 +566,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         foreach (IPersistencyDataElement item in value as IEnumerable<IPersistencyDataElement>) {
           DataElements.Add(item);
         }
+        return true;
       }
       if (propertyName == "DataTypeForSerializationRefs") {
         DataTypeForSerializationRefs.Clear();
         foreach (IAbstractImplementationDataTypeObjectRef item in value as IEnumerable<IAbstractImplementationDataTypeObjectRef>) {
           DataTypeForSerializationRefs.Add(item);
         }
+        return true;
       }
       if (propertyName == "DataTypeMapping") {
         DataTypeMapping = value as IPersistencyKeyValueDataTypeMapping;

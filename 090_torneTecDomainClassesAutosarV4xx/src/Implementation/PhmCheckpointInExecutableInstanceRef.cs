@@ -231,15 +231,12 @@ public IRootSwComponentPrototypeObjectRef ContextRootSwComponentPrototypeRef
 					
 					if (propertyName == "ContextComponentPrototypeRefs")
 					{
-						// Throws when the value is not an enumerable of references, but only after
-						// the existing entries have been cleared. Once the entries are copied,
-						// control falls through to the later name checks and the method returns
-						// false even though the assignment happened.
 						ContextComponentPrototypeRefs.Clear();
 						foreach(ISwComponentPrototypeObjectRef item in (value as IEnumerable<ISwComponentPrototypeObjectRef>))
 						{
 							ContextComponentPrototypeRefs.Add(item); 	
 						}
+						return true;
 						
 					}
 					

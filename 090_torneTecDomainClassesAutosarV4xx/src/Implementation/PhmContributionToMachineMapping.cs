@@ -345,6 +345,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     objectRef = enumerator.Current;
                     this.PhmContributionRefs.Add(objectRef);
                 }
+                return true;
             }
             // After the PhmContributionRefs branch has replaced the contents, control still falls
             // through to this line, so the call reports false.

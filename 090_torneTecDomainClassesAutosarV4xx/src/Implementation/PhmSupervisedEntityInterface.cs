@@ -330,6 +330,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 BlueprintPolicys.Clear();
                 foreach (IAtpBlueprint_BlueprintPolicy current in value as IEnumerable<IAtpBlueprint_BlueprintPolicy>)
                     BlueprintPolicys.Add(current);
+                return true;
             }
             if (propertyName == "ShortNamePattern")
             {
@@ -346,6 +347,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Namespaces.Clear();
                 foreach (ISymbolProps current in value as IEnumerable<ISymbolProps>)
                     Namespaces.Add(current);
+                return true;
             }
             if (propertyName == "ServiceKind")
             {
@@ -365,6 +367,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Checkpoints.Clear();
                 foreach (IPhmCheckpoint current in value as IEnumerable<IPhmCheckpoint>)
                     Checkpoints.Add(current);
+                return true;
             }
             return false;
         }

@@ -228,28 +228,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         Checkpoints.Add(item);
                     }
-                    break;
+                    return true;
                 case "SupervisionModeConditions":
                     SupervisionModeConditions.Clear();
                     foreach (ISupervisionModeCondition item in value as System.Collections.Generic.IEnumerable<ISupervisionModeCondition>)
                     {
                         SupervisionModeConditions.Add(item);
                     }
-                    break;
+                    return true;
                 case "GlobalSupervisions":
                     GlobalSupervisions.Clear();
                     foreach (IGlobalSupervision item in value as System.Collections.Generic.IEnumerable<IGlobalSupervision>)
                     {
                         GlobalSupervisions.Add(item);
                     }
-                    break;
+                    return true;
                 case "HealthChannels":
                     HealthChannels.Clear();
                     foreach (IPlatformHealthManagementContribution_HealthChannel item in value as System.Collections.Generic.IEnumerable<IPlatformHealthManagementContribution_HealthChannel>)
                     {
                         HealthChannels.Add(item);
                     }
-                    break;
+                    return true;
                 default:
                     return false;
             }

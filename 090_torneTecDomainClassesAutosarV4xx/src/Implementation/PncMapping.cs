@@ -831,6 +831,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IISignalIPduGroupObjectRef element = enumerator.Current;
 					this.DynamicPncMappingPduGroupRefs.Add(element);
 				}
+				return true;
 			}
 			else if (propertyName == "Ident")
 			{
@@ -847,6 +848,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IPhysicalChannelObjectRef element = enumerator.Current;
 					this.PhysicalChannelRefs.Add(element);
 				}
+				return true;
 			}
 			else if (propertyName == "PncConsumedProvidedServiceInstanceGroups")
 			{
@@ -858,6 +860,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IConsumedProvidedServiceInstanceGroupRefConditional element = enumerator.Current;
 					this.PncConsumedProvidedServiceInstanceGroups.Add(element);
 				}
+				return true;
 			}
 			else if (propertyName == "PncGroupRefs")
 			{
@@ -869,6 +872,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IISignalIPduGroupObjectRef element = enumerator.Current;
 					this.PncGroupRefs.Add(element);
 				}
+				return true;
 			}
 			else if (propertyName == "PncIdentifier")
 			{
@@ -885,6 +889,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IPdurIPduGroupObjectRef element = enumerator.Current;
 					this.PncPdurGroupRefs.Add(element);
 				}
+				return true;
 			}
 			else if (propertyName == "PncWakeupEnable")
 			{
@@ -901,6 +906,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IEcuInstanceObjectRef element = enumerator.Current;
 					this.RelevantForDynamicPncMappingRefs.Add(element);
 				}
+				return true;
 			}
 			else if (propertyName == "ServiceInstanceRefs")
 			{
@@ -912,6 +918,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IAdaptivePlatformServiceInstanceObjectRef element = enumerator.Current;
 					this.ServiceInstanceRefs.Add(element);
 				}
+				return true;
 			}
 			else if (propertyName == "ShortLabel")
 			{
@@ -928,6 +935,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IPortGroupInSystemInstanceRef element = enumerator.Current;
 					this.VfcIrefs.Add(element);
 				}
+				return true;
 			}
 			else if (propertyName == "WakeupFrameRefs")
 			{
@@ -939,6 +947,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IFrameTriggeringObjectRef element = enumerator.Current;
 					this.WakeupFrameRefs.Add(element);
 				}
+				return true;
 			}
 			else if (propertyName == "VariationPoint")
 			{

@@ -228,7 +228,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						InnerGroupIrefs.Add(item);
 					}
 					// Breaking out returns false below, unlike the VariationPoint case.
-					break;
+					return true;
 				}
 				case "OuterPorts":
 				{ // copy content of the given collection to the current collection
@@ -239,7 +239,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						IPortPrototypeRefConditional item = enumerator.Current;
 						OuterPorts.Add(item);
 					}
-					break;
+					return true;
 				}
 				case "VariationPoint":
 					// A value of another type becomes null, which clears the variation point

@@ -270,7 +270,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     }
                     // Even a successful replacement of the list falls through to the false return
                     // below.
-                    break;
+                    return true;
                 case "TargetRef":
                     throw new AutosarArgumentOutOfRangeException("Object reference property 'PortGroupInSystemInstanceRef.TargetRef' is readonly.");
             }

@@ -218,6 +218,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ContextDataPrototypeRefs.Add((ICppImplementationDataTypeContextTargetObjectRef)element);
                 }
+                return true;
             }
             // The single references have no setter. Callers must change their target through the
             // object returned by the getter.

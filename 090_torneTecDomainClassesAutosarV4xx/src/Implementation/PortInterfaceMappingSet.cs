@@ -393,6 +393,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					BlueprintPolicys.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "ShortNamePattern")
 			{
@@ -407,6 +408,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					PortInterfaceMappings.Add(item);
 				}
+				return true;
 			}
 			return false;
 		}

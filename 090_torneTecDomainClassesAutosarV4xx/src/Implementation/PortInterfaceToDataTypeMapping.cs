@@ -358,9 +358,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (propertyName == "DataTypeMappingSetRefs")
       {
-        // The existing items are cleared before the enumerable is read. A null or wrongly typed
-        // value then throws on GetEnumerator after the collection has already been emptied. This
-        // branch also falls through and returns false even though the property exists.
         DataTypeMappingSetRefs.Clear();
         var dataTypeMappingSetRefsEnum = (value as System.Collections.Generic.IEnumerable<IDataTypeMappingSetObjectRef>).GetEnumerator();
         while (dataTypeMappingSetRefsEnum.MoveNext())
@@ -368,6 +365,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           var item = dataTypeMappingSetRefsEnum.Current;
           DataTypeMappingSetRefs.Add(item);
         }
+        return true;
       }
       if (propertyName == "PortInterfaceRef")
       {

@@ -223,6 +223,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ContextComponentPrototypeRefs.Add(current);
                 }
+                return true;
             }
 
             if ((propertyName == "TargetPortPrototypeRef"))

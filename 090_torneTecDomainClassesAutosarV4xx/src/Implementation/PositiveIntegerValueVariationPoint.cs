@@ -268,6 +268,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IPositiveIntegerValueVariationPoint_MixedContentItem item = e.Current;
                     MixedContentItems.Add(item);
                 }
+                return true;
             }
             return false;
         }

@@ -219,6 +219,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         Annotations.Clear();
         foreach ( IAnnotation item in value as System.Collections.Generic.IEnumerable<IAnnotation> )
           Annotations.Add((IAnnotation)item);
+        return true;
       }
       // Annotations also reaches here, so the caller gets false even though the collection was
       // replaced.

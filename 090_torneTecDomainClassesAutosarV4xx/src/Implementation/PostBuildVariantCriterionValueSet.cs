@@ -251,6 +251,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         PostBuildVariantCriterionValues.Clear();
         foreach ( IPostBuildVariantCriterionValue item in value as System.Collections.Generic.IEnumerable<IPostBuildVariantCriterionValue> )
           PostBuildVariantCriterionValues.Add((IPostBuildVariantCriterionValue)item);
+        return true;
       }
       // Also reached after replacing the values, so callers get false for that property.
       return false;

@@ -582,6 +582,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ClientServerAnnotations.Clear();
                 foreach (var childItem in value as IEnumerable<IClientServerAnnotation>)
                     ClientServerAnnotations.Add(childItem);
+                return true;
             }
             if (propertyName == "DelegatedPortAnnotation")
             {
@@ -595,24 +596,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 IoHwAbstractionServerAnnotations.Clear();
                 foreach (var childItem in value as IEnumerable<IIoHwAbstractionServerAnnotation>)
                     IoHwAbstractionServerAnnotations.Add(childItem);
+                return true;
             }
             if (propertyName == "ModePortAnnotations")
             {
                 ModePortAnnotations.Clear();
                 foreach (var childItem in value as IEnumerable<IModePortAnnotation>)
                     ModePortAnnotations.Add(childItem);
+                return true;
             }
             if (propertyName == "NvDataPortAnnotations")
             {
                 NvDataPortAnnotations.Clear();
                 foreach (var childItem in value as IEnumerable<INvDataPortAnnotation>)
                     NvDataPortAnnotations.Add(childItem);
+                return true;
             }
             if (propertyName == "ParameterPortAnnotations")
             {
                 ParameterPortAnnotations.Clear();
                 foreach (var childItem in value as IEnumerable<IParameterPortAnnotation>)
                     ParameterPortAnnotations.Add(childItem);
+                return true;
             }
             if (propertyName == "PortPrototypeProps")
             {
@@ -624,12 +629,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 SenderReceiverAnnotations.Clear();
                 foreach (var childItem in value as IEnumerable<IPortPrototype_SenderReceiverAnnotation>)
                     SenderReceiverAnnotations.Add(childItem);
+                return true;
             }
             if (propertyName == "TriggerPortAnnotations")
             {
                 TriggerPortAnnotations.Clear();
                 foreach (var childItem in value as IEnumerable<ITriggerPortAnnotation>)
                     TriggerPortAnnotations.Add(childItem);
+                return true;
             }
             if (propertyName == "VariationPoint")
             {
@@ -641,12 +648,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ProvidedComSpecs.Clear();
                 foreach (var childItem in value as IEnumerable<IAbstractProvidedPortPrototype_ProvidedComSpec>)
                     ProvidedComSpecs.Add(childItem);
+                return true;
             }
             if (propertyName == "RequiredComSpecs")
             {
                 RequiredComSpecs.Clear();
                 foreach (var childItem in value as IEnumerable<IAbstractRequiredPortPrototype_RequiredComSpec>)
                     RequiredComSpecs.Add(childItem);
+                return true;
             }
             // The interface reference can only be changed through the object returned by its
             // getter. Setting it by name throws.

@@ -175,7 +175,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     (ChoiceItems as ICollection<IPredefinedChapter_ChoiceItem>).Clear();
                     foreach (IPredefinedChapter_ChoiceItem item in ((IEnumerable<IPredefinedChapter_ChoiceItem>)value))
                         ChoiceItems.Add(item);
-                    break;
+                    return true;
 
             }
             // This method returns true only when the base class handled the name.

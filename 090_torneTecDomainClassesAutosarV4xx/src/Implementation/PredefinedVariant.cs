@@ -389,6 +389,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IncludedVariantRefs.Clear();
 					foreach (var childElement in (value as System.Collections.Generic.IEnumerable<IPredefinedVariantObjectRef>))
 		            	IncludedVariantRefs.Add((IPredefinedVariantObjectRef)childElement);
+					return true;
 				}
 				
 				if (propertyName == "PostBuildVariantCriterionValueSetRefs")
@@ -396,6 +397,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					PostBuildVariantCriterionValueSetRefs.Clear();
 					foreach (var childElement in (value as System.Collections.Generic.IEnumerable<IPostBuildVariantCriterionValueSetObjectRef>))
 		            	PostBuildVariantCriterionValueSetRefs.Add((IPostBuildVariantCriterionValueSetObjectRef)childElement);
+					return true;
 				}
 				
 				if (propertyName == "SwSystemconstantValueSetRefs")
@@ -403,6 +405,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					SwSystemconstantValueSetRefs.Clear();
 					foreach (var childElement in (value as System.Collections.Generic.IEnumerable<ISwSystemconstantValueSetObjectRef>))
 		            	SwSystemconstantValueSetRefs.Add((ISwSystemconstantValueSetObjectRef)childElement);
+					return true;
 				}
 				
 			return false;

@@ -605,6 +605,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.SubAttributeTailorings.Add(obj);
                 }
+                return true;
             }
             if (propertyName == "ValueRestriction")
             {

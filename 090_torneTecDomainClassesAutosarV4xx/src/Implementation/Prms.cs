@@ -402,6 +402,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     PrmCollection.Add(hlp.Current);
                 }
+                return true;
             }
  			return false;
         }

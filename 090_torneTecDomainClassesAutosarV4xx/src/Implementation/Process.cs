@@ -381,6 +381,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 						System.Collections.Generic.IEnumerable<IExecutableObjectRef>)) {
 					ExecutableRefs.Add (oExecutableRefs);
 				}
+				return true;
 			} else if (propertyName == "FunctionClusterAffiliation") {
 				FunctionClusterAffiliation = value as string;
 				return true;
@@ -399,12 +400,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 						System.Collections.Generic.IEnumerable<ISecurityEventDefinitionObjectRef>)) {
 					SecurityEventRefs.Add (oSecurityEventRefs);
 				}
+				return true;
 			} else if (propertyName == "StateDependentStartupConfigs") {
 				StateDependentStartupConfigs.Clear ();
 				foreach (IStateDependentStartupConfig oStateDependentStartupConfigs in (value as
 						System.Collections.Generic.IEnumerable<IStateDependentStartupConfig>)) {
 					StateDependentStartupConfigs.Add (oStateDependentStartupConfigs);
 				}
+				return true;
 			}
 			// The three collection branches fall through to here and return false even though they
 			// applied the value.

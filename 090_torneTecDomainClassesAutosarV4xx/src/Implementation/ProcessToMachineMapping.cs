@@ -531,6 +531,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           this.ShallNotRunOnRefs.Add(objectRef);
         }
+        return true;
       }
       
       if (propertyName == "ShallRunOnRefs")
@@ -540,9 +541,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           this.ShallRunOnRefs.Add(objectRef);
         }
+        return true;
       }
-      // Reached for both core-list names too, so a successful list replacement still returns
-      // false.
       return false;
     }
 

@@ -284,7 +284,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               this.Cores.Add(it.Current);
             }
-            break;
+            return true;
           }
         default:
           break;

@@ -233,6 +233,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           CapabilityRecords.Add(o);
         }
+        return true;
       }
       if (propertyName == "MajorVersion")
       {
@@ -248,6 +249,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           MethodActivationRoutingGroups.Add(o);
         }
+        return true;
       }
       if (propertyName=="RoutingGroupRefs")
       {
@@ -256,6 +258,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           RoutingGroupRefs.Add(o);
         }
+        return true;
       }
       if (propertyName == "VariationPoint")
       {
@@ -269,6 +272,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           AllowedServiceConsumers.Add(o);
         }
+        return true;
       }
       if (propertyName == "AutoAvailable")
       {
@@ -282,6 +286,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           EventHandlers.Add(o);
         }
+        return true;
       }
       if (propertyName == "InstanceIdentifier")
       {
@@ -305,6 +310,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           LocalUnicastAddresss.Add(o);
         }
+        return true;
       }
       if (propertyName == "MinorVersion")
       {
@@ -323,6 +329,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           RemoteMulticastSubscriptionAddresss.Add(o);
         }
+        return true;
       }
       if (propertyName=="RemoteUnicastAddresss")
       {
@@ -331,6 +338,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           RemoteUnicastAddresss.Add(o);
         }
+        return true;
       }
       if (propertyName == "SdServerConfig")
       {
@@ -344,6 +352,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           SdServerTimerConfigs.Add(o);
         }
+        return true;
       }
       if (propertyName == "ServiceIdentifier")
       {

@@ -647,6 +647,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IEnd2EndEventProtectionProps element = enumerator.Current;
                     this.E2EEventProtectionPropss.Add(element);
                 }
+                return true;
             }
             if ((propertyName == "E2EMethodProtectionPropss"))
             {
@@ -657,6 +658,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IEnd2EndMethodProtectionProps element = enumerator.Current;
                     this.E2EMethodProtectionPropss.Add(element);
                 }
+                return true;
             }
             if ((propertyName == "SecureComConfigs"))
             {
@@ -667,6 +669,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IServiceInterfaceElementSecureComConfig element = enumerator.Current;
                     this.SecureComConfigs.Add(element);
                 }
+                return true;
             }
             if ((propertyName == "ServiceInterfaceDeploymentRef"))
             {
@@ -683,6 +686,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ITagWithOptionalValue element = enumerator.Current;
                     this.CapabilityRecords.Add(element);
                 }
+                return true;
             }
             if ((propertyName == "EventPropss"))
             {
@@ -693,6 +697,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISomeipEventProps element = enumerator.Current;
                     this.EventPropss.Add(element);
                 }
+                return true;
             }
             if ((propertyName == "LoadBalancingPriority"))
             {
@@ -715,6 +720,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISomeipMethodProps element = enumerator.Current;
                     this.MethodResponsePropss.Add(element);
                 }
+                return true;
             }
             if ((propertyName == "Priority"))
             {
@@ -730,6 +736,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISomeipProvidedEventGroup element = enumerator.Current;
                     this.ProvidedEventGroups.Add(element);
                 }
+                return true;
             }
             if ((propertyName == "SdServerConfigRef"))
             {

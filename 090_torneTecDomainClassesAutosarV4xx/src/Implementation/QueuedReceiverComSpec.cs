@@ -854,6 +854,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ICompositeNetworkRepresentation item = enumerator.Current;
 					this.CompositeNetworkRepresentations.Add(item);
 				}
+				return true;
 			}
 			// References are read-only through this API. Change their target through the object
 			// returned by the getter instead.
@@ -950,6 +951,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IReceiverComSpec_TransformationComSpecProps item = enumerator.Current;
 					this.TransformationComSpecPropss.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "UsesEndToEndProtection")
 			{

@@ -500,6 +500,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                CompositeNetworkRepresentations.Add(val);
             }
+            return true;
          }
          if (propertyName == "DataElementRef")
          {

@@ -584,10 +584,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				return true;
 			}
-			// The collection cases below do not return true, so they fall through to the final
-			// return false even after the collection was replaced. The collection is cleared
-			// before the value is enumerated. A value that is not a matching enumerable therefore
-			// leaves it empty and then fails in the foreach.
 			if (propertyName  == "ClientServerAnnotations")
 			{
 				this.ClientServerAnnotations.Clear();
@@ -595,6 +591,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.ClientServerAnnotations.Add(elem);
 				}
+				return true;
 			}
 			if (propertyName == "DelegatedPortAnnotation")
 			{
@@ -608,6 +605,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.IoHwAbstractionServerAnnotations.Add(elem);
 				}
+				return true;
 			}
 			if (propertyName  == "ModePortAnnotations")
 			{
@@ -616,6 +614,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.ModePortAnnotations.Add(elem);
 				}
+				return true;
 			}
 			if (propertyName  == "NvDataPortAnnotations")
 			{
@@ -624,6 +623,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.NvDataPortAnnotations.Add(elem);
 				}
+				return true;
 			}
 			if (propertyName  == "ParameterPortAnnotations")
 			{
@@ -632,6 +632,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.ParameterPortAnnotations.Add(elem);
 				}
+				return true;
 			}
 			if (propertyName == "PortPrototypeProps")
 			{
@@ -645,6 +646,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.SenderReceiverAnnotations.Add(elem);
 				}
+				return true;
 			}
 			if (propertyName  == "TriggerPortAnnotations")
 			{
@@ -653,6 +655,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.TriggerPortAnnotations.Add(elem);
 				}
+				return true;
 			}
 			if (propertyName == "VariationPoint")
 			{
@@ -666,6 +669,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.RequiredComSpecs.Add(elem);
 				}
+				return true;
 			}
 			if (propertyName == "MayBeUnconnected")
 			{

@@ -355,6 +355,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IRptContainer value_element = valueEnumerator.Current;
                this.RptContainers.Add(value_element);
             }
+            return true;
          }
          if (propertyName == "RptProfiles")
          {
@@ -367,6 +368,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IRptProfile value_element = valueEnumerator.Current;
                this.RptProfiles.Add(value_element);
             }
+            return true;
          }
          if (propertyName == "RptSystemRef")
          {

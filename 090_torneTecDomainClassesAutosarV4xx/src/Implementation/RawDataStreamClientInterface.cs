@@ -446,8 +446,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     } //GetPropertyValue
 
     /// <summary>
-    /// Returns true only when the name was handled. The collection cases break out of the switch
-    /// and so fall through to "return false", even though the collection has already been replaced.
+    /// Sets the named property; true when it was set.
     /// </summary>
     public override bool SetPropertyValue(string propertyName, object value)
     {
@@ -474,7 +473,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               this.BlueprintPolicys.Add(item);
             }
-            break;
+            return true;
           }
         case "ShortNamePattern":
           {
@@ -494,7 +493,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               this.Namespaces.Add(item);
             }
-            break;
+            return true;
           }
         case "ServiceKind":
           {

@@ -252,6 +252,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IRecordValueSpecification_Field item = valueList.Current;
           Fields.Add(item);
         }
+        return true;
       }
       return false;
     }

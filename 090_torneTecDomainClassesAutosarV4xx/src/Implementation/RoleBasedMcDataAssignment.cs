@@ -229,13 +229,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // empty.
             if (propertyName == "ExecutionContextRefs")
             {
-                // Unlike Role and VariationPoint, this branch and the next fall through to return
-                // false even after the copy succeeded.
                 this.ExecutionContextRefs.Clear();
                 foreach (var item in value as System.Collections.Generic.IEnumerable<IRptExecutionContextObjectRef>)
                 {
                     this.ExecutionContextRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "McDataInstanceRefs")
@@ -245,6 +244,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.McDataInstanceRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "Role")

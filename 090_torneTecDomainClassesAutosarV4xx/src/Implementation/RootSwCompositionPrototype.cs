@@ -358,6 +358,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					CalibrationParameterValueSetRefs.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "FlatMapRef")
 			{

@@ -513,6 +513,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     IncludedLibraryRefs.Add(obj);
                 }
+                return true;
             }
             else if (propertyName == "MemorySectionLocations")
             {
@@ -521,6 +522,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     MemorySectionLocations.Add(obj);
                 }
+                return true;
             }
             else if (propertyName == "SoftwareContext")
             {

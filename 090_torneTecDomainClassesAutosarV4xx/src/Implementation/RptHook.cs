@@ -311,6 +311,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.Sdgs.Add(item);
 				}
+				return true;
 			}
 			// this.VariationPoint
 			if (propertyName == "VariationPoint")

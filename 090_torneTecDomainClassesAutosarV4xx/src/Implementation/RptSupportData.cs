@@ -241,24 +241,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             ExecutionContexts.Add(element);
           }
-          break;
+          return true;
         case "RptComponents":
           RptComponents.Clear();
           foreach (IRptComponent element in value as IEnumerable<IRptComponent>)
           {
             RptComponents.Add(element);
           }
-          break;
+          return true;
         case "RptServicePoints":
           RptServicePoints.Clear();
           foreach (IRptServicePoint element in value as IEnumerable<IRptServicePoint>)
           {
             RptServicePoints.Add(element);
           }
-          break;
+          return true;
       }
 
-      // This returns false even after one of the collection cases has replaced the contents.
       return false;
     }
 

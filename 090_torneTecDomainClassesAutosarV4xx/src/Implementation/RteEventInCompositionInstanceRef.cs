@@ -200,6 +200,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ContextSwComponentRefs.Add(tmp);
         }
+        return true;
       }
       // The reference object itself cannot be swapped; callers change its target path instead.
       if (propertyName == "TargetRteEventRef")
@@ -207,8 +208,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         throw new AutosarArgumentOutOfRangeException("Object reference property 'RteEventInCompositionInstanceRef.TargetRteEventRef' is readonly.");
       }
 
-      // A ContextSwComponentRefs assignment also falls through to here, so it returns false even
-      // though it was applied.
       return false;
     }
 

@@ -192,8 +192,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Returns true only when the base class handled the name; the collection case below still
-        /// returns false after replacing the contents.
+        /// Sets the named property; true when it was set.
         /// </summary>
         public override bool SetPropertyValue(string propertyName, object value)
         {
@@ -223,7 +222,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         ISwComponentPrototypeObjectRef item = enumerator.Current;
                         this.ContextSwComponentRefs.Add(item);
                     }
-                    break;
+                    return true;
                 case "TargetRteEventRef":
                     throw new AutosarArgumentOutOfRangeException(
                         "Object reference property 'RteEventInSystemInstanceRef.TargetRteEventRef' is readonly.");

@@ -250,7 +250,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IRteEventInSystemInstanceRef item = enumerator.Current;
                         this.RteEventIrefs.Add(item);
                     }
-                    break;
+                    return true;
                
 
             }

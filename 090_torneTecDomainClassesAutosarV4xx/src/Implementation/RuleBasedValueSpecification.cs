@@ -275,6 +275,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Argumentss.Add(reference);
                 }
+                return true;
             }
 
             if (propertyName == @"MaxSizeToFill")

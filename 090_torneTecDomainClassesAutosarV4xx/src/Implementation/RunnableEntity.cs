@@ -1405,6 +1405,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ActivationReasons.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "CanEnters")
@@ -1414,6 +1415,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           CanEnters.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "CanEnterExclusiveAreaRefs")
@@ -1423,6 +1425,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           CanEnterExclusiveAreaRefs.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "ExclusiveAreaNestingOrderRefs")
@@ -1432,6 +1435,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ExclusiveAreaNestingOrderRefs.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "MinimumStartInterval")
@@ -1463,6 +1467,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           RunsInsides.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "RunsInsideExclusiveAreaRefs")
@@ -1472,6 +1477,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           RunsInsideExclusiveAreaRefs.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "SwAddrMethodRef")
@@ -1488,6 +1494,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           Arguments.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "AsynchronousServerCallResultPoints")
@@ -1497,6 +1504,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           AsynchronousServerCallResultPoints.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "CanBeInvokedConcurrently")
@@ -1514,6 +1522,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           DataReadAccesss.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "DataReceivePointByArguments")
@@ -1523,6 +1532,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           DataReceivePointByArguments.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "DataReceivePointByValues")
@@ -1532,6 +1542,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           DataReceivePointByValues.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "DataSendPoints")
@@ -1541,6 +1552,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           DataSendPoints.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "DataWriteAccesss")
@@ -1550,6 +1562,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           DataWriteAccesss.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "ExternalTriggeringPoints")
@@ -1559,6 +1572,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ExternalTriggeringPoints.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "InternalTriggeringPoints")
@@ -1568,6 +1582,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           InternalTriggeringPoints.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "ModeAccessPoints")
@@ -1577,6 +1592,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ModeAccessPoints.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "ModeSwitchPoints")
@@ -1586,6 +1602,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ModeSwitchPoints.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "ParameterAccesss")
@@ -1595,6 +1612,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ParameterAccesss.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "ReadLocalVariables")
@@ -1604,6 +1622,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ReadLocalVariables.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "ServerCallPoints")
@@ -1613,6 +1632,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ServerCallPoints.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "Symbol")
@@ -1630,6 +1650,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           WaitPoints.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "WrittenLocalVariables")
@@ -1639,6 +1660,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           WrittenLocalVariables.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "VariationPoint")

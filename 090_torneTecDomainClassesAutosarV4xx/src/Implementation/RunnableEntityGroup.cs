@@ -347,6 +347,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     RunnableEntityGroupIrefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "RunnableEntityIrefs") 
             {
@@ -355,6 +356,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     RunnableEntityIrefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "VariationPoint") 
             {

@@ -340,6 +340,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISdg_ChoiceItem current = etor.Current;
 					ChoiceItems.Add(current);
 				}
+				return true;
 			}
 			if (propertyName == "VariationPoint") {
 				VariationPoint = value as IVariationPoint;

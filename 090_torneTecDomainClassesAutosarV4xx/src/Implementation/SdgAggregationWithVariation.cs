@@ -388,10 +388,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				return true;
 			}
 			
-			// The existing list is cleared and refilled rather than replaced. There is no return
-			// in this branch, so the SubSdgRef check runs and the method returns false even after
-			// the update. A null or mismatched value makes the "as" cast null, and the foreach
-			// then throws.
 			if (propertyName == @"ValidBindingTimes") 
 			{
 				ValidBindingTimes.Clear();
@@ -399,6 +395,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					 ValidBindingTimes.Add(obj);
 				}
+				return true;
 			}
 			
 			if (propertyName == @"SubSdgRef") 

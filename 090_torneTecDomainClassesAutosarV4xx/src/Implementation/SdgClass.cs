@@ -407,6 +407,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.Attributes.Add(aElement);
             }
+            return true;
          }
          if (propertyName == "SdgConstraintRefs")
          {
@@ -415,6 +416,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.SdgConstraintRefs.Add(aElement);
             }
+            return true;
          }
          return false;
       }

@@ -140,12 +140,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         ChoiceItems.Add(val);
                     }
-                    break;
+                    return true;
                 default:
                     break;
             }
-            // Returns false even after handling ChoiceItems, so callers cannot tell success from
-            // an unknown name through the result.
             return false;
         }
 

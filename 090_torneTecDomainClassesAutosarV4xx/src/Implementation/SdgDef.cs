@@ -249,6 +249,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.SdgClasses.Clear();
 				foreach (ISdgClass v in ((System.Collections.IEnumerable) value))
 					this.SdgClasses.Add(v);
+				return true;
 			}
 			// After SdgClasses is replaced, false is still returned.
 			return false;

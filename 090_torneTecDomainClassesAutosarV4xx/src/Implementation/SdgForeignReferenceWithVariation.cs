@@ -369,6 +369,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           this.ValidBindingTimes.Add(item);
         }
+        return true;
       }
 
       return false;

@@ -237,6 +237,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           torneTec.DomainClasses.Autosar.V4xx.ISecOcJobMapping secOcJobMapping = arElements.Current;
           SecOcJobMappings.Add(secOcJobMapping);
         }
+        return true;
       }
       // False is returned even after the job mappings were replaced, so callers cannot tell that
       // this property was set.

@@ -238,6 +238,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           AuthenticationPropss.Add(item);
         }
+        return true;
       }
       if (propertyName == "FreshnessPropss")
       {
@@ -246,6 +247,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           FreshnessPropss.Add(item);
         }
+        return true;
       }
       // Also reached after a collection property has been replaced.
       return false;

@@ -252,6 +252,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FilterChains.Add(item);
                 }
+                return true;
             }
             if (propertyName == "IdsmInstances")
             {
@@ -262,6 +263,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     IdsmInstances.Add(item);
                 }
+                return true;
             }
             if (propertyName == "MappedSecurityEvents")
             {
@@ -272,6 +274,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     MappedSecurityEvents.Add(item);
                 }
+                return true;
             }
             if (propertyName == "CommConnectors")
             {
@@ -282,6 +285,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     CommConnectors.Add(item);
                 }
+                return true;
             }
             // Reports a match for the first four collection names only after clearing and
             // refilling, because those branches fall through to here. A caller that checks the

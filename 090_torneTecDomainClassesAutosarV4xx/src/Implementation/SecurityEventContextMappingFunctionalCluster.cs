@@ -436,21 +436,21 @@ using System.Xml;
                     {
                         FilterChains.Add(curVal);
                     }
-                    break;
+                    return true;
                 case "IdsmInstances":
                     IdsmInstances.Clear();
                     foreach ( var curVal in (value as IEnumerable<IIdsmInstanceRefConditional> ))
                     {
                         IdsmInstances.Add(curVal);
                     }
-                    break;
+                    return true;
                 case "MappedSecurityEvents":
                     MappedSecurityEvents.Clear();
                     foreach ( var curVal in (value as IEnumerable<ISecurityEventContextProps> ))
                     {
                         MappedSecurityEvents.Add(curVal);
                     }
-                    break;
+                    return true;
                 case "AffectedFunctionalCluster":
                     // A non-string value becomes null through the cast.
                     AffectedFunctionalCluster = value as string;

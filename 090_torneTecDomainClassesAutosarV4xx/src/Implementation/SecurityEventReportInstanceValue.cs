@@ -472,10 +472,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = enumerator.Current;
                     ContextDataElementIdentifications.Add(item);
                 }
+                return true;
             }
-            // The ContextDataElementIdentifications branch above has no return, so it falls
-            // through; the remaining names do not match, and the method returns false even though
-            // the items were added.
             if (propertyName == "FlatObjectRef")
             {
                 // FlatObjectRef can only be changed through the reference object itself, never

@@ -511,6 +511,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.BlueprintPolicys.Add(item);
                 }
+                return true;
             }
             if ((propertyName == "ShortNamePattern"))
             {
@@ -532,6 +533,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Namespaces.Add(item);
                 }
+                return true;
             }
             if ((propertyName == "ServiceKind"))
             {

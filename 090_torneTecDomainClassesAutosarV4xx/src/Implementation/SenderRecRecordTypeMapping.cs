@@ -275,6 +275,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     RecordElementMappings.Add(item);
                 }
+                return true;
             }
             return false;
         }

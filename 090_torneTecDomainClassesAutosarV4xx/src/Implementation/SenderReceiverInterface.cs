@@ -658,6 +658,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 				{
 					this.BlueprintPolicys.Add(item);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ShortNamePattern")
@@ -679,6 +680,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 				{
 					this.Namespaces.Add(item);
 				}
+				return true;
 			}
 			
 			if (propertyName == "ServiceKind")
@@ -702,6 +704,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 				{
 					this.DataElements.Add(item);
 				}
+				return true;
 			}
 			
 			if (propertyName == "InvalidationPolicys")
@@ -711,6 +714,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 				{
 					this.InvalidationPolicys.Add(item);
 				}
+				return true;
 			}
 
 			if (propertyName == "MetaDataItemSets")
@@ -720,6 +724,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 				{
 					this.MetaDataItemSets.Add(item);
 				}
+				return true;
 			}
 
 			

@@ -555,6 +555,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IConsumedEventGroupObjectRef item = enumerator.Current;
           this.EventGroupRefs.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "EventHandlerRefs")
@@ -567,6 +568,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IEventHandlerObjectRef item = enumerator.Current;
           this.EventHandlerRefs.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "Introduction")
@@ -585,6 +587,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IAbstractServiceInstanceObjectRef item = enumerator.Current;
           this.ServiceInstanceRefs.Add(item);
         }
+        return true;
       }
       
       if (propertyName == "VariationPoint")

@@ -646,6 +646,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               BlueprintPolicys.Add(tempValue);
             }
+            return true;
           }
           if (propertyName == @"ShortNamePattern")
           {
@@ -659,6 +660,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               SwComponentDocumentations.Add(tempValue);
             }
+            return true;
           }
           if (propertyName == @"ConsistencyNeedss")
           {
@@ -667,6 +669,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               ConsistencyNeedss.Add(tempValue);
             }
+            return true;
           }
           if (propertyName == @"Ports")
           {
@@ -675,6 +678,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               Ports.Add(tempValue);
             }
+            return true;
           }
           if (propertyName == @"PortGroups")
           {
@@ -683,6 +687,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               PortGroups.Add(tempValue);
             }
+            return true;
           }
           if (propertyName == @"SwcMappingConstraintRefs")
           {
@@ -691,6 +696,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               SwcMappingConstraintRefs.Add(tempValue);
             }
+            return true;
           }
           if (propertyName == @"UnitGroupRefs")
           {
@@ -699,6 +705,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               UnitGroupRefs.Add(tempValue);
             }
+            return true;
           }
           if (propertyName == @"InternalBehaviors")
           {
@@ -707,6 +714,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               InternalBehaviors.Add(tempValue);
             }
+            return true;
           }
           if (propertyName == @"SymbolProps")
           {

@@ -293,14 +293,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         Operations.Add(t);
                     }
-                    break;
+                    return true;
                 case "Signals":
                     Signals.Clear();
                     foreach (ISwcToSwcSignal t in (value as System.Collections.Generic.IEnumerable<ISwcToSwcSignal>))
                     {
                         Signals.Add(t);
                     }
-                    break;
+                    return true;
                 default:
                     return false;
             }

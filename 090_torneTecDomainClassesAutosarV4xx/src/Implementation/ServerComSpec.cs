@@ -351,6 +351,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var item = enumerator.Current;
 					TransformationComSpecPropss.Add(item);
 				}
+				return true;
 			}
 			return false;
 		}

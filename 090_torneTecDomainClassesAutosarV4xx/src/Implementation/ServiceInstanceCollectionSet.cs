@@ -247,7 +247,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     this.ServiceInstances.Clear();
                     foreach (IServiceInstanceCollectionSet_ServiceInstance serviceInstances in value as IEnumerable<IServiceInstanceCollectionSet_ServiceInstance>)
                         this.ServiceInstances.Add(serviceInstances);
-                    break;
+                    return true;
             }
             return false;
         }

@@ -522,6 +522,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISignalBasedEventElementToISignalTriggeringMapping newEl = iter.Current;
 					EventElementMappings.Add(newEl);
 				}
+				return true;
 			}
 			if (propertyName == "FieldMappings")
 			{
@@ -532,6 +533,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISignalBasedFieldToISignalTriggeringMapping newEl = iter.Current;
 					FieldMappings.Add(newEl);
 				}
+				return true;
 			}
 			if (propertyName == "FireAndForgetMethodMappings")
 			{
@@ -542,6 +544,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISignalBasedFireAndForgetMethodToISignalTriggeringMapping newEl = iter.Current;
 					FireAndForgetMethodMappings.Add(newEl);
 				}
+				return true;
 			}
 			if (propertyName == "MethodMappings")
 			{
@@ -552,6 +555,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISignalBasedMethodToISignalTriggeringMapping newEl = iter.Current;
 					MethodMappings.Add(newEl);
 				}
+				return true;
 			}
 			if (propertyName == "ServiceInstanceRef")
 			{
@@ -568,6 +572,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISignalBasedTriggerToISignalTriggeringMapping newEl = iter.Current;
 					TriggerMappings.Add(newEl);
 				}
+				return true;
 			}
 
 			return false;

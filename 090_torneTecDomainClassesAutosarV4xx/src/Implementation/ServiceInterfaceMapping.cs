@@ -309,7 +309,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         BlueprintPolicys.Add(element);
                     }
-                    break;
+                    return true;
                 case "ShortNamePattern":
                     ShortNamePattern = value as string;
                     return true;
@@ -328,7 +328,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         SourceServiceInterfaceRefs.Add(element);
                     }
-                    break;
+                    return true;
             }
 
             return false;

@@ -583,6 +583,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     IAtpBlueprint_BlueprintPolicy item = en.Current;
                     BlueprintPolicys.Add(item);
                 }
+                return true;
             }
             if ((propertyName == "ShortNamePattern")) {
                 ShortNamePattern = (value as string);
@@ -597,6 +598,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     ISwComponentDocumentation item = en.Current;
                     SwComponentDocumentations.Add(item);
                 }
+                return true;
             }
             if ((propertyName == "ConsistencyNeedss")) {
                 ConsistencyNeedss.Clear();
@@ -607,6 +609,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     IConsistencyNeeds item = en.Current;
                     ConsistencyNeedss.Add(item);
                 }
+                return true;
             }
             if ((propertyName == "Ports")) {
                 Ports.Clear();
@@ -617,6 +620,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     ISwComponentType_Port item = en.Current;
                     Ports.Add(item);
                 }
+                return true;
             }
             if ((propertyName == "PortGroups")) {
                 PortGroups.Clear();
@@ -627,6 +631,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     IPortGroup item = en.Current;
                     PortGroups.Add(item);
                 }
+                return true;
             }
             if ((propertyName == "SwcMappingConstraintRefs")) {
                 SwcMappingConstraintRefs.Clear();
@@ -637,6 +642,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     ISwComponentMappingConstraintsObjectRef item = en.Current;
                     SwcMappingConstraintRefs.Add(item);
                 }
+                return true;
             }
             if ((propertyName == "UnitGroupRefs")) {
                 UnitGroupRefs.Clear();
@@ -647,6 +653,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     IUnitGroupObjectRef item = en.Current;
                     UnitGroupRefs.Add(item);
                 }
+                return true;
             }
             if ((propertyName == "InternalBehaviors")) {
                 InternalBehaviors.Clear();
@@ -657,6 +664,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     ISwcInternalBehavior item = en.Current;
                     InternalBehaviors.Add(item);
                 }
+                return true;
             }
             if ((propertyName == "SymbolProps")) {
                 this.SymbolProps = (value as ISymbolProps);

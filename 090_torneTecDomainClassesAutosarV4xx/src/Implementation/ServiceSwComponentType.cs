@@ -441,7 +441,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    IAtpBlueprint_BlueprintPolicy item = enumBlueprintPolicys.Current;
                    BlueprintPolicys.Add(item);
                 }
-                break;
+                return true;
 
              case "ShortNamePattern":
                 ShortNamePattern = value as string;
@@ -455,7 +455,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    ISwComponentDocumentation item = enumSwComponentDocumentations.Current;
                    SwComponentDocumentations.Add(item);
                 }
-                break;
+                return true;
 
              case "ConsistencyNeedss":
                 ConsistencyNeedss.Clear();
@@ -465,7 +465,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    IConsistencyNeeds item = enumConsistencyNeedss.Current;
                    ConsistencyNeedss.Add(item);
                 }
-                break;
+                return true;
 
              case "Ports":
                 Ports.Clear();
@@ -475,7 +475,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    ISwComponentType_Port item = enumPorts.Current;
                    Ports.Add(item);
                 }
-                break;
+                return true;
 
              case "PortGroups":
                 PortGroups.Clear();
@@ -485,7 +485,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    IPortGroup item = enumPortGroups.Current;
                    PortGroups.Add(item);
                 }
-                break;
+                return true;
 
              case "SwcMappingConstraintRefs":
                 SwcMappingConstraintRefs.Clear();
@@ -495,7 +495,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    ISwComponentMappingConstraintsObjectRef item = enumSwcMappingConstraintRefs.Current;
                    SwcMappingConstraintRefs.Add(item);
                 }
-                break;
+                return true;
 
              case "UnitGroupRefs":
                 UnitGroupRefs.Clear();
@@ -505,7 +505,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    IUnitGroupObjectRef item = enumUnitGroupRefs.Current;
                    UnitGroupRefs.Add(item);
                 }
-                break;
+                return true;
 
              case "InternalBehaviors":
                 InternalBehaviors.Clear();
@@ -515,7 +515,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                    ISwcInternalBehavior item = enumInternalBehaviors.Current;
                    InternalBehaviors.Add(item);
                 }
-                break;
+                return true;
 
              case "SymbolProps":
                 SymbolProps = value as ISymbolProps;

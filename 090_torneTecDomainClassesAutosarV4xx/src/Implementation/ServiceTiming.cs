@@ -687,6 +687,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var objectItem = enumerator.Current;
 					TimingClocks.Add(objectItem);
 				}
+				return true;
 			}
 
 			if (propertyName == "TimingClockSyncAccuracys")
@@ -698,6 +699,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var objectItem = enumerator.Current;
 					TimingClockSyncAccuracys.Add(objectItem);
 				}
+				return true;
 			}
 
 			if (propertyName == "TimingConditions")
@@ -709,6 +711,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var objectItem = enumerator.Current;
 					TimingConditions.Add(objectItem);
 				}
+				return true;
 			}
 
 			if (propertyName == "TimingDescriptions")
@@ -720,6 +723,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var objectItem = enumerator.Current;
 					TimingDescriptions.Add(objectItem);
 				}
+				return true;
 			}
 
 			if (propertyName == "TimingGuarantees")
@@ -731,6 +735,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var objectItem = enumerator.Current;
 					TimingGuarantees.Add(objectItem);
 				}
+				return true;
 			}
 
 			if (propertyName == "TimingRequirements")
@@ -742,6 +747,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var objectItem = enumerator.Current;
 					TimingRequirements.Add(objectItem);
 				}
+				return true;
 			}
 
 			if (propertyName == "TimingResource")
@@ -761,6 +767,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var objectItem = enumerator.Current;
 					ServiceInstanceRefs.Add(objectItem);
 				}
+				return true;
 			}
 
 			return false;

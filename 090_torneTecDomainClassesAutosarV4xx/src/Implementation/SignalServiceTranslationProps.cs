@@ -431,6 +431,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ControlConsumedEventGroupRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ControlPncRefs")
@@ -440,6 +441,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ControlPncRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ControlProvidedEventGroupRefs")
@@ -449,6 +451,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ControlProvidedEventGroupRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ServiceControl")
@@ -473,6 +476,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     SignalServiceTranslationEventPropss.Add(item);
                 }
+                return true;
             }
 
            return false;

@@ -146,6 +146,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = list.Current;
                     this.MixedContentItems.Add(item);
                 }
+                return true;
             }
 
             return false;

@@ -275,6 +275,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISocketConnection item = enumerator.Current;
 					Connections.Add (item);
 				}
+				return true;
 			}
 			if (propertyName == @"ConnectionBundles")
 			{
@@ -285,6 +286,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISocketConnectionBundle item = enumerator.Current;
 					ConnectionBundles.Add (item);
 				}
+				return true;
 			}
 			if (propertyName == @"LogicAddresss")
 			{
@@ -295,6 +297,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ILogicAddress item = enumerator.Current;
 					LogicAddresss.Add (item);
 				}
+				return true;
 			}
 			if (propertyName == @"SocketAddresss")
 			{
@@ -305,6 +308,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISocketAddress item = enumerator.Current;
 					SocketAddresss.Add (item);
 				}
+				return true;
 			}
 			return false;
 		}

@@ -339,6 +339,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					RoutingGroupRefs.Add(arObject);
 				}
+				return true;
 			}
 			return false;
 		}

@@ -529,7 +529,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                    ContainedProcessRefs.Add(current);
                }
-               break;
+               return true;
             }
             case "DiagnosticContributionRefs":
             {
@@ -538,7 +538,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                    DiagnosticContributionRefs.Add(current);
                }
-               break;
+               return true;
             }
             case "DoIpLogicalAddressRef":
             {
@@ -553,7 +553,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                    IntendedTargetMachineRefs.Add(current);
                }
-               break;
+               return true;
             }
             case "RequiredArElementRefs":
             {
@@ -562,7 +562,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                    RequiredArElementRefs.Add(current);
                }
-               break;
+               return true;
             }
             case "RequiredDesignElementRefs":
             {
@@ -571,7 +571,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                    RequiredDesignElementRefs.Add(current);
                }
-               break;
+               return true;
             }
             case "RequiredFibexElementRefs":
             {
@@ -580,7 +580,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                    RequiredFibexElementRefs.Add(current);
                }
-               break;
+               return true;
             }
             case "RequiredPackageElementRefs":
             {
@@ -589,7 +589,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                    RequiredPackageElementRefs.Add(current);
                }
-               break;
+               return true;
             }
             case "RootComposition":
             {

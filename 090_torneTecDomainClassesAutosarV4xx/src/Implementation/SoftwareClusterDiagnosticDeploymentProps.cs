@@ -487,6 +487,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     DiagnosticAddresss.Add(item_DiagnosticAddresss);
                 }
+                return true;
             }
             if (propertyName == "DiagnosticExtractRef")
             {
@@ -503,6 +504,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ExternalAuthentications.Add(item_ExternalAuthentications);
                 }
+                return true;
             }
             if (propertyName == "MaxConversations")
             {

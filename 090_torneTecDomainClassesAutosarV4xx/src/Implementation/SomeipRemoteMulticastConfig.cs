@@ -250,6 +250,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISomeipEventGroupObjectRef item = enumerator.Current;
                     EventGroupRefs.Add(item);
                 }
+                return true;
             }
             // The EventGroupRefs branch has no return, so it continues through these checks and
             // ends with the final false.

@@ -204,6 +204,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 UnicastSecureComPropsRefs.Clear();
                 foreach (ISecureComPropsObjectRef item in value as IEnumerable<ISecureComPropsObjectRef>)
                     UnicastSecureComPropsRefs.Add(item);
+                return true;
             }
             return false;
         }

@@ -382,6 +382,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
           IServiceInterfaceDeployment_EventDeployment autosarObject = enumAutosarObjects1.Current;
           ((ICollection<IServiceInterfaceDeployment_EventDeployment>)EventDeployments).Add(autosarObject);
         }
+        return true;
       }
 
       if (propertyName == "FieldDeployments") {
@@ -391,6 +392,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
           IServiceInterfaceDeployment_FieldDeployment autosarObject = enumAutosarObjects2.Current;
           ((ICollection<IServiceInterfaceDeployment_FieldDeployment>)FieldDeployments).Add(autosarObject);
         }
+        return true;
       }
 
       if (propertyName == "MethodDeployments") {
@@ -400,6 +402,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
           IServiceInterfaceDeployment_MethodDeployment autosarObject = enumAutosarObjects3.Current;
           ((ICollection<IServiceInterfaceDeployment_MethodDeployment>)MethodDeployments).Add(autosarObject);
         }
+        return true;
       }
 
       // The reference object is owned by this element and cannot be replaced. Its target is
@@ -415,6 +418,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
           ISomeipEventGroup autosarObject = enumAutosarObjects10.Current;
           ((ICollection<ISomeipEventGroup>)EventGroups).Add(autosarObject);
         }
+        return true;
       }
 
       if (propertyName == "ServiceInterfaceId") {

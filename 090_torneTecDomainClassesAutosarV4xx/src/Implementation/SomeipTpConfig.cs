@@ -373,6 +373,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISomeipTpChannel item = childEnum.Current;
 					TpChannels.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "TpConnections")
 			{
@@ -383,6 +384,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISomeipTpConnection item = childEnum.Current;
 					TpConnections.Add(item);
 				}
+				return true;
 			}
 			// The collection branches fall through to false even after replacing the contents.
 			return false;

@@ -787,6 +787,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.DataPrototypeTransformationPropss.Add(item);
 				}
+				return true;
 			}
 			else if(propertyName == "Ident")
 			{
@@ -869,6 +870,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.TlvDataIds.Add(item);
 				}
+				return true;
 			}
 			else if(propertyName == "TlvDataId0Refs")
 			{
@@ -877,6 +879,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.TlvDataId0Refs.Add(item);
 				}
+				return true;
 			}
 			else if(propertyName == "TlvDataIdDefinitionRefs")
 			{
@@ -885,6 +888,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.TlvDataIdDefinitionRefs.Add(item);
 				}
+				return true;
 			}
 			else if(propertyName == "VariationPoint")
 			{

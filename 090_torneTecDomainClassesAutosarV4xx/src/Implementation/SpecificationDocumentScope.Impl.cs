@@ -266,6 +266,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IDocumentElementScope item = enumerator_DocumentElementScopes.Current;
 					DocumentElementScopes.Add(item);
 				}
+				return true;
 			}
 			return false;
 		}

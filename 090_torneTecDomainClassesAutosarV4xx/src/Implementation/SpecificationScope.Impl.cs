@@ -221,8 +221,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A true result comes only from the base class. Replacing the document scope list still
-		/// returns false.
+		/// Sets the named property; true when it was set.
 		/// </summary>
 		public override bool SetPropertyValue(string propertyName, object value)
 		{
@@ -241,6 +240,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISpecificationDocumentScope item = enumerator_SpecificationDocumentScopes.Current;
 					SpecificationDocumentScopes.Add(item);
 				}
+				return true;
 			}
 			return false;
 		}

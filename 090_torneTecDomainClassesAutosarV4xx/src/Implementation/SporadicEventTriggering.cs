@@ -638,9 +638,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // already been cleared.
                     foreach(ITraceableObjectRef o in value as IEnumerable<ITraceableObjectRef>)
                         this.TraceRefs.Add(o);
-                    // This case breaks rather than returning true, so the method still returns
-                    // false after replacing the list.
-                    break;
+                    return true;
 
                 case "TimingConditionRef":
                     // The reference objects are owned and created lazily by this element. Callers

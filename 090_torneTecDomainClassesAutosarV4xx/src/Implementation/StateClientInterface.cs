@@ -432,6 +432,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.BlueprintPolicys.Add(arrayItem);
 				}
+				return true;
 			}
 			if ((propertyName == "ShortNamePattern"))
 			{
@@ -450,6 +451,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.Namespaces.Add(arrayItem);
 				}
+				return true;
 			}
 			// Null clears the optional value by resetting the flag; any other value must unbox to
 			// ServiceProviderEnum, or the cast throws.

@@ -440,18 +440,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         FirewallRulePropss.Clear();
         foreach (var member in value as IEnumerable<IFirewallRuleProps>)
           FirewallRulePropss.Add(member);
+        return true;
       }
       if (propertyName == "FirewallStateIrefs")
       {
         FirewallStateIrefs.Clear();
         foreach (var member in value as IEnumerable<IFirewallStateInFirwallStateSwitchInterfaceInstanceRef>)
           FirewallStateIrefs.Add(member);
+        return true;
       }
       if (propertyName == "FirewallStateModeDeclarationRefs")
       {
         FirewallStateModeDeclarationRefs.Clear();
         foreach (var member in value as IEnumerable<IModeDeclarationObjectRef>)
           FirewallStateModeDeclarationRefs.Add(member);
+        return true;
       }
       return false;
     }

@@ -169,7 +169,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         ((System.Collections.Generic.ICollection<IStateManagementCompareFormula_Part>)this.Parts).Add(item);
                     }
-                    break;
+                    return true;
             }
             return false;
         }

@@ -295,6 +295,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.BlueprintPolicys.Add(item);
 				}
+				return true;
 			}
 			if( propertyName == "ShortNamePattern")
 			{
@@ -313,6 +314,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.Namespaces.Add(item);
 				}
+				return true;
 			}
 			if( propertyName == "ServiceKind")
 			{

@@ -409,6 +409,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IStateManagementActionList e = enumerator.Current;
 					this.ActionItemLists.Add(e);
 				}
+				return true;
 			}
 
 			if (propertyName == "Notifications")
@@ -422,6 +423,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IStateManagementStateNotification e = enumerator.Current;
 					this.Notifications.Add(e);
 				}
+				return true;
 			}
 
 			if (propertyName == "Requests")
@@ -435,6 +437,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IStateManagementModuleInstantiation_Request e = enumerator.Current;
 					this.Requests.Add(e);
 				}
+				return true;
 			}
 
 			return false;

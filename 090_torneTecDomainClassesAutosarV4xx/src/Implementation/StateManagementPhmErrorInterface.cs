@@ -454,6 +454,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IAtpBlueprint_BlueprintPolicy item = enum2.Current as IAtpBlueprint_BlueprintPolicy;
 					BlueprintPolicys.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "ShortNamePattern")
 			{
@@ -474,6 +475,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ISymbolProps item = enum2.Current as ISymbolProps;
 					Namespaces.Add(item);
 				}
+				return true;
 			}
 			// Passing null clears the optional value by resetting HasServiceKind, and the stored
 			// enum value is left as it was.

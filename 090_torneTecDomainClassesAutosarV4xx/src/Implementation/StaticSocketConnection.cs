@@ -337,6 +337,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     IPduIdentifiers.Add(item);
                 }
+                return true;
             }
             if (propertyName == "RemoteAddresss")
             {
@@ -345,6 +346,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     RemoteAddresss.Add(item);
                 }
+                return true;
             }
             if (propertyName == "TcpConnectTimeout") 
             {

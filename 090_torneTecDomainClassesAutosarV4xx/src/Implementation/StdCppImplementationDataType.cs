@@ -405,6 +405,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                BlueprintPolicys.Add(blueprintPolicy);
             }
+            return true;
          }
          if (propertyName == "ShortNamePattern")
          {
@@ -440,6 +441,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                Namespaces.Add(namespaces);
             }
+            return true;
          }
          if (propertyName == "SubElements")
          {
@@ -448,6 +450,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                SubElements.Add(subElements);
             }
+            return true;
          }
          if (propertyName == "TemplateArguments")
          {
@@ -456,6 +459,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                TemplateArguments.Add(templateArguments);
             }
+            return true;
          }
          if (propertyName == "TypeEmitter")
          {

@@ -204,10 +204,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// Each collection is cleared before the new items are added, so the value replaces the
-		/// contents rather than merging with them. A value that is not an enumerable of the
-		/// matching item type makes the foreach throw after the clear. This branch returns false
-		/// even when a collection was set.
+		/// Sets the named property; true when it was set.
 		/// </summary>
 		public override bool SetPropertyValue(string propertyName, object value)
 		{
@@ -222,6 +219,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					FirstElements.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "SecondElements")
 			{
@@ -230,6 +228,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					SecondElements.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "TextTableMappings")
 			{
@@ -238,6 +237,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					TextTableMappings.Add(item);
 				}
+				return true;
 			}
 			return false;
 		}

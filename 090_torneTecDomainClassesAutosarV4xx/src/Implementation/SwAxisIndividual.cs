@@ -624,6 +624,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
              {
                  SwVariableRefs.Add(item);
              }
+             return true;
          }
          else if (propertyName == "CompuMethodRef")
          {

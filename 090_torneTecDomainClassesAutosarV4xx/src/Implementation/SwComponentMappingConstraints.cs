@@ -400,6 +400,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.RteEventSeparations.Add(i);
                 }
+                return true;
             }
 
             if (propertyName == "RteEventToOsTaskProxyMappings")
@@ -409,6 +410,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.RteEventToOsTaskProxyMappings.Add(i);
                 }
+                return true;
             }
 
             if (propertyName == "SwcToApplicationPartitionMappings")
@@ -418,6 +420,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.SwcToApplicationPartitionMappings.Add(i);
                 }
+                return true;
             }
 
             return false;

@@ -179,7 +179,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             SwDataDefPropsVariants.Add(item);
           }
-          break;
+          return true;
       }
       // False here does not mean failure; it reports only that the base class did not take the
       // name.

@@ -164,8 +164,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ChoiceItems.Add(item);
                 }
+                return true;
             }
-            // Returns false even after ChoiceItems has been replaced.
             return false;
         }
 

@@ -163,10 +163,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Vfs.Add(item);
                 }
+                return true;
             }
 
-            // Returns false even after Vfs was replaced, so callers cannot use the result to tell
-            // whether the name was handled here.
             return false;
         }
         

@@ -142,9 +142,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					ChoiceItems.Add(item);
 				}
+				return true;
 			} 
-			// Returns false even after ChoiceItems was replaced, so callers cannot use the result
-			// to tell that this property was handled.
 			return false;
 		}
 

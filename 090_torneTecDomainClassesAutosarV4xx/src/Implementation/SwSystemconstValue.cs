@@ -261,7 +261,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					}
 					// Annotations are replaced, yet this path still ends by returning false rather
 					// than true.
-					break;
+					return true;
 				default:
 					break;
 			}

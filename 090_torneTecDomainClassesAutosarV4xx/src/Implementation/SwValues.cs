@@ -144,11 +144,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   {
                     ChoiceItems.Add(item);
                   }
-                  break;
+                  return true;
       }
 
-      // Returns false even after a successful replacement, unlike the single-valued setters in the
-      // other classes.
       return false;
     }
     #endregion IPropertyAccessor Members

@@ -495,6 +495,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.RunnableMappings.Add(currentRunnableMappings);
                 }
+                return true;
             }
             if (propertyName == "SwcBehaviorRef")
             {
@@ -507,6 +508,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.SynchronizedModeGroups.Add(currentSynchronizedModeGroups);
                 }
+                return true;
             }
             if (propertyName == "SynchronizedTriggers")
             {
@@ -515,6 +517,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.SynchronizedTriggers.Add(currentSynchronizedTriggers);
                 }
+                return true;
             }
             return false;
         }

@@ -887,6 +887,7 @@ public class SwcImplementation : AutosarIdentifiableObject, IAutosarObject, IIde
 			{
 				BuildActionManifests.Add(element);
 			}
+			return true;
 		}
 		if (propertyName == "CodeDescriptors")
 		{
@@ -895,6 +896,7 @@ public class SwcImplementation : AutosarIdentifiableObject, IAutosarObject, IIde
 			{
 				CodeDescriptors.Add(element);
 			}
+			return true;
 		}
 		if (propertyName == "Compilers")
 		{
@@ -903,6 +905,7 @@ public class SwcImplementation : AutosarIdentifiableObject, IAutosarObject, IIde
 			{
 				Compilers.Add(element);
 			}
+			return true;
 		}
 		if (propertyName == "GeneratedArtifacts")
 		{
@@ -911,6 +914,7 @@ public class SwcImplementation : AutosarIdentifiableObject, IAutosarObject, IIde
 			{
 				GeneratedArtifacts.Add(element);
 			}
+			return true;
 		}
 		if (propertyName == "HwElementRefs")
 		{
@@ -919,6 +923,7 @@ public class SwcImplementation : AutosarIdentifiableObject, IAutosarObject, IIde
 			{
 				HwElementRefs.Add(element);
 			}
+			return true;
 		}
 		if (propertyName == "Linkers")
 		{
@@ -927,6 +932,7 @@ public class SwcImplementation : AutosarIdentifiableObject, IAutosarObject, IIde
 			{
 				Linkers.Add(element);
 			}
+			return true;
 		}
 		if (propertyName == "McSupport")
 		{
@@ -954,6 +960,7 @@ public class SwcImplementation : AutosarIdentifiableObject, IAutosarObject, IIde
 			{
 				RequiredArtifacts.Add(element);
 			}
+			return true;
 		}
 		if (propertyName == "RequiredGeneratorTools")
 		{
@@ -962,6 +969,7 @@ public class SwcImplementation : AutosarIdentifiableObject, IAutosarObject, IIde
 			{
 				RequiredGeneratorTools.Add(element);
 			}
+			return true;
 		}
 		if (propertyName == "ResourceConsumption")
 		{
@@ -1001,6 +1009,7 @@ public class SwcImplementation : AutosarIdentifiableObject, IAutosarObject, IIde
 			{
 				PerInstanceMemorySizes.Add(element);
 			}
+			return true;
 		}
 
 		if (propertyName == "RequiredRteVendor")

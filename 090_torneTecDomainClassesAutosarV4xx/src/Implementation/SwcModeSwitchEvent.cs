@@ -368,7 +368,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						DisabledModeIrefs.Add(item);
 					}
-					break;
+					return true;
 				}
 				case "StartOnEventRef":
 				{
@@ -400,7 +400,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						ModeIrefs.Add(item);
 					}
-					break;
+					return true;
 				}
 			}
 			return false;

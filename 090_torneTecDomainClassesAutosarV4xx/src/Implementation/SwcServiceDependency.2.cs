@@ -326,11 +326,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (propertyName.Equals("RootContextRef"))
                 throw new AutosarArgumentOutOfRangeException("Object reference property 'SwcServiceDependencyInCompositionInstanceRef.RootContextRef' is readonly.");
 
-            // Replaces the whole collection: it is cleared first and then refilled. Unlike the
-            // other names this branch does not return true, so the method still returns false
-            // after a successful replace. A value that is not an
-            // IEnumerable<ISwComponentPrototypeObjectRef> makes the cast produce null, and the
-            // foreach then throws after the collection has already been cleared.
             if (propertyName.Equals("ContextSwComponentPrototypeRefs"))
             {
                 ContextSwComponentPrototypeRefs.Clear();
@@ -338,6 +333,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ContextSwComponentPrototypeRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName.Equals("TargetSwcServiceDependencyRef"))
@@ -623,6 +619,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ContextSwComponentPrototypeRefs.Add(item);
                 }
+                return true;
             }
 
             if (propertyName.Equals("TargetSwcServiceDependencyRef"))

@@ -674,6 +674,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingClocks.Add(o);
                 }
+                return true;
             }
             if (propertyName == "TimingClockSyncAccuracys")
             {
@@ -682,6 +683,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingClockSyncAccuracys.Add(o);
                 }
+                return true;
             }
             if (propertyName == "TimingConditions")
             {
@@ -690,6 +692,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingConditions.Add(o);
                 }
+                return true;
             }
             if (propertyName == "TimingDescriptions")
             {
@@ -698,6 +701,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingDescriptions.Add(o);
                 }
+                return true;
             }
             if (propertyName == "TimingGuarantees")
             {
@@ -706,6 +710,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingGuarantees.Add(o);
                 }
+                return true;
             }
             if (propertyName == "TimingRequirements")
             {
@@ -714,6 +719,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TimingRequirements.Add(o);
                 }
+                return true;
             }
             if (propertyName == "TimingResource")
             {

@@ -527,6 +527,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IComponentInSystemInstanceRef item = enumerator.Current;
                     ComponentIrefs.Add( item );
                 }
+                return true;
             }
             if( propertyName == "ControlledHwElementRef" )
             {

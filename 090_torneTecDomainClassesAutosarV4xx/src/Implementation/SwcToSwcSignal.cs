@@ -168,10 +168,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             DataElementIrefs.Add(item);
           }
-          break;
+          return true;
       }
-      // Returns false even after this class has set DataElementIrefs; true means only that the
-      // base class handled the name.
       return false;
     }
 

@@ -520,6 +520,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ITraceableObjectRef tempObject = tempEnum.Current;
 					this.TraceRefs.Add(tempObject);
 				}
+				return true;
 			}
 			if (propertyName == "TimingConditionRef")
 			{
@@ -553,6 +554,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ITimingDescriptionEventObjectRef tempObject = tempEnum.Current;
 					this.ScopeEventRefs.Add(tempObject);
 				}
+				return true;
 			}
 			if (propertyName == "ScopeRefs")
 			{
@@ -563,6 +565,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ITimingDescriptionEventChainObjectRef tempObject = tempEnum.Current;
 					this.ScopeRefs.Add(tempObject);
 				}
+				return true;
 			}
 			if (propertyName == "SynchronizationConstraintType")
 			{

@@ -464,6 +464,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 BlueprintPolicys.Clear();
                 foreach (IAtpBlueprint_BlueprintPolicy atpBlueprint_BlueprintPolicy in (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>))
                     BlueprintPolicys.Add(atpBlueprint_BlueprintPolicy);
+                return true;
             }
             if (propertyName == "ShortNamePattern")
             {
@@ -482,6 +483,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Namespaces.Clear();
                 foreach (ISymbolProps symbolProps in (value as IEnumerable<ISymbolProps>))
                     Namespaces.Add(symbolProps);
+                return true;
             }
             if (propertyName == "ServiceKind")
             {

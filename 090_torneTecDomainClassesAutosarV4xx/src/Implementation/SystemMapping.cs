@@ -1149,6 +1149,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IAppOsTaskProxyToEcuTaskProxyMapping item = enumValue.Current;
                     this.AppOsTaskProxyToEcuTaskProxyMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ApplicationPartitionToEcuPartitionMappings")
@@ -1160,6 +1161,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IApplicationPartitionToEcuPartitionMapping item = enumValue.Current;
                     this.ApplicationPartitionToEcuPartitionMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ComManagementMappings")
@@ -1171,6 +1173,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IComManagementMapping item = enumValue.Current;
                     this.ComManagementMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "CryptoServiceMappings")
@@ -1182,6 +1185,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISystemMapping_CryptoServiceMapping item = enumValue.Current;
                     this.CryptoServiceMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "DataMappings")
@@ -1193,6 +1197,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISystemMapping_DataMapping item = enumValue.Current;
                     this.DataMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "DdsISignalToTopicMappings")
@@ -1204,6 +1209,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IDdsCpISignalToDdsTopicMapping item = enumValue.Current;
                     this.DdsISignalToTopicMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "EcuResourceMappings")
@@ -1215,6 +1221,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IEcuMapping item = enumValue.Current;
                     this.EcuResourceMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "J1939ControllerApplicationToJ1939NmNodeMappings")
@@ -1226,6 +1233,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IJ1939ControllerApplicationToJ1939NmNodeMapping item = enumValue.Current;
                     this.J1939ControllerApplicationToJ1939NmNodeMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "MappingConstraints")
@@ -1237,6 +1245,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISystemMapping_MappingConstraint item = enumValue.Current;
                     this.MappingConstraints.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "PncMappings")
@@ -1248,6 +1257,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IPncMapping item = enumValue.Current;
                     this.PncMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "PortElementToComResourceMappings")
@@ -1259,6 +1269,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IPortElementToCommunicationResourceMapping item = enumValue.Current;
                     this.PortElementToComResourceMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ResourceEstimations")
@@ -1270,6 +1281,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IEcuResourceEstimation item = enumValue.Current;
                     this.ResourceEstimations.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "ResourceToApplicationPartitionMappings")
@@ -1281,6 +1293,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ICpSoftwareClusterResourceToApplicationPartitionMapping item = enumValue.Current;
                     this.ResourceToApplicationPartitionMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "RteEventSeparations")
@@ -1292,6 +1305,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IRteEventInSystemSeparation item = enumValue.Current;
                     this.RteEventSeparations.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "RteEventToOsTaskProxyMappings")
@@ -1303,6 +1317,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IRteEventInSystemToOsTaskProxyMapping item = enumValue.Current;
                     this.RteEventToOsTaskProxyMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "SignalPathConstraints")
@@ -1314,6 +1329,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISystemMapping_SignalPathConstraint item = enumValue.Current;
                     this.SignalPathConstraints.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "SoftwareClusterToApplicationPartitionMappings")
@@ -1325,6 +1341,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ICpSoftwareClusterToApplicationPartitionMapping item = enumValue.Current;
                     this.SoftwareClusterToApplicationPartitionMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "SoftwareClusterToResourceMappings")
@@ -1336,6 +1353,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ICpSoftwareClusterToResourceMapping item = enumValue.Current;
                     this.SoftwareClusterToResourceMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "SwClusterMappings")
@@ -1347,6 +1365,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ICpSoftwareClusterToEcuInstanceMapping item = enumValue.Current;
                     this.SwClusterMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "SwImplMappings")
@@ -1358,6 +1377,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISwcToImplMapping item = enumValue.Current;
                     this.SwImplMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "SwMappings")
@@ -1369,6 +1389,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISwcToEcuMapping item = enumValue.Current;
                     this.SwMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "SwcToApplicationPartitionMappings")
@@ -1380,6 +1401,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISwcToApplicationPartitionMapping item = enumValue.Current;
                     this.SwcToApplicationPartitionMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "SystemSignalGroupToComResourceMappings")
@@ -1391,6 +1413,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISystemSignalGroupToCommunicationResourceMapping item = enumValue.Current;
                     this.SystemSignalGroupToComResourceMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "SystemSignalToComResourceMappings")
@@ -1402,6 +1425,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISystemSignalToCommunicationResourceMapping item = enumValue.Current;
                     this.SystemSignalToComResourceMappings.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "VariationPoint")

@@ -182,6 +182,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           this.Rows.Add(o);
         }
+        return true;
       }
       
 	    // Also reached after Rows has been replaced, so the result reports Rows as not handled

@@ -582,14 +582,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         TdHeaderIdFilters.Add(element);
                     }
-                    break;
+                    return true;
                 case "TdPduTriggeringFilterRefs":
                     TdPduTriggeringFilterRefs.Clear();
                     foreach (IPduTriggeringObjectRef element in (value as IEnumerable<IPduTriggeringObjectRef>))
                     {
                         TdPduTriggeringFilterRefs.Add(element);
                     }
-                    break;
+                    return true;
             }
 
             return false;

@@ -269,9 +269,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Arguments.Add( item );
                 }
+                return true;
             }
-            // Only Formula reports success; the collection branches fall through to return false
-            // even after they have changed the collection.
             if( propertyName == "Formula" )
             {
                 this.Formula = value as ITdEventOccurrenceExpressionFormula;
@@ -284,6 +283,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Modes.Add( item );
                 }
+                return true;
             }
             if( propertyName == "Variables" )
             {
@@ -292,6 +292,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Variables.Add( item );
                 }
+                return true;
             }
             return false;
         }

@@ -127,8 +127,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if( base.SetPropertyValue( propertyName, value ) )
                 return true;
 
-            // The collection is cleared before refilling; a value that is not a sequence of items
-            // makes the loop throw after the clear, and the method still returns false.
             if( propertyName == "MixedContentItems" )
             {
                 this.MixedContentItems.Clear();
@@ -136,6 +134,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.MixedContentItems.Add( item );
                 }
+                return true;
             }
             return false;
         }

@@ -395,9 +395,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     elem = enumerator.Current;
                     this.TdEventVfbPortRefs.Add(elem);
                 }
+                return true;
             }
-            // The TdEventVfbPortRefs branch has no return of its own, so it falls through to here
-            // and reports false even though the list was replaced.
             return false;
         }
 

@@ -403,7 +403,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						this.PlatformTimeBases.Add(item);
 					}
-                    break;
+                    return true;
                 case "VariationPoint":
                     // A value of the wrong type becomes null through "as" and clears the property.
                     this.VariationPoint = value as IVariationPoint;

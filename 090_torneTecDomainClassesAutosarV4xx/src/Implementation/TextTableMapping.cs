@@ -415,6 +415,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ValuePairs.Add(element);
                 }
+                return true;
             }
             return false;
         }

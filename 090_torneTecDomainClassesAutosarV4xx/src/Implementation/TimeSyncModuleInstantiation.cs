@@ -199,8 +199,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ITimeSyncModuleInstantiation_TimeBase item = enumerator.Current;
 					((ICollection<ITimeSyncModuleInstantiation_TimeBase>)TimeBases).Add(item);
 				}
+				return true;
 			}
-			// It returns false even after TimeBases was replaced.
 			return false;
 		}
 

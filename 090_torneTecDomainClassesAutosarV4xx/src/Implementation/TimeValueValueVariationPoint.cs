@@ -360,6 +360,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ITimeValueValueVariationPoint_MixedContentItem element = enumerator.Current;
 					this.MixedContentItems.Add(element);
 				}
+				return true;
 			}
 			return false;
 		}

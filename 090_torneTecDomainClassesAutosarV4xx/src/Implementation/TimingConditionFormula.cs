@@ -133,14 +133,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     foreach (ITimingConditionFormula_MixedContentItem obj in (value as IEnumerable<ITimingConditionFormula_MixedContentItem>))
                         MixedContentItems.Add(obj);
 
-                    break;
+                    return true;
 
                 default:
                     break;
             }
 
-            // Returns false even when MixedContentItems was replaced, unlike the TimingCondition
-            // setter, which returns true.
             return false;
         }
 

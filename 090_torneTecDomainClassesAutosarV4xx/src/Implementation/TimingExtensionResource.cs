@@ -309,6 +309,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.TimingArguments.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "TimingModes")
             {
@@ -317,6 +318,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.TimingModes.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "TimingVariables")
             {
@@ -325,6 +327,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.TimingVariables.Add(item);
                 }
+                return true;
             }
             return false;
         }

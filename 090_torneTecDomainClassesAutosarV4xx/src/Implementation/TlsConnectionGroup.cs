@@ -414,8 +414,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						global::torneTec.DomainClasses.Autosar.V4xx.ITlsCryptoServiceMappingObjectRef current = iterator.Current;
 						TlsConnectionRefs.Add(current);
 					}
-					// This path falls through to return false even though the refs were replaced.
-					break;
+					return true;
 			}
 			return false;
 		}

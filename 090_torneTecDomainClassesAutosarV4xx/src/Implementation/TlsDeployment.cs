@@ -236,8 +236,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		public override bool SetPropertyValue(string propertyName, object value)
 		{
-            // Returns true only when the base handled the name; the two collection properties
-            // below are replaced but the method still returns false for them.
             if (base.SetPropertyValue(propertyName, value))
             {
                 return true;
@@ -256,6 +254,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// foreach throw after the clear, leaving the collection empty.
 					PskIdentityToKeySlotMappings.Add(item);
 				}
+				return true;
 			}
 
 			 else if (propertyName == "TlsJobMappings")
@@ -268,6 +267,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					TlsJobMappings.Add(item);
 				}
+				return true;
 			}
 
 

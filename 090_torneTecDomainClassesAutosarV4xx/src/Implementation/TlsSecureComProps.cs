@@ -366,6 +366,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     KeyExchangeRefs.Add(item);
                 }
+                return true;
             }
             else if (propertyName == "TlsCipherSuites")
             {
@@ -374,10 +375,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     TlsCipherSuites.Add(item);
                 }
+                return true;
             }
 
-            // Reached after either collection branch too, so a successful collection replacement
-            // still returns false.
             return false;
         }
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)

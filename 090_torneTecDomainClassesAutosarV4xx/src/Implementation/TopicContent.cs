@@ -202,6 +202,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					this.ChoiceItems.Add(collectionItem);
 					
 				}
+				return true;
 			}
 			// False is returned even when ChoiceItems was set, so callers cannot rely on the
 			// result to tell that this property was applied.

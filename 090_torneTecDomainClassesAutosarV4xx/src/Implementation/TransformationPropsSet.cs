@@ -354,7 +354,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         ITransformationPropsSet_TransformationProps child = enumerator.Current;
                         this.TransformationPropss.Add(child);
                     }
-                    break;
+                    return true;
                 default: break;
             }
             return false;

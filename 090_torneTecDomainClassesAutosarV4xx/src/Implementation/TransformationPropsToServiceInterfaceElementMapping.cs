@@ -428,11 +428,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <param name="value"> The new value for the specified property. </param>
         /// <returns> true, if the base class or the variation point took the value, otherwise false. </returns>
         public override bool SetPropertyValue(string propertyName, object value) {
-            // For the collection cases, the contents are replaced by clearing first and then
-            // adding each element. The method still returns false after a successful update; only
-            // the base class and VariationPoint report true. If value is not an IEnumerable of the
-            // expected type, the "as" cast gives null and the foreach throws after the collection
-            // has already been cleared.
             if (base.SetPropertyValue(propertyName, value)) {
                 return true;
             }
@@ -446,37 +441,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     foreach (IVariableDataPrototypeObjectRef element in (value as System.Collections.Generic.IEnumerable<IVariableDataPrototypeObjectRef>)) {
                         EventRefs.Add(element);
                     }
-                    break;
+                    return true;
                 case "FieldRefs" :
                     this.FieldRefs.Clear();
                     foreach (IFieldObjectRef element in (value as System.Collections.Generic.IEnumerable<IFieldObjectRef>)) {
                         FieldRefs.Add(element);
                     }
-                    break;
+                    return true;
                 case "MethodCallRefs" :
                     this.MethodCallRefs.Clear();
                     foreach (IClientServerOperationObjectRef element in (value as System.Collections.Generic.IEnumerable<IClientServerOperationObjectRef>)) {
                         MethodCallRefs.Add(element);
                     }
-                    break;
+                    return true;
                 case "MethodRefs" :
                     this.MethodRefs.Clear();
                     foreach (IClientServerOperationObjectRef element in (value as System.Collections.Generic.IEnumerable<IClientServerOperationObjectRef>)) {
                         MethodRefs.Add(element);
                     }
-                    break;
+                    return true;
                 case "MethodReturnRefs" :
                     this.MethodReturnRefs.Clear();
                     foreach (IClientServerOperationObjectRef element in (value as System.Collections.Generic.IEnumerable<IClientServerOperationObjectRef>)) {
                         MethodReturnRefs.Add(element);
                     }
-                    break;
+                    return true;
                 case "TlvDataIdDefinitionRefs" :
                     this.TlvDataIdDefinitionRefs.Clear();
                     foreach (ITlvDataIdDefinitionSetObjectRef element in (value as System.Collections.Generic.IEnumerable<ITlvDataIdDefinitionSetObjectRef>)) {
                         TlvDataIdDefinitionRefs.Add(element);
                     }
-                    break;
+                    return true;
                 case "TransformationPropsRef" :
                     // The reference object itself cannot be replaced through this generic setter.
                     // Its target has to be changed on the existing TransformationPropsRef instead.
@@ -486,7 +481,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     foreach (ITriggerObjectRef element in (value as System.Collections.Generic.IEnumerable<ITriggerObjectRef>)) {
                         TriggerRefs.Add(element);
                     }
-                    break;
+                    return true;
             }
 
             return false;

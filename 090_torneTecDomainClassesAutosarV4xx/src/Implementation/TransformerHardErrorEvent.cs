@@ -386,6 +386,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				IEnumerator<IRModeInAtomicSwcInstanceRef> enumDisabledModeIrefs = (value as IEnumerable<IRModeInAtomicSwcInstanceRef>).GetEnumerator();
 				while (enumDisabledModeIrefs.MoveNext())
 					DisabledModeIrefs.Add(enumDisabledModeIrefs.Current);
+				return true;
 			}
 			if (propertyName == "StartOnEventRef")
 				throw new AutosarArgumentOutOfRangeException("Object reference property 'TransformerHardErrorEvent.StartOnEventRef' is readonly.");

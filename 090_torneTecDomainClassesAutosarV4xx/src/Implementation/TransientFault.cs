@@ -315,6 +315,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
                     PossibleErrorReactions.Add(currentInstance);
                 }
+                return true;
 			}
             return false;
         }

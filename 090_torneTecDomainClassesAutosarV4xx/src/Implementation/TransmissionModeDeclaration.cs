@@ -332,6 +332,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ModeDrivenFalseConditions.Clear();
                 foreach (IModeDrivenTransmissionModeCondition newItem in (value as IEnumerable<IModeDrivenTransmissionModeCondition>))
                     ModeDrivenFalseConditions.Add(newItem);
+                return true;
             }
             // The three collection branches do not return, so they fall through to the final
             // "return false". A successful collection assignment is reported as not handled.
@@ -340,12 +341,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ModeDrivenTrueConditions.Clear();
                 foreach (IModeDrivenTransmissionModeCondition newItem in (value as IEnumerable<IModeDrivenTransmissionModeCondition>))
                     ModeDrivenTrueConditions.Add(newItem);
+                return true;
             }
             if (propertyName == "TransmissionModeConditions")
             {
                 TransmissionModeConditions.Clear();
                 foreach (ITransmissionModeCondition newItem in (value as IEnumerable<ITransmissionModeCondition>))
                     TransmissionModeConditions.Add(newItem);
+                return true;
             }
             if (propertyName == "TransmissionModeFalseTiming")
             {

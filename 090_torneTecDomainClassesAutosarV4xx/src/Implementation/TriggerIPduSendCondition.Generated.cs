@@ -122,6 +122,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IModeDeclarationObjectRef item = enumerator.Current;
 					this.ModeDeclarationRefs.Add(item);
 				}
+				return true;
 			}
 			// Also reached after a successful ModeDeclarationRefs copy, which therefore reports
 			// false.

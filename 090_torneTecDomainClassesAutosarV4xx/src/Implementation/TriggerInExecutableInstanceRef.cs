@@ -190,7 +190,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                   ContextComponentPrototypeRefs.Add(itemSwComponentPrototypeObjectRef);
                }
-               break;
+               return true;
             case "ContextRPortPrototypeRef":
                throw new AutosarArgumentOutOfRangeException("Object reference property 'TriggerInExecutableInstanceRef.ContextRPortPrototypeRef' is readonly.");
             case "TargetTriggerRef":

@@ -182,7 +182,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                   ContextComponentRefs.Add(itemSwComponentPrototypeObjectRef);
                }
-               break;
+               return true;
             case "ContextPortRef":
                throw new AutosarArgumentOutOfRangeException("Object reference property 'TriggerInSystemInstanceRef.ContextPortRef' is readonly.");
             case "TargetTriggerRef":

@@ -328,6 +328,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IAtpBlueprint_BlueprintPolicy item = enumerator.Current;
 					this.BlueprintPolicys.Add(item);
 				}
+				return true;
 			}
 			// After the BlueprintPolicys copy there is no return, so that branch falls through and
 			// the method ends by returning false.
@@ -350,6 +351,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					ITriggerMapping item = enumerator.Current;
 					this.TriggerMappings.Add(item);
 				}
+				return true;
 			}
 			return false;
 		}

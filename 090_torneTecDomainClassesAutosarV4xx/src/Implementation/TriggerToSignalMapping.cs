@@ -426,6 +426,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     item = enumerator.Current;
                     this.EventGroupRefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "EventHandlerRefs")
             {
@@ -438,6 +439,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     item0 = enumerator0.Current;
                     this.EventHandlerRefs.Add(item0);
                 }
+                return true;
             }
             if (propertyName == "Introduction")
             {
@@ -455,6 +457,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     item1 = enumerator1.Current;
                     this.ServiceInstanceRefs.Add(item1);
                 }
+                return true;
             }
             if (propertyName == "VariationPoint")
             {

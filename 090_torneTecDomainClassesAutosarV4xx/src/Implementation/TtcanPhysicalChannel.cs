@@ -522,6 +522,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ICommunicationConnectorRefConditional childObject = iterator.Current;
           CommConnectors.Add(childObject);      // Sets a new value.
         }
+        return true;
       }
       
       if (propertyName == "FrameTriggerings")
@@ -534,6 +535,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IPhysicalChannel_FrameTriggering childObject = iterator.Current;
           FrameTriggerings.Add(childObject);      // Sets a new value.
         }
+        return true;
       }
       
       if (propertyName == "ISignalTriggerings")
@@ -546,6 +548,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IISignalTriggering childObject = iterator.Current;
           ISignalTriggerings.Add(childObject);      // Sets a new value.
         }
+        return true;
       }
       
       if (propertyName == "ManagedPhysicalChannelRefs")
@@ -558,6 +561,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IPhysicalChannelObjectRef childObject = iterator.Current;
           ManagedPhysicalChannelRefs.Add(childObject);      // Sets a new value.
         }
+        return true;
       }
       
       if (propertyName == "PduTriggerings")
@@ -570,6 +574,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IPduTriggering childObject = iterator.Current;
           PduTriggerings.Add(childObject);      // Sets a new value.
         }
+        return true;
       }
       
       if (propertyName == "VariationPoint")

@@ -312,6 +312,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                CoupledClusterRefs.Add(item);
             }
+            return true;
          }
          else if (propertyName == "NmBusLoadReductionEnabled")
          {

@@ -273,6 +273,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.MixedContentItems.Add(item);
                 }
+                return true;
             }
             return false;
         }

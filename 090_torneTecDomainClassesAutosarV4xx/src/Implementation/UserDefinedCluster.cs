@@ -387,9 +387,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IUserDefinedClusterConditional userDefinedCluster = enumUserDefinedClusterVariants.Current;
                         this.UserDefinedClusterVariants.Add(userDefinedCluster);
                     }
-                    // This case breaks to the final return, so a successful set of the variants
-                    // still returns false.
-                    break;
+                    return true;
             }
             return false;
         }

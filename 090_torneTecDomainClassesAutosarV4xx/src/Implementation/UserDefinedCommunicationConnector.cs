@@ -398,7 +398,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         foreach (ICommunicationConnector_EcuCommPortInstance element in ((IEnumerable<ICommunicationConnector_EcuCommPortInstance>)value)) {
           EcuCommPortInstances.Add(element);
         }
-        break;
+        return true;
 
       case "PncFilterArrayMasks":
         // This replaces the whole list. A null or wrongly typed value throws after the clear.
@@ -406,7 +406,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         foreach (string element in ((IEnumerable<string>)value)) {
           PncFilterArrayMasks.Add(element);
         }
-        break;
+        return true;
 
       case "PncGatewayType":
         // A null value only clears the flag. The stored enum value stays, but the getter hides it

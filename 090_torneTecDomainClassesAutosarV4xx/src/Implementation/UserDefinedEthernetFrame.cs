@@ -240,7 +240,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
           foreach (var item in (value as IEnumerable<IPduToFrameMapping>)) {
             ((ICollection<IPduToFrameMapping>)PduToFrameMappings).Add(item);
           }
-          break;
+          return true;
       }
       return false;
     }

@@ -211,6 +211,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     CommConnectors.Add(item);
                 }
+                return true;
             }
             if (propertyName == "FrameTriggerings")
             {
@@ -219,6 +220,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FrameTriggerings.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ISignalTriggerings")
             {
@@ -227,6 +229,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ISignalTriggerings.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ManagedPhysicalChannelRefs")
             {
@@ -235,6 +238,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ManagedPhysicalChannelRefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "PduTriggerings")
             {
@@ -243,6 +247,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     PduTriggerings.Add(item);
                 }
+                return true;
             }
             if (propertyName == "VariationPoint")
             {

@@ -399,6 +399,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             ISecOcSecureComPropsObjectRef item1 = enum1.Current;
             SecOcComPropsForMulticastRefs.Add(item1);
           }
+          return true;
         }
         
         if (propertyName == "SecureComPropsForTcpRef")
@@ -423,6 +424,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             IAdaptivePlatformServiceInstanceObjectRef item2 = enum2.Current;
             ServiceInstanceRefs.Add(item2);
           }
+          return true;
         }
         
         return false;

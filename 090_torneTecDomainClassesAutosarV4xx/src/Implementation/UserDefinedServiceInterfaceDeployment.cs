@@ -465,6 +465,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     EventDeployments.Add(item);
                 }
+                return true;
             }
             if (propertyName == "FieldDeployments")
             {
@@ -473,6 +474,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FieldDeployments.Add(item);
                 }
+                return true;
             }
             if (propertyName == "MethodDeployments")
             {
@@ -481,6 +483,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     MethodDeployments.Add(item);
                 }
+                return true;
             }
             if (propertyName == "ServiceInterfaceRef")
             {

@@ -991,6 +991,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IParameterDataPrototype ConstantMemorysItem = ConstantMemorysEnumerator.Current;
                     this.ConstantMemorys.Add(ConstantMemorysItem);
                 }
+                return true;
             }
             if ((propertyName == "ConstantValueMappingRefs"))
             {
@@ -1001,6 +1002,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IConstantSpecificationMappingSetObjectRef ConstantValueMappingRefsItem = ConstantValueMappingRefsEnumerator.Current;
                     this.ConstantValueMappingRefs.Add(ConstantValueMappingRefsItem);
                 }
+                return true;
             }
             if ((propertyName == "DataTypeMappingRefs"))
             {
@@ -1011,6 +1013,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IDataTypeMappingSetObjectRef DataTypeMappingRefsItem = DataTypeMappingRefsEnumerator.Current;
                     this.DataTypeMappingRefs.Add(DataTypeMappingRefsItem);
                 }
+                return true;
             }
             if ((propertyName == "ExclusiveAreas"))
             {
@@ -1021,6 +1024,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IExclusiveArea ExclusiveAreasItem = ExclusiveAreasEnumerator.Current;
                     this.ExclusiveAreas.Add(ExclusiveAreasItem);
                 }
+                return true;
             }
             if ((propertyName == "ExclusiveAreaNestingOrders"))
             {
@@ -1031,6 +1035,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IExclusiveAreaNestingOrder ExclusiveAreaNestingOrdersItem = ExclusiveAreaNestingOrdersEnumerator.Current;
                     this.ExclusiveAreaNestingOrders.Add(ExclusiveAreaNestingOrdersItem);
                 }
+                return true;
             }
             if ((propertyName == "StaticMemorys"))
             {
@@ -1041,6 +1046,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IVariableDataPrototype StaticMemorysItem = StaticMemorysEnumerator.Current;
                     this.StaticMemorys.Add(StaticMemorysItem);
                 }
+                return true;
             }
             if ((propertyName == "ArTypedPerInstanceMemorys"))
             {
@@ -1051,6 +1057,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IVariableDataPrototype ArTypedPerInstanceMemorysItem = ArTypedPerInstanceMemorysEnumerator.Current;
                     this.ArTypedPerInstanceMemorys.Add(ArTypedPerInstanceMemorysItem);
                 }
+                return true;
             }
             if ((propertyName == "Events"))
             {
@@ -1061,6 +1068,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISwcInternalBehavior_Event EventsItem = EventsEnumerator.Current;
                     this.Events.Add(EventsItem);
                 }
+                return true;
             }
             if ((propertyName == "ExclusiveAreaPolicys"))
             {
@@ -1071,6 +1079,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISwcExclusiveAreaPolicy ExclusiveAreaPolicysItem = ExclusiveAreaPolicysEnumerator.Current;
                     this.ExclusiveAreaPolicys.Add(ExclusiveAreaPolicysItem);
                 }
+                return true;
             }
             if ((propertyName == "ExplicitInterRunnableVariables"))
             {
@@ -1081,6 +1090,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IVariableDataPrototype ExplicitInterRunnableVariablesItem = ExplicitInterRunnableVariablesEnumerator.Current;
                     this.ExplicitInterRunnableVariables.Add(ExplicitInterRunnableVariablesItem);
                 }
+                return true;
             }
             if ((propertyName == "HandleTerminationAndRestart"))
             {
@@ -1105,6 +1115,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IVariableDataPrototype ImplicitInterRunnableVariablesItem = ImplicitInterRunnableVariablesEnumerator.Current;
                     this.ImplicitInterRunnableVariables.Add(ImplicitInterRunnableVariablesItem);
                 }
+                return true;
             }
             if ((propertyName == "IncludedDataTypeSets"))
             {
@@ -1115,6 +1126,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IIncludedDataTypeSet IncludedDataTypeSetsItem = IncludedDataTypeSetsEnumerator.Current;
                     this.IncludedDataTypeSets.Add(IncludedDataTypeSetsItem);
                 }
+                return true;
             }
             if ((propertyName == "IncludedModeDeclarationGroupSets"))
             {
@@ -1125,6 +1137,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IIncludedModeDeclarationGroupSet IncludedModeDeclarationGroupSetsItem = IncludedModeDeclarationGroupSetsEnumerator.Current;
                     this.IncludedModeDeclarationGroupSets.Add(IncludedModeDeclarationGroupSetsItem);
                 }
+                return true;
             }
             if ((propertyName == "InstantiationDataDefPropss"))
             {
@@ -1135,6 +1148,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IInstantiationDataDefProps InstantiationDataDefPropssItem = InstantiationDataDefPropssEnumerator.Current;
                     this.InstantiationDataDefPropss.Add(InstantiationDataDefPropssItem);
                 }
+                return true;
             }
             if ((propertyName == "PerInstanceMemorys"))
             {
@@ -1145,6 +1159,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IPerInstanceMemory PerInstanceMemorysItem = PerInstanceMemorysEnumerator.Current;
                     this.PerInstanceMemorys.Add(PerInstanceMemorysItem);
                 }
+                return true;
             }
             if ((propertyName == "PerInstanceParameters"))
             {
@@ -1155,6 +1170,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IParameterDataPrototype PerInstanceParametersItem = PerInstanceParametersEnumerator.Current;
                     this.PerInstanceParameters.Add(PerInstanceParametersItem);
                 }
+                return true;
             }
             if ((propertyName == "PortApiOptions"))
             {
@@ -1165,6 +1181,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IPortApiOption PortApiOptionsItem = PortApiOptionsEnumerator.Current;
                     this.PortApiOptions.Add(PortApiOptionsItem);
                 }
+                return true;
             }
             if ((propertyName == "Runnables"))
             {
@@ -1175,6 +1192,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IRunnableEntity RunnablesItem = RunnablesEnumerator.Current;
                     this.Runnables.Add(RunnablesItem);
                 }
+                return true;
             }
             if ((propertyName == "ServiceDependencys"))
             {
@@ -1185,6 +1203,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISwcServiceDependency ServiceDependencysItem = ServiceDependencysEnumerator.Current;
                     this.ServiceDependencys.Add(ServiceDependencysItem);
                 }
+                return true;
             }
             if ((propertyName == "SharedParameters"))
             {
@@ -1195,6 +1214,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IParameterDataPrototype SharedParametersItem = SharedParametersEnumerator.Current;
                     this.SharedParameters.Add(SharedParametersItem);
                 }
+                return true;
             }
             if ((propertyName == "SupportsMultipleInstantiation"))
             {
@@ -1212,6 +1232,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IVariationPointProxy VariationPointProxysItem = VariationPointProxysEnumerator.Current;
                     this.VariationPointProxys.Add(VariationPointProxysItem);
                 }
+                return true;
             }
             if ((propertyName == "VariationPoint"))
             {

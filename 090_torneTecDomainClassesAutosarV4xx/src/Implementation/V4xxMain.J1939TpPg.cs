@@ -359,9 +359,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           IIPduObjectRef item = enumerator.Current;
           this.SduRefs.Add(item);
         }
+        return true;
       }
-      // Note that the SduRefs branch falls through to here and finally returns false even though
-      // it replaced the items.
       if ((propertyName == "TpSduRef"))
       {
         throw new torneTec.DomainClasses.Autosar.Foundation.AutosarArgumentOutOfRangeException("Object reference property \'J1939TpPg.TpSduRef\' is readonly.");

@@ -204,6 +204,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ChoiceItems.Clear();
                 foreach(var item in (value as IEnumerable<IValueGroup_ChoiceItem>))
                     ChoiceItems.Add(item);
+                return true;
             }
             // This is also reached after ChoiceItems has been replaced, so a false result does not
             // mean nothing changed.

@@ -147,6 +147,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ChoiceItems.Clear();
                 foreach(var item in (value as IEnumerable<IValueList_ChoiceItem>))
                     ChoiceItems.Add(item);
+                return true;
             }
             // False is also returned after ChoiceItems has been replaced.
             return false;

@@ -229,6 +229,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         while (newChilds.MoveNext()) {
           BlueprintPolicys.Add(newChilds.Current);
         }
+        return true;
       }
       // The value is taken with "as", so a value of the wrong type stores null.
       if (propertyName == "ShortNamePattern") {
@@ -245,6 +246,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         while (newChilds.MoveNext()) {
           DataMappings.Add(newChilds.Current);
         }
+        return true;
       }
       return false;
     }

@@ -290,6 +290,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ISwComponentPrototypeObjectRef item = enumerator.Current;
           this.ContextSwComponentPrototypeRefs.Add(item);
         }
+        return true;
       }
       // The reference objects can only be changed through their own properties, so replacing them
       // by name is refused with an exception instead of returning false.

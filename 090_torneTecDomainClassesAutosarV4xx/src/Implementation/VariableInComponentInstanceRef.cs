@@ -258,6 +258,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                ContextComponentRefs.Add(items.Current);
             }
+            return true;
          }
          if (propertyName == "ContextPortPrototypeRef")
          {
@@ -275,6 +276,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                ContextDataPrototypeRefs.Add(items.Current);
             }
+            return true;
          }
          if (propertyName == "TargetDataProtoypeRef")
          {

@@ -582,6 +582,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             ((ICollection<IVehicleDriverNotification>) DriverNotifications).Add(item);
          }
+         return true;
       }
       if ( propertyName == "EstimatedDurationOfCampaign" )
       {
@@ -628,6 +629,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             ((ICollection<IVehicleRolloutStep>) RolloutQualifications).Add(item);
          }
+         return true;
       }
       if ( propertyName == "Ucms" )
       {
@@ -636,6 +638,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             ((ICollection<IUcmDescription>) Ucms).Add(item);
          }
+         return true;
       }
       if ( propertyName == "UcmMasterFallbackRefs" )
       {
@@ -644,6 +647,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             ((ICollection<IUcmDescriptionObjectRef>) UcmMasterFallbackRefs).Add(item);
          }
+         return true;
       }
       if ( propertyName == "VehicleDescriptionRef" )
       {

@@ -335,6 +335,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = enumeration.Current;
                     this.SafetyConditions.Add(item);
                 }
+                return true;
             }
 
             if (propertyName == "UcmProcessings")
@@ -347,6 +348,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     var item = enumeration.Current;
                     this.UcmProcessings.Add(item);
                 }
+                return true;
             }
 
             // A null value clears the flag and keeps the old stored value. Any other value must be

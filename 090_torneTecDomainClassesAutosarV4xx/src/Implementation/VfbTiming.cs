@@ -453,7 +453,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                       IAtpBlueprint_BlueprintPolicy val = en.Current;
                       this.BlueprintPolicys.Add(val);
                     }
-                    break;
+                    return true;
                  }
                 case "ShortNamePattern":
                     // A value of the wrong type becomes null through the as cast, which clears the
@@ -472,7 +472,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                       ITdletZoneClock val = en.Current;
                       this.TimingClocks.Add(val);
                     }
-                    break;
+                    return true;
                  }
                 case "TimingClockSyncAccuracys":
                  {
@@ -483,7 +483,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                       ITimingClockSyncAccuracy val = en.Current;
                       this.TimingClockSyncAccuracys.Add(val);
                     }
-                    break;
+                    return true;
                  }
                 case "TimingConditions":
                  {
@@ -494,7 +494,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                       ITimingCondition val = en.Current;
                       this.TimingConditions.Add(val);
                     }
-                    break;
+                    return true;
                  }
                 case "TimingDescriptions":
                  {
@@ -505,7 +505,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                       ITimingExtension_TimingDescription val = en.Current;
                       this.TimingDescriptions.Add(val);
                     }
-                    break;
+                    return true;
                  }
                 case "TimingGuarantees":
                  {
@@ -516,7 +516,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                       ITimingExtension_TimingGuarantee val = en.Current;
                       this.TimingGuarantees.Add(val);
                     }
-                    break;
+                    return true;
                  }
                 case "TimingRequirements":
                  {
@@ -527,7 +527,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                       ITimingExtension_TimingRequirement val = en.Current;
                       this.TimingRequirements.Add(val);
                     }
-                    break;
+                    return true;
                  }
                 case "TimingResource":
                     this.TimingResource = value as ITimingExtensionResource;

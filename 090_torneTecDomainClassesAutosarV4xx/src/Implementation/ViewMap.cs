@@ -392,8 +392,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <returns>Is the property found</returns>
         public override bool SetPropertyValue(string propertyName, object value)
         {
-            // Only Role returns true. The collection branches fill the target and then fall
-            // through to return false, so the return value does not show that they succeeded.
             if (base.SetPropertyValue(propertyName, value))
             {
                   return true;
@@ -416,6 +414,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   {
                         FirstElementRefs.Add(el);
                   }
+                  return true;
             }
             if (propertyName == "SecondElementRefs")
             {
@@ -425,6 +424,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   {
                         SecondElementRefs.Add(el);
                   }
+                  return true;
             }
             if (propertyName == "FirstElementInstanceIrefs")
             {
@@ -434,6 +434,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   {
                         FirstElementInstanceIrefs.Add(el);
                   }
+                  return true;
             }
             if (propertyName == "SecondElementInstanceIrefs")
             {
@@ -443,6 +444,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   {
                         SecondElementInstanceIrefs.Add(el);
                   }
+                  return true;
             }
     
             return false;

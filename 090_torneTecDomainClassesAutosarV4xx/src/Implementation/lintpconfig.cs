@@ -386,7 +386,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						}
 						// Collection cases leave the switch and return false even though the list
 						// was replaced.
-						break;
+						return true;
 						
 					case "TpConnections":
 						TpConnections.Clear();
@@ -395,7 +395,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						{
 							TpConnections.Add(item);
 						}
-						break;
+						return true;
 						
 					case "TpNodes":
 						TpNodes.Clear();
@@ -404,7 +404,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						{
 							TpNodes.Add(item);
 						}
-						break;
+						return true;
 						
 				}
 				return false;

@@ -195,6 +195,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ContextComponentPrototypeRefs.Add(tmp);
         }
+        return true;
       }
       if (propertyName == "TargetRPortPrototypeRef")
       {

@@ -188,6 +188,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ContextSwComponentPrototypeRefs.Add(tmp);
         }
+        return true;
       }
       if (propertyName == "TargetRPortPrototypeRef")
       {
