@@ -235,14 +235,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			
 			// The list is cleared before the copy, so the new value replaces the old contents; the
 			// value has to be a sequence of IStateDependentFirewallObjectRef, and a null or other
-			// type fails on the enumerator only after the clear. This branch does not return true,
-			// so the method still reports false.
+			// type fails on the enumerator only after the clear. This branch then reports success.
 			if (propertyName == "StateDepFirewallRefs")
 			{
 				StateDepFirewallRefs.Clear();
 				var enumerator = (value as System.Collections.Generic.IEnumerable<IStateDependentFirewallObjectRef>).GetEnumerator();
 				while (enumerator.MoveNext())
 			         StateDepFirewallRefs.Add(enumerator.Current);
+				return true;
 			}
 			if (propertyName == "StateDependentFirewallRef")
 			{
@@ -298,9 +298,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Annotations.DeleteChild(objectToBeDeleted);
 				return;
 			}
+			if (StateDepFirewallRefs.Contains(objectToBeDeleted as IStateDependentFirewallObjectRef))
+			{
+				StateDepFirewallRefs.DeleteChild(objectToBeDeleted);
+				return;
+			}
 			
-			// Only the base members are deletable here; passing either firewall reference or one
-			// of its entries lands in this exception.
+			// Passing the single firewall reference, or any other object, lands in this exception.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 		#endregion
