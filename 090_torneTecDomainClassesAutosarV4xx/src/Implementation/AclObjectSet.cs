@@ -732,42 +732,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((((Object) objectToBeDeleted) == null) 
                         || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))){
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (((Object)objectToBeDeleted) != null) return;
             }
             if ((((Object) objectToBeDeleted) == null) 
                         || ((Object) this.LongName == (Object) objectToBeDeleted)){
                 this.LongName = null;
-                return;
+                if (((Object)objectToBeDeleted) != null) return;
             }
             if ((((Object) objectToBeDeleted) == null) 
                         || ((Object) this.Desc == (Object) objectToBeDeleted)){
                 this.Desc = null;
-                return;
+                if (((Object)objectToBeDeleted) != null) return;
             }
             if ((((Object) objectToBeDeleted) == null) 
                         || ((Object) this.AdminData == (Object) objectToBeDeleted)){
                 this.AdminData = null;
-                return;
+                if (((Object)objectToBeDeleted) != null) return;
             }
             if ((((Object) objectToBeDeleted) == null) 
                         || ((Object) this.Introduction == (Object) objectToBeDeleted)){
                 this.Introduction = null;
-                return;
+                if (((Object)objectToBeDeleted) != null) return;
             }
             if ((((Object) objectToBeDeleted) == null) 
                         || (this.Annotations.Contains(objectToBeDeleted as IAnnotation))){
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (((Object)objectToBeDeleted) != null) return;
             }
             if ((((Object) objectToBeDeleted) == null) 
                         || ((Object) this.VariationPoint == (Object) objectToBeDeleted)){
                 this.VariationPoint = null;
-                return;
+                if (((Object)objectToBeDeleted) != null) return;
             }
             if ((((Object) objectToBeDeleted) == null) 
                         || (this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))){
                 this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
-                return;
+                if (((Object)objectToBeDeleted) != null) return;
             }
             if ((((Object) objectToBeDeleted) == null) 
                         || (this.EngineeringObjects.Contains(objectToBeDeleted as IAutosarEngineeringObject))){

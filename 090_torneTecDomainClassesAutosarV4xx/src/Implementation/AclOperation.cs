@@ -286,35 +286,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument matches the first branch and returns there, so only
-			// ShortNameFragments receives the null delete.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))) {
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (ReferenceEquals(LongName, objectToBeDeleted))) {
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}					
 			if (objectToBeDeleted == null || (ReferenceEquals(Desc, objectToBeDeleted))) {
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}					
 			if (objectToBeDeleted == null || (ReferenceEquals(AdminData, objectToBeDeleted))) {
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}					
 			if (objectToBeDeleted == null || (ReferenceEquals(Introduction, objectToBeDeleted))) {
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}					
 			if (objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation))) {
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (ReferenceEquals(VariationPoint, objectToBeDeleted))) {
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))) {
 				BlueprintPolicys.DeleteChild(objectToBeDeleted);

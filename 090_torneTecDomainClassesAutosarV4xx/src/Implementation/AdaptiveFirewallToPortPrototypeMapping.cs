@@ -247,8 +247,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A null argument deletes every child: each null test below matches, so the first branch
-		/// clears the short name fragments and returns. A non-null object is first told to delete
+		/// A null argument deletes every child: each null test below matches, so every branch
+		/// clears its child and only the last one returns. A non-null object is first told to delete
 		/// its own children and marked deleted, even when it turns out not to be a child here and
 		/// the method throws.
 		/// </summary>
@@ -264,32 +264,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null)
+					return;
 			}
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null)
+					return;
 			}
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null)
+					return;
 			}
 			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null)
+					return;
 			}
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null)
+					return;
 			}
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null)
+					return;
 			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{

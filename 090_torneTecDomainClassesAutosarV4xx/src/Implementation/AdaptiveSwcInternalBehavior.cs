@@ -355,39 +355,39 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment) == true))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
 			{
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
 			{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
 			{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation) == true))
+			if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation) == true))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.ServiceDependencys.Contains(objectToBeDeleted as ISwcServiceDependency) == true))
+			if ((objectToBeDeleted == null) || (this.ServiceDependencys.Contains(objectToBeDeleted as ISwcServiceDependency) == true))
 			{
 				this.ServiceDependencys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
 			{
 				this.VariationPoint = null;
 				return;

@@ -354,18 +354,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument ends here after clearing only UsedLanguages, so the null tests in
-			// the later branches never take effect.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || objectToBeDeleted == this.UsedLanguages) {
 				this.UsedLanguages = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// The "as" cast yields null for other types, so Contains is asked about null rather
 			// than failing.
 			if (objectToBeDeleted == null || this.DocRevisions.Contains(objectToBeDeleted as IDocRevision)) {
 				this.DocRevisions.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || this.Sdgs.Contains(objectToBeDeleted as ISdg)) {

@@ -360,10 +360,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		#region IAutosarObjectBase interface
 		
 		/// <summary>
-		/// A null argument deletes every child: each branch condition is true for null, but the
-		/// else-if chain means only the short name fragment branch actually runs. A non-null
-		/// argument first deletes its own children recursively and is marked deleted before it is
-		/// detached. An object that is not a child throws.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -375,36 +372,44 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase) ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase) Annotations).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || MultiplicityRestriction == objectToBeDeleted)
+			if (objectToBeDeleted == null || MultiplicityRestriction == objectToBeDeleted)
 			{
 				MultiplicityRestriction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || VariationRestriction == objectToBeDeleted)
+			if (objectToBeDeleted == null || VariationRestriction == objectToBeDeleted)
 			{
 				VariationRestriction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || TypeTailorings.Contains(objectToBeDeleted as IAggregationTailoring_TypeTailoring))
+			if (objectToBeDeleted == null || TypeTailorings.Contains(objectToBeDeleted as IAggregationTailoring_TypeTailoring))
 			{
 				((IAutosarObjectBase) TypeTailorings).DeleteChild(objectToBeDeleted);
 			}

@@ -442,9 +442,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// With a specific child, its own children are deleted before the child is marked deleted. A
-    /// null argument matches the first branch and clears only ShortNameFragments, then returns. The
-    /// other branches run only for a matching child.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -456,31 +454,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted is null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || this.LongName == objectToBeDeleted)
       {
         this.LongName = null;
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || this.Desc == objectToBeDeleted)
       {
         this.Desc = null;
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || this.AdminData == objectToBeDeleted)
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || this.Introduction == objectToBeDeleted)
       {
         this.Introduction = null;
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))

@@ -263,12 +263,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument clears Label and returns at once, so AnnotationText is left in place when
-      // a whole subtree is being deleted.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.Label == objectToBeDeleted)
       {
         this.Label = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.AnnotationText == objectToBeDeleted)
       {

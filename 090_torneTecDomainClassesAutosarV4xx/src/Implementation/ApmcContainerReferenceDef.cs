@@ -466,38 +466,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // With a null argument the first branch always matches, so only ShortNameFragments is
-         // cleared; the null tests in the later branches are never reached.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else
          if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
+            if (objectToBeDeleted != null) return;
          }
-         else
          if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
+            if (objectToBeDeleted != null) return;
          }
-         else
          if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
+            if (objectToBeDeleted != null) return;
          }
-         else
          if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
+            if (objectToBeDeleted != null) return;
          }
-         else
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else
          if (objectToBeDeleted == null || ElementCreation == objectToBeDeleted)
          {
             ElementCreation = null;

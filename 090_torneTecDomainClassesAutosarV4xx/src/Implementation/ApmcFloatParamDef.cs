@@ -636,41 +636,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument always takes this first branch, so it only clears the short name
-            // fragments. The later null tests are never reached for null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+            if (objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ElementCreation == objectToBeDeleted)
+            if (objectToBeDeleted == null || ElementCreation == objectToBeDeleted)
             {
                 ElementCreation = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Max == objectToBeDeleted)
+            if (objectToBeDeleted == null || Max == objectToBeDeleted)
             {
                 Max = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Min == objectToBeDeleted)
+            if (objectToBeDeleted == null || Min == objectToBeDeleted)
             {
                 Min = null;
             }

@@ -359,10 +359,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          return false;
       }
       /// <summary>
-      /// The given child is marked deleted and its own children are cleared first
-      /// (DeleteChild(null)). Then the one slot holding it is cleared. Passing null takes the first
-      /// branch, which forwards null to ShortNameFragments and returns, so the later slots are
-      /// never reached.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -375,32 +372,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
          {
             ((IAutosarObjectBase) ShortNameFragments).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }                  
          if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }                  
          if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }                  
          if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
          {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }                  
          if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }                  
          if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
          {
             ((IAutosarObjectBase) Annotations).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }                  
          if ((objectToBeDeleted == null) || (ElementCreation == objectToBeDeleted))
          {

@@ -515,53 +515,52 @@ public class ApmcFunctionalClusterDef : AutosarIdentifiableObject, IApmcFunction
       objectToBeDeleted.IsDeleted = true;
 		  }
 
-    // With a null argument the first branch always matches, so only the short name fragments are
-    // cleared and the method returns.
+    // A null argument deletes every child: each branch below runs for it, and only the last one returns.
     if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       { 
       ShortNameFragments.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
 		// References are compared with ==, so only this exact instance matches.
 		if (objectToBeDeleted == null || LongName == objectToBeDeleted )
       { 
       LongName = null;
-      return;
+      if (objectToBeDeleted != null) return;
       }
 		if (objectToBeDeleted == null || Desc == objectToBeDeleted )
       { 
       Desc = null;
-      return;
+      if (objectToBeDeleted != null) return;
       }
 		if (objectToBeDeleted == null || AdminData == objectToBeDeleted )
       { 
       AdminData = null;
-      return;
+      if (objectToBeDeleted != null) return;
       }
 		if (objectToBeDeleted == null || Introduction == objectToBeDeleted )
       { 
       Introduction = null;
-      return;
+      if (objectToBeDeleted != null) return;
       }
     if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       { 
       Annotations.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
     if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
       { 
       BlueprintPolicys.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
 		if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted )
       { 
       VariationPoint = null;
-      return;
+      if (objectToBeDeleted != null) return;
       }
 		if (objectToBeDeleted == null || ElementCreation == objectToBeDeleted )
       { 
       ElementCreation = null;
-      return;
+      if (objectToBeDeleted != null) return;
       }
     if (objectToBeDeleted == null || Containers.Contains(objectToBeDeleted as IApmcFunctionalClusterDef_Container))
       { 

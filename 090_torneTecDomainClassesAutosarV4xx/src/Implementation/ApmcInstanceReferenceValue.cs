@@ -307,9 +307,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 
 		/// <summary>
-		/// A non-null target has its own children deleted first and is then marked deleted. Passing
-		/// null goes only to the ShortNameFragments branch, because the first condition is always
-		/// true for null.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -323,37 +321,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
 
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
 
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
 
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
 
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
 
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
 
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || ValueIref == objectToBeDeleted)
 			{

@@ -293,22 +293,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 			
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-			{ ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
+			{ ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 		 
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-			{ LongName = null; return; }
+			{ LongName = null; if (objectToBeDeleted != null) return; }
 		 
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-			{ Desc = null; return; }
+			{ Desc = null; if (objectToBeDeleted != null) return; }
 		 
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-			{ AdminData = null; return; }
+			{ AdminData = null; if (objectToBeDeleted != null) return; }
 		 
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-			{ Introduction = null; return; }
+			{ Introduction = null; if (objectToBeDeleted != null) return; }
 		 
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-			{ Annotations.DeleteChild(objectToBeDeleted); return; }
+			{ Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 		 
 			if (objectToBeDeleted == null || ElementCreation == objectToBeDeleted)
 			{ ElementCreation = null; return; }

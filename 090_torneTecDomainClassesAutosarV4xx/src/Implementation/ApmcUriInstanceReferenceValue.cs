@@ -348,11 +348,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       #endregion
       #region IAutosarObject Members
       /// <summary>
-      /// Marks the child as deleted and cascades DeleteChild(null) into it before unlinking it from
-      /// whichever slot holds it. Slots are tested in a fixed order and the first match returns. A
-      /// null argument always takes the first branch, so it is only forwarded to
-      /// ShortNameFragments. A non-null object held by none of the slots causes an
-      /// ArgumentOutOfRangeException, but only after it has already been marked deleted.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -364,32 +360,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             (ShortNameFragments as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             (Annotations as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || ValueIref == objectToBeDeleted)
          {

@@ -394,45 +394,44 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument matches the first branch only and empties the short-name fragments;
-            // the later null tests are never reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             var shortNameFragment = objectToBeDeleted as IShortNameFragment;
             // Lists are searched by membership, single children by reference equality.
             if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(shortNameFragment)))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             var annotation = objectToBeDeleted as IAnnotation;
             if ((objectToBeDeleted == null) || (Annotations.Contains(annotation)))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))

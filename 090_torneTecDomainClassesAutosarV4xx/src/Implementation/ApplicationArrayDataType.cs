@@ -449,9 +449,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #region DeleteChild
 
         /// <summary>
-        /// Marks the child and its own descendants as deleted, then removes it from the slot that
-        /// holds it. A null argument always takes the first branch. An object that is not a child
-        /// raises ArgumentOutOfRangeException after it has already been marked deleted.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase objectToBeDeleted)
         {
@@ -466,55 +464,55 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.LongName == objectToBeDeleted)))
             {
                 this.LongName = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.Desc == objectToBeDeleted)))
             {
                 this.Desc = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.AdminData == objectToBeDeleted)))
             {
                 this.AdminData = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.Introduction == objectToBeDeleted)))
             {
                 this.Introduction = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || this.Annotations.Contains((objectToBeDeleted as IAnnotation))))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || this.BlueprintPolicys.Contains((objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))))
             {
                 this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.VariationPoint == objectToBeDeleted)))
             {
                 this.VariationPoint = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.SwDataDefProps == objectToBeDeleted)))
             {
                 this.SwDataDefProps = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.Element == objectToBeDeleted)))

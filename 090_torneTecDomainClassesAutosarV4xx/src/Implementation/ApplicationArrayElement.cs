@@ -296,15 +296,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument the first branch always runs and returns, so null clears only
-            // the short name fragments and no later branch is reached.
-            if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted)) { LongName = null; return; }
-            if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted)) { Desc = null; return; }
-            if (objectToBeDeleted == null || ReferenceEquals(this.AdminData, objectToBeDeleted)) { this.AdminData = null; return; }
-            if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted)) { Introduction = null; return; }
-            if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || ReferenceEquals(this.SwDataDefProps, objectToBeDeleted)) { this.SwDataDefProps = null; return; }
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+            if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted)) { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted)) { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || ReferenceEquals(this.AdminData, objectToBeDeleted)) { this.AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted)) { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || ReferenceEquals(this.SwDataDefProps, objectToBeDeleted)) { this.SwDataDefProps = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || ReferenceEquals(MaxNumberOfElements, objectToBeDeleted)) { MaxNumberOfElements = null; return; }
             // Reference children are not listed, so deleting TypeTref or IndexDataTypeRef ends up
             // here.

@@ -752,11 +752,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument clears Key only and returns, so Value is left unchanged; the Value
-            // branch below is reached only for a non-null object that is not the current Key.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if(objectToBeDeleted == null || Key == objectToBeDeleted) {
                 Key = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             // The Value branch is reached only when the object was not the Key, so an object held
             // in both roles would clear only Key.

@@ -261,12 +261,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || ShortLabel == objectToBeDeleted)
          {
             ShortLabel = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
          {
             this.VariationPoint = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.MapElementTuples.Contains(objectToBeDeleted as IApplicationAssocMapElementValueSpecification))
          {

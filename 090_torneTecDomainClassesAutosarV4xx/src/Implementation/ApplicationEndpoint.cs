@@ -813,10 +813,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		#region DeleteChild
 
 		/// <summary>
-		/// Passing null deletes every child this method knows: the first branch matches null, and
-		/// ShortNameFragments.DeleteChild receives it. A non-null object is first told to delete
-		/// its own children and is marked deleted before the parent looks for it, so it is marked
-		/// even when the method then throws because it is not a child.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -830,59 +827,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.ConsumedServiceInstances.Contains(objectToBeDeleted as IConsumedServiceInstance))
 			{
 				this.ConsumedServiceInstances.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.DiscoveryTechnology == objectToBeDeleted)
 			{
 				DiscoveryTechnology = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.ProvidedServiceInstances.Contains(objectToBeDeleted as IProvidedServiceInstance))
 			{
 				this.ProvidedServiceInstances.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.RemotingTechnology == objectToBeDeleted)
 			{
 				RemotingTechnology = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.TpConfiguration == objectToBeDeleted)
 			{
 				TpConfiguration = null;

@@ -277,10 +277,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       #region IAutosarObjectBase Members
 
       /// <summary>
-      /// The child's own subtree is cleared first through DeleteChild(null), and the child is
-      /// marked deleted before it is detached. A null argument only reaches the first branch, which
-      /// forwards null to ShortNameFragments. An object that is not a child has still been marked
-      /// deleted when the exception is thrown.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild (IAutosarObjectBase objectToBeDeleted)
       {
@@ -293,34 +290,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }    
-         else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+         if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }    
-         else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+         if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }    
-         else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+         if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }    
-         else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+         if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }    
-         else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }    
-         else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+         if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {
             VariationPoint = null;
             return;

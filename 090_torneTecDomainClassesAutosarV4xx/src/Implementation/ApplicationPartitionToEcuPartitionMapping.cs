@@ -308,9 +308,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
-			// Marks the child and its descendants deleted before it is detached. A null argument
-			// clears every child in turn, but only reaches the first branch, because each branch
-			// returns.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted != null)
 			{
 				objectToBeDeleted.DeleteChild(null);
@@ -319,32 +317,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
 			{
                 Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
 			{
                 Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
 			{

@@ -481,53 +481,52 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// With a null argument the first branch always matches, so only ShortNameFragments
-			// receives the null; the later null tests in this chain are never reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 				if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 				{
 					LongName = null;
+					if (objectToBeDeleted != null) return;
 				}
-				else
 					if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 					{
 						Desc = null;
+						if (objectToBeDeleted != null) return;
 					}
-					else
 						if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 						{
 							this.AdminData = null;
+							if (objectToBeDeleted != null) return;
 						}
-						else
 							if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 							{
 								Introduction = null;
+								if (objectToBeDeleted != null) return;
 							}
-							else
 								if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 								{
 									this.Annotations.DeleteChild(objectToBeDeleted);
+									if (objectToBeDeleted != null) return;
 								}
-								else
 									if (objectToBeDeleted == null || this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
 									{
 										this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
+										if (objectToBeDeleted != null) return;
 									}
-									else
 										if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 										{
 											this.VariationPoint = null;
+											if (objectToBeDeleted != null) return;
 										}
-										else
 											if (objectToBeDeleted == null || this.SwDataDefProps == objectToBeDeleted)
 											{
 												this.SwDataDefProps = null;
+												if (objectToBeDeleted != null) return;
 											}
-											else
 												if (objectToBeDeleted == null || this.Elements.Contains(objectToBeDeleted as IApplicationRecordElement))
 												{
 													this.Elements.DeleteChild(objectToBeDeleted);

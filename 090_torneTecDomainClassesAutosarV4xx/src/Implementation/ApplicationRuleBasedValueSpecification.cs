@@ -392,26 +392,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // The checks run from first to last and stop at the first match, so a null argument only
-         // clears ShortLabel. The "== null" tests in the later branches are never reached with a
-         // null argument.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ((objectToBeDeleted == null) || (((IApplicationRuleBasedValueSpecification)this).ShortLabel == objectToBeDeleted))
          {
             ((IApplicationRuleBasedValueSpecification)this).ShortLabel = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (((IApplicationRuleBasedValueSpecification)this).VariationPoint == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (((IApplicationRuleBasedValueSpecification)this).VariationPoint == objectToBeDeleted))
          {
             ((IApplicationRuleBasedValueSpecification)this).VariationPoint = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (((IApplicationRuleBasedValueSpecification)this).Category == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (((IApplicationRuleBasedValueSpecification)this).Category == objectToBeDeleted))
          {
             ((IApplicationRuleBasedValueSpecification)this).Category = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || ((IApplicationRuleBasedValueSpecification)this).SwAxisConts.Contains(objectToBeDeleted as IRuleBasedAxisCont))
+         if ((objectToBeDeleted == null) || ((IApplicationRuleBasedValueSpecification)this).SwAxisConts.Contains(objectToBeDeleted as IRuleBasedAxisCont))
          {
             ((IApplicationRuleBasedValueSpecification)this).SwAxisConts.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (((IApplicationRuleBasedValueSpecification)this).SwValueCont == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (((IApplicationRuleBasedValueSpecification)this).SwValueCont == objectToBeDeleted))
          {
             ((IApplicationRuleBasedValueSpecification)this).SwValueCont = null;
          }

@@ -785,7 +785,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Single children are released by setting the property to null. Collection members are
             // removed through the collection's own DeleteChild.
@@ -793,73 +793,73 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (this.LongName == objectToBeDeleted))
             {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null)
                         || (this.Desc == objectToBeDeleted))
             {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null)
                         || (this.AdminData == objectToBeDeleted))
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null)
                         || (this.Introduction == objectToBeDeleted))
             {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null)
                         || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null)
                         || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null)
                         || (this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))
             {
                 ((IAutosarObjectBase)this.BlueprintPolicys).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null)
                         || (this.SwComponentDocumentations.Contains(objectToBeDeleted as ISwComponentDocumentation)))
             {
                 ((IAutosarObjectBase)this.SwComponentDocumentations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null)
                         || (this.ConsistencyNeedss.Contains(objectToBeDeleted as IConsistencyNeeds)))
             {
                 ((IAutosarObjectBase)this.ConsistencyNeedss).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null)
                         || (this.Ports.Contains(objectToBeDeleted as ISwComponentType_Port)))
             {
                 ((IAutosarObjectBase)this.Ports).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null)
                         || (this.PortGroups.Contains(objectToBeDeleted as IPortGroup)))
             {
                 ((IAutosarObjectBase)this.PortGroups).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null)
                         || (this.InternalBehaviors.Contains(objectToBeDeleted as ISwcInternalBehavior)))
             {
                 ((IAutosarObjectBase)this.InternalBehaviors).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null)
                         || (this.SymbolProps == objectToBeDeleted))

@@ -323,27 +323,26 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // With a null argument only the first set property is cleared before returning, so a single
-      // null call does not empty every child.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ShortLabel == objectToBeDeleted)
       {
         ShortLabel = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Category == objectToBeDeleted)
       {
         Category = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || SwAxisConts.Contains(objectToBeDeleted as ISwAxisCont))
       {
         ((IAutosarObjectBase)SwAxisConts).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || SwValueCont == objectToBeDeleted)
       {

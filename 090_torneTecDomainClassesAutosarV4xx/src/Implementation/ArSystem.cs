@@ -753,10 +753,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		#region DeleteChild
 		/// <summary>
-		/// A null argument matches the first branch, so only ShortNameFragments.DeleteChild(null)
-		/// runs and returns; it does not clear every child. A non-null object is first told to
-		/// delete its own children and is marked deleted before the owner is searched, so it stays
-		/// marked even when the final exception is thrown.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -771,73 +768,73 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// LongName (element volatile)
 			if ((objectToBeDeleted == null) || ((object)this.LongName == objectToBeDeleted))
 			{
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// Desc (element volatile)
 			if ((objectToBeDeleted == null) || ((object)this.Desc == objectToBeDeleted))
 			{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// AdminData (element volatile)
 			if ((objectToBeDeleted == null) || ((object)this.AdminData == objectToBeDeleted))
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// Introduction (element volatile)
 			if ((objectToBeDeleted == null) || ((object)this.Introduction == objectToBeDeleted))
 			{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// Annotations (ownedelement volatile)
 			if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// VariationPoint (composite aggregation)
 			if ((objectToBeDeleted == null) || ((object)this.VariationPoint == objectToBeDeleted))
 			{
 				this.VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// SystemDocumentations (ownedelement volatile)
 			if ((objectToBeDeleted == null) || this.SystemDocumentations.Contains(objectToBeDeleted as IChapter))
 			{
 				this.SystemDocumentations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// FibexElements (ownedelement volatile)
 			if ((objectToBeDeleted == null) || this.FibexElements.Contains(objectToBeDeleted as IFibexElementRefConditional))
 			{
 				this.FibexElements.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// J1939SharedAddressClusters (ownedelement volatile)
 			if ((objectToBeDeleted == null) || this.J1939SharedAddressClusters.Contains(objectToBeDeleted as IJ1939SharedAddressCluster))
 			{
 				this.J1939SharedAddressClusters.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// Mappings (ownedelement volatile)
 			if ((objectToBeDeleted == null) || this.Mappings.Contains(objectToBeDeleted as ISystemMapping))
 			{
 				this.Mappings.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// RootSoftwareCompositions (ownedelement volatile)
 			if ((objectToBeDeleted == null) || this.RootSoftwareCompositions.Contains(objectToBeDeleted as IRootSwCompositionPrototype))
 			{
 				this.RootSoftwareCompositions.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// SwClusters (ownedelement volatile)
 			if ((objectToBeDeleted == null) || this.SwClusters.Contains(objectToBeDeleted as ICpSoftwareClusterRefConditional))

@@ -456,45 +456,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // With null every branch's first test is true, so only the ShortNameFragments branch runs;
-      // the collection's own DeleteChild handles the null case.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase) this.ShortNameFragments).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || (object) this.LongName == objectToBeDeleted)
+      if (objectToBeDeleted == null || (object) this.LongName == objectToBeDeleted)
       {
         this.LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || (object) this.Desc == objectToBeDeleted)
+      if (objectToBeDeleted == null || (object) this.Desc == objectToBeDeleted)
       {
         this.Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || (object) this.AdminData == objectToBeDeleted)
+      if (objectToBeDeleted == null || (object) this.AdminData == objectToBeDeleted)
       {
         this.AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || (object) this.Introduction == objectToBeDeleted)
+      if (objectToBeDeleted == null || (object) this.Introduction == objectToBeDeleted)
       {
         this.Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase) this.Annotations).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || (object) this.VariationPoint == objectToBeDeleted)
+      if (objectToBeDeleted == null || (object) this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.MinimumDistances.Contains(objectToBeDeleted as IMultidimensionalTime))
+      if (objectToBeDeleted == null || this.MinimumDistances.Contains(objectToBeDeleted as IMultidimensionalTime))
       {
         ((IAutosarObjectBase) this.MinimumDistances).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.MaximumDistances.Contains(objectToBeDeleted as IMultidimensionalTime))
+      if (objectToBeDeleted == null || this.MaximumDistances.Contains(objectToBeDeleted as IMultidimensionalTime))
       {
         ((IAutosarObjectBase) this.MaximumDistances).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.ConfidenceIntervals.Contains(objectToBeDeleted as IConfidenceInterval))
+      if (objectToBeDeleted == null || this.ConfidenceIntervals.Contains(objectToBeDeleted as IConfidenceInterval))
       {
         ((IAutosarObjectBase) this.ConfidenceIntervals).DeleteChild(objectToBeDeleted);
       }

@@ -435,42 +435,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.SwDataDefProps == objectToBeDeleted)
 			{
 				this.SwDataDefProps = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.TypeBlueprints.Contains(objectToBeDeleted as IAutosarDataTypeRefConditional))
 			{
 				((IAutosarObjectBase)this.TypeBlueprints).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{

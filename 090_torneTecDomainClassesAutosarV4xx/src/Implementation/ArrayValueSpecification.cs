@@ -372,13 +372,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || ShortLabel == objectToBeDeleted)
       {
         ShortLabel = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // A null argument reaches this point only after ShortLabel and VariationPoint were already

@@ -456,24 +456,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // With a null argument the first branch always matches, so only ShortNameFragments receives
-      // DeleteChild(null) before returning; the other children are not touched.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-      { this.ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
+      { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
-      { this.LongName = null; return; }
+      { this.LongName = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
-      { this.Desc = null; return; }
+      { this.Desc = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
-      { this.AdminData = null; return; }
+      { this.AdminData = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
-      { this.Introduction = null; return; }
+      { this.Introduction = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
-      { this.Annotations.DeleteChild(objectToBeDeleted); return; }
+      { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
-      { this.VariationPoint = null; return; }
+      { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.ProviderIref == objectToBeDeleted)
-      { this.ProviderIref = null; return; }
+      { this.ProviderIref = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.RequesterIref == objectToBeDeleted)
       { this.RequesterIref = null; return; }
       // Reached only for a non-null object that is none of this connector's children. At that

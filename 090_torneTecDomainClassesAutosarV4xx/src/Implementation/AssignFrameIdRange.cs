@@ -530,7 +530,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted as IDocumentationBlock))
             {
                 this.Introduction = null;
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             // Frame PID entries are removed by the collection itself.
             if((objectToBeDeleted == null) || (this.FramePids.Contains(objectToBeDeleted as IFramePid)))

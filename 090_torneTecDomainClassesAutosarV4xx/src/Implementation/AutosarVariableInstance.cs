@@ -276,35 +276,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// the child is then marked deleted.
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// With a null argument every test here is true, so only the first branch runs. That
-			// clears ShortNameFragments and returns, and the later children are left in place.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{	this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{	this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{	this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{	this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{	this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{	this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.VariableInstanceIref == objectToBeDeleted)
 			{	this.VariableInstanceIref = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{	this.VariationPoint = null;

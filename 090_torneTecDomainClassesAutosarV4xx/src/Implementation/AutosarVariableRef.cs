@@ -341,10 +341,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// then remove relation to entity
 			if (objectToBeDeleted == null || (AutosarVariableInImplDatatype == objectToBeDeleted))
 			{
-				// A null argument returns here after clearing only AutosarVariableInImplDatatype,
-				// so the null check in the next condition never takes effect.
+				// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 				AutosarVariableInImplDatatype = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// Reached only for a non-null object that is not the implementation-datatype child.
 			if (objectToBeDeleted == null || (AutosarVariableIref == objectToBeDeleted))

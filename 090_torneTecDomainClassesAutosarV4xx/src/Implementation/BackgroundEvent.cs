@@ -374,8 +374,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// Passing null clears every child: the first branch matches on null, empties
-		/// ShortNameFragments and returns, so the later null checks are never reached in that call.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -391,43 +390,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				|| ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment) == true)
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (   objectToBeDeleted == null
 				|| LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (   objectToBeDeleted == null
 				|| Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (   objectToBeDeleted == null
 				|| AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (   objectToBeDeleted == null
 				|| Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (   objectToBeDeleted == null
 				|| Annotations.Contains(objectToBeDeleted as IAnnotation) == true)
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (   objectToBeDeleted == null
 				|| DisabledModeIrefs.Contains(objectToBeDeleted as IRModeInAtomicSwcInstanceRef) == true)
 			{
 				DisabledModeIrefs.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (   objectToBeDeleted == null
 				|| VariationPoint == objectToBeDeleted)

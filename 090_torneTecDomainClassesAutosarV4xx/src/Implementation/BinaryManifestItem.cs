@@ -658,40 +658,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Symbol == objectToBeDeleted)
+            if (objectToBeDeleted == null || Symbol == objectToBeDeleted)
             {
                 Symbol = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Value == objectToBeDeleted)
+            if (objectToBeDeleted == null || Value == objectToBeDeleted)
             {
                 Value = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || DefaultValue == objectToBeDeleted)
+            if (objectToBeDeleted == null || DefaultValue == objectToBeDeleted)
             {
                 DefaultValue = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || AuxiliaryFields.Contains(objectToBeDeleted as IBinaryManifestItem))
+            if (objectToBeDeleted == null || AuxiliaryFields.Contains(objectToBeDeleted as IBinaryManifestItem))
             {
                 ((IAutosarObjectBase)AuxiliaryFields).DeleteChild(objectToBeDeleted);
             }

@@ -153,30 +153,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument always takes this first branch, so only
-			// ShortNameFragments.DeleteChild receives null; the null tests in the later branches
-			// are never reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (LongName == objectToBeDeleted))
+			if (objectToBeDeleted == null || (LongName == objectToBeDeleted))
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (Desc == objectToBeDeleted))
+			if (objectToBeDeleted == null || (Desc == objectToBeDeleted))
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (AdminData == objectToBeDeleted))
+			if (objectToBeDeleted == null || (AdminData == objectToBeDeleted))
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (Introduction == objectToBeDeleted))
+			if (objectToBeDeleted == null || (Introduction == objectToBeDeleted))
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
+			if (objectToBeDeleted == null || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
 			}

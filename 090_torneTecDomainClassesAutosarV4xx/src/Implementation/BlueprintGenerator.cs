@@ -172,13 +172,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With null, only this first branch runs, and Introduction is cleared. Expression is
-            // compared only when the object is not Introduction.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null || this.Introduction == objectToBeDeleted))
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null || this.Expression == objectToBeDeleted))
+            if ((objectToBeDeleted == null || this.Expression == objectToBeDeleted))
             {
                 this.Expression = null;
             }

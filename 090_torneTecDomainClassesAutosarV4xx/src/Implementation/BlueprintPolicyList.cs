@@ -288,17 +288,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument matches the first check and clears only the derivation guide,
-            // because of the early return, leaving the two count children attached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || BlueprintDerivationGuide == objectToBeDeleted)
             {
                 BlueprintDerivationGuide = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || MaxNumberOfElements == objectToBeDeleted)
             {
                 MaxNumberOfElements = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || MinNumberOfElements == objectToBeDeleted)
             {

@@ -277,7 +277,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // VariationPoint
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))

@@ -529,51 +529,47 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       /// <param name="objectToBeDeleted">The object to be deleted.</param>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
-         // The child first receives DeleteChild(null) so that its own descendants are removed, and
-         // is then flagged IsDeleted. The flag matters because AcceptVisitor returns at once for
-         // deleted objects, so a detached child is never visited again.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted != null)
          {
            objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument passes this first test and is handed to ShortNameFragments, and the
-         // method returns there. For a non-null argument, the checks below run in order and stop
-         // at the first slot that holds the object.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
          {
             this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
          {
             this.LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
          {
             this.Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
          {
             this.AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
          {
             this.Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
          {
             this.Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (this.DisabledInModeIrefs.Contains(objectToBeDeleted as IModeInBswModuleDescriptionInstanceRef)))
          {
             this.DisabledInModeIrefs.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
          {

@@ -295,22 +295,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 		
 		/// <summary>
-		/// With null, every child is deleted through the first branch. Otherwise the child is first
-		/// told to delete its own children and is marked deleted, then detached from the matching
-		/// slot.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
 			// The child is marked deleted before its membership is checked, so an object that is
 			// not a child is still marked when the exception is thrown.
 			if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }
-			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; return; }
-			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; return; }
-			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; return; }
-			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; return; }
-			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || this.DisabledInModeIrefs.Contains(objectToBeDeleted as IModeInBswModuleDescriptionInstanceRef)) { this.DisabledInModeIrefs.DeleteChild(objectToBeDeleted); return; }
+			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.DisabledInModeIrefs.Contains(objectToBeDeleted as IModeInBswModuleDescriptionInstanceRef)) { this.DisabledInModeIrefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; return; }
 
 			// Reached when the object is in none of the slots checked above.

@@ -1148,8 +1148,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// Passing null means "delete everything". Each test checks for null first, so a null argument
-    /// only clears ShortNameFragments and then returns at the first branch.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -1166,103 +1165,103 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || (((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
       {
         this.LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
       {
         this.Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         this.Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation)))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (((ICollection<IExecutableEntityActivationReason>)ActivationReasons).Contains(objectToBeDeleted as IExecutableEntityActivationReason)))
       {
         ((IAutosarObjectBase)ActivationReasons).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (((ICollection<IExclusiveAreaRefConditional>)CanEnters).Contains(objectToBeDeleted as IExclusiveAreaRefConditional)))
       {
         ((IAutosarObjectBase)CanEnters).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (((ICollection<IExclusiveAreaRefConditional>)RunsInsides).Contains(objectToBeDeleted as IExclusiveAreaRefConditional)))
       {
         ((IAutosarObjectBase)RunsInsides).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (((ICollection<IModeDeclarationGroupPrototypeRefConditional>)AccessedModeGroups).Contains(objectToBeDeleted as IModeDeclarationGroupPrototypeRefConditional)))
       {
         ((IAutosarObjectBase)AccessedModeGroups).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (((ICollection<IBswInternalTriggeringPointRefConditional>)ActivationPoints).Contains(objectToBeDeleted as IBswInternalTriggeringPointRefConditional)))
       {
         ((IAutosarObjectBase)ActivationPoints).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (((ICollection<IBswModuleEntity_CallPoint>)CallPoints).Contains(objectToBeDeleted as IBswModuleEntity_CallPoint)))
       {
         ((IAutosarObjectBase)CallPoints).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (((ICollection<IBswModuleEntryRefConditional>)CalledEntrys).Contains(objectToBeDeleted as IBswModuleEntryRefConditional)))
       {
         ((IAutosarObjectBase)CalledEntrys).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (((ICollection<IBswVariableAccess>)DataReceivePoints).Contains(objectToBeDeleted as IBswVariableAccess)))
       {
         ((IAutosarObjectBase)DataReceivePoints).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (((ICollection<IBswVariableAccess>)DataSendPoints).Contains(objectToBeDeleted as IBswVariableAccess)))
       {
         ((IAutosarObjectBase)DataSendPoints).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (((ICollection<ITriggerRefConditional>)IssuedTriggers).Contains(objectToBeDeleted as ITriggerRefConditional)))
       {
         ((IAutosarObjectBase)IssuedTriggers).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (((ICollection<IModeDeclarationGroupPrototypeRefConditional>)ManagedModeGroups).Contains(objectToBeDeleted as IModeDeclarationGroupPrototypeRefConditional)))
       {
         ((IAutosarObjectBase)ManagedModeGroups).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))

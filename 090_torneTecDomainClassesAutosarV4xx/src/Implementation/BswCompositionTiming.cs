@@ -682,80 +682,80 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // Single children are matched by reference and then cleared through their property.
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || TimingClocks.Contains(objectToBeDeleted as ITdletZoneClock))
             {
                 TimingClocks.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || TimingClockSyncAccuracys.Contains(objectToBeDeleted as ITimingClockSyncAccuracy))
             {
                 TimingClockSyncAccuracys.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || TimingConditions.Contains(objectToBeDeleted as ITimingCondition))
             {
                 TimingConditions.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || TimingDescriptions.Contains(objectToBeDeleted as ITimingExtension_TimingDescription))
             {
                 TimingDescriptions.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || TimingGuarantees.Contains(objectToBeDeleted as ITimingExtension_TimingGuarantee))
             {
                 TimingGuarantees.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || TimingRequirements.Contains(objectToBeDeleted as ITimingExtension_TimingRequirement))
             {
                 TimingRequirements.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || TimingResource == objectToBeDeleted)

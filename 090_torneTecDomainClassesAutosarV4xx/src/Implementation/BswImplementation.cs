@@ -1618,13 +1618,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always stops at this first branch, because every condition starts
-            // with the null test. Later branches are reached only for a non-null child that is not
-            // a short name fragment.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             // Single-valued children are matched by reference identity and detached by setting the
@@ -1632,25 +1630,25 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if(objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
 
             if(objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
 
             if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
 
             if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
 
             // The "as" cast yields null for an object of another type, so Contains is only true
@@ -1658,13 +1656,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if(objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
 
             // From here on the order of tests follows the property order of this element. A given
@@ -1673,61 +1671,61 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if(objectToBeDeleted == null || this.BuildActionManifests.Contains(objectToBeDeleted as IBuildActionManifestRefConditional))
             {
                 this.BuildActionManifests.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || this.CodeDescriptors.Contains(objectToBeDeleted as ICode))
             {
                 this.CodeDescriptors.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || this.Compilers.Contains(objectToBeDeleted as ICompiler))
             {
                 this.Compilers.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || this.GeneratedArtifacts.Contains(objectToBeDeleted as IDependencyOnArtifact))
             {
                 this.GeneratedArtifacts.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || this.Linkers.Contains(objectToBeDeleted as ILinker))
             {
                 this.Linkers.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || this.McSupport == objectToBeDeleted)
             {
                 this.McSupport = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
 
             if(objectToBeDeleted == null || this.RequiredArtifacts.Contains(objectToBeDeleted as IDependencyOnArtifact))
             {
                 this.RequiredArtifacts.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || this.RequiredGeneratorTools.Contains(objectToBeDeleted as IDependencyOnArtifact))
             {
                 this.RequiredGeneratorTools.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || this.ResourceConsumption == objectToBeDeleted)
             {
                 this.ResourceConsumption = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
 
             if(objectToBeDeleted == null || this.DebugInfos.Contains(objectToBeDeleted as IBswDebugInfo))
             {
                 this.DebugInfos.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || this.VendorApiInfix == objectToBeDeleted)

@@ -1467,166 +1467,164 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument always takes this first branch and returns, so the later null tests
-			// are never reached. Each branch matches by reference or by Contains on the typed
-			// collection.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// Single-valued children are detached by setting the field to null.
 			if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// ConstantMemorys and PerInstanceParameters hold the same element type. An object
 			// found in the earlier collection is removed from that one only.
 			if ((objectToBeDeleted == null) || (ConstantMemorys.Contains(objectToBeDeleted as IParameterDataPrototype)))
 			{
 				ConstantMemorys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (ExclusiveAreas.Contains(objectToBeDeleted as IExclusiveArea)))
 			{
 				ExclusiveAreas.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (ExclusiveAreaNestingOrders.Contains(objectToBeDeleted as IExclusiveAreaNestingOrder)))
 			{
 				ExclusiveAreaNestingOrders.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (StaticMemorys.Contains(objectToBeDeleted as IVariableDataPrototype)))
 			{
 				StaticMemorys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (ArTypedPerInstanceMemorys.Contains(objectToBeDeleted as IVariableDataPrototype)))
 			{
 				ArTypedPerInstanceMemorys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (BswPerInstanceMemoryPolicys.Contains(objectToBeDeleted as IBswPerInstanceMemoryPolicy)))
 			{
 				BswPerInstanceMemoryPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (ClientPolicys.Contains(objectToBeDeleted as IBswClientPolicy)))
 			{
 				ClientPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (ExclusiveAreaPolicys.Contains(objectToBeDeleted as IBswExclusiveAreaPolicy)))
 			{
 				ExclusiveAreaPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (IncludedDataTypeSets.Contains(objectToBeDeleted as IIncludedDataTypeSet)))
 			{
 				IncludedDataTypeSets.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (IncludedModeDeclarationGroupSets.Contains(objectToBeDeleted as IIncludedModeDeclarationGroupSet)))
 			{
 				IncludedModeDeclarationGroupSets.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (InternalTriggeringPointPolicys.Contains(objectToBeDeleted as IBswInternalTriggeringPointPolicy)))
 			{
 				InternalTriggeringPointPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (ParameterPolicys.Contains(objectToBeDeleted as IBswParameterPolicy)))
 			{
 				ParameterPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (ReleasedTriggerPolicys.Contains(objectToBeDeleted as IBswReleasedTriggerPolicy)))
 			{
 				ReleasedTriggerPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (SendPolicys.Contains(objectToBeDeleted as IBswDataSendPolicy)))
 			{
 				SendPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (VariationPointProxys.Contains(objectToBeDeleted as IVariationPointProxy)))
 			{
 				VariationPointProxys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (InternalTriggeringPoints.Contains(objectToBeDeleted as IBswInternalTriggeringPoint)))
 			{
 				InternalTriggeringPoints.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Entitys.Contains(objectToBeDeleted as IBswInternalBehavior_Entity)))
 			{
 				Entitys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Events.Contains(objectToBeDeleted as IBswInternalBehavior_Event)))
 			{
 				Events.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (TriggerDirectImplementations.Contains(objectToBeDeleted as IBswTriggerDirectImplementation)))
 			{
 				TriggerDirectImplementations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (ModeSenderPolicys.Contains(objectToBeDeleted as IBswModeSenderPolicy)))
 			{
 				ModeSenderPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (ModeReceiverPolicys.Contains(objectToBeDeleted as IBswModeReceiverPolicy)))
 			{
 				ModeReceiverPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (ServiceDependencys.Contains(objectToBeDeleted as IBswServiceDependency)))
 			{
 				ServiceDependencys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (PerInstanceParameters.Contains(objectToBeDeleted as IParameterDataPrototype)))
 			{
 				PerInstanceParameters.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (SchedulerNamePrefixs.Contains(objectToBeDeleted as IBswSchedulerNamePrefix)))
 			{
 				SchedulerNamePrefixs.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (ReceptionPolicys.Contains(objectToBeDeleted as IBswQueuedDataReceptionPolicy)))
 			{
 				ReceptionPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (DistinguishedPartitions.Contains(objectToBeDeleted as IBswDistinguishedPartition)))
 			{

@@ -454,44 +454,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
       
-      // A null argument means delete every child. Each check starts with "objectToBeDeleted is
-      // null" so a null reaches the first branch, but that branch returns right away, so only
-      // ShortNameFragments gets the null. Object-reference properties and ContextLimitationRefs
-      // are not listed here, so passing one of them falls through to the exception.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted is null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted is not null) return;
       }
       if (objectToBeDeleted is null || ReferenceEquals(LongName, objectToBeDeleted))
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted is not null) return;
       }
       if (objectToBeDeleted is null || ReferenceEquals(Desc, objectToBeDeleted))
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted is not null) return;
       }
       if (objectToBeDeleted is null || ReferenceEquals(AdminData, objectToBeDeleted))
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted is not null) return;
       }
       if (objectToBeDeleted is null || ReferenceEquals(Introduction, objectToBeDeleted))
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted is not null) return;
       }
       if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted is not null) return;
       }
       if (objectToBeDeleted is null || DisabledInModeIrefs.Contains(objectToBeDeleted as IModeInBswModuleDescriptionInstanceRef))
       {
         DisabledInModeIrefs.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted is not null) return;
       }
       if (objectToBeDeleted is null || ReferenceEquals(VariationPoint, objectToBeDeleted))
       {

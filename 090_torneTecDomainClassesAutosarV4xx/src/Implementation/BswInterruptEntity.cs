@@ -1468,95 +1468,92 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             
-            // A null argument always takes this first branch, because the null tests in the later
-            // branches are never reached. Deleting with null therefore only forwards null to the
-            // short-name fragments, which is also how the recursive call above reaches nested
-            // children.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.ActivationReasons.Contains(objectToBeDeleted as IExecutableEntityActivationReason))
             {
                 ((IAutosarObjectBase)this.ActivationReasons).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.CanEnters.Contains(objectToBeDeleted as IExclusiveAreaRefConditional))
             {
                 ((IAutosarObjectBase)this.CanEnters).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.RunsInsides.Contains(objectToBeDeleted as IExclusiveAreaRefConditional))
             {
                 ((IAutosarObjectBase)this.RunsInsides).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.AccessedModeGroups.Contains(objectToBeDeleted as IModeDeclarationGroupPrototypeRefConditional))
             {
                 ((IAutosarObjectBase)this.AccessedModeGroups).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.ActivationPoints.Contains(objectToBeDeleted as IBswInternalTriggeringPointRefConditional))
             {
                 ((IAutosarObjectBase)this.ActivationPoints).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.CallPoints.Contains(objectToBeDeleted as IBswModuleEntity_CallPoint))
             {
                 ((IAutosarObjectBase)this.CallPoints).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.CalledEntrys.Contains(objectToBeDeleted as IBswModuleEntryRefConditional))
             {
                 ((IAutosarObjectBase)this.CalledEntrys).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.DataReceivePoints.Contains(objectToBeDeleted as IBswVariableAccess))
             {
                 ((IAutosarObjectBase)this.DataReceivePoints).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.DataSendPoints.Contains(objectToBeDeleted as IBswVariableAccess))
             {
                 ((IAutosarObjectBase)this.DataSendPoints).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.IssuedTriggers.Contains(objectToBeDeleted as ITriggerRefConditional))
             {
                 ((IAutosarObjectBase)this.IssuedTriggers).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.ManagedModeGroups.Contains(objectToBeDeleted as IModeDeclarationGroupPrototypeRefConditional))
             {
                 ((IAutosarObjectBase)this.ManagedModeGroups).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;

@@ -336,12 +336,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument is handled here by clearing all short-name fragments and returning,
-			// so the variation point branch below is never reached with null.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))

@@ -503,49 +503,46 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A child is deleted from the first slot that holds it, checked in the same order as
-			// the visitor. A null argument always lands in this first branch:
-			// ShortNameFragments.DeleteChild(null) is called and the method returns, so the later
-			// null checks are never reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || objectToBeDeleted is IShortNameFragment && this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || objectToBeDeleted is IAnnotation && this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || objectToBeDeleted is IBswModuleDescriptionRefConditional && this.TargetModuleRefs.Contains(objectToBeDeleted as IBswModuleDescriptionRefConditional))
 			{
 				this.TargetModuleRefs.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || objectToBeDeleted is IBswModuleEntryRefConditional && this.RequiredEntrys.Contains(objectToBeDeleted as IBswModuleEntryRefConditional))
 			{
 				this.RequiredEntrys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// The same reference type fills both RequiredEntrys and ExpectedCallbacks. Membership
 			// is tested on each collection, so an item is removed only from the first collection
@@ -553,12 +550,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || objectToBeDeleted is IBswModuleEntryRefConditional && this.ExpectedCallbacks.Contains(objectToBeDeleted as IBswModuleEntryRefConditional))
 			{
 				this.ExpectedCallbacks.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || objectToBeDeleted is torneTec.DomainClasses.Autosar.V4xx.IBswModuleDependency_ServiceItem && this.ServiceItems.Contains(objectToBeDeleted as IBswModuleDependency_ServiceItem))
 			{
 				this.ServiceItems.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{

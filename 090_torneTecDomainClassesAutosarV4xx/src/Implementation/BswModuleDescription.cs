@@ -1129,38 +1129,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // The cases are checked in a fixed order, and the first one that holds removes the object
-         // and returns. A null argument matches this first case and goes only to
-         // ShortNameFragments.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if(objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))
          {
             this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.LongName == objectToBeDeleted)
          {
             // Singleton children are removed by clearing the property.
             this.LongName = null;
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.Desc == objectToBeDeleted)
          {
             this.Desc = null;
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
          {
             this.AdminData = null;
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
          {
             this.Introduction = null;
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          // Collection children are matched by reference through Contains. The "as" cast gives null
@@ -1168,7 +1166,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if(objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IAnnotation))
          {
             this.Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
@@ -1176,97 +1174,97 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Going through the setter with null leaves the removed variation point's parent link
             // as it was.
             this.VariationPoint = null;
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.BlueprintPolicys.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprint_BlueprintPolicy))
          {
             this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.ExpectedEntrys.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IBswModuleEntryRefConditional))
          {
             this.ExpectedEntrys.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.ImplementedEntrys.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IBswModuleEntryRefConditional))
          {
             this.ImplementedEntrys.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.BswModuleDocumentations.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentDocumentation))
          {
             this.BswModuleDocumentations.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.ProvidedEntrys.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IBswModuleEntryRefConditional))
          {
             this.ProvidedEntrys.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.OutgoingCallbacks.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IBswModuleEntryRefConditional))
          {
             this.OutgoingCallbacks.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.BswModuleDependencys.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IBswModuleDependency))
          {
             this.BswModuleDependencys.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.ProvidedModeGroups.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IModeDeclarationGroupPrototype))
          {
             this.ProvidedModeGroups.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.RequiredModeGroups.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IModeDeclarationGroupPrototype))
          {
             this.RequiredModeGroups.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.ReleasedTriggers.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ITrigger))
          {
             this.ReleasedTriggers.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.RequiredTriggers.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ITrigger))
          {
             this.RequiredTriggers.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.ProvidedClientServerEntrys.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IBswModuleClientServerEntry))
          {
             this.ProvidedClientServerEntrys.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.RequiredClientServerEntrys.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IBswModuleClientServerEntry))
          {
             this.RequiredClientServerEntrys.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.ProvidedDatas.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IVariableDataPrototype))
          {
             this.ProvidedDatas.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.RequiredDatas.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IVariableDataPrototype))
          {
             this.RequiredDatas.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
 
          if(objectToBeDeleted == null || this.InternalBehaviors.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IBswInternalBehavior))

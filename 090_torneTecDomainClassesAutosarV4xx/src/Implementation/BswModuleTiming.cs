@@ -559,85 +559,84 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument is always taken by this first branch and passed on to the short name
-            // fragment collection, so none of the later branches ever sees null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 (this.ShortNameFragments as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 (this.Annotations as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
 
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.TimingClocks.Contains(objectToBeDeleted as ITdletZoneClock))
             {
                 (this.TimingClocks as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.TimingClockSyncAccuracys.Contains(objectToBeDeleted as ITimingClockSyncAccuracy))
             {
                 (this.TimingClockSyncAccuracys as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.TimingConditions.Contains(objectToBeDeleted as ITimingCondition))
             {
                 (this.TimingConditions as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.TimingDescriptions.Contains(objectToBeDeleted as ITimingExtension_TimingDescription))
             {
                 (this.TimingDescriptions as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.TimingGuarantees.Contains(objectToBeDeleted as ITimingExtension_TimingGuarantee))
             {
                 (this.TimingGuarantees as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.TimingRequirements.Contains(objectToBeDeleted as ITimingExtension_TimingRequirement))
             {
                 (this.TimingRequirements as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.TimingResource == objectToBeDeleted)

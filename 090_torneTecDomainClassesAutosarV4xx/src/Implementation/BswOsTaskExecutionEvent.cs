@@ -434,37 +434,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
          {
             this.LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
          {
             this.Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
          {
             this.AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
          {
             this.Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             this.Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          // Only DisabledInModeIrefs is searched here among the collections. A child found nowhere
@@ -472,7 +472,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || this.DisabledInModeIrefs.Contains(objectToBeDeleted as IModeInBswModuleDescriptionInstanceRef))
          {
             this.DisabledInModeIrefs.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

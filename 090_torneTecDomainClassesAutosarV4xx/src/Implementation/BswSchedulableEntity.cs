@@ -1559,109 +1559,107 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // When the argument is null, this is the first branch to match, so it returns after
-            // passing null to ShortNameFragments. The later null checks in the other branches
-            // therefore never run.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.ActivationReasons.Contains(objectToBeDeleted as IExecutableEntityActivationReason))
             {
                 this.ActivationReasons.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.CanEnters.Contains(objectToBeDeleted as IExclusiveAreaRefConditional))
             {
                 this.CanEnters.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.RunsInsides.Contains(objectToBeDeleted as IExclusiveAreaRefConditional))
             {
                 this.RunsInsides.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.AccessedModeGroups.Contains(objectToBeDeleted as IModeDeclarationGroupPrototypeRefConditional))
             {
                 this.AccessedModeGroups.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.ActivationPoints.Contains(objectToBeDeleted as IBswInternalTriggeringPointRefConditional))
             {
                 this.ActivationPoints.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.CallPoints.Contains(objectToBeDeleted as IBswModuleEntity_CallPoint))
             {
                 this.CallPoints.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.CalledEntrys.Contains(objectToBeDeleted as IBswModuleEntryRefConditional))
             {
                 this.CalledEntrys.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.DataReceivePoints.Contains(objectToBeDeleted as IBswVariableAccess))
             {
                 this.DataReceivePoints.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.DataSendPoints.Contains(objectToBeDeleted as IBswVariableAccess))
             {
                 this.DataSendPoints.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.IssuedTriggers.Contains(objectToBeDeleted as ITriggerRefConditional))
             {
                 this.IssuedTriggers.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.ManagedModeGroups.Contains(objectToBeDeleted as IModeDeclarationGroupPrototypeRefConditional))
             {
                 this.ManagedModeGroups.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

@@ -217,18 +217,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument always takes this first branch and is passed on to
-			// ShortNameFragments, so the Symbol and VariationPoint branches are reached only for
-			// non-null objects.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if((objectToBeDeleted ==null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted !=null) return;
 			}
 			if((objectToBeDeleted ==null) || (Symbol == objectToBeDeleted))
 			{
 				Symbol = null;
-				return;
+				if(objectToBeDeleted !=null) return;
 			}
 			if((objectToBeDeleted ==null) || (VariationPoint == objectToBeDeleted))
 			{

@@ -1250,31 +1250,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (AssignedDataTypes.Contains(objectToBeDeleted as IRoleBasedDataTypeAssignment)))
             {
                 AssignedDataTypes.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (SymbolicNameProps == objectToBeDeleted)) {
+            if ((objectToBeDeleted == null) || (SymbolicNameProps == objectToBeDeleted)) {
                 SymbolicNameProps = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Ident == objectToBeDeleted)) {
+            if ((objectToBeDeleted == null) || (Ident == objectToBeDeleted)) {
                 Ident = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (AssignedDatas.Contains(objectToBeDeleted as IRoleBasedDataAssignment)))
             {
                 AssignedDatas.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (AssignedEntryRoles.Contains(objectToBeDeleted as IRoleBasedBswModuleEntryAssignment)))
             {
                 AssignedEntryRoles.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (ServiceNeeds == objectToBeDeleted)) {
+            if ((objectToBeDeleted == null) || (ServiceNeeds == objectToBeDeleted)) {
                 ServiceNeeds = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted)) {
+            if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted)) {
                 VariationPoint = null;
                 return;
             }

@@ -378,14 +378,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // Children are marked deleted before the ownership checks, so an object that is not a
-            // child still has IsDeleted set when the exception below is thrown. With a null
-            // argument, only the short name fragment branch runs.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || (this as IBswSynchronousServerCallPoint).ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 (this as IBswSynchronousServerCallPoint).ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (this as IBswSynchronousServerCallPoint).VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || (this as IBswSynchronousServerCallPoint).VariationPoint == objectToBeDeleted)
             {
                 (this as IBswSynchronousServerCallPoint).VariationPoint = null;
             }

@@ -387,17 +387,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         objectToBeDeleted.IsDeleted = true;
       }
     
-      // A null argument matches the first test, so DeleteChild(null) clears Cat2Isr and returns
-      // without reaching Task or VariationPoint.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || (Cat2Isr == objectToBeDeleted)) 
       {
         Cat2Isr = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (Task == objectToBeDeleted)) 
       {
         Task = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted)) 
       {
@@ -887,7 +886,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
       if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))) 
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted)) 
       {

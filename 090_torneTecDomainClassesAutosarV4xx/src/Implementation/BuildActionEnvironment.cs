@@ -529,41 +529,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // With null, only the first branch runs, so each child collection is asked to clear
-            // only the short-name fragments.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 (ShortNameFragments as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (LongName as Foundation.IAutosarObject) == objectToBeDeleted)
+            if (objectToBeDeleted == null || (LongName as Foundation.IAutosarObject) == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (Desc as Foundation.IAutosarObject) == objectToBeDeleted)
+            if (objectToBeDeleted == null || (Desc as Foundation.IAutosarObject) == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (AdminData as Foundation.IAutosarObject) == objectToBeDeleted)
+            if (objectToBeDeleted == null || (AdminData as Foundation.IAutosarObject) == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (Introduction as Foundation.IAutosarObject) == objectToBeDeleted)
+            if (objectToBeDeleted == null || (Introduction as Foundation.IAutosarObject) == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 (Annotations as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
+            if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
             {
                 (BlueprintPolicys as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Sdgs.Contains(objectToBeDeleted as ISdg))
+            if (objectToBeDeleted == null || Sdgs.Contains(objectToBeDeleted as ISdg))
             {
                 (Sdgs as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (VariationPoint as Foundation.IAutosarObject) == objectToBeDeleted)
+            if (objectToBeDeleted == null || (VariationPoint as Foundation.IAutosarObject) == objectToBeDeleted)
             {
                 VariationPoint = null;
             }

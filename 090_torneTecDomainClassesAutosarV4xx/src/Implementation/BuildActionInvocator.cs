@@ -274,7 +274,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || Command == objectToBeDeleted)
             {
                 Command = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Sdgs.Contains(objectToBeDeleted as ISdg))
             {

@@ -500,22 +500,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || Sdgs.Contains(objectToBeDeleted as ISdg))
             {
                 Sdgs.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || EngineeringObject == objectToBeDeleted)
             {
                 EngineeringObject = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ForeignModelReference == objectToBeDeleted)
             {
                 ForeignModelReference = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ModelObjectReference == objectToBeDeleted)
             {
                 ModelObjectReference = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || Role == objectToBeDeleted)
             {

@@ -377,15 +377,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          }
          // Each check compares by reference against one owned part. The first part that holds the
          // object is cleared and the method returns, so later parts are not touched.
-         if( objectToBeDeleted == null || ShortNameFragments.Contains( objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild( objectToBeDeleted); return; }
-         if( objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return; }
-         if( objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return; }
-         if( objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return; }
-         if( objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return; }
-         if( objectToBeDeleted == null || Annotations.Contains( objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild( objectToBeDeleted); return; }
-         if( objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
-         if( objectToBeDeleted == null || BlueprintPolicys.Contains( objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) { BlueprintPolicys.DeleteChild( objectToBeDeleted); return; }
-         if( objectToBeDeleted == null || BuildActions.Contains( objectToBeDeleted as IBuildAction)) { BuildActions.DeleteChild( objectToBeDeleted); return; }
+         if( objectToBeDeleted == null || ShortNameFragments.Contains( objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild( objectToBeDeleted); if( objectToBeDeleted != null) return; }
+         if( objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if( objectToBeDeleted != null) return; }
+         if( objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if( objectToBeDeleted != null) return; }
+         if( objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if( objectToBeDeleted != null) return; }
+         if( objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if( objectToBeDeleted != null) return; }
+         if( objectToBeDeleted == null || Annotations.Contains( objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild( objectToBeDeleted); if( objectToBeDeleted != null) return; }
+         if( objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; if( objectToBeDeleted != null) return; }
+         if( objectToBeDeleted == null || BlueprintPolicys.Contains( objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) { BlueprintPolicys.DeleteChild( objectToBeDeleted); if( objectToBeDeleted != null) return; }
+         if( objectToBeDeleted == null || BuildActions.Contains( objectToBeDeleted as IBuildAction)) { BuildActions.DeleteChild( objectToBeDeleted); if( objectToBeDeleted != null) return; }
          if( objectToBeDeleted == null || BuildActionEnvironments.Contains( objectToBeDeleted as IBuildActionEnvironment)) { BuildActionEnvironments.DeleteChild( objectToBeDeleted); return; }
          // Reached when the object is not held by any part that is checked above.
          throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -545,57 +545,56 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-       // A null argument matches the first branch and returns there, so null clears only the short
-       // name fragments; the later null checks are never reached with null.
+       // A null argument deletes every child: each branch below runs for it, and only the last one returns.
        if ((objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
        {
          ((IAutosarObjectBase) ShortNameFragments).DeleteChild(objectToBeDeleted);
-         return;
+         if (objectToBeDeleted != null) return;
        }
        if ((objectToBeDeleted == null || ReferenceEquals(LongName,objectToBeDeleted)))
        {
          LongName = null;
-         return;
+         if (objectToBeDeleted != null) return;
        }
        if ((objectToBeDeleted == null || ReferenceEquals(Desc,objectToBeDeleted)))
        {
          Desc = null;
-         return;
+         if (objectToBeDeleted != null) return;
        }
        if ((objectToBeDeleted == null || ReferenceEquals(AdminData,objectToBeDeleted)))
        {
          AdminData = null;
-         return;
+         if (objectToBeDeleted != null) return;
        }
        if ((objectToBeDeleted == null || ReferenceEquals(Introduction,objectToBeDeleted)))
        {
          Introduction = null;
-         return;
+         if (objectToBeDeleted != null) return;
        }
        if ((objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)))
        {
          ((IAutosarObjectBase) Annotations).DeleteChild(objectToBeDeleted);
-         return;
+         if (objectToBeDeleted != null) return;
        }
        if ((objectToBeDeleted == null || ReferenceEquals(VariationPoint,objectToBeDeleted)))
        {
          VariationPoint = null;
-         return;
+         if (objectToBeDeleted != null) return;
        }
        if ((objectToBeDeleted == null || ReferenceEquals(MinimumInterArrivalTime,objectToBeDeleted)))
        {
          MinimumInterArrivalTime = null;
-         return;
+         if (objectToBeDeleted != null) return;
        }
        if ((objectToBeDeleted == null || ReferenceEquals(PatternJitter,objectToBeDeleted)))
        {
          PatternJitter = null;
-         return;
+         if (objectToBeDeleted != null) return;
        }
        if ((objectToBeDeleted == null || ReferenceEquals(PatternLength,objectToBeDeleted)))
        {
          PatternLength = null;
-         return;
+         if (objectToBeDeleted != null) return;
        }
        if ((objectToBeDeleted == null || ReferenceEquals(PatternPeriod,objectToBeDeleted)))
        {

@@ -582,17 +582,17 @@ visitor.CurrentLevel--;
             }
             // Each check matches on reference identity or collection membership. The first match
             // detaches the child and returns, so an object is removed from one slot only.
-            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return; }
-            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return; }
-            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return; }
-            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return; }
-            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
-            if (objectToBeDeleted == null || EcuInstances.Contains(objectToBeDeleted as IEcuInstanceRefConditional)) { EcuInstances.DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional)) { GlobalTimeDomains.DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || SourceChannel == objectToBeDeleted) { SourceChannel = null; return; }
-            if (objectToBeDeleted == null || TargetChannel == objectToBeDeleted) { TargetChannel = null; return; }
+            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || EcuInstances.Contains(objectToBeDeleted as IEcuInstanceRefConditional)) { EcuInstances.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional)) { GlobalTimeDomains.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || SourceChannel == objectToBeDeleted) { SourceChannel = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || TargetChannel == objectToBeDeleted) { TargetChannel = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || TargetPduTriggerings.Contains(objectToBeDeleted as IPduTriggeringRefConditional)) { TargetPduTriggerings.DeleteChild(objectToBeDeleted); return; }
             // Reaching this point means the object was not found in any slot. The deleted flag set
             // above stays on the object anyway.

@@ -712,66 +712,65 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument matches every branch at its first test and therefore clears only the
-         // short-name fragments before returning; the later members are not reached in that call.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             // Also resets the parent element.
             this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || (object)this.LongName == (object)objectToBeDeleted)
          {
             this.LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || (object)this.Desc == (object)objectToBeDeleted)
          {
             this.Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || (object)this.AdminData == (object)objectToBeDeleted)
          {
             this.AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || (object)this.Introduction == (object)objectToBeDeleted)
          {
             this.Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             // This also resets the parent element.
             this.Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || (object)this.VariationPoint == (object)objectToBeDeleted)
          {
             this.VariationPoint = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.EcuInstances.Contains(objectToBeDeleted as IEcuInstanceRefConditional))
          {
             // This also resets the parent element.
             this.EcuInstances.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional))
          {
             // This also resets the parent element.
             this.GlobalTimeDomains.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || (object)this.SourceChannel == (object)objectToBeDeleted)
          {
             this.SourceChannel = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || (object)this.TargetChannel == (object)objectToBeDeleted)
          {
             this.TargetChannel = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.TargetPduTriggerings.Contains(objectToBeDeleted as IPduTriggeringRefConditional))
          {

@@ -567,8 +567,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #endregion
 
         /// <summary>
-        /// Removes one child, or with null clears every child: null matches the first branch, the
-        /// nested calls pass null down, and the method returns after ShortNameFragments.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -584,57 +583,57 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase) ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Object.ReferenceEquals(LongName, objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Object.ReferenceEquals(Desc, objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Object.ReferenceEquals(AdminData, objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Object.ReferenceEquals(Introduction, objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase) Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Object.ReferenceEquals(VariationPoint, objectToBeDeleted))
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || EcuInstances.Contains(objectToBeDeleted as IEcuInstanceRefConditional))
             {
                 ((IAutosarObjectBase) EcuInstances).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional))
             {
                 ((IAutosarObjectBase) GlobalTimeDomains).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Object.ReferenceEquals(SourceChannel, objectToBeDeleted))
             {
                 SourceChannel = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Object.ReferenceEquals(TargetChannel, objectToBeDeleted))
             {
                 TargetChannel = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || TargetPduTriggerings.Contains(objectToBeDeleted as IPduTriggeringRefConditional))
             {

@@ -1061,19 +1061,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument clears only ApplInitValue, because this branch is taken before the
-            // others. The other null tests in the chain can therefore never be reached. A child
-            // that is not one of the three owned values throws after it has already been marked
-            // deleted.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ApplInitValue == objectToBeDeleted)
             {
                 ApplInitValue = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ImplInitValue == objectToBeDeleted)
+            if (objectToBeDeleted == null || ImplInitValue == objectToBeDeleted)
             {
                 ImplInitValue = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
             }

@@ -299,43 +299,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment)) == true)))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (LongName == objectToBeDeleted)))
             {
                 LongName = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (Desc == objectToBeDeleted)))
             {
                 Desc = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (AdminData == objectToBeDeleted)))
             {
                 AdminData = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (Introduction == objectToBeDeleted)))
             {
                 Introduction = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (Annotations.Contains((objectToBeDeleted as IAnnotation)) == true)))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (VariationPoint == objectToBeDeleted)))
             {
                 VariationPoint = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (CanCommunicationControllerVariants.Contains((objectToBeDeleted as ICanCommunicationControllerConditional)) == true)))

@@ -271,7 +271,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (CanControllerAttributes == objectToBeDeleted)))
             {
                 CanControllerAttributes = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (VariationPoint == objectToBeDeleted)))

@@ -431,22 +431,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument matches the first branch only, so only the FD attributes are cleared
-			// and the method returns; the other three children stay set.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || this.CanControllerFdAttributes == objectToBeDeleted)
 			{
 				CanControllerFdAttributes = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.CanControllerFdRequirements == objectToBeDeleted)
 			{
 				CanControllerFdRequirements = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.CanControllerXlAttributes == objectToBeDeleted)
 			{
 				CanControllerXlAttributes = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.CanControllerXlRequirements == objectToBeDeleted)
 			{

@@ -302,19 +302,19 @@ return TypeDescriptor;        }
             if (objectToBeDeleted == null || CanControllerFdAttributes == objectToBeDeleted) 
             {
                 CanControllerFdAttributes = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
                 
             if (objectToBeDeleted == null || CanControllerFdRequirements == objectToBeDeleted) 
             {
                 CanControllerFdRequirements = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
                 
             if (objectToBeDeleted == null || CanControllerXlAttributes == objectToBeDeleted) 
             {
                 CanControllerXlAttributes = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
                 
             if (objectToBeDeleted == null || CanControllerXlRequirements == objectToBeDeleted) 

@@ -381,43 +381,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment)))
       {
         (this.ShortNameFragments as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // LongName [0..1]
       if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
       {
         this.LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // Desc [0..1]
       if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
       {
         this.Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // AdminData [0..1]
       if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // Introduction [0..1]
       if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
       {
         this.Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // Annotations [*]
       if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAnnotation)))
       {
         (this.Annotations as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // VariationPoint [0..1]
       if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
       {
         this.VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // PduToFrameMappings [*]
       if ((objectToBeDeleted == null) || (this.PduToFrameMappings.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IPduToFrameMapping)))

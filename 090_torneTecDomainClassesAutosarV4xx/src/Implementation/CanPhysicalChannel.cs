@@ -514,58 +514,56 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;             
             }
             
-            // With null every branch below is taken, so null empties the short name fragments and
-            // returns at once; the later null checks never run. A non-null object that matches no
-            // branch raises ArgumentOutOfRangeException.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             { 
                 ShortNameFragments.DeleteChild(objectToBeDeleted); 
-                return; 
+                if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             { 
                 LongName = null; 
-                return; 
+                if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             { 
                 Desc = null; 
-                return; 
+                if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             { 
                 AdminData = null; 
-                return; 
+                if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             { 
                 Introduction = null; 
-                return; 
+                if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             { 
                 Annotations.DeleteChild(objectToBeDeleted); 
-                return; 
+                if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || CommConnectors.Contains(objectToBeDeleted as ICommunicationConnectorRefConditional))
             { 
                 CommConnectors.DeleteChild(objectToBeDeleted); 
-                return; 
+                if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || FrameTriggerings.Contains(objectToBeDeleted as IPhysicalChannel_FrameTriggering))
             { 
                 FrameTriggerings.DeleteChild(objectToBeDeleted); 
-                return; 
+                if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || ISignalTriggerings.Contains(objectToBeDeleted as IISignalTriggering))
             { 
                 ISignalTriggerings.DeleteChild(objectToBeDeleted); 
-                return; 
+                if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || PduTriggerings.Contains(objectToBeDeleted as IPduTriggering))
             { 
                 PduTriggerings.DeleteChild(objectToBeDeleted); 
-                return; 
+                if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             { 

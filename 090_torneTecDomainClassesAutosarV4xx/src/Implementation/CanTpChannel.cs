@@ -316,37 +316,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches the first branch only, so it deletes through the
-            // ShortNameFragments collection and returns; the later null checks are not reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (((objectToBeDeleted == null) || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ((object)LongName == (object)objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ((object)Desc == (object)objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ((object)this.AdminData == (object)objectToBeDeleted))
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ((object)Introduction == (object)objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Only the variation point is left; anything else is not a child here.
             if ((objectToBeDeleted != null) && ((object)this.VariationPoint != (object)objectToBeDeleted))

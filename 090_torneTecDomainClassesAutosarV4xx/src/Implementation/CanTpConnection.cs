@@ -1040,7 +1040,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || ((IAutosarObjectBase)Ident == (IAutosarObjectBase)objectToBeDeleted))
             {
                 Ident = null;
-                return;
+                if (objectToBeDeleted != null) return;
             } //if ((objectToBeDeleted == null) || (objectToBeDeleted == Ident))
             if ((objectToBeDeleted == null) || ((IAutosarObjectBase)VariationPoint == (IAutosarObjectBase)objectToBeDeleted))
             {

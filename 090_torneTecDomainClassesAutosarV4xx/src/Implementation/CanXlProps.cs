@@ -499,21 +499,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument deletes every optional child, yet this first branch returns after clearing
-      // only ShortNameFragments; the later null checks are reached only when a non-null object is
-      // not a fragment.
-      if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); return; }
-      if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return; }
-      if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return; }
-      if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return; }
-      if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return; }
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+      if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
       // The "as" casts yield null for objects of another type, so Contains is asked about null
       // rather than throwing, and matching falls through to the reference comparisons below.
-      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); return; }
-      if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
-      if (objectToBeDeleted == null || CanConfig == objectToBeDeleted) { CanConfig = null; return; }
-      if (objectToBeDeleted == null || CanFdConfig == objectToBeDeleted) { CanFdConfig = null; return; }
-      if (objectToBeDeleted == null || CanXlConfig == objectToBeDeleted) { CanXlConfig = null; return; }
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || CanConfig == objectToBeDeleted) { CanConfig = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || CanFdConfig == objectToBeDeleted) { CanFdConfig = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || CanXlConfig == objectToBeDeleted) { CanXlConfig = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || CanXlConfigReqs == objectToBeDeleted) { CanXlConfigReqs = null; return; }
 
       // Reached only for a non-null object that matches none of the slots above; a child that was

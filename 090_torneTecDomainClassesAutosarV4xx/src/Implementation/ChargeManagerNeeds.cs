@@ -183,35 +183,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument always takes this first branch, which clears only
-			// ShortNameFragments. The null checks in the later branches can therefore never be
-			// reached with null.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+			if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
 				return;

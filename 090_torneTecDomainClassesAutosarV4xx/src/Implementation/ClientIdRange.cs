@@ -191,12 +191,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument clears only the lower limit and returns, so the upper limit stays in
-			// place.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || LowerLimit == objectToBeDeleted)
 			{
 				LowerLimit = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || UpperLimit == objectToBeDeleted)
 			{

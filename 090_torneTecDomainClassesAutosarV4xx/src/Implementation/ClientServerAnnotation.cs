@@ -248,11 +248,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument clears only the label and returns without touching AnnotationText.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || Label == objectToBeDeleted)
 			{
 				Label = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// OperationRef is not handled here, so passing it throws after it has already been
 			// flagged as deleted.

@@ -227,8 +227,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A null argument deletes every child: it recurses with null, then clears the complex
-		/// mapping and returns, so the indexed element is kept in that case.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -242,7 +241,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((objectToBeDeleted == null || ComplexTypeMapping == objectToBeDeleted))
 			{
 				ComplexTypeMapping = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null || this.IndexedArrayElement == objectToBeDeleted))
 			{

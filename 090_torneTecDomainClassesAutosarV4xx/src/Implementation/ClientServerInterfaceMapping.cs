@@ -450,53 +450,51 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // When objectToBeDeleted is null, this first branch is always taken and returns, so a
-            // null argument only reaches the ShortNameFragments collection. The null checks in the
-            // later branches are never reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
             {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
             {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))
             {
                 ((IAutosarObjectBase)this.BlueprintPolicys).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.ErrorMappings.Contains(objectToBeDeleted as IClientServerApplicationErrorMapping)))
             {
                 ((IAutosarObjectBase)this.ErrorMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.OperationMappings.Contains(objectToBeDeleted as IClientServerOperationMapping)))
             {

@@ -577,55 +577,62 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // Every branch also accepts null, but the chain is else-if, so a null argument only
-            // ever takes this first branch. Because of the chain, a given object is removed from
-            // at most one place.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
 
-            else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
 
-            else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
 
-            else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
 
-            else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
 
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
 
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
 
-            else if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
+            if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
             {
                 BlueprintPolicys.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
 
-            else if (objectToBeDeleted == null || OperationMappings.Contains(objectToBeDeleted as IClientServerOperationBlueprintMapping))
+            if (objectToBeDeleted == null || OperationMappings.Contains(objectToBeDeleted as IClientServerOperationBlueprintMapping))
             {
                 OperationMappings.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
 
-            else if (objectToBeDeleted == null || PortDefinedArgumentBlueprints.Contains(objectToBeDeleted as IPortDefinedArgumentBlueprint))
+            if (objectToBeDeleted == null || PortDefinedArgumentBlueprints.Contains(objectToBeDeleted as IPortDefinedArgumentBlueprint))
             {
                 PortDefinedArgumentBlueprints.DeleteChild(objectToBeDeleted);
             }

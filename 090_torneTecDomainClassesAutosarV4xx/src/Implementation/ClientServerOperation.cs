@@ -481,37 +481,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always satisfies this first test, so it reaches only the short-name
-            // fragment container.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (((objectToBeDeleted is null) || this.ShortNameFragments.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))))
             {
                 (this.ShortNameFragments as torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (!(objectToBeDeleted is null)) return;
             }
-            else if (((objectToBeDeleted is null) || (this.LongName == objectToBeDeleted)))
+            if (((objectToBeDeleted is null) || (this.LongName == objectToBeDeleted)))
             {
                 this.LongName = null;
+                if (!(objectToBeDeleted is null)) return;
             }
-            else if (((objectToBeDeleted is null) || (this.Desc == objectToBeDeleted)))
+            if (((objectToBeDeleted is null) || (this.Desc == objectToBeDeleted)))
             {
                 this.Desc = null;
+                if (!(objectToBeDeleted is null)) return;
             }
-            else if (((objectToBeDeleted is null) || (this.AdminData == objectToBeDeleted)))
+            if (((objectToBeDeleted is null) || (this.AdminData == objectToBeDeleted)))
             {
                 this.AdminData = null;
+                if (!(objectToBeDeleted is null)) return;
             }
-            else if (((objectToBeDeleted is null) || (this.Introduction == objectToBeDeleted)))
+            if (((objectToBeDeleted is null) || (this.Introduction == objectToBeDeleted)))
             {
                 this.Introduction = null;
+                if (!(objectToBeDeleted is null)) return;
             }
-            else if (((objectToBeDeleted is null) || this.Annotations.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAnnotation))))
+            if (((objectToBeDeleted is null) || this.Annotations.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAnnotation))))
             {
                 (this.Annotations as torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (!(objectToBeDeleted is null)) return;
             }
-            else if (((objectToBeDeleted is null) || this.Arguments.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IArgumentDataPrototype))))
+            if (((objectToBeDeleted is null) || this.Arguments.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IArgumentDataPrototype))))
             {
                 (this.Arguments as torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (!(objectToBeDeleted is null)) return;
             }
-            else if (((objectToBeDeleted is null) || (this.VariationPoint == objectToBeDeleted)))
+            if (((objectToBeDeleted is null) || (this.VariationPoint == objectToBeDeleted)))
             {
                 this.VariationPoint = null;
             }

@@ -747,56 +747,54 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument matches the first branch only. It clears Introduction and returns, so
-         // the children after it are not reset by a null call.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {
             VariationPoint = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || ApplicationError == objectToBeDeleted)
          {
             ApplicationError = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || ClientId == objectToBeDeleted)
          {
             ClientId = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
-         // The "as" cast turns an object of another type into null for Contains. Such an object
-         // simply fails this test and falls through to the later branches.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || CompositeTypeMappings.Contains(objectToBeDeleted as IClientServerToSignalGroupMapping_CompositeTypeMapping))
          {
             CompositeTypeMappings.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || EmptySignal == objectToBeDeleted)
          {
             EmptySignal = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || MappedOperationIref == objectToBeDeleted)
          {
             MappedOperationIref = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || PrimitiveTypeMappings.Contains(objectToBeDeleted as IClientServerPrimitiveTypeMapping))
          {
             PrimitiveTypeMappings.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || SequenceCounter == objectToBeDeleted)

@@ -347,36 +347,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches the first branch only, so it clears the short-name fragments and
-      // returns without touching the other children.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)this.ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || object.ReferenceEquals(this.LongName, objectToBeDeleted))
       {
         this.LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || object.ReferenceEquals(this.Desc, objectToBeDeleted))
       {
         this.Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || object.ReferenceEquals(this.AdminData, objectToBeDeleted))
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || object.ReferenceEquals(this.Introduction, objectToBeDeleted))
       {
         this.Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || ((ICollection<IAnnotation>)this.Annotations).Contains(objectToBeDeleted as IAnnotation))

@@ -350,10 +350,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
       /// <summary>
-      /// A non-null child first has its own children deleted through DeleteChild(null) and is then
-      /// flagged IsDeleted, before it is unlinked here. The branches are tried in order and the
-      /// first match wins. A null argument always takes the first branch and is handed to
-      /// ShortNameFragments.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -367,28 +364,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || ReferenceEquals(LongName, objectToBeDeleted))
+         if ((objectToBeDeleted == null) || ReferenceEquals(LongName, objectToBeDeleted))
          {
             LongName = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || ReferenceEquals(Desc, objectToBeDeleted))
+         if ((objectToBeDeleted == null) || ReferenceEquals(Desc, objectToBeDeleted))
          {
             Desc = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || ReferenceEquals(AdminData, objectToBeDeleted))
+         if ((objectToBeDeleted == null) || ReferenceEquals(AdminData, objectToBeDeleted))
          {
             AdminData = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || ReferenceEquals(Introduction, objectToBeDeleted))
+         if ((objectToBeDeleted == null) || ReferenceEquals(Introduction, objectToBeDeleted))
          {
             Introduction = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
+         if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || ReferenceEquals(VariationPoint, objectToBeDeleted))
+         if ((objectToBeDeleted == null) || ReferenceEquals(VariationPoint, objectToBeDeleted))
          {
             VariationPoint = null;
          }

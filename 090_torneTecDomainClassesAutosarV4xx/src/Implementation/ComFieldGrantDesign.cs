@@ -407,48 +407,47 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument deletes only the short-name fragments and then returns at this first
-      // branch, so the later branches never run for null.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (ReferenceEquals(objectToBeDeleted, null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (ReferenceEquals(objectToBeDeleted, null) ||ReferenceEquals(LongName, objectToBeDeleted))
       {
         this.LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (ReferenceEquals(objectToBeDeleted, null) ||ReferenceEquals(Desc, objectToBeDeleted))
       {
         this.Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (ReferenceEquals(objectToBeDeleted, null) ||ReferenceEquals(this.AdminData, objectToBeDeleted))
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (ReferenceEquals(objectToBeDeleted, null) ||ReferenceEquals(this.Introduction, objectToBeDeleted))
       {
         this.Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (ReferenceEquals(objectToBeDeleted, null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (ReferenceEquals(objectToBeDeleted, null) ||ReferenceEquals(this.VariationPoint, objectToBeDeleted))
       {
         this.VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (ReferenceEquals(objectToBeDeleted, null) ||ReferenceEquals(this.FieldIref, objectToBeDeleted))

@@ -373,10 +373,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// The object first clears its own children (DeleteChild(null)) and is marked deleted, and
-		/// only then is it detached from this parent. A null argument matches only the first
-		/// branch, so it cascades to ShortNameFragments alone. DesignRef and ServiceInstanceRef are
-		/// not listed here, so passing either of them falls through to the exception.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -389,33 +386,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if(objectToBeDeleted != null) return;
 			}
-			else
 			if(objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if(objectToBeDeleted != null) return;
 			}
-			else
 			if(objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if(objectToBeDeleted != null) return;
 			}
-			else
 			if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
+				if(objectToBeDeleted != null) return;
 			}
-			else
 			if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if(objectToBeDeleted != null) return;
 			}
-			else
 			if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+				if(objectToBeDeleted != null) return;
 			}
-			else
 			if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;

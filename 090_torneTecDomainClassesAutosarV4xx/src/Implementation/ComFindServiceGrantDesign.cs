@@ -274,9 +274,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #endregion IPropertyAccess
 
     /// <summary>
-    /// Marks the given child and its whole subtree as deleted, then detaches it from whichever slot
-    /// holds it. Passing null takes the first branch and forwards null to ShortNameFragments.
-    /// ProcessDesignRef has no branch, so passing it throws.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -291,38 +289,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         this.AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if (objectToBeDeleted == null || RequiredServicePortIref == objectToBeDeleted)
       {
         RequiredServicePortIref = null;

@@ -420,11 +420,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <param name="objectToBeDeleted">The object which should be deleted.</param>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
-            // A null argument clears every child: the recursive DeleteChild(null) call cascades
-            // down the subtree, and the null branch below deletes all short name fragments through
-            // the collection's own DeleteChild. Because the branches are chained with else, a null
-            // argument stops at that first branch and the later single-valued children are left in
-            // place.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (!(objectToBeDeleted is null))
             {
                 // The child's own descendants are deleted and the child is flagged before it is
@@ -433,38 +429,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // The "as" casts give null for objects of another type, and Contains is then asked
-            // about null rather than throwing, so such objects fall through to the later branches.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted is null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (!(objectToBeDeleted is null)) return;
             }
-            else
             if (objectToBeDeleted is null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
+                if (!(objectToBeDeleted is null)) return;
             }
-            else
             if (objectToBeDeleted is null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
+                if (!(objectToBeDeleted is null)) return;
             }
-            else
             if (objectToBeDeleted is null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
+                if (!(objectToBeDeleted is null)) return;
             }
-            else
             if (objectToBeDeleted is null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
+                if (!(objectToBeDeleted is null)) return;
             }
-            else
             if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (!(objectToBeDeleted is null)) return;
             }
-            else
             if (objectToBeDeleted is null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;

@@ -463,37 +463,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument always takes this first branch, so only the short-name fragments are
-			// cleared. The later "== null" tests are never reached with null.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || ((ICollection<IPortGroupInSystemInstanceRef>)ComManagementPortGroupIrefs).Contains(objectToBeDeleted as IPortGroupInSystemInstanceRef))
+			if (objectToBeDeleted == null || ((ICollection<IPortGroupInSystemInstanceRef>)ComManagementPortGroupIrefs).Contains(objectToBeDeleted as IPortGroupInSystemInstanceRef))
 			{
 				((IAutosarObjectBase)ComManagementPortGroupIrefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
 			}

@@ -597,42 +597,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // Try to find child in aggregation 'LongName'.
             if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
             {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // Try to find child in aggregation 'Desc'.
             if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
             {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // Try to find child in aggregation 'AdminData'.
             if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // Try to find child in aggregation 'Introduction'.
             if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
             {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // Try to find child in aggregation 'Annotations'.
             if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // Try to find child (recursively) in aggregation 'VariationPoint'.
@@ -642,8 +642,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return;
             }
 
-            // Only reached when the object matches none of the aggregations. A null argument never
-            // gets here, because the first branch accepts null and returns.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 

@@ -331,11 +331,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #endregion //props
 
         /// <summary>
-        /// A null argument is a special case: every branch test passes at the first one, so only
-        /// ShortNameFragments.DeleteChild(null) runs. Otherwise the child first deletes its own
-        /// subtree and is flagged deleted. Then the slot holding it is cleared, checking in the
-        /// same order as the indexer. ProcessDesignRef and RemoteSubjectRefs are not checked, so
-        /// deleting one of them ends in the exception.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -347,37 +343,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (ReferenceEquals(null, objectToBeDeleted) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (ReferenceEquals(null, objectToBeDeleted) || ReferenceEquals(LongName, objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (ReferenceEquals(null, objectToBeDeleted) || ReferenceEquals(Desc, objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (ReferenceEquals(null, objectToBeDeleted) || ReferenceEquals(AdminData, objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (ReferenceEquals(null, objectToBeDeleted) || ReferenceEquals(Introduction, objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (ReferenceEquals(null, objectToBeDeleted) || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (ReferenceEquals(null, objectToBeDeleted) || ReferenceEquals(VariationPoint, objectToBeDeleted))
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (ReferenceEquals(null, objectToBeDeleted) || ReferenceEquals(MethodIref, objectToBeDeleted))
             {

@@ -369,42 +369,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild( null );
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument matches the first test, so DeleteChild(null) is passed on to
-      // ShortNameFragments only and none of the later members are cleared.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if( objectToBeDeleted == null || this.ShortNameFragments.Contains( objectToBeDeleted as IShortNameFragment ) )
       {
         this.ShortNameFragments.DeleteChild( objectToBeDeleted );
-        return;
+        if( objectToBeDeleted != null ) return;
       }
       if( objectToBeDeleted == null || this.LongName == objectToBeDeleted )
       {
         this.LongName = null;
-        return;
+        if( objectToBeDeleted != null ) return;
       }
       if( objectToBeDeleted == null || this.Desc == objectToBeDeleted )
       {
         this.Desc = null;
-        return;
+        if( objectToBeDeleted != null ) return;
       }
       if( objectToBeDeleted == null || this.AdminData == objectToBeDeleted )
       {
         this.AdminData = null;
-        return;
+        if( objectToBeDeleted != null ) return;
       }
       if( objectToBeDeleted == null || this.Introduction == objectToBeDeleted )
       {
         this.Introduction = null;
-        return;
+        if( objectToBeDeleted != null ) return;
       }
       if( objectToBeDeleted == null || this.Annotations.Contains( objectToBeDeleted as IAnnotation ) )
       {
         this.Annotations.DeleteChild( objectToBeDeleted );
-        return;
+        if( objectToBeDeleted != null ) return;
       }
       if( objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted )
       {
         this.VariationPoint = null;
-        return;
+        if( objectToBeDeleted != null ) return;
       }
       if (objectToBeDeleted == null || this.ProvidedServicePortIref == objectToBeDeleted)
       {

@@ -344,36 +344,35 @@ public class Compiler : AutosarIdentifiableObject, ICompiler
             objectToBeDeleted.IsDeleted = true;
         }
 
-        // With a null argument the first branch always matches, so only the short name fragments
-        // are cleared; the later null tests are never reached.
+        // A null argument deletes every child: each branch below runs for it, and only the last one returns.
         if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
         {
             ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
         }
 
         if (objectToBeDeleted == null || LongName == objectToBeDeleted)
         {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
         }
 
         if (objectToBeDeleted == null || Desc == objectToBeDeleted)
         {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
         }
 
         if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
         {
             this.AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
         }
 
         if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
         {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
         }
 
         if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))

@@ -688,9 +688,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #region Handle Child Objects
 
         /// <summary>
-        /// Passing null means delete everything. Every branch then matches the null, so only the
-        /// first branch runs: its fragments are cleared and the method returns without touching the
-        /// other children.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -707,67 +705,67 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
             {
                 this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.SwComponentDocumentations.Contains(objectToBeDeleted as ISwComponentDocumentation))
             {
                 this.SwComponentDocumentations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.ConsistencyNeedss.Contains(objectToBeDeleted as IConsistencyNeeds))
             {
                 this.ConsistencyNeedss.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.Ports.Contains(objectToBeDeleted as ISwComponentType_Port))
             {
                 this.Ports.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.PortGroups.Contains(objectToBeDeleted as IPortGroup))
             {
                 this.PortGroups.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.InternalBehaviors.Contains(objectToBeDeleted as ISwcInternalBehavior))
             {
                 this.InternalBehaviors.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.SymbolProps == objectToBeDeleted)
             {

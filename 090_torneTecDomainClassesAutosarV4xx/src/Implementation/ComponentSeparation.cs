@@ -401,17 +401,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // With a null argument only the first matching branch runs, so only Introduction is
-            // cleared by a self-delete call.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // The cast yields null for other types, so Contains is asked about null in that case.
             if (objectToBeDeleted == null || SeparatedComponentIrefs.Contains(objectToBeDeleted as IComponentInSystemInstanceRef))

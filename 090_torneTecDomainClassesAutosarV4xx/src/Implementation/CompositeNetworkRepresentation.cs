@@ -264,12 +264,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // With a null argument only LeafElementIref is cleared, because the first branch
-            // returns.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || LeafElementIref == objectToBeDeleted)
             {
                 LeafElementIref = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || NetworkRepresentation == objectToBeDeleted)
             {

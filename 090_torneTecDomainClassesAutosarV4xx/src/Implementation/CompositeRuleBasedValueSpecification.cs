@@ -375,30 +375,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument matches the first slot only, so DeleteChild(null) clears ShortLabel
-			// and returns without touching the other children. This is how a parent's cascade
-			// reaches this object.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ShortLabel == objectToBeDeleted)
 			{
 				ShortLabel = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Rule == objectToBeDeleted)
 			{
 				Rule = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// The collection removes the item itself, so its own bookkeeping stays consistent;
 			// this class only checks membership.
 			if (objectToBeDeleted == null || Arguments.Contains(objectToBeDeleted as ICompositeRuleBasedValueSpecification_Argument))
 			{
 				((IAutosarObjectBase) Arguments).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || CompoundPrimitiveArguments.Contains(objectToBeDeleted as ICompositeRuleBasedValueSpecification_CompoundPrimitiveArgument))
 			{

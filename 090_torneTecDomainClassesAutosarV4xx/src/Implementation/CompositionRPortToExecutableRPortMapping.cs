@@ -462,50 +462,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument matches the first branch only, so DeleteChild(null) clears the short
-			// name fragments and returns; the remaining "== null" tests in later branches are
-			// never reached with null.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ( objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if ( objectToBeDeleted != null) return;
 			}
 			if ( objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if ( objectToBeDeleted != null) return;
 			}
 			if ( objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if ( objectToBeDeleted != null) return;
 			}
 			if ( objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if ( objectToBeDeleted != null) return;
 			}
 			if ( objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if ( objectToBeDeleted != null) return;
 			}
 			if ( objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if ( objectToBeDeleted != null) return;
 			}
 			//AGGR VariationPoint
 			if ( objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if ( objectToBeDeleted != null) return;
 			}
 			//AGGR ExecutableRequiredPortIref
 			if ( objectToBeDeleted == null || ExecutableRequiredPortIref == objectToBeDeleted)
 			{
 				ExecutableRequiredPortIref = null;
-				return;
+				if ( objectToBeDeleted != null) return;
 			}
 			//AGGR SwClusterDesignRequiredPortIref
 			if ( objectToBeDeleted == null || SwClusterDesignRequiredPortIref == objectToBeDeleted)

@@ -1640,66 +1640,78 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // With a null argument this first branch always matches, so only
-      // ShortNameFragments.DeleteChild is called here. Otherwise the branches are tried in order,
-      // and the first container that holds the object removes it.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
       {
         this.LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
       {
         this.Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         this.AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
       {
         this.Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IAnnotation))
+      if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IAnnotation))
       {
         this.Annotations.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.BlueprintPolicys.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprint_BlueprintPolicy))
+      if (objectToBeDeleted == null || this.BlueprintPolicys.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprint_BlueprintPolicy))
       {
         this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.SwComponentDocumentations.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentDocumentation))
+      if (objectToBeDeleted == null || this.SwComponentDocumentations.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentDocumentation))
       {
         this.SwComponentDocumentations.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.ConsistencyNeedss.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IConsistencyNeeds))
+      if (objectToBeDeleted == null || this.ConsistencyNeedss.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IConsistencyNeeds))
       {
         this.ConsistencyNeedss.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Ports.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentType_Port))
+      if (objectToBeDeleted == null || this.Ports.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentType_Port))
       {
         this.Ports.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.PortGroups.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IPortGroup))
+      if (objectToBeDeleted == null || this.PortGroups.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IPortGroup))
       {
         this.PortGroups.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Components.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentPrototype))
+      if (objectToBeDeleted == null || this.Components.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentPrototype))
       {
         this.Components.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Connectors.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentType_Connector))
+      if (objectToBeDeleted == null || this.Connectors.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentType_Connector))
       {
         this.Connectors.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.InstantiationRteEventPropss.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IInstantiationTimingEventProps))
+      if (objectToBeDeleted == null || this.InstantiationRteEventPropss.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IInstantiationTimingEventProps))
       {
         this.InstantiationRteEventPropss.DeleteChild(objectToBeDeleted);
       }

@@ -234,7 +234,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if ((objectToBeDeleted == null) || CompuScales.Contains(objectToBeDeleted as ICompuScale))
          {
             ((IAutosarObjectBase)CompuScales).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if ((objectToBeDeleted == null) || CompuDefaultValue == objectToBeDeleted)

@@ -558,60 +558,59 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument matches this first branch and returns from it. A non-null child is
-			// removed from the first container that holds it.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment)))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted)))
 			{
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted)))
 			{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted)))
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted)))
 			{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAnnotation)))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted)))
 			{
 				this.VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (((objectToBeDeleted == null) || this.BlueprintPolicys.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAtpBlueprint_BlueprintPolicy)))
 			{
 				this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (((objectToBeDeleted == null) || (this.CompuInternalToPhys == objectToBeDeleted)))
 			{
 				this.CompuInternalToPhys = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (((objectToBeDeleted == null) || (this.CompuPhysToInternal == objectToBeDeleted)))

@@ -140,12 +140,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-            // When null is passed, only the numerator is cleared, because the first branch is
-            // taken; the denominator branch's null test is never reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.CompuNumerator == objectToBeDeleted) {
                 this.CompuNumerator = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.CompuDenominator == objectToBeDeleted) {
+            if (objectToBeDeleted == null || this.CompuDenominator == objectToBeDeleted) {
                 this.CompuDenominator = null;
             }
             else

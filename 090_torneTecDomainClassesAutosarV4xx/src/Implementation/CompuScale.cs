@@ -461,42 +461,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument matches the first check, so DeleteChild(null) clears only ShortLabel and
-      // returns; the recursive call above relies on this.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortLabel == objectToBeDeleted)
       {
         this.ShortLabel = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.Symbol == objectToBeDeleted)
       {
         this.Symbol = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
       {
         this.Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.LowerLimit == objectToBeDeleted)
       {
         this.LowerLimit = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.UpperLimit == objectToBeDeleted)
       {
         this.UpperLimit = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.CompuInverseValue == objectToBeDeleted)
       {
         this.CompuInverseValue = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.ChoiceItem == objectToBeDeleted)
       {
         this.ChoiceItem = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {

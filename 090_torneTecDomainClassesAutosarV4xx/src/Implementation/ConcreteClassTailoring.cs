@@ -430,49 +430,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
 				
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (null == objectToBeDeleted || LongName == objectToBeDeleted)
 			{
 				LongName = null;
 				
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (null == objectToBeDeleted || Desc == objectToBeDeleted)
 			{
 				Desc = null;
 				
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (null == objectToBeDeleted || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
 				
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (null == objectToBeDeleted || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
 				
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (null == objectToBeDeleted || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
 				
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (null == objectToBeDeleted || MultiplicityRestriction == objectToBeDeleted)
 			{
 				MultiplicityRestriction = null;
 				
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (null == objectToBeDeleted || VariationRestriction == objectToBeDeleted)
 			{
 				VariationRestriction = null;
 				
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (null == objectToBeDeleted || this.ClassContents.Contains(objectToBeDeleted as IClassContentConditional))
 			{

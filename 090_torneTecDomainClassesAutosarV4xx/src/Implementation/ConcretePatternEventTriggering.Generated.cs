@@ -481,47 +481,46 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument always stops here. It is forwarded to ShortNameFragments and
-            // returns, so none of the later branches ever sees null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
-                ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); return;
+                ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
-                LongName = null; return;
+                LongName = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
-                Desc = null; return;
+                Desc = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
-                AdminData = null; return;
+                AdminData = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
-                Introduction = null; return;
+                Introduction = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
-                ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); return;
+                ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
-                VariationPoint = null; return;
+                VariationPoint = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || PatternJitter == objectToBeDeleted)
             {
-                PatternJitter = null; return;
+                PatternJitter = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || PatternPeriod == objectToBeDeleted)
             {
-                PatternPeriod = null; return;
+                PatternPeriod = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Offsets.Contains(objectToBeDeleted as IMultidimensionalTime))
             {
-                ((IAutosarObjectBase)Offsets).DeleteChild(objectToBeDeleted); return;
+                ((IAutosarObjectBase)Offsets).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || PatternLength == objectToBeDeleted)
             {

@@ -258,12 +258,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument clears only LowerBound and returns, so UpperBound is left in place;
-            // the null check in the next block can never be reached with null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || LowerBound == objectToBeDeleted)
             {
                 LowerBound = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || UpperBound == objectToBeDeleted)

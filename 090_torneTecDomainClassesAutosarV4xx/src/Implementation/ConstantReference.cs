@@ -338,8 +338,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <param name="objectToBeDeleted">The object to be deleted.</param>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
-			// With a null argument nothing is cascaded or marked, and the first branch clears
-			// ShortLabel and returns, so VariationPoint is left as it is.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			objectToBeDeleted?.DeleteChild(null);
 			if (objectToBeDeleted != null) objectToBeDeleted.IsDeleted = true;
 
@@ -347,7 +346,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.ShortLabel == objectToBeDeleted)
 			{
 				this.ShortLabel = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

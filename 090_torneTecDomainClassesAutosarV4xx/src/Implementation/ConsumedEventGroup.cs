@@ -753,70 +753,68 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument is the cascade signal: it matches this first branch, so only
-            // ShortNameFragments.DeleteChild(null) runs and the later properties are never reached
-            // from this call.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((null == objectToBeDeleted) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (null != objectToBeDeleted) return;
             }
 
             if ((null == objectToBeDeleted) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
 
             if ((null == objectToBeDeleted) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
 
             if ((null == objectToBeDeleted) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
 
             if ((null == objectToBeDeleted) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
 
             if ((null == objectToBeDeleted) || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (null != objectToBeDeleted) return;
             }
 
             if ((null == objectToBeDeleted) || EventMulticastAddresss.Contains(
                         objectToBeDeleted as IApplicationEndpointRefConditional))
             {
                 EventMulticastAddresss.DeleteChild(objectToBeDeleted);
-                return;
+                if (null != objectToBeDeleted) return;
             }
 
             if ((null == objectToBeDeleted) || PduActivationRoutingGroups.Contains(
                         objectToBeDeleted as IPduActivationRoutingGroup))
             {
                 PduActivationRoutingGroups.DeleteChild(objectToBeDeleted);
-                return;
+                if (null != objectToBeDeleted) return;
             }
 
             if ((null == objectToBeDeleted) || (SdClientConfig == objectToBeDeleted))
             {
                 SdClientConfig = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
 
             if ((null == objectToBeDeleted) || SdClientTimerConfigs.Contains(
                         objectToBeDeleted as ISomeipSdClientEventGroupTimingConfigRefConditional))
             {
                 SdClientTimerConfigs.DeleteChild(objectToBeDeleted);
-                return;
+                if (null != objectToBeDeleted) return;
             }
 
             if ((null == objectToBeDeleted) || (VariationPoint == objectToBeDeleted))

@@ -319,43 +319,50 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null); //we must assume the worst case: that the object is a valid child of the object
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// Only the first matching slot is cleared. A null argument always lands in the
-			// ShortNameFragments branch, so the later null checks are never reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+			if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
 			{
 				VariationPoint = null;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			
-			else if ((objectToBeDeleted == null) || (ConsumedServiceInstances.Contains(objectToBeDeleted as IConsumedServiceInstanceRefConditional)))
+			if ((objectToBeDeleted == null) || (ConsumedServiceInstances.Contains(objectToBeDeleted as IConsumedServiceInstanceRefConditional)))
 			{				
 				ConsumedServiceInstances.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (ProvidedServiceInstances.Contains(objectToBeDeleted as IProvidedServiceInstanceRefConditional)))
+			if ((objectToBeDeleted == null) || (ProvidedServiceInstances.Contains(objectToBeDeleted as IProvidedServiceInstanceRefConditional)))
 			{				
 				ProvidedServiceInstances.DeleteChild(objectToBeDeleted);
 			}

@@ -642,30 +642,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// The object first removes its own children (a null argument) and is then marked
 			// deleted, before it is detached from this parent.
 			if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }
-			// A null argument matches the first branch only. It is passed to the short-name
-			// fragment collection, and the method returns without touching the other children.
-			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted); return; }
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
+			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			// Single children are compared by reference and detached by setting the property to
 			// null.
-			if (objectToBeDeleted == null || (object)this.LongName == (object)objectToBeDeleted) { this.LongName = null; return; }
-			if (objectToBeDeleted == null || (object)this.Desc == (object)objectToBeDeleted) { this.Desc = null; return; }
-			if (objectToBeDeleted == null || (object)this.AdminData == (object)objectToBeDeleted) { this.AdminData = null; return; }
-			if (objectToBeDeleted == null || (object)this.Introduction == (object)objectToBeDeleted) { this.Introduction = null; return; }
-			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted); return; }
+			if (objectToBeDeleted == null || (object)this.LongName == (object)objectToBeDeleted) { this.LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || (object)this.Desc == (object)objectToBeDeleted) { this.Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || (object)this.AdminData == (object)objectToBeDeleted) { this.AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || (object)this.Introduction == (object)objectToBeDeleted) { this.Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			
 			// For collections, membership is tested with Contains on the cast value. Removal is
 			// then left to the collection's own DeleteChild.
-			if (objectToBeDeleted == null || CapabilityRecords.Contains(objectToBeDeleted as ITagWithOptionalValue)) { ((IAutosarObjectBase)CapabilityRecords).DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || MethodActivationRoutingGroups.Contains(objectToBeDeleted as IPduActivationRoutingGroup)) { ((IAutosarObjectBase)MethodActivationRoutingGroups).DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || (object)this.VariationPoint == (object)objectToBeDeleted) { this.VariationPoint = null; return; }
-			if (objectToBeDeleted == null || AllowedServiceProviders.Contains(objectToBeDeleted as INetworkEndpointRefConditional)) { ((IAutosarObjectBase)AllowedServiceProviders).DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || BlacklistedVersions.Contains(objectToBeDeleted as ISomeipServiceVersion)) { ((IAutosarObjectBase)BlacklistedVersions).DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || BlocklistedVersions.Contains(objectToBeDeleted as ISomeipServiceVersion)) { ((IAutosarObjectBase)BlocklistedVersions).DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || ConsumedEventGroups.Contains(objectToBeDeleted as IConsumedEventGroup)) { ((IAutosarObjectBase)ConsumedEventGroups).DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || EventMulticastSubscriptionAddresss.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)) { ((IAutosarObjectBase)EventMulticastSubscriptionAddresss).DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || LocalUnicastAddresss.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)) { ((IAutosarObjectBase)LocalUnicastAddresss).DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || RemoteUnicastAddresss.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)) { ((IAutosarObjectBase)RemoteUnicastAddresss).DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || (object)this.SdClientConfig == (object)objectToBeDeleted) { this.SdClientConfig = null; return; }
+			if (objectToBeDeleted == null || CapabilityRecords.Contains(objectToBeDeleted as ITagWithOptionalValue)) { ((IAutosarObjectBase)CapabilityRecords).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || MethodActivationRoutingGroups.Contains(objectToBeDeleted as IPduActivationRoutingGroup)) { ((IAutosarObjectBase)MethodActivationRoutingGroups).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || (object)this.VariationPoint == (object)objectToBeDeleted) { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || AllowedServiceProviders.Contains(objectToBeDeleted as INetworkEndpointRefConditional)) { ((IAutosarObjectBase)AllowedServiceProviders).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || BlacklistedVersions.Contains(objectToBeDeleted as ISomeipServiceVersion)) { ((IAutosarObjectBase)BlacklistedVersions).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || BlocklistedVersions.Contains(objectToBeDeleted as ISomeipServiceVersion)) { ((IAutosarObjectBase)BlocklistedVersions).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || ConsumedEventGroups.Contains(objectToBeDeleted as IConsumedEventGroup)) { ((IAutosarObjectBase)ConsumedEventGroups).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || EventMulticastSubscriptionAddresss.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)) { ((IAutosarObjectBase)EventMulticastSubscriptionAddresss).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || LocalUnicastAddresss.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)) { ((IAutosarObjectBase)LocalUnicastAddresss).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || RemoteUnicastAddresss.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)) { ((IAutosarObjectBase)RemoteUnicastAddresss).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || (object)this.SdClientConfig == (object)objectToBeDeleted) { this.SdClientConfig = null; if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || SdClientTimerConfigs.Contains(objectToBeDeleted as ISomeipSdClientServiceInstanceConfigRefConditional)) { ((IAutosarObjectBase)SdClientTimerConfigs).DeleteChild(objectToBeDeleted); return; }
 
 			// Reached when the object belongs to none of the children checked above. The caller

@@ -867,47 +867,46 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches this first branch and is passed on to the fragment collection; the
-      // branches after it are never reached with null.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ContainedIPduProps == objectToBeDeleted)
       {
         ContainedIPduProps = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ContainedIPduTriggeringPropss.Contains(objectToBeDeleted as IContainedIPduProps))
       {

@@ -982,55 +982,63 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument matches the first branch and forwards null to
-            // ShortNameFragments.DeleteChild; every later branch also tests for null, so the null
-            // case never reaches them. A non-null object is matched by reference equality or
-            // collection membership, in the order listed.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.CouplingPortDetails == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.CouplingPortDetails == objectToBeDeleted)
             {
                 this.CouplingPortDetails = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.MacAddressVlanAssignments.Contains(objectToBeDeleted as IMacAddressVlanMembership))
+            if (objectToBeDeleted == null || this.MacAddressVlanAssignments.Contains(objectToBeDeleted as IMacAddressVlanMembership))
             {
                 this.MacAddressVlanAssignments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.MacSecPropss.Contains(objectToBeDeleted as IMacSecProps))
+            if (objectToBeDeleted == null || this.MacSecPropss.Contains(objectToBeDeleted as IMacSecProps))
             {
                 this.MacSecPropss.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.PlcaProps == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.PlcaProps == objectToBeDeleted)
             {
                 this.PlcaProps = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.VlanMemberships.Contains(objectToBeDeleted as IVlanMembership))
+            if (objectToBeDeleted == null || this.VlanMemberships.Contains(objectToBeDeleted as IVlanMembership))
             {
                 this.VlanMemberships.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
             }

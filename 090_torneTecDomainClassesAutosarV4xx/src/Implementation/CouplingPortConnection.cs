@@ -399,8 +399,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || NodePorts.Contains(objectToBeDeleted as ICouplingPortRefConditional))
             {
                 NodePorts.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
             }

@@ -553,29 +553,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || CouplingPortStructuralElements.Contains(objectToBeDeleted as ICouplingPortDetails_CouplingPortStructuralElement))
             {
                 CouplingPortStructuralElements.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || EthernetPriorityRegenerations.Contains(objectToBeDeleted as IEthernetPriorityRegeneration))
             {
                 EthernetPriorityRegenerations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || EthernetTrafficClassAssignments.Contains(objectToBeDeleted as ICouplingPortTrafficClassAssignment))
             {
                 EthernetTrafficClassAssignments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // The single global-time child is matched by identity and removed by clearing the
             // property.
             if (objectToBeDeleted == null || (object)GlobalTimeProps == (object)objectToBeDeleted)
             {
                 GlobalTimeProps = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || RatePolicys.Contains(objectToBeDeleted as ICouplingPortRatePolicy))
             {
                 RatePolicys.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || VlanTranslationTables.Contains(objectToBeDeleted as IEthernetVlanTranslationTable))
             {

@@ -205,13 +205,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// The child is first told to delete its own children and is flagged deleted before it
 			// is detached from this parent.
 			if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }      
-			// A null argument matches the first branch, so it clears only the short name fragments
-			// and returns before the later branches run.
-			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return; }
-			if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return; }
-			if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return; }
-			if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return; }
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
+			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); return; }
 
 			// PredecessorFifoRef is not handled, so passing it ends here with an exception after

@@ -578,50 +578,58 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             
-            // Because every condition starts with a null test, a null argument always takes this
-            // first branch and is handed to ShortNameFragments. The later branches are never
-            // reached with null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null; 
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null; 
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null; 
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null; 
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null; 
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || MetaDataFields.Contains(objectToBeDeleted as IBinaryManifestMetaDataField))
+            if (objectToBeDeleted == null || MetaDataFields.Contains(objectToBeDeleted as IBinaryManifestMetaDataField))
             {
                 MetaDataFields.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ProvideResources.Contains(objectToBeDeleted as IBinaryManifestProvideResource))
+            if (objectToBeDeleted == null || ProvideResources.Contains(objectToBeDeleted as IBinaryManifestProvideResource))
             {
                 ProvideResources.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || RequireResources.Contains(objectToBeDeleted as IBinaryManifestRequireResource))
+            if (objectToBeDeleted == null || RequireResources.Contains(objectToBeDeleted as IBinaryManifestRequireResource))
             {
                 RequireResources.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ResourceDefinitions.Contains(objectToBeDeleted as IBinaryManifestResourceDefinition))
+            if (objectToBeDeleted == null || ResourceDefinitions.Contains(objectToBeDeleted as IBinaryManifestResourceDefinition))
             {
                 ResourceDefinitions.DeleteChild(objectToBeDeleted);
             }

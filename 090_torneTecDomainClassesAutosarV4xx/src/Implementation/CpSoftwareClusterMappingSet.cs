@@ -538,9 +538,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// A null argument matches the first branch, so DeleteChild(null) only reaches the short name
-    /// fragments and returns; it is the signal used on line 488 to let a child clean up its own
-    /// descendants.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -557,64 +555,64 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((AutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null ||
         AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null ||
         Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null ||
         Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((AutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null ||
         PortElementToComResourceMappings.Contains(objectToBeDeleted as IPortElementToCommunicationResourceMapping))
       {
         ((AutosarObjectBase)PortElementToComResourceMappings).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null ||
         ResourceToApplicationPartitionMappings.Contains(objectToBeDeleted as ICpSoftwareClusterResourceToApplicationPartitionMapping))
       {
         ((AutosarObjectBase)ResourceToApplicationPartitionMappings).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null ||
         SoftwareClusterToApplicationPartitionMapping == objectToBeDeleted)
       {
         SoftwareClusterToApplicationPartitionMapping = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null ||
         SoftwareClusterToResourceMappings.Contains(objectToBeDeleted as ICpSoftwareClusterToResourceMapping))
       {
         ((AutosarObjectBase)SoftwareClusterToResourceMappings).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null ||
         SwcToApplicationPartitionMappings.Contains(objectToBeDeleted as ISwcToApplicationPartitionMapping))

@@ -340,32 +340,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((null == objectToBeDeleted) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((null == objectToBeDeleted) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((null == objectToBeDeleted) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((null == objectToBeDeleted) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((null == objectToBeDeleted) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((null == objectToBeDeleted) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((null == objectToBeDeleted) || (VariationPoint == objectToBeDeleted))
             {

@@ -252,15 +252,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Deletion first recurses with null into the child, which clears all of that child's
             // own children, and then marks it deleted before it is detached here.
             if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }
-            // With a null argument the first branch is taken, so only the short name fragments are
-            // cleared; the later null tests are never reached.
-            if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; return; }
-            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; return; }
-            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; return; }
-            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; return; }
-            if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || ((ICollection<ICpSoftwareClusterRefConditional>)SwClusters).Contains(objectToBeDeleted as ICpSoftwareClusterRefConditional)) { ((IAutosarObjectBase)SwClusters).DeleteChild(objectToBeDeleted); return; }
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+            if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || ((ICollection<ICpSoftwareClusterRefConditional>)SwClusters).Contains(objectToBeDeleted as ICpSoftwareClusterRefConditional)) { ((IAutosarObjectBase)SwClusters).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; return; }
             // Reached only when a non-null object is not found among any child slot or collection.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

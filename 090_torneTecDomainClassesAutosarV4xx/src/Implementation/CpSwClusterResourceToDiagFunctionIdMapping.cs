@@ -439,39 +439,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // optional part
             if((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {       // shortName is optional, lower multiplicity '0'
-                // A null argument always takes this branch and returns here, so the later optional
-                // parts are only reached with a non-null object.
+                // A null argument deletes every child: each branch below runs for it, and only the last one returns.
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
 
             //Not lists or collections, or optional parts (in alphabetical order)
             if((objectToBeDeleted == null) || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             if((objectToBeDeleted == null) || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             if((objectToBeDeleted == null) || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             if((objectToBeDeleted == null) || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             // Annotations are a list, so only the matching entry is removed and the other entries
             // stay.
             if((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {       // upper multiplicity is '*'
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
 
             // VariationPoint is the last child that can be deleted. The four references have lower

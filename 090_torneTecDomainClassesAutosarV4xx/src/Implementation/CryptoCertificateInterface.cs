@@ -500,49 +500,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
-        LongName = null; return;
+        LongName = null; if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
-        Desc = null; return;
+        Desc = null; if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
-        AdminData = null; return;
+        AdminData = null; if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
-        Introduction = null; return;
+        Introduction = null; if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
-        this.VariationPoint = null; return;
+        this.VariationPoint = null; if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
       {
         ((IAutosarObjectBase)this.BlueprintPolicys).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || this.IsService == objectToBeDeleted)
       {
-        IsService = null; return;
+        IsService = null; if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || this.Namespaces.Contains(objectToBeDeleted as ISymbolProps))

@@ -954,64 +954,63 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument matches this first branch, so DeleteChild(null) is handled here and the
-         // call returns. That is the path the recursive call above takes on the child.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          // Single-valued children are matched by reference and then cleared. The earlier checks
          // come first, so each object is removed from exactly one place.
          if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
          {
             this.AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
          {
             this.VariationPoint = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
          {
             ((IAutosarObjectBase)BlueprintPolicys).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || IsService == objectToBeDeleted)
          {
             IsService = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Namespaces.Contains(objectToBeDeleted as ISymbolProps))
          {
             ((IAutosarObjectBase)Namespaces).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || KeySlotAllowedModification == objectToBeDeleted)
          {
             KeySlotAllowedModification = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || KeySlotContentAllowedUsages.Contains(objectToBeDeleted as ICryptoKeySlotContentAllowedUsage))
          {

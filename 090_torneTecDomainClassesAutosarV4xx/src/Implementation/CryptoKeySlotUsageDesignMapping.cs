@@ -319,9 +319,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 #endregion // Type Decsriptor and PropertyDescriptors
 
 		/// <summary>
-		/// The object is marked deleted, together with its own children, before it is detached. A
-		/// null argument only clears the short name fragments, because the first branch catches it
-		/// and returns.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -334,32 +332,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment) == true)
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation) == true)
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{

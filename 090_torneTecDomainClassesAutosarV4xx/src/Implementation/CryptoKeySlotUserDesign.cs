@@ -335,38 +335,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // Only the first matching branch runs, so the order of these checks decides which slot
-            // is cleared. With a null argument the first branch always matches, and only the short
-            // name fragments receive the null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || KeySlotUsages.Contains(objectToBeDeleted as ICryptoKeySlotUsageDesign))
+            if (objectToBeDeleted == null || KeySlotUsages.Contains(objectToBeDeleted as ICryptoKeySlotUsageDesign))
             {
                 this.KeySlotUsages.DeleteChild(objectToBeDeleted);
             }

@@ -320,14 +320,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument matches this first test, so DeleteChild(null) only forwards to
-      // ShortNameFragments and leaves every later child untouched.
-      if(objectToBeDeleted == null || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); return; }
-      if(objectToBeDeleted == null || (LongName == objectToBeDeleted)) { LongName = null; return; }
-      if(objectToBeDeleted == null || (Desc == objectToBeDeleted)) { Desc = null; return; }
-      if(objectToBeDeleted == null || (AdminData == objectToBeDeleted)) { AdminData = null; return; }
-      if(objectToBeDeleted == null || (Introduction == objectToBeDeleted)) { Introduction = null; return; }
-      if(objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation))) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); return; }
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+      if(objectToBeDeleted == null || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if(objectToBeDeleted == null || (LongName == objectToBeDeleted)) { LongName = null; if (objectToBeDeleted != null) return; }
+      if(objectToBeDeleted == null || (Desc == objectToBeDeleted)) { Desc = null; if (objectToBeDeleted != null) return; }
+      if(objectToBeDeleted == null || (AdminData == objectToBeDeleted)) { AdminData = null; if (objectToBeDeleted != null) return; }
+      if(objectToBeDeleted == null || (Introduction == objectToBeDeleted)) { Introduction = null; if (objectToBeDeleted != null) return; }
+      if(objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation))) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if(objectToBeDeleted == null || (VariationPoint == objectToBeDeleted)) { VariationPoint = null; return; }
       // The child is already marked deleted before this exception is thrown, so a foreign object
       // passed in stays flagged.

@@ -427,14 +427,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // When objectToBeDeleted is null, this first condition is always true. The call with
-            // null then goes only to ShortNameFragments, and the method returns without reaching
-            // the other members.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (((objectToBeDeleted == null) 
                         || this.ShortNameFragments.Contains((objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))))
             {
                 ((global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.ShortNameFragments)).DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             // Members are compared by reference here, so only the exact instance held in LongName
             // matches; an equal but distinct object does not.
@@ -442,25 +440,25 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (this.LongName == objectToBeDeleted)))
             {
                 this.LongName = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Desc == objectToBeDeleted)))
             {
                 this.Desc = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.AdminData == objectToBeDeleted)))
             {
                 this.AdminData = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Introduction == objectToBeDeleted)))
             {
                 this.Introduction = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             // The "as" cast yields null for an object of another type, so Contains is asked about
             // null and the next member is tried.
@@ -468,19 +466,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || this.Annotations.Contains((objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IAnnotation))))
             {
                 ((global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.Annotations)).DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.CertificateToKeySlotMappings.Contains((objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ICryptoCertificateToCryptoKeySlotMapping))))
             {
                 ((global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.CertificateToKeySlotMappings)).DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.CryptoCertificates.Contains((objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ICryptoCertificate))))
             {
                 ((global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.CryptoCertificates)).DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.CryptoProviders.Contains((objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ICryptoProvider))))

@@ -548,39 +548,44 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument takes the first branch, so only ShortNameFragments receives the
-            // delete-all call. The later null tests can never be reached with null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (((objectToBeDeleted == null) 
                         || ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
             }
-            else if (((objectToBeDeleted == null) 
+            if (((objectToBeDeleted == null) 
                         || (LongName == objectToBeDeleted)))
             {
                 LongName = null;
+                if ((objectToBeDeleted != null)) return;
             }
-            else if (((objectToBeDeleted == null) 
+            if (((objectToBeDeleted == null) 
                         || (Desc == objectToBeDeleted)))
             {
                 Desc = null;
+                if ((objectToBeDeleted != null)) return;
             }
-            else if (((objectToBeDeleted == null) 
+            if (((objectToBeDeleted == null) 
                         || (AdminData == objectToBeDeleted)))
             {
                 AdminData = null;
+                if ((objectToBeDeleted != null)) return;
             }
-            else if (((objectToBeDeleted == null) 
+            if (((objectToBeDeleted == null) 
                         || (Introduction == objectToBeDeleted)))
             {
                 Introduction = null;
+                if ((objectToBeDeleted != null)) return;
             }
-            else if (((objectToBeDeleted == null) 
+            if (((objectToBeDeleted == null) 
                         || Annotations.Contains((objectToBeDeleted as IAnnotation))))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
             }
-            else if (((objectToBeDeleted == null) 
+            if (((objectToBeDeleted == null) 
                         || (VariationPoint == objectToBeDeleted)))
             {
                 VariationPoint = null;

@@ -210,32 +210,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument always takes this first branch, which forwards null to the
-      // ShortNameFragments collection. The null tests in the later branches are therefore never
-      // the deciding condition.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         // Single-valued children are detached by clearing the property; they are matched by
         // reference equality.
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+      if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
       }

@@ -417,39 +417,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument always takes the first branch. That clears all short name fragments,
-         // which is how a parent's call with null cascades into this object.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))
          {
             this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+         if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
          {
             this.LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+         if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
          {
             this.Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+         if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
          {
             this.AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+         if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
          {
             this.Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAnnotation))
+         if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAnnotation))
          {
             this.Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+         if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
          {
             this.VariationPoint = null;
             return;

@@ -407,28 +407,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild (null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// Every branch also tests for null, so a null argument matches the first branch. It is
-			// passed on to ShortNameFragments.DeleteChild and the remaining children are left
-			// untouched.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains (objectToBeDeleted as IShortNameFragment)) {
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild (objectToBeDeleted);
-			} else if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
 				LongName = null;
-			} else if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
 				Desc = null;
-			} else if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
 				AdminData = null;
-			} else if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
 				Introduction = null;
-			} else if (objectToBeDeleted == null || Annotations.Contains (objectToBeDeleted as IAnnotation)) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || Annotations.Contains (objectToBeDeleted as IAnnotation)) {
 				((IAutosarObjectBase)Annotations).DeleteChild (objectToBeDeleted);
-			} else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
 				VariationPoint = null;
-			} else if (objectToBeDeleted == null || BlueprintPolicys.Contains (objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || BlueprintPolicys.Contains (objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) {
 				((IAutosarObjectBase)BlueprintPolicys).DeleteChild (objectToBeDeleted);
-			} else if (objectToBeDeleted == null || IsService == objectToBeDeleted) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || IsService == objectToBeDeleted) {
 				IsService = null;
-			} else if (objectToBeDeleted == null || Namespaces.Contains (objectToBeDeleted as ISymbolProps)) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || Namespaces.Contains (objectToBeDeleted as ISymbolProps)) {
 				((IAutosarObjectBase)Namespaces).DeleteChild (objectToBeDeleted);
 			} else {
 				// Reached only when a non-null object is held by none of the child slots or

@@ -532,65 +532,65 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // The null case is handled by the first test and returns at once.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted)) {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted)) {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted)) {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted)) {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) {
                 BlueprintPolicys.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted)) {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || (SwDataDefProps == objectToBeDeleted)) {
                 SwDataDefProps = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || (ArraySize == objectToBeDeleted)) {
                 ArraySize = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || Namespaces.Contains(objectToBeDeleted as ISymbolProps)) {
                 Namespaces.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || SubElements.Contains(objectToBeDeleted as ICppImplementationDataTypeElement)) {
                 SubElements.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || TemplateArguments.Contains(objectToBeDeleted as ICppTemplateArgument)) {

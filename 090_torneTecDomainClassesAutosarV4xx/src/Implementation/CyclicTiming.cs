@@ -448,27 +448,26 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument matches the first branch, so only the description is cleared; the other
-         // children remain.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (null == objectToBeDeleted || (object)Desc == (object)objectToBeDeleted)
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (null == objectToBeDeleted || (object)Introduction == (object)objectToBeDeleted)
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (null == objectToBeDeleted || (object)AdminData == (object)objectToBeDeleted)
          {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (null == objectToBeDeleted || (object)TimeOffset == (object)objectToBeDeleted)
          {
             TimeOffset = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (null == objectToBeDeleted || (object)TimePeriod == (object)objectToBeDeleted)
          {

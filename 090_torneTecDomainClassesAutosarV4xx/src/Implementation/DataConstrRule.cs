@@ -267,8 +267,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			return false;
 		}
 		/// <summary>
-		/// A null argument deletes every child, one per call: it clears PhysConstrs and returns
-		/// before InternalConstrs is reached.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild( IAutosarObjectBase objectToBeDeleted )
 	   {
@@ -283,7 +282,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (( objectToBeDeleted == null) || ( PhysConstrs == objectToBeDeleted ) )
 			{
 				PhysConstrs = null;
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			if (( objectToBeDeleted == null) || ( InternalConstrs == objectToBeDeleted ) )
 			{

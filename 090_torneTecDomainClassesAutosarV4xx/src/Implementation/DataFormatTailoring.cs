@@ -240,12 +240,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument is routed to the class tailorings only; the constraint branch is never
-      // reached with null.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ClassTailorings.Contains(objectToBeDeleted as IDataFormatTailoring_ClassTailoring))
       {
         ClassTailorings.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ConstraintTailorings.Contains(objectToBeDeleted as IConstraintTailoring))
       {

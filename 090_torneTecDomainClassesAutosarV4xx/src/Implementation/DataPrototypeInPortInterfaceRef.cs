@@ -398,23 +398,22 @@ public class DataPrototypeInPortInterfaceRef : AutosarObject, IDataPrototypeInPo
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
         }
-        // A null argument matches the first branch only, so the else chain clears just the
-        // client/server reference and leaves the other three set.
+        // A null argument deletes every child: each branch below runs for it, and only the last one returns.
         if (objectToBeDeleted == null || DataPrototypeInClientServerInterfaceIref == objectToBeDeleted)
         {
             DataPrototypeInClientServerInterfaceIref = null;
+            if (objectToBeDeleted != null) return;
         }
-        else
         if (objectToBeDeleted == null || DataPrototypeInSenderReceiverInterfaceIref == objectToBeDeleted)
         {
             DataPrototypeInSenderReceiverInterfaceIref = null;
+            if (objectToBeDeleted != null) return;
         }
-        else
         if (objectToBeDeleted == null || DataPrototypeInServiceInterfaceIref == objectToBeDeleted)
         {
             DataPrototypeInServiceInterfaceIref = null;
+            if (objectToBeDeleted != null) return;
         }
-        else
         if (objectToBeDeleted == null || DataPrototypeIref == objectToBeDeleted)
         {
             DataPrototypeIref = null;

@@ -207,10 +207,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		#region IAutosarObjectBase
 		/// <summary>
-		/// Passing null clears the first child and returns, so ElementInImplDatatype is left in
-		/// place. A non-null object is marked deleted and has its own children cleared before the
-		/// match is checked, so an object that is not a child is still changed before the exception
-		/// is thrown.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -223,7 +220,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || DataPrototypeIref == objectToBeDeleted)
 			{
 				DataPrototypeIref = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || ElementInImplDatatype == objectToBeDeleted)

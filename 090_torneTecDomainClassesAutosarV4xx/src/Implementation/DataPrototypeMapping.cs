@@ -328,12 +328,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument is forwarded to the first collection only, which clears the
-			// sub-element mappings and returns before the text-table mappings are reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || SubElementMappings.Contains(objectToBeDeleted as ISubElementMapping))
 			{
 				((IAutosarObjectBase)SubElementMappings).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || TextTableMappings.Contains(objectToBeDeleted as ITextTableMapping))
 			{

@@ -462,13 +462,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// The target's own children are cleared first and it is flagged deleted, so visitors
 			// skip it even if another holder still refers to it.
 			if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }
-			// A null argument means "delete everything": because the first branch returns, only
-			// DataProtototypeInPortInterfaceRef is cleared in that case and the remaining
-			// properties keep their values.
-			if (objectToBeDeleted == null || DataProtototypeInPortInterfaceRef == objectToBeDeleted) { DataProtototypeInPortInterfaceRef = null; return; }
-			if (objectToBeDeleted == null || this.DataPrototypeInPortInterfaceRef == objectToBeDeleted) { this.DataPrototypeInPortInterfaceRef = null; return; }
-			if (objectToBeDeleted == null || DataPrototypeRef == objectToBeDeleted) { DataPrototypeRef = null; return; }
-			if (objectToBeDeleted == null || Ident == objectToBeDeleted) { Ident = null; return; }
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
+			if (objectToBeDeleted == null || DataProtototypeInPortInterfaceRef == objectToBeDeleted) { DataProtototypeInPortInterfaceRef = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.DataPrototypeInPortInterfaceRef == objectToBeDeleted) { this.DataPrototypeInPortInterfaceRef = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || DataPrototypeRef == objectToBeDeleted) { DataPrototypeRef = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Ident == objectToBeDeleted) { Ident = null; if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || NetworkRepresentationProps == objectToBeDeleted) { NetworkRepresentationProps = null; return; }
 			// Reached only for a non-null object that is none of the owned children;
 			// TransformationPropsRef is not listed, so passing it ends up here after it has

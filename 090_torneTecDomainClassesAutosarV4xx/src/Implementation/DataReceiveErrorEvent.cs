@@ -381,8 +381,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A null argument matches the first branch, which passes null on to
-		/// ShortNameFragments.DeleteChild and returns, so the later "== null" tests never run.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -397,42 +396,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.DisabledModeIrefs.Contains(objectToBeDeleted as IRModeInAtomicSwcInstanceRef))
 			{
 				this.DisabledModeIrefs.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.DataIref == objectToBeDeleted)
 			{

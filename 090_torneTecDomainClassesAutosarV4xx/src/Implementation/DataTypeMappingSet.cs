@@ -431,17 +431,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // With a null argument the first branch always matches, so only the short name fragments
-         // are cleared and the method returns; the later fields are not reached.
-         if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-         if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted)) { LongName = null; return ; }
-         if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted)) { Desc = null; return ; }
-         if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted)) { AdminData = null; return ; }
-         if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted)) { Introduction = null; return ; }
-         if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); return; }
-         if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted)) { VariationPoint = null; return ; }
-         if ((objectToBeDeleted == null) || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) { this.BlueprintPolicys.DeleteChild(objectToBeDeleted); return; }
-         if ((objectToBeDeleted == null) || DataTypeMaps.Contains(objectToBeDeleted as IDataTypeMap)) { this.DataTypeMaps.DeleteChild(objectToBeDeleted); return; }
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+         if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+         if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted)) { LongName = null; if (objectToBeDeleted != null) return ; }
+         if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted)) { Desc = null; if (objectToBeDeleted != null) return ; }
+         if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted)) { AdminData = null; if (objectToBeDeleted != null) return ; }
+         if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted)) { Introduction = null; if (objectToBeDeleted != null) return ; }
+         if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+         if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted)) { VariationPoint = null; if (objectToBeDeleted != null) return ; }
+         if ((objectToBeDeleted == null) || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) { this.BlueprintPolicys.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+         if ((objectToBeDeleted == null) || DataTypeMaps.Contains(objectToBeDeleted as IDataTypeMap)) { this.DataTypeMaps.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
          if ((objectToBeDeleted == null) || ModeRequestTypeMaps.Contains(objectToBeDeleted as IModeRequestTypeMap)) { this.ModeRequestTypeMaps.DeleteChild(objectToBeDeleted); return; }
          // Reached only when a non-null object is none of the listed children. By then the object
          // has already been emptied and marked deleted.

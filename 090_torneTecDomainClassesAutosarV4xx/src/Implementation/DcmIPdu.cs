@@ -483,38 +483,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);	// Let the child do the job before it is taken away from us, otherwise no chance to do anything.
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// When null is passed, only the first branch runs because the else-if chain stops
-			// there. Only ShortNameFragments is purged in that case, and the single-valued
-			// children are kept.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null  ||  ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null  ||  LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null  ||  LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null  ||  Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null  ||  Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null  ||  AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null  ||  AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null  ||  Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null  ||  Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null  ||  Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null  ||  Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null  ||  VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null  ||  VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null  ||  ContainedIPduProps == objectToBeDeleted)
+			if (objectToBeDeleted == null  ||  ContainedIPduProps == objectToBeDeleted)
 			{
 				ContainedIPduProps = null;
 			}

@@ -328,14 +328,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             // The first matching branch wins and returns, so an object held in two places is
             // removed from the earliest slot in this order only.
-            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return; }
-            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return; }
-            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return; }
-            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return; }
-            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
-            if (objectToBeDeleted == null || DdsDomains.Contains(objectToBeDeleted as IDdsCpDomain)) { DdsDomains.DeleteChild(objectToBeDeleted); return; }
+            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || DdsDomains.Contains(objectToBeDeleted as IDdsCpDomain)) { DdsDomains.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || DdsQosProfiles.Contains(objectToBeDeleted as IDdsCpQosProfile)) { DdsQosProfiles.DeleteChild(objectToBeDeleted); return; }
             // Reached only for a non-null object that is none of this element's children. It is
             // still marked deleted by the step above when this throws.

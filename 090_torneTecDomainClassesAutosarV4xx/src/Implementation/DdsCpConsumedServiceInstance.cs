@@ -813,8 +813,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// The target and its whole subtree are marked deleted before it is unlinked. A null argument
-    /// always matches the first branch, goes to ShortNameFragments, and returns there.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {    
@@ -831,69 +830,69 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (CapabilityRecords.Contains(objectToBeDeleted as ITagWithOptionalValue)))
       {
         CapabilityRecords.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (MethodActivationRoutingGroups.Contains(objectToBeDeleted as IPduActivationRoutingGroup)))
       {
         MethodActivationRoutingGroups.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // RoutingGroupRefs and the topic and QoS references are not handled here. Passing one of
       // them reaches the exception below.
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (ConsumedDdsOperations.Contains(objectToBeDeleted as IDdsCpServiceInstanceOperation)))
       {
         ConsumedDdsOperations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (ConsumedDdsServiceEvents.Contains(objectToBeDeleted as IDdsCpServiceInstanceEvent)))
       {
         ConsumedDdsServiceEvents.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (LocalUnicastAddresses.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)))
       {
         LocalUnicastAddresses.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (StaticRemoteMulticastAddresses.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)))
       {
         StaticRemoteMulticastAddresses.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (StaticRemoteUnicastAddresses.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)))
       {

@@ -908,14 +908,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // The checks run in a fixed order, and the first container that holds the object
-            // handles it and returns. A null argument always matches this first branch and returns
-            // here, so the later branches only see non-null objects.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (((objectToBeDeleted == null) 
                         || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             // Single children are matched by reference equality and cleared by setting the
             // property to null.
@@ -923,31 +921,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (this.LongName == objectToBeDeleted)))
             {
                 this.LongName = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Desc == objectToBeDeleted)))
             {
                 this.Desc = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.AdminData == objectToBeDeleted)))
             {
                 this.AdminData = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Introduction == objectToBeDeleted)))
             {
                 this.Introduction = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.Annotations.Contains((objectToBeDeleted as IAnnotation))))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             // Contains is given the result of an "as" cast. An object of another type becomes null
             // for that test and does not match here.
@@ -955,44 +953,44 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || this.CapabilityRecords.Contains((objectToBeDeleted as ITagWithOptionalValue))))
             {
                 this.CapabilityRecords.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.MethodActivationRoutingGroups.Contains((objectToBeDeleted as IPduActivationRoutingGroup))))
             {
                 this.MethodActivationRoutingGroups.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             // The property, not the backing field, is compared here. Both give the same value.
             if (((objectToBeDeleted == null) 
                         || (this.VariationPoint == objectToBeDeleted)))
             {
                 this.VariationPoint = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.LocalUnicastAddresses.Contains((objectToBeDeleted as IApplicationEndpointRefConditional))))
             {
                 this.LocalUnicastAddresses.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.ProvidedDdsOperations.Contains((objectToBeDeleted as IDdsCpServiceInstanceOperation))))
             {
                 this.ProvidedDdsOperations.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.ProvidedDdsServiceInstanceEvents.Contains((objectToBeDeleted as IDdsCpServiceInstanceEvent))))
             {
                 this.ProvidedDdsServiceInstanceEvents.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.StaticRemoteMulticastAddresses.Contains((objectToBeDeleted as IApplicationEndpointRefConditional))))
             {
                 this.StaticRemoteMulticastAddresses.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.StaticRemoteUnicastAddresses.Contains((objectToBeDeleted as IApplicationEndpointRefConditional))))

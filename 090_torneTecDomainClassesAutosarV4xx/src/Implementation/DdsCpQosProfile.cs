@@ -359,11 +359,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// The child is first told to delete its own children, passing null, and is marked deleted
-        /// before it is detached. Visitors and later lookups then ignore it even if another
-        /// reference to it survives. Exactly one slot is cleared per call. With a null argument
-        /// only the first branch runs: the short name fragments receive the null and the method
-        /// returns without touching any other member.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -377,81 +373,81 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // members.
             if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
             {
-                ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); return;
+                ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
-                LongName = null; return;
+                LongName = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
-                Desc = null; return;
+                Desc = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
-                AdminData = null; return;
+                AdminData = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
-                Introduction = null; return;
+                Introduction = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
             {
-                ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); return;
+                ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
             }
             // The QoS members are compared by reference. If the same instance were held in two
             // slots, only the first matching slot would be cleared.
             if (objectToBeDeleted == null || Deadline == objectToBeDeleted)
             {
-                Deadline = null; return;
+                Deadline = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || DestinationOrder == objectToBeDeleted)
             {
-                DestinationOrder = null; return;
+                DestinationOrder = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Durability == objectToBeDeleted)
             {
-                Durability = null; return;
+                Durability = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || DurabilityService == objectToBeDeleted)
             {
-                DurabilityService = null; return;
+                DurabilityService = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || History == objectToBeDeleted)
             {
-                History = null; return;
+                History = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LatencyBudget == objectToBeDeleted)
             {
-                LatencyBudget = null; return;
+                LatencyBudget = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Lifespan == objectToBeDeleted)
             {
-                Lifespan = null; return;
+                Lifespan = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Liveliness == objectToBeDeleted)
             {
-                Liveliness = null; return;
+                Liveliness = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Ownership == objectToBeDeleted)
             {
-                Ownership = null; return;
+                Ownership = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || OwnershipStrength == objectToBeDeleted)
             {
-                OwnershipStrength = null; return;
+                OwnershipStrength = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Reliability == objectToBeDeleted)
             {
-                Reliability = null; return;
+                Reliability = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ResourceLimits == objectToBeDeleted)
             {
-                ResourceLimits = null; return;
+                ResourceLimits = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || TopicData == objectToBeDeleted)
             {
-                TopicData = null; return;
+                TopicData = null; if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || TransportPriority == objectToBeDeleted)
             {

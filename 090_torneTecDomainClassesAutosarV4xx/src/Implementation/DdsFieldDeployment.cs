@@ -258,9 +258,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A null argument falls through to the first branch and clears all short-name fragments. A
-		/// non-null child first has its own children cleared and is marked deleted before it is
-		/// detached from its slot.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -273,43 +271,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted is null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted is not null) return;
 			}
 
 			if (objectToBeDeleted is null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted is not null) return;
 			}
 
 			if (objectToBeDeleted is null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted is not null) return;
 			}
 
 			if (objectToBeDeleted is null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted is not null) return;
 			}
 
 			if (objectToBeDeleted is null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted is not null) return;
 			}
 
 			if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted is not null) return;
 			}
 
 			if (objectToBeDeleted is null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted is not null) return;
 			}
 
 			if (objectToBeDeleted is null || Notifier == objectToBeDeleted)

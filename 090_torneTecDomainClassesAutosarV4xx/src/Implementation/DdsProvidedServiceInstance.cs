@@ -917,63 +917,61 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			} 
-			// A null argument means "clear everything". However, every branch returns, so with
-			// null only the ShortNameFragments branch runs and the later fields are left
-			// untouched.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{ 
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{ 
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{ 
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{ 
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{ 
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{ 
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{ 
 				this.VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || E2EEventProtectionPropss.Contains(objectToBeDeleted as IEnd2EndEventProtectionProps))
 			{ 
 				this.E2EEventProtectionPropss.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || E2EMethodProtectionPropss.Contains(objectToBeDeleted as IEnd2EndMethodProtectionProps))
 			{ 
 				this.E2EMethodProtectionPropss.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || SecureComConfigs.Contains(objectToBeDeleted as IServiceInterfaceElementSecureComConfig))
 			{ 
 				this.SecureComConfigs.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || EventQosPropss.Contains(objectToBeDeleted as IDdsEventQosProps))
 			{ 
 				this.EventQosPropss.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || FieldNotifierQosPropss.Contains(objectToBeDeleted as IDdsFieldQosProps))
 			{ 

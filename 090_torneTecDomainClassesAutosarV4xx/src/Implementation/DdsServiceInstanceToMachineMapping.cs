@@ -454,10 +454,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         
         /// <summary>
-        /// A non-null object has its own children deleted and is marked deleted before being
-        /// detached. A null argument always takes the first branch and goes to
-        /// ShortNameFragments.DeleteChild(null). References are not handled here, so passing one
-        /// throws ArgumentOutOfRangeException after it has already been marked deleted.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -472,37 +469,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.LongName == objectToBeDeleted)))
             {
                 this.LongName = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Desc == objectToBeDeleted)))
             {
                 this.Desc = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.AdminData == objectToBeDeleted)))
             {
                 this.AdminData = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Introduction == objectToBeDeleted)))
             {
                 this.Introduction = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.Annotations.Contains((objectToBeDeleted as IAnnotation))))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.VariationPoint == objectToBeDeleted)))

@@ -670,54 +670,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument matches the first test, so DeleteChild(null) forwards null to
-			// ShortNameFragments and returns at once; the later null tests are never reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// Single-valued children are matched by reference equality and detached by setting the
 			// property to null.
 			if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (EventDeployments.Contains(objectToBeDeleted as IServiceInterfaceDeployment_EventDeployment)))
 			{
 				EventDeployments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (FieldDeployments.Contains(objectToBeDeleted as IServiceInterfaceDeployment_FieldDeployment)))
 			{
 				FieldDeployments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (MethodDeployments.Contains(objectToBeDeleted as IServiceInterfaceDeployment_MethodDeployment)))
 			{

@@ -606,22 +606,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }        
-         // A null argument goes to the fragment collection and never reaches the other branches,
-         // so their null checks never fire. Passing null therefore clears only the short name
-         // fragments.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ((objectToBeDeleted == null) || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment) )
          {
             ShortNameFragments.DeleteChild( objectToBeDeleted );
+            if ( objectToBeDeleted != null ) return;
          }
-         else if((objectToBeDeleted == null) || (LongName == objectToBeDeleted ) )
+         if((objectToBeDeleted == null) || (LongName == objectToBeDeleted ) )
          {
             LongName = null;
+            if ( objectToBeDeleted != null ) return;
          }
-         else if((objectToBeDeleted == null) || (Def == objectToBeDeleted ) )
+         if((objectToBeDeleted == null) || (Def == objectToBeDeleted ) )
          {
             Def = null;
+            if ( objectToBeDeleted != null ) return;
          }
-         else if((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted ) )
+         if((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted ) )
          {
             VariationPoint = null;
          }

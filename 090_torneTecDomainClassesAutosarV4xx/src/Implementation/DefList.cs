@@ -417,7 +417,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || (DefItems.Contains(objectToBeDeleted as IDefItem)))
       {
         ((IAutosarObjectBase)DefItems).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // The check compares references, so only this exact instance matches and an equal copy does
       // not.

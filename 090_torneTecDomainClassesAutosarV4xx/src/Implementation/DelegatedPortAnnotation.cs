@@ -298,7 +298,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || ((object)Label == (object)objectToBeDeleted))
       {
         Label = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ((object)AnnotationText == (object)objectToBeDeleted))
       {

@@ -428,38 +428,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument always takes this first branch and is passed on to the
-         // ShortNameFragments collection. The later "== null" tests are reached only with a
-         // non-null object, so for them only the identity or containment check decides.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ((AutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+         if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+         if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+         if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+         if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             ((AutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+         if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {
             VariationPoint = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || InnerPortIref == objectToBeDeleted)
+         if (objectToBeDeleted == null || InnerPortIref == objectToBeDeleted)
          {
             InnerPortIref = null;
          }

@@ -325,7 +325,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || Ipv4DhcpServerConfiguration == objectToBeDeleted)
       {
         Ipv4DhcpServerConfiguration = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Ipv6DhcpServerConfiguration == objectToBeDeleted)
       {

@@ -353,36 +353,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument takes this first branch and returns, so the threshold slots below
-			// are never cleared by a null-driven cascade.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || ReferenceEquals(this.LongName, objectToBeDeleted))
 			{
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || ReferenceEquals(this.Desc, objectToBeDeleted))
 			{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || ReferenceEquals(this.AdminData, objectToBeDeleted))
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || ReferenceEquals(this.Introduction, objectToBeDeleted))
 			{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// The inherited slots are tested before the thresholds; an object held in both places
@@ -390,19 +389,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}			
 			// Match by reference identity, not by equality, so an equal but distinct object falls
 			// through to the exception.
 			if ((objectToBeDeleted == null) || ReferenceEquals(this.TimeBasedFdcThresholdStorageValue, objectToBeDeleted))
 			{
 				this.TimeBasedFdcThresholdStorageValue = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || ReferenceEquals(this.TimeFailedThreshold, objectToBeDeleted))
 			{
 				this.TimeFailedThreshold = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || ReferenceEquals(this.TimePassedThreshold, objectToBeDeleted))
 			{

@@ -281,29 +281,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             
-            // With a null argument the first branch always runs, which forwards the null to the
-            // fragment collection and leaves the other children attached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null            || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null            || object.ReferenceEquals(this.LongName, objectToBeDeleted))
+            if (objectToBeDeleted == null            || object.ReferenceEquals(this.LongName, objectToBeDeleted))
             {
                 this.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null            || object.ReferenceEquals(this.Desc, objectToBeDeleted))
+            if (objectToBeDeleted == null            || object.ReferenceEquals(this.Desc, objectToBeDeleted))
             {
                 this.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null            || object.ReferenceEquals(this.AdminData, objectToBeDeleted))
+            if (objectToBeDeleted == null            || object.ReferenceEquals(this.AdminData, objectToBeDeleted))
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null            || object.ReferenceEquals(this.Introduction, objectToBeDeleted))
+            if (objectToBeDeleted == null            || object.ReferenceEquals(this.Introduction, objectToBeDeleted))
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null            || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null            || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
             }

@@ -525,36 +525,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
 
-      // With a null argument, the first branch always matches, so only ShortNameFragments receives
-      // the null and the method returns.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // The "as" cast yields null for objects that are not annotations, and that null is passed to
@@ -562,7 +561,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))

@@ -332,33 +332,38 @@ public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         objectToBeDeleted.IsDeleted = true;
     }
     
-    // With a null argument the first branch always matches, so a null call only empties
-    // ShortNameFragments.
+    // A null argument deletes every child: each branch below runs for it, and only the last one returns.
     if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
     {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
     }
-    else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+    if (objectToBeDeleted == null || LongName == objectToBeDeleted)
     {
         LongName = null;
+        if (objectToBeDeleted != null) return;
     }
-    else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+    if (objectToBeDeleted == null || Desc == objectToBeDeleted)
     {
         Desc = null;
+        if (objectToBeDeleted != null) return;
     }
-    else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+    if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
     {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
     }
-    else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+    if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
     {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
     }
-    else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+    if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
     {
         Annotations.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
     }
-    else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+    if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
     {
         VariationPoint = null;
     }

@@ -480,11 +480,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #region DeleteChild
 
         /// <summary>
-        /// Passing null clears every child. The first test matches null, so it goes to
-        /// ShortNameFragments.DeleteChild(null) and returns. A non-null object is first told to
-        /// delete its own children and is flagged deleted, then it is unlinked from whichever slot
-        /// or collection holds it. An object that belongs to no slot raises
-        /// ArgumentOutOfRangeException after it has already been flagged deleted.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -498,47 +494,47 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ( objectToBeDeleted == null || ShortNameFragments.Contains ( objectToBeDeleted as IShortNameFragment ) )
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if ( objectToBeDeleted != null ) return;
             }
             if ( objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if ( objectToBeDeleted != null ) return;
             }
             if ( objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if ( objectToBeDeleted != null ) return;
             }
             if ( objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if ( objectToBeDeleted != null ) return;
             }
             if ( objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if ( objectToBeDeleted != null ) return;
             }
             if ( objectToBeDeleted == null || Annotations.Contains ( objectToBeDeleted as IAnnotation ) )
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if ( objectToBeDeleted != null ) return;
             }
             if ( objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if ( objectToBeDeleted != null ) return;
             }
             if ( objectToBeDeleted == null || BlueprintPolicys.Contains ( objectToBeDeleted as IAtpBlueprint_BlueprintPolicy ) )
             {
                 BlueprintPolicys.DeleteChild(objectToBeDeleted);
-                return;
+                if ( objectToBeDeleted != null ) return;
             }
             if ( objectToBeDeleted == null || IsService == objectToBeDeleted)
             {
                 IsService = null;
-                return;
+                if ( objectToBeDeleted != null ) return;
             }
             if ( objectToBeDeleted == null || Namespaces.Contains ( objectToBeDeleted as ISymbolProps ) )
             {

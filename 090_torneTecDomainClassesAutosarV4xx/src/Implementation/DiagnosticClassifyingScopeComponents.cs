@@ -803,8 +803,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (this.Id == objectToBeDeleted))
             {
                 this.Id = null;
+                if (objectToBeDeleted != null) return;
             }
-            else
             if ((objectToBeDeleted == null) || (this.UasId == objectToBeDeleted))
             {
                 this.UasId = null;

@@ -417,37 +417,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument always takes this first branch, so only the short-name fragments are
-            // cleared; the other null checks below never take effect.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (null == objectToBeDeleted || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 (ShortNameFragments as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || LongName == objectToBeDeleted)
+            if (null == objectToBeDeleted || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || Desc == objectToBeDeleted)
+            if (null == objectToBeDeleted || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || AdminData == objectToBeDeleted)
+            if (null == objectToBeDeleted || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || Introduction == objectToBeDeleted)
+            if (null == objectToBeDeleted || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || Annotations.Contains( objectToBeDeleted as IAnnotation))
+            if (null == objectToBeDeleted || Annotations.Contains( objectToBeDeleted as IAnnotation))
             {
                 (Annotations as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || VariationPoint == objectToBeDeleted)
+            if (null == objectToBeDeleted || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || RPortPrototypeInExecutableIref == objectToBeDeleted)
+            if (null == objectToBeDeleted || RPortPrototypeInExecutableIref == objectToBeDeleted)
             {
                 RPortPrototypeInExecutableIref = null;
             }

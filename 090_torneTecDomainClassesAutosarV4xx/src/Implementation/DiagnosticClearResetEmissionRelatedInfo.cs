@@ -329,34 +329,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // Each "objectToBeDeleted == null" test makes a null argument take only the first
-            // branch. Only the short-name fragments are then asked to delete their children; the
-            // later branches are not reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
             }

@@ -241,12 +241,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // A null argument matches every branch below, so only the first (ShortNameFragments) is
       // cleared before returning.
       if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }
-      if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-      if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return; }
-      if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return; }
-      if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return; }
-      if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return; }
-      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); return; }
+      if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
       // The two references and the sub-function number are not reachable here; any object not held
       // by one of the checked slots ends here.

@@ -504,49 +504,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
           }
-          // A null argument matches the first test and is passed to ShortNameFragments only; the
-          // later null tests are never reached with null.
+          // A null argument deletes every child: each branch below runs for it, and only the last one returns.
           if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
           {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || LongName == objectToBeDeleted) 
           { 
             LongName = null; 
-            return;
+            if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || Desc == objectToBeDeleted) 
           { 
             Desc = null; 
-            return;
+            if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || AdminData == objectToBeDeleted) 
           { 
             AdminData = null; 
-            return;
+            if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || Introduction == objectToBeDeleted) 
           { 
             Introduction = null; 
-            return;
+            if (objectToBeDeleted != null) return;
           } 
           if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
           {
             Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) 
           { 
             VariationPoint = null; 
-            return;
+            if (objectToBeDeleted != null) return;
           }
           // AllChannelsRefs, AllPhysicalChannels and AccessPermissionRef are not searched, so a
           // reference object from them falls through to the exception below.
           if (objectToBeDeleted == null || SpecificChannels.Contains(objectToBeDeleted as IDiagnosticComControlSpecificChannel))
           {
             SpecificChannels.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || SubNodeChannels.Contains(objectToBeDeleted as IDiagnosticComControlSubNodeChannel))
           {

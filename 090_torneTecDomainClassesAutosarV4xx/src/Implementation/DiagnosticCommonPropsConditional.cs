@@ -1359,8 +1359,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// When objectToBeDeleted is null, the children are cleared. Each null check below matches,
-        /// but every branch returns, so only the first branch (debounce props) runs per call.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase objectToBeDeleted)
         {
@@ -1378,19 +1377,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (this.DebounceAlgorithmPropss.Contains((objectToBeDeleted as IDiagnosticDebounceAlgorithmProps)))))
             {
                 ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.DebounceAlgorithmPropss)).DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.DiagnosticAddresses.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IDiagnosticCommonPropsContent_DiagnosticAddresse)))))
             {
                 ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.DiagnosticAddresses)).DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.ExternalAuthentications.Contains((objectToBeDeleted as IDiagnosticExternalAuthenticationIdentification)))))
             {
                 ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.ExternalAuthentications)).DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.VariationPoint == objectToBeDeleted)))

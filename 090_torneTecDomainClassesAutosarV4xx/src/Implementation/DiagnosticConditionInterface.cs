@@ -488,61 +488,59 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument always matches this first branch and is forwarded to
-			// ShortNameFragments, so the branches below are reached only for a real child. A child
-			// found in none of the branches causes the ArgumentOutOfRangeException at the end.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
 			{
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
 			{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
 			{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
 			{
 				this.VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))
 			{
 				((IAutosarObjectBase)this.BlueprintPolicys).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.IsService == objectToBeDeleted))
 			{
 				this.IsService = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.Namespaces.Contains(objectToBeDeleted as ISymbolProps)))

@@ -402,7 +402,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				|| ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 
 			// Search for children within collections
@@ -410,7 +410,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				|| LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 
 			// Search for children within collections
@@ -418,7 +418,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				|| Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 
 			// Search for children within collections
@@ -426,7 +426,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				|| AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 
 			// Search for children within collections
@@ -434,7 +434,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				|| Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 
 			// Search for children within collections
@@ -442,7 +442,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				|| Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 
 			// Search for children within collections

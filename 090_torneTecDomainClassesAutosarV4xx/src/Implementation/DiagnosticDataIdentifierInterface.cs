@@ -548,68 +548,66 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
          if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
          {
-            // A null argument always ends here after only the short name fragments have been
-            // handed the null, so none of the later members is touched; a non-null argument falls
-            // through until the first member that holds it.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          
          if ((objectToBeDeleted == null) || ((object)this.LongName == objectToBeDeleted)) 
          { 
             this.LongName = null; 
-            return; 
+            if (objectToBeDeleted != null) return; 
          }
          if ((objectToBeDeleted == null) || ((object)this.Desc == objectToBeDeleted)) 
          { 
             this.Desc = null; 
-            return; 
+            if (objectToBeDeleted != null) return; 
          }
          if ((objectToBeDeleted == null) || ((object)this.AdminData == objectToBeDeleted)) 
          { 
             this.AdminData = null; 
-            return; 
+            if (objectToBeDeleted != null) return; 
          }
          if ((objectToBeDeleted == null) || ((object)this.Introduction == objectToBeDeleted)) 
          { 
             this.Introduction = null; 
-            return; 
+            if (objectToBeDeleted != null) return; 
          }
 
          if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
          {
             this.Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          
          if ((objectToBeDeleted == null) || ((object)this.VariationPoint == objectToBeDeleted)) 
          { 
             this.VariationPoint = null; 
-            return; 
+            if (objectToBeDeleted != null) return; 
          }
          
          if ((objectToBeDeleted == null) || (this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))
          {
             this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          
          if ((objectToBeDeleted == null) || ((object)this.IsService == objectToBeDeleted)) 
          { 
             this.IsService = null; 
-            return; 
+            if (objectToBeDeleted != null) return; 
          }
          
          if ((objectToBeDeleted == null) || (this.Namespaces.Contains(objectToBeDeleted as ISymbolProps)))
          {
             this.Namespaces.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
       
          if ((objectToBeDeleted == null) || ((object)this.Read == objectToBeDeleted)) 
          { 
             this.Read = null; 
-            return; 
+            if (objectToBeDeleted != null) return; 
          }
          if ((objectToBeDeleted == null) || ((object)this.Write == objectToBeDeleted)) 
          { 

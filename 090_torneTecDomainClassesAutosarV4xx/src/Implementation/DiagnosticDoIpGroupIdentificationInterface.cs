@@ -550,46 +550,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always takes this first branch, so null clears only the short-name
-            // fragments here. For non-null objects the first slot holding the object wins, checked
-            // in the same order as the visitor walks them.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || objectToBeDeleted == LongName)
+            if (objectToBeDeleted == null || objectToBeDeleted == LongName)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || objectToBeDeleted == Desc)
+            if (objectToBeDeleted == null || objectToBeDeleted == Desc)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || objectToBeDeleted == AdminData)
+            if (objectToBeDeleted == null || objectToBeDeleted == AdminData)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || objectToBeDeleted == Introduction)
+            if (objectToBeDeleted == null || objectToBeDeleted == Introduction)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || objectToBeDeleted == VariationPoint)
+            if (objectToBeDeleted == null || objectToBeDeleted == VariationPoint)
             {
                 VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
+            if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
             {
                 BlueprintPolicys.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || objectToBeDeleted == IsService)
+            if (objectToBeDeleted == null || objectToBeDeleted == IsService)
             {
                 IsService = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Namespaces.Contains(objectToBeDeleted as ISymbolProps))
+            if (objectToBeDeleted == null || Namespaces.Contains(objectToBeDeleted as ISymbolProps))
             {
                 Namespaces.DeleteChild(objectToBeDeleted);
             }

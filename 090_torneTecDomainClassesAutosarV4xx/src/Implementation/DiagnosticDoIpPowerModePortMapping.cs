@@ -498,55 +498,54 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // With null every branch matches, so only the first role, ShortNameFragments, is cleared and
-      // the method returns; the roles below are reached only when a specific child is matched.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (null == objectToBeDeleted
         || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return; // No further search needed
+        if (null != objectToBeDeleted) return; // No further search needed
       }
       if (null == objectToBeDeleted
         || LongName == objectToBeDeleted) // Single child role
       {
         this.LongName = null;
-        return; // No further search needed
+        if (null != objectToBeDeleted) return; // No further search needed
       }
       if (null == objectToBeDeleted
         || Desc == objectToBeDeleted) // Single child role
       {
         this.Desc = null;
-        return; // No further search needed
+        if (null != objectToBeDeleted) return; // No further search needed
       }
       if (null == objectToBeDeleted
         || AdminData == objectToBeDeleted) // Single child role
       {
         this.AdminData = null;
-        return; // No further search needed
+        if (null != objectToBeDeleted) return; // No further search needed
       }
       if (null == objectToBeDeleted
         || Introduction == objectToBeDeleted) // Single child role
       {
         this.Introduction = null;
-        return; // No further search needed
+        if (null != objectToBeDeleted) return; // No further search needed
       }
       if (null == objectToBeDeleted
         || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return; // No further search needed
+        if (null != objectToBeDeleted) return; // No further search needed
       }
       if (null == objectToBeDeleted
         || VariationPoint == objectToBeDeleted) // Owned reference
       {
         this.VariationPoint = null;
-        return; // No further search needed
+        if (null != objectToBeDeleted) return; // No further search needed
       }
       if (null == objectToBeDeleted
         || PPortPrototypeInExecutableIref == objectToBeDeleted) // Single child role
       {
         this.PPortPrototypeInExecutableIref = null;
-        return; // No further search needed
+        if (null != objectToBeDeleted) return; // No further search needed
       }
       if (null == objectToBeDeleted
         || RPortPrototypeInExecutableIref == objectToBeDeleted) // Single child role

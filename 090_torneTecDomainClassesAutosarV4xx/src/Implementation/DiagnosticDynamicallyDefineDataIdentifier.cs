@@ -514,31 +514,30 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument matches the first branch only, so it clears the short-name fragments
-         // and returns; the later null tests are never reached on their own.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
-            ShortNameFragments.DeleteChild(objectToBeDeleted); return;
+            ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
          {
-            LongName = null; return;
+            LongName = null; if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
          {
-            Desc = null; return;
+            Desc = null; if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
          {
-            AdminData = null; return;
+            AdminData = null; if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
          {
-            Introduction = null; return;
+            Introduction = null; if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
-            Annotations.DeleteChild(objectToBeDeleted); return;
+            Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
          {

@@ -506,38 +506,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
              objectToBeDeleted.IsDeleted = true;
           }
           
-          // A null argument means this whole object is being deleted. The first null check is
-          // true, so only ShortNameFragments is handed the null and the method returns; the later
-          // null checks are never reached.
+          // A null argument deletes every child: each branch below runs for it, and only the last one returns.
           if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
           {
              ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || LongName == objectToBeDeleted)
           {
              LongName = null;
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || Desc == objectToBeDeleted)
           {
              Desc = null;
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
           {
              this.AdminData = null;
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
           {
              Introduction = null;
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
           {
              ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
           {

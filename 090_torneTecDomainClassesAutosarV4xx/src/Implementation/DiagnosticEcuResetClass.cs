@@ -352,37 +352,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument the first branch always matches, so null clears only the short
-            // name fragments and returns.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || object.ReferenceEquals(LongName, objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || object.ReferenceEquals(Desc, objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || object.ReferenceEquals(AdminData, objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || object.ReferenceEquals(Introduction, objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || object.ReferenceEquals(VariationPoint, objectToBeDeleted))
             {

@@ -249,8 +249,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
       /// <summary>
-      /// Marks the object and its whole subtree deleted before unlinking it. With null, the call is
-      /// forwarded by the child to clear its own descendants, and only the first branch runs here.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -262,32 +261,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {

@@ -368,27 +368,26 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               objectToBeDeleted.DeleteChild(null);
               objectToBeDeleted.IsDeleted = true;
            }
-           // Because each test includes a null check, a null argument always stops at this first
-           // branch and never reaches the single-valued properties.
+           // A null argument deletes every child: each branch below runs for it, and only the last one returns.
            if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
            {
-               ((global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted); return;
+               ((global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
            {
-               this.LongName = null; return;
+               this.LongName = null; if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
            {
-               this.Desc = null; return;
+               this.Desc = null; if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
            {
-               this.AdminData = null; return;
+               this.AdminData = null; if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
            {
-               this.Introduction = null; return;
+               this.Introduction = null; if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
            {

@@ -714,47 +714,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // Children are matched in this order and only the first match is removed. With a null
-            // argument only the first branch runs, and the null is passed on to
-            // ShortNameFragments. The lazily created references are not listed here, so passing
-            // one of them throws.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || RPortPrototypeInExecutableIref == objectToBeDeleted)
+            if (objectToBeDeleted == null || RPortPrototypeInExecutableIref == objectToBeDeleted)
             {
                 RPortPrototypeInExecutableIref = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || SwcServiceDependencyInSystemIref == objectToBeDeleted)
+            if (objectToBeDeleted == null || SwcServiceDependencyInSystemIref == objectToBeDeleted)
             {
                 SwcServiceDependencyInSystemIref = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || SwcServiceDependencyIref == objectToBeDeleted)
+            if (objectToBeDeleted == null || SwcServiceDependencyIref == objectToBeDeleted)
             {
                 SwcServiceDependencyIref = null;
             }

@@ -843,16 +843,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || CompareValue == objectToBeDeleted)
             {
                 CompareValue = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || DataPrototypeIref == objectToBeDeleted)
+            if (objectToBeDeleted == null || DataPrototypeIref == objectToBeDeleted)
             {
                 DataPrototypeIref = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || PPortPrototypeIref == objectToBeDeleted)
+            if (objectToBeDeleted == null || PPortPrototypeIref == objectToBeDeleted)
             {
                 PPortPrototypeIref = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || SwDataDefProps == objectToBeDeleted)
+            if (objectToBeDeleted == null || SwDataDefProps == objectToBeDeleted)
             {
                 SwDataDefProps = null;
             }

@@ -195,11 +195,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     			objectToBeDeleted.DeleteChild(null);
     			objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument is passed on to the short name fragments and the method returns
-			// here, so the ModeIref branch below is reached only with a non-null object.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// Matching is by reference to the current ModeIref. Clearing the property leaves the
 			// removed child's ParentElement as it was.

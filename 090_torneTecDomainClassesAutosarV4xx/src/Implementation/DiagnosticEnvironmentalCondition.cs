@@ -384,47 +384,46 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;  
       }
-      // A null argument matches this first branch and is forwarded to the short name fragments, so
-      // only they are cleared by the cascade from a parent.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;  
+        if (objectToBeDeleted != null) return;  
       }
       if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
       {
         this.LongName = null;
-        return;  
+        if (objectToBeDeleted != null) return;  
       }
       if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
       {
         this.Desc = null;
-        return;  
+        if (objectToBeDeleted != null) return;  
       }
       if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         this.AdminData = null;
-        return;  
+        if (objectToBeDeleted != null) return;  
       }
       if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
       {
         this.Introduction = null;
-        return;  
+        if (objectToBeDeleted != null) return;  
       }
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-        return;  
+        if (objectToBeDeleted != null) return;  
       }
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;
-        return;  
+        if (objectToBeDeleted != null) return;  
       }
       if (objectToBeDeleted == null || this.Formula == objectToBeDeleted)
       {
         this.Formula = null;
-        return;  
+        if (objectToBeDeleted != null) return;  
       }
       if (objectToBeDeleted == null || this.ModeElements.Contains(objectToBeDeleted as IDiagnosticEnvironmentalCondition_ModeElement))
       {

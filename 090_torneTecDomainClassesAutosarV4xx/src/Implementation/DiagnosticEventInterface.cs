@@ -360,17 +360,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches this first branch, so only the short name fragments are then
-            // cleared; the later null checks are never reached for null.
-            if(objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-            if(objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; return; }
-            if(objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; return; }
-            if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; return; }
-            if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; return; }
-            if(objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); return; }
-            if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; return; }
-            if(objectToBeDeleted == null || this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) { this.BlueprintPolicys.DeleteChild(objectToBeDeleted); return; }
-            if(objectToBeDeleted == null || this.IsService == objectToBeDeleted) { this.IsService = null; return; }
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+            if(objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if(objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; if (objectToBeDeleted != null) return; }
+            if(objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; if (objectToBeDeleted != null) return; }
+            if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; if (objectToBeDeleted != null) return; }
+            if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; if (objectToBeDeleted != null) return; }
+            if(objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
+            if(objectToBeDeleted == null || this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) { this.BlueprintPolicys.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if(objectToBeDeleted == null || this.IsService == objectToBeDeleted) { this.IsService = null; if (objectToBeDeleted != null) return; }
             if(objectToBeDeleted == null || this.Namespaces.Contains(objectToBeDeleted as ISymbolProps)) { this.Namespaces.DeleteChild(objectToBeDeleted); return; }
             // Reached only when a non-null object is held by none of the child slots or
             // collections above.

@@ -332,24 +332,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				// Object is the parent of the collection
 				((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null ||
+			if (objectToBeDeleted == null ||
 				this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				// Object is the parent of the collection

@@ -813,55 +813,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             
-            // Each test also accepts null, so with a null argument the first branch always matches
-            // and returns after handling ShortNameFragments; the remaining children are then left
-            // untouched.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                  VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Only the variation point and the three instance references can be detached; the
             // plain references are not handled here and fall through to the exception below.
             if (objectToBeDeleted == null || RPortPrototypeInExecutableIref == objectToBeDeleted)
             {
                  RPortPrototypeInExecutableIref = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || SwcServiceDependencyInSystemIref == objectToBeDeleted)
             {
                  SwcServiceDependencyInSystemIref = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || SwcServiceDependencyIref == objectToBeDeleted)
             {

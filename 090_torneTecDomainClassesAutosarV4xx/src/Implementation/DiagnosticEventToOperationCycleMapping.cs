@@ -403,37 +403,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument is caught by this first branch and returns here, so the null tests in the
-      // later conditions are never reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (LongName ==  objectToBeDeleted))
       {
         LongName = null;
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
       if ((objectToBeDeleted == null) || (Desc ==  objectToBeDeleted))
       {
         Desc = null;
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
       if ((objectToBeDeleted == null) || (AdminData ==  objectToBeDeleted))
       {
         AdminData = null;
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
       if ((objectToBeDeleted == null) || (Introduction ==  objectToBeDeleted))
       {
         Introduction = null;
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
       if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // References are not matched by any branch, so passing one ends in the exception below.
       if ((objectToBeDeleted == null) || (VariationPoint ==  objectToBeDeleted))

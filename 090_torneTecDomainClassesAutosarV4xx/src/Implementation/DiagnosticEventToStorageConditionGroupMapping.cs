@@ -410,8 +410,7 @@ RecommendedPackage = "DiagnosticMappings",
         #region IAutosarObject implementation
 
         /// <summary>
-        /// A null argument matches the first branch, so only ShortNameFragments.DeleteChild(null)
-        /// runs before the return. The other "== null" checks below are never reached with null.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -426,32 +425,32 @@ RecommendedPackage = "DiagnosticMappings",
             if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;           
+                if (objectToBeDeleted != null) return;           
             }
             if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;           
+                if (objectToBeDeleted != null) return;           
             }
             if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {

@@ -450,39 +450,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument always takes this first branch and is passed on to
-            // ShortNameFragments.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+            if(objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+            if(objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+            if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+            if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 // The four references are not handled here. Passing one of them ends in the
                 // exception below.

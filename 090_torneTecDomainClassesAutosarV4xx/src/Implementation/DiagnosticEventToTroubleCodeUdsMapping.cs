@@ -333,8 +333,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 
 
         /// <summary>
-        /// Null means delete all descendants: every branch below is true for null, but only the
-        /// first one runs, so only ShortNameFragments is cleared in that case.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted) {
 			// delete the descendants regardless of whether they are real children or not
@@ -350,23 +349,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 			// try to detach the object from children of the given parent
 			if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
 				Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
 				VariationPoint = null;
 			}
 			else {

@@ -578,70 +578,68 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // When the argument is null, every branch condition is true, so only the first branch
-      // (ShortNameFragments) runs and the method returns there. A null argument therefore never
-      // reaches the later roles.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (((objectToBeDeleted == null) 
                   || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
       {
         (this.ShortNameFragments as torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) 
                   || (this.LongName == objectToBeDeleted)))
       {
         this.LongName = null;
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) 
                   || (this.Desc == objectToBeDeleted)))
       {
         this.Desc = null;
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) 
                   || (this.AdminData == objectToBeDeleted)))
       {
         this.AdminData = null;
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) 
                   || (this.Introduction == objectToBeDeleted)))
       {
         this.Introduction = null;
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) 
                   || this.Annotations.Contains((objectToBeDeleted as IAnnotation))))
       {
         (this.Annotations as torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) 
                   || (this.VariationPoint == objectToBeDeleted)))
       {
         this.VariationPoint = null;
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) 
                   || this.BlueprintPolicys.Contains((objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))))
       {
         (this.BlueprintPolicys as torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) 
                   || (this.IsService == objectToBeDeleted)))
       {
         this.IsService = null;
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) 

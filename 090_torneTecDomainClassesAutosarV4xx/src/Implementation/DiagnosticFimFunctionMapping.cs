@@ -581,10 +581,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		#region XML serialization/deserialization
 		/// <summary>
-		/// A null argument deletes recursively. Each non-null child first has DeleteChild(null)
-		/// called on it and is marked deleted, and then the first member check that matches takes
-		/// effect. With null, the first branch runs, hands null to ShortNameFragments.DeleteChild
-		/// and returns.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -599,43 +596,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				// Delete object in collection property.
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
 			{
 				// Delete object assigned to LongName.
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
 			{
 				// Delete object assigned to Desc.
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
 			{
 				// Delete object assigned to AdminData.
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
 			{
 				// Delete object assigned to Introduction.
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				// Delete object in collection property.
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
 			{
 				// Delete object assigned to IHasVariationPoint.VariationPoint.
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (MappedSwcServiceDependencyIref == objectToBeDeleted))
 			{

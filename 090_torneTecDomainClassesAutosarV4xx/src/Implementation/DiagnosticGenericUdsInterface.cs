@@ -495,11 +495,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #region DeleteChild
 
     /// <summary>
-    /// A non-null child is first asked to delete its own children with a null argument and is
-    /// marked deleted, and only then is it detached from this object. The first property that holds
-    /// it wins and the method returns. A null argument matches the first check, so it is forwarded
-    /// to ShortNameFragments only. An object held by none of these properties raises
-    /// ArgumentOutOfRangeException, after it has already been marked deleted.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase objectToBeDeleted)
     {
@@ -511,47 +507,47 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
       {
         ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)BlueprintPolicys).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || IsService == objectToBeDeleted)
       {
         IsService = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Namespaces.Contains(objectToBeDeleted as ISymbolProps))
       {

@@ -337,40 +337,39 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null); //Delete all children first.
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument the first branch is always taken, so only the short name
-            // fragments receive DeleteChild(null) and the later null checks are never reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ( objectToBeDeleted == null || ShortNameFragments.Contains( objectToBeDeleted as IShortNameFragment ) )
             {
                 ((IAutosarObjectBase) ShortNameFragments).DeleteChild (objectToBeDeleted);
-                return;
+                if ( objectToBeDeleted != null) return;
             }
 
 
             if ( objectToBeDeleted == null || LongName == objectToBeDeleted )
             {
                LongName = null;
-               return;
+               if ( objectToBeDeleted != null) return;
             }
 
 
             if ( objectToBeDeleted == null || Desc == objectToBeDeleted )
             {
                Desc = null;
-               return;
+               if ( objectToBeDeleted != null) return;
             }
 
 
             if ( objectToBeDeleted == null || AdminData == objectToBeDeleted )
             {
                AdminData = null;
-               return;
+               if ( objectToBeDeleted != null) return;
             }
 
 
             if ( objectToBeDeleted == null || Introduction == objectToBeDeleted )
             {
                Introduction = null;
-               return;
+               if ( objectToBeDeleted != null) return;
             }
 
 

@@ -308,9 +308,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// A null argument deletes every child. Each branch below starts with "objectToBeDeleted ==
-    /// null ||", but the first branch returns. So in practice a null argument clears only the
-    /// short-name fragments.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -326,44 +324,44 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || HealingCycleCounterThreshold == objectToBeDeleted)
+      if (objectToBeDeleted == null || HealingCycleCounterThreshold == objectToBeDeleted)
       {
         HealingCycleCounterThreshold = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Type == objectToBeDeleted)
+      if (objectToBeDeleted == null || Type == objectToBeDeleted)
       {
         Type = null;
         return;

@@ -555,40 +555,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted is null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted is not null) return;
             }
-            else if (objectToBeDeleted is null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted is null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted is not null) return;
             }
-            else if (objectToBeDeleted is null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted is null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted is not null) return;
             }
-            else if (objectToBeDeleted is null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted is null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted is not null) return;
             }
-            else if (objectToBeDeleted is null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted is null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted is not null) return;
             }
-            else if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted is not null) return;
             }
-            else if (objectToBeDeleted is null || VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted is null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
+                if (objectToBeDeleted is not null) return;
             }
-            else if (objectToBeDeleted is null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
+            if (objectToBeDeleted is null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
             {
                 ((IAutosarObjectBase)BlueprintPolicys).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted is not null) return;
             }
-            else if (objectToBeDeleted is null || IsService == objectToBeDeleted)
+            if (objectToBeDeleted is null || IsService == objectToBeDeleted)
             {
                 IsService = null;
+                if (objectToBeDeleted is not null) return;
             }
-            else if (objectToBeDeleted is null || Namespaces.Contains(objectToBeDeleted as ISymbolProps))
+            if (objectToBeDeleted is null || Namespaces.Contains(objectToBeDeleted as ISymbolProps))
             {
                 ((IAutosarObjectBase)Namespaces).DeleteChild(objectToBeDeleted);
             }

@@ -293,29 +293,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument every branch condition is true only for the first one, so only
-            // ShortNameFragments is cleared.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
               ShortNameFragments.DeleteChild(objectToBeDeleted);
+              if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if(objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
               this.LongName = null;
+              if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if(objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
               this.Desc = null;
+              if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
+            if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
               this.AdminData = null;
+              if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
               this.Introduction = null;
+              if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
               Annotations.DeleteChild(objectToBeDeleted);
             }

@@ -371,15 +371,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // With a null argument the first clause is always true, so only ShortNameFragments is
-            // cleared and every later role stays untouched.
-            if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { LongName = null; return; }
-            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { Desc = null; return; }
-            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; return; }
-            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { Introduction = null; return; }
-            if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; return; }
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+            if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || this.DataElements.Contains(objectToBeDeleted as IDiagnosticParameter)) { this.DataElements.DeleteChild(objectToBeDeleted); return; }
             
             // This is reached only for a non-null object that is in none of the roles.

@@ -379,9 +379,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
       /// <summary>
-      /// Called with null, the first branch runs and the ShortNameFragments collection receives the
-      /// null. Every later "objectToBeDeleted == null" test is only reached for a non-null
-      /// argument, so those tests never match.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -395,32 +393,39 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+         if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+         if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+         if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+         if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+         if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {
             VariationPoint = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || ControlEnableMaskBits.Contains(objectToBeDeleted as IDiagnosticControlEnableMaskBit))
+         if (objectToBeDeleted == null || ControlEnableMaskBits.Contains(objectToBeDeleted as IDiagnosticControlEnableMaskBit))
          {
             ((IAutosarObjectBase)ControlEnableMaskBits).DeleteChild(objectToBeDeleted);
          }

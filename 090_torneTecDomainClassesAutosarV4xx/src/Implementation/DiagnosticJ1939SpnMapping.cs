@@ -444,37 +444,36 @@
                     objectToBeDeleted.IsDeleted = true;
 		        }
         			
-				// A null argument stops at this first branch and is passed on to the fragment
-				// collection. The later null tests are never reached.
+				// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 				if (null == objectToBeDeleted || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 				{
 					this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 				if (null == objectToBeDeleted || this.LongName == objectToBeDeleted)
 				{
 					this.LongName = null;
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 				if (null == objectToBeDeleted || this.Desc == objectToBeDeleted)
 				{
 					this.Desc = null;
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 				if (null == objectToBeDeleted || this.AdminData == objectToBeDeleted)
 				{
 					this.AdminData = null;
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 				if (null == objectToBeDeleted || this.Introduction == objectToBeDeleted)
 				{
 					this.Introduction = null;
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 				if (null == objectToBeDeleted || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 				{
 					this.Annotations.DeleteChild(objectToBeDeleted);
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 				if (null == objectToBeDeleted || this.VariationPoint == objectToBeDeleted)
 				{

@@ -254,31 +254,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // Collections are matched by Contains, single children by reference identity.
       if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)) {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || object.ReferenceEquals(LongName, objectToBeDeleted)) {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || object.ReferenceEquals(Desc, objectToBeDeleted)) {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || object.ReferenceEquals(AdminData, objectToBeDeleted)) {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || object.ReferenceEquals(Introduction, objectToBeDeleted)) {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation)) {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || object.ReferenceEquals(VariationPoint, objectToBeDeleted)) {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || object.ReferenceEquals(ObdMid, objectToBeDeleted)) {
         ObdMid = null;

@@ -507,42 +507,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument makes this first test true. The call forwards null to
-			// ShortNameFragments and returns at once.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (object)LongName == (object)objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (object)Desc == (object)objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (object)AdminData == (object)objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (object)Introduction == (object)objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (object)VariationPoint == (object)objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// The four object references have no branch here. Passing one of them reaches the
 			// exception, so references cannot be removed through DeleteChild.

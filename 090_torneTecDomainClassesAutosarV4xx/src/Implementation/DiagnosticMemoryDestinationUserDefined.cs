@@ -893,37 +893,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // Because each branch also matches null, a null argument takes only the first branch, which
-      // passes null on to ShortNameFragments.DeleteChild.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
       {
         this.LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
       {
         this.Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
       {
         this.AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         this.Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
+      if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         this.Annotations.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {
         this.VariationPoint = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (AuthenticationEnabled == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (AuthenticationEnabled == objectToBeDeleted))
       {
         this.AuthenticationEnabled = null;
       }

@@ -374,9 +374,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		public override void DeleteChild(torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase objectToBeDeleted)
 		{
-			// A null argument deletes every child: the first branch passes null on to
-			// ShortNameFragments and returns, so later branches only matter for a non-null
-			// argument.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted != null)
 			{
 				// The child first clears its own children and is then marked deleted, before it is
@@ -387,32 +385,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || (this.ShortNameFragments as System.Collections.Generic.ICollection<IShortNameFragment>).Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (this.Annotations as System.Collections.Generic.ICollection<IAnnotation>).Contains(objectToBeDeleted as IAnnotation))
 			{
 				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{

@@ -613,37 +613,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument matches this first test, so the call only reaches the short-name fragment
-      // collection and returns. None of the later branches handle null.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
       {
         this.LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
       {
         this.Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
       {
         this.Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         this.Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // The fields are compared instead of the properties so that the test has no side effects.
       // The reference properties are never matched, because they are read-only and cannot be
@@ -651,7 +650,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || (this._variationPoint == objectToBeDeleted))
       {
         this.VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (this._rPortPrototypeInExecutableIref == objectToBeDeleted))
       {

@@ -428,10 +428,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// Deleting a child first deletes its own children (a null argument) and marks it deleted,
-		/// then detaches it from this object. A null argument matches the first branch and is
-		/// passed on to ShortNameFragments. References created lazily are never matched here, so
-		/// passing one of them throws.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -443,32 +440,39 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)(object)ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)(object)Annotations).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || RPortPrototypeInExecutableIref == objectToBeDeleted)
+			if (objectToBeDeleted == null || RPortPrototypeInExecutableIref == objectToBeDeleted)
 			{
 				RPortPrototypeInExecutableIref = null;
 			}

@@ -500,33 +500,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches the first branch, so DeleteChild(null) clears only the short name
-      // fragments. The other null tests in the chain are never reached with null.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if ( objectToBeDeleted != null ) return;
       }
-      else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
       {
         LongName = null;
+        if ( objectToBeDeleted != null ) return;
       }
-      else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
       {
         Desc = null;
+        if ( objectToBeDeleted != null ) return;
       }
-      else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         AdminData = null;
+        if ( objectToBeDeleted != null ) return;
       }
-      else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
       {
         Introduction = null;
+        if ( objectToBeDeleted != null ) return;
       }
-      else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         this.Annotations.DeleteChild(objectToBeDeleted);
+        if ( objectToBeDeleted != null ) return;
       }
-      else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
       }

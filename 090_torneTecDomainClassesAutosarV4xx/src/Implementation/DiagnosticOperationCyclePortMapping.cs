@@ -626,33 +626,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument matches this first branch and is passed on to the fragment list, so
-			// DeleteChild(null) clears the fragments and returns; the later null tests in this
-			// method are never reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}			
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}			
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}			
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}			
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}			
 			// Annotations and ShortNameFragments are collections, so membership is tested with
 			// Contains and the removal is delegated; single-valued children are matched by
@@ -660,22 +658,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}	
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}		
 			if (objectToBeDeleted == null || RPortPrototypeInExecutableIref == objectToBeDeleted)
 			{
 				RPortPrototypeInExecutableIref = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}		
 			if (objectToBeDeleted == null || SwcServiceDependencyInSystemIref == objectToBeDeleted)
 			{
 				SwcServiceDependencyInSystemIref = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}		
 			// Only the settable children can be removed here. The object references are created
 			// lazily and have no setter, so passing one of them falls through to the exception.

@@ -348,24 +348,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument stops at this first branch and clears only the data elements; the later
-         // null checks are never reached with null.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || DataElements.Contains(objectToBeDeleted as IDiagnosticDataElement))
          {
             DataElements.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || Ident == objectToBeDeleted)
          {
             Ident = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || SupportInfo == objectToBeDeleted)
          {
             SupportInfo = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)

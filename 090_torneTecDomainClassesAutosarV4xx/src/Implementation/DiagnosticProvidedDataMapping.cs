@@ -366,39 +366,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       } // if (objectToBeDeleted != null)
-      // A null argument always matches this first branch and clears only ShortNameFragments. The
-      // later null tests can never be reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return; // For ShortNameFragments
+        if (objectToBeDeleted != null) return; // For ShortNameFragments
       }
-      else if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
       {
         this.LongName = null;
-        return; // For LongName
+        if (objectToBeDeleted != null) return; // For LongName
       }
-      else if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
       {
         this.Desc = null;
-        return; // For Desc
+        if (objectToBeDeleted != null) return; // For Desc
       }
-      else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
       {
         this.AdminData = null;
-        return; // For AdminData
+        if (objectToBeDeleted != null) return; // For AdminData
       }
-      else if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
       {
         this.Introduction = null;
-        return; // For Introduction
+        if (objectToBeDeleted != null) return; // For Introduction
       }
-      else if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         this.Annotations.DeleteChild(objectToBeDeleted);
-        return; // For Annotations
+        if (objectToBeDeleted != null) return; // For Annotations
       }
-      else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
       {
         this.VariationPoint = null;
         return; // For VariationPoint

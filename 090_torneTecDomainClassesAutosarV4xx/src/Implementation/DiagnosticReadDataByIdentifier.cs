@@ -399,34 +399,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument only ever reaches this first branch and is passed on to
-            // ShortNameFragments. Otherwise the branches are tried in order and the first one that
-            // owns the object clears it.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || (ShortNameFragments as ICollection<IShortNameFragment>).Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (Annotations as ICollection<IAnnotation>).Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || (Annotations as ICollection<IAnnotation>).Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
             }

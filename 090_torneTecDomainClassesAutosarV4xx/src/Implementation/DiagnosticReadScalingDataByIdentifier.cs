@@ -322,10 +322,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         
         /// <summary>
-        /// Detaches one direct child. The child's own DeleteChild(null) runs first and it is
-        /// flagged IsDeleted before it is unlinked here. With null, only the first branch runs,
-        /// because the branches are an else-if chain. So null is passed on to
-        /// ShortNameFragments.DeleteChild and no other member is cleared.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -337,28 +334,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted!=null) return;
             }
-            else if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted))
+            if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted))
             {
                 LongName = null;
+                if(objectToBeDeleted!=null) return;
             }
-            else if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted))
+            if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted))
             {
                 Desc = null;
+                if(objectToBeDeleted!=null) return;
             }
-            else if (objectToBeDeleted == null || ReferenceEquals(AdminData, objectToBeDeleted))
+            if (objectToBeDeleted == null || ReferenceEquals(AdminData, objectToBeDeleted))
             {
                 AdminData = null;
+                if(objectToBeDeleted!=null) return;
             }
-            else if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted))
+            if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted))
             {
                 Introduction = null;
+                if(objectToBeDeleted!=null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted!=null) return;
             }
-            else if (objectToBeDeleted == null || ReferenceEquals(VariationPoint, objectToBeDeleted))
+            if (objectToBeDeleted == null || ReferenceEquals(VariationPoint, objectToBeDeleted))
             {
                 VariationPoint = null;
             }

@@ -461,34 +461,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument matches the first branch only, so it reaches
-         // ShortNameFragments.DeleteChild(null); the null checks in the later branches are never
-         // reached. The references are not children here, so passing one of them throws.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
          {
             this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
          {
             this.LongName = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
          {
             this.Desc = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
          {
             this.AdminData = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
          {
             this.Introduction = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+         if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
          {
             this.Annotations.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
          {
             this.VariationPoint = null;
          }

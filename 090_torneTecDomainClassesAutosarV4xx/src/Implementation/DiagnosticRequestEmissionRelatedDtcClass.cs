@@ -401,39 +401,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches the first branch, so it only clears ShortNameFragments. The null
-      // checks in the later branches can never decide anything.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) ||
         (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
       {
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
       {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         Annotations.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {
         VariationPoint = null;

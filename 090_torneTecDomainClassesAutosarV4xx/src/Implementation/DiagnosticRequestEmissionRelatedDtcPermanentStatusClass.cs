@@ -326,8 +326,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		#region IModifiable
 
 		/// <summary>
-		/// Passing null cascades: every branch below matches null, so only
-		/// ShortNameFragments.DeleteChild(null) runs before returning.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(Foundation.IAutosarObjectBase objectToBeDeleted)
 		{
@@ -341,32 +340,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 			    LongName = null;
-			    return;
+			    if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 			    Desc = null;
-			    return;
+			    if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 			    AdminData = null;
-			    return;
+			    if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 			    Introduction = null;
-			    return;
+			    if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{

@@ -366,10 +366,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// The child is first asked to delete its own children (passing null) and is then flagged
-        /// as deleted. A null argument matches the first branch, so it goes to
-        /// ShortNameFragments.DeleteChild. An object that is not a direct child is still flagged as
-        /// deleted before the exception is thrown.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -381,32 +378,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
                 LongName = null; ;
-                return;
+                if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
                 Desc = null; ;
-                return;
+                if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
                 AdminData = null; ;
-                return;
+                if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
                 Introduction = null; ;
-                return;
+                if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{

@@ -370,37 +370,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // When the argument is null, the first branch clears the short name fragments and returns,
-      // so the later members are not cleared on that call.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || (((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ((AutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation)))
       {
         ((AutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {

@@ -317,49 +317,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // With a null argument every branch matches, so only the first collection is cleared
-            // and the method returns; a null call does not reach the later children.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null ||
                 ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || Requests.Contains(objectToBeDeleted as IDiagnosticParameter))
             {
                 Requests.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || Responses.Contains(objectToBeDeleted as IDiagnosticParameter))

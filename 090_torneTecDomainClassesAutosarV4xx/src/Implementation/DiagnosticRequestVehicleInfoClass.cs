@@ -418,8 +418,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         
         /// <summary>
-        /// A null argument deletes all children: every branch below takes the null case, but the
-        /// first one returns, so in practice only ShortNameFragments is cleared.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -434,37 +433,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment)) == true)))
             {
                 ((IAutosarObjectBase)(this.ShortNameFragments)).DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.LongName == objectToBeDeleted)))
             {
                 this.LongName = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.Desc == objectToBeDeleted)))
             {
                 this.Desc = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.AdminData == objectToBeDeleted)))
             {
                 this.AdminData = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.Introduction == objectToBeDeleted)))
             {
                 this.Introduction = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.Annotations.Contains((objectToBeDeleted as IAnnotation)) == true)))
             {
                 ((IAutosarObjectBase)(this.Annotations)).DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null)
                         || (this.VariationPoint == objectToBeDeleted)))

@@ -541,42 +541,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // Each branch also tests for null. A null argument therefore always takes the first branch,
-      // which passes null on to ShortNameFragments.DeleteChild. The other branches then only match
-      // an actual child.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+      if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+      if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Events.Contains(objectToBeDeleted as IDiagnosticResponseOnEvent_Event))
+      if (objectToBeDeleted == null || Events.Contains(objectToBeDeleted as IDiagnosticResponseOnEvent_Event))
       {
         Events.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || EventWindows.Contains(objectToBeDeleted as IDiagnosticEventWindow))
+      if (objectToBeDeleted == null || EventWindows.Contains(objectToBeDeleted as IDiagnosticEventWindow))
       {
         EventWindows.DeleteChild(objectToBeDeleted);
       }

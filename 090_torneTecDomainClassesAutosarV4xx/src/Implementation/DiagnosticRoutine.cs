@@ -397,60 +397,58 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument is routed to the first branch, so it is handed to the short name
-         // fragments and never reaches the throw below; any non-null object that matches no branch
-         // ends in the exception.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
          {
             this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
          {
              this.LongName = null;
-             return;
+             if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
          {
              this.Desc = null;
-             return;
+             if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
          {
              this.AdminData = null;
-             return;
+             if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
          {
              this.Introduction = null;
-             return;
+             if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
+         if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
          {
             this.Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
          {
              this.VariationPoint = null;
-             return;
+             if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.Id == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.Id == objectToBeDeleted))
          {
              this.Id = null;
-             return;
+             if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.RequestResult == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.RequestResult == objectToBeDeleted))
          {
              this.RequestResult = null;
-             return;
+             if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.Start == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.Start == objectToBeDeleted))
          {
              this.Start = null;
-             return;
+             if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (this.Stop == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (this.Stop == objectToBeDeleted))
          {
              this.Stop = null;
              return;

@@ -360,21 +360,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument satisfies the first test, so it is forwarded to ShortNameFragments and
-      // nothing further happens. Otherwise the child is matched by reference against each slot in
-      // turn, and only the first match is cleared.
-      if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); return; }
-      if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return; }
-      if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return; }
-      if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return; }
-      if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return; }
-      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); return; }
-      if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
-      if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) { ((IAutosarObjectBase)BlueprintPolicys).DeleteChild(objectToBeDeleted); return; }
-      if (objectToBeDeleted == null || IsService == objectToBeDeleted) { IsService = null; return; }
-      if (objectToBeDeleted == null || Namespaces.Contains(objectToBeDeleted as ISymbolProps)) { ((IAutosarObjectBase)Namespaces).DeleteChild(objectToBeDeleted); return; }
-      if (objectToBeDeleted == null || RequestResult == objectToBeDeleted) { RequestResult = null; return; }
-      if (objectToBeDeleted == null || Start == objectToBeDeleted) { Start = null; return; }
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+      if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) { ((IAutosarObjectBase)BlueprintPolicys).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || IsService == objectToBeDeleted) { IsService = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Namespaces.Contains(objectToBeDeleted as ISymbolProps)) { ((IAutosarObjectBase)Namespaces).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || RequestResult == objectToBeDeleted) { RequestResult = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Start == objectToBeDeleted) { Start = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || Stop == objectToBeDeleted) { Stop = null; return; }
       // Reached only when the object is in none of this element's slots or collections.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

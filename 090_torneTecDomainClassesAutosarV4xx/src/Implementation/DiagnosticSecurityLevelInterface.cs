@@ -593,23 +593,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
  // The checks run in a fixed order and each matching branch returns, so at most one member is
  // cleared for each call.
  if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
- { ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
+ { ShortNameFragments.DeleteChild(objectToBeDeleted); if(objectToBeDeleted != null) return; }
  if (objectToBeDeleted == null || LongName == objectToBeDeleted)
- { LongName = null; return; }
+ { LongName = null; if(objectToBeDeleted != null) return; }
  if (objectToBeDeleted == null || Desc == objectToBeDeleted)
- { Desc = null; return; }
+ { Desc = null; if(objectToBeDeleted != null) return; }
  if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
- { AdminData = null; return; }
+ { AdminData = null; if(objectToBeDeleted != null) return; }
  if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
- { Introduction = null; return; }
+ { Introduction = null; if(objectToBeDeleted != null) return; }
  if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
- { Annotations.DeleteChild(objectToBeDeleted); return; }
+ { Annotations.DeleteChild(objectToBeDeleted); if(objectToBeDeleted != null) return; }
  if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
- { VariationPoint = null; return; }
+ { VariationPoint = null; if(objectToBeDeleted != null) return; }
  if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
- { BlueprintPolicys.DeleteChild(objectToBeDeleted); return; }
+ { BlueprintPolicys.DeleteChild(objectToBeDeleted); if(objectToBeDeleted != null) return; }
  if (objectToBeDeleted == null || IsService == objectToBeDeleted)
- { IsService = null; return; }
+ { IsService = null; if(objectToBeDeleted != null) return; }
  if (objectToBeDeleted == null || Namespaces.Contains(objectToBeDeleted as ISymbolProps))
  { Namespaces.DeleteChild(objectToBeDeleted); return; }
       // This is reached only when a non-null object matched none of the members above.

@@ -605,60 +605,58 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument, only the ShortNameFragments branch runs, and the method
-            // returns right after it. The later null tests in this method are therefore never
-            // true.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (null == objectToBeDeleted || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (null != objectToBeDeleted) return;
             }
             if (null == objectToBeDeleted || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
             if (null == objectToBeDeleted || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
             if (null == objectToBeDeleted || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
             if (null == objectToBeDeleted || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
             if (null == objectToBeDeleted || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (null != objectToBeDeleted) return;
             }
             // The plain reference properties are not listed here. Passing one of them falls
             // through to the exception.
             if (null == objectToBeDeleted || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
             if (null == objectToBeDeleted || this.AccessedDataPrototypeIref == objectToBeDeleted)
             {
                 this.AccessedDataPrototypeIref = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
             if (null == objectToBeDeleted || this.MappedSwcServiceDependencyInSystemIref == objectToBeDeleted)
             {
                 this.MappedSwcServiceDependencyInSystemIref = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
             if (null == objectToBeDeleted || this.MappedSwcServiceDependencyIref == objectToBeDeleted)
             {
                 this.MappedSwcServiceDependencyIref = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
             if (null == objectToBeDeleted || this.ParameterElementAccess == objectToBeDeleted)
             {

@@ -364,15 +364,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 			// Exactly one branch detaches the object. The first match returns.
-			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); return; }
-			else if (objectToBeDeleted == null || (object)LongName == objectToBeDeleted) { LongName = null; return; }
-			else if (objectToBeDeleted == null || (object)Desc == objectToBeDeleted) { Desc = null; return; }
-			else if (objectToBeDeleted == null || (object)this.AdminData == objectToBeDeleted) { this.AdminData = null; return; }
-			else if (objectToBeDeleted == null || (object)Introduction == objectToBeDeleted) { Introduction = null; return; }
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); return; }
-			else if (objectToBeDeleted == null || (object)this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; return; }
-			else if (objectToBeDeleted == null || DiagnosticConnections.Contains(objectToBeDeleted as IDiagnosticConnectionRefConditional)) { ((IAutosarObjectBase)DiagnosticConnections).DeleteChild(objectToBeDeleted); return; }
-			else if (objectToBeDeleted == null || DiagnosticServiceInstances.Contains(objectToBeDeleted as IDiagnosticServiceInstanceRefConditional)) { ((IAutosarObjectBase)DiagnosticServiceInstances).DeleteChild(objectToBeDeleted); return; }
+			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || (object)LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || (object)Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || (object)this.AdminData == objectToBeDeleted) { this.AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || (object)Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || (object)this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || DiagnosticConnections.Contains(objectToBeDeleted as IDiagnosticConnectionRefConditional)) { ((IAutosarObjectBase)DiagnosticConnections).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || DiagnosticServiceInstances.Contains(objectToBeDeleted as IDiagnosticServiceInstanceRefConditional)) { ((IAutosarObjectBase)DiagnosticServiceInstances).DeleteChild(objectToBeDeleted); return; }
 			// The reference properties cannot be deleted through here, so passing one of them
 			// throws.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

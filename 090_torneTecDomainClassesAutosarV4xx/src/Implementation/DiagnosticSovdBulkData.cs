@@ -331,10 +331,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
-			// A non-null target is first told to delete its own children (null argument) and is
-			// marked deleted before it is detached here, so its whole subtree ends up flagged. A
-			// null argument matches the first branch only, which clears the short name fragments
-			// and returns, so the fields after it are never reached by that call.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted != null)
 			{
          objectToBeDeleted.DeleteChild(null);
@@ -344,32 +341,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
       	this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-      	return;
+      	if (objectToBeDeleted != null) return;
       }
 			if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
 			{
       	this.LongName = null;
-      	return;
+      	if (objectToBeDeleted != null) return;
       }
 			if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
 			{
       	this.Desc = null;
-      	return;
+      	if (objectToBeDeleted != null) return;
       }
 			if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
 			{
       	this.AdminData = null;
-      	return;
+      	if (objectToBeDeleted != null) return;
       }
 			if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
 			{
       	this.Introduction = null;
-      	return;
+      	if (objectToBeDeleted != null) return;
       }
 			if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
       	this.Annotations.DeleteChild(objectToBeDeleted);
-      	return;
+      	if (objectToBeDeleted != null) return;
       }
 			if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
 			{

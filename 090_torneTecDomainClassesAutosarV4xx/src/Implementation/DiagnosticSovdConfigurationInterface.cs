@@ -576,60 +576,59 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument matches the first branch, so DeleteChild(null) only passes null on
-			// to ShortNameFragments and returns; the later null tests never run.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || objectToBeDeleted is IShortNameFragment && ((ICollection<IShortNameFragment>)ShortNameFragments).Contains((IShortNameFragment)objectToBeDeleted)) 
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if (objectToBeDeleted == null || objectToBeDeleted is IAnnotation && ((ICollection<IAnnotation>)Annotations).Contains((IAnnotation)objectToBeDeleted)) 
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || objectToBeDeleted is IAtpBlueprint_BlueprintPolicy && ((ICollection<IAtpBlueprint_BlueprintPolicy>)BlueprintPolicys).Contains((IAtpBlueprint_BlueprintPolicy)objectToBeDeleted)) 
 			{
 				((IAutosarObjectBase)BlueprintPolicys).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if (objectToBeDeleted == null || IsService == objectToBeDeleted)
 			{
 				IsService = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || objectToBeDeleted is ISymbolProps && ((ICollection<ISymbolProps>)Namespaces).Contains((ISymbolProps)objectToBeDeleted)) 

@@ -208,21 +208,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #endregion // Attribute/Element Properties
         #region Container/Child related
         /// <summary>
-        /// Passing null clears every child: the first branch recurses with null into
-        /// ShortNameFragments and returns. Otherwise the child's own children are deleted first and
-        /// the child is marked deleted before it is unlinked here.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
             if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true;}
             // The as-cast yields null for non-fragments. The null test comes first, so the
             // short-circuit evaluation keeps Contains from seeing a real non-fragment.
-            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); return;}
-            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return;}
-            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return;}
-            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return;}
-            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return;}
-            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); return;}
+            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;}
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return;}
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return;}
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return;}
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return;}
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;}
             // MethodRef is not handled here, so trying to delete it falls through to the exception
             // below.
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return;}

@@ -472,61 +472,56 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <param name="objectToBeDeleted">The child object that is to be deleted.</param>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
-			// A null argument is recursive delete: every "objectToBeDeleted == null" test below
-			// then matches the first branch, so only ShortNameFragments receives the null call and
-			// the method returns there. A non-null child is first told to delete its own children,
-			// then marked deleted, before it is detached from this object.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted != null)
 			{
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// The "as" cast yields null for an object of another type, so Contains is then asked
-			// about null rather than about the object; the later branches still get their chance
-			// to match.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// Annotations sits before VariationPoint and the instance refs, so if one object were
 			// both an annotation and a slot value, only the annotation entry would be removed.
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// The three plain references are absent from this chain because their getters always
 			// recreate an object; deleting one of them ends in the exception below.
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || SwcServiceDependencyInSystemIref == objectToBeDeleted)
 			{
 				SwcServiceDependencyInSystemIref = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || SwcServiceDependencyIref == objectToBeDeleted)
 			{

@@ -183,54 +183,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// Every check below is also true for null, so DeleteChild(null) only clears the
-			// ShortNameFragments and returns at the first branch.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if(null == objectToBeDeleted || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(null == objectToBeDeleted || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(null == objectToBeDeleted || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(null == objectToBeDeleted || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(null == objectToBeDeleted || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(null == objectToBeDeleted || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(null == objectToBeDeleted || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			// EventRef and MonitoredIdentifierRef have no branch here, so passing either one
 			// reaches the exception below.
 			if(null == objectToBeDeleted || this.DiagnosticEvents.Contains(objectToBeDeleted as IDiagnosticEventRefConditional))
 			{
 				DiagnosticEvents.DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(null == objectToBeDeleted || this.TestIdentifier == objectToBeDeleted)
 			{
 				this.TestIdentifier = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(null == objectToBeDeleted || this.UpdateKind == objectToBeDeleted)
 			{

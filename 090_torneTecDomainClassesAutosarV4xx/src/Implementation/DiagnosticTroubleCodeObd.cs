@@ -454,59 +454,59 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (null == objectToBeDeleted || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || this.LongName == objectToBeDeleted)
+            if (null == objectToBeDeleted || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || this.Desc == objectToBeDeleted)
+            if (null == objectToBeDeleted || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || this.AdminData == objectToBeDeleted)
+            if (null == objectToBeDeleted || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || this.Introduction == objectToBeDeleted)
+            if (null == objectToBeDeleted || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (null == objectToBeDeleted || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || this.VariationPoint == objectToBeDeleted)
+            if (null == objectToBeDeleted || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || this.ConsiderPtoStatus == objectToBeDeleted)
+            if (null == objectToBeDeleted || this.ConsiderPtoStatus == objectToBeDeleted)
             {
                 this.ConsiderPtoStatus = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || this.EventObdReadinessGroup == objectToBeDeleted)
+            if (null == objectToBeDeleted || this.EventObdReadinessGroup == objectToBeDeleted)
             {
                 this.EventObdReadinessGroup = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || this.EventReadinessGroups.Contains(objectToBeDeleted as IEventObdReadinessGroup))
+            if (null == objectToBeDeleted || this.EventReadinessGroups.Contains(objectToBeDeleted as IEventObdReadinessGroup))
             {
                 this.EventReadinessGroups.DeleteChild(objectToBeDeleted);
-                return;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || this.ObdDtcValue == objectToBeDeleted)
+            if (null == objectToBeDeleted || this.ObdDtcValue == objectToBeDeleted)
             {
                 this.ObdDtcValue = null;
-                return;
+                if (null != objectToBeDeleted) return;
             }
-            else if (null == objectToBeDeleted || this.ObdDtcValue3Byte == objectToBeDeleted)
+            if (null == objectToBeDeleted || this.ObdDtcValue3Byte == objectToBeDeleted)
             {
                 this.ObdDtcValue3Byte = null;
                 return;

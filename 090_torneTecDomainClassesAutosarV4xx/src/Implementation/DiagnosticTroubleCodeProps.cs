@@ -936,9 +936,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		} // end of method SetPropertyValue
 
 		/// <summary>
-		/// The target's own children are deleted first, and it is marked IsDeleted, before it is
-		/// detached here. Deleted objects are then skipped by AcceptVisitor. A null argument always
-		/// matches the first branch, so null is passed on only to ShortNameFragments.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -952,56 +950,69 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((objectToBeDeleted == null) || (((ICollection<IShortNameFragment>)this.ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
 			{
 				this.LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
 			{
 				this.Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
 			{
 				this.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
 			{
 				this.Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (((ICollection<IAnnotation>)this.Annotations).Contains(objectToBeDeleted as IAnnotation)))
+			if ((objectToBeDeleted == null) || (((ICollection<IAnnotation>)this.Annotations).Contains(objectToBeDeleted as IAnnotation)))
 			{
 				((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
 			{
 				this.VariationPoint = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticExtendedDataRecordRefConditional>)this.ExtendedDataRecords).Contains(objectToBeDeleted as IDiagnosticExtendedDataRecordRefConditional)))
+			if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticExtendedDataRecordRefConditional>)this.ExtendedDataRecords).Contains(objectToBeDeleted as IDiagnosticExtendedDataRecordRefConditional)))
 			{
 				((IAutosarObjectBase)this.ExtendedDataRecords).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticFreezeFrameRefConditional>)this.FreezeFrames).Contains(objectToBeDeleted as IDiagnosticFreezeFrameRefConditional)))
+			if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticFreezeFrameRefConditional>)this.FreezeFrames).Contains(objectToBeDeleted as IDiagnosticFreezeFrameRefConditional)))
 			{
 				((IAutosarObjectBase)this.FreezeFrames).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticDataIdentifierSetRefConditional>)this.LegislatedFreezeFrameContentUdsObds).Contains(objectToBeDeleted as IDiagnosticDataIdentifierSetRefConditional)))
+			if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticDataIdentifierSetRefConditional>)this.LegislatedFreezeFrameContentUdsObds).Contains(objectToBeDeleted as IDiagnosticDataIdentifierSetRefConditional)))
 			{
 				((IAutosarObjectBase)this.LegislatedFreezeFrameContentUdsObds).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticDataIdentifierSetRefConditional>)this.LegislatedFreezeFrameContentWwhObds).Contains(objectToBeDeleted as IDiagnosticDataIdentifierSetRefConditional)))
+			if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticDataIdentifierSetRefConditional>)this.LegislatedFreezeFrameContentWwhObds).Contains(objectToBeDeleted as IDiagnosticDataIdentifierSetRefConditional)))
 			{
 				((IAutosarObjectBase)this.LegislatedFreezeFrameContentWwhObds).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticTroubleCodeObdProps>)this.ObdPropss).Contains(objectToBeDeleted as IDiagnosticTroubleCodeObdProps)))
+			if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticTroubleCodeObdProps>)this.ObdPropss).Contains(objectToBeDeleted as IDiagnosticTroubleCodeObdProps)))
 			{
 				((IAutosarObjectBase)this.ObdPropss).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.Priority == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.Priority == objectToBeDeleted))
 			{
 				this.Priority = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticDataIdentifierSetRefConditional>)this.SnapshotRecordContents).Contains(objectToBeDeleted as IDiagnosticDataIdentifierSetRefConditional)))
+			if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticDataIdentifierSetRefConditional>)this.SnapshotRecordContents).Contains(objectToBeDeleted as IDiagnosticDataIdentifierSetRefConditional)))
 			{
 				((IAutosarObjectBase)this.SnapshotRecordContents).DeleteChild(objectToBeDeleted);
 			}

@@ -574,10 +574,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #region IHasParent implementation
 
         /// <summary>
-        /// A null argument deletes every child: the first branch matches null, it recurses into the
-        /// fragments, and the null checks in each later branch would match too, but the early
-        /// return stops after the first. A non-null child is first cleared recursively and marked
-        /// deleted, then detached from whichever slot holds it.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -591,72 +588,72 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ConsiderPtoStatus == objectToBeDeleted)
             {
                 ConsiderPtoStatus = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ((ICollection<IEventObdReadinessGroup>)EventReadinessGroups).Contains(objectToBeDeleted as IEventObdReadinessGroup))
             {
                 ((IAutosarObjectBase)EventReadinessGroups).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || FunctionalUnit == objectToBeDeleted)
             {
                 FunctionalUnit = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ObdDtcValue3Byte == objectToBeDeleted)
             {
                 ObdDtcValue3Byte = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Severity == objectToBeDeleted)
             {
                 Severity = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ((ICollection<IDiagnosticTroubleCodePropsRefConditional>)TroubleCodePropss).Contains(objectToBeDeleted as IDiagnosticTroubleCodePropsRefConditional))
             {
                 ((IAutosarObjectBase)TroubleCodePropss).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || UdsDtcValue == objectToBeDeleted)
             {
                 UdsDtcValue = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || WwhObdDtcClass == objectToBeDeleted)
             {

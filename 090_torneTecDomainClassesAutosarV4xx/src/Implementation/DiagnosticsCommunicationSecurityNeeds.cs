@@ -301,32 +301,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          objectToBeDeleted.DeleteChild(null);
          objectToBeDeleted.IsDeleted = true;
        }
-      // With a null argument, the first branch matches, and only ShortNameFragments receives
-      // DeleteChild(null); the other children are left untouched.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || object.ReferenceEquals(this.LongName, objectToBeDeleted))
       {
         this.LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || object.ReferenceEquals(this.Desc, objectToBeDeleted))
       {
         this.Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || object.ReferenceEquals(this.AdminData, objectToBeDeleted))
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || object.ReferenceEquals(this.Introduction, objectToBeDeleted))
       {
         this.Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {

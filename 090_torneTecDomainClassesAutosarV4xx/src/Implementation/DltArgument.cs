@@ -455,30 +455,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// The null tests make a null argument take only the first branch, which clears the
-			// short-name fragments; the later null tests never run.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
 				Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || DltArgumentEntrys.Contains(objectToBeDeleted as IDltArgument)) {
+			if (objectToBeDeleted == null || DltArgumentEntrys.Contains(objectToBeDeleted as IDltArgument)) {
 				DltArgumentEntrys.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || NetworkRepresentation == objectToBeDeleted) {
+			if (objectToBeDeleted == null || NetworkRepresentation == objectToBeDeleted) {
 				NetworkRepresentation = null;
 			}
 			else {

@@ -441,12 +441,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild( null );
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument is passed on to the log channel collection and returns there, so it never
-      // reaches the time domain collection or the exception.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if( objectToBeDeleted == null || DltLogChannels.Contains( objectToBeDeleted as IDltLogChannel ) == true )
       {
         DltLogChannels.DeleteChild( objectToBeDeleted );
-        return;
+        if( objectToBeDeleted != null ) return;
       }
       if( objectToBeDeleted == null || GlobalTimeDomains.Contains( objectToBeDeleted as IGlobalTimeDomainRefConditional ) == true )
       {

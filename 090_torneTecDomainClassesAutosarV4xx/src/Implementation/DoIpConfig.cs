@@ -273,12 +273,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument means delete all children: it clears the interfaces and returns at
-         // once, so the null branch for the logical address is never reached from here.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ((null == objectToBeDeleted) || (this.DoipInterfaces.Contains(objectToBeDeleted as IDoIpInterface)))
          {
             this.DoipInterfaces.DeleteChild(objectToBeDeleted);
-            return;
+            if (null != objectToBeDeleted) return;
          }
 
          if ((null == objectToBeDeleted) || (this.LogicAddress == objectToBeDeleted))

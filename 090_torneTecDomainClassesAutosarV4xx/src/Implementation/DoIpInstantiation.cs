@@ -506,44 +506,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
              objectToBeDeleted.DeleteChild(null);
              objectToBeDeleted.IsDeleted = true;
          }
-      // A null argument matches this first test and is handed to ShortNameFragments.DeleteChild,
-      // so with null the method returns here and the later branches are not reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
          ShortNameFragments.DeleteChild(objectToBeDeleted);
-         return;
+         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
          LongName = null;
-         return;
+         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
          Desc = null;
-         return;
+         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
          AdminData = null;
-         return;
+         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
          Introduction = null;
-         return;
+         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
          Annotations.DeleteChild(objectToBeDeleted);
-         return;
+         if (objectToBeDeleted != null) return;
       }
       // Collection children are matched by membership after an "as" cast; an object of another
       // type casts to null and is looked up as null.
       if (objectToBeDeleted == null || NetworkInterfaces.Contains(objectToBeDeleted as IDoIpNetworkConfiguration))
       {
          NetworkInterfaces.DeleteChild(objectToBeDeleted);
-         return;
+         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || RequestConfigurations.Contains(objectToBeDeleted as IDoIpRequestConfiguration))
       {

@@ -353,36 +353,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
          
-         // A null argument takes this branch first and is passed on to the short-name fragments,
-         // so the later null checks are never reached with null.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          
          if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          
          if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          
          if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
          {
             this.AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          
          if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          
          if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))

@@ -184,9 +184,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// The target's children are deleted and the target is marked IsDeleted before any
-        /// membership test. A null argument always takes the first branch and is passed on to
-        /// ShortNameFragments only.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -199,31 +197,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase) ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 Annotations.Contains(objectToBeDeleted as IAnnotation))

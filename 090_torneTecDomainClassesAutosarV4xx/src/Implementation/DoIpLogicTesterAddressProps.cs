@@ -299,32 +299,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches the first test, so DeleteChild(null) clears the short name
-            // fragments and returns without touching the other members.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (ReferenceEquals(objectToBeDeleted , null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (ReferenceEquals(objectToBeDeleted , null) == false) return;
             }
             if (ReferenceEquals(objectToBeDeleted , null) || ReferenceEquals(this.LongName , objectToBeDeleted))
             {
                 this.LongName = null;
-                return;
+                if (ReferenceEquals(objectToBeDeleted , null) == false) return;
             }
             if (ReferenceEquals(objectToBeDeleted , null) || ReferenceEquals(this.Desc , objectToBeDeleted))
             {
                 this.Desc = null;
-                return;
+                if (ReferenceEquals(objectToBeDeleted , null) == false) return;
             }
             if (ReferenceEquals(objectToBeDeleted , null) || ReferenceEquals(this.AdminData , objectToBeDeleted))
             {
                 this.AdminData = null;
-                return;
+                if (ReferenceEquals(objectToBeDeleted , null) == false) return;
             }
             if (ReferenceEquals(objectToBeDeleted , null) || ReferenceEquals(this.Introduction , objectToBeDeleted))
             {
                 this.Introduction = null;
-                return;
+                if (ReferenceEquals(objectToBeDeleted , null) == false) return;
             }
             if (ReferenceEquals(objectToBeDeleted , null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {

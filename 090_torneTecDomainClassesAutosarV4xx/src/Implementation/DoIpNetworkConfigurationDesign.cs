@@ -766,12 +766,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         #region Parent access
         /// <summary>
-        /// Calls DeleteChild(null) on the removed object so that it clears its own children first,
-        /// then marks it deleted. A null argument matches the first test and returns after
-        /// ShortNameFragments.DeleteChild(null). A single object is detached from the first owner
-        /// that matches, checked in the order shown. An object found in none of them throws
-        /// ArgumentOutOfRangeException after it has already been marked deleted. The reference
-        /// lists are not among the owners checked here.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -783,7 +778,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted!= null) return;
             }
 
             // Owners that hold a single object are matched by reference equality. Setting the
@@ -791,25 +786,25 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted!= null) return;
             }
 
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted!= null) return;
             }
 
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted!= null) return;
             }
 
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted!= null) return;
             }
 
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation ))

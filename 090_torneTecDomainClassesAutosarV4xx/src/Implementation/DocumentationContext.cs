@@ -336,13 +336,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         // Try to remove from collection: ShortNameFragments
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || FeatureIref == objectToBeDeleted)

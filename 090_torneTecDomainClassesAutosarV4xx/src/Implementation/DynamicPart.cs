@@ -249,18 +249,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument matches the first test, so it clears only the segment positions and
-			// returns; the later null tests are never reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || (this.SegmentPositions.Contains(objectToBeDeleted as ISegmentPosition)))
 			{
 				this.SegmentPositions.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.DynamicPartAlternatives.Contains(objectToBeDeleted as IDynamicPartAlternative)))
 			{
 				this.DynamicPartAlternatives.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))

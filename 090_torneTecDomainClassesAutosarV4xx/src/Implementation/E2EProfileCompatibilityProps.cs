@@ -316,44 +316,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-				// With a null argument this returns after clearing only the ShortNameFragments, so
-				// the other children are not reached in that case.
-				return;
+				// A null argument deletes every child: each branch below runs for it, and only the last one returns.
+				if (objectToBeDeleted != null) return;
 			}
 
 			// If the parameter is null or the object is a member of the collection, delete the corresponding object.
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// If the parameter is null or the object is a member of the collection, delete the corresponding object.
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// If the parameter is null or the object is a member of the collection, delete the corresponding object.
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// If the parameter is null or the object is a member of the collection, delete the corresponding object.
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// If the parameter is null or the object is a member of the collection, delete the corresponding object.
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// If the parameter is null or the object is a member of the collection, delete the corresponding object.

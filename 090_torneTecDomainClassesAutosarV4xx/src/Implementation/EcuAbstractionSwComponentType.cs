@@ -792,37 +792,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// With a null argument this first branch always matches, so only ShortNameFragments is
-			// told to delete and the method returns.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (((objectToBeDeleted == null) 
 						|| this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
 						|| (this.LongName == objectToBeDeleted)))
 			{
 				this.LongName = null;
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
 						|| (this.Desc == objectToBeDeleted)))
 			{
 				this.Desc = null;
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
 						|| (this.AdminData == objectToBeDeleted)))
 			{
 				this.AdminData = null;
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
 						|| (this.Introduction == objectToBeDeleted)))
 			{
 				this.Introduction = null;
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			// Collection membership is tested through an as cast. An object of another type casts
 			// to null and is checked against that collection's handling of null.
@@ -830,49 +829,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						|| this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
 						|| (this.VariationPoint == objectToBeDeleted)))
 			{
 				this.VariationPoint = null;
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
 						|| this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))
 			{
 				this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
 						|| this.SwComponentDocumentations.Contains(objectToBeDeleted as ISwComponentDocumentation)))
 			{
 				this.SwComponentDocumentations.DeleteChild(objectToBeDeleted);
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
 						|| this.ConsistencyNeedss.Contains(objectToBeDeleted as IConsistencyNeeds)))
 			{
 				this.ConsistencyNeedss.DeleteChild(objectToBeDeleted);
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
 						|| this.Ports.Contains(objectToBeDeleted as ISwComponentType_Port)))
 			{
 				this.Ports.DeleteChild(objectToBeDeleted);
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
 						|| this.PortGroups.Contains(objectToBeDeleted as IPortGroup)))
 			{
 				this.PortGroups.DeleteChild(objectToBeDeleted);
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
 						|| this.InternalBehaviors.Contains(objectToBeDeleted as ISwcInternalBehavior)))
 			{
 				this.InternalBehaviors.DeleteChild(objectToBeDeleted);
-				return;
+				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
 						|| (this.SymbolProps == objectToBeDeleted)))

@@ -1953,78 +1953,78 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 				{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 				{
 				// Setting the member to null detaches the child from this object.
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 				{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 				{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 				{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 				{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 				{
 				this.VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.AssociatedConsumedProvidedServiceInstanceGroups.Contains(objectToBeDeleted as IConsumedProvidedServiceInstanceGroupRefConditional))
 				{
 				this.AssociatedConsumedProvidedServiceInstanceGroups.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.ClientIdRange == objectToBeDeleted)
 				{
 				this.ClientIdRange = null;
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.CommControllers.Contains(objectToBeDeleted as IEcuInstance_CommController))
 				{
 				this.CommControllers.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.Connectors.Contains(objectToBeDeleted as IEcuInstance_Connector))
 				{
 				this.Connectors.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.DiagnosticProps == objectToBeDeleted)
 				{
 				this.DiagnosticProps = null;
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.DltConfig == objectToBeDeleted)
 				{
 				this.DltConfig = null;
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.DoIpConfig == objectToBeDeleted)
 				{
 				this.DoIpConfig = null;
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.EcuInstancePropss.Contains(objectToBeDeleted as IEcuInstanceProps))
 				{
 				this.EcuInstancePropss.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 				}
 			if (objectToBeDeleted == null || this.Partitions.Contains(objectToBeDeleted as IEcuPartition))
 				{

@@ -459,17 +459,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (BswResourceEstimation == objectToBeDeleted))
       {
         BswResourceEstimation = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (RteResourceEstimation == objectToBeDeleted))
       {
         RteResourceEstimation = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {

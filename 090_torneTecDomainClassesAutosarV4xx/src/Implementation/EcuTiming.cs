@@ -765,72 +765,72 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // Single-valued parts are cleared by setting the property to null.
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // Collection parts delegate to the collection's own DeleteChild so the item is removed from
       // the list.
       if (objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // The as-cast yields null for an object of another type, so Contains is asked about null
       // rather than throwing.
       if (objectToBeDeleted == null || (TimingClocks.Contains(objectToBeDeleted as ITdletZoneClock)))
       {
         ((IAutosarObjectBase)TimingClocks).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || (TimingClockSyncAccuracys.Contains(objectToBeDeleted as ITimingClockSyncAccuracy)))
       {
         ((IAutosarObjectBase)TimingClockSyncAccuracys).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || (TimingConditions.Contains(objectToBeDeleted as ITimingCondition)))
       {
         ((IAutosarObjectBase)TimingConditions).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || (TimingDescriptions.Contains(objectToBeDeleted as ITimingExtension_TimingDescription)))
       {
         ((IAutosarObjectBase)TimingDescriptions).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || (TimingGuarantees.Contains(objectToBeDeleted as ITimingExtension_TimingGuarantee)))
       {
         ((IAutosarObjectBase)TimingGuarantees).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || (TimingRequirements.Contains(objectToBeDeleted as ITimingExtension_TimingRequirement)))
       {
         ((IAutosarObjectBase)TimingRequirements).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // The resource is the last place searched before the object is judged not to be a child.
       if (objectToBeDeleted == null || TimingResource == objectToBeDeleted)

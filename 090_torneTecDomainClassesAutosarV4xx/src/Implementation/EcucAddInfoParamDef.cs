@@ -1408,79 +1408,90 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// deleted by this point, even though the exception below is then thrown.
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// When objectToBeDeleted is null, only this first branch runs, because the chain is
-			// else-if. That single branch passes the null on to ShortNameFragments.DeleteChild; no
-			// other member is cleared.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
 
-			else if (objectToBeDeleted == null || this.EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
+			if (objectToBeDeleted == null || this.EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
 			{
 				this.EcucValidationConds.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.EcucCond == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.EcucCond == objectToBeDeleted)
 			{
 				this.EcucCond = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.LowerMultiplicity == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.LowerMultiplicity == objectToBeDeleted)
 			{
 				this.LowerMultiplicity = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.UpperMultiplicity == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.UpperMultiplicity == objectToBeDeleted)
 			{
 				this.UpperMultiplicity = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.UpperMultiplicityInfinite == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.UpperMultiplicityInfinite == objectToBeDeleted)
 			{
 				this.UpperMultiplicityInfinite = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.ConfigurationClassAffection == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.ConfigurationClassAffection == objectToBeDeleted)
 			{
 				this.ConfigurationClassAffection = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass))
+			if (objectToBeDeleted == null || this.ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass))
 			{
 				this.ImplementationConfigClasses.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass))
+			if (objectToBeDeleted == null || this.MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass))
 			{
 				this.MultiplicityConfigClasses.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass))
+			if (objectToBeDeleted == null || this.ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass))
 			{
 				this.ValueConfigClasses.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.Derivation == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.Derivation == objectToBeDeleted)
 			{
 				this.Derivation = null;
 			}
 			else
 			{
-				// Every "objectToBeDeleted == null ||" test after the first branch can never be
-				// true here, since null is always handled by the first branch. These branches
-				// match only by reference equality or Contains.
+				// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 				throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 			}
 		}

@@ -449,18 +449,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches this first branch. So a null call only clears within the
-      // annotations and then returns, and the later null checks are never reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || (object)VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || (object)Value == objectToBeDeleted)

@@ -714,60 +714,58 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild( null );
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument means the parent is deleting this object: every branch passes on
-			// null, so only the first one runs and forwards null to ShortNameFragments before
-			// returning. The remaining children are not walked on that path.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ( objectToBeDeleted == null || this.ShortNameFragments.Contains( objectToBeDeleted as IShortNameFragment ) ) {
 				this.ShortNameFragments.DeleteChild( objectToBeDeleted );
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			// Single-valued children are matched by reference identity and cleared by setting the
 			// property to null.
 			if ( objectToBeDeleted == null || this.LongName == objectToBeDeleted ) {
 				this.LongName = null;
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			if ( objectToBeDeleted == null || this.Desc == objectToBeDeleted ) {
 				this.Desc = null;
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			if ( objectToBeDeleted == null || this.AdminData == objectToBeDeleted ) {
 				this.AdminData = null;
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			if ( objectToBeDeleted == null || this.Introduction == objectToBeDeleted ) {
 				this.Introduction = null;
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			if ( objectToBeDeleted == null || this.Annotations.Contains( objectToBeDeleted as IAnnotation ) ) {
 				this.Annotations.DeleteChild( objectToBeDeleted );
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			if ( objectToBeDeleted == null || this.EcucValidationConds.Contains( objectToBeDeleted as IEcucValidationCondition ) ) {
 				this.EcucValidationConds.DeleteChild( objectToBeDeleted );
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			if ( objectToBeDeleted == null || this.EcucCond == objectToBeDeleted ) {
 				this.EcucCond = null;
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			if ( objectToBeDeleted == null || this.LowerMultiplicity == objectToBeDeleted ) {
 				this.LowerMultiplicity = null;
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			if ( objectToBeDeleted == null || this.UpperMultiplicity == objectToBeDeleted ) {
 				this.UpperMultiplicity = null;
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			if ( objectToBeDeleted == null || this.UpperMultiplicityInfinite == objectToBeDeleted ) {
 				this.UpperMultiplicityInfinite = null;
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			// DestinationUriRefs has no branch here, so passing one of its references ends in the
 			// exception below.
 			if ( objectToBeDeleted == null || this.MultiplicityConfigClasses.Contains( objectToBeDeleted as IEcucMultiplicityConfigurationClass ) ) {
 				this.MultiplicityConfigClasses.DeleteChild( objectToBeDeleted );
-				return;
+				if ( objectToBeDeleted != null ) return;
 			}
 			if ( objectToBeDeleted == null || this.Choices.Contains( objectToBeDeleted as IEcucParamConfContainerDef ) ) {
 				this.Choices.DeleteChild( objectToBeDeleted );

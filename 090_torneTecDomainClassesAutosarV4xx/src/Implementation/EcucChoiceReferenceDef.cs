@@ -1008,93 +1008,91 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument matches the first branch, so only that branch runs for null and the
-         // method returns after it. For a non-null object, the first property or collection that
-         // holds it is cleared and the search stops.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (((objectToBeDeleted == null) 
                      || (this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment)) == true)))
          {
             this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.LongName == objectToBeDeleted)))
          {
             // The single-valued children are matched by reference equality and simply set to null.
             this.LongName = null;
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.Desc == objectToBeDeleted)))
          {
             this.Desc = null;
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.AdminData == objectToBeDeleted)))
          {
             this.AdminData = null;
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.Introduction == objectToBeDeleted)))
          {
             this.Introduction = null;
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.Annotations.Contains((objectToBeDeleted as IAnnotation)) == true)))
          {
             this.Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.EcucValidationConds.Contains((objectToBeDeleted as IEcucValidationCondition)) == true)))
          {
             this.EcucValidationConds.DeleteChild(objectToBeDeleted);
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.EcucCond == objectToBeDeleted)))
          {
             this.EcucCond = null;
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.LowerMultiplicity == objectToBeDeleted)))
          {
             this.LowerMultiplicity = null;
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.UpperMultiplicity == objectToBeDeleted)))
          {
             this.UpperMultiplicity = null;
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.UpperMultiplicityInfinite == objectToBeDeleted)))
          {
             this.UpperMultiplicityInfinite = null;
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.ConfigurationClassAffection == objectToBeDeleted)))
          {
             this.ConfigurationClassAffection = null;
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.ImplementationConfigClasses.Contains((objectToBeDeleted as IEcucImplementationConfigurationClass)) == true)))
          {
             this.ImplementationConfigClasses.DeleteChild(objectToBeDeleted);
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.MultiplicityConfigClasses.Contains((objectToBeDeleted as IEcucMultiplicityConfigurationClass)) == true)))
          {
             this.MultiplicityConfigClasses.DeleteChild(objectToBeDeleted);
-            return;
+            if ((objectToBeDeleted != null)) return;
          }
          if (((objectToBeDeleted == null) 
                      || (this.ValueConfigClasses.Contains((objectToBeDeleted as IEcucValueConfigurationClass)) == true)))

@@ -341,17 +341,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Delete child object ConditionFormula
             if ((objectToBeDeleted == null) || (ConditionFormula == objectToBeDeleted))
             {
-                // With a null argument only ConditionFormula is cleared before returning; the
-                // later branches are never reached for null.
+                // A null argument deletes every child: each branch below runs for it, and only the last one returns.
                 ConditionFormula = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // Delete child object EcucQuerys
             if ((objectToBeDeleted == null) || (EcucQuerys.Contains(objectToBeDeleted as IEcucQuery)))
             {
                 EcucQuerys.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // Delete child object InformalFormula

@@ -285,18 +285,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument reaches only this first branch, so deleting all children clears
-			// CalculationFormula and returns without touching the queries or the informal formula.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || this.CalculationFormula == objectToBeDeleted)
 			{
 				this.CalculationFormula = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || this.EcucQuerys.Contains(objectToBeDeleted as IEcucQuery))
 			{
 				this.EcucQuerys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || this.InformalFormula == objectToBeDeleted)

@@ -392,17 +392,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // Passing null goes to the Containers branch only. The Parameters and References branches
-         // are never reached with null, because the first condition already matched.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || Containers.Contains(objectToBeDeleted as IEcucDestinationUriPolicy_Container))
          {
             ((IAutosarObjectBase) this.Containers).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Parameters.Contains(objectToBeDeleted as IEcucDestinationUriPolicy_Parameter))
+         if (objectToBeDeleted == null || Parameters.Contains(objectToBeDeleted as IEcucDestinationUriPolicy_Parameter))
          {
             ((IAutosarObjectBase) this.Parameters).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || References.Contains(objectToBeDeleted as IEcucDestinationUriPolicy_Reference))
+         if (objectToBeDeleted == null || References.Contains(objectToBeDeleted as IEcucDestinationUriPolicy_Reference))
          {
             ((IAutosarObjectBase) this.References).DeleteChild(objectToBeDeleted);
          }

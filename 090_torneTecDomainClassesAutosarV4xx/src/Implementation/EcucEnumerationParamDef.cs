@@ -1016,37 +1016,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // Passing null matches this first test, so the call clears through ShortNameFragments
-            // and returns there without reaching the later branches.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Single-valued children are matched by reference equality, and the property is simply
             // set to null.
             if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // Collection children are matched with Contains after an as cast. A child of another
@@ -1054,73 +1053,73 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition)))
             {
                 this.EcucValidationConds.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (EcucCond == objectToBeDeleted))
             {
                 EcucCond = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (LowerMultiplicity == objectToBeDeleted))
             {
                 LowerMultiplicity = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (UpperMultiplicity == objectToBeDeleted))
             {
                 UpperMultiplicity = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (UpperMultiplicityInfinite == objectToBeDeleted))
             {
                 UpperMultiplicityInfinite = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (ConfigurationClassAffection == objectToBeDeleted))
             {
                 ConfigurationClassAffection = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass)))
             {
                 this.ImplementationConfigClasses.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass)))
             {
                 this.MultiplicityConfigClasses.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass)))
             {
                 this.ValueConfigClasses.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (Derivation == objectToBeDeleted))
             {
                 Derivation = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (DefaultValue == objectToBeDeleted))
             {
                 DefaultValue = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (Literals.Contains(objectToBeDeleted as IEcucEnumerationLiteralDef)))

@@ -1066,10 +1066,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Deletes one child. The child's own children are deleted first, the child is flagged as
-        /// deleted, and then the slot holding it is cleared. Slots are checked in a fixed order and
-        /// the first match wins. A null argument matches the first check, so it is handed only to
-        /// the short name fragments, and the method then returns.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -1089,85 +1086,85 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
             {
                 EcucValidationConds.DeleteChild(objectToBeDeleted);
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || EcucCond == objectToBeDeleted)
             {
                 EcucCond = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LowerMultiplicity == objectToBeDeleted)
             {
                 LowerMultiplicity = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || UpperMultiplicity == objectToBeDeleted)
             {
                 UpperMultiplicity = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || UpperMultiplicityInfinite == objectToBeDeleted)
             {
                 UpperMultiplicityInfinite = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ConfigurationClassAffection == objectToBeDeleted)
             {
                 ConfigurationClassAffection = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass))
             {
                 ImplementationConfigClasses.DeleteChild(objectToBeDeleted);
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass))
             {
                 MultiplicityConfigClasses.DeleteChild(objectToBeDeleted);
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass))
             {

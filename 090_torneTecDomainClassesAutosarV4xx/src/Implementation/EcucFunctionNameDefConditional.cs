@@ -299,9 +299,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #region IAutosarObject Members
 
     /// <summary>
-    /// A null argument recursively deletes the whole subtree: each child is asked to delete all of
-    /// its children before it is marked deleted. The first branch also catches null, so with a null
-    /// argument only the default value is cleared here.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -313,8 +311,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || this.DefaultValue == objectToBeDeleted)
       {
         this.DefaultValue = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;
       }

@@ -819,65 +819,78 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument is handled by this first branch, so every later branch tests only the
-         // reference match.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+         if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+         if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+         if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+         if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
+         if (objectToBeDeleted == null || EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
          {
             EcucValidationConds.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || EcucCond == objectToBeDeleted)
+         if (objectToBeDeleted == null || EcucCond == objectToBeDeleted)
          {
             EcucCond = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || LowerMultiplicity == objectToBeDeleted)
+         if (objectToBeDeleted == null || LowerMultiplicity == objectToBeDeleted)
          {
             LowerMultiplicity = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || UpperMultiplicity == objectToBeDeleted)
+         if (objectToBeDeleted == null || UpperMultiplicity == objectToBeDeleted)
          {
             UpperMultiplicity = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || UpperMultiplicityInfinite == objectToBeDeleted)
+         if (objectToBeDeleted == null || UpperMultiplicityInfinite == objectToBeDeleted)
          {
             UpperMultiplicityInfinite = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || ConfigurationClassAffection == objectToBeDeleted)
+         if (objectToBeDeleted == null || ConfigurationClassAffection == objectToBeDeleted)
          {
             ConfigurationClassAffection = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass))
+         if (objectToBeDeleted == null || ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass))
          {
             ImplementationConfigClasses.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass))
+         if (objectToBeDeleted == null || MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass))
          {
             MultiplicityConfigClasses.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass))
+         if (objectToBeDeleted == null || ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass))
          {
             ValueConfigClasses.DeleteChild(objectToBeDeleted);
          }

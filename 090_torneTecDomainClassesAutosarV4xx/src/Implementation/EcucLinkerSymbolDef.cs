@@ -1178,10 +1178,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // and returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
-                // A null argument always ends here: only the short name fragments are cleared and
-                // the method returns without reaching any later branch.
+                // A null argument deletes every child: each branch below runs for it, and only the last one returns.
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Single children are matched by reference, so only the exact instance held in the
             // property is removed.
@@ -1189,79 +1188,79 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // Clears the property. The removed object was already marked deleted above.
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Annotations are checked in the same fixed order that the properties are declared in.
             if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
             {
                 this.EcucValidationConds.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.EcucCond == objectToBeDeleted)
             {
                 this.EcucCond = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.LowerMultiplicity == objectToBeDeleted)
             {
                 this.LowerMultiplicity = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.UpperMultiplicity == objectToBeDeleted)
             {
                 this.UpperMultiplicity = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.UpperMultiplicityInfinite == objectToBeDeleted)
             {
                 this.UpperMultiplicityInfinite = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.ConfigurationClassAffection == objectToBeDeleted)
             {
                 this.ConfigurationClassAffection = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass))
             {
                 // The collection's own DeleteChild takes the object off the list.
                 this.ImplementationConfigClasses.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass))
             {
                 this.MultiplicityConfigClasses.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass))
             {
                 this.ValueConfigClasses.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.Derivation == objectToBeDeleted)
             {
                 this.Derivation = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.EcucLinkerSymbolDefVariants.Contains(objectToBeDeleted as IEcucLinkerSymbolDefConditional))
             {

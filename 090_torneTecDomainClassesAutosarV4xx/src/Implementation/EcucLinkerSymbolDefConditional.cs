@@ -190,7 +190,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || DefaultValue == objectToBeDeleted)
             {
                 DefaultValue = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)

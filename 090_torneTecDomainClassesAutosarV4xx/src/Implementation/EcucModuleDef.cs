@@ -665,10 +665,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// First marks the object and its own subtree as deleted, then unhooks it from whichever
-        /// slot holds it. The branches are tried in the same order as the XML sequence, and only
-        /// the first matching slot is cleared. A null argument goes straight to the
-        /// ShortNameFragments branch.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -684,74 +681,74 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
+            if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
             {
                 BlueprintPolicys.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
+            if (objectToBeDeleted == null || EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
             {
                 EcucValidationConds.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.EcucCond == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.EcucCond == objectToBeDeleted)
             {
                 this.EcucCond = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.LowerMultiplicity == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.LowerMultiplicity == objectToBeDeleted)
             {
                 this.LowerMultiplicity = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.UpperMultiplicity == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.UpperMultiplicity == objectToBeDeleted)
             {
                 this.UpperMultiplicity = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.UpperMultiplicityInfinite == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.UpperMultiplicityInfinite == objectToBeDeleted)
             {
                 this.UpperMultiplicityInfinite = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.ApiServicePrefix == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.ApiServicePrefix == objectToBeDeleted)
             {
                 this.ApiServicePrefix = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Containers.Contains(objectToBeDeleted as IEcucModuleDef_Container))
+            if (objectToBeDeleted == null || Containers.Contains(objectToBeDeleted as IEcucModuleDef_Container))
             {
                 Containers.DeleteChild(objectToBeDeleted);
                 return;

@@ -960,90 +960,105 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 			
-			// With a null argument this first branch always matches, so the else-if chain below
-			// only runs for a specific child.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				// The fragment collection handles a null argument itself.
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
+			if (objectToBeDeleted == null || EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
 			{
 				EcucValidationConds.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || EcucCond == objectToBeDeleted)
+			if (objectToBeDeleted == null || EcucCond == objectToBeDeleted)
 			{
 				EcucCond = null;
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || LowerMultiplicity == objectToBeDeleted)
+			if (objectToBeDeleted == null || LowerMultiplicity == objectToBeDeleted)
 			{
 				LowerMultiplicity = null;
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || UpperMultiplicity == objectToBeDeleted)
+			if (objectToBeDeleted == null || UpperMultiplicity == objectToBeDeleted)
 			{
 				UpperMultiplicity = null;
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || UpperMultiplicityInfinite == objectToBeDeleted)
+			if (objectToBeDeleted == null || UpperMultiplicityInfinite == objectToBeDeleted)
 			{
 				UpperMultiplicityInfinite = null;
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || ConfigurationClassAffection == objectToBeDeleted)
+			if (objectToBeDeleted == null || ConfigurationClassAffection == objectToBeDeleted)
 			{
 				ConfigurationClassAffection = null;
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass))
+			if (objectToBeDeleted == null || ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass))
 			{
 				ImplementationConfigClasses.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass))
+			if (objectToBeDeleted == null || MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass))
 			{
 				MultiplicityConfigClasses.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass))
+			if (objectToBeDeleted == null || ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass))
 			{
 				ValueConfigClasses.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || Derivation == objectToBeDeleted)
+			if (objectToBeDeleted == null || Derivation == objectToBeDeleted)
 			{
 				Derivation = null;
+				if (objectToBeDeleted != null) return;
 			}
 			
-			else if (objectToBeDeleted == null || EcucMultilineStringParamDefVariants.Contains(objectToBeDeleted as IEcucMultilineStringParamDefConditional))
+			if (objectToBeDeleted == null || EcucMultilineStringParamDefVariants.Contains(objectToBeDeleted as IEcucMultilineStringParamDefConditional))
 			{
 				EcucMultilineStringParamDefVariants.DeleteChild(objectToBeDeleted);
 			}

@@ -461,7 +461,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // With a null argument this returns right after clearing DefaultValue, so
                 // VariationPoint is left set.
                 this.DefaultValue = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

@@ -780,32 +780,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // The "as" cast yields null for other types, so Contains is asked about null rather
@@ -813,43 +813,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
             {
                 EcucValidationConds.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || EcucCond == objectToBeDeleted)
             {
                 EcucCond = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LowerMultiplicity == objectToBeDeleted)
             {
                 LowerMultiplicity = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || UpperMultiplicity == objectToBeDeleted)
             {
                 UpperMultiplicity = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || UpperMultiplicityInfinite == objectToBeDeleted)
             {
                 UpperMultiplicityInfinite = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass))
             {
                 MultiplicityConfigClasses.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Parameters.Contains(objectToBeDeleted as IEcucParamConfContainerDef_Parameter))
             {
                 Parameters.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || References.Contains(objectToBeDeleted as IEcucParamConfContainerDef_Reference))
             {
                 References.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || SubContainers.Contains(objectToBeDeleted as IEcucParamConfContainerDef_SubContainer))
             {

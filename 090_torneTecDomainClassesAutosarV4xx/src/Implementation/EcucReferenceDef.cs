@@ -840,72 +840,72 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ((System.Collections.Generic.ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ((System.Collections.Generic.ICollection<IAnnotation>)this.Annotations).Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ((System.Collections.Generic.ICollection<IEcucValidationCondition>)this.EcucValidationConds).Contains(objectToBeDeleted as IEcucValidationCondition))
             {
                 EcucValidationConds.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.EcucCond == objectToBeDeleted)
             {
                 this.EcucCond = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.LowerMultiplicity == objectToBeDeleted)
             {
                 this.LowerMultiplicity = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.UpperMultiplicity == objectToBeDeleted)
             {
                 this.UpperMultiplicity = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.UpperMultiplicityInfinite == objectToBeDeleted)
             {
                 this.UpperMultiplicityInfinite = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.ConfigurationClassAffection == objectToBeDeleted)
             {
                 this.ConfigurationClassAffection = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ((System.Collections.Generic.ICollection<IEcucImplementationConfigurationClass>)this.ImplementationConfigClasses).Contains(objectToBeDeleted as IEcucImplementationConfigurationClass))
             {
                 ImplementationConfigClasses.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ((System.Collections.Generic.ICollection<IEcucMultiplicityConfigurationClass>)this.MultiplicityConfigClasses).Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass))
             {
                 MultiplicityConfigClasses.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ((System.Collections.Generic.ICollection<IEcucValueConfigurationClass>)this.ValueConfigClasses).Contains(objectToBeDeleted as IEcucValueConfigurationClass))
             {

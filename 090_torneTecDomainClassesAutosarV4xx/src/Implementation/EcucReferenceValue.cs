@@ -428,13 +428,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches the first branch, so it goes to Annotations.DeleteChild
-            // rather than clearing the variation point.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
                 if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
                 {
                     VariationPoint = null;

@@ -1024,75 +1024,90 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument always takes this first branch, so ShortNameFragments receives the
-			// null call. The later null tests never run.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
 			{
 				// Single children are cleared through their setters, and the setters only set a
 				// parent on non-null values.
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
 			{
 				this.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+			if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition)))
+			if ((objectToBeDeleted == null) || (EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition)))
 			{
 				((IAutosarObjectBase)EcucValidationConds).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (EcucCond == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (EcucCond == objectToBeDeleted))
 			{
 				EcucCond = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (LowerMultiplicity == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (LowerMultiplicity == objectToBeDeleted))
 			{
 				LowerMultiplicity = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (UpperMultiplicity == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (UpperMultiplicity == objectToBeDeleted))
 			{
 				UpperMultiplicity = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (UpperMultiplicityInfinite == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (UpperMultiplicityInfinite == objectToBeDeleted))
 			{
 				UpperMultiplicityInfinite = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (ConfigurationClassAffection == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (ConfigurationClassAffection == objectToBeDeleted))
 			{
 				ConfigurationClassAffection = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass)))
+			if ((objectToBeDeleted == null) || (ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass)))
 			{
 				((IAutosarObjectBase)ImplementationConfigClasses).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass)))
+			if ((objectToBeDeleted == null) || (MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass)))
 			{
 				((IAutosarObjectBase)MultiplicityConfigClasses).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass)))
+			if ((objectToBeDeleted == null) || (ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass)))
 			{
 				((IAutosarObjectBase)ValueConfigClasses).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (Derivation == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (Derivation == objectToBeDeleted))
 			{
 				Derivation = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (EcucStringParamDefVariants.Contains(objectToBeDeleted as IEcucStringParamDefConditional)))
+			if ((objectToBeDeleted == null) || (EcucStringParamDefVariants.Contains(objectToBeDeleted as IEcucStringParamDefConditional)))
 			{
 				((IAutosarObjectBase)EcucStringParamDefVariants).DeleteChild(objectToBeDeleted);
 			}

@@ -328,12 +328,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument clears DefaultValue and returns, so a null call never reaches
-            // VariationPoint.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ReferenceEquals(DefaultValue, objectToBeDeleted))
             {
                 DefaultValue = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || ReferenceEquals(VariationPoint, objectToBeDeleted))

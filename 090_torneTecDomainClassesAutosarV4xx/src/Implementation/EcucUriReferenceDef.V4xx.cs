@@ -1167,100 +1167,99 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-        // With a null argument this first branch always matches and returns. So a null call on
-        // this object clears only ShortNameFragments and never reaches the later properties.
-        return;
+        // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+        if (objectToBeDeleted != null) return;
       }
 
       // Child LongName
       if ((objectToBeDeleted == null) || (ReferenceEquals(this.LongName, objectToBeDeleted)))
       {
         this.LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child Desc
       if ((objectToBeDeleted == null) || (ReferenceEquals(this.Desc, objectToBeDeleted)))
       {
         this.Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child AdminData
       if ((objectToBeDeleted == null) || (ReferenceEquals(this.AdminData, objectToBeDeleted)))
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child Introduction
       if ((objectToBeDeleted == null) || (ReferenceEquals(this.Introduction, objectToBeDeleted)))
       {
         this.Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child In Annotations
       if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child In EcucValidationConds
       if ((objectToBeDeleted == null) || (this.EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition)))
       {
         ((IAutosarObjectBase)this.EcucValidationConds).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child EcucCond
       if ((objectToBeDeleted == null) || (ReferenceEquals(this.EcucCond, objectToBeDeleted)))
       {
         this.EcucCond = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child LowerMultiplicity
       if ((objectToBeDeleted == null) || (ReferenceEquals(this.LowerMultiplicity, objectToBeDeleted)))
       {
         this.LowerMultiplicity = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child UpperMultiplicity
       if ((objectToBeDeleted == null) || (ReferenceEquals(this.UpperMultiplicity, objectToBeDeleted)))
       {
         this.UpperMultiplicity = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child UpperMultiplicityInfinite
       if ((objectToBeDeleted == null) || (ReferenceEquals(this.UpperMultiplicityInfinite, objectToBeDeleted)))
       {
         this.UpperMultiplicityInfinite = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child ConfigurationClassAffection
       if ((objectToBeDeleted == null) || (ReferenceEquals(this.ConfigurationClassAffection, objectToBeDeleted)))
       {
         this.ConfigurationClassAffection = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child In ImplementationConfigClasses
       if ((objectToBeDeleted == null) || (this.ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass)))
       {
         ((IAutosarObjectBase)this.ImplementationConfigClasses).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child In MultiplicityConfigClasses
       if ((objectToBeDeleted == null) || (this.MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass)))
       {
         ((IAutosarObjectBase)this.MultiplicityConfigClasses).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // Child In ValueConfigClasses

@@ -361,49 +361,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          // LongName
          if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted))
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          // Desc
          if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted))
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          // AdminData
          if (objectToBeDeleted == null || ReferenceEquals(AdminData, objectToBeDeleted))
          {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          // Introduction
          if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted))
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          // Annotations
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          // VariationPoint
          if (objectToBeDeleted == null || ReferenceEquals(VariationPoint, objectToBeDeleted))
          {
             VariationPoint = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          // EndToEndProtections

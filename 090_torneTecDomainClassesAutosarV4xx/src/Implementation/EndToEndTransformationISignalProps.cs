@@ -369,9 +369,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// A null argument deletes every child. The first branch matches null, so Desc is cleared
-        /// and the method returns. A non-null object must be one of this element's children, or
-        /// ArgumentOutOfRangeException is thrown.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -386,17 +384,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || Desc == objectToBeDeleted) 
             {
                  Desc = null;
-                 return;
+                 if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted) 
             {
                  Introduction = null;
-                 return;
+                 if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted) 
             {
                  AdminData = null;
-                 return;
+                 if (objectToBeDeleted != null) return;
             }
             // Variants are checked by membership, and the collection deletes the entry itself.
             if (objectToBeDeleted == null || EndToEndTransformationISignalPropsVariants.Contains(objectToBeDeleted as IEndToEndTransformationISignalPropsConditional)) 

@@ -590,12 +590,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || DataPrototypeTransformationPropss.Contains(objectToBeDeleted as IDataPrototypeTransformationProps))
             {
                 DataPrototypeTransformationPropss.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Ident == objectToBeDeleted)
             {
                 Ident = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {

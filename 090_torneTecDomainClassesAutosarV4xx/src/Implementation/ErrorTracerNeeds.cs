@@ -192,12 +192,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
             if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }
-            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return; }
-            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return; }
-            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return; }
-            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return; }
-            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); return; }
+            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || TracedFailures.Contains(objectToBeDeleted as IErrorTracerNeeds_TracedFailure)) { TracedFailures.DeleteChild(objectToBeDeleted); return; }
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }

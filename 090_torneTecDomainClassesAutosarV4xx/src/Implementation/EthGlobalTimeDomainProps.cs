@@ -393,19 +393,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument matches the first branch, so only VariationPoint is cleared and the
-         // method returns. CrcFlags and the port collection are left as they are.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if( ( objectToBeDeleted == null ) || ( this.VariationPoint == objectToBeDeleted ) )
          {
             this.VariationPoint = null;
-            return;
+            if( objectToBeDeleted != null ) return;
          }
-         else if( ( objectToBeDeleted == null ) || ( this.CrcFlags == objectToBeDeleted ) )
+         if( ( objectToBeDeleted == null ) || ( this.CrcFlags == objectToBeDeleted ) )
          {
             this.CrcFlags = null;
-            return;
+            if( objectToBeDeleted != null ) return;
          }
-         else if( ( objectToBeDeleted == null ) || ( this.ManagedCouplingPorts.Contains(objectToBeDeleted as IEthGlobalTimeManagedCouplingPort ) ) )
+         if( ( objectToBeDeleted == null ) || ( this.ManagedCouplingPorts.Contains(objectToBeDeleted as IEthGlobalTimeManagedCouplingPort ) ) )
          {
             this.ManagedCouplingPorts.DeleteChild(objectToBeDeleted);
             return;

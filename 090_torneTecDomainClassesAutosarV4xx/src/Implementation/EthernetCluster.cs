@@ -462,57 +462,55 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always matches this first branch: it is handed to the fragments
-            // collection and the method returns, so none of the later branches ever sees null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null ||
                 ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
-            // Single-valued children are matched by reference and cleared by setting the property
-            // to null. The first matching branch wins and returns at once.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null ||
                 LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null ||
                 Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null ||
                 AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null ||
                 Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null ||
                 Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null ||
                 VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null ||

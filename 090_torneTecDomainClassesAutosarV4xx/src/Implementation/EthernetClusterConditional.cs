@@ -678,23 +678,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument falls into the first branch and is passed on to the PhysicalChannels
-            // collection, so the remaining null checks below are only reached for non-null
-            // objects.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || PhysicalChannels.Contains(objectToBeDeleted as ICommunicationClusterContent_PhysicalChannel))
             {
                 ((IAutosarObjectBase)PhysicalChannels).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || CouplingPortConnections.Contains(objectToBeDeleted as ICouplingPortConnection))
             {
                 ((IAutosarObjectBase)CouplingPortConnections).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || MacMulticastGroups.Contains(objectToBeDeleted as IMacMulticastGroup))
             {
                 ((IAutosarObjectBase)MacMulticastGroups).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {

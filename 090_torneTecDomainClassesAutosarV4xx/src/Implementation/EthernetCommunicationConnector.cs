@@ -705,41 +705,40 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument, the first check matches and only the short name fragments are
-            // cleared before the method returns. The other children are left as they are.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (LongName == objectToBeDeleted)) {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (Desc == objectToBeDeleted)) {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (AdminData == objectToBeDeleted)) {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (Introduction == objectToBeDeleted)) {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // The 'as' casts give null for objects of another type, and Contains(null) is expected
             // to be false, so the search falls through to the next collection.
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || EcuCommPortInstances.Contains(objectToBeDeleted as ICommunicationConnector_EcuCommPortInstance)) {
                 this.EcuCommPortInstances.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (VariationPoint == objectToBeDeleted)) {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ApApplicationEndpoints.Contains(objectToBeDeleted as IApApplicationEndpoint)) {
                 this.ApApplicationEndpoints.DeleteChild(objectToBeDeleted);

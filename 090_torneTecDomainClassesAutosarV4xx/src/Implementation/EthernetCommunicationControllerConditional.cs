@@ -564,7 +564,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.CouplingPorts.Contains(objectToBeDeleted as ICouplingPort))
 			{
 				((IAutosarObjectBase)this.CouplingPorts).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

@@ -410,9 +410,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 		}
 
 		/// <summary>
-		/// A null argument takes the first branch, so only ShortNameFragments is asked to clear its
-		/// children. A non-null child first clears its own children and is flagged deleted before
-		/// it is detached, so it is flagged even if the final exception is thrown.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -424,32 +422,39 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || PduTriggerings.Contains(objectToBeDeleted as IPduTriggeringRefConditional))
+			if (objectToBeDeleted == null || PduTriggerings.Contains(objectToBeDeleted as IPduTriggeringRefConditional))
 			{
 				PduTriggerings.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
 			}

@@ -543,54 +543,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
     
-      // A null argument matches the first branch and is passed on to the ShortNameFragments
-      // collection only. The later null tests are never reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
       {
         this.LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
       {
         this.Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
       {
         this.Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         this.Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // The reference proxies (DeploymentRef, ProcessRef, TlsSecureComPropsRef) have no branch
       // here. Passing one of them ends in the exception below.
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.PortPrototypeIref == objectToBeDeleted)
       {
         this.PortPrototypeIref = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.LocalEndpointConfig == objectToBeDeleted)
       {
         this.LocalEndpointConfig = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.RemoteServerConfig == objectToBeDeleted)
       {

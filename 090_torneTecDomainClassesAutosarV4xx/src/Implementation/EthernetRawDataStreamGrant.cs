@@ -408,28 +408,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted is null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted is not null) return;
       }
-      else if (objectToBeDeleted is null || ReferenceEquals(LongName, objectToBeDeleted))
+      if (objectToBeDeleted is null || ReferenceEquals(LongName, objectToBeDeleted))
       {
         LongName = null;
+        if (objectToBeDeleted is not null) return;
       }
-      else if (objectToBeDeleted is null || ReferenceEquals(Desc, objectToBeDeleted))
+      if (objectToBeDeleted is null || ReferenceEquals(Desc, objectToBeDeleted))
       {
         Desc = null;
+        if (objectToBeDeleted is not null) return;
       }
-      else if (objectToBeDeleted is null || ReferenceEquals(AdminData, objectToBeDeleted))
+      if (objectToBeDeleted is null || ReferenceEquals(AdminData, objectToBeDeleted))
       {
         AdminData = null;
+        if (objectToBeDeleted is not null) return;
       }
-      else if (objectToBeDeleted is null || ReferenceEquals(Introduction, objectToBeDeleted))
+      if (objectToBeDeleted is null || ReferenceEquals(Introduction, objectToBeDeleted))
       {
         Introduction = null;
+        if (objectToBeDeleted is not null) return;
       }
-      else if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted is not null) return;
       }
-      else if (objectToBeDeleted is null || ReferenceEquals(VariationPoint, objectToBeDeleted))
+      if (objectToBeDeleted is null || ReferenceEquals(VariationPoint, objectToBeDeleted))
       {
         VariationPoint = null;
       }

@@ -232,12 +232,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument clears the multicast slot and returns at once, so the unicast slot is
-         // left untouched.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || MulticastCredentials == objectToBeDeleted)
          {
             MulticastCredentials = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || UnicastCredentials == objectToBeDeleted)
          {

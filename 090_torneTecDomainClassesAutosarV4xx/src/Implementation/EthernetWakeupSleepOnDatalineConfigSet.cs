@@ -352,47 +352,46 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument matches the first branch only, so passing null clears the short name
-            // fragments and returns without touching the other children.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase) ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return; // Child has been already deleted within ((IAutosarObjectBase) ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return; // Child has been already deleted within ((IAutosarObjectBase) ShortNameFragments).DeleteChild(objectToBeDeleted);
             }
 
             if ((objectToBeDeleted == null) || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase) Annotations).DeleteChild(objectToBeDeleted);
-                return; // Child has been already deleted within ((IAutosarObjectBase) Annotations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return; // Child has been already deleted within ((IAutosarObjectBase) Annotations).DeleteChild(objectToBeDeleted);
             }
 
             if ((objectToBeDeleted == null) || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // The cast yields null for other types, so Contains is asked about null rather than
             // throwing.

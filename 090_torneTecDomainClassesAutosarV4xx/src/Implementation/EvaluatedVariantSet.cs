@@ -343,12 +343,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
       #region DeleteChild
       /// <summary>
-      /// Passing an object first deletes its own children recursively (DeleteChild(null) on it) and
-      /// marks it IsDeleted, then detaches it from this parent. The checks run in a fixed order and
-      /// the first match returns. A null argument is caught by the first check and handed to
-      /// ShortNameFragments.DeleteChild. An object found in none of the checks causes
-      /// ArgumentOutOfRangeException, after it has already been marked deleted. Entries of
-      /// EvaluatedElementRefs and EvaluatedVariantRefs are not among the children checked here.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -361,33 +356,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
          {
             this.LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
          {
             this.Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
          {
             this.AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
          {
             this.Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          // Annotations are removed through the collection, not by clearing a property.
          if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
          {

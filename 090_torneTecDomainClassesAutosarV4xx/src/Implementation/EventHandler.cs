@@ -853,35 +853,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         ((IAutosarObjectBase)
             this.ShortNameFragments).DeleteChild(
             objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||
         (object)this.LongName == (object)objectToBeDeleted)
       {
         this.LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||
         (object)this.Desc == (object)objectToBeDeleted)
       {
         this.Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||
         (object)this.AdminData == (object)objectToBeDeleted)
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||
         (object)this.Introduction == (object)objectToBeDeleted)
       {
         this.Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||
@@ -891,7 +891,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         ((IAutosarObjectBase)
             this.Annotations).DeleteChild(
             objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||
@@ -901,7 +901,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         ((IAutosarObjectBase)
             this.EventMulticastAddresss).DeleteChild(
             objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||
@@ -911,14 +911,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         ((IAutosarObjectBase)
             this.PduActivationRoutingGroups).DeleteChild(
             objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||
         (object)this.SdServerConfig == (object)objectToBeDeleted)
       {
         this.SdServerConfig = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||
@@ -928,7 +928,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         ((IAutosarObjectBase)
             this.SdServerEgTimingConfigs).DeleteChild(
             objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||

@@ -189,8 +189,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if ((objectToBeDeleted != null)) return;
       }
-      else if (((objectToBeDeleted == null) 
+      if (((objectToBeDeleted == null) 
             || (this.VariationPoint == objectToBeDeleted)))
       {
         this.VariationPoint = null;

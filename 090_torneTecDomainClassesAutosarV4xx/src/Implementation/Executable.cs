@@ -610,47 +610,47 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 			if (objectToBeDeleted == null || ShortNameFragments.Contains (objectToBeDeleted as IShortNameFragment))			
 			{
 				((IAutosarObjectBase) ShortNameFragments).DeleteChild (objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Annotations.Contains (objectToBeDeleted as IAnnotation))			
 			{
 				((IAutosarObjectBase) Annotations).DeleteChild (objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || ImplementationPropss.Contains (objectToBeDeleted as IExecutableLoggingImplementationProps))			
 			{
 				((IAutosarObjectBase) ImplementationPropss).DeleteChild (objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || RootSwComponentPrototype == objectToBeDeleted)
 			{
 				RootSwComponentPrototype = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || TraceSwitchConfigurations.Contains (objectToBeDeleted as ITraceSwitchConfiguration))			
 			{

@@ -200,8 +200,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Symbol == objectToBeDeleted)
+			if (objectToBeDeleted == null || Symbol == objectToBeDeleted)
 			{
 				Symbol = null;
 			}

@@ -292,8 +292,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A null argument deletes the whole subtree: it falls into the first branch and clears
-		/// only Desc after no child is marked deleted.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -307,12 +306,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || (object)Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (object)Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (object)AdminData == objectToBeDeleted)
 			{

@@ -963,32 +963,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument matches the first branch, so deleting null from this object clears only
-         // the collection's children and leaves the other properties untouched.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || CompositeNetworkRepresentations.Contains(objectToBeDeleted as ICompositeNetworkRepresentation))
          {
             ((IAutosarObjectBase)CompositeNetworkRepresentations).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || NetworkRepresentation == objectToBeDeleted)
          {
             NetworkRepresentation = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || TransmissionAcknowledge == objectToBeDeleted)
          {
             TransmissionAcknowledge = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || TransmissionProps == objectToBeDeleted)
          {
             TransmissionProps = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || UsesEndToEndProtection == objectToBeDeleted)
          {
             UsesEndToEndProtection = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
             
          if (objectToBeDeleted == null || InitValue == objectToBeDeleted)

@@ -753,79 +753,78 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		        objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
 		    }
-			// A null argument always matches this first branch and returns here. The remaining
-			// slots and collections are therefore not cleared by the null path of this method.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// The casts give null for objects of another type, so Contains is asked about null
 			// rather than throwing.
 			if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || DataLinkLayerRule == objectToBeDeleted)
 			{
 				DataLinkLayerRule = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || DdsRule == objectToBeDeleted)
 			{
 				DdsRule = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || DoIpRule == objectToBeDeleted)
 			{
 				DoIpRule = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || NetworkLayerRule == objectToBeDeleted)
 			{
 				NetworkLayerRule = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || PayloadBytePatternRules.Contains(objectToBeDeleted as IPayloadBytePatternRule))
 			{
 				PayloadBytePatternRules.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || SomeipRule == objectToBeDeleted)
 			{
 				SomeipRule = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || SomeipSdRule == objectToBeDeleted)
 			{
 				SomeipSdRule = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || TransportLayerRule == objectToBeDeleted)
 			{

@@ -417,64 +417,63 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		         objectToBeDeleted.DeleteChild(null); 
 		         objectToBeDeleted.IsDeleted = true; 
 		      } 
-		   // A null argument matches this first branch and returns here, so null only forwards to
-		   // ShortNameFragments. The later null tests never run.
+		   // A null argument deletes every child: each branch below runs for it, and only the last one returns.
 		   if(objectToBeDeleted == null || ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))) 
 		   { 
 		      ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); 
-		      return; 
+		      if(objectToBeDeleted != null) return; 
 		   } 
 		   // Single-valued children are matched by reference equality. The first slot holding the
 		   // object is cleared.
 		   if(objectToBeDeleted == null || LongName == objectToBeDeleted)
 		   {  
 		      LongName = null;  
-		      return; 
+		      if(objectToBeDeleted != null) return; 
 		   } 
 		   if(objectToBeDeleted == null || Desc == objectToBeDeleted)
 		   {  
 		      Desc = null;  
-		      return; 
+		      if(objectToBeDeleted != null) return; 
 		   } 
 		   if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
 		   {  
 		      AdminData = null;  
-		      return; 
+		      if(objectToBeDeleted != null) return; 
 		   } 
 		   if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
 		   {  
 		      Introduction = null;  
-		      return; 
+		      if(objectToBeDeleted != null) return; 
 		   } 
 		   if(objectToBeDeleted == null || Annotations.Contains((objectToBeDeleted as IAnnotation))) 
 		   { 
 		      ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); 
-		      return; 
+		      if(objectToBeDeleted != null) return; 
 		   } 
 		   if(objectToBeDeleted == null || Role == objectToBeDeleted)
 		   {  
 		      Role = null;  
-		      return; 
+		      if(objectToBeDeleted != null) return; 
 		   } 
 		   if(objectToBeDeleted == null || RtePluginProps == objectToBeDeleted)
 		   {  
 		      RtePluginProps = null;  
-		      return; 
+		      if(objectToBeDeleted != null) return; 
 		   } 
 		   if(objectToBeDeleted == null || SwDataDefProps == objectToBeDeleted)
 		   {  
 		      SwDataDefProps = null;  
-		      return; 
+		      if(objectToBeDeleted != null) return; 
 		   } 
 		   if(objectToBeDeleted == null || UpstreamReferenceIref == objectToBeDeleted)
 		   {  
 		      UpstreamReferenceIref = null;  
-		      return; 
+		      if(objectToBeDeleted != null) return; 
 		   } 
 		   if(objectToBeDeleted == null || EcuExtractReferenceIref == objectToBeDeleted)
 		   {  
 		      EcuExtractReferenceIref = null;  
-		      return; 
+		      if(objectToBeDeleted != null) return; 
 		   } 
 		   if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 		   {  

@@ -393,52 +393,51 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches the first test only, so it clears the short-name fragments
-            // and returns without touching the other children.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
             {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.TpAddresss.Contains(objectToBeDeleted as ITpAddress)))
             {
                 this.TpAddresss.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.TpChannels.Contains(objectToBeDeleted as IFlexrayArTpChannel)))
             {
                 this.TpChannels.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.TpNodes.Contains(objectToBeDeleted as IFlexrayArTpNode)))
             {

@@ -332,9 +332,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #endregion
 
     /// <summary>
-    /// A null argument matches the first branch and is passed on to ShortNameFragments.DeleteChild.
-    /// A real child first has its own children deleted and is flagged IsDeleted, before it is
-    /// unhooked from whichever slot holds it.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -347,37 +345,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))

@@ -359,11 +359,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Deletes a direct child: the target is first told to delete its own children and is
-        /// flagged deleted, then it is unlinked from whichever slot holds it. A null argument takes
-        /// the first branch and goes to the short name fragments, so the later null checks are
-        /// never reached. An object found in no slot raises ArgumentOutOfRangeException after it
-        /// has already been flagged deleted.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -380,38 +376,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
 if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) 
 {
  	VariationPoint = null; 
- 	return; 
+ 	if (objectToBeDeleted != null) return; 
 }
 
             if (objectToBeDeleted == null || FlexrayClusterVariants.Contains(objectToBeDeleted as IFlexrayClusterConditional))

@@ -672,43 +672,41 @@ public override IAutosarReferrableObject this[string shortName]
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// Each test also passes when objectToBeDeleted is null, so a null argument is handled
-			// by the first branch only: it is forwarded to ShortNameFragments.DeleteChild and the
-			// remaining children are untouched.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || AdminData == objectToBeDeleted as IAdminData)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || Introduction == objectToBeDeleted as IDocumentation)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || EcuCommPortInstances.Contains(objectToBeDeleted as ICommunicationConnector_EcuCommPortInstance))
 			{
 				EcuCommPortInstances.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted as IVariationPoint)
 			{

@@ -284,16 +284,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches the first check, which hands null to the ShortNameFragments
-            // collection and returns there, so the later checks never see null.
-            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase) ShortNameFragments).DeleteChild(objectToBeDeleted); return; } // cast to hide public interface
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase) ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; } // cast to hide public interface
             // Reference comparison: only the exact child instance is removed.
-            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; return; }
-            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; return; }
-            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; return; }
-            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; return; }
-            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase) Annotations).DeleteChild(objectToBeDeleted); return; } // cast to hide public interface
-            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; return; }
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase) Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; } // cast to hide public interface
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || FlexrayCommunicationControllerVariants.Contains(objectToBeDeleted as IFlexrayCommunicationControllerConditional)) { ((IAutosarObjectBase) FlexrayCommunicationControllerVariants).DeleteChild(objectToBeDeleted); return; } // cast to hide public interface
             // Reached only when no child matched; by then the object has already been flagged
             // deleted.

@@ -1364,14 +1364,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument always takes this branch: it is forwarded to the FIFO collection and
-      // returns. The null test in the VariationPoint branch below is therefore only reached for
-      // non-null objects. The 'as' cast yields null for any object that is not an
-      // IFlexrayFifoConfiguration, and that null is then passed to Contains.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || FlexrayFifos.Contains(objectToBeDeleted as IFlexrayFifoConfiguration))
       {
         ((IAutosarObjectBase)FlexrayFifos).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // Reference equality is used, so only the exact VariationPoint instance held by this object
       // matches. An equal-looking copy falls through to the exception.

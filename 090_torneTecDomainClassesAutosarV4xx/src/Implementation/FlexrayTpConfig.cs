@@ -357,10 +357,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		#endregion
 
 		/// <summary>
-		/// A null argument deletes every ShortNameFragment entry through the first branch, since
-		/// that branch is taken for null before any other is tried. A non-null object is first told
-		/// to delete its own children and marked deleted, and only then removed from whichever slot
-		/// holds it.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -374,52 +371,64 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || PduPools.Contains(objectToBeDeleted as IFlexrayTpPduPool))
+			if (objectToBeDeleted == null || PduPools.Contains(objectToBeDeleted as IFlexrayTpPduPool))
 			{
 				PduPools.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || TpAddresss.Contains(objectToBeDeleted as ITpAddress))
+			if (objectToBeDeleted == null || TpAddresss.Contains(objectToBeDeleted as ITpAddress))
 			{
 				TpAddresss.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || TpConnections.Contains(objectToBeDeleted as IFlexrayTpConnection))
+			if (objectToBeDeleted == null || TpConnections.Contains(objectToBeDeleted as IFlexrayTpConnection))
 			{
 				TpConnections.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || TpConnectionControls.Contains(objectToBeDeleted as IFlexrayTpConnectionControl))
+			if (objectToBeDeleted == null || TpConnectionControls.Contains(objectToBeDeleted as IFlexrayTpConnectionControl))
 			{
 				TpConnectionControls.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || TpEcus.Contains(objectToBeDeleted as IFlexrayTpEcu))
+			if (objectToBeDeleted == null || TpEcus.Contains(objectToBeDeleted as IFlexrayTpEcu))
 			{
 				TpEcus.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || TpNodes.Contains(objectToBeDeleted as IFlexrayTpNode))
+			if (objectToBeDeleted == null || TpNodes.Contains(objectToBeDeleted as IFlexrayTpNode))
 			{
 				TpNodes.DeleteChild(objectToBeDeleted);
 			}

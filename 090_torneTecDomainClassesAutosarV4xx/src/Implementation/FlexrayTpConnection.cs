@@ -624,8 +624,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || Ident == objectToBeDeleted)
       {
         Ident = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+      if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
       }

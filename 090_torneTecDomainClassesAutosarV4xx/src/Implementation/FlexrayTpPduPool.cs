@@ -226,14 +226,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // With a null argument every branch matches, so only ShortNameFragments is handled and the
-      // method returns after the first line.
-      if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); return; }
-      if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return; }
-      if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return; }
-      if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return; }
-      if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return; }
-      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); return; }
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+      if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
       // Reached only when the object is not a direct child held in one of the members above;
       // NPduRefs entries are not matched here and end up in this exception.

@@ -377,36 +377,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // With null every branch matches, so ShortNameFragments is cleared and the method
-            // returns at once. None of the later members are reached in that case.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ( objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment) )
             {
                 ShortNameFragments.DeleteChild( objectToBeDeleted );
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if ( objectToBeDeleted == null || LongName == objectToBeDeleted )
             {
                 LongName = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if ( objectToBeDeleted == null || Desc == objectToBeDeleted )
             {
                 Desc = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if ( objectToBeDeleted == null || AdminData == objectToBeDeleted )
             {
                 AdminData = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if ( objectToBeDeleted == null || Introduction == objectToBeDeleted )
             {
                 Introduction = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             // Assertions, Conditions and the two reference collections do not take part in the
@@ -414,7 +413,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ( objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation) )
             {
                 Annotations.DeleteChild( objectToBeDeleted );
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             // Value-set references are not searched, so passing one here falls through to the
@@ -422,7 +421,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ( objectToBeDeleted == null || Assertions.Contains(objectToBeDeleted as IFmFeatureMapAssertion) )
             {
                 Assertions.DeleteChild( objectToBeDeleted );
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if ( objectToBeDeleted == null || Conditions.Contains(objectToBeDeleted as IFmFeatureMapCondition) )

@@ -452,9 +452,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           #region Deletion handling methods
 
           /// <summary>
-          /// Marks the child deleted, after first calling DeleteChild(null) on it so that its own
-          /// children are cleared recursively. With null, every branch condition is true, so only
-          /// the first one runs: ShortNameFragments.DeleteChild(null).
+          /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
           /// </summary>
           public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
           {
@@ -466,28 +464,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                if (objectToBeDeleted == null || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
                {
                     ShortNameFragments.DeleteChild(objectToBeDeleted);
+                    if (objectToBeDeleted != null) return;
                }
-               else if (objectToBeDeleted == null || (this.LongName == objectToBeDeleted))
+               if (objectToBeDeleted == null || (this.LongName == objectToBeDeleted))
                {
                     this.LongName = null;
+                    if (objectToBeDeleted != null) return;
                }
-               else if (objectToBeDeleted == null || (this.Desc == objectToBeDeleted))
+               if (objectToBeDeleted == null || (this.Desc == objectToBeDeleted))
                {
                     this.Desc = null;
+                    if (objectToBeDeleted != null) return;
                }
-               else if (objectToBeDeleted == null || (this.AdminData == objectToBeDeleted))
+               if (objectToBeDeleted == null || (this.AdminData == objectToBeDeleted))
                {
                     this.AdminData = null;
+                    if (objectToBeDeleted != null) return;
                }
-               else if (objectToBeDeleted == null || (this.Introduction == objectToBeDeleted))
+               if (objectToBeDeleted == null || (this.Introduction == objectToBeDeleted))
                {
                     this.Introduction = null;
+                    if (objectToBeDeleted != null) return;
                }
-               else if (objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+               if (objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
                {
                     Annotations.DeleteChild(objectToBeDeleted);
+                    if (objectToBeDeleted != null) return;
                }
-               else if (objectToBeDeleted == null || (AttributeValues.Contains(objectToBeDeleted as IFmAttributeValue)))
+               if (objectToBeDeleted == null || (AttributeValues.Contains(objectToBeDeleted as IFmAttributeValue)))
                {
                     AttributeValues.DeleteChild(objectToBeDeleted);
                }

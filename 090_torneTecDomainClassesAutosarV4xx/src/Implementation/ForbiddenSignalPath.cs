@@ -266,8 +266,7 @@ public class ForbiddenSignalPath : AutosarObject, IForbiddenSignalPath
  }
 
  /// <summary>
- /// Passing null deletes this object's children: the first branch then clears Introduction and
- /// returns, so later children are not reached in that call.
+ /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
  /// </summary>
  public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
  {
@@ -281,17 +280,17 @@ public class ForbiddenSignalPath : AutosarObject, IForbiddenSignalPath
  if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
  {
  this.Introduction = null;
- return;
+ if (objectToBeDeleted != null) return;
  }
  if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
  {
  this.VariationPoint = null;
- return;
+ if (objectToBeDeleted != null) return;
  }
  if (objectToBeDeleted == null || this.Operations.Contains(objectToBeDeleted as ISwcToSwcOperationArguments) == true)
  {
  this.Operations.DeleteChild(objectToBeDeleted);
- return;
+ if (objectToBeDeleted != null) return;
  }
  if (objectToBeDeleted == null || this.Signals.Contains(objectToBeDeleted as ISwcToSwcSignal) == true)
  {

@@ -398,48 +398,47 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument falls into the first branch and is passed on to the fragments
-            // collection, so the later null checks are never reached by null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 (ShortNameFragments as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted!=null) return;
             }
 
             if (objectToBeDeleted == null || (LongName == objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted!=null) return;
             }
 
             if (objectToBeDeleted == null || (Desc == objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted!=null) return;
             }
 
             if (objectToBeDeleted == null || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted!=null) return;
             }
 
             if (objectToBeDeleted == null || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted!=null) return;
             }
 
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 (Annotations as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted!=null) return;
             }
 
             if (objectToBeDeleted == null || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted!=null) return;
             }
 
             if (objectToBeDeleted == null || (RPortPrototypeInExecutableIref == objectToBeDeleted))

@@ -276,36 +276,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 			
-			// A null argument matches the first branch only, so DeleteChild(null) clears
-			// ShortNameFragments and leaves the other children in place.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 				
 			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 				
 			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 				
 			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 				
 			// ControlledFidRef has no branch here, so asking to delete it reaches the exception

@@ -452,49 +452,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// Check in 'LongName'
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// Check in 'Desc'
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// Check in 'AdminData'
 			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// Check in 'Introduction'
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// Check in 'Annotations'
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// Check in 'VariationPoint'
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// Check in 'PduToFrameMappings'
@@ -504,8 +504,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				return;
 			}
 
-			// Reached only when a non-null object matches none of the slots above; a null argument
-			// never gets here because the first check always takes it.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 

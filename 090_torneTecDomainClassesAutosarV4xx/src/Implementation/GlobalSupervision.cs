@@ -619,54 +619,66 @@ public class GlobalSupervision : AutosarIdentifiableObject, IGlobalSupervision
         if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
         {
             ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+        if (objectToBeDeleted == null || LongName == objectToBeDeleted)
         {
             // Clearing a single-valued child sets it to null, and lookups by short name then skip
             // it.
             LongName = null;
+            if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+        if (objectToBeDeleted == null || Desc == objectToBeDeleted)
         {
             Desc = null;
+            if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+        if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
         {
             AdminData = null;
+            if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+        if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
         {
             Introduction = null;
+            if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+        if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
         {
             ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || AliveSupervisions.Contains(objectToBeDeleted as IAliveSupervision))
+        if (objectToBeDeleted == null || AliveSupervisions.Contains(objectToBeDeleted as IAliveSupervision))
         {
             ((IAutosarObjectBase)AliveSupervisions).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || DeadlineSupervisions.Contains(objectToBeDeleted as IDeadlineSupervision))
+        if (objectToBeDeleted == null || DeadlineSupervisions.Contains(objectToBeDeleted as IDeadlineSupervision))
         {
             ((IAutosarObjectBase)DeadlineSupervisions).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || LogicalSupervisions.Contains(objectToBeDeleted as ILogicalSupervision))
+        if (objectToBeDeleted == null || LogicalSupervisions.Contains(objectToBeDeleted as ILogicalSupervision))
         {
             ((IAutosarObjectBase)LogicalSupervisions).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || NoCheckpointSupervisions.Contains(objectToBeDeleted as INoCheckpointSupervision))
+        if (objectToBeDeleted == null || NoCheckpointSupervisions.Contains(objectToBeDeleted as INoCheckpointSupervision))
         {
             ((IAutosarObjectBase)NoCheckpointSupervisions).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || NoSupervisions.Contains(objectToBeDeleted as INoSupervision))
+        if (objectToBeDeleted == null || NoSupervisions.Contains(objectToBeDeleted as INoSupervision))
         {
             ((IAutosarObjectBase)NoSupervisions).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || SupervisionModes.Contains(objectToBeDeleted as ISupervisionMode))
+        if (objectToBeDeleted == null || SupervisionModes.Contains(objectToBeDeleted as ISupervisionMode))
         {
             ((IAutosarObjectBase)SupervisionModes).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || Transitions.Contains(objectToBeDeleted as ICheckpointTransition))
+        if (objectToBeDeleted == null || Transitions.Contains(objectToBeDeleted as ICheckpointTransition))
         {
             ((IAutosarObjectBase)Transitions).DeleteChild(objectToBeDeleted);
         }

@@ -1145,80 +1145,77 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument always matches this first branch. The null is passed on to
-			// ShortNameFragments and the method returns, so later children are not touched for
-			// null.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (((objectToBeDeleted == null) || (ShortNameFragments.Contains (objectToBeDeleted as IShortNameFragment)))) {
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild (objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (LongName == objectToBeDeleted))) {
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (Desc == objectToBeDeleted))) {
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))) {
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))) {
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			// Collection members are found by a cast with "as". An object of the wrong type
-			// becomes null for Contains and falls through to later checks.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (((objectToBeDeleted == null) || (Annotations.Contains (objectToBeDeleted as IAnnotation)))) {
 				((IAutosarObjectBase)Annotations).DeleteChild (objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))) {
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// Only owned children are checked here. Reference properties such as GlobalTimePduRef
 			// or OffsetTimeDomainRef cannot be deleted this way and end in the exception below.
 			if (((objectToBeDeleted == null) || (Gateways.Contains (objectToBeDeleted as IGlobalTimeGateway)))) {
 				((IAutosarObjectBase)Gateways).DeleteChild (objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (GlobalTimeCorrectionProps == objectToBeDeleted))) {
 				GlobalTimeCorrectionProps = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (GlobalTimeDomainPropertys.Contains (objectToBeDeleted as IGlobalTimeDomain_GlobalTimeDomainProperty)))) {
 				((IAutosarObjectBase)GlobalTimeDomainPropertys).DeleteChild (objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (GlobalTimeDomainProps == objectToBeDeleted))) {
 				GlobalTimeDomainProps = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (GlobalTimeMasters.Contains (objectToBeDeleted as IGlobalTimeDomain_GlobalTimeMaster)))) {
 				((IAutosarObjectBase)GlobalTimeMasters).DeleteChild (objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (GlobalTimeSubDomains.Contains (objectToBeDeleted as IGlobalTimeDomainRefConditional)))) {
 				((IAutosarObjectBase)GlobalTimeSubDomains).DeleteChild (objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (IcvSecureComPropss.Contains (objectToBeDeleted as ISecOcSecureComPropsRefConditional)))) {
 				((IAutosarObjectBase)IcvSecureComPropss).DeleteChild (objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (Master == objectToBeDeleted))) {
 				Master = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (NetworkSegmentId == objectToBeDeleted))) {
 				NetworkSegmentId = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (PduTriggerings.Contains (objectToBeDeleted as IPduTriggeringRefConditional)))) {
 				((IAutosarObjectBase)PduTriggerings).DeleteChild (objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (((objectToBeDeleted == null) || (Slaves.Contains (objectToBeDeleted as IGlobalTimeDomain_Slave)))) {
 				((IAutosarObjectBase)Slaves).DeleteChild (objectToBeDeleted);

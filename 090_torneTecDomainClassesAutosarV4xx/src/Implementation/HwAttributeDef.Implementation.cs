@@ -396,9 +396,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       /// <param name="objectToBeDeleted">The object to be deleted.</param>
       public override void DeleteChild( Foundation.IAutosarObjectBase objectToBeDeleted )
       {
-         // A non-null child is deleted recursively and marked deleted before it is detached. When
-         // null is passed, only the first branch runs, because each branch returns. So null clears
-         // only ShortNameFragments.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ( objectToBeDeleted != null )
          {
             objectToBeDeleted.DeleteChild( null ); // recursively delete any contained children
@@ -406,27 +404,27 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          }
          if ( objectToBeDeleted == null || ShortNameFragments.Contains( objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment ) )
          {
-            ShortNameFragments.DeleteChild( objectToBeDeleted ); return;
+            ShortNameFragments.DeleteChild( objectToBeDeleted ); if ( objectToBeDeleted != null ) return;
          }
          if ( objectToBeDeleted == null || LongName == objectToBeDeleted )
          {
-            LongName = default( V4xx.IMultilanguageLongName ); return;
+            LongName = default( V4xx.IMultilanguageLongName ); if ( objectToBeDeleted != null ) return;
          }
          if ( objectToBeDeleted == null || Desc == objectToBeDeleted )
          {
-            Desc = null; return;
+            Desc = null; if ( objectToBeDeleted != null ) return;
          }
          if ( objectToBeDeleted == null || AdminData == objectToBeDeleted )
          {
-            AdminData = null; return;
+            AdminData = null; if ( objectToBeDeleted != null ) return;
          }
          if ( objectToBeDeleted == null || Introduction == objectToBeDeleted )
          {
-            Introduction = null; return;
+            Introduction = null; if ( objectToBeDeleted != null ) return;
          }
          if ( objectToBeDeleted == null || Annotations.Contains( objectToBeDeleted as V4xx.IAnnotation ) )
          {
-            Annotations.DeleteChild( objectToBeDeleted ); return;
+            Annotations.DeleteChild( objectToBeDeleted ); if ( objectToBeDeleted != null ) return;
          }
          if ( objectToBeDeleted == null || HwAttributeLiterals.Contains( objectToBeDeleted as V4xx.IHwAttributeLiteralDef ) )
          {

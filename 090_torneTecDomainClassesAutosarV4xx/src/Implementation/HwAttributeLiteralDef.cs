@@ -201,33 +201,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument matches the first branch only. It clears ShortNameFragments and
-            // returns, so LongName, Desc, AdminData, Introduction and Annotations are left in
-            // place by a null call.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {

@@ -320,23 +320,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument clears only Annotation, because the first branch returns. V, Vt and
-            // VariationPoint are untouched by such a call, and the reference is never cleared
-            // here.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (this.Annotation == objectToBeDeleted))
             {
                 this.Annotation = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             if ((objectToBeDeleted == null) || (V == objectToBeDeleted))
             {
                 V = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             if ((objectToBeDeleted == null) || (Vt == objectToBeDeleted))
             {
                 Vt = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {

@@ -470,44 +470,54 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
             {
                 this.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
             {
                 this.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
+            if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.HwAttributeValues.Contains(objectToBeDeleted as IHwAttributeValue)))
+            if ((objectToBeDeleted == null) || (this.HwAttributeValues.Contains(objectToBeDeleted as IHwAttributeValue)))
             {
                 this.HwAttributeValues.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.NestedElements.Contains(objectToBeDeleted as IHwElementRefConditional)))
+            if ((objectToBeDeleted == null) || (this.NestedElements.Contains(objectToBeDeleted as IHwElementRefConditional)))
             {
                 this.NestedElements.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.HwPinGroups.Contains(objectToBeDeleted as IHwPinGroup)))
+            if ((objectToBeDeleted == null) || (this.HwPinGroups.Contains(objectToBeDeleted as IHwPinGroup)))
             {
                 this.HwPinGroups.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.HwElementConnections.Contains(objectToBeDeleted as IHwElementConnector)))
+            if ((objectToBeDeleted == null) || (this.HwElementConnections.Contains(objectToBeDeleted as IHwElementConnector)))
             {
                 this.HwElementConnections.DeleteChild(objectToBeDeleted);
             }

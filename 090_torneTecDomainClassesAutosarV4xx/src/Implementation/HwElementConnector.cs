@@ -478,19 +478,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if(objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if(objectToBeDeleted != null) return;
       } 
       
       if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if(objectToBeDeleted != null) return;
       } 
       
       if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if(objectToBeDeleted != null) return;
       } 
       
       // The "as" cast gives null for an object of another type, so Contains is only ever asked
@@ -498,13 +498,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if(objectToBeDeleted == null || HwPinGroupConnections.Contains(objectToBeDeleted as IHwPinGroupConnector))
       {
         HwPinGroupConnections.DeleteChild(objectToBeDeleted);
-        return;
+        if(objectToBeDeleted != null) return;
       } 
       
       if(objectToBeDeleted == null || HwPinConnections.Contains(objectToBeDeleted as IHwPinConnector))
       {
         HwPinConnections.DeleteChild(objectToBeDeleted);
-        return;
+        if(objectToBeDeleted != null) return;
       } 
       
       if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)

@@ -491,9 +491,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #region IElementOperations Interface
 
         /// <summary>
-        /// The target first deletes its own children, called with null, and is marked deleted. Only
-        /// then is it unlinked from this pin. A null argument takes the first branch, so it is
-        /// forwarded to ShortNameFragments.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -506,33 +504,40 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 (ShortNameFragments as IAutosarObject).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 (Annotations as IAutosarObject).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || HwAttributeValues.Contains(objectToBeDeleted as IHwAttributeValue))
+            if (objectToBeDeleted == null || HwAttributeValues.Contains(objectToBeDeleted as IHwAttributeValue))
             {
                 (HwAttributeValues as IAutosarObject).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
 
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
             }

@@ -452,8 +452,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <exception cref="System.ArgumentOutOfRangeException">Is thrown if the object to be deleted is not a child of the specified parent.</exception>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
-            // Every branch matches null before any real child, so a null argument clears only the
-            // short name fragments and falls through nothing else.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted != null)
             {
                 // Passing null first makes the deleted object clear its own short name fragments,
@@ -466,36 +465,44 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted))
+            if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted))
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted))
+            if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted))
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ReferenceEquals(AdminData, objectToBeDeleted))
+            if (objectToBeDeleted == null || ReferenceEquals(AdminData, objectToBeDeleted))
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted))
+            if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted))
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || HwAttributeValues.Contains(objectToBeDeleted as IHwAttributeValue))
+            if (objectToBeDeleted == null || HwAttributeValues.Contains(objectToBeDeleted as IHwAttributeValue))
             {
                 ((IAutosarObjectBase)HwAttributeValues).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ReferenceEquals(HwPinGroupContent, objectToBeDeleted))
+            if (objectToBeDeleted == null || ReferenceEquals(HwPinGroupContent, objectToBeDeleted))
             {
                 HwPinGroupContent = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ReferenceEquals(VariationPoint, objectToBeDeleted))
+            if (objectToBeDeleted == null || ReferenceEquals(VariationPoint, objectToBeDeleted))
             {
                 VariationPoint = null;
             }

@@ -560,30 +560,30 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           objectToBeDeleted.IsDeleted = true;
         }
         
-        // A null argument matches this first branch, so it only clears Desc and returns.
+        // A null argument deletes every child: each branch below runs for it, and only the last one returns.
         if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
         {
           Desc = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
         
         if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
         {
           Introduction = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
         
         if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
         {
           AdminData = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
         
         // A connector is removed through the collection, which handles removing it from the list.
         if (objectToBeDeleted == null || this.HwPinConnections.Contains(objectToBeDeleted as IHwPinConnector))
         {
           HwPinConnections.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
         
         if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

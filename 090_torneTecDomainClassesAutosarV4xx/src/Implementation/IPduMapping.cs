@@ -469,8 +469,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		#region Public Methods
 
 		/// <summary>
-		/// A null argument deletes every child's subtree first, then clears only Introduction,
-		/// because the first branch matches; TargetIPdu and VariationPoint are kept.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -484,12 +483,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || TargetIPdu == objectToBeDeleted)
+			if (objectToBeDeleted == null || TargetIPdu == objectToBeDeleted)
 			{
 				TargetIPdu = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
 			}

@@ -342,48 +342,52 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
             if (objectToBeDeleted != null)
             {
-                // The child is told to delete its own children before it is flagged as deleted.
-                // Passing null to the child's DeleteChild takes that child's first branch, as the
-                // null test below does here.
+                // A null argument deletes every child: each branch below runs for it, and only the last one returns.
                 objectToBeDeleted.DeleteChild((IAutosarObjectBase)null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // Each branch also tests objectToBeDeleted == null. A null argument therefore always
-            // goes to the first branch, the short-name fragments collection. No other child is
-            // cleared by a null call.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ((IISignalGroup)this).ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)((IISignalGroup)this).ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ((IISignalGroup)this).AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || ((IISignalGroup)this).AdminData == objectToBeDeleted)
             {
                 ((IISignalGroup)this).AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ((IISignalGroup)this).Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || ((IISignalGroup)this).Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)((IISignalGroup)this).Annotations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ((IISignalGroup)this).VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || ((IISignalGroup)this).VariationPoint == objectToBeDeleted)
             {
                 ((IISignalGroup)this).VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ((IISignalGroup)this).ComBasedSignalGroupTransformations.Contains(objectToBeDeleted as IDataTransformationRefConditional))
+            if (objectToBeDeleted == null || ((IISignalGroup)this).ComBasedSignalGroupTransformations.Contains(objectToBeDeleted as IDataTransformationRefConditional))
             {
                 ((IAutosarObjectBase)((IISignalGroup)this).ComBasedSignalGroupTransformations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ((IISignalGroup)this).TransformationISignalPropss.Contains(objectToBeDeleted as IISignalGroup_TransformationISignalProps))
+            if (objectToBeDeleted == null || ((IISignalGroup)this).TransformationISignalPropss.Contains(objectToBeDeleted as IISignalGroup_TransformationISignalProps))
             {
                 ((IAutosarObjectBase)((IISignalGroup)this).TransformationISignalPropss).DeleteChild(objectToBeDeleted);
             }

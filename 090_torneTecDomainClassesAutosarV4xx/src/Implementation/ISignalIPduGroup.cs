@@ -544,49 +544,47 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always takes this first branch and returns. So null goes to
-            // ShortNameFragments.DeleteChild, and the "objectToBeDeleted == null" tests in later
-            // branches are never reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 (ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 (Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // ContainedISignalIPduGroupRefs has no branch here. Deleting one of its items reaches
@@ -594,7 +592,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ISignalIPdus.Contains(objectToBeDeleted as IISignalIPduRefConditional))
             {
                 (ISignalIPdus).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || NmPdus.Contains(objectToBeDeleted as INmPduRefConditional))

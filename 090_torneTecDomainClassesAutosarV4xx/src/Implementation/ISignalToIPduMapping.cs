@@ -561,40 +561,44 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // The objectToBeDeleted == null checks make a null argument fall into the first branch
-            // only. That branch passes null on to ShortNameFragments.DeleteChild, so the later
-            // null checks can never be reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 // ShortNameFragments
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || base.LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || base.LongName == objectToBeDeleted)
             {
                 // LongName
                 base.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || base.Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || base.Desc == objectToBeDeleted)
             {
                 // Desc
                 base.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 // AdminData
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || base.Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || base.Introduction == objectToBeDeleted)
             {
                 // Introduction
                 base.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || base.Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || base.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 // Annotations
                 base.Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 // VariationPoint
                 this.VariationPoint = null;

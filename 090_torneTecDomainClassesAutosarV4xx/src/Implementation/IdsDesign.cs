@@ -283,15 +283,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // With a null argument the first branch handles it and returns, so the later null
-            // checks in this chain are never reached.
-            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return; }
-            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return; }
-            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return; }
-            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return; }
-            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || Elements.Contains(objectToBeDeleted as IIdraleZaElementRefConditional)) { Elements.DeleteChild(objectToBeDeleted); return; }
 
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -652,62 +652,62 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
            if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
            {
                this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-               return;
+               if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
            {
                LongName = null;
-               return;
+               if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
            {
                Desc = null;
-               return;
+               if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
            {
                this.AdminData = null;
-               return;
+               if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
            {
                Introduction = null;
-               return;
+               if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
            {
                this.Annotations.DeleteChild(objectToBeDeleted);
-               return;
+               if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
            {
                this.VariationPoint = null;
-               return;
+               if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.BlockStates.Contains(objectToBeDeleted as IBlockState))
            {
                this.BlockStates.DeleteChild(objectToBeDeleted);
-               return;
+               if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.EcuInstances.Contains(objectToBeDeleted as IEcuInstanceRefConditional))
            {
                this.EcuInstances.DeleteChild(objectToBeDeleted);
-               return;
+               if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.RateLimitationFilters.Contains(objectToBeDeleted as IIdsmRateLimitationRefConditional))
            {
                this.RateLimitationFilters.DeleteChild(objectToBeDeleted);
-               return;
+               if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.SignatureSupportAp == objectToBeDeleted)
            {
                this.SignatureSupportAp = null;
-               return;
+               if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.SignatureSupportCp == objectToBeDeleted)
            {
                this.SignatureSupportCp = null;
-               return;
+               if (objectToBeDeleted != null) return;
            }
            if (objectToBeDeleted == null || this.TrafficLimitationFilters.Contains(objectToBeDeleted as IIdsmTrafficLimitationRefConditional))
            {

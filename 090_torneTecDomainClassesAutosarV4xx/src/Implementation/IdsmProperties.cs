@@ -311,49 +311,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);  // Deletes all children too
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With null, this first branch always runs and returns, so a null argument only
-            // reaches ShortNameFragments and none of the later roles.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {   // Upper and Lower bounds are needed for sequences, so we use this if/then/else cascade instead of a switch command
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Collections use a Contains test and delegate removal to the collection;
             // single-valued roles are just set to null.
             if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {   // Upper and Lower bounds are needed for sequences, so we use this if/then/else cascade instead of a switch command
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || RateLimitationFilters.Contains(objectToBeDeleted as IIdsmRateLimitation))
             {   // Upper and Lower bounds are needed for sequences, so we use this if/then/else cascade instead of a switch command
                 ((IAutosarObjectBase)RateLimitationFilters).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || TrafficLimitationFilters.Contains(objectToBeDeleted as IIdsmTrafficLimitation))
             {   // Upper and Lower bounds are needed for sequences, so we use this if/then/else cascade instead of a switch command

@@ -464,38 +464,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // When the argument is null every condition in this chain is true, so only the
-      // ShortNameFragments branch runs and the other children are left in place. The chain stops
-      // at the first match, so a child is cleared from exactly one slot.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (((objectToBeDeleted == null) || (this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment)) == true)))
       {
         (this.ShortNameFragments as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+        if ((objectToBeDeleted != null)) return;
       }
-      else if (((objectToBeDeleted == null) || (ReferenceEquals(this.LongName, objectToBeDeleted) == true)))
+      if (((objectToBeDeleted == null) || (ReferenceEquals(this.LongName, objectToBeDeleted) == true)))
       {
         this.LongName = null;
+        if ((objectToBeDeleted != null)) return;
       }
-      else if (((objectToBeDeleted == null) || (ReferenceEquals(this.Desc, objectToBeDeleted) == true)))
+      if (((objectToBeDeleted == null) || (ReferenceEquals(this.Desc, objectToBeDeleted) == true)))
       {
         this.Desc = null;
+        if ((objectToBeDeleted != null)) return;
       }
-      else if (((objectToBeDeleted == null) || (ReferenceEquals(this.AdminData, objectToBeDeleted) == true)))
+      if (((objectToBeDeleted == null) || (ReferenceEquals(this.AdminData, objectToBeDeleted) == true)))
       {
         this.AdminData = null;
+        if ((objectToBeDeleted != null)) return;
       }
-      else if (((objectToBeDeleted == null) || (ReferenceEquals(this.Introduction, objectToBeDeleted) == true)))
+      if (((objectToBeDeleted == null) || (ReferenceEquals(this.Introduction, objectToBeDeleted) == true)))
       {
         this.Introduction = null;
+        if ((objectToBeDeleted != null)) return;
       }
-      else if (((objectToBeDeleted == null) || (this.Annotations.Contains((objectToBeDeleted as IAnnotation)) == true)))
+      if (((objectToBeDeleted == null) || (this.Annotations.Contains((objectToBeDeleted as IAnnotation)) == true)))
       {
         (this.Annotations as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+        if ((objectToBeDeleted != null)) return;
       }
-      else if (((objectToBeDeleted == null) || (ReferenceEquals(this.VariationPoint, objectToBeDeleted) == true)))
+      if (((objectToBeDeleted == null) || (ReferenceEquals(this.VariationPoint, objectToBeDeleted) == true)))
       {
         this.VariationPoint = null;
+        if ((objectToBeDeleted != null)) return;
       }
-      else if (((objectToBeDeleted == null) || (ReferenceEquals(this.RPortPrototypeInExecutableIref, objectToBeDeleted) == true)))
+      if (((objectToBeDeleted == null) || (ReferenceEquals(this.RPortPrototypeInExecutableIref, objectToBeDeleted) == true)))
       {
         this.RPortPrototypeInExecutableIref = null;
       }

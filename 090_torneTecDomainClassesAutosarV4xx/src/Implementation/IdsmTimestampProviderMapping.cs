@@ -363,9 +363,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		#endregion Get/SetPropertyValue
 
 		/// <summary>
-		/// Passing null deletes every child. Each branch's null test is true, so the first branch
-		/// clears the short name fragments. A non-null object first has its own children deleted
-		/// and is marked deleted, then it is detached from whichever slot holds it.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -380,32 +378,39 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
+				if (objectToBeDeleted != null) return;
 			}			
-			else if (objectToBeDeleted == null || this.PPortPrototypeInExecutableIref == objectToBeDeleted)
+			if (objectToBeDeleted == null || this.PPortPrototypeInExecutableIref == objectToBeDeleted)
 			{
 				this.PPortPrototypeInExecutableIref = null;
 			}			

@@ -315,9 +315,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       #region Fast child deletion
 
       /// <summary>
-      /// A null argument deletes all children. Each branch below accepts null, so the first branch
-      /// handles it and returns. For a non-null child, its own children are deleted first and it is
-      /// marked deleted before it is detached.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -329,27 +327,27 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {

@@ -466,44 +466,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument, the first branch is taken, and the request is passed on to
-            // ShortNameFragments.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 (this.ShortNameFragments as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 (this.Annotations as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.PortPrototypeIref == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.PortPrototypeIref == objectToBeDeleted)
             {
                 this.PortPrototypeIref = null;
                 return;

@@ -352,10 +352,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
       /// <summary>
-      /// With a non-null argument, the object's own children are deleted first and it is marked
-      /// deleted, then it is detached from whichever slot holds it. With null, the first condition
-      /// is always true, so only the ShortNameFragments collection receives the recursive delete
-      /// call.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -363,31 +360,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
-            ShortNameFragments.DeleteChild(objectToBeDeleted); return;
+            ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
-            LongName = null; return;
+            LongName = null; if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
-            Desc = null; return;
+            Desc = null; if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
-            AdminData = null; return;
+            AdminData = null; if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
-            Introduction = null; return;
+            Introduction = null; if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
-            Annotations.DeleteChild(objectToBeDeleted); return;
+            Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || AcfParts.Contains(objectToBeDeleted as IIeee1722TpAcfBus_AcfPart))
          {
-            AcfParts.DeleteChild(objectToBeDeleted); return;
+            AcfParts.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {

@@ -775,36 +775,44 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((null == objectToBeDeleted) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (LongName == objectToBeDeleted))
+            if ((null == objectToBeDeleted) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (Desc == objectToBeDeleted))
+            if ((null == objectToBeDeleted) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (AdminData == objectToBeDeleted))
+            if ((null == objectToBeDeleted) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (Introduction == objectToBeDeleted))
+            if ((null == objectToBeDeleted) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+            if ((null == objectToBeDeleted) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (VariationPoint == objectToBeDeleted))
+            if ((null == objectToBeDeleted) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional)))
+            if ((null == objectToBeDeleted) || (GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional)))
             {
                 GlobalTimeDomains.DeleteChild(objectToBeDeleted);
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (AcfTransportedBuss.Contains(objectToBeDeleted as IIeee1722TpAcfConnection_AcfTransportedBus)))
+            if ((null == objectToBeDeleted) || (AcfTransportedBuss.Contains(objectToBeDeleted as IIeee1722TpAcfConnection_AcfTransportedBus)))
             {
                 AcfTransportedBuss.DeleteChild(objectToBeDeleted);
             }

@@ -974,9 +974,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <param name="objectToBeDeleted">The object to be deleted.</param>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
-			// The target's own subtree is deleted first, and then it is flagged. A null argument
-			// instead makes the first branch below match, forwarding null to ShortNameFragments
-			// and deleting nothing else.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted != null)
 			{
 				objectToBeDeleted.DeleteChild(null);
@@ -986,37 +984,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
 			{
 				this.VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional))
 			{

@@ -1071,7 +1071,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Label == objectToBeDeleted)
 			{
 				Label = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || AnnotationText == objectToBeDeleted)

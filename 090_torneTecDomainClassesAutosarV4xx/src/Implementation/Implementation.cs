@@ -267,9 +267,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
-         // A null argument means an object reference was set to null; it then matches the first
-         // branch and is passed on to ShortNameFragments.DeleteChild, so the later null checks are
-         // never reached.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted != null) // objectToBeDeleted == null indicates an object_reference set to null
          {
             // The child clears its own subtree before being flagged, so any nested children are
@@ -283,28 +281,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
          {
             LongName = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
          {
             Desc = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
          {
             AdminData = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
          {
             Introduction = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+         if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
          {
             Annotations.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
+         if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
          {
             VariationPoint = null;
          }

@@ -499,9 +499,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// Marks the target and its descendants as deleted (DeleteChild(null) recurses), then detaches
-    /// it from whichever slot holds it. With null, every test below is true, so the first branch
-    /// runs: ShortNameFragments.DeleteChild(null), which then returns.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted) {
       if ((objectToBeDeleted != null)) {
@@ -513,47 +511,47 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // than the object itself.
       if (((objectToBeDeleted == null) || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment)))) {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))) {
         this.LongName = null;
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))) {
         this.Desc = null;
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))) {
         this.AdminData = null;
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))) {
         this.Introduction = null;
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) || this.Annotations.Contains((objectToBeDeleted as IAnnotation)))) {
         this.Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) || (this.ArraySize == objectToBeDeleted))) {
         this.ArraySize = null;
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) || this.SubElements.Contains((objectToBeDeleted as IImplementationDataTypeElement)))) {
         this.SubElements.DeleteChild(objectToBeDeleted);
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) || (this.SwDataDefProps == objectToBeDeleted))) {
         this.SwDataDefProps = null;
-        return;
+        if ((objectToBeDeleted != null)) return;
       }
 
       if (((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))) {

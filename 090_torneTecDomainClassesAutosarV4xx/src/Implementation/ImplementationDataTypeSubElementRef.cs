@@ -191,12 +191,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.ImplementationDataTypeElement == objectToBeDeleted)
 			{
 				this.ImplementationDataTypeElement = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.ParameterImplementationDataTypeElement == objectToBeDeleted)
 			{

@@ -327,24 +327,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted is null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted is null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted is null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted is null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted is null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted is null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted is null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted is null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted is null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
             }
@@ -801,28 +806,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted is null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted is null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted is null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted is null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted is null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted is null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted is null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted is null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted is null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted is null || OverrideInitialStateIref == objectToBeDeleted)
+            if (objectToBeDeleted is null || OverrideInitialStateIref == objectToBeDeleted)
             {
                 OverrideInitialStateIref = null;
             }

@@ -233,18 +233,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument clears only DhcpServerConfiguration, because that branch returns
-            // first.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.DhcpServerConfiguration == objectToBeDeleted)
             {
                 this.DhcpServerConfiguration = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.DoIpEntity == objectToBeDeleted)
             {
                 this.DoIpEntity = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.TimeSynchronization == objectToBeDeleted)

@@ -372,19 +372,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ReferenceEquals(this.ParameterInstance, objectToBeDeleted))
 			{
 				this.ParameterInstance = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || ReferenceEquals(this.SwDataDefProps, objectToBeDeleted))
 			{
 				this.SwDataDefProps = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || ReferenceEquals(this.VariableInstance, objectToBeDeleted))
 			{
 				this.VariableInstance = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || ReferenceEquals(this.VariationPoint, objectToBeDeleted))

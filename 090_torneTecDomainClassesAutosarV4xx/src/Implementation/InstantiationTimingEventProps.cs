@@ -310,10 +310,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// A null argument deletes recursively and clears only RefinedEventIref, because the first
-        /// branch returns. Other children are checked in the order RefinedEventIref, ShortLabel,
-        /// VariationPoint. An object that is not a child throws, but it has already been marked
-        /// deleted.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -325,12 +322,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (RefinedEventIref == objectToBeDeleted))
             {
                 RefinedEventIref = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (ShortLabel == objectToBeDeleted))
             {
                 ShortLabel = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {

@@ -404,23 +404,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument matches this branch, so DeleteChild(null) clears LowerLimit and
-            // returns.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.LowerLimit == objectToBeDeleted)
 		    {
 			    this.LowerLimit = null;
-			    return;
+			    if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.UpperLimit == objectToBeDeleted)
 		    {
 			    this.UpperLimit = null;
-			    return;
+			    if (objectToBeDeleted != null) return;
             }
 
-            // A null argument never gets here, because the LowerLimit branch already catches null
-            // and returns. So a null call clears only LowerLimit and leaves UpperLimit and
-            // ScaleConstrs as they are.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.ScaleConstrs.Contains(objectToBeDeleted as IScaleConstr))
 		    {
 			    ((ScaleConstrCollection)this.ScaleConstrs).DeleteChild(objectToBeDeleted);

@@ -376,8 +376,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         #region DeleteChildren()
         /// <summary>
-        /// A null argument matches the first branch, so it only reaches
-        /// ShortNameFragments.DeleteChild; the later null checks are never reached.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -392,42 +391,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if(objectToBeDeleted == null ||
                LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if(objectToBeDeleted == null ||
                Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if(objectToBeDeleted == null ||
                AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if(objectToBeDeleted == null ||
                Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if(objectToBeDeleted == null ||
                Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if(objectToBeDeleted == null ||

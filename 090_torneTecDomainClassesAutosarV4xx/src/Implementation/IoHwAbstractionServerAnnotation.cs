@@ -912,19 +912,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument clears only Label and returns, so AnnotationText and Age stay. A
-            // non-null child has already cleared its own children and been flagged deleted before
-            // it is detached here.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.Label == (IAutosarObjectBase)objectToBeDeleted)
             {
                 this.Label = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.AnnotationText == (IAutosarObjectBase)objectToBeDeleted)
             {
                 this.AnnotationText = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.Age == (IAutosarObjectBase)objectToBeDeleted)

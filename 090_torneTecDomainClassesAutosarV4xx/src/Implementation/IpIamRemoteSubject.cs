@@ -282,8 +282,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A null argument matches the first branch, so only ShortNameFragments is told to clear
-		/// its children and the remaining members are left as they are.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(
 			IAutosarObjectBase objectToBeDeleted)
@@ -298,37 +297,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if( objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if( objectToBeDeleted == null || LongName == objectToBeDeleted )
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if( objectToBeDeleted == null || Desc == objectToBeDeleted )
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if( objectToBeDeleted == null || AdminData == objectToBeDeleted )
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if( objectToBeDeleted == null || Introduction == objectToBeDeleted )
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if( objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if( objectToBeDeleted == null || VariationPoint == objectToBeDeleted )
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if( objectToBeDeleted == null || AuthenticConnectionPropss.Contains(objectToBeDeleted as IIpIamAuthenticConnectionProps))
 			{

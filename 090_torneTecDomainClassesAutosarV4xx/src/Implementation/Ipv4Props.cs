@@ -233,8 +233,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            if (objectToBeDeleted is null || ReferenceEquals(ArpProps, objectToBeDeleted)) { ArpProps = null; return; }
-            if (objectToBeDeleted is null || ReferenceEquals(AutoIpProps, objectToBeDeleted)) { AutoIpProps = null; return; }
+            if (objectToBeDeleted is null || ReferenceEquals(ArpProps, objectToBeDeleted)) { ArpProps = null; if (objectToBeDeleted is not null) return; }
+            if (objectToBeDeleted is null || ReferenceEquals(AutoIpProps, objectToBeDeleted)) { AutoIpProps = null; if (objectToBeDeleted is not null) return; }
             if (objectToBeDeleted is null || ReferenceEquals(FragmentationProps, objectToBeDeleted)) { FragmentationProps = null; return; }
 
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -207,12 +207,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || DhcpProps == objectToBeDeleted)
             {
                 DhcpProps = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || FragmentationProps == objectToBeDeleted)
+            if (objectToBeDeleted == null || FragmentationProps == objectToBeDeleted)
             {
                 FragmentationProps = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || NdpProps == objectToBeDeleted)
+            if (objectToBeDeleted == null || NdpProps == objectToBeDeleted)
             {
                 NdpProps = null;
             }

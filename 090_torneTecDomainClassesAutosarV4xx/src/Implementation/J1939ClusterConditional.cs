@@ -514,17 +514,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			    objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument takes the first branch, so it is passed on to the channel
-			// collection.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || (this.PhysicalChannels.Contains(objectToBeDeleted as ICommunicationClusterContent_PhysicalChannel)) )
 			{
 				this.PhysicalChannels.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (this.BusOffRecovery == objectToBeDeleted))
 			{
 				BusOffRecovery = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
 			{

@@ -550,16 +550,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument satisfies the first test, so DeleteChild(null) clears only the short name
-      // fragments and returns. The later null checks in this chain are never reached with null.
-      if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+      if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       // Matching is by reference, so a child is removed only if it is the very instance held here.
-      if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { LongName = null; return; }
-      if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { Desc = null; return; }
-      if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { AdminData = null; return; }
-      if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { Introduction = null; return; }
-      if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); return; }
-      if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
+      if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { VariationPoint = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.NodeName == objectToBeDeleted) { NodeName = null; return; }
   		// Reached only when a non-null object matches no child. The reference properties and PDU
   		// reference collections are not checked here, so objects held there also end up in this

@@ -307,34 +307,40 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// Only the first matching branch runs. An object that matches none of them throws
 				// ArgumentOutOfRangeException.
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
 			// objectToBeDeleted == null: we expect the GUI to remove all selected elements. It first deletes the children and then the top level element...
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
 			// objectToBeDeleted == null: we expect the GUI to remove all selected elements. It first deletes the children and then the top level element...
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
 			// objectToBeDeleted == null: we expect the GUI to remove all selected elements. It first deletes the children and then the top level element...
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
 			// objectToBeDeleted == null: we expect the GUI to remove all selected elements. It first deletes the children and then the top level element...
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
 			// objectToBeDeleted == null: we expect the GUI to remove all selected elements. It first deletes the children and then the top level element...
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
 			// objectToBeDeleted == null: we expect the GUI to remove all selected elements. It first deletes the children and then the top level element...
-			else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
 			}

@@ -564,62 +564,60 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // Containers are tried in a fixed order, and the first match removes the object and
-            // returns. Each collection check uses an as-cast, so an object of another type yields
-            // null and does not match.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
                  
             if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
             {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
                  
             if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
             {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
                  
             if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
                  
             if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
             {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
                  
             if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
                  
             if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
                  
             // Collection removal is delegated to the owning collection's DeleteChild.
             if ((objectToBeDeleted == null) || this.TpAddresss.Contains(objectToBeDeleted as ITpAddress))
             {
                 this.TpAddresss.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
                  
             if ((objectToBeDeleted == null) || this.TpConnections.Contains(objectToBeDeleted as IJ1939TpConnection))
             {
                 this.TpConnections.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
                  
             if ((objectToBeDeleted == null) || this.TpNodes.Contains(objectToBeDeleted as IJ1939TpNode))

@@ -436,7 +436,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;	// valid case.
+				if (objectToBeDeleted != null) return;	// valid case.
 			}
 
 			
@@ -446,7 +446,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;	// valid case.
+				if (objectToBeDeleted != null) return;	// valid case.
 			}
 
 			
@@ -456,7 +456,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;	// valid case.
+				if (objectToBeDeleted != null) return;	// valid case.
 			}
 
 			
@@ -466,7 +466,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;	// valid case.
+				if (objectToBeDeleted != null) return;	// valid case.
 			}
 
 			
@@ -476,7 +476,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;	// valid case.
+				if (objectToBeDeleted != null) return;	// valid case.
 			}
 
 			
@@ -486,7 +486,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;	// valid case.
+				if (objectToBeDeleted != null) return;	// valid case.
 			}
 
 			

@@ -251,13 +251,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Mark the object 'objectToBeDeleted' as deleted.
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument clears only Graphic and returns; Map is left in place because of the
-         // early return.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ((objectToBeDeleted == null) ||
             (Graphic == objectToBeDeleted))
          {
             Graphic = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) ||
             (Map == objectToBeDeleted))

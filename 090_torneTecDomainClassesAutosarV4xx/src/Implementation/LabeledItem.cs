@@ -495,18 +495,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument only clears ItemLabel and returns at once; the later branches are
-            // reached only for a non-null child.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ItemLabel == objectToBeDeleted)
             {
                 ItemLabel = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Choice item removal is delegated to the collection, which handles the child itself.
             if (objectToBeDeleted == null || ChoiceItems.Contains(objectToBeDeleted as ILabeledItem_ChoiceItem))
             {
                 ChoiceItems.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {

@@ -548,19 +548,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 	
-			// A null argument matches the first branch and returns there, so calling
-			// DeleteChild(null) clears only IndentSample and leaves the items and VariationPoint
-			// in place.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || this.IndentSample == objectToBeDeleted)
 			{
 				this.IndentSample = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || LabeledItems.Contains(objectToBeDeleted as ILabeledItem))
 			{
 				LabeledItems.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

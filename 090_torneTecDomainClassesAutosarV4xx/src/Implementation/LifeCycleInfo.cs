@@ -334,19 +334,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Mark the object 'objectToBeDeleted' as deleted.
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument clears only PeriodBegin because of the early return; references and
-         // UseInsteadRefs are never removed by this method.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ((objectToBeDeleted == null) ||
             (PeriodBegin == objectToBeDeleted))
          {
             PeriodBegin = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) ||
             (PeriodEnd == objectToBeDeleted))
          {
             PeriodEnd = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) ||
             (Remark == objectToBeDeleted))

@@ -505,9 +505,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #region Delete child
 
     /// <summary>
-    /// Marks the child and its whole subtree deleted before unlinking it; a null argument recurses
-    /// with no target and clears only the short name fragments, because the first branch matches
-    /// null and returns.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -522,49 +520,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || (object)LongName == objectToBeDeleted)
+      if (objectToBeDeleted == null || (object)LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || (object)Desc == objectToBeDeleted)
+      if (objectToBeDeleted == null || (object)Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || (object)AdminData == objectToBeDeleted)
+      if (objectToBeDeleted == null || (object)AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || (object)Introduction == objectToBeDeleted)
+      if (objectToBeDeleted == null || (object)Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || (object)VariationPoint == objectToBeDeleted)
+      if (objectToBeDeleted == null || (object)VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || (object)DefaultPeriodBegin == objectToBeDeleted)
+      if (objectToBeDeleted == null || (object)DefaultPeriodBegin == objectToBeDeleted)
       {
         DefaultPeriodBegin = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || (object)DefaultPeriodEnd == objectToBeDeleted)
+      if (objectToBeDeleted == null || (object)DefaultPeriodEnd == objectToBeDeleted)
       {
         DefaultPeriodEnd = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || LifeCycleInfos.Contains(objectToBeDeleted as ILifeCycleInfo))
+      if (objectToBeDeleted == null || LifeCycleInfos.Contains(objectToBeDeleted as ILifeCycleInfo))
       {
         LifeCycleInfos.DeleteChild(objectToBeDeleted);
         return;

@@ -303,12 +303,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument is passed to the channel collection's DeleteChild and never reaches
-            // the later branches.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted is null || PhysicalChannels.Contains(objectToBeDeleted as ICommunicationClusterContent_PhysicalChannel))
             {
                 PhysicalChannels.DeleteChild(objectToBeDeleted);
-                return;
+                if (!(objectToBeDeleted is null)) return;
             }
             if (objectToBeDeleted is null || VariationPoint == objectToBeDeleted)
             {

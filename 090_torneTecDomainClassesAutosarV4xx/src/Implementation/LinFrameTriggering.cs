@@ -562,38 +562,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // When null is passed, the first branch is always taken, so only the short name
-            // fragments are deleted and the later null tests are never reached. FramePortRefs and
-            // FrameRef have no branch, so passing one of them throws.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+            if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (PduTriggerings.Contains(objectToBeDeleted as IPduTriggeringRefConditional)))
+            if ((objectToBeDeleted == null) || (PduTriggerings.Contains(objectToBeDeleted as IPduTriggeringRefConditional)))
             {
                 ((IAutosarObjectBase)PduTriggerings).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;
             }

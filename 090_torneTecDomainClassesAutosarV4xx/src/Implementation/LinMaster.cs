@@ -332,10 +332,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #region IXmlFormat implementation
 
     /// <summary>
-    /// A null argument deletes children recursively: the null is passed down, and the first branch
-    /// then clears the short-name fragments. A non-null child is cleared of its own children and
-    /// marked deleted before it is detached, so the visitor skips it even if it is still
-    /// referenced.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -351,45 +348,52 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
 
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
         ((object)LongName == objectToBeDeleted))
       {
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
 
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
         ((object)Desc == objectToBeDeleted))
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
 
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
         ((object)AdminData == objectToBeDeleted))
       {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
 
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
         ((object)Introduction == objectToBeDeleted))
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
 
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
         (Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
 
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
         ((object)VariationPoint == objectToBeDeleted))
       {
         VariationPoint = null;
+        if (objectToBeDeleted != null) return;
       }
 
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
         (LinMasterVariants.Contains(objectToBeDeleted as ILinMasterConditional)))
       {
         ((IAutosarObjectBase)LinMasterVariants).DeleteChild(objectToBeDeleted);

@@ -470,7 +470,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || ((LinSlaves.Contains(objectToBeDeleted as ILinSlaveConfig))))
             {
                 LinSlaves.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ((VariationPoint == objectToBeDeleted)))
             {

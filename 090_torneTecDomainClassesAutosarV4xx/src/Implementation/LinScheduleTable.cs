@@ -472,38 +472,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// With a null argument the first condition already holds, so only the short-name
-			// fragments receive the null call. The later "== null" tests are never reached with
-			// null.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if((objectToBeDeleted == null) || ((System.Collections.Generic.ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(ShortNameFragments)).DeleteChild(objectToBeDeleted );
+				if( objectToBeDeleted != null ) return;
 			}
-			else if((objectToBeDeleted == null) || ((object) LongName == objectToBeDeleted))
+			if((objectToBeDeleted == null) || ((object) LongName == objectToBeDeleted))
 			{
 				LongName = null;
+				if( objectToBeDeleted != null ) return;
 			}
-			else if((objectToBeDeleted == null) || ((object) Desc == objectToBeDeleted))
+			if((objectToBeDeleted == null) || ((object) Desc == objectToBeDeleted))
 			{
 				Desc = null;
+				if( objectToBeDeleted != null ) return;
 			}
-			else if((objectToBeDeleted == null) || ((object) this.AdminData == objectToBeDeleted))
+			if((objectToBeDeleted == null) || ((object) this.AdminData == objectToBeDeleted))
 			{
 				this.AdminData = null;
+				if( objectToBeDeleted != null ) return;
 			}
-			else if((objectToBeDeleted == null) || ((object) Introduction == objectToBeDeleted))
+			if((objectToBeDeleted == null) || ((object) Introduction == objectToBeDeleted))
 			{
 				Introduction = null;
+				if( objectToBeDeleted != null ) return;
 			}
-			else if((objectToBeDeleted == null) || ((System.Collections.Generic.ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
+			if((objectToBeDeleted == null) || ((System.Collections.Generic.ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
 			{
 				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(Annotations)).DeleteChild(objectToBeDeleted );
+				if( objectToBeDeleted != null ) return;
 			}
-			else if((objectToBeDeleted == null) || ((System.Collections.Generic.ICollection<ILinScheduleTable_TableEntry>)TableEntrys).Contains(objectToBeDeleted as ILinScheduleTable_TableEntry))
+			if((objectToBeDeleted == null) || ((System.Collections.Generic.ICollection<ILinScheduleTable_TableEntry>)TableEntrys).Contains(objectToBeDeleted as ILinScheduleTable_TableEntry))
 			{
 				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(TableEntrys)).DeleteChild(objectToBeDeleted );
+				if( objectToBeDeleted != null ) return;
 			}
-			else if((objectToBeDeleted == null) || ((object) this.VariationPoint == objectToBeDeleted))
+			if((objectToBeDeleted == null) || ((object) this.VariationPoint == objectToBeDeleted))
 			{
 				this.VariationPoint = null;
 			}

@@ -314,42 +314,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches this first check and returns after clearing only
-      // ShortNameFragments; the later null tests never run.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted is null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (!(objectToBeDeleted is null)) return;
       }
       if (objectToBeDeleted is null || LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (!(objectToBeDeleted is null)) return;
       }
       if (objectToBeDeleted is null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (!(objectToBeDeleted is null)) return;
       }
       if (objectToBeDeleted is null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (!(objectToBeDeleted is null)) return;
       }
       if (objectToBeDeleted is null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (!(objectToBeDeleted is null)) return;
       }
       if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (!(objectToBeDeleted is null)) return;
       }
       if (objectToBeDeleted is null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
-        return;
+        if (!(objectToBeDeleted is null)) return;
       }
       if (objectToBeDeleted is null || LinSlaveVariants.Contains(objectToBeDeleted as ILinSlaveConditional))
       {

@@ -663,11 +663,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument removes only LinErrorResponse and returns, so clearing all children with
-      // null leaves VariationPoint in place.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || LinErrorResponse == objectToBeDeleted)
       {
-        LinErrorResponse = null; return;
+        LinErrorResponse = null; if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {

@@ -621,12 +621,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument matches this first branch, so it clears Ident and returns without
-			// touching the other children.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || this.Ident == objectToBeDeleted)
 			{
 				this.Ident = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// The "as" cast yields null for an object of another type, and that null is passed to
@@ -634,13 +633,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.LinConfigurableFrames.Contains(objectToBeDeleted as ILinConfigurableFrame))
 			{
 				this.LinConfigurableFrames.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || this.LinErrorResponse == objectToBeDeleted)
 			{
 				this.LinErrorResponse = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || this.LinOrderedConfigurableFrames.Contains(objectToBeDeleted as ILinOrderedConfigurableFrame))

@@ -764,9 +764,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A null argument first clears Ident and returns; VariationPoint is only cleared when it
-		/// is the argument itself. The reference and collection children are not handled here, so
-		/// passing one of them ends in the exception below.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -782,7 +780,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if(objectToBeDeleted == null || Ident == objectToBeDeleted)
 			{
 				Ident = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 	
 			if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)

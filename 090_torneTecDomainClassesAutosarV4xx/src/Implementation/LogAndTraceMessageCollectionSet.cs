@@ -375,9 +375,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #region DeleteChild
 
     /// <summary>
-    /// The target is first told to delete its own children and flagged deleted, then detached from
-    /// whichever slot holds it; slots are checked in order and the first match wins. A null
-    /// argument takes the first branch, which clears the short name fragments.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -390,37 +388,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((AutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((AutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.DltMessages.Contains(objectToBeDeleted as IDltMessage))
       {

@@ -341,38 +341,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument matches the first branch and is sent to
-			// ShortNameFragments.DeleteChild, so it only clears that collection. The later null
-			// checks are never reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || object.ReferenceEquals(LongName, objectToBeDeleted))
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || object.ReferenceEquals(Desc, objectToBeDeleted))
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || object.ReferenceEquals(AdminData, objectToBeDeleted))
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || object.ReferenceEquals(Introduction, objectToBeDeleted))
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || object.ReferenceEquals(VariationPoint, objectToBeDeleted))
 			{

@@ -273,30 +273,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument matches the first branch. Passing null therefore forwards null to
-         // ShortNameFragments, which clears that collection, and the other children stay
-         // unchanged.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || (object)LongName == objectToBeDeleted)
+         if (objectToBeDeleted == null || (object)LongName == objectToBeDeleted)
          {
             LongName = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || (object)Desc == objectToBeDeleted)
+         if (objectToBeDeleted == null || (object)Desc == objectToBeDeleted)
          {
             Desc = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || (object)AdminData == objectToBeDeleted)
+         if (objectToBeDeleted == null || (object)AdminData == objectToBeDeleted)
          {
             AdminData = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || (object)Introduction == objectToBeDeleted)
+         if (objectToBeDeleted == null || (object)Introduction == objectToBeDeleted)
          {
             Introduction = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
          }

@@ -612,63 +612,61 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-        // Because each test is ORed with the null check, a null argument only ever reaches the
-        // first branch, the ShortNameFragments one, and then returns. Later branches are not
-        // reached for null.
+        // A null argument deletes every child: each branch below runs for it, and only the last one returns.
         if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
         if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
         if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
         if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
         if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
         if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
         if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
         if (objectToBeDeleted == null || this.DefaultApplicationTimeout == objectToBeDeleted)
             {
                 DefaultApplicationTimeout = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
         if (objectToBeDeleted == null || this.EnvironmentVariables.Contains(objectToBeDeleted as ITagWithOptionalValue))
             {
                 EnvironmentVariables.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
         if (objectToBeDeleted == null || this.ModuleInstantiations.Contains(objectToBeDeleted as IMachine_ModuleInstantiation))
             {
                 ModuleInstantiations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
         if (objectToBeDeleted == null || this.Processors.Contains(objectToBeDeleted as IProcessor))
             {
                 Processors.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
         if (objectToBeDeleted == null || this.SecureCommunicationDeployments.Contains(objectToBeDeleted as IMachine_SecureCommunicationDeployment))
             {

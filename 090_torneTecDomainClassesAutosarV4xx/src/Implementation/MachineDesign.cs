@@ -527,9 +527,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <param name="objectToBeDeleted">Child object for which the parent object has to be removed.</param>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
-			// With null, DeleteChild(null) lets the child clear its own subtree. Here a null
-			// argument passes every guard below, so only ShortNameFragments is cleared before the
-			// early return.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted != null)
 			{
 				// The child's own children are marked deleted before the child itself. The child
@@ -538,20 +536,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return; }
-			if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return; }
-			if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return; }
-			if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return; }
-			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
+			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; if (objectToBeDeleted != null) return; }
 			// The reference collections and service discovery are not among the cases here, apart
 			// from service discovery at the end. Removing from the reference collections this way
 			// throws ArgumentOutOfRangeException.
-			if (objectToBeDeleted == null || CommunicationConnectors.Contains(objectToBeDeleted as IMachineDesign_CommunicationConnector)) { CommunicationConnectors.DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || CommunicationControllers.Contains(objectToBeDeleted as IMachineDesign_CommunicationController)) { CommunicationControllers.DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || CryptoKeySlots.Contains(objectToBeDeleted as ICryptoKeySlotDesign)) { CryptoKeySlots.DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || FunctionalClusterDesigns.Contains(objectToBeDeleted as IDoIpFunctionalClusterDesign)) { FunctionalClusterDesigns.DeleteChild(objectToBeDeleted); return; }
+			if (objectToBeDeleted == null || CommunicationConnectors.Contains(objectToBeDeleted as IMachineDesign_CommunicationConnector)) { CommunicationConnectors.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || CommunicationControllers.Contains(objectToBeDeleted as IMachineDesign_CommunicationController)) { CommunicationControllers.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || CryptoKeySlots.Contains(objectToBeDeleted as ICryptoKeySlotDesign)) { CryptoKeySlots.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || FunctionalClusterDesigns.Contains(objectToBeDeleted as IDoIpFunctionalClusterDesign)) { FunctionalClusterDesigns.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || ServiceDiscoveryConfigs.Contains(objectToBeDeleted as ISomeipServiceDiscovery)) { ServiceDiscoveryConfigs.DeleteChild(objectToBeDeleted); return; }
 			// Reached only for a non-null object held by none of the members above. It has by then
 			// already been marked deleted.

@@ -692,76 +692,74 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	            objectToBeDeleted.DeleteChild(null);
 	            objectToBeDeleted.IsDeleted = true;
 	        }
-	        // A null argument always takes this first branch and is handed to ShortNameFragments.
-	        // Otherwise each branch tests membership, by Contains for collections or by reference
-	        // equality for single-valued properties.
+	        // A null argument deletes every child: each branch below runs for it, and only the last one returns.
 	        if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 	        {
 	            this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+	        if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 	        {
 	            // Single-valued children are removed by setting the property to null.
 	            this.LongName = null;
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+	        if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 	        {
 	            this.Desc = null;
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+	        if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 	        {
 	            this.AdminData = null;
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+	        if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 	        {
 	            this.Introduction = null;
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+	        if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 	        {
 	            this.Annotations.DeleteChild(objectToBeDeleted);
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+	        if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 	        {
 	            this.VariationPoint = null;
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.TimingClocks.Contains(objectToBeDeleted as ITdletZoneClock))
+	        if (objectToBeDeleted == null || this.TimingClocks.Contains(objectToBeDeleted as ITdletZoneClock))
 	        {
 	            this.TimingClocks.DeleteChild(objectToBeDeleted);
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.TimingClockSyncAccuracys.Contains(objectToBeDeleted as ITimingClockSyncAccuracy))
+	        if (objectToBeDeleted == null || this.TimingClockSyncAccuracys.Contains(objectToBeDeleted as ITimingClockSyncAccuracy))
 	        {
 	            this.TimingClockSyncAccuracys.DeleteChild(objectToBeDeleted);
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.TimingConditions.Contains(objectToBeDeleted as ITimingCondition))
+	        if (objectToBeDeleted == null || this.TimingConditions.Contains(objectToBeDeleted as ITimingCondition))
 	        {
 	            this.TimingConditions.DeleteChild(objectToBeDeleted);
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.TimingDescriptions.Contains(objectToBeDeleted as ITimingExtension_TimingDescription))
+	        if (objectToBeDeleted == null || this.TimingDescriptions.Contains(objectToBeDeleted as ITimingExtension_TimingDescription))
 	        {
 	            this.TimingDescriptions.DeleteChild(objectToBeDeleted);
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.TimingGuarantees.Contains(objectToBeDeleted as ITimingExtension_TimingGuarantee))
+	        if (objectToBeDeleted == null || this.TimingGuarantees.Contains(objectToBeDeleted as ITimingExtension_TimingGuarantee))
 	        {
 	            this.TimingGuarantees.DeleteChild(objectToBeDeleted);
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.TimingRequirements.Contains(objectToBeDeleted as ITimingExtension_TimingRequirement))
+	        if (objectToBeDeleted == null || this.TimingRequirements.Contains(objectToBeDeleted as ITimingExtension_TimingRequirement))
 	        {
 	            this.TimingRequirements.DeleteChild(objectToBeDeleted);
-	            return;
+	            if (objectToBeDeleted != null) return;
 	        }
-	        else if (objectToBeDeleted == null || this.TimingResource == objectToBeDeleted)
+	        if (objectToBeDeleted == null || this.TimingResource == objectToBeDeleted)
 	        {
 	            this.TimingResource = null;
 	            return;

@@ -215,12 +215,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // The RTE event collection is checked first. A null argument is passed to that
-            // collection and returns, so it never reaches the variable access collection.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (this.RteEventIrefs.Contains(objectToBeDeleted as IRteEventInEcuInstanceRef)))
             {
                 this.RteEventIrefs.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.VariableAccessIrefs.Contains(objectToBeDeleted as IVariableAccessInEcuInstanceRef)))
             {

@@ -842,84 +842,81 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // be a child still ends up marked deleted when the exception below is thrown.
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument satisfies the first test, so only
-            // ShortNameFragments.DeleteChild(null) runs and the method returns. The later "==
-            // null" tests are never reached with null; only a real child object gets past this
-            // point.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (InstanceInMemory == objectToBeDeleted))
             {
                 InstanceInMemory = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (McDataAccessDetails == objectToBeDeleted))
             {
                 McDataAccessDetails = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (McDataAssignments.Contains(objectToBeDeleted as IRoleBasedMcDataAssignment)))
             {
                 McDataAssignments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (ResultingProperties == objectToBeDeleted))
             {
                 ResultingProperties = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (ResultingRptSwPrototypingAccess == objectToBeDeleted))
             {
                 ResultingRptSwPrototypingAccess = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Role == objectToBeDeleted))
             {
                 Role = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (RptImplPolicy == objectToBeDeleted))
             {
                 RptImplPolicy = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (SubElements.Contains(objectToBeDeleted as IMcDataInstance)))
             {
                 SubElements.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Symbol == objectToBeDeleted))
             {
                 Symbol = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
             {

@@ -607,69 +607,68 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // When the argument is null this first branch is taken, so the call is passed on to
-            // the short-name fragments collection and returns.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
             ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); 
-            return;
+            if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || LongName == objectToBeDeleted)   
             {
-                LongName =null; return;
+                LongName =null; if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || Desc == objectToBeDeleted)   
             {
-                Desc =null; return;
+                Desc =null; if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || AdminData == objectToBeDeleted)   
             {
-                AdminData =null; return;
+                AdminData =null; if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || Introduction == objectToBeDeleted)   
             {
-                Introduction =null; return;
+                Introduction =null; if(objectToBeDeleted != null) return;
             }
             
             // Annotations are detached through their own collection, not by clearing a slot.
             if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
             ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); 
-            return;
+            if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)   
             {
-                VariationPoint =null; return;
+                VariationPoint =null; if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || DefCalprmSet == objectToBeDeleted)   
             {
-                DefCalprmSet =null; return;
+                DefCalprmSet =null; if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || RefCalprmSet == objectToBeDeleted)   
             {
-                RefCalprmSet =null; return;
+                RefCalprmSet =null; if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || InMeasurementSet == objectToBeDeleted)   
             {
-                InMeasurementSet =null; return;
+                InMeasurementSet =null; if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || OutMeasurmentSet == objectToBeDeleted)   
             {
-                OutMeasurmentSet =null; return;
+                OutMeasurmentSet =null; if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || LocMeasurementSet == objectToBeDeleted)   
             {
-                LocMeasurementSet =null; return;
+                LocMeasurementSet =null; if(objectToBeDeleted != null) return;
             }
             
             if(objectToBeDeleted == null || OutMeasurementSet == objectToBeDeleted)   

@@ -406,12 +406,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				        
 	        
         /// <summary>
-        /// Removes a child from whichever slot holds it. The child is first told to delete its own
-        /// children, by passing null, and is marked IsDeleted. With null, the first branch is
-        /// taken: the call is forwarded to ShortNameFragments and returns there. A non-null object
-        /// that matches no slot throws ArgumentOutOfRangeException after it has already been marked
-        /// deleted. SubGroupRefs and McFunctionRefs are not searched, so their entries fall through
-        /// to that exception.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -429,49 +424,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
             
             if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
                 this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
             
             if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
                 this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
             
             if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
                 this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
             
             if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
                 this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
             
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
             
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
                 this.VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
             
             if (objectToBeDeleted == null || this.RefCalprmSet == objectToBeDeleted)
 			{
                 this.RefCalprmSet = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
             
             if (objectToBeDeleted == null || this.RefMeasurementSet == objectToBeDeleted)

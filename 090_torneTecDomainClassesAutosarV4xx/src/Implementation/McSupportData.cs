@@ -376,17 +376,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || this.EmulationSupports.Contains(objectToBeDeleted as IMcSwEmulationMethodSupport))
             {
                 EmulationSupports.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.McParameterInstances.Contains(objectToBeDeleted as IMcDataInstance))
             {
                 McParameterInstances.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.McVariableInstances.Contains(objectToBeDeleted as IMcDataInstance))
             {
                 McVariableInstances.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // RptSupportData is matched by reference identity and detached by setting the property
             // to null.

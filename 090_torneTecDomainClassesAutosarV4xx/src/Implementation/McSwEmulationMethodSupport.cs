@@ -287,17 +287,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// check ShortLabel
 			if (objectToBeDeleted == null || ReferenceEquals(this.ShortLabel, objectToBeDeleted))
 			{
-				// A null argument matches the first branch, so it clears only ShortLabel and
-				// returns; the later properties are not reached in that call.
+				// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 				ShortLabel = null;
-			return;
+			if (objectToBeDeleted != null) return;
 			}
 			
 			// check Category
 			if (objectToBeDeleted == null || ReferenceEquals(this.Category, objectToBeDeleted))
 			{
 				Category = null;
-			return;
+			if (objectToBeDeleted != null) return;
 			}
 			
 			// check ElementGroups
@@ -306,7 +305,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// The references are not checked, so passing one of them ends in the out-of-range
 				// exception below.
 				ElementGroups.DeleteChild(objectToBeDeleted);
-			return;
+			if (objectToBeDeleted != null) return;
 			}
 			
 			// check VariationPoint

@@ -690,58 +690,68 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // When the argument is null, this first branch is always taken and
-            // ShortNameFragments.DeleteChild receives null; none of the later branches are reached
-            // with null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.HardwareConfiguration == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.HardwareConfiguration == objectToBeDeleted)
             {
                 this.HardwareConfiguration = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.MemorySectionLocations.Contains(objectToBeDeleted as IMemorySectionLocation))
+            if (objectToBeDeleted == null || this.MemorySectionLocations.Contains(objectToBeDeleted as IMemorySectionLocation))
             {
                 this.MemorySectionLocations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.SoftwareContext == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.SoftwareContext == objectToBeDeleted)
             {
                 this.SoftwareContext = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.MaximumExecutionTime == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.MaximumExecutionTime == objectToBeDeleted)
             {
                 this.MaximumExecutionTime = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.MinimumExecutionTime == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.MinimumExecutionTime == objectToBeDeleted)
             {
                 this.MinimumExecutionTime = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.NominalExecutionTime == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.NominalExecutionTime == objectToBeDeleted)
             {
                 this.NominalExecutionTime = null;
             }

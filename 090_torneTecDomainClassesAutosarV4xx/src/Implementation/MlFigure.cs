@@ -741,19 +741,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || FigureCaption == objectToBeDeleted)
          {
             FigureCaption = null;
+            if (objectToBeDeleted != null) return;
          }
-         else
          if (objectToBeDeleted == null || LGraphics.Contains(objectToBeDeleted as ILGraphic))
          {
             // Removal from the collection is delegated to the collection itself.
             LGraphics.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else
          if (objectToBeDeleted == null || Verbatim == objectToBeDeleted)
          {
             Verbatim = null;
+            if (objectToBeDeleted != null) return;
          }
-         else
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {
             VariationPoint = null;

@@ -574,28 +574,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || FormulaCaption == objectToBeDeleted)
             {
                 FormulaCaption = null;
+                if(objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || LGraphics.Contains(objectToBeDeleted as ILGraphic))
             {
                 LGraphics.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || Verbatim == objectToBeDeleted)
             {
                 Verbatim = null;
+                if(objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || TexMath == objectToBeDeleted)
             {
                 TexMath = null;
+                if(objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || GenericMath == objectToBeDeleted)
             {
                 GenericMath = null;
+                if(objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;

@@ -656,53 +656,63 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // With a null argument every branch condition is true at the first test, so only
-      // ShortNameFragments is cleared and the later else-if branches are never reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
       {
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
       {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+      if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {
         VariationPoint = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))
+      if ((objectToBeDeleted == null) || (BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))
       {
         ((IAutosarObjectBase)BlueprintPolicys).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (ModeDeclarations.Contains(objectToBeDeleted as IModeDeclaration)))
+      if ((objectToBeDeleted == null) || (ModeDeclarations.Contains(objectToBeDeleted as IModeDeclaration)))
       {
         ((IAutosarObjectBase)ModeDeclarations).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (ModeManagerErrorBehavior == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (ModeManagerErrorBehavior == objectToBeDeleted))
       {
         ModeManagerErrorBehavior = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (ModeTransitions.Contains(objectToBeDeleted as IModeTransition)))
+      if ((objectToBeDeleted == null) || (ModeTransitions.Contains(objectToBeDeleted as IModeTransition)))
       {
         ((IAutosarObjectBase)ModeTransitions).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (ModeUserErrorBehavior == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (ModeUserErrorBehavior == objectToBeDeleted))
       {
         ModeUserErrorBehavior = null;
       }

@@ -378,43 +378,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // When objectToBeDeleted is null, only the first branch runs: the null is passed on to
-            // the short name fragment collection and the method returns. Every later "== null"
-            // test is therefore reached only with a non-null object.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             { 
                 ((AutosarObjectCollection<IShortNameFragment>)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 LongName = null; 
- 				return; 
+ 				if (objectToBeDeleted != null) return; 
             }
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null; 
- 				return; 
+ 				if (objectToBeDeleted != null) return; 
             }
             if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null; 
- 				return; 
+ 				if (objectToBeDeleted != null) return; 
             }
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null; 
- 				return; 
+ 				if (objectToBeDeleted != null) return; 
             }
             if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             { 
                 ((AutosarObjectCollection<IAnnotation>)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null; 
- 				return; 
+ 				if (objectToBeDeleted != null) return; 
             }
             if ((objectToBeDeleted == null) || (ModeDeclarationMappings.Contains(objectToBeDeleted as IModeDeclarationMapping)))
             { 

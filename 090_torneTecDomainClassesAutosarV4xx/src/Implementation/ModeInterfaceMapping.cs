@@ -401,41 +401,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // Only the first matching branch runs. For a null argument, only the
-            // ShortNameFragments branch is taken, because it is checked first.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
+            if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))
+            if ((objectToBeDeleted == null) || (BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))
             {
                 BlueprintPolicys.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (ModeMapping == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (ModeMapping == objectToBeDeleted))
             {
                 ModeMapping = null;
             }

@@ -311,11 +311,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // Passing null clears Role and returns at once, so VariationPoint is not cleared in
-            // that case.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (((objectToBeDeleted == null) || (this.Role == objectToBeDeleted))) {
                 this.Role = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted)))  {
                 this.VariationPoint = null;

@@ -284,7 +284,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || this.Change == objectToBeDeleted)
             {
                 this.Change = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.Reason == objectToBeDeleted)
             {

@@ -458,8 +458,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (this.MsrQueryProps == objectToBeDeleted))
             {
                 this.MsrQueryProps = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.MsrQueryResultChapter == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.MsrQueryResultChapter == objectToBeDeleted))
             {
                 this.MsrQueryResultChapter = null;
             }

@@ -402,12 +402,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument matches only the first branch. It clears MsrQueryProps and returns,
-            // so MsrQueryResultP1 is never reached in that call.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (this.MsrQueryProps == objectToBeDeleted))
             {
                 this.MsrQueryProps = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (MsrQueryResultP1 == objectToBeDeleted))
             {

@@ -214,12 +214,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument clears only MsrQueryProps and returns, so the result block stays
-            // attached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (this.MsrQueryProps == objectToBeDeleted))
             {
                 this.MsrQueryProps = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (MsrQueryResultP2 == objectToBeDeleted))
             {

@@ -235,8 +235,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || (this.MsrQueryProps == objectToBeDeleted))
       {
         this.MsrQueryProps = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (this.MsrQueryResultTopic1 == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (this.MsrQueryResultTopic1 == objectToBeDeleted))
       {
         this.MsrQueryResultTopic1 = null;
       }

@@ -373,9 +373,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // Null is absorbed by this line, which clears the collection and returns, so the null
-            // test in the next condition is never reached by null.
-            if ((objectToBeDeleted == null || L1s.Contains(objectToBeDeleted as ILParagraph))) { L1s.DeleteChild(objectToBeDeleted); return; }
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+            if ((objectToBeDeleted == null || L1s.Contains(objectToBeDeleted as ILParagraph))) { L1s.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) 
             {
                 VariationPoint = null;

@@ -653,13 +653,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument means "delete everything". It takes this first branch, so the whole
-            // L5s collection is handled through its own DeleteChild.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.L5s.Contains(objectToBeDeleted as ILVerbatim))
             {
                 this.L5s.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;

@@ -377,9 +377,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// Passing null clears every child: the first branch always matches null, so only
-    /// ShortNameFragments is touched before returning. A non-null object is first emptied of its
-    /// own children and marked deleted, then unlinked from whichever slot holds it.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -392,49 +390,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted is null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || LongName == objectToBeDeleted)
       {
         LongName = default;
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || Desc == objectToBeDeleted)
       {
         Desc = default;
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || AdminData == objectToBeDeleted)
       {
         AdminData = default;
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || Introduction == objectToBeDeleted)
       {
         Introduction = default;
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || InfrastructureServices == objectToBeDeleted)
       {
         InfrastructureServices = null;
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || IpSecConfig == objectToBeDeleted)
       {
         IpSecConfig = null;
-        return;
+        if (objectToBeDeleted is object) return;
       }
 
       if (objectToBeDeleted is null || NetworkEndpointAddresses.Contains(objectToBeDeleted as INetworkEndpoint_NetworkEndpointAddresse))

@@ -492,61 +492,59 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted=true;
 			}
 			
-			// The slots are tried in a fixed order, and only the first one that holds the object
-			// is cleared. A null argument matches the first branch and is passed on to the short
-			// name fragments.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if(objectToBeDeleted==null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((Foundation.IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted!=null) return;
 			}
 				
 			if(objectToBeDeleted==null || LongName==objectToBeDeleted)
 			{
 				LongName=null;
-				return;
+				if(objectToBeDeleted!=null) return;
 			}
 				
 			if(objectToBeDeleted==null || Desc==objectToBeDeleted)
 			{
 				Desc=null;
-				return;
+				if(objectToBeDeleted!=null) return;
 			}
 				
 			if(objectToBeDeleted==null || AdminData==objectToBeDeleted)
 			{
 				AdminData=null;
-				return;
+				if(objectToBeDeleted!=null) return;
 			}
 				
 			if(objectToBeDeleted==null || Introduction==objectToBeDeleted)
 			{
 				Introduction=null;
-				return;
+				if(objectToBeDeleted!=null) return;
 			}
 				
 			if(objectToBeDeleted==null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((Foundation.IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted!=null) return;
 			}
 				
 			if(objectToBeDeleted==null || VariationPoint==objectToBeDeleted)
 			{
 				VariationPoint=null;
-				return;
+				if(objectToBeDeleted!=null) return;
 			}
 				
 			if(objectToBeDeleted==null || NmClusters.Contains(objectToBeDeleted as INmConfig_NmCluster))
 			{
 				((Foundation.IAutosarObjectBase)NmClusters).DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted!=null) return;
 			}
 				
 			if(objectToBeDeleted==null || NmClusterCouplings.Contains(objectToBeDeleted as INmConfig_NmClusterCoupling))
 			{
 				((Foundation.IAutosarObjectBase)NmClusterCouplings).DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted!=null) return;
 			}
 				
 			if(objectToBeDeleted==null || NmIfEcus.Contains(objectToBeDeleted as INmEcu))

@@ -498,9 +498,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// </param>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
-      // A non-null child is first told to delete its own children (null argument) and marked
-      // deleted; a null argument matches the first branch, so only the short name fragments are
-      // cleared by the cascade.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted!= null)
       {
         // Call this method recursively for the child elements
@@ -508,44 +506,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // Mark object as deleted
         objectToBeDeleted.IsDeleted = true;
       }
-      // Every branch also accepts null, but the first one always wins for null, so the later null
-      // tests never fire. Branch order decides which slot a shared object is removed from.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted!= null) return;
       }
-      else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted!= null) return;
       }
-      else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted!= null) return;
       }
-      else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+      if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted!= null) return;
       }
-      else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted!= null) return;
       }
-      else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted!= null) return;
       }
-      else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+      if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted!= null) return;
       }
-      else if (objectToBeDeleted == null || FunctionGroupStateIrefs.Contains(objectToBeDeleted as IFunctionGroupStateInFunctionGroupSetInstanceRef))
+      if (objectToBeDeleted == null || FunctionGroupStateIrefs.Contains(objectToBeDeleted as IFunctionGroupStateInFunctionGroupSetInstanceRef))
       {
         FunctionGroupStateIrefs.DeleteChild(objectToBeDeleted);
         return;

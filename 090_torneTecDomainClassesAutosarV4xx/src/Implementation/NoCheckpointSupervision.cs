@@ -228,8 +228,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       #region IAutosarObjectBase Members
 
       /// <summary>
-      /// A null argument deletes every child: the first branch passes null to ShortNameFragments
-      /// and returns, so later children are not reached in that call.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -244,27 +243,27 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {

@@ -1915,49 +1915,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || CompositeNetworkRepresentations.Contains(objectToBeDeleted as ICompositeNetworkRepresentation))
             {
                 CompositeNetworkRepresentations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || MaxDeltaCounterInit == objectToBeDeleted)
             {
                 // Clearing through the setter leaves the removed child marked deleted, and it is
                 // no longer reachable from this object.
                 MaxDeltaCounterInit = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || NetworkRepresentation == objectToBeDeleted)
             {
                 NetworkRepresentation = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ReceptionProps == objectToBeDeleted)
             {
                 ReceptionProps = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ReplaceWith == objectToBeDeleted)
             {
                 ReplaceWith = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || TransformationComSpecPropss.Contains(objectToBeDeleted as IReceiverComSpec_TransformationComSpecProps))
             {
                 TransformationComSpecPropss.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || UsesEndToEndProtection == objectToBeDeleted)
             {
                 UsesEndToEndProtection = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Filter == objectToBeDeleted)
             {
                 Filter = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || InitValue == objectToBeDeleted)
             {
                 InitValue = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || TimeoutSubstitutionValue == objectToBeDeleted)
             {

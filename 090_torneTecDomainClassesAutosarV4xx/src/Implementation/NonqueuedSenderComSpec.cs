@@ -772,9 +772,7 @@ public class NonqueuedSenderComSpec : AutosarObject, INonqueuedSenderComSpec
   }
 
   /// <summary>
-  /// The target's own children are deleted first and the target is marked as deleted, and only then
-  /// is it detached here. A null argument matches the first branch, which hands null on to the
-  /// collection.
+  /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
   /// </summary>
   public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
   {
@@ -790,33 +788,33 @@ public class NonqueuedSenderComSpec : AutosarObject, INonqueuedSenderComSpec
     if ((objectToBeDeleted == null) || (CompositeNetworkRepresentations.Contains(objectToBeDeleted as ICompositeNetworkRepresentation)))
     {
       CompositeNetworkRepresentations.DeleteChild(objectToBeDeleted);
+      if (objectToBeDeleted != null) return;
     }
-    else
     if ((objectToBeDeleted == null) || (NetworkRepresentation == objectToBeDeleted))
     {
       NetworkRepresentation = null;
+      if (objectToBeDeleted != null) return;
     }
-    else
     if ((objectToBeDeleted == null) || (TransmissionAcknowledge == objectToBeDeleted))
     {
       TransmissionAcknowledge = null;
+      if (objectToBeDeleted != null) return;
     }
-    else
     if ((objectToBeDeleted == null) || (TransmissionProps == objectToBeDeleted))
     {
       TransmissionProps = null;
+      if (objectToBeDeleted != null) return;
     }
-    else
     if ((objectToBeDeleted == null) || (UsesEndToEndProtection == objectToBeDeleted))
     {
       UsesEndToEndProtection = null;
+      if (objectToBeDeleted != null) return;
     }
-    else
     if ((objectToBeDeleted == null) || (DataFilter == objectToBeDeleted))
     {
       DataFilter = null;
+      if (objectToBeDeleted != null) return;
     }
-    else
     if ((objectToBeDeleted == null) || (InitValue == objectToBeDeleted))
     {
       InitValue = null;

@@ -293,11 +293,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument clears only ShortLabel and returns, so VariationPoint is left in place in
-      // that case.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ShortLabel == objectToBeDeleted)
       {
-        ShortLabel = null; return;
+        ShortLabel = null; if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {

@@ -588,14 +588,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || Label == objectToBeDeleted)
             {
                 Label = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Choice items are removed through the collection so that it keeps its own
             // bookkeeping.
             if (objectToBeDeleted == null || ChoiceItems.Contains(objectToBeDeleted as INote_ChoiceItem))
             {
                 ChoiceItems.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {

@@ -205,12 +205,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // With null, only the first slot (Vf) is cleared, because of the return; VariationPoint
-         // stays.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ( objectToBeDeleted == null || this.Vf == objectToBeDeleted )
          {
             this.Vf = null;
-            return;
+            if ( objectToBeDeleted != null ) return;
          }
 
          if ( objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted )

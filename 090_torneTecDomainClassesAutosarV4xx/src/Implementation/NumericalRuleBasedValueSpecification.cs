@@ -229,7 +229,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if ( objectToBeDeleted == null || this.ShortLabel == objectToBeDeleted )
          {
             this.ShortLabel = null;
-            return;
+            if ( objectToBeDeleted != null ) return;
          }
 
          // The null test here can never be true, since a null argument already returned at the
@@ -237,7 +237,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if ( objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted )
          {
             this.VariationPoint = null;
-            return;
+            if ( objectToBeDeleted != null ) return;
          }
 
          if ( objectToBeDeleted == null || this.RuleBasedValues == objectToBeDeleted )

@@ -381,18 +381,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // The slots are checked in the order ShortLabel, VariationPoint, Value, and only the
-            // first matching slot is cleared. With a null argument only ShortLabel is cleared
-            // before returning.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (this.ShortLabel == objectToBeDeleted))
             {
                 this.ShortLabel = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.Value == objectToBeDeleted))
             {

@@ -357,25 +357,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // With null, only the first branch runs, so only NvRamBlockElement is cleared; the
-            // later null tests in this chain are never reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || ((object) NvRamBlockElement == objectToBeDeleted))
             {
                 NvRamBlockElement = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || ((object) ReadNvData == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || ((object) ReadNvData == objectToBeDeleted))
             {
                 ReadNvData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || ((object) WrittenNvData == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || ((object) WrittenNvData == objectToBeDeleted))
             {
                 WrittenNvData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || ((object) WrittenReadNvData == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || ((object) WrittenReadNvData == objectToBeDeleted))
             {
                 WrittenReadNvData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || ((object) this.VariationPoint == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || ((object) this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
             }

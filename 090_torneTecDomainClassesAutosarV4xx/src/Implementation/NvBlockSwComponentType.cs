@@ -741,70 +741,83 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // The null test is repeated in every branch so that a null argument always takes the
-            // first branch and is handed to the short name fragments collection. None of the later
-            // null tests can be reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
+            if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
             {
                 ((IAutosarObjectBase)BlueprintPolicys).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || SwComponentDocumentations.Contains(objectToBeDeleted as ISwComponentDocumentation))
+            if (objectToBeDeleted == null || SwComponentDocumentations.Contains(objectToBeDeleted as ISwComponentDocumentation))
             {
                 ((IAutosarObjectBase)SwComponentDocumentations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ConsistencyNeedss.Contains(objectToBeDeleted as IConsistencyNeeds))
+            if (objectToBeDeleted == null || ConsistencyNeedss.Contains(objectToBeDeleted as IConsistencyNeeds))
             {
                 ((IAutosarObjectBase)ConsistencyNeedss).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Ports.Contains(objectToBeDeleted as ISwComponentType_Port))
+            if (objectToBeDeleted == null || Ports.Contains(objectToBeDeleted as ISwComponentType_Port))
             {
                 ((IAutosarObjectBase)Ports).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || PortGroups.Contains(objectToBeDeleted as IPortGroup))
+            if (objectToBeDeleted == null || PortGroups.Contains(objectToBeDeleted as IPortGroup))
             {
                 ((IAutosarObjectBase)PortGroups).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || InternalBehaviors.Contains(objectToBeDeleted as ISwcInternalBehavior))
+            if (objectToBeDeleted == null || InternalBehaviors.Contains(objectToBeDeleted as ISwcInternalBehavior))
             {
                 ((IAutosarObjectBase)InternalBehaviors).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || SymbolProps == objectToBeDeleted)
+            if (objectToBeDeleted == null || SymbolProps == objectToBeDeleted)
             {
                 SymbolProps = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || BulkNvDataDescriptors.Contains(objectToBeDeleted as IBulkNvDataDescriptor))
+            if (objectToBeDeleted == null || BulkNvDataDescriptors.Contains(objectToBeDeleted as IBulkNvDataDescriptor))
             {
                 ((IAutosarObjectBase)BulkNvDataDescriptors).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || NvBlockDescriptors.Contains(objectToBeDeleted as INvBlockDescriptor))
+            if (objectToBeDeleted == null || NvBlockDescriptors.Contains(objectToBeDeleted as INvBlockDescriptor))
             {
                 ((IAutosarObjectBase)NvBlockDescriptors).DeleteChild(objectToBeDeleted);
             }

@@ -420,43 +420,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             // slot or collection is cleared per call.
             if (((null == objectToBeDeleted) || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment)))) {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if ((null != objectToBeDeleted)) return;
             }
             if (((null == objectToBeDeleted) || (this.LongName == objectToBeDeleted))) {
                 this.LongName = null;
-                return;
+                if ((null != objectToBeDeleted)) return;
             }
             if (((null == objectToBeDeleted) || (this.Desc == objectToBeDeleted))) {
                 this.Desc = null;
-                return;
+                if ((null != objectToBeDeleted)) return;
             }
             if (((null == objectToBeDeleted) || (this.AdminData == objectToBeDeleted))) {
                 this.AdminData = null;
-                return;
+                if ((null != objectToBeDeleted)) return;
             }
             if (((null == objectToBeDeleted) || (this.Introduction == objectToBeDeleted))) {
                 this.Introduction = null;
-                return;
+                if ((null != objectToBeDeleted)) return;
             }
             if (((null == objectToBeDeleted) || this.Annotations.Contains((objectToBeDeleted as IAnnotation)))) {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if ((null != objectToBeDeleted)) return;
             }
             if (((null == objectToBeDeleted) || (this.VariationPoint == objectToBeDeleted))) {
                 this.VariationPoint = null;
-                return;
+                if ((null != objectToBeDeleted)) return;
             }
             if (((null == objectToBeDeleted) || this.BlueprintPolicys.Contains((objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))) {
                 this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
-                return;
+                if ((null != objectToBeDeleted)) return;
             }
             if (((null == objectToBeDeleted) || (this.IsService == objectToBeDeleted))) {
                 this.IsService = null;
-                return;
+                if ((null != objectToBeDeleted)) return;
             }
             if (((null == objectToBeDeleted) || this.Namespaces.Contains((objectToBeDeleted as ISymbolProps)))) {
                 this.Namespaces.DeleteChild(objectToBeDeleted);
-                return;
+                if ((null != objectToBeDeleted)) return;
             }
             if (((null == objectToBeDeleted) || this.NvDatas.Contains((objectToBeDeleted as IVariableDataPrototype)))) {
                 this.NvDatas.DeleteChild(objectToBeDeleted);

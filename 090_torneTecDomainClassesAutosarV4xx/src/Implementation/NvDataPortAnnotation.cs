@@ -328,11 +328,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument means "clear the role": it clears Label and returns at once, so
-            // AnnotationText is never reached by a null call.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (Label == objectToBeDeleted))
             {
-                Label = null; return;
+                Label = null; if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (AnnotationText == objectToBeDeleted))

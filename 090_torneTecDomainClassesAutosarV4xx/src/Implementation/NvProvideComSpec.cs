@@ -554,11 +554,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #region DeleteChild
 
     /// <summary>
-    /// A null argument means delete everything. The null branch clears RamBlockInitValue and
-    /// returns at once, so RomBlockInitValue is never reached in that case. For a non-null child,
-    /// the child's own subtree is deleted and the child is flagged deleted before it is unlinked.
-    /// Anything that is neither init value ends in an exception, and by then the child has already
-    /// been marked deleted.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -572,7 +568,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || RamBlockInitValue == objectToBeDeleted)
       {
         RamBlockInitValue = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || RomBlockInitValue == objectToBeDeleted)
       {

@@ -387,31 +387,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted is null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (! (objectToBeDeleted is null)) return;
             }
 
             if (objectToBeDeleted is null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if (! (objectToBeDeleted is null)) return;
             }
 
             if (objectToBeDeleted is null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if (! (objectToBeDeleted is null)) return;
             }
 
             if (objectToBeDeleted is null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (! (objectToBeDeleted is null)) return;
             }
 
             if (objectToBeDeleted is null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if (! (objectToBeDeleted is null)) return;
             }
 
             if (objectToBeDeleted is null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))

@@ -401,24 +401,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || ((object) LongName == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || ((object) LongName == objectToBeDeleted))
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || ((object) Desc == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || ((object) Desc == objectToBeDeleted))
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || ((object) AdminData == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || ((object) AdminData == objectToBeDeleted))
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || ((object) Introduction == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || ((object) Introduction == objectToBeDeleted))
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+            if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
             }

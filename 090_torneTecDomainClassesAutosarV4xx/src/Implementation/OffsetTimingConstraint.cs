@@ -668,59 +668,55 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // Each check below matches by reference, whether through equality or through
-            // collection membership, and it stops at the first match. If none of the members
-            // match, the call ends in the exception at the bottom. A null argument takes this
-            // first branch, so it is handed to ShortNameFragments.DeleteChild and the method
-            // returns.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             } 
 
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 // Clearing the member through its property lets any setter logic run as well.
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             } 
 
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             } 
 
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             } 
 
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             } 
 
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             } 
             // For this member and the ones below, the setter accepts null without reparenting
             // anything, so the detached child keeps its old ParentElement.
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             } 
 
             if (objectToBeDeleted == null || Minimum == objectToBeDeleted)
             {
                 Minimum = null;
-                return;
+                if (objectToBeDeleted != null) return;
             } 
 
             if (objectToBeDeleted == null || Maximum == objectToBeDeleted)

@@ -405,33 +405,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // With a null argument only the first branch runs, so only the short name fragments are
-      // cleared.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
       {
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
       {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || ResourceGroups.Contains(objectToBeDeleted as IResourceGroup))
+      if ((objectToBeDeleted == null) || ResourceGroups.Contains(objectToBeDeleted as IResourceGroup))
       {
         ((IAutosarObjectBase)ResourceGroups).DeleteChild(objectToBeDeleted);
       }

@@ -780,88 +780,86 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               objectToBeDeleted.IsDeleted = true;
           }
 
-          // With a null argument this first test always matches. The call is passed on to the
-          // short name fragment collection and the method returns without touching the other
-          // children.
+          // A null argument deletes every child: each branch below runs for it, and only the last one returns.
           if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
           {
              ShortNameFragments.DeleteChild(objectToBeDeleted);
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
           {
              LongName = null;
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
           {
              Desc = null;
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
           {
              AdminData = null;
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
           {
              Introduction = null;
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
           {
              Annotations.DeleteChild(objectToBeDeleted);
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (ClientServerAnnotations.Contains(objectToBeDeleted as IClientServerAnnotation)))
           {
              ClientServerAnnotations.DeleteChild(objectToBeDeleted);
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (DelegatedPortAnnotation == objectToBeDeleted))
           {
              DelegatedPortAnnotation = null;
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (IoHwAbstractionServerAnnotations.Contains(objectToBeDeleted as IIoHwAbstractionServerAnnotation)))
           {
              IoHwAbstractionServerAnnotations.DeleteChild(objectToBeDeleted);
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (ModePortAnnotations.Contains(objectToBeDeleted as IModePortAnnotation)))
           {
              ModePortAnnotations.DeleteChild(objectToBeDeleted);
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (NvDataPortAnnotations.Contains(objectToBeDeleted as INvDataPortAnnotation)))
           {
              NvDataPortAnnotations.DeleteChild(objectToBeDeleted);
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (ParameterPortAnnotations.Contains(objectToBeDeleted as IParameterPortAnnotation)))
           {
              ParameterPortAnnotations.DeleteChild(objectToBeDeleted);
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (PortPrototypeProps == objectToBeDeleted))
           {
              PortPrototypeProps = null;
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (SenderReceiverAnnotations.Contains(objectToBeDeleted as IPortPrototype_SenderReceiverAnnotation)))
           {
              SenderReceiverAnnotations.DeleteChild(objectToBeDeleted);
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (TriggerPortAnnotations.Contains(objectToBeDeleted as ITriggerPortAnnotation)))
           {
              TriggerPortAnnotations.DeleteChild(objectToBeDeleted);
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
           {
              VariationPoint = null;
-             return;
+             if (objectToBeDeleted != null) return;
           }
           if ((objectToBeDeleted == null) || (ProvidedComSpecs.Contains(objectToBeDeleted as IAbstractProvidedPortPrototype_ProvidedComSpec)))
           {

@@ -647,77 +647,75 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             
-            // A null argument matches this first branch, so only the short name fragments are
-            // cleared and the method returns; the later null tests in this chain are never
-            // reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || object.ReferenceEquals(this.LongName, objectToBeDeleted))
             {
                 this.LongName = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || object.ReferenceEquals(this.Desc, objectToBeDeleted))
             {
                 this.Desc = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || object.ReferenceEquals(this.AdminData, objectToBeDeleted))
             {
                 this.AdminData = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || object.ReferenceEquals(this.Introduction, objectToBeDeleted))
             {
                 this.Introduction = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || object.ReferenceEquals(this.VariationPoint, objectToBeDeleted))
             {
                 this.VariationPoint = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
             {
                 this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || object.ReferenceEquals(this.IsService, objectToBeDeleted))
             {
                 this.IsService = null;
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || this.Namespaces.Contains(objectToBeDeleted as ISymbolProps))
             {
                 this.Namespaces.DeleteChild(objectToBeDeleted);
                 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if ((objectToBeDeleted == null) || this.Parameters.Contains(objectToBeDeleted as IParameterDataPrototype))

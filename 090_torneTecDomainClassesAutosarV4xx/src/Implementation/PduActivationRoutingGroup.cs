@@ -354,9 +354,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             return false;
         }
         /// <summary>
-        /// Marks the child and its own children deleted before detaching it. The checks below run
-        /// in a fixed order, and the first match is cleared. A null argument is handled entirely by
-        /// the first branch.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -369,37 +367,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (LongName == objectToBeDeleted)))
             {
                 LongName = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (Desc == objectToBeDeleted)))
             {
                 Desc = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.AdminData == objectToBeDeleted)))
             {
                 this.AdminData = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (Introduction == objectToBeDeleted)))
             {
                 Introduction = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || Annotations.Contains((objectToBeDeleted as IAnnotation))))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (VariationPoint == objectToBeDeleted)))

@@ -447,50 +447,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument always matches this first branch and returns here. It is therefore only
-      // forwarded to the fragment collection, and the later null checks are never reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // Single children are matched by reference identity and detached by setting them to null.
       if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
       {
         this.LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
       {
         this.Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
       {
         this.Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // The "as" casts yield null for other types, so Contains only succeeds for an item of the
       // matching type.
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         this.Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.ISignalTriggerings.Contains(objectToBeDeleted as IISignalTriggeringRefConditional))
       {
         this.ISignalTriggerings.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.TriggerIPduSendConditions.Contains(objectToBeDeleted as ITriggerIPduSendCondition))
       {
         this.TriggerIPduSendConditions.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {

@@ -455,23 +455,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches every branch and clears only Introduction before returning. A
-      // non-null object is checked against the single children first and then the collections, and
-      // only the first match is removed.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (Operations.Contains(objectToBeDeleted as ISwcToSwcOperationArguments)))
       {
         Operations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (Signals.Contains(objectToBeDeleted as ISwcToSwcSignal)))
       {

@@ -407,10 +407,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// A null argument satisfies the first branch, so only ShortNameFragments.DeleteChild(null)
-        /// runs and the later null tests are never reached. A non-null child first clears its own
-        /// children and is marked deleted; then the matching slot is emptied. The two references
-        /// have no branch here and end in the exception.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -421,27 +418,27 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             if (objectToBeDeleted is null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))  {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted is object) return;
             }
             if (objectToBeDeleted is null || this.LongName == objectToBeDeleted)  {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted is object) return;
             }
             if (objectToBeDeleted is null || this.Desc == objectToBeDeleted)  {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted is object) return;
             }
             if (objectToBeDeleted is null || this.AdminData == objectToBeDeleted)  {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted is object) return;
             }
             if (objectToBeDeleted is null || this.Introduction == objectToBeDeleted)  {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted is object) return;
             }
             if (objectToBeDeleted is null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))  {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted is object) return;
             }
             if (objectToBeDeleted is null || this.VariationPoint == objectToBeDeleted)  {
                 this.VariationPoint = null;

@@ -303,9 +303,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       #endregion
 
       /// <summary>
-      /// With null, the argument is passed on only to ShortNameFragments.DeleteChild. Otherwise the
-      /// object's own children are deleted and it is marked deleted before it is detached, and an
-      /// object that is not a child throws.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -317,24 +315,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted))
+         if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted))
          {
             LongName = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted))
+         if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted))
          {
             Desc = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || ReferenceEquals(AdminData, objectToBeDeleted))
+         if (objectToBeDeleted == null || ReferenceEquals(AdminData, objectToBeDeleted))
          {
             AdminData = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted))
+         if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted))
          {
             Introduction = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
          }

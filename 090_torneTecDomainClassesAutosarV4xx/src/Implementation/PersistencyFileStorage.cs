@@ -505,60 +505,59 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
       
-      // A null argument matches the first branch, so it only clears ShortNameFragments and then
-      // returns. The later branches never see null.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if ((objectToBeDeleted == null || LongName == objectToBeDeleted))
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if ((objectToBeDeleted == null || Desc == objectToBeDeleted))
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if ((objectToBeDeleted == null || AdminData == objectToBeDeleted))
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if ((objectToBeDeleted == null || Introduction == objectToBeDeleted))
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if ((objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation)))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if ((objectToBeDeleted == null || VariationPoint == objectToBeDeleted))
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if ((objectToBeDeleted == null || ((ICollection<IPersistencyDeploymentUri>)DeploymentUris).Contains(objectToBeDeleted as IPersistencyDeploymentUri)))
       {
         ((IAutosarObjectBase)DeploymentUris).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if ((objectToBeDeleted == null || ((ICollection<IPersistencyDeployment_RedundancyHandling>)RedundancyHandlings).Contains(objectToBeDeleted as IPersistencyDeployment_RedundancyHandling)))
       {
         ((IAutosarObjectBase)RedundancyHandlings).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if ((objectToBeDeleted == null || ((ICollection<IPersistencyFile>)Files).Contains(objectToBeDeleted as IPersistencyFile)))

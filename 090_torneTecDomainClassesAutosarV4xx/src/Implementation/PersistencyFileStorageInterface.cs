@@ -848,53 +848,63 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always matches this first branch. It then clears the
-            // ShortNameFragments collection through its own DeleteChild.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
             {
                 this.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
             {
                 this.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
+            if ((objectToBeDeleted == null) || this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
             {
                 this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.IsService == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.IsService == objectToBeDeleted))
             {
                 this.IsService = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || this.Namespaces.Contains(objectToBeDeleted as ISymbolProps))
+            if ((objectToBeDeleted == null) || this.Namespaces.Contains(objectToBeDeleted as ISymbolProps))
             {
                 this.Namespaces.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || this.RedundancyHandlings.Contains(objectToBeDeleted as IPersistencyInterface_RedundancyHandling))
+            if ((objectToBeDeleted == null) || this.RedundancyHandlings.Contains(objectToBeDeleted as IPersistencyInterface_RedundancyHandling))
             {
                 this.RedundancyHandlings.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || this.FileElements.Contains(objectToBeDeleted as IPersistencyFileElement))
+            if ((objectToBeDeleted == null) || this.FileElements.Contains(objectToBeDeleted as IPersistencyFileElement))
             {
                 this.FileElements.DeleteChild(objectToBeDeleted);
             }

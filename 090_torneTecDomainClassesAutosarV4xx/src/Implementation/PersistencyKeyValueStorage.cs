@@ -487,46 +487,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
     
-      // Every branch also accepts null, so a null argument always takes this first branch and only
-      // the short name fragments receive DeleteChild(null); the later branches are reached only
-      // for a non-null object.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((null == objectToBeDeleted) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (null != objectToBeDeleted) return;
       }
-      else if ((null == objectToBeDeleted) || (LongName == (objectToBeDeleted)))
+      if ((null == objectToBeDeleted) || (LongName == (objectToBeDeleted)))
       {
         LongName = null;
+        if (null != objectToBeDeleted) return;
       }
-      else if ((null == objectToBeDeleted) || (Desc == (objectToBeDeleted)))
+      if ((null == objectToBeDeleted) || (Desc == (objectToBeDeleted)))
       {
         Desc = null;
+        if (null != objectToBeDeleted) return;
       }
-      else if ((null == objectToBeDeleted) || (AdminData == (objectToBeDeleted)))
+      if ((null == objectToBeDeleted) || (AdminData == (objectToBeDeleted)))
       {
         AdminData = null;
+        if (null != objectToBeDeleted) return;
       }
-      else if ((null == objectToBeDeleted) || (Introduction == (objectToBeDeleted)))
+      if ((null == objectToBeDeleted) || (Introduction == (objectToBeDeleted)))
       {
         Introduction = null;
+        if (null != objectToBeDeleted) return;
       }
-      else if ((null == objectToBeDeleted) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+      if ((null == objectToBeDeleted) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         Annotations.DeleteChild(objectToBeDeleted);
+        if (null != objectToBeDeleted) return;
       }
-      else if ((null == objectToBeDeleted) || (VariationPoint == (objectToBeDeleted)))
+      if ((null == objectToBeDeleted) || (VariationPoint == (objectToBeDeleted)))
       {
         VariationPoint = null;
+        if (null != objectToBeDeleted) return;
       }
-      else if ((null == objectToBeDeleted) || (DeploymentUris.Contains(objectToBeDeleted as IPersistencyDeploymentUri)))
+      if ((null == objectToBeDeleted) || (DeploymentUris.Contains(objectToBeDeleted as IPersistencyDeploymentUri)))
       {
         DeploymentUris.DeleteChild(objectToBeDeleted);
+        if (null != objectToBeDeleted) return;
       }
-      else if ((null == objectToBeDeleted) || (RedundancyHandlings.Contains(objectToBeDeleted as IPersistencyDeployment_RedundancyHandling)))
+      if ((null == objectToBeDeleted) || (RedundancyHandlings.Contains(objectToBeDeleted as IPersistencyDeployment_RedundancyHandling)))
       {
         RedundancyHandlings.DeleteChild(objectToBeDeleted);
+        if (null != objectToBeDeleted) return;
       }
-      else if ((null == objectToBeDeleted) || (KeyValuePairs.Contains(objectToBeDeleted as IPersistencyKeyValuePair)))
+      if ((null == objectToBeDeleted) || (KeyValuePairs.Contains(objectToBeDeleted as IPersistencyKeyValuePair)))
       {
         KeyValuePairs.DeleteChild(objectToBeDeleted);
       }

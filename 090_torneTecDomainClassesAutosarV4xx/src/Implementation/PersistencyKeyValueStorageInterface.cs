@@ -599,40 +599,40 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // Roles are checked in a fixed order, and only the first matching role is cleared before the
       // method returns.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
-        ShortNameFragments.DeleteChild(objectToBeDeleted); return;
+        ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
-        LongName = null; return;
+        LongName = null; if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
-        Desc = null; return;
+        Desc = null; if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
-        AdminData = null; return;
+        AdminData = null; if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
-        Introduction = null; return;
+        Introduction = null; if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
-        Annotations.DeleteChild(objectToBeDeleted); return;
+        Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
-        VariationPoint = null; return;
+        VariationPoint = null; if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) {
-        BlueprintPolicys.DeleteChild(objectToBeDeleted); return;
+        BlueprintPolicys.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || IsService == objectToBeDeleted) {
-        IsService = null; return;
+        IsService = null; if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Namespaces.Contains(objectToBeDeleted as ISymbolProps)) {
-        Namespaces.DeleteChild(objectToBeDeleted); return;
+        Namespaces.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || RedundancyHandlings.Contains(objectToBeDeleted as IPersistencyInterface_RedundancyHandling)) {
-        RedundancyHandlings.DeleteChild(objectToBeDeleted); return;
+        RedundancyHandlings.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || DataElements.Contains(objectToBeDeleted as IPersistencyDataElement)) {
-        DataElements.DeleteChild(objectToBeDeleted); return;
+        DataElements.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || DataTypeMapping == objectToBeDeleted) {
         DataTypeMapping = null; return;

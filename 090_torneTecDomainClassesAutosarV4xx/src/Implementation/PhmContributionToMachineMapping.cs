@@ -366,39 +366,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches the first branch only, so deleting with null clears
-            // ShortNameFragments and returns, leaving the other children in place.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (((objectToBeDeleted == null) 
                         || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment)))) {
                 // The collection is asked to remove the child rather than a field being set to
                 // null, because fragments live in a collection.
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.LongName == objectToBeDeleted))) {
                 this.LongName = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Desc == objectToBeDeleted))) {
                 this.Desc = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.AdminData == objectToBeDeleted))) {
                 this.AdminData = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Introduction == objectToBeDeleted))) {
                 this.Introduction = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.Annotations.Contains((objectToBeDeleted as IAnnotation)))) {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.VariationPoint == objectToBeDeleted))) {

@@ -509,49 +509,58 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // Each null check makes a null argument match this first branch, so DeleteChild(null)
-            // only clears ShortNameFragments. The later branches never see null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((null == objectToBeDeleted) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (LongName == objectToBeDeleted))
+            if ((null == objectToBeDeleted) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (Desc == objectToBeDeleted))
+            if ((null == objectToBeDeleted) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (AdminData == objectToBeDeleted))
+            if ((null == objectToBeDeleted) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (Introduction == objectToBeDeleted))
+            if ((null == objectToBeDeleted) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+            if ((null == objectToBeDeleted) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (VariationPoint == objectToBeDeleted))
+            if ((null == objectToBeDeleted) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))
+            if ((null == objectToBeDeleted) || (BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))
             {
                 BlueprintPolicys.DeleteChild(objectToBeDeleted);
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (IsService == objectToBeDeleted))
+            if ((null == objectToBeDeleted) || (IsService == objectToBeDeleted))
             {
                 IsService = null;
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (Namespaces.Contains(objectToBeDeleted as ISymbolProps)))
+            if ((null == objectToBeDeleted) || (Namespaces.Contains(objectToBeDeleted as ISymbolProps)))
             {
                 Namespaces.DeleteChild(objectToBeDeleted);
+                if (null != objectToBeDeleted) return;
             }
-            else if ((null == objectToBeDeleted) || (Statuss.Contains(objectToBeDeleted as IPhmHealthChannelStatus)))
+            if ((null == objectToBeDeleted) || (Statuss.Contains(objectToBeDeleted as IPhmHealthChannelStatus)))
             {
                 Statuss.DeleteChild(objectToBeDeleted);
             }

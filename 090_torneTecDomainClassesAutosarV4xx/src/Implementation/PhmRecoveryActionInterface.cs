@@ -697,50 +697,58 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // With a null argument, only this first branch runs, and the null is passed on to the short
-      // name fragments. The branches below are tested only for a non-null object. Each one
-      // compares it with a single child, or checks whether a collection contains it.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
       {
         this.LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
       {
         this.Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         this.AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
       {
         this.Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
+      if (objectToBeDeleted == null || this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
       {
         ((IAutosarObjectBase)this.BlueprintPolicys).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.IsService == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.IsService == objectToBeDeleted)
       {
         this.IsService = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Namespaces.Contains(objectToBeDeleted as ISymbolProps))
+      if (objectToBeDeleted == null || this.Namespaces.Contains(objectToBeDeleted as ISymbolProps))
       {
         ((IAutosarObjectBase)this.Namespaces).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Recovery == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.Recovery == objectToBeDeleted)
       {
         this.Recovery = null;
       }

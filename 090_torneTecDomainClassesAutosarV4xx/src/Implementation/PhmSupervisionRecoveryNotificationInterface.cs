@@ -462,8 +462,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// Passing null clears every child in turn. The first branch matches null, and each child
-		/// is marked as deleted before it is removed.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -475,49 +474,57 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// The null checks in the later branches can never be reached, because a null argument
-			// always takes this first branch.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || 
 					ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || 
+			if (objectToBeDeleted == null || 
 					Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || 
+			if (objectToBeDeleted == null || 
 					BlueprintPolicys.Contains(
 							objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
 			{
 				BlueprintPolicys.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || IsService == objectToBeDeleted)
+			if (objectToBeDeleted == null || IsService == objectToBeDeleted)
 			{
 				IsService = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || 
+			if (objectToBeDeleted == null || 
 					Namespaces.Contains(objectToBeDeleted as ISymbolProps))
 			{
 				Namespaces.DeleteChild(objectToBeDeleted);

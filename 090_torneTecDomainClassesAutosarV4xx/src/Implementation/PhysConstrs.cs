@@ -363,9 +363,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			return false;
 		}
 		/// <summary>
-		/// A null argument acts as "delete all". Because of the early returns, only the first
-		/// branch runs, so only LowerLimit is cleared. With a real child, its own children are
-		/// deleted first, then it is marked deleted and detached from whichever slot holds it.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -377,12 +375,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.LowerLimit == objectToBeDeleted)
 			{
 				this.LowerLimit = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.UpperLimit == objectToBeDeleted)
 			{
 				this.UpperLimit = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.ScaleConstrs.Contains(objectToBeDeleted as IScaleConstr))
 			{

@@ -271,50 +271,58 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // With a null argument, the first branch is taken and the call goes on to the
-            // short-name fragments collection only. The branches are tried in a fixed order and
-            // the first owner that holds the object wins.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Checkpoints.Contains(objectToBeDeleted as ISupervisionCheckpoint))
+            if (objectToBeDeleted == null || Checkpoints.Contains(objectToBeDeleted as ISupervisionCheckpoint))
             {
                 Checkpoints.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || SupervisionModeConditions.Contains(objectToBeDeleted as ISupervisionModeCondition))
+            if (objectToBeDeleted == null || SupervisionModeConditions.Contains(objectToBeDeleted as ISupervisionModeCondition))
             {
                 SupervisionModeConditions.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || GlobalSupervisions.Contains(objectToBeDeleted as IGlobalSupervision))
+            if (objectToBeDeleted == null || GlobalSupervisions.Contains(objectToBeDeleted as IGlobalSupervision))
             {
                 GlobalSupervisions.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || HealthChannels.Contains(objectToBeDeleted as IPlatformHealthManagementContribution_HealthChannel))
+            if (objectToBeDeleted == null || HealthChannels.Contains(objectToBeDeleted as IPlatformHealthManagementContribution_HealthChannel))
             {
                 HealthChannels.DeleteChild(objectToBeDeleted);
             }

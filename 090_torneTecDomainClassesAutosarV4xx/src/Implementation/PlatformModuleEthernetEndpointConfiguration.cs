@@ -639,46 +639,44 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ((IAutosarObjectBase) objectToBeDeleted).DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches the first branch, so only the short name fragments are told
-            // to delete their children and the method returns; the later branches are never
-            // reached with null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
             {
                  ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                 return;
+                 if(objectToBeDeleted != null) return;
             }
             // Single-valued children are detached by setting the property to null; collection
             // children are removed by the owning collection.
             if ((objectToBeDeleted == null) || ((object)LongName == objectToBeDeleted))
             {
                  LongName = null;
-                 return;
+                 if(objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ((object)Desc == objectToBeDeleted))
             {
                  Desc = null;
-                 return;
+                 if(objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ((object)AdminData == objectToBeDeleted))
             {
                  AdminData = null;
-                 return;
+                 if(objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ((object)Introduction == objectToBeDeleted))
             {
                  Introduction = null;
-                 return;
+                 if(objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
             {
                  ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                 return;
+                 if(objectToBeDeleted != null) return;
             }
             // References are not listed here, so passing one of them ends in the exception below.
             if ((objectToBeDeleted == null) || ((object)VariationPoint == objectToBeDeleted))
             {
                  VariationPoint = null;
-                 return;
+                 if(objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || ((ICollection<IRemoteEndpointConfiguration>)RemoteConfigs).Contains(objectToBeDeleted as IRemoteEndpointConfiguration))
             {

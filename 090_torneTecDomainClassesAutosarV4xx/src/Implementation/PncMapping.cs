@@ -977,44 +977,44 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
     if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
     if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
     if (objectToBeDeleted == null || Ident == objectToBeDeleted)
 			{
 				Ident = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
     // For collection members, the removal is delegated to the collection that owns the entry.
     if (objectToBeDeleted == null || PncConsumedProvidedServiceInstanceGroups.Contains(objectToBeDeleted as IConsumedProvidedServiceInstanceGroupRefConditional))
 			{
 				PncConsumedProvidedServiceInstanceGroups.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
     if (objectToBeDeleted == null || ShortLabel == objectToBeDeleted)
 			{
 				ShortLabel = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
     if (objectToBeDeleted == null || VfcIrefs.Contains(objectToBeDeleted as IPortGroupInSystemInstanceRef))
 			{
 				VfcIrefs.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
     if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)

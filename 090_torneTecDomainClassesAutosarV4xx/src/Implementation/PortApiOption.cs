@@ -392,10 +392,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		#region Collections handling (Add, Remove, Req, Count)
 
 		/// <summary>
-		/// A null argument matches the first branch, so only PortArgValues.DeleteChild(null) runs
-		/// and the method returns. A non-null child first deletes its own children recursively and
-		/// is marked deleted before being detached. A child that is not found still ends up marked
-		/// deleted before the exception is thrown.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -408,12 +405,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || PortArgValues.Contains(objectToBeDeleted as IPortDefinedArgumentValue))
 			{
 				((IAutosarObjectBase)PortArgValues).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || SupportedFeatures.Contains(objectToBeDeleted as ICommunicationBufferLocking))
 			{
 				((IAutosarObjectBase)SupportedFeatures).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// Compares by reference, so an equal but distinct variation point does not match.
 			if (objectToBeDeleted == null || (object)VariationPoint == (object)objectToBeDeleted)

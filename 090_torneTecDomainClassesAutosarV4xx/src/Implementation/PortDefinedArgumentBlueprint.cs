@@ -268,12 +268,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument clears the mapping guide and then returns. The variation point is
-            // never reached in that case, because the first branch returns before the second test.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.BlueprintMappingGuide == objectToBeDeleted)
             {
                 this.BlueprintMappingGuide = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

@@ -683,72 +683,71 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always takes this first branch and returns here. The null checks in
-            // the later branches are therefore reached only with a real child.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Reference equality is used: only the exact child instance matches, not an equal
             // copy.
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // The "as" conversion yields null for objects that are not annotations. Contains then
             // sees null instead of throwing a cast exception.
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // CommunicationResourceRef has no branch of its own. Passing it here ends in the
             // exception below.
             if (objectToBeDeleted == null || ClientServerOperationIref == objectToBeDeleted)
             {
                 ClientServerOperationIref = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
         
             if (objectToBeDeleted == null || ModeDeclarationGroupPrototypeIref == objectToBeDeleted)
             {
                 ModeDeclarationGroupPrototypeIref = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
         
             if (objectToBeDeleted == null || ParameterDataPrototypeIref == objectToBeDeleted)
             {
                 ParameterDataPrototypeIref = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
         
             if (objectToBeDeleted == null || TriggerIref == objectToBeDeleted)
             {
                 TriggerIref = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
         
             if (objectToBeDeleted == null || VariableDataPrototypeIref == objectToBeDeleted)
             {
                 VariableDataPrototypeIref = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
         
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)

@@ -581,64 +581,62 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument goes into the first branch and is passed on to the
-            // ShortNameFragments collection. The branches after it are reached only with a
-            // non-null object.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || (((System.Collections.Generic.ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Single-valued children are matched by reference and detached by setting the property
             // to null.
             if (objectToBeDeleted == null || (object.ReferenceEquals(LongName, objectToBeDeleted)))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (object.ReferenceEquals(Desc, objectToBeDeleted)))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (object.ReferenceEquals(AdminData, objectToBeDeleted)))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (object.ReferenceEquals(Introduction, objectToBeDeleted)))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // For a collection child the collection's own DeleteChild removes it, so ownership
             // rules inside the collection still apply.
             if (objectToBeDeleted == null || (((System.Collections.Generic.ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation)))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Goes through the setter with null, which leaves the removed object's ParentElement
             // as it was.
             if (objectToBeDeleted == null || (object.ReferenceEquals(VariationPoint, objectToBeDeleted)))
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (((System.Collections.Generic.ICollection<IAtpBlueprint_BlueprintPolicy>)BlueprintPolicys).Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)))
             {
                 ((IAutosarObjectBase)BlueprintPolicys).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (((System.Collections.Generic.ICollection<IPortPrototypeBlueprintInitValue>)InitValues).Contains(objectToBeDeleted as IPortPrototypeBlueprintInitValue)))
             {
                 ((IAutosarObjectBase)InitValues).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (((System.Collections.Generic.ICollection<IPortPrototypeBlueprint_ProvidedComSpec>)ProvidedComSpecs).Contains(objectToBeDeleted as IPortPrototypeBlueprint_ProvidedComSpec)))
             {
                 ((IAutosarObjectBase)ProvidedComSpecs).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (((System.Collections.Generic.ICollection<IPortPrototypeBlueprint_RequiredComSpec>)RequiredComSpecs).Contains(objectToBeDeleted as IPortPrototypeBlueprint_RequiredComSpec)))
             {

@@ -290,11 +290,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         }
         
         /// <summary>
-        /// Passing null clears only the first child group, ShortNameFragments, because each branch
-        /// returns. Otherwise the object's own children are deleted first, it is marked deleted,
-        /// and then it is unlinked from whichever slot holds it. CompuMethodRef is not a deletable
-        /// child. An object that is not found throws, but only after it has already been marked
-        /// deleted.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted) {
             if ((objectToBeDeleted != null)) {
@@ -304,32 +300,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             if (((objectToBeDeleted == null) 
                         || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment)))) {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.LongName == objectToBeDeleted))) {
                 this.LongName = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Desc == objectToBeDeleted))) {
                 this.Desc = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.AdminData == objectToBeDeleted))) {
                 this.AdminData = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Introduction == objectToBeDeleted))) {
                 this.Introduction = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.Annotations.Contains((objectToBeDeleted as IAnnotation)))) {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.VariationPoint == objectToBeDeleted))) {

@@ -234,12 +234,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument matches this first branch, so deleting all children clears only Value and
-      // returns before the annotations.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ( objectToBeDeleted == null || Value == objectToBeDeleted )
       {
         Value = null;
-        return;
+        if ( objectToBeDeleted != null ) return;
       }
       if ( objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation) )
       {

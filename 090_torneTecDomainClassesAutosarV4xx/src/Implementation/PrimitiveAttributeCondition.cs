@@ -395,11 +395,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument clears only Max and returns, so Min survives a call with null.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (null == objectToBeDeleted || Max == objectToBeDeleted)
       {
         Max = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (null == objectToBeDeleted || Min == objectToBeDeleted)
       {

@@ -636,45 +636,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // With a null argument the first branch is always taken, and the call is passed on to
-            // ShortNameFragments.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.MultiplicityRestriction == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.MultiplicityRestriction == objectToBeDeleted)
             {
                 MultiplicityRestriction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.VariationRestriction == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.VariationRestriction == objectToBeDeleted)
             {
                 VariationRestriction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || SubAttributeTailorings.Contains(objectToBeDeleted as IPrimitiveAttributeTailoring))
+            if (objectToBeDeleted == null || SubAttributeTailorings.Contains(objectToBeDeleted as IPrimitiveAttributeTailoring))
             {
                 SubAttributeTailorings.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.ValueRestriction == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.ValueRestriction == objectToBeDeleted)
             {
                 ValueRestriction = null;
             }

@@ -344,12 +344,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || ReferenceEquals(this.Cond, objectToBeDeleted))
       {
         this.Cond = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ReferenceEquals(this.PrmUnit, objectToBeDeleted))
       {
         this.PrmUnit = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ReferenceEquals(this.Remark, objectToBeDeleted))
       {

@@ -425,8 +425,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	       if(objectToBeDeleted == null || Label == objectToBeDeleted)
 	        {
         	    Label = null;
+        	    if (objectToBeDeleted != null) return;
 	        }
-	       else if(objectToBeDeleted == null || PrmCollection.Contains(objectToBeDeleted as IGeneralParameter))
+	       if(objectToBeDeleted == null || PrmCollection.Contains(objectToBeDeleted as IGeneralParameter))
 	        {
         	    PrmCollection.DeleteChild(objectToBeDeleted);
 	        }

@@ -422,26 +422,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 				objectToBeDeleted.DeleteChild (null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// The null checks in each branch make a null argument go into the first branch only.
-			// ShortNameFragments then receives the null and the later branches are never reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains (objectToBeDeleted as
 					IShortNameFragment)) {
 				ShortNameFragments.DeleteChild (objectToBeDeleted);
-			} else if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
 				LongName = null;
-			} else if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
 				Desc = null;
-			} else if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
 				AdminData = null;
-			} else if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
 				Introduction = null;
-			} else if (objectToBeDeleted == null || Annotations.Contains (objectToBeDeleted as IAnnotation)) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || Annotations.Contains (objectToBeDeleted as IAnnotation)) {
 				Annotations.DeleteChild (objectToBeDeleted);
-			} else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
 				VariationPoint = null;
-			} else if (objectToBeDeleted == null || ProcessStateMachine == objectToBeDeleted) {
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || ProcessStateMachine == objectToBeDeleted) {
 				ProcessStateMachine = null;
-			} else if (objectToBeDeleted == null || StateDependentStartupConfigs.Contains (objectToBeDeleted as
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || StateDependentStartupConfigs.Contains (objectToBeDeleted as
 					IStateDependentStartupConfig)) {
 				StateDependentStartupConfigs.DeleteChild (objectToBeDeleted);
 			} else {

@@ -306,20 +306,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // With a null argument the first test always holds, so only ShortNameFragments gets a null
-      // deletion and the method returns; later members are checked only for a non-null object.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-      { this.ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
+      { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
-      { this.LongName = null; return;}
+      { this.LongName = null; if (objectToBeDeleted != null) return;}
       if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
-      { this.Desc = null;  return;}
+      { this.Desc = null;  if (objectToBeDeleted != null) return;}
       if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
-      { this.AdminData = null;  return;}
+      { this.AdminData = null;  if (objectToBeDeleted != null) return;}
       if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
-      { this.Introduction = null;  return;}
+      { this.Introduction = null;  if (objectToBeDeleted != null) return;}
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
-      { this.Annotations.DeleteChild(objectToBeDeleted); return; }
+      { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.Cores.Contains(objectToBeDeleted as IProcessorCore))
       { this.Cores.DeleteChild(objectToBeDeleted); return; }
       // This is reached only when a non-null object is not a child; by then it has already been

@@ -280,18 +280,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument stops at ShortNameFragments; a non-null object that matches no member
-      // falls through to the exception.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-      { this.ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
+      { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
-      { this.LongName = null; return;}
+      { this.LongName = null; if (objectToBeDeleted != null) return;}
       if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
-      { this.Desc = null;  return;}
+      { this.Desc = null;  if (objectToBeDeleted != null) return;}
       if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
-      { this.AdminData = null;  return;}
+      { this.AdminData = null;  if (objectToBeDeleted != null) return;}
       if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
-      { this.Introduction = null;  return;}
+      { this.Introduction = null;  if (objectToBeDeleted != null) return;}
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       { this.Annotations.DeleteChild(objectToBeDeleted); return; }
       throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -363,9 +363,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// Passing null is the cascade case. Each non-null target first deletes its own children with a
-    /// null argument and is marked deleted. Then, because every check below also accepts null, only
-    /// the first branch runs, clearing the short name fragments and returning.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -380,77 +378,77 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || CapabilityRecords.Contains(objectToBeDeleted as ITagWithOptionalValue))
       {
         CapabilityRecords.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || MethodActivationRoutingGroups.Contains(objectToBeDeleted as IPduActivationRoutingGroup))
       {
         MethodActivationRoutingGroups.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || AllowedServiceConsumers.Contains(objectToBeDeleted as INetworkEndpointRefConditional))
       {
         AllowedServiceConsumers.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || EventHandlers.Contains(objectToBeDeleted as IEventHandler))
       {
         EventHandlers.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || LocalUnicastAddresss.Contains(objectToBeDeleted as IApplicationEndpointRefConditional))
       {
         LocalUnicastAddresss.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || RemoteMulticastSubscriptionAddresss.Contains(objectToBeDeleted as IApplicationEndpointRefConditional))
       {
         RemoteMulticastSubscriptionAddresss.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || RemoteUnicastAddresss.Contains(objectToBeDeleted as IApplicationEndpointRefConditional))
       {
         RemoteUnicastAddresss.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || SdServerConfig == objectToBeDeleted)
       {
         SdServerConfig = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || SdServerTimerConfigs.Contains(objectToBeDeleted as ISomeipSdServerServiceInstanceConfigRefConditional))
       {

@@ -450,53 +450,51 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				(objectToBeDeleted).IsDeleted = true;
 
 			}
-			// A null argument matches the first branch, so only
-			// ShortNameFragments.DeleteChild(null) runs; the later "== null" tests are never
-			// reached with null.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (E2EEventProtectionPropss.Contains(objectToBeDeleted as IEnd2EndEventProtectionProps)))
 			{
 				this.E2EEventProtectionPropss.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (E2EMethodProtectionPropss.Contains(objectToBeDeleted as IEnd2EndMethodProtectionProps)))
 			{
 				this.E2EMethodProtectionPropss.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || (SecureComConfigs.Contains(objectToBeDeleted as IServiceInterfaceElementSecureComConfig)))
 			{

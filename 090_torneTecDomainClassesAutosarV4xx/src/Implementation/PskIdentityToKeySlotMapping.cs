@@ -230,32 +230,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument matches the first branch and only clears the short name fragments,
-         // because that branch returns before the later ones run.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
          {
             ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted!=null) return;
          }
          if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
          {
             LongName = null;  
-            return;
+            if (objectToBeDeleted!=null) return;
          }
          if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
          {
             Desc = null;  
-            return;
+            if (objectToBeDeleted!=null) return;
          }
          if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
          {
             this.AdminData = null;  
-            return;
+            if (objectToBeDeleted!=null) return;
          }
          if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
          {
             this.Introduction = null;  
-            return;
+            if (objectToBeDeleted!=null) return;
          }
          if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
          {

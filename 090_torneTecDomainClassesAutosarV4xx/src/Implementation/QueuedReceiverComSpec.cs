@@ -983,41 +983,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// With null, only the first branch in this chain runs, because each branch returns.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || this.CompositeNetworkRepresentations.Contains(objectToBeDeleted as ICompositeNetworkRepresentation))
 			{
 				((IAutosarObjectBase) this.CompositeNetworkRepresentations).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.MaxDeltaCounterInit == objectToBeDeleted))
 			{
 				this.MaxDeltaCounterInit = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.NetworkRepresentation == objectToBeDeleted))
 			{
 				this.NetworkRepresentation = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.ReceptionProps == objectToBeDeleted))
 			{
 				this.ReceptionProps = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.ReplaceWith == objectToBeDeleted))
 			{
 				this.ReplaceWith = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || this.TransformationComSpecPropss.Contains(objectToBeDeleted as IReceiverComSpec_TransformationComSpecProps))
 			{
 				((IAutosarObjectBase) this.TransformationComSpecPropss).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if ((objectToBeDeleted == null) || (this.UsesEndToEndProtection == objectToBeDeleted))

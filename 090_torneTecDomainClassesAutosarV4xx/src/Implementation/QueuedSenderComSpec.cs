@@ -580,20 +580,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || CompositeNetworkRepresentations.Contains(objectToBeDeleted as ICompositeNetworkRepresentation))
          {
             CompositeNetworkRepresentations.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || NetworkRepresentation == objectToBeDeleted)
+         if (objectToBeDeleted == null || NetworkRepresentation == objectToBeDeleted)
          {
             NetworkRepresentation = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || TransmissionAcknowledge == objectToBeDeleted)
+         if (objectToBeDeleted == null || TransmissionAcknowledge == objectToBeDeleted)
          {
             TransmissionAcknowledge = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || TransmissionProps == objectToBeDeleted)
+         if (objectToBeDeleted == null || TransmissionProps == objectToBeDeleted)
          {
             TransmissionProps = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || UsesEndToEndProtection == objectToBeDeleted)
+         if (objectToBeDeleted == null || UsesEndToEndProtection == objectToBeDeleted)
          {
             UsesEndToEndProtection = null;
          }

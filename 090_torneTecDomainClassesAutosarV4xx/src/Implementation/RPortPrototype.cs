@@ -699,89 +699,87 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// Each branch also tests for null. A null argument therefore only reaches the first
-			// branch, which hands null on to the short-name fragments. The loop never walks every
-			// child for a null argument.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.ClientServerAnnotations.Contains(objectToBeDeleted as IClientServerAnnotation))
 			{
 				this.ClientServerAnnotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.DelegatedPortAnnotation == objectToBeDeleted)
 			{
 				this.DelegatedPortAnnotation = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.IoHwAbstractionServerAnnotations.Contains(objectToBeDeleted as IIoHwAbstractionServerAnnotation))
 			{
 				this.IoHwAbstractionServerAnnotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.ModePortAnnotations.Contains(objectToBeDeleted as IModePortAnnotation))
 			{
 				this.ModePortAnnotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.NvDataPortAnnotations.Contains(objectToBeDeleted as INvDataPortAnnotation))
 			{
 				this.NvDataPortAnnotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.ParameterPortAnnotations.Contains(objectToBeDeleted as IParameterPortAnnotation))
 			{
 				this.ParameterPortAnnotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.PortPrototypeProps == objectToBeDeleted)
 			{
 				this.PortPrototypeProps = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.SenderReceiverAnnotations.Contains(objectToBeDeleted as IPortPrototype_SenderReceiverAnnotation))
 			{
 				this.SenderReceiverAnnotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.TriggerPortAnnotations.Contains(objectToBeDeleted as ITriggerPortAnnotation))
 			{
 				this.TriggerPortAnnotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			if (objectToBeDeleted == null || this.RequiredComSpecs.Contains(objectToBeDeleted as IAbstractRequiredPortPrototype_RequiredComSpec))
 			{
 				this.RequiredComSpecs.DeleteChild(objectToBeDeleted);

@@ -393,41 +393,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument always enters this first branch, so null is forwarded to
-         // ShortNameFragments.DeleteChild and no later branch runs.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted is null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          } 
-         else if (objectToBeDeleted is null || this.LongName == objectToBeDeleted)
+         if (objectToBeDeleted is null || this.LongName == objectToBeDeleted)
          {
             this.LongName = null;
+            if (objectToBeDeleted != null) return;
          } 
-         else if (objectToBeDeleted is null || this.Desc == objectToBeDeleted)
+         if (objectToBeDeleted is null || this.Desc == objectToBeDeleted)
          {
             this.Desc = null;
+            if (objectToBeDeleted != null) return;
          } 
-         else if (objectToBeDeleted is null || this.AdminData == objectToBeDeleted)
+         if (objectToBeDeleted is null || this.AdminData == objectToBeDeleted)
          {
             this.AdminData = null;
+            if (objectToBeDeleted != null) return;
          } 
-         else if (objectToBeDeleted is null || this.Introduction == objectToBeDeleted)
+         if (objectToBeDeleted is null || this.Introduction == objectToBeDeleted)
          {
             this.Introduction = null;
+            if (objectToBeDeleted != null) return;
          } 
-         else if (objectToBeDeleted is null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+         if (objectToBeDeleted is null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             this.Annotations.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          } 
-         else if (objectToBeDeleted is null || this.VariationPoint == objectToBeDeleted)
+         if (objectToBeDeleted is null || this.VariationPoint == objectToBeDeleted)
          {
             this.VariationPoint = null;
+            if (objectToBeDeleted != null) return;
          } 
-         else if (objectToBeDeleted is null || this.RptContainers.Contains(objectToBeDeleted as IRptContainer))
+         if (objectToBeDeleted is null || this.RptContainers.Contains(objectToBeDeleted as IRptContainer))
          {
             this.RptContainers.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          } 
-         else if (objectToBeDeleted is null || this.RptProfiles.Contains(objectToBeDeleted as IRptProfile))
+         if (objectToBeDeleted is null || this.RptProfiles.Contains(objectToBeDeleted as IRptProfile))
          {
             this.RptProfiles.DeleteChild(objectToBeDeleted);
          } 

@@ -526,61 +526,59 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches every branch below, so it is forwarded to the ShortNameFragments
-      // collection and the method returns there; a null never reaches the later children or the
-      // exception.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||  LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||  Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||  Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||  this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
       {
         ((IAutosarObjectBase)BlueprintPolicys).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null ||  IsService == objectToBeDeleted)
       {
         IsService = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || Namespaces.Contains(objectToBeDeleted as ISymbolProps))

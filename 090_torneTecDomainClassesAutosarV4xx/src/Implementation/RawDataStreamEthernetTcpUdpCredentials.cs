@@ -418,10 +418,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #region IAutosarObject Members
     
     /// <summary>
-    /// Passing null deletes every child: the first branch that tests null clears Desc and returns,
-    /// so with null only Desc is cleared. For a real child, its own children are deleted first and
-    /// it is flagged IsDeleted before the reference is dropped. An object that is not one of the
-    /// three children is still flagged deleted before the exception is thrown.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -435,12 +432,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if(objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if(objectToBeDeleted != null) return;
       }
       if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if(objectToBeDeleted != null) return;
       }
       if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {

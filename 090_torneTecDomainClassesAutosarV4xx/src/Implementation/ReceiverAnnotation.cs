@@ -510,17 +510,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument clears Label only and returns, so AnnotationText and SignalAge are
-			// left untouched.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((null == objectToBeDeleted) || (Label == objectToBeDeleted))
 			{
 				Label = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((null == objectToBeDeleted) || (AnnotationText == objectToBeDeleted))
 			{
 				AnnotationText = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((null == objectToBeDeleted) || (SignalAge == objectToBeDeleted))
 			{

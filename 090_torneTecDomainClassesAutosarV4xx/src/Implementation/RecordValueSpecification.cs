@@ -271,12 +271,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((ReferenceEquals(objectToBeDeleted, null)) || (ReferenceEquals(ShortLabel ,objectToBeDeleted )))
       {
         ShortLabel = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((ReferenceEquals(objectToBeDeleted, null)) || (ReferenceEquals(VariationPoint , objectToBeDeleted)))
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((ReferenceEquals(objectToBeDeleted , null)) || (Fields .Contains(objectToBeDeleted as IRecordValueSpecification_Field)))
       {

@@ -413,9 +413,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <param name="objectToBeDeleted">The object to be deleted.</param>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
-            // The child is cleared first by calling DeleteChild(null) on it and is marked deleted
-            // before it is detached here. A null argument reaches every branch in turn, but the
-            // first branch returns, so only ShortNameFragments is cleared.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted != null)
             {
                 objectToBeDeleted.DeleteChild(null);
@@ -427,37 +425,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (object)LongName == (object)objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (object)Desc == (object)objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (object)AdminData == (object)objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (object)Introduction == (object)objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (object)VariationPoint == (object)objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (object)RecoveryActionIref == (object)objectToBeDeleted)
             {

@@ -231,13 +231,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument clears only ShortLabel, because the first branch catches it before the
-      // variation point branch is reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || (this.ShortLabel == objectToBeDeleted))
       {
         this.ShortLabel = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+      if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
       {
         this.VariationPoint = null;
       }

@@ -511,9 +511,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		} // SetPropertyValue(...)
 
         /// <summary>
-        /// Passing null is allowed. The null case always goes to the first branch, which hands null
-        /// to ShortNameFragments.DeleteChild. A non-null object first has its own children deleted
-        /// and is marked deleted. Only then is it removed from whichever slot or list holds it.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -531,63 +529,75 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null ||
+            if(objectToBeDeleted == null ||
                   objectToBeDeleted == LongName)
 			{
 				LongName = null;
+				if(objectToBeDeleted != null) return;
 			}
-            else if(objectToBeDeleted == null ||
+            if(objectToBeDeleted == null ||
                   objectToBeDeleted == Desc)
 			{
 				Desc = null;
+				if(objectToBeDeleted != null) return;
 			}
-            else if(objectToBeDeleted == null ||
+            if(objectToBeDeleted == null ||
                   objectToBeDeleted == this.AdminData)
 			{
 				this.AdminData = null;
+				if(objectToBeDeleted != null) return;
 			}
-            else if(objectToBeDeleted == null ||
+            if(objectToBeDeleted == null ||
                   objectToBeDeleted == Introduction)
 			{
 				Introduction = null;
+				if(objectToBeDeleted != null) return;
 			}
-            else if(objectToBeDeleted == null ||
+            if(objectToBeDeleted == null ||
                Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null ||
+            if(objectToBeDeleted == null ||
                AccessCountSets.Contains(objectToBeDeleted as IAccessCountSet))
             {
                 AccessCountSets.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null ||
+            if(objectToBeDeleted == null ||
                ExecutionTimes.Contains(objectToBeDeleted as IResourceConsumption_ExecutionTime))
             {
                 ExecutionTimes.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null ||
+            if(objectToBeDeleted == null ||
                HeapUsages.Contains(objectToBeDeleted as IResourceConsumption_HeapUsage))
             {
                 HeapUsages.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null ||
+            if(objectToBeDeleted == null ||
                MemorySections.Contains(objectToBeDeleted as IMemorySection))
             {
                 MemorySections.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null ||
+            if(objectToBeDeleted == null ||
                MemoryUsages.Contains(objectToBeDeleted as IMemoryUsage))
             {
                 MemoryUsages.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null ||
+            if(objectToBeDeleted == null ||
                SectionNamePrefixs.Contains(objectToBeDeleted as ISectionNamePrefix))
             {
                 SectionNamePrefixs.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null ||
+            if(objectToBeDeleted == null ||
                StackUsages.Contains(objectToBeDeleted as IResourceConsumption_StackUsage))
             {
                 StackUsages.DeleteChild(objectToBeDeleted);

@@ -268,12 +268,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument clears Role and returns straight away, so a null call never reaches the
-      // VariationPoint branch.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.Role == objectToBeDeleted)
       {
         this.Role = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {

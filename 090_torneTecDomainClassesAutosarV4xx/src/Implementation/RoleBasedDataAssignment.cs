@@ -322,16 +322,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || Role == objectToBeDeleted)
       {
         Role = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || UsedDataElement == objectToBeDeleted)
+      if (objectToBeDeleted == null || UsedDataElement == objectToBeDeleted)
       {
         UsedDataElement = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || UsedParameterElement == objectToBeDeleted)
+      if (objectToBeDeleted == null || UsedParameterElement == objectToBeDeleted)
       {
         UsedParameterElement = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+      if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
       }

@@ -285,12 +285,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument clears the role and returns at once, so the variation point is left
-			// in place.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (!(objectToBeDeleted != null) || (object) this.Role == objectToBeDeleted)
 			{
 				Role = null;
-                return;
+                if (objectToBeDeleted != null) return;
 			}
 			if (!(objectToBeDeleted != null) || (object) this.VariationPoint == objectToBeDeleted)
 			{

@@ -460,41 +460,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // With a null argument, this first branch is always taken because of the "objectToBeDeleted
-      // == null" part. As a result, the null checks in the later branches are never reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if( objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild( objectToBeDeleted );
+        if(objectToBeDeleted != null ) return;
       }
-      else if ( objectToBeDeleted == null || this.LongName == objectToBeDeleted )
+      if ( objectToBeDeleted == null || this.LongName == objectToBeDeleted )
       {
         LongName = null;
+        if(objectToBeDeleted != null ) return;
       }
-      else if ( objectToBeDeleted == null || this.Desc == objectToBeDeleted )
+      if ( objectToBeDeleted == null || this.Desc == objectToBeDeleted )
       {
         Desc = null;
+        if(objectToBeDeleted != null ) return;
       }
-      else if ( objectToBeDeleted == null || this.AdminData == objectToBeDeleted )
+      if ( objectToBeDeleted == null || this.AdminData == objectToBeDeleted )
       {
         AdminData = null;
+        if(objectToBeDeleted != null ) return;
       }
-      else if ( objectToBeDeleted == null || this.Introduction == objectToBeDeleted )
+      if ( objectToBeDeleted == null || this.Introduction == objectToBeDeleted )
       {
         Introduction = null;
+        if(objectToBeDeleted != null ) return;
       }
-      else if( objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if( objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase)this.Annotations).DeleteChild( objectToBeDeleted );
+        if(objectToBeDeleted != null ) return;
       }
-      else if ( objectToBeDeleted == null || this.HardwareConfiguration == objectToBeDeleted )
+      if ( objectToBeDeleted == null || this.HardwareConfiguration == objectToBeDeleted )
       {
         HardwareConfiguration = null;
+        if(objectToBeDeleted != null ) return;
       }
-      else if ( objectToBeDeleted == null || this.SoftwareContext == objectToBeDeleted )
+      if ( objectToBeDeleted == null || this.SoftwareContext == objectToBeDeleted )
       {
         SoftwareContext = null;
+        if(objectToBeDeleted != null ) return;
       }
-      else if ( objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted )
+      if ( objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted )
       {
         VariationPoint = null;
       }

@@ -548,9 +548,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Marks the child deleted after first asking it to clear its own children, then clears the
-        /// slot that holds it. A null argument matches the first branch and is passed on to
-        /// ShortNameFragments.DeleteChild.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -560,59 +558,58 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // Every branch repeats the null test, but only this first one can ever see null,
-            // because the first branch always returns.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || HardwareConfiguration == objectToBeDeleted)
+            if (objectToBeDeleted == null || HardwareConfiguration == objectToBeDeleted)
             {
                 HardwareConfiguration = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || MemorySectionLocations.Contains(objectToBeDeleted as IMemorySectionLocation))
+            if (objectToBeDeleted == null || MemorySectionLocations.Contains(objectToBeDeleted as IMemorySectionLocation))
             {
                 MemorySectionLocations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || SoftwareContext == objectToBeDeleted)
+            if (objectToBeDeleted == null || SoftwareContext == objectToBeDeleted)
             {
                 SoftwareContext = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || EstimatedExecutionTime == objectToBeDeleted)
+            if (objectToBeDeleted == null || EstimatedExecutionTime == objectToBeDeleted)
             {
                 EstimatedExecutionTime = null;
                 return;

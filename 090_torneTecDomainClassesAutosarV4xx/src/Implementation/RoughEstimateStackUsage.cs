@@ -444,9 +444,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #region Delete child element
 
         /// <summary>
-        /// Passing null runs the first branch: the call is forwarded to ShortNameFragments and the
-        /// method returns without clearing any other child. For a non-null object, its own children
-        /// are deleted and it is marked deleted before it is detached here.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -462,49 +460,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ((System.Collections.Generic.ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 ReferenceEquals(LongName, objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 ReferenceEquals(Desc, objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 ReferenceEquals(AdminData, objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 ReferenceEquals(Introduction, objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 ((System.Collections.Generic.ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 ReferenceEquals(HardwareConfiguration, objectToBeDeleted))
             {
                 HardwareConfiguration = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 ReferenceEquals(SoftwareContext, objectToBeDeleted))
             {
                 SoftwareContext = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null ||
                 ReferenceEquals(VariationPoint, objectToBeDeleted))

@@ -461,12 +461,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument matches the first branch, so only the entries are cleared and the
-			// variation point stays.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || Entrys.Contains(objectToBeDeleted as IEntry))
 			{
 				((IAutosarObjectBase)Entrys).DeleteChild(objectToBeDeleted); 
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{

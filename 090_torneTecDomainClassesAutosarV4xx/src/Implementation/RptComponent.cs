@@ -481,54 +481,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-    // A null argument matches the first branch, so DeleteChild(null) deletes the contents of
-    // ShortNameFragments and returns; the later null tests are never reached.
+    // A null argument deletes every child: each branch below runs for it, and only the last one returns.
     if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) 
     {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
     } 
-    else if (objectToBeDeleted == null || LongName == objectToBeDeleted) 
+    if (objectToBeDeleted == null || LongName == objectToBeDeleted) 
     {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
     } 
-    else if (objectToBeDeleted == null || Desc == objectToBeDeleted) 
+    if (objectToBeDeleted == null || Desc == objectToBeDeleted) 
     {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
     } 
-    else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) 
+    if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) 
     {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
     } 
-    else if (objectToBeDeleted == null || Introduction == objectToBeDeleted) 
+    if (objectToBeDeleted == null || Introduction == objectToBeDeleted) 
     {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
     } 
-    else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) 
+    if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) 
     {
         this.Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
     } 
-    else if (objectToBeDeleted == null || this.McDataAssignments.Contains(objectToBeDeleted as IRoleBasedMcDataAssignment)) 
+    if (objectToBeDeleted == null || this.McDataAssignments.Contains(objectToBeDeleted as IRoleBasedMcDataAssignment)) 
     {
         this.McDataAssignments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
     } 
-    else if (objectToBeDeleted == null || RpImplPolicy == objectToBeDeleted) 
+    if (objectToBeDeleted == null || RpImplPolicy == objectToBeDeleted) 
     {
         RpImplPolicy = null;
-        return;
+        if (objectToBeDeleted != null) return;
     } 
-    else if (objectToBeDeleted == null || this.RptExecutableEntitys.Contains(objectToBeDeleted as IRptExecutableEntity)) 
+    if (objectToBeDeleted == null || this.RptExecutableEntitys.Contains(objectToBeDeleted as IRptExecutableEntity)) 
     {
         this.RptExecutableEntitys.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
     } 
-    else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) 
+    if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) 
     {
         VariationPoint = null;
         return;

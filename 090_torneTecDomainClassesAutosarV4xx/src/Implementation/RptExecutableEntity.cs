@@ -477,57 +477,56 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     objectToBeDeleted.DeleteChild(null);
                     objectToBeDeleted.IsDeleted = true;
                 }
-                // A null argument always matches this first branch, so only short name fragments
-                // are cleared; the later null checks are never reached.
+                // A null argument deletes every child: each branch below runs for it, and only the last one returns.
                 if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
                 {
                     ShortNameFragments.DeleteChild(objectToBeDeleted);
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
                 {
                     LongName = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
                 {
                     Desc = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
                 {
                     AdminData = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
                 {
                     Introduction = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
                 {
                     Annotations.DeleteChild(objectToBeDeleted);
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || RptExecutableEntityEvents.Contains(objectToBeDeleted as IRptExecutableEntityEvent))
                 {
                     RptExecutableEntityEvents.DeleteChild(objectToBeDeleted);
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || RptReads.Contains(objectToBeDeleted as IRoleBasedMcDataAssignment))
                 {
                     RptReads.DeleteChild(objectToBeDeleted);
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || RptWrites.Contains(objectToBeDeleted as IRoleBasedMcDataAssignment))
                 {
                     RptWrites.DeleteChild(objectToBeDeleted);
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || this.Symbol == objectToBeDeleted)
                 {
                     Symbol = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
                 {

@@ -507,54 +507,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // When null is passed, every branch condition is true, so this first branch runs and
-            // returns. Only the short-name fragments are handed the null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             // Membership is tested with an "as" cast. An object of an unrelated type becomes null,
             // the test finds nothing and control moves on to the next candidate.
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if (objectToBeDeleted == null || McDataAssignments.Contains(objectToBeDeleted as IRoleBasedMcDataAssignment))
             {
                 McDataAssignments.DeleteChild(objectToBeDeleted);
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if (objectToBeDeleted == null || this.RptExecutableEntityProperties == objectToBeDeleted)
             {
                 this.RptExecutableEntityProperties = null;
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if (objectToBeDeleted == null || this.RptImplPolicy == objectToBeDeleted)
             {
                 this.RptImplPolicy = null;
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {

@@ -335,22 +335,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument matches this first branch, so only CodeLabel is cleared; the null
-			// tests in the later branches never decide anything.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || this.CodeLabel == objectToBeDeleted)
 			{
 				this.CodeLabel = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.RptArHookIref == objectToBeDeleted)
 			{
 				this.RptArHookIref = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.Sdgs.Contains(objectToBeDeleted as ISdg))
 			{
 				this.Sdgs.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{

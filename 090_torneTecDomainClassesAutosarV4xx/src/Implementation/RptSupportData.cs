@@ -274,18 +274,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches the first branch, so DeleteChild(null) only reaches
-      // ExecutionContexts and returns. The other two collections are not cleared this way.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || ExecutionContexts.Contains(objectToBeDeleted as IRptExecutionContext))
       {
         ExecutionContexts.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || RptComponents.Contains(objectToBeDeleted as IRptComponent))
       {
         RptComponents.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || RptServicePoints.Contains(objectToBeDeleted as IRptServicePoint))

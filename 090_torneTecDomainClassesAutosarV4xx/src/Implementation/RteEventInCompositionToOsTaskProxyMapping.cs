@@ -374,8 +374,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       /// <param name="objectToBeDeleted">Object to be deleted.</param>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
-         // With a null argument nothing is flagged, and only the first branch runs, clearing
-         // ShortNameFragments through its own DeleteChild(null).
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted != null)
          {
             // Children of the deleted object are removed first, then it is flagged so visitors
@@ -389,28 +388,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+         if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+         if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+         if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+         if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || RteEventIref == objectToBeDeleted)
+         if (objectToBeDeleted == null || RteEventIref == objectToBeDeleted)
          {
             RteEventIref = null;
          }

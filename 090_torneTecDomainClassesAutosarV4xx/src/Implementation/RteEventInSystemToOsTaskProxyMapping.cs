@@ -335,8 +335,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// With a null argument the first branch catches it, so DeleteChild(null) only forwards to
-        /// ShortNameFragments; the object's own children are marked deleted before it is detached.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -351,37 +350,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if(objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
               this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-              return;
+              if (objectToBeDeleted != null) return;
             }
     
             if(objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
               this.LongName = null;
-              return;
+              if (objectToBeDeleted != null) return;
             }
     
             if(objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
               this.Desc = null;
-              return;
+              if (objectToBeDeleted != null) return;
             }
     
             if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
               this.AdminData = null;
-              return;
+              if (objectToBeDeleted != null) return;
             }
     
             if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
               this.Introduction = null;
-              return;
+              if (objectToBeDeleted != null) return;
             }
     
             if(objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
               this.Annotations.DeleteChild(objectToBeDeleted);
-              return;
+              if (objectToBeDeleted != null) return;
             }
     
             if(objectToBeDeleted == null || this.RteEventIref == objectToBeDeleted)

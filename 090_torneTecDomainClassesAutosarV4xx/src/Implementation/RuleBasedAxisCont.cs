@@ -385,11 +385,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 					
-			// A null argument clears only SwArraysize and returns, so RuleBasedValues is kept.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || SwArraysize == objectToBeDeleted)
 			{
 				this.SwArraysize = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || RuleBasedValues == objectToBeDeleted)
 			{

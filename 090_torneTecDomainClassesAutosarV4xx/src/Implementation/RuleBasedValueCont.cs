@@ -339,7 +339,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || this.SwArraysize == objectToBeDeleted)
             {
                 this.SwArraysize = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || this.RuleBasedValues == objectToBeDeleted)

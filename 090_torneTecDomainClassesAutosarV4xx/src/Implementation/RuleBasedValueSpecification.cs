@@ -305,7 +305,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || this.Rule == objectToBeDeleted)
             {
                 this.Rule = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // Membership is tested by casting to IRuleArguments; other types are never found in

@@ -1686,138 +1686,137 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches this first test, so null always ends here with
-      // ShortNameFragments.DeleteChild(null).
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
       ShortNameFragments.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       // Single-valued members are matched by reference and removed by setting them to null.
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
       LongName = null;
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
       Desc = null;
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
       AdminData = null;
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
       Introduction = null;
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
       Annotations.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ActivationReasons.Contains(objectToBeDeleted as IExecutableEntityActivationReason))
       {
       ActivationReasons.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || CanEnters.Contains(objectToBeDeleted as IExclusiveAreaRefConditional))
       {
       CanEnters.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || RunsInsides.Contains(objectToBeDeleted as IExclusiveAreaRefConditional))
       {
       RunsInsides.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Arguments.Contains(objectToBeDeleted as IRunnableEntityArgument))
       {
       Arguments.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || AsynchronousServerCallResultPoints.Contains(objectToBeDeleted as IAsynchronousServerCallResultPoint))
       {
       AsynchronousServerCallResultPoints.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || DataReadAccesss.Contains(objectToBeDeleted as IVariableAccess))
       {
       DataReadAccesss.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || DataReceivePointByArguments.Contains(objectToBeDeleted as IVariableAccess))
       {
       DataReceivePointByArguments.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || DataReceivePointByValues.Contains(objectToBeDeleted as IVariableAccess))
       {
       DataReceivePointByValues.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || DataSendPoints.Contains(objectToBeDeleted as IVariableAccess))
       {
       DataSendPoints.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || DataWriteAccesss.Contains(objectToBeDeleted as IVariableAccess))
       {
       DataWriteAccesss.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ExternalTriggeringPoints.Contains(objectToBeDeleted as IExternalTriggeringPoint))
       {
       ExternalTriggeringPoints.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || InternalTriggeringPoints.Contains(objectToBeDeleted as IInternalTriggeringPoint))
       {
       InternalTriggeringPoints.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ModeAccessPoints.Contains(objectToBeDeleted as IModeAccessPoint))
       {
       ModeAccessPoints.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ModeSwitchPoints.Contains(objectToBeDeleted as IModeSwitchPoint))
       {
       ModeSwitchPoints.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ParameterAccesss.Contains(objectToBeDeleted as IParameterAccess))
       {
       ParameterAccesss.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ReadLocalVariables.Contains(objectToBeDeleted as IVariableAccess))
       {
       ReadLocalVariables.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ServerCallPoints.Contains(objectToBeDeleted as IRunnableEntity_ServerCallPoint))
       {
       ServerCallPoints.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Symbol == objectToBeDeleted)
       {
       Symbol = null;
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || WaitPoints.Contains(objectToBeDeleted as IWaitPoint))
       {
       WaitPoints.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || WrittenLocalVariables.Contains(objectToBeDeleted as IVariableAccess))
       {
       WrittenLocalVariables.DeleteChild(objectToBeDeleted);
-      return;
+      if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {

@@ -371,8 +371,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 
         /// <summary>
-        /// A null argument deletes every child: the first branch is taken, so only the short-name
-        /// fragments are cleared before returning.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -387,49 +386,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || RunnableEntityGroupIrefs.Contains(objectToBeDeleted as IInnerRunnableEntityGroupInCompositionInstanceRef))
             {
                 RunnableEntityGroupIrefs.DeleteChild(objectToBeDeleted);
 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || RunnableEntityIrefs.Contains(objectToBeDeleted as IRunnableEntityInCompositionInstanceRef))
             {
                 RunnableEntityIrefs.DeleteChild(objectToBeDeleted);
 
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {

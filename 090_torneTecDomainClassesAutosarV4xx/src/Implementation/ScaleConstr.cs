@@ -410,22 +410,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
              objectToBeDeleted.IsDeleted = true;
           }
 
-          // With a null argument, only the first check matches, so only ShortLabel is cleared.
-          // Desc and the limits remain.
+          // A null argument deletes every child: each branch below runs for it, and only the last one returns.
           if (objectToBeDeleted == null || ShortLabel == objectToBeDeleted)
           {
                 ShortLabel = null;
-                return;
+                if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || Desc == objectToBeDeleted)
           {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || LowerLimit == objectToBeDeleted)
           {
                 LowerLimit = null;
-                return;
+                if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || UpperLimit == objectToBeDeleted)
           {

@@ -433,13 +433,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || CapabilityRecords.Contains(objectToBeDeleted as ITagWithOptionalValue))
             {
                 CapabilityRecords.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || InitialFindBehavior == objectToBeDeleted)
             {
                 InitialFindBehavior = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || RequestResponseDelay == objectToBeDeleted)

@@ -427,17 +427,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // The null test runs first and sends a null argument to the capability collection's
-            // DeleteChild. The null checks in the later branches can never be reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.CapabilityRecords.Contains(objectToBeDeleted as ITagWithOptionalValue))
             {
                 this.CapabilityRecords.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (this.InitialOfferBehavior == objectToBeDeleted))
+            if (objectToBeDeleted == null || (this.InitialOfferBehavior == objectToBeDeleted))
             {
                 this.InitialOfferBehavior = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (this.RequestResponseDelay == objectToBeDeleted))
+            if (objectToBeDeleted == null || (this.RequestResponseDelay == objectToBeDeleted))
             {
                 this.RequestResponseDelay = null;
             }

@@ -363,13 +363,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 			if (objectToBeDeleted == null || SdgCaption == objectToBeDeleted) {
 				SdgCaption = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			// The "as" cast yields null for objects that are not choice items, and Contains is
 			// then asked about null.
 			if (objectToBeDeleted == null || ChoiceItems.Contains(objectToBeDeleted as ISdg_ChoiceItem)) {
 				((IAutosarObjectBase)ChoiceItems).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
 				VariationPoint = null;

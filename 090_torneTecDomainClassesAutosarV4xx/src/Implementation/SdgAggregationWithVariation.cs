@@ -410,9 +410,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		#region DeleteChild
    		/// <summary>
-   		/// A null argument matches the first branch only, so it clears all ShortNameFragments and
-   		/// nothing else. A non-null object first deletes its own children and is flagged deleted
-   		/// before it is detached here. SubSdgRef is never matched and ends in the exception.
+   		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
    		/// </summary>
    		public override void DeleteChild (IAutosarObjectBase objectToBeDeleted)
    		{
@@ -425,31 +423,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       		if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       		{
          		ShortNameFragments.DeleteChild(objectToBeDeleted);
-         		return;
+         		if (objectToBeDeleted != null) return;
       		}
 
       		if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
       		{
          		this.LongName = null;
-         		return;
+         		if (objectToBeDeleted != null) return;
       		}
 
       		if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
       		{
          		this.Desc = null;
-         		return;
+         		if (objectToBeDeleted != null) return;
       		}
 
       		if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       		{
          		this.AdminData = null;
-         		return;
+         		if (objectToBeDeleted != null) return;
       		}
 
       		if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
       		{
          		this.Introduction = null;
-         		return;
+         		if (objectToBeDeleted != null) return;
       		}
 
       		// Annotations

@@ -660,7 +660,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
                 {
                     ShortNameFragments.DeleteChild(objectToBeDeleted);
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
 
                 // ---------------------------
@@ -669,22 +669,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted == null || LongName == objectToBeDeleted)
                 {
                     LongName = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || Desc == objectToBeDeleted)
                 {
                     Desc = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
                 {
                     AdminData = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
                 {
                     Introduction = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
 
                 // ---------------------------
@@ -693,7 +693,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
                 {
                     Annotations.DeleteChild(objectToBeDeleted);
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
 
                 // ---------------------------
@@ -702,7 +702,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted == null || Max == objectToBeDeleted)
                 {
                     Max = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || Min == objectToBeDeleted)
                 {

@@ -311,36 +311,35 @@ public class SdgReference : AutosarIdentifiableObject, ISdgReference
             objectToBeDeleted.IsDeleted = true;
         }
 
-        // A null argument matches the first branch, so deleting null clears only the short-name
-        // fragments and returns.
+        // A null argument deletes every child: each branch below runs for it, and only the last one returns.
         if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
         {
             (ShortNameFragments as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
         }
 
         if (objectToBeDeleted == null || LongName == objectToBeDeleted)
         {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
         }
 
         if (objectToBeDeleted == null || Desc == objectToBeDeleted)
         {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
         }
 
         if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
         {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
         }
 
         if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
         {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
         }
 
         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))

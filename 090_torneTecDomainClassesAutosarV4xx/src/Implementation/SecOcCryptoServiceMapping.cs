@@ -553,36 +553,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument takes this first branch and returns, so only the short name fragments are
-      // cleared for null; the later null tests are not reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       // The as cast turns a non-annotation into null; Contains is relied on to reject it so the
@@ -590,7 +589,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
     	if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

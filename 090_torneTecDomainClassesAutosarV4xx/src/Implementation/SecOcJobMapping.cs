@@ -235,24 +235,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((AutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
       {
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         ((AutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
       }

@@ -312,24 +312,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)(ShortNameFragments)).DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
             }
-            else if((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+            if((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 LongName=null;
+                if(objectToBeDeleted != null) return;
             }
-            else if((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+            if((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc=null;
+                if(objectToBeDeleted != null) return;
             }
-            else if((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+            if((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
             {
                 this.AdminData=null;
+                if(objectToBeDeleted != null) return;
             }
-            else if((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+            if((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction=null;
+                if(objectToBeDeleted != null) return;
             }
-            else if((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+            if((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 ((IAutosarObjectBase)(Annotations)).DeleteChild(objectToBeDeleted);
             }

@@ -223,10 +223,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// Called with null, this recursively clears the children of this object: the first branch
-		/// deletes from ShortNameFragments with null and returns. With an object, that object is
-		/// first marked deleted together with its own children, then detached from whichever slot
-		/// holds it.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -239,31 +236,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if(objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return ;
+				if(objectToBeDeleted != null) return ;
 			}
 
 			if(objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return ;
+				if(objectToBeDeleted != null) return ;
 			}
 
 			if(objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return ;
+				if(objectToBeDeleted != null) return ;
 			}
 
 			if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return ;
+				if(objectToBeDeleted != null) return ;
 			}
 
 			if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return ;
+				if(objectToBeDeleted != null) return ;
 			}
 
 			if(objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))

@@ -377,44 +377,50 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument matches this first branch only, so null clears the short name fragments
-      // and none of the other children.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) ||
           (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
           (LongName == objectToBeDeleted))
       {
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
           (Desc == objectToBeDeleted))
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
           (AdminData == objectToBeDeleted))
       {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
           (Introduction == objectToBeDeleted))
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
           (Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         Annotations.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
           (VariationPoint == objectToBeDeleted))
       {
         VariationPoint = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) ||
+      if ((objectToBeDeleted == null) ||
           (ContextDataElements.Contains(objectToBeDeleted as ISecurityEventContextDataElement)))
       {
         ContextDataElements.DeleteChild(objectToBeDeleted);

@@ -271,15 +271,15 @@ public class SecurityEventContextMappingApplication: AutosarIdentifiableObject, 
 			objectToBeDeleted.DeleteChild(null);
 			objectToBeDeleted.IsDeleted = true;
 		}
-		if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)){ShortNameFragments.DeleteChild(objectToBeDeleted); return;}
-		if (objectToBeDeleted == null || LongName == objectToBeDeleted){LongName = null; return;}
-		if (objectToBeDeleted == null || Desc == objectToBeDeleted){Desc = null; return;}
-		if (objectToBeDeleted == null || AdminData == objectToBeDeleted){AdminData = null; return;}
-		if (objectToBeDeleted == null || Introduction == objectToBeDeleted){Introduction = null; return;}
-		if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)){Annotations.DeleteChild(objectToBeDeleted); return;}
-		if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted){VariationPoint = null; return;}
-		if (objectToBeDeleted == null || FilterChains.Contains(objectToBeDeleted as ISecurityEventFilterChainRefConditional)){FilterChains.DeleteChild(objectToBeDeleted); return;}
-		if (objectToBeDeleted == null || IdsmInstances.Contains(objectToBeDeleted as IIdsmInstanceRefConditional)){IdsmInstances.DeleteChild(objectToBeDeleted); return;}
+		if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)){ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;}
+		if (objectToBeDeleted == null || LongName == objectToBeDeleted){LongName = null; if (objectToBeDeleted != null) return;}
+		if (objectToBeDeleted == null || Desc == objectToBeDeleted){Desc = null; if (objectToBeDeleted != null) return;}
+		if (objectToBeDeleted == null || AdminData == objectToBeDeleted){AdminData = null; if (objectToBeDeleted != null) return;}
+		if (objectToBeDeleted == null || Introduction == objectToBeDeleted){Introduction = null; if (objectToBeDeleted != null) return;}
+		if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)){Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;}
+		if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted){VariationPoint = null; if (objectToBeDeleted != null) return;}
+		if (objectToBeDeleted == null || FilterChains.Contains(objectToBeDeleted as ISecurityEventFilterChainRefConditional)){FilterChains.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;}
+		if (objectToBeDeleted == null || IdsmInstances.Contains(objectToBeDeleted as IIdsmInstanceRefConditional)){IdsmInstances.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;}
 		if (objectToBeDeleted == null || MappedSecurityEvents.Contains(objectToBeDeleted as ISecurityEventContextProps)){MappedSecurityEvents.DeleteChild(objectToBeDeleted); return;}
 		// Reached only when a non-null object matches none of the members above; the comparisons
 		// are by reference, so an equal but distinct object also ends here.

@@ -424,48 +424,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
       {
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
       {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
       {
         this.VariationPoint = null;
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (FilterChains.Contains(objectToBeDeleted as ISecurityEventFilterChainRefConditional)))
       {
         ((IAutosarObjectBase)FilterChains).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (IdsmInstances.Contains(objectToBeDeleted as IIdsmInstanceRefConditional)))
       {
         ((IAutosarObjectBase)IdsmInstances).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else
       if ((objectToBeDeleted == null) || (MappedSecurityEvents.Contains(objectToBeDeleted as ISecurityEventContextProps)))
       {
         ((IAutosarObjectBase)MappedSecurityEvents).DeleteChild(objectToBeDeleted);

@@ -303,57 +303,56 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // branch below matches and the method throws.
             if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }
 
-            // A null argument always takes this first branch, so only the short name fragments see
-            // the null. Each later null test can never be reached by a null argument.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment) )
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted) )
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted) )
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted) )
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted) )
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation) )
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || VariationPoint == objectToBeDeleted )
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || FilterChains.Contains(objectToBeDeleted as ISecurityEventFilterChainRefConditional) )
             {
                 ((IAutosarObjectBase)FilterChains).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || IdsmInstances.Contains(objectToBeDeleted as IIdsmInstanceRefConditional) )
             {
                 ((IAutosarObjectBase)IdsmInstances).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || MappedSecurityEvents.Contains(objectToBeDeleted as ISecurityEventContextProps) )
             {
                 ((IAutosarObjectBase)MappedSecurityEvents).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || CommConnectors.Contains(objectToBeDeleted as ICommunicationConnectorRefConditional) )
             {

@@ -477,52 +477,51 @@ using System.Xml;
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument always ends here. It is handed to the ShortNameFragments collection,
-            // and none of the later branches run.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (FilterChains.Contains(objectToBeDeleted as ISecurityEventFilterChainRefConditional)))
             {
                 ((IAutosarObjectBase)FilterChains).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (IdsmInstances.Contains(objectToBeDeleted as IIdsmInstanceRefConditional)))
             {
                 ((IAutosarObjectBase)IdsmInstances).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (MappedSecurityEvents.Contains(objectToBeDeleted as ISecurityEventContextProps)))
             {

@@ -471,10 +471,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			return false;
 		}
 		/// <summary>
-		/// Deleting a child first clears that child's own children and marks it deleted, then
-		/// detaches it here. A null argument matches the first branch and reaches only
-		/// ShortNameFragments; an object that is not a child throws after it has already been
-		/// flagged as deleted.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -488,44 +485,54 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (object)this.LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || (object)this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (object)this.Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || (object)this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (object)this.AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || (object)this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (object)this.Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || (object)this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (object)this.VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null || (object)this.VariationPoint == objectToBeDeleted)
 				{
 					this.VariationPoint = null;
+					if (objectToBeDeleted != null) return;
 				}
-			else if (objectToBeDeleted == null || (object)this.Aggregation == objectToBeDeleted)
+			if (objectToBeDeleted == null || (object)this.Aggregation == objectToBeDeleted)
 			{
 				this.Aggregation = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (object)this.OneEveryN == objectToBeDeleted)
+			if (objectToBeDeleted == null || (object)this.OneEveryN == objectToBeDeleted)
 			{
 				this.OneEveryN = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (object)this.State == objectToBeDeleted)
+			if (objectToBeDeleted == null || (object)this.State == objectToBeDeleted)
 			{
 				this.State = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (object)this.Threshold == objectToBeDeleted)
+			if (objectToBeDeleted == null || (object)this.Threshold == objectToBeDeleted)
 			{
 				this.Threshold = null;
 			}

@@ -502,54 +502,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches this first branch, so deleting null is passed to
-            // ShortNameFragments and all later branches are reached only for a non-null object.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted is null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted is not null) return;
             }
             //Single Aggregation
             if (objectToBeDeleted is null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted is not null) return;
             }
             //Single Aggregation
             if (objectToBeDeleted is null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted is not null) return;
             }
             //Single Aggregation
             if (objectToBeDeleted is null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted is not null) return;
             }
             //Single Aggregation
             if (objectToBeDeleted is null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted is not null) return;
             }
             if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted is not null) return;
             }
             //Single Aggregation
             if (objectToBeDeleted is null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
-                return;
+                if (objectToBeDeleted is not null) return;
             }
             // The "as" casts give null for objects of other types, so Contains tests only objects
             // that could belong to that collection.
             if (objectToBeDeleted is null || ContextDataElementIdentifications.Contains(objectToBeDeleted as ISecurityEventContextDataElementRefConditional))
             {
                 ContextDataElementIdentifications.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted is not null) return;
             }
             //Single Aggregation
             if (objectToBeDeleted is null || ObjectIref == objectToBeDeleted)

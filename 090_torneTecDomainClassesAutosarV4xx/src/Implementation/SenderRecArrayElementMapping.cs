@@ -253,9 +253,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A non-null child is first cascaded into its own children and then marked deleted. A null
-		/// argument clears ComplexTypeMapping only, which is the first branch. A child that is not
-		/// held here throws only after it has already been marked deleted.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -267,7 +265,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ComplexTypeMapping == objectToBeDeleted)
 			{
 				ComplexTypeMapping = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || this.IndexedArrayElement == objectToBeDeleted)
 			{

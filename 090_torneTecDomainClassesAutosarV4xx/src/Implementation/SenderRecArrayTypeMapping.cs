@@ -214,12 +214,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ArrayElementMappings.Contains(objectToBeDeleted as ISenderRecArrayElementMapping))
 			{
 				((IAutosarObjectBase)ArrayElementMappings).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || SenderToSignalTextTableMapping == objectToBeDeleted)
 			{
 				SenderToSignalTextTableMapping = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || SignalToReceiverTextTableMapping == objectToBeDeleted)
 			{

@@ -627,11 +627,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Deletes one aggregated child. The child's own children are deleted first through
-        /// DeleteChild(null), and then the child is flagged IsDeleted. A null argument clears only
-        /// Introduction and returns at once, because the first null test returns before the other
-        /// roles are reached. Reference collections and SystemSignalRef are not handled here, so
-        /// passing one of them throws.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -643,17 +639,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (DataElementIref == objectToBeDeleted))
             {
                 DataElementIref = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (TypeMapping == objectToBeDeleted))
             {

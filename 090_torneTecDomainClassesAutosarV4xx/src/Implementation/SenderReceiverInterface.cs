@@ -755,7 +755,7 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			// Remove from collection IMultilanguageReferrable.LongName.
@@ -763,77 +763,77 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
 			{
 				// A single-valued child is removed by clearing the property that holds it.
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			// Remove from collection IMultilanguageReferrable.Desc.
 			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			// Remove from collection IIdentifiable.AdminData.
 			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			// Remove from collection IIdentifiable.Introduction.
 			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			// Remove from collection IIdentifiable.Annotations.
 			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			// Remove from collection IHasVariationPoint.VariationPoint.
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			// Remove from collection IAtpBlueprint.BlueprintPolicys.
 			if (objectToBeDeleted == null || this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
 			{
 				this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			// Remove from collection IPortInterface.IsService.
 			if (objectToBeDeleted == null || this.IsService == objectToBeDeleted)
 			{
 				this.IsService = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			// Remove from collection IPortInterface.Namespaces.
 			if (objectToBeDeleted == null || this.Namespaces.Contains(objectToBeDeleted as ISymbolProps))
 			{
 				this.Namespaces.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// Remove from collection ISenderReceiverInterface.DataElements.
 			if (objectToBeDeleted == null || this.DataElements.Contains(objectToBeDeleted as IVariableDataPrototype))
 			{
 				this.DataElements.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			// Remove from collection ISenderReceiverInterface.InvalidationPolicys.
 			if (objectToBeDeleted == null || this.InvalidationPolicys.Contains(objectToBeDeleted as IInvalidationPolicy))
 			{
 				this.InvalidationPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// Remove from collection GalroDorPackage_Element.MetaDataItemSets.

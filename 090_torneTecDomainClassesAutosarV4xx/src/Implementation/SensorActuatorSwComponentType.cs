@@ -749,7 +749,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
           {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           // The null tests in the following checks can never be reached, because a null argument
@@ -757,25 +757,25 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           if (objectToBeDeleted == null || LongName == objectToBeDeleted)
           {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           if (objectToBeDeleted == null || Desc == objectToBeDeleted)
           {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
           {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
           {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           // Collection membership is tested through an as-cast. An object of another type casts to
@@ -783,49 +783,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
           {
             Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
           {
             VariationPoint = null;
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
           {
             BlueprintPolicys.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           if (objectToBeDeleted == null || SwComponentDocumentations.Contains(objectToBeDeleted as ISwComponentDocumentation))
           {
             SwComponentDocumentations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           if (objectToBeDeleted == null || ConsistencyNeedss.Contains(objectToBeDeleted as IConsistencyNeeds))
           {
             ConsistencyNeedss.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           if (objectToBeDeleted == null || Ports.Contains(objectToBeDeleted as ISwComponentType_Port))
           {
             Ports.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           if (objectToBeDeleted == null || PortGroups.Contains(objectToBeDeleted as IPortGroup))
           {
             PortGroups.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           if (objectToBeDeleted == null || InternalBehaviors.Contains(objectToBeDeleted as ISwcInternalBehavior))
           {
             InternalBehaviors.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
           }
 
           // SwcMappingConstraintRefs, UnitGroupRefs and SensorActuatorRef have no branch, so

@@ -324,19 +324,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // The as cast yields null for objects of another type, so Contains is only asked about
             // objects that could belong to this collection.
             if ((objectToBeDeleted == null) || Operations.Contains(objectToBeDeleted as ISwcToSwcOperationArguments))
             {
                 Operations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || Signals.Contains(objectToBeDeleted as ISwcToSwcSignal))
             {

@@ -351,37 +351,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// With a null argument, only the first branch runs and returns, so only the short name
-			// fragments are cleared.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((null == objectToBeDeleted) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((null == objectToBeDeleted) || (this.LongName == objectToBeDeleted))
 			{
 				this.LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((null == objectToBeDeleted) || (this.Desc == objectToBeDeleted))
 			{
 				this.Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((null == objectToBeDeleted) || (this.AdminData == objectToBeDeleted))
 			{
 				this.AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((null == objectToBeDeleted) || (this.Introduction == objectToBeDeleted))
 			{
 				this.Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((null == objectToBeDeleted) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((null == objectToBeDeleted) || (this.VariationPoint == objectToBeDeleted))
 			{

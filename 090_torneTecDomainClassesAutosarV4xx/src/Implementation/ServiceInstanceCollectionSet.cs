@@ -254,9 +254,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         #endregion // TypeDescriptor
 
         /// <summary>
-        /// The deleted object first has its own children deleted, passing null, and is flagged as
-        /// deleted. It is then detached from whichever slot holds it. A null argument matches the
-        /// first branch and goes to ShortNameFragments.DeleteChild.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -268,39 +266,39 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || this.ServiceInstances.Contains(objectToBeDeleted as IServiceInstanceCollectionSet_ServiceInstance))
+            if (objectToBeDeleted == null || this.ServiceInstances.Contains(objectToBeDeleted as IServiceInstanceCollectionSet_ServiceInstance))
             {
                 this.ServiceInstances.DeleteChild(objectToBeDeleted);
                 return;

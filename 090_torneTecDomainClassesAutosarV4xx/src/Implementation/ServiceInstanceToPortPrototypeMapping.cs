@@ -209,15 +209,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument matches the first branch only, clearing all short name fragments and
-         // returning before any other child is touched.
-         if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {ShortNameFragments.DeleteChild(objectToBeDeleted); return;}
-         if (objectToBeDeleted == null || LongName == objectToBeDeleted) {LongName = null; return;}
-         if (objectToBeDeleted == null || Desc == objectToBeDeleted) {Desc = null; return;}
-         if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {AdminData = null; return;}
-         if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {Introduction = null; return;}
-         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) {Annotations.DeleteChild(objectToBeDeleted); return;}
-         if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {VariationPoint = null;return;}
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+         if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;}
+         if (objectToBeDeleted == null || LongName == objectToBeDeleted) {LongName = null; if (objectToBeDeleted != null) return;}
+         if (objectToBeDeleted == null || Desc == objectToBeDeleted) {Desc = null; if (objectToBeDeleted != null) return;}
+         if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {AdminData = null; if (objectToBeDeleted != null) return;}
+         if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {Introduction = null; if (objectToBeDeleted != null) return;}
+         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) {Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;}
+         if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {VariationPoint = null;if (objectToBeDeleted != null) return;}
          if (objectToBeDeleted == null || PortPrototypeIref == objectToBeDeleted) {PortPrototypeIref = null; return;}
          // The object was already flagged as deleted above even when this exception is thrown.
          throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

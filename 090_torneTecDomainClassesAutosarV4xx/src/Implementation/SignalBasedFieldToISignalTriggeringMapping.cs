@@ -379,9 +379,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #region IAutosarObject Members
 
     /// <summary>
-    /// The child's own children are deleted and it is marked deleted before any match is tried. A
-    /// null argument is handed to ShortNameFragments.DeleteChild and returns there, so the later
-    /// null tests are never reached.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -393,37 +391,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ( null == objectToBeDeleted || ShortNameFragments.Contains( objectToBeDeleted as IShortNameFragment))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if ( null != objectToBeDeleted) return;
       }
       if ( null == objectToBeDeleted ||  LongName == objectToBeDeleted)
       {
         this.LongName = null;
-        return;
+        if ( null != objectToBeDeleted) return;
       }
       if ( null == objectToBeDeleted ||  Desc == objectToBeDeleted)
       {
         this.Desc = null;
-        return;
+        if ( null != objectToBeDeleted) return;
       }
       if ( null == objectToBeDeleted ||  this.AdminData == objectToBeDeleted)
       {
         this.AdminData = null;
-        return;
+        if ( null != objectToBeDeleted) return;
       }
       if ( null == objectToBeDeleted ||  Introduction == objectToBeDeleted)
       {
         this.Introduction = null;
-        return;
+        if ( null != objectToBeDeleted) return;
       }
       if ( null == objectToBeDeleted || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         this.Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if ( null != objectToBeDeleted) return;
       }
       if ( null == objectToBeDeleted ||  this.DataPrototypeInServiceInterfaceRef == objectToBeDeleted)
       {
         this.DataPrototypeInServiceInterfaceRef = null;
-        return;
+        if ( null != objectToBeDeleted) return;
       }
       if ( null == objectToBeDeleted ||  Filter == objectToBeDeleted)
       {

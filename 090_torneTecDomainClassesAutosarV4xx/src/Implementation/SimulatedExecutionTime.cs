@@ -640,70 +640,68 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always matches this first branch, so with null only
-            // ShortNameFragments.DeleteChild(null) runs and the method returns. The later "==
-            // null" tests are never reached with null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // The reference properties have no branch here. Passing one of them falls through to
             // the exception below, after it has already been flagged as deleted above.
             if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || HardwareConfiguration == objectToBeDeleted)
             {
                 HardwareConfiguration = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || MemorySectionLocations.Contains(objectToBeDeleted as IMemorySectionLocation))
             {
                 MemorySectionLocations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || SoftwareContext == objectToBeDeleted)
             {
                 SoftwareContext = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || MaximumExecutionTime == objectToBeDeleted)
             {
                 MaximumExecutionTime = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || MinimumExecutionTime == objectToBeDeleted)
             {
                 MinimumExecutionTime = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || NominalExecutionTime == objectToBeDeleted)
             {

@@ -327,16 +327,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((objectToBeDeleted == null) || Connections.Contains(objectToBeDeleted as ISocketConnection))
 			{
 				Connections.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || ConnectionBundles.Contains(objectToBeDeleted as ISocketConnectionBundle))
+			if ((objectToBeDeleted == null) || ConnectionBundles.Contains(objectToBeDeleted as ISocketConnectionBundle))
 			{
 				ConnectionBundles.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || LogicAddresss.Contains(objectToBeDeleted as ILogicAddress))
+			if ((objectToBeDeleted == null) || LogicAddresss.Contains(objectToBeDeleted as ILogicAddress))
 			{
 				LogicAddresss.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || SocketAddresss.Contains(objectToBeDeleted as ISocketAddress))
+			if ((objectToBeDeleted == null) || SocketAddresss.Contains(objectToBeDeleted as ISocketAddress))
 			{
 				SocketAddresss.DeleteChild(objectToBeDeleted);
 			}

@@ -1422,34 +1422,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Ident == objectToBeDeleted)
       {
         Ident = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // The "as" cast yields null for objects that are not PDU identifiers. Removal is delegated
       // to the collection so that it can do its own bookkeeping.
       if (objectToBeDeleted == null || Pdus.Contains(objectToBeDeleted as ISocketConnectionIpduIdentifier))
       {
         Pdus.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ShortLabel == objectToBeDeleted)
       {
         ShortLabel = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {

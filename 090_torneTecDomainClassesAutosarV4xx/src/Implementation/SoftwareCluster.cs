@@ -1012,58 +1012,56 @@ public class SoftwareCluster : AutosarIdentifiableObject, ISoftwareCluster, IHas
 			objectToBeDeleted.IsDeleted = true;
 		}
 	
-		// A null argument matches this first branch, so only the short-name fragments are cleared
-		// by DeleteChild(null); the later null tests are never reached. Collection children that
-		// are references are not searched, so deleting one of them throws.
+		// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 		if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 		{
 			ShortNameFragments.DeleteChild(objectToBeDeleted);
-			return;
+			if ( objectToBeDeleted != null ) return;
 		}
 		if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 		{
 			LongName = null;
-			return;
+			if ( objectToBeDeleted != null ) return;
 		}
 		if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 		{
 			Desc = null;
-			return;
+			if ( objectToBeDeleted != null ) return;
 		}
 		if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 		{
 			this.AdminData = null;
-			return;
+			if ( objectToBeDeleted != null ) return;
 		}
 		if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 		{
 			Introduction = null;
-			return;
+			if ( objectToBeDeleted != null ) return;
 		}
 		if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 		{
 			Annotations.DeleteChild(objectToBeDeleted);
-			return;
+			if ( objectToBeDeleted != null ) return;
 		}
 		if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 		{
 			this.VariationPoint = null;
-			return;
+			if ( objectToBeDeleted != null ) return;
 		}
 		if (objectToBeDeleted == null || ArtifactChecksums.Contains(objectToBeDeleted as IArtifactChecksum))
 		{
 			ArtifactChecksums.DeleteChild(objectToBeDeleted);
-			return;
+			if ( objectToBeDeleted != null ) return;
 		}
 		if (objectToBeDeleted == null || ArtifactLocators.Contains(objectToBeDeleted as IArtifactLocator))
 		{
 			ArtifactLocators.DeleteChild(objectToBeDeleted);
-			return;
+			if ( objectToBeDeleted != null ) return;
 		}
 		if (objectToBeDeleted == null || ConflictsTo == objectToBeDeleted)
 		{
 			ConflictsTo = null;
-			return;
+			if ( objectToBeDeleted != null ) return;
 		}
 		if (objectToBeDeleted == null || DependsOn == objectToBeDeleted)
 		{

@@ -621,44 +621,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument only reaches this first branch, which hands null on to the short name
-         // fragments; the later null tests are never reached.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          // Single-valued children are matched by reference identity and cleared by assigning null
          // through their properties.
          if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {
             VariationPoint = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || RootComposition == objectToBeDeleted)
          {

@@ -544,45 +544,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild((IAutosarObjectBase)null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument always takes this first branch. It is passed on to the
-            // ShortNameFragments collection, and no other child is touched.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+            if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (DiagnosticAddresss.Contains(objectToBeDeleted as ISoftwareClusterDiagnosticDeploymentProps_DiagnosticAddress)))
+            if ((objectToBeDeleted == null) || (DiagnosticAddresss.Contains(objectToBeDeleted as ISoftwareClusterDiagnosticDeploymentProps_DiagnosticAddress)))
             {
                 ((IAutosarObjectBase)DiagnosticAddresss).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (ExternalAuthentications.Contains(objectToBeDeleted as IDiagnosticExternalAuthenticationIdentification)))
+            if ((objectToBeDeleted == null) || (ExternalAuthentications.Contains(objectToBeDeleted as IDiagnosticExternalAuthenticationIdentification)))
             {
                 ((IAutosarObjectBase)ExternalAuthentications).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (ValidationConfiguration == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (ValidationConfiguration == objectToBeDeleted))
             {
                 ValidationConfiguration = null;
             }

@@ -727,10 +727,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
     #region IAutosarObjectBase members
     /// <summary>
-    /// When objectToBeDeleted is null, the grandchildren are cleared and the first branch is taken.
-    /// A non-null child first has its own children deleted and is then flagged IsDeleted, and only
-    /// after that is it detached from this object. Reference properties are not handled here, so
-    /// passing one reaches the exception.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -743,32 +740,39 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || LongName == objectToBeDeleted)
+      if ((objectToBeDeleted == null) || LongName == objectToBeDeleted)
       {
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || Desc == objectToBeDeleted)
+      if ((objectToBeDeleted == null) || Desc == objectToBeDeleted)
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || AdminData == objectToBeDeleted)
+      if ((objectToBeDeleted == null) || AdminData == objectToBeDeleted)
       {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || Introduction == objectToBeDeleted)
+      if ((objectToBeDeleted == null) || Introduction == objectToBeDeleted)
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || VariationPoint == objectToBeDeleted)
+      if ((objectToBeDeleted == null) || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if ((objectToBeDeleted == null) || ArtifactLocator == objectToBeDeleted)
+      if ((objectToBeDeleted == null) || ArtifactLocator == objectToBeDeleted)
       {
         ArtifactLocator = null;
       }

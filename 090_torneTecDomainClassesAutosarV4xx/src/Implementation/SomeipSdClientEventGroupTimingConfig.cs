@@ -669,51 +669,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // With a null argument this first branch always matches and passes null to the
-            // ShortNameFragments collection. The null clauses in the later branches can never be
-            // reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else
             if(objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else
             if(objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else
             if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else
             if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else
             if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else
             if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else
             if(objectToBeDeleted == null || RequestResponseDelay == objectToBeDeleted)
             {
                 RequestResponseDelay = null;

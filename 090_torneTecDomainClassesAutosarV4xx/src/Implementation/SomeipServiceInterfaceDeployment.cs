@@ -446,61 +446,60 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches this first branch and is handed to the short-name-fragment
-      // collection. None of the later null tests can be reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)) {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
 
       if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
         LongName = null;
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
 
       if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
         Desc = null;
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
 
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
         AdminData = null;
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
 
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
         Introduction = null;
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
 
       if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation)) {
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
 
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
         VariationPoint = null;
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
 
       if (objectToBeDeleted == null || ((ICollection<IServiceInterfaceDeployment_EventDeployment>)EventDeployments).Contains(objectToBeDeleted as IServiceInterfaceDeployment_EventDeployment)) {
         ((IAutosarObjectBase)EventDeployments).DeleteChild(objectToBeDeleted);
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
 
       if (objectToBeDeleted == null || ((ICollection<IServiceInterfaceDeployment_FieldDeployment>)FieldDeployments).Contains(objectToBeDeleted as IServiceInterfaceDeployment_FieldDeployment)) {
         ((IAutosarObjectBase)FieldDeployments).DeleteChild(objectToBeDeleted);
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
 
       if (objectToBeDeleted == null || ((ICollection<IServiceInterfaceDeployment_MethodDeployment>)MethodDeployments).Contains(objectToBeDeleted as IServiceInterfaceDeployment_MethodDeployment)) {
         ((IAutosarObjectBase)MethodDeployments).DeleteChild(objectToBeDeleted);
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
 
       if (objectToBeDeleted == null || ((ICollection<ISomeipEventGroup>)EventGroups).Contains(objectToBeDeleted as ISomeipEventGroup)) {
         ((IAutosarObjectBase)EventGroups).DeleteChild(objectToBeDeleted);
-        return ;
+        if (objectToBeDeleted != null) return ;
       }
 
       if (objectToBeDeleted == null || ServiceInterfaceVersion == objectToBeDeleted) {

@@ -442,8 +442,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <exception cref="System.ArgumentOutOfRangeException">Thrown when the specified <paramref name="objectToBeDeleted"/> is not a child.</exception>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
-            // Null is what a parent passes when deleting recursively. The branches below then end
-            // in the first one, so only ShortNameFragments is cleared in that case.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted != null)
             {
                 // The child's own children are deleted and flagged first, then the child itself is
@@ -457,31 +456,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))

@@ -475,19 +475,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
 
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))

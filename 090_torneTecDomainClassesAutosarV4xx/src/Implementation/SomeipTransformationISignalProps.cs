@@ -376,24 +376,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument clears only Desc and returns, so Introduction, AdminData and the
-            // variants stay untouched.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (null == objectToBeDeleted || SomeipTransformationISignalPropsVariants.Contains(objectToBeDeleted as ISomeipTransformationISignalPropsConditional))
@@ -402,9 +401,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return;
             }
 
-            // Reached only when a non-null object matches none of the children; a null argument
-            // has already cleared Desc and returned, so the later branches see only non-null
-            // objects.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 

@@ -912,22 +912,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// With a null argument the first branch always runs, so null only forwards deletion to
-			// the DataPrototypeTransformationPropss collection; the later null tests are never
-			// reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if(objectToBeDeleted == null || this.DataPrototypeTransformationPropss.Contains(objectToBeDeleted as IDataPrototypeTransformationProps))
 			{
 				this.DataPrototypeTransformationPropss.DeleteChild(objectToBeDeleted);
+				if(objectToBeDeleted != null) return;
 			}
-			else if(objectToBeDeleted == null || this.Ident == objectToBeDeleted)
+			if(objectToBeDeleted == null || this.Ident == objectToBeDeleted)
 			{
 				this.Ident = null;
+				if(objectToBeDeleted != null) return;
 			}
-			else if(objectToBeDeleted == null || this.TlvDataIds.Contains(objectToBeDeleted as ITlvDataIdDefinition))
+			if(objectToBeDeleted == null || this.TlvDataIds.Contains(objectToBeDeleted as ITlvDataIdDefinition))
 			{
 				this.TlvDataIds.DeleteChild(objectToBeDeleted);
+				if(objectToBeDeleted != null) return;
 			}
-			else if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+			if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
 			}

@@ -358,36 +358,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // With a null argument the first branch is always taken, so only the short-name fragments
-         // are cleared and the later null tests are never reached.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          // The "as" casts give null for objects of another type, so Contains is false for them and

@@ -499,11 +499,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #region IAutosarObjectBase Members
 
     /// <summary>
-    /// First deletes the target's own children by passing null, then marks the target deleted, and
-    /// then unlinks it from this element. A null argument matches the first branch, so
-    /// ShortNameFragments.DeleteChild receives null. Connector refs and the three secure-props refs
-    /// have no branch, so passing one of them throws, but only after it has already been marked
-    /// deleted.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -516,28 +512,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
       {
         this.LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
       {
         this.Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         this.AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
       {
         this.Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || this.UnicastCredentials == objectToBeDeleted)
+      if (objectToBeDeleted == null || this.UnicastCredentials == objectToBeDeleted)
       {
         this.UnicastCredentials = null;
       }

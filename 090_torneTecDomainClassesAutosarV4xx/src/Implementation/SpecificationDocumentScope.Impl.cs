@@ -271,9 +271,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			return false;
 		}
         /// <summary>
-        /// Each branch handles one possible owner of the child. A null argument always takes the
-        /// first branch, so it only reaches ShortNameFragments and the later collections never see
-        /// null.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -285,32 +283,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
         	{
             	ShortNameFragments.DeleteChild(objectToBeDeleted);
-            	return;
+            	if (objectToBeDeleted != null) return;
         	}
 			if (objectToBeDeleted == null || object.ReferenceEquals(LongName, objectToBeDeleted))
         	{
             	LongName = null;
-            	return;
+            	if (objectToBeDeleted != null) return;
         	}
 			if (objectToBeDeleted == null || object.ReferenceEquals(Desc, objectToBeDeleted))
         	{
             	Desc = null;
-            	return;
+            	if (objectToBeDeleted != null) return;
         	}
 			if (objectToBeDeleted == null || object.ReferenceEquals(AdminData, objectToBeDeleted))
         	{
             	AdminData = null;
-            	return;
+            	if (objectToBeDeleted != null) return;
         	}
 			if (objectToBeDeleted == null || object.ReferenceEquals(Introduction, objectToBeDeleted))
         	{
             	Introduction = null;
-            	return;
+            	if (objectToBeDeleted != null) return;
         	}
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
         	{
             	Annotations.DeleteChild(objectToBeDeleted);
-            	return;
+            	if (objectToBeDeleted != null) return;
         	}
 			if (objectToBeDeleted == null || DocumentElementScopes.Contains(objectToBeDeleted as IDocumentElementScope))
         	{

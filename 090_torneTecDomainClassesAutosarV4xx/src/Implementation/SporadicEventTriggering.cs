@@ -692,69 +692,66 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always takes this first branch and returns after passing null on to
-            // the short name fragments, so the null checks in the later branches never decide
-            // anything. A non-null object is matched here only if the fragment collection contains
-            // it.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
             
             if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
 
 			
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
 			
             if (objectToBeDeleted == null || this.MinimumInterArrivalTime == objectToBeDeleted)
             {
                 this.MinimumInterArrivalTime = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
 			
             if (objectToBeDeleted == null || this.MaximumInterArrivalTime == objectToBeDeleted)
             {
                 this.MaximumInterArrivalTime = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
 			
             if (objectToBeDeleted == null || this.Jitter == objectToBeDeleted)
             {
                 this.Jitter = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
 			
             if (objectToBeDeleted == null || this.Period == objectToBeDeleted)

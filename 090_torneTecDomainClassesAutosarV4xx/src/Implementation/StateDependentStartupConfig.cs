@@ -319,18 +319,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-			// The null check is evaluated first, so DeleteChild(null) only reaches the
-			// ExecutionDependencys branch and returns there. The later null checks are never
-			// reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ( objectToBeDeleted == null || ExecutionDependencys.Contains(objectToBeDeleted as IExecutionDependency) )
             {
                 ((AutosarObjectCollection<IExecutionDependency>)ExecutionDependencys).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 			if (objectToBeDeleted == null || FunctionGroupStateIrefs.Contains(objectToBeDeleted as IFunctionGroupStateInFunctionGroupSetInstanceRef) )
             {
                 ((AutosarObjectCollection<IFunctionGroupStateInFunctionGroupSetInstanceRef>)FunctionGroupStateIrefs).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 			// This compares references, so only the exact aggregated instance matches. Removing it
 			// relies on the setter accepting null.

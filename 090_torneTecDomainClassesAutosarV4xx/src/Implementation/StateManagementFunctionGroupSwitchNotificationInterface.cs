@@ -356,47 +356,47 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if(objectToBeDeleted == null || this.ShortNameFragments.Contains( objectToBeDeleted as IShortNameFragment) == true)
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 			{
 				this.LongName = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 			{
 				this.Desc = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 			{
 				this.AdminData = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 			{
 				this.Introduction = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.Annotations.Contains( objectToBeDeleted as IAnnotation) == true)
 			{
 				this.Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.BlueprintPolicys.Contains( objectToBeDeleted as IAtpBlueprint_BlueprintPolicy) == true)
 			{
 				this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.IsService == objectToBeDeleted)
 			{
 				this.IsService = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || this.Namespaces.Contains( objectToBeDeleted as ISymbolProps) == true)
 			{

@@ -254,12 +254,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument clears the formula and returns; the next-state reference is left as
-            // it is.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.Formula == objectToBeDeleted)
             {
                 this.Formula = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.NextStateIref == objectToBeDeleted)
             {

@@ -524,13 +524,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument clears CompareValue and returns here, so AssumedCurrentStateIref is
-			// left unchanged; a non-null object that matches neither child still gets cleared and
-			// flagged as deleted before the exception below is thrown.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || CompareValue == objectToBeDeleted)
 			{
 				CompareValue = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || AssumedCurrentStateIref == objectToBeDeleted)
 			{

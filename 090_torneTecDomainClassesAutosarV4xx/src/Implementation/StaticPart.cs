@@ -296,8 +296,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || this.SegmentPositions.Contains(objectToBeDeleted as ISegmentPosition))
             {
                 this.SegmentPositions.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || object.ReferenceEquals(this.VariationPoint, objectToBeDeleted))
+            if (objectToBeDeleted == null || object.ReferenceEquals(this.VariationPoint, objectToBeDeleted))
             {
                 this.VariationPoint = null;
             }

@@ -370,12 +370,11 @@ public override bool SetPropertyValue(string propertyName, object value)
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument clears only DestinationMacAddress and then returns, so
-			// SourceMacAddress is never reached in that case.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || (object)DestinationMacAddress == (object)objectToBeDeleted)
 			{
 				DestinationMacAddress = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			// The null test here can never be true, because a null argument has already returned

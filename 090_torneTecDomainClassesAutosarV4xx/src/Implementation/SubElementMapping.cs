@@ -243,9 +243,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// The child first deletes its own children, by passing null, and is marked deleted before
-		/// it is detached. A null argument enters the first branch only, so it is forwarded to
-		/// FirstElements alone.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -258,14 +256,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || FirstElements.Contains(objectToBeDeleted as ISubElementMapping_FirstElement))
             {
                 ((IAutosarObjectBase)FirstElements).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || SecondElements.Contains(objectToBeDeleted as ISubElementMapping_SecondElement))
+            if (objectToBeDeleted == null || SecondElements.Contains(objectToBeDeleted as ISubElementMapping_SecondElement))
             {
                 ((IAutosarObjectBase)SecondElements).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || TextTableMappings.Contains(objectToBeDeleted as ITextTableMapping))
+            if (objectToBeDeleted == null || TextTableMappings.Contains(objectToBeDeleted as ITextTableMapping))
             {
                 ((IAutosarObjectBase)TextTableMappings).DeleteChild(objectToBeDeleted);
                 return;

@@ -415,12 +415,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               objectToBeDeleted.DeleteChild(null);
               objectToBeDeleted.IsDeleted = true;
            }
-           // With null, only the first child slot is cleared before the return, so SwArraysize and
-           // SwValuesPhys stay set. With an object, the first slot holding it is cleared.
+           // A null argument deletes every child: each branch below runs for it, and only the last one returns.
            if ((objectToBeDeleted == null || this.UnitDisplayName == objectToBeDeleted))
-           { this.UnitDisplayName = null; return; }
+           { this.UnitDisplayName = null; if (objectToBeDeleted != null) return; }
            if ((objectToBeDeleted == null || this.SwArraysize == objectToBeDeleted))
-           { this.SwArraysize = null; return; }
+           { this.SwArraysize = null; if (objectToBeDeleted != null) return; }
            if ((objectToBeDeleted == null || this.SwValuesPhys == objectToBeDeleted))
            { this.SwValuesPhys = null; return; }
            // This is reached when a non-null object matches none of the three child slots. UnitRef

@@ -226,8 +226,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || SwNumberOfAxisPoints == objectToBeDeleted)
          {
             SwNumberOfAxisPoints = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || SwGenericAxisParams.Contains(objectToBeDeleted as ISwGenericAxisParam))
+         if (objectToBeDeleted == null || SwGenericAxisParams.Contains(objectToBeDeleted as ISwGenericAxisParam))
          {
             ((IAutosarObjectBase)SwGenericAxisParams).DeleteChild(objectToBeDeleted);
          }

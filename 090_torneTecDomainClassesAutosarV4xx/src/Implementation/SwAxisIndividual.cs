@@ -675,20 +675,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }         
          
-         // Only the first matching branch runs. A null argument is routed to the collection.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || SwVariableRefs.Contains(objectToBeDeleted as ISwAxisIndividual_SwVariableRef))
          {
             SwVariableRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          } 
-         else if (objectToBeDeleted == null || SwMaxAxisPoints == objectToBeDeleted)
+         if (objectToBeDeleted == null || SwMaxAxisPoints == objectToBeDeleted)
          {
             SwMaxAxisPoints = null;
+            if (objectToBeDeleted != null) return;
          } 
-         else if (objectToBeDeleted == null || SwMinAxisPoints == objectToBeDeleted)
+         if (objectToBeDeleted == null || SwMinAxisPoints == objectToBeDeleted)
          {
             SwMinAxisPoints = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || SwAxisGeneric == objectToBeDeleted)
+         if (objectToBeDeleted == null || SwAxisGeneric == objectToBeDeleted)
          {
             SwAxisGeneric = null;
          }

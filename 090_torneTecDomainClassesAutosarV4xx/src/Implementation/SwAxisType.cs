@@ -370,48 +370,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
               
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
               
-                return;
+                if (objectToBeDeleted != null) return;
             }
             
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             if (objectToBeDeleted == null || SwGenericAxisDesc == objectToBeDeleted)
             {
                 SwGenericAxisDesc = null;
-                return ;
+                if (objectToBeDeleted != null) return ;
             }
             if (objectToBeDeleted == null || SwGenericAxisParamTypes.Contains(objectToBeDeleted as ISwGenericAxisParamType))
             {

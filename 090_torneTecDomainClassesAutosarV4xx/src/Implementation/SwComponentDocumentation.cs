@@ -449,9 +449,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// The target first deletes its own children recursively and is flagged as deleted. Passing
-    /// null clears only SwFeatureDef, because the first branch returns. An object that is not a
-    /// child still ends up flagged as deleted before ArgumentOutOfRangeException is thrown.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -463,43 +461,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || SwFeatureDef == objectToBeDeleted)
       {
         SwFeatureDef = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || SwFeatureDesc == objectToBeDeleted)
       {
         SwFeatureDesc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || SwTestDesc == objectToBeDeleted)
       {
         SwTestDesc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || SwCalibrationNotes == objectToBeDeleted)
       {
         SwCalibrationNotes = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || SwMaintenanceNotes == objectToBeDeleted)
       {
         SwMaintenanceNotes = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || SwDiagnosticsNotes == objectToBeDeleted)
       {
         SwDiagnosticsNotes = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || SwCarbDoc == objectToBeDeleted)
       {
         SwCarbDoc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       // Chapters are removed through the collection, so the collection's own deletion rules apply.
       if (objectToBeDeleted == null || Chapters.Contains(objectToBeDeleted as IChapter))
       {
         Chapters.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {

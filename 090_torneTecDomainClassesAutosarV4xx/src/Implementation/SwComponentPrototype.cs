@@ -304,29 +304,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             // match detaches the child and stops.
             if (objectToBeDeleted == null || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))) {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Annotations are delegated to the collection, which removes the entry. Single-valued
             // children are simply set to null.
             if (objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation))) {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {

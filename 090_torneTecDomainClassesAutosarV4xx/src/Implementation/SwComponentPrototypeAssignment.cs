@@ -236,7 +236,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             // method returns.
             if (objectToBeDeleted == null || SwComponentIref == objectToBeDeleted) {
                 SwComponentIref = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
                 VariationPoint = null;

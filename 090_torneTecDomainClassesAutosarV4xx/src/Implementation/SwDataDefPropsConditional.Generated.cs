@@ -1735,80 +1735,79 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // Slots are tested in schema order and the first match returns. A null argument is
-            // taken by this first test, so it acts only on SwValueBlockSizeMults.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (((objectToBeDeleted == null) || this.SwValueBlockSizeMults.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.INumericalValueVariationPoint)))
             {
                 // The collection does its own removal; this method only routes the call to it.
                 this.SwValueBlockSizeMults.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IAnnotation)))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.SwBitRepresentation == objectToBeDeleted)))
             {
                 // Assigning null through the setter detaches the child from this slot.
                 this.SwBitRepresentation = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.SwValueBlockSize == objectToBeDeleted)))
             {
                 this.SwValueBlockSize = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.SwCalprmAxisSet == objectToBeDeleted)))
             {
                 this.SwCalprmAxisSet = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.SwTextProps == objectToBeDeleted)))
             {
                 this.SwTextProps = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || this.SwComparisonVariables.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ISwDataDefPropsContent_SwComparisonVariable)))
             {
                 this.SwComparisonVariables.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.SwDataDependency == objectToBeDeleted)))
             {
                 this.SwDataDependency = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.SwHostVariable == objectToBeDeleted)))
             {
                 this.SwHostVariable = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.SwInterpolationMethod == objectToBeDeleted)))
             {
                 this.SwInterpolationMethod = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.InvalidValue == objectToBeDeleted)))
             {
                 // Clearing the slot empties every typed InvalidValue view at once.
                 this.InvalidValue = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.McFunction == objectToBeDeleted)))
             {
                 this.McFunction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.SwPointerTargetProps == objectToBeDeleted)))
             {
                 this.SwPointerTargetProps = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.SwRefreshTiming == objectToBeDeleted)))
             {
                 this.SwRefreshTiming = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted)))
             {

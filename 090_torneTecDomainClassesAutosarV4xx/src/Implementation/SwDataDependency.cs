@@ -269,12 +269,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument clears the formula and returns, so the args branch below only runs
-            // for a non-null object.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || SwDataDependencyFormula ==  objectToBeDeleted)
             {
                 SwDataDependencyFormula = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || SwDataDependencyArgs == objectToBeDeleted)
             {

@@ -348,11 +348,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument clears TargetCategory and returns.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.TargetCategory == objectToBeDeleted)
       {
         this.TargetCategory = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.SwDataDefProps == objectToBeDeleted)
       {

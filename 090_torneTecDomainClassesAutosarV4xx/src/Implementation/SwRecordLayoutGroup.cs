@@ -566,23 +566,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument matches the first test only, so DeleteChild(null) clears just
-         // ShortLabel and returns. Desc, SwRecordLayoutComponent and the choice items are left
-         // untouched.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortLabel == objectToBeDeleted)
          {
             ShortLabel = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || SwRecordLayoutComponent == objectToBeDeleted)
          {
             SwRecordLayoutComponent = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || ChoiceItems.Contains(objectToBeDeleted as ISwRecordLayoutGroup_ChoiceItem))
          {

@@ -449,9 +449,7 @@ public class SwRecordLayoutV : Implementation.AutosarObject, ISwRecordLayoutV, I
     }
 
     /// <summary>
-    /// Passing null clears ShortLabel only: the first branch matches null, so Desc is never reached
-    /// in that case. A non-null object first has its own children cleared recursively and is marked
-    /// deleted before it is detached here.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {   
@@ -463,8 +461,9 @@ public class SwRecordLayoutV : Implementation.AutosarObject, ISwRecordLayoutV, I
         if ((objectToBeDeleted == null) || (this.ShortLabel == objectToBeDeleted))
         {
             ShortLabel = null;
+            if(objectToBeDeleted != null) return;
         }
-        else if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
+        if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
         {
             Desc = null;
         }

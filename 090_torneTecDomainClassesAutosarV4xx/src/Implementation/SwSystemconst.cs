@@ -377,7 +377,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				( ( IAutosarObjectBase ) ShortNameFragments).DeleteChild(objectToBeDeleted );
 				// Each branch returns after handling its slot, so an object is removed from at
 				// most one role.
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 
@@ -385,7 +385,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 
@@ -393,7 +393,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 
@@ -401,7 +401,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 
@@ -409,7 +409,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 
@@ -417,7 +417,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				( ( IAutosarObjectBase ) Annotations).DeleteChild(objectToBeDeleted );
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 
@@ -425,7 +425,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 

@@ -365,7 +365,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				( ( IAutosarObjectBase ) ShortNameFragments).DeleteChild(objectToBeDeleted );
 				// Each branch returns after handling its slot, so an object leaves at most one
 				// role.
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 
@@ -373,7 +373,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 
@@ -381,7 +381,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 
@@ -389,7 +389,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 
@@ -397,7 +397,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 
@@ -405,7 +405,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				( ( IAutosarObjectBase ) Annotations).DeleteChild(objectToBeDeleted );
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 
@@ -413,7 +413,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 		
 

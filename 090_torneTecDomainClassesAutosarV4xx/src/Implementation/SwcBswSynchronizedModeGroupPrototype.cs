@@ -212,13 +212,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument clears only SwcModeGroupIref; the variation point is left in place.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if(objectToBeDeleted == null || this.SwcModeGroupIref == objectToBeDeleted)
             {
 				this.SwcModeGroupIref = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+            if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
 				this.VariationPoint = null;
                 return;

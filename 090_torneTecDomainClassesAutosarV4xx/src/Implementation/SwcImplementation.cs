@@ -1038,88 +1038,87 @@ public class SwcImplementation : AutosarIdentifiableObject, IAutosarObject, IIde
 			objectToBeDeleted.DeleteChild((IAutosarObjectBase)null);
 			objectToBeDeleted.IsDeleted = true;
 		}
-		// A null argument matches this first check. It is handed to ShortNameFragments.DeleteChild
-		// and no later branch runs.
+		// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 		if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 		{
 			ShortNameFragments.DeleteChild(objectToBeDeleted);
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		// Single children are matched by reference identity, not by equality.
 		if (objectToBeDeleted == null || object.ReferenceEquals(LongName, objectToBeDeleted))
 		{
 			LongName = null;
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || object.ReferenceEquals(Desc, objectToBeDeleted))
 		{
 			Desc = null;
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || object.ReferenceEquals(AdminData, objectToBeDeleted))
 		{
 			AdminData = null;
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || object.ReferenceEquals(Introduction, objectToBeDeleted))
 		{
 			Introduction = null;
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 		{
 			Annotations.DeleteChild(objectToBeDeleted);
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || object.ReferenceEquals(VariationPoint, objectToBeDeleted))
 		{
 			VariationPoint = null;
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || BuildActionManifests.Contains(objectToBeDeleted as IBuildActionManifestRefConditional))
 		{
 			BuildActionManifests.DeleteChild(objectToBeDeleted);
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || CodeDescriptors.Contains(objectToBeDeleted as ICode))
 		{
 			CodeDescriptors.DeleteChild(objectToBeDeleted);
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || Compilers.Contains(objectToBeDeleted as ICompiler))
 		{
 			Compilers.DeleteChild(objectToBeDeleted);
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || GeneratedArtifacts.Contains(objectToBeDeleted as IDependencyOnArtifact))
 		{
 			GeneratedArtifacts.DeleteChild(objectToBeDeleted);
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || Linkers.Contains(objectToBeDeleted as ILinker))
 		{
 			Linkers.DeleteChild(objectToBeDeleted);
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || object.ReferenceEquals(McSupport, objectToBeDeleted))
 		{
 			McSupport = null;
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || RequiredArtifacts.Contains(objectToBeDeleted as IDependencyOnArtifact))
 		{
 			RequiredArtifacts.DeleteChild(objectToBeDeleted);
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || RequiredGeneratorTools.Contains(objectToBeDeleted as IDependencyOnArtifact))
 		{
 			RequiredGeneratorTools.DeleteChild(objectToBeDeleted);
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || object.ReferenceEquals(ResourceConsumption, objectToBeDeleted))
 		{
 			ResourceConsumption = null;
-			return;
+			if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || PerInstanceMemorySizes.Contains(objectToBeDeleted as IPerInstanceMemorySize))
 		{

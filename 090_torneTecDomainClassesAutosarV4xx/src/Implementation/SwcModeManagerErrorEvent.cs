@@ -407,46 +407,45 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument matches every branch's "== null" test, so it clears only the short name
-         // fragments and returns at the first branch; the later branches never see null.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
             Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || DisabledModeIrefs.Contains(objectToBeDeleted as IRModeInAtomicSwcInstanceRef)) {
             DisabledModeIrefs.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
             VariationPoint = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || ModeGroupIref == objectToBeDeleted) {

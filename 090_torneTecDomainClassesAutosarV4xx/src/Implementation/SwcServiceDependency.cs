@@ -1926,26 +1926,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                  objectToBeDeleted.DeleteChild(null);
                  objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument this first test always matches, so a null call only forwards
-            // null to ShortNameFragments and returns. That is how the cascade from a parent
-            // reaches this object's fragments. The later null tests are never reached.
-            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-            // Single-valued children are found by reference identity and cleared by setting the
-            // property to null. The return after each match means only the first matching slot is
-            // cleared.
-            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; return; }
-            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; return; }
-            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; return; }
-            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; return; }
-            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); return; }
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             // Collections are tested with Contains after an "as" cast. An object of another type
             // casts to null and does not match, so the search moves on to the next slot.
-            if (objectToBeDeleted == null || AssignedDataTypes.Contains(objectToBeDeleted as IRoleBasedDataTypeAssignment)) { AssignedDataTypes.DeleteChild(objectToBeDeleted); return; }
-			if (objectToBeDeleted == null || SymbolicNameProps == objectToBeDeleted) { SymbolicNameProps = null; return; }
-            if (objectToBeDeleted == null || AssignedDatas.Contains(objectToBeDeleted as IRoleBasedDataAssignment)) { AssignedDatas.DeleteChild(objectToBeDeleted); return; }
-            if (objectToBeDeleted == null || AssignedPorts.Contains(objectToBeDeleted as IRoleBasedPortAssignment)) { AssignedPorts.DeleteChild(objectToBeDeleted); return; }
+            if (objectToBeDeleted == null || AssignedDataTypes.Contains(objectToBeDeleted as IRoleBasedDataTypeAssignment)) { AssignedDataTypes.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || SymbolicNameProps == objectToBeDeleted) { SymbolicNameProps = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AssignedDatas.Contains(objectToBeDeleted as IRoleBasedDataAssignment)) { AssignedDatas.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AssignedPorts.Contains(objectToBeDeleted as IRoleBasedPortAssignment)) { AssignedPorts.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             // Clearing ServiceNeeds also makes every typed needs property read as null.
-            if (objectToBeDeleted == null || ServiceNeeds == objectToBeDeleted) { ServiceNeeds = null; return; }
+            if (objectToBeDeleted == null || ServiceNeeds == objectToBeDeleted) { ServiceNeeds = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
             // Reached only for a non-null object that is in none of the slots above.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

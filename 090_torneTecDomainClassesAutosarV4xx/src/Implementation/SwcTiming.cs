@@ -756,85 +756,84 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always takes this first branch and is passed on to
-            // ShortNameFragments, so none of the later slots are cleared.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // Single-valued slots are matched by reference identity, not by equality.
             if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || ReferenceEquals(AdminData, objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || ReferenceEquals(VariationPoint, objectToBeDeleted))
             {
                 VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || (TimingClocks.Contains(objectToBeDeleted as ITdletZoneClock)))
             {
                 TimingClocks.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || (TimingClockSyncAccuracys.Contains(objectToBeDeleted as ITimingClockSyncAccuracy)))
             {
                 TimingClockSyncAccuracys.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || (TimingConditions.Contains(objectToBeDeleted as ITimingCondition)))
             {
                 TimingConditions.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || (TimingDescriptions.Contains(objectToBeDeleted as ITimingExtension_TimingDescription)))
             {
                 TimingDescriptions.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || (TimingGuarantees.Contains(objectToBeDeleted as ITimingExtension_TimingGuarantee)))
             {
                 TimingGuarantees.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || (TimingRequirements.Contains(objectToBeDeleted as ITimingExtension_TimingRequirement)))
             {
                 TimingRequirements.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || ReferenceEquals(TimingResource, objectToBeDeleted))

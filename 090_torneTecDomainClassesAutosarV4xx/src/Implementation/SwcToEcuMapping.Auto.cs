@@ -567,43 +567,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild( null );
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument the first branch always matches, so only the short-name
-            // fragments are cleared and the method returns; the later null tests are never
-            // reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if( objectToBeDeleted == null || ShortNameFragments.Contains( objectToBeDeleted as IShortNameFragment ) )
             {
                 ShortNameFragments.DeleteChild( objectToBeDeleted );
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if( objectToBeDeleted == null || LongName == objectToBeDeleted )
             {
                 LongName = null;
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if( objectToBeDeleted == null || Desc == objectToBeDeleted )
             {
                 Desc = null;
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if( objectToBeDeleted == null || AdminData == objectToBeDeleted )
             {
                 AdminData = null;
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if( objectToBeDeleted == null || Introduction == objectToBeDeleted )
             {
                 Introduction = null;
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if( objectToBeDeleted == null || Annotations.Contains( objectToBeDeleted as IAnnotation ) )
             {
                 Annotations.DeleteChild( objectToBeDeleted );
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if( objectToBeDeleted == null || ComponentIrefs.Contains( objectToBeDeleted as IComponentInSystemInstanceRef ) )
             {
                 ComponentIrefs.DeleteChild( objectToBeDeleted );
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if( objectToBeDeleted == null || VariationPoint == objectToBeDeleted )
             {

@@ -331,9 +331,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #region IAutosarObjectWritable Members
 
         /// <summary>
-        /// Marks the child and its own children deleted before unlinking it; a null argument
-        /// deletes the children recursively and clears the short name fragments only, since the
-        /// first branch catches it.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -346,32 +344,39 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 this.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 this.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || this.ComponentIrefs.Contains(objectToBeDeleted as IComponentInSystemInstanceRef))
+            if ((objectToBeDeleted == null) || this.ComponentIrefs.Contains(objectToBeDeleted as IComponentInSystemInstanceRef))
             {
                 this.ComponentIrefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
             }

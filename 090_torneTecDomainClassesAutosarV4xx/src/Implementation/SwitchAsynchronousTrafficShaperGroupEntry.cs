@@ -279,29 +279,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument matches the first branch, so passing null only empties
-         // ShortNameFragments; the later null tests in this chain are never reached.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+         if (objectToBeDeleted == null || LongName == objectToBeDeleted)
          {
             LongName = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+         if (objectToBeDeleted == null || Desc == objectToBeDeleted)
          {
             Desc = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+         if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
          {
             AdminData = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+         if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
          {
             Introduction = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
          }

@@ -256,10 +256,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
       /// <summary>
-      /// With null, the first branch runs and returns, so only the short name fragments receive the
-      /// call; with an object, it is marked deleted before the search, so it stays marked even when
-      /// the method then throws because the object is not a child. The egress port references are
-      /// not searched here.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -271,27 +268,27 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
          {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {

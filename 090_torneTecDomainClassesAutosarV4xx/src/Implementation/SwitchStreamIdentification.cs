@@ -465,37 +465,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument always takes this first branch, so the later null checks never
-			// match.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
 			{
 				this.LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
 			{
 				this.Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
 			{
 				this.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
 			{
 				this.Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+			if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.FilterActionDestPortModification == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.FilterActionDestPortModification == objectToBeDeleted))
 			{
 				this.FilterActionDestPortModification = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if ((objectToBeDeleted == null) || (this.StreamFilterRule == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (this.StreamFilterRule == objectToBeDeleted))
 			{
 				this.StreamFilterRule = null;
 			}

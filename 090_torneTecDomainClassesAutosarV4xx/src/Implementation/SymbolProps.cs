@@ -188,8 +188,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (Symbol == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (Symbol == objectToBeDeleted))
             {
                 Symbol = null;
             }

@@ -167,12 +167,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
       }
 
-      // A null argument deletes all short name fragments and returns here, so the symbol is never
-      // cleared by a null call.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
   
 

@@ -174,9 +174,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #region AutosarObject Members
 
     /// <summary>
-    /// Deleting null clears every child: each branch below matches null, so the first
-    /// (ShortNameFragments) takes it and returns. A non-null child is first told to delete its own
-    /// children, then flagged deleted, before it is removed here.
+    /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -188,27 +186,27 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || ShortNameFragments.Contains( objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild( objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || Annotations.Contains( objectToBeDeleted as IAnnotation))
       {

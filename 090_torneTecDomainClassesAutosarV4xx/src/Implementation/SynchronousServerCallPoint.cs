@@ -574,37 +574,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always takes this first branch and only forwards null to
-            // ShortNameFragments. The null tests in the later branches are therefore never the
-            // deciding condition.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
             {
                 AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             // The as cast yields null for non-annotations, so only a contained annotation matches
@@ -612,13 +610,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (OperationIref == objectToBeDeleted))
             {
                 OperationIref = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
             {

@@ -1458,13 +1458,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // Every branch tests null first. A null argument therefore ends in this first branch:
-            // it clears the short name fragments and returns, and the later branches are not
-            // reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if(objectToBeDeleted == null || (objectToBeDeleted is IShortNameFragment && this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             // Single-valued children are matched by reference and cleared by setting the property
@@ -1472,31 +1470,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if(objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is IAnnotation && this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             // Collection children are matched by type and membership. The collection itself then
@@ -1505,145 +1503,145 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if(objectToBeDeleted == null || (objectToBeDeleted is IAppOsTaskProxyToEcuTaskProxyMapping && this.AppOsTaskProxyToEcuTaskProxyMappings.Contains(objectToBeDeleted as IAppOsTaskProxyToEcuTaskProxyMapping)))
             {
                 ((IAutosarObjectBase)this.AppOsTaskProxyToEcuTaskProxyMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is IApplicationPartitionToEcuPartitionMapping && this.ApplicationPartitionToEcuPartitionMappings.Contains(objectToBeDeleted as IApplicationPartitionToEcuPartitionMapping)))
             {
                 ((IAutosarObjectBase)this.ApplicationPartitionToEcuPartitionMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is IComManagementMapping && this.ComManagementMappings.Contains(objectToBeDeleted as IComManagementMapping)))
             {
                 ((IAutosarObjectBase)this.ComManagementMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ISystemMapping_CryptoServiceMapping && this.CryptoServiceMappings.Contains(objectToBeDeleted as ISystemMapping_CryptoServiceMapping)))
             {
                 ((IAutosarObjectBase)this.CryptoServiceMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ISystemMapping_DataMapping && this.DataMappings.Contains(objectToBeDeleted as ISystemMapping_DataMapping)))
             {
                 ((IAutosarObjectBase)this.DataMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is IDdsCpISignalToDdsTopicMapping && this.DdsISignalToTopicMappings.Contains(objectToBeDeleted as IDdsCpISignalToDdsTopicMapping)))
             {
                 ((IAutosarObjectBase)this.DdsISignalToTopicMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is IEcuMapping && this.EcuResourceMappings.Contains(objectToBeDeleted as IEcuMapping)))
             {
                 ((IAutosarObjectBase)this.EcuResourceMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is IJ1939ControllerApplicationToJ1939NmNodeMapping && this.J1939ControllerApplicationToJ1939NmNodeMappings.Contains(objectToBeDeleted as IJ1939ControllerApplicationToJ1939NmNodeMapping)))
             {
                 ((IAutosarObjectBase)this.J1939ControllerApplicationToJ1939NmNodeMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ISystemMapping_MappingConstraint && this.MappingConstraints.Contains(objectToBeDeleted as ISystemMapping_MappingConstraint)))
             {
                 ((IAutosarObjectBase)this.MappingConstraints).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is IPncMapping && this.PncMappings.Contains(objectToBeDeleted as IPncMapping)))
             {
                 ((IAutosarObjectBase)this.PncMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is IPortElementToCommunicationResourceMapping && this.PortElementToComResourceMappings.Contains(objectToBeDeleted as IPortElementToCommunicationResourceMapping)))
             {
                 ((IAutosarObjectBase)this.PortElementToComResourceMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is IEcuResourceEstimation && this.ResourceEstimations.Contains(objectToBeDeleted as IEcuResourceEstimation)))
             {
                 ((IAutosarObjectBase)this.ResourceEstimations).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ICpSoftwareClusterResourceToApplicationPartitionMapping && this.ResourceToApplicationPartitionMappings.Contains(objectToBeDeleted as ICpSoftwareClusterResourceToApplicationPartitionMapping)))
             {
                 ((IAutosarObjectBase)this.ResourceToApplicationPartitionMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is IRteEventInSystemSeparation && this.RteEventSeparations.Contains(objectToBeDeleted as IRteEventInSystemSeparation)))
             {
                 ((IAutosarObjectBase)this.RteEventSeparations).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is IRteEventInSystemToOsTaskProxyMapping && this.RteEventToOsTaskProxyMappings.Contains(objectToBeDeleted as IRteEventInSystemToOsTaskProxyMapping)))
             {
                 ((IAutosarObjectBase)this.RteEventToOsTaskProxyMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ISystemMapping_SignalPathConstraint && this.SignalPathConstraints.Contains(objectToBeDeleted as ISystemMapping_SignalPathConstraint)))
             {
                 ((IAutosarObjectBase)this.SignalPathConstraints).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ICpSoftwareClusterToApplicationPartitionMapping && this.SoftwareClusterToApplicationPartitionMappings.Contains(objectToBeDeleted as ICpSoftwareClusterToApplicationPartitionMapping)))
             {
                 ((IAutosarObjectBase)this.SoftwareClusterToApplicationPartitionMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ICpSoftwareClusterToResourceMapping && this.SoftwareClusterToResourceMappings.Contains(objectToBeDeleted as ICpSoftwareClusterToResourceMapping)))
             {
                 ((IAutosarObjectBase)this.SoftwareClusterToResourceMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ICpSoftwareClusterToEcuInstanceMapping && this.SwClusterMappings.Contains(objectToBeDeleted as ICpSoftwareClusterToEcuInstanceMapping)))
             {
                 ((IAutosarObjectBase)this.SwClusterMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ISwcToImplMapping && this.SwImplMappings.Contains(objectToBeDeleted as ISwcToImplMapping)))
             {
                 ((IAutosarObjectBase)this.SwImplMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ISwcToEcuMapping && this.SwMappings.Contains(objectToBeDeleted as ISwcToEcuMapping)))
             {
                 ((IAutosarObjectBase)this.SwMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ISwcToApplicationPartitionMapping && this.SwcToApplicationPartitionMappings.Contains(objectToBeDeleted as ISwcToApplicationPartitionMapping)))
             {
                 ((IAutosarObjectBase)this.SwcToApplicationPartitionMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ISystemSignalGroupToCommunicationResourceMapping && this.SystemSignalGroupToComResourceMappings.Contains(objectToBeDeleted as ISystemSignalGroupToCommunicationResourceMapping)))
             {
                 ((IAutosarObjectBase)this.SystemSignalGroupToComResourceMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null || (objectToBeDeleted is ISystemSignalToCommunicationResourceMapping && this.SystemSignalToComResourceMappings.Contains(objectToBeDeleted as ISystemSignalToCommunicationResourceMapping)))
             {
                 ((IAutosarObjectBase)this.SystemSignalToComResourceMappings).DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
         
             if(objectToBeDeleted == null ||  this.VariationPoint == objectToBeDeleted)

@@ -368,8 +368,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #region --- IAutosarObjectBase Members ---
 
 		/// <summary>
-		/// A null argument deletes the nested children of the ShortNameFragments collection and
-		/// then returns at that first branch, so the later null checks are never reached.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -383,41 +382,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				// Optional object
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				// Optional object
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				// Optional object
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				// Optional object
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)

@@ -788,13 +788,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           objectToBeDeleted.IsDeleted = true;
         }
 
-        // A null argument is caught by this first branch and handed to ShortNameFragments, so the
-        // later null tests are never the ones that match.
+        // A null argument deletes every child: each branch below runs for it, and only the last one returns.
         if( (objectToBeDeleted == null) ||
           (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
         {
           ShortNameFragments.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
 
         // Single-valued children are compared by reference and cleared by setting the property to
@@ -803,42 +802,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           (LongName == objectToBeDeleted))
         {
           LongName = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
 
         if( (objectToBeDeleted == null) ||
           (Desc == objectToBeDeleted))
         {
           Desc = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
 
         if( (objectToBeDeleted == null) ||
           (AdminData == objectToBeDeleted))
         {
           AdminData = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
 
         if( (objectToBeDeleted == null) ||
           (Introduction == objectToBeDeleted))
         {
           Introduction = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
 
         if( (objectToBeDeleted == null) ||
           (Annotations.Contains(objectToBeDeleted as IAnnotation)))
         {
           Annotations.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
 
         if( (objectToBeDeleted == null) ||
           (VariationPoint ==  objectToBeDeleted))
         {
           VariationPoint = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
             
         // Collection members are found with Contains on the element interface; a cast that fails
@@ -847,42 +846,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           (TimingClocks.Contains(objectToBeDeleted as ITdletZoneClock)))
         {
           TimingClocks.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
             
         if( (objectToBeDeleted == null) ||
           (TimingClockSyncAccuracys.Contains(objectToBeDeleted as ITimingClockSyncAccuracy)))
         {
           TimingClockSyncAccuracys.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
             
         if( (objectToBeDeleted == null) ||
           (TimingConditions.Contains(objectToBeDeleted as ITimingCondition)))
         {
           TimingConditions.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
             
         if( (objectToBeDeleted == null) ||
           (TimingDescriptions.Contains(objectToBeDeleted as ITimingExtension_TimingDescription)))
         {
           TimingDescriptions.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
             
         if( (objectToBeDeleted == null) ||
           (TimingGuarantees.Contains(objectToBeDeleted as ITimingExtension_TimingGuarantee)))
         {
           TimingGuarantees.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
             
         if( (objectToBeDeleted == null) ||
           (TimingRequirements.Contains(objectToBeDeleted as ITimingExtension_TimingRequirement)))
         {
           TimingRequirements.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
             
           if( (objectToBeDeleted == null) ||

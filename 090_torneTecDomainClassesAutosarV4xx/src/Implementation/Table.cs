@@ -899,12 +899,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument clears the caption and returns at once, so the later null checks are
-         // never reached with null.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || TableCaption == objectToBeDeleted)
          {
             TableCaption = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          // The as-cast gives null for an object that is not an ITgroup, so Contains is asked about
@@ -912,7 +911,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || this.Tgroups.Contains(objectToBeDeleted as ITgroup))
          {
             this.Tgroups.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
 
          if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

@@ -303,42 +303,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       objectToBeDeleted.IsDeleted = true;
     }
     
-	// A null argument matches the very first branch, so DeleteChild(null) clears only the short
-	// name fragments and then returns; the later null tests are never reached.
+	// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 	if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 	{
 		((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-		return;
+		if(objectToBeDeleted != null) return;
 	}
 	if(objectToBeDeleted == null || LongName == objectToBeDeleted)
 	{
 		LongName = null;
-		return;
+		if(objectToBeDeleted != null) return;
 	} 
 	if(objectToBeDeleted == null || Desc == objectToBeDeleted)
 	{
 		Desc = null;
-		return;
+		if(objectToBeDeleted != null) return;
 	} 
 	if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 	{
 		this.AdminData = null;
-		return;
+		if(objectToBeDeleted != null) return;
 	} 
 	if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
 	{
 		Introduction = null;
-		return;
+		if(objectToBeDeleted != null) return;
 	} 
 	if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 	{
 		((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-		return;
+		if(objectToBeDeleted != null) return;
 	}
 	if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 	{
 		this.VariationPoint = null;
-		return;
+		if(objectToBeDeleted != null) return;
 	}
 	if(objectToBeDeleted == null || TcpOptionFilterLists.Contains(objectToBeDeleted as ITcpOptionFilterList))
 	{

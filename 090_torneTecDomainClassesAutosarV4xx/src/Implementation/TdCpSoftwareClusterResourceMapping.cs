@@ -300,37 +300,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null); 
                 objectToBeDeleted.IsDeleted = true;
             }
-			// A null argument matches the first branch and clears every short name fragment; none
-			// of the later branches is reached for null.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) 
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
             if(objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
 				 LongName = null;
-				 return;                 
+				 if(objectToBeDeleted != null) return;                 
             }
             if(objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
 				 Desc = null;
-				 return;                 
+				 if(objectToBeDeleted != null) return;                 
             }
             if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
 				 AdminData = null;
-				 return;                 
+				 if(objectToBeDeleted != null) return;                 
             }
             if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
 				 Introduction = null;
-				 return;                 
+				 if(objectToBeDeleted != null) return;                 
             }
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) 
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
             if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {

@@ -772,32 +772,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument takes this first branch and is passed on to the fragment collection.
-			// Every later null check is therefore never reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			// Reference properties have no branch here. Passing one of them, or any object that is
 			// not a child, ends in the exception below after it has already been flagged as
@@ -805,22 +804,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || OccurrenceExpression == objectToBeDeleted)
 			{
 				OccurrenceExpression = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || ComponentIref == objectToBeDeleted)
 			{
 				ComponentIref = null;
-				return;
+				if(objectToBeDeleted != null) return;
 			}
 			if(objectToBeDeleted == null || PortPrototypeIref == objectToBeDeleted)
 			{

@@ -298,8 +298,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// A null argument deletes all children: it matches the first branch and is passed on to
-        /// the Arguments collection, so the later branches are only reached with a non-null object.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild( IAutosarObjectBase objectToBeDeleted )
         {
@@ -313,17 +312,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if( objectToBeDeleted == null || this.Arguments.Contains(objectToBeDeleted as IAutosarOperationArgumentInstance) )
             {
                 this.Arguments.DeleteChild( objectToBeDeleted );
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if( objectToBeDeleted == null || this.Formula == objectToBeDeleted )
             {
                 this.Formula = null;
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if( objectToBeDeleted == null || this.Modes.Contains(objectToBeDeleted as ITimingModeInstance) )
             {
                 this.Modes.DeleteChild( objectToBeDeleted );
-                return;
+                if( objectToBeDeleted != null ) return;
             }
             if( objectToBeDeleted == null || this.Variables.Contains(objectToBeDeleted as IAutosarVariableInstance) )
             {

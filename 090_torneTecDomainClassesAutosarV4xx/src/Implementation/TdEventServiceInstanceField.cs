@@ -573,43 +573,41 @@ public class TdEventServiceInstanceField :
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // With a null argument every branch condition is true, so only the first branch runs: it
-         // clears ShortNameFragments and returns. The later properties are not cleared in that
-         // case.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted))
          {
             LongName = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted))
          {
             Desc = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || ReferenceEquals(AdminData, objectToBeDeleted))
          {
             AdminData = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted))
          {
             Introduction = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || ReferenceEquals(VariationPoint, objectToBeDeleted))
          {
             VariationPoint = null;
-            return;
+            if (objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || ReferenceEquals(OccurrenceExpression, objectToBeDeleted))
          {

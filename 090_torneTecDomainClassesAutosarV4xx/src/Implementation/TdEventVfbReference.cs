@@ -461,41 +461,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // With a null argument the first branch always matches, so only ShortNameFragments is
-      // cleared; the other branches are reached only for a non-null object.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+      if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+      if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || OccurrenceExpression == objectToBeDeleted)
+      if (objectToBeDeleted == null || OccurrenceExpression == objectToBeDeleted)
       {
         OccurrenceExpression = null;
+        if (objectToBeDeleted != null) return;
       }
-      else if (objectToBeDeleted == null || ComponentIref == objectToBeDeleted)
+      if (objectToBeDeleted == null || ComponentIref == objectToBeDeleted)
       {
         // The two reference objects have no branch, so passing either of them throws even though
         // they are children.

@@ -438,16 +438,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 			// The first owner that holds the object wins, and only that slot is cleared or that
 			// collection updated.
-			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
-			else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; return; }
-			else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; return; }
-			else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; return; }
-			else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; return; }
-			else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); return; }
-			else if (objectToBeDeleted == null || this.PlatformTimeBases.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional)) { this.PlatformTimeBases.DeleteChild(objectToBeDeleted); return; }
-			else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; return; }
-			else if (objectToBeDeleted == null || this.AccuracyExt == objectToBeDeleted) { this.AccuracyExt = null; return; }
-			else if (objectToBeDeleted == null || this.AccuracyInt == objectToBeDeleted) { this.AccuracyInt = null; return; }
+			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.PlatformTimeBases.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional)) { this.PlatformTimeBases.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.AccuracyExt == objectToBeDeleted) { this.AccuracyExt = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.AccuracyInt == objectToBeDeleted) { this.AccuracyInt = null; return; }
 
 			// Reached only when no field or collection of this clock holds the object.
 			throw new ArgumentOutOfRangeException(@"The object to be deleted is not a child of the given parent.");

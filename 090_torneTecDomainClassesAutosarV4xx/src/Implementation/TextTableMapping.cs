@@ -440,13 +440,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (this.BitfieldTextTableMaskFirst == objectToBeDeleted)))
             {
                 BitfieldTextTableMaskFirst = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.BitfieldTextTableMaskSecond == objectToBeDeleted)))
             {
                 BitfieldTextTableMaskSecond = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             // The 'as' cast yields null for a non-pair, which Contains treats as not present, so
             // such an object falls through to the exception.

@@ -254,7 +254,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (this.FirstValue == objectToBeDeleted)))
             {
                 FirstValue = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.SecondValue == objectToBeDeleted)))

@@ -481,22 +481,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument clears the column specs and returns, so the three sections below are
-			// left untouched in that case.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || Colspecs.Contains(objectToBeDeleted as IColspec))
 			{
 				Colspecs.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Thead == objectToBeDeleted)
 			{
 				Thead = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Tfoot == objectToBeDeleted)
 			{
 				Tfoot = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || Tbody == objectToBeDeleted)
 			{

@@ -184,13 +184,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument clears only the client and leaves the server set, because the else
-			// branch is never reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || (object)TimeSyncClient == objectToBeDeleted)
 			{
 				TimeSyncClient = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || (object)TimeSyncServer == objectToBeDeleted)
+			if (objectToBeDeleted == null || (object)TimeSyncServer == objectToBeDeleted)
 			{
 				TimeSyncServer = null;
 			}

@@ -457,37 +457,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // With null only this first branch runs, because it is followed by else-if branches, so
-         // only the short name fragments are cleared.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as ShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+         if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
          {
             this.LongName = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+         if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
          {
             this.Desc = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+         if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
          {
             this.AdminData = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+         if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
          {
             this.Introduction = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as Annotation))
+         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as Annotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+         if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
          {
             this.VariationPoint = null;
+            if (objectToBeDeleted != null) return;
          }
-         else if (objectToBeDeleted == null || ((DomainClasses.Autosar.V4xx.Implementation.TlsCryptoCipherSuiteCollection)this.TlsCipherSuites).Contains(objectToBeDeleted as DomainClasses.Autosar.V4xx.Implementation.TlsCryptoCipherSuite))
+         if (objectToBeDeleted == null || ((DomainClasses.Autosar.V4xx.Implementation.TlsCryptoCipherSuiteCollection)this.TlsCipherSuites).Contains(objectToBeDeleted as DomainClasses.Autosar.V4xx.Implementation.TlsCryptoCipherSuite))
          {
             // Key exchange references are not listed among the deletable children, so passing one
             // ends in the exception below.

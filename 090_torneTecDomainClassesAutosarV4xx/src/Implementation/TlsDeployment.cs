@@ -287,47 +287,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-			// With a null argument the first branch takes it, so null is forwarded only to
-			// ShortNameFragments and the later branches only match by identity or membership.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if ((objectToBeDeleted == null) ||
 				(ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				((Foundation.IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
 
-			else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
 
-			else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
 
-			else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
 
-			else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
 
-			else if ((objectToBeDeleted == null) ||
+			if ((objectToBeDeleted == null) ||
 				(Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				((Foundation.IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
 
-			else if ((objectToBeDeleted == null) ||
+			if ((objectToBeDeleted == null) ||
 				(PskIdentityToKeySlotMappings.Contains(objectToBeDeleted as IPskIdentityToKeySlotMapping)))
 			{
 				((Foundation.IAutosarObjectBase)PskIdentityToKeySlotMappings).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
 
-			else if ((objectToBeDeleted == null) ||
+			if ((objectToBeDeleted == null) ||
 				(TlsJobMappings.Contains(objectToBeDeleted as ITlsJobMapping)))
 			{
 				((Foundation.IAutosarObjectBase)TlsJobMappings).DeleteChild(objectToBeDeleted);

@@ -390,44 +390,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always enters this first branch and is passed on to
-            // ShortNameFragments. The later "== null" tests therefore never match.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (LongName == objectToBeDeleted))
+            if (objectToBeDeleted == null || (LongName == objectToBeDeleted))
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (Desc == objectToBeDeleted))
+            if (objectToBeDeleted == null || (Desc == objectToBeDeleted))
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (this.AdminData == objectToBeDeleted))
+            if (objectToBeDeleted == null || (this.AdminData == objectToBeDeleted))
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (Introduction == objectToBeDeleted))
+            if (objectToBeDeleted == null || (Introduction == objectToBeDeleted))
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || (this.VariationPoint == objectToBeDeleted))
+            if (objectToBeDeleted == null || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || TlsCipherSuites.Contains(objectToBeDeleted as ITlsCryptoCipherSuite))
+            if (objectToBeDeleted == null || TlsCipherSuites.Contains(objectToBeDeleted as ITlsCryptoCipherSuite))
             {
                 TlsCipherSuites.DeleteChild (objectToBeDeleted);
                 return;

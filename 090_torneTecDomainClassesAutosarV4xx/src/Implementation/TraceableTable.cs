@@ -403,37 +403,36 @@ public class TraceableTable : AutosarIdentifiableObject, ITraceableTable
 		    objectToBeDeleted.IsDeleted = true;
 		}
 
-		// A null argument matches the first branch, so it clears the short-name fragments and
-		// returns; the later null checks never take effect.
+		// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 		if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 		{
 		    ShortNameFragments.DeleteChild(objectToBeDeleted);
-		    return;
+		    if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 		{
 		    LongName = null;
-		    return;
+		    if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 		{
 		    Desc = null;
-		    return;
+		    if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 		{
 		    AdminData = null;
-		    return;
+		    if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 		{
 		    Introduction = null;
-		    return;
+		    if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 		{
 		    Annotations.DeleteChild(objectToBeDeleted);
-		    return;
+		    if (objectToBeDeleted != null) return;
 		}
 		if (objectToBeDeleted == null || Table == objectToBeDeleted)
 		{

@@ -579,43 +579,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // A null argument matches the first branch only, so the cascade below is reached only for
-         // a real object; the null form is how a child is told to clear its own children at line
-         // 535.
+         // A null argument deletes every child: each branch below runs for it, and only the last one returns.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
          {
             this.LongName = null;
-            return;
+            if(objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
          {
             this.Desc = null;
-            return;
+            if(objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
          {
             this.AdminData = null;
-            return;
+            if(objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
          {
             this.Introduction = null;
-            return;
+            if(objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || ChoiceItems.Contains(objectToBeDeleted as ITraceableText_ChoiceItem))
          {
             ChoiceItems.DeleteChild(objectToBeDeleted);
-            return;
+            if(objectToBeDeleted != null) return;
          }
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {

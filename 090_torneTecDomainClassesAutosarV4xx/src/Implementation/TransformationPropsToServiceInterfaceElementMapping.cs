@@ -490,10 +490,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #endregion
         #region AutosarIdentifiableObject
         /// <summary>
-        /// A null argument deletes the children of objectToBeDeleted's own subtree first and then
-        /// takes the first branch. Every condition also accepts null so that this path always
-        /// returns early. A non-null object is marked deleted before the search, so it stays marked
-        /// even when no branch matches and the exception is thrown.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted) {
             if (objectToBeDeleted != null) {
@@ -506,32 +503,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // their members reaches the exception below.
             if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted)) {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted)) {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted)) {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted)) {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
             if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted)) {

@@ -381,30 +381,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument always lands in this first branch, so only
-            // ModeDrivenFalseConditions.DeleteChild(null) runs and returns. The null checks in the
-            // later branches can never be reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ModeDrivenFalseConditions.Contains(objectToBeDeleted as IModeDrivenTransmissionModeCondition))
             {
                 ModeDrivenFalseConditions.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || ModeDrivenTrueConditions.Contains(objectToBeDeleted as IModeDrivenTransmissionModeCondition))
             {
                 ModeDrivenTrueConditions.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || TransmissionModeConditions.Contains(objectToBeDeleted as ITransmissionModeCondition))
             {
                 TransmissionModeConditions.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // Timings are matched by reference, not by equality, so only the exact instance held
             // in the property is cleared.
             if (objectToBeDeleted == null || (object)TransmissionModeFalseTiming == objectToBeDeleted)
             {
                 TransmissionModeFalseTiming = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || (object)TransmissionModeTrueTiming == objectToBeDeleted)
             {

@@ -271,7 +271,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if(objectToBeDeleted == null || CyclicTiming == objectToBeDeleted)
          {
             CyclicTiming = null ;
-            return ;
+            if(objectToBeDeleted != null) return ;
          }
          if(objectToBeDeleted == null || EventControlledTiming == objectToBeDeleted)
          {

@@ -603,66 +603,65 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument always takes this first branch: it is passed on to the short-name
-      // fragments, and none of the later members are reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
       {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         this.Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if (objectToBeDeleted == null || this.CommConnectors.Contains(objectToBeDeleted as ICommunicationConnectorRefConditional))
       {
         this.CommConnectors.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if (objectToBeDeleted == null || this.FrameTriggerings.Contains(objectToBeDeleted as IPhysicalChannel_FrameTriggering))
       {
         this.FrameTriggerings.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if (objectToBeDeleted == null || this.ISignalTriggerings.Contains(objectToBeDeleted as IISignalTriggering))
       {
         this.ISignalTriggerings.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       
       if (objectToBeDeleted == null || this.PduTriggerings.Contains(objectToBeDeleted as IPduTriggering))
       {
         this.PduTriggerings.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {

@@ -485,61 +485,60 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument this first branch always matches, so the call forwards null to
-            // ShortNameFragments and returns before any later slot is reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (((objectToBeDeleted == null) 
                         || this.ShortNameFragments.Contains((objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.LongName == objectToBeDeleted)))
             {
                 this.LongName = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Desc == objectToBeDeleted)))
             {
                 this.Desc = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.AdminData == objectToBeDeleted)))
             {
                 this.AdminData = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Introduction == objectToBeDeleted)))
             {
                 this.Introduction = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.Annotations.Contains((objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IAnnotation))))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.BlockInconsistent == objectToBeDeleted)))
             {
                 this.BlockInconsistent = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.ServiceBusy == objectToBeDeleted)))
             {
                 this.ServiceBusy = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.UcmNotAvailableOnTheNetwork == objectToBeDeleted)))
             {
                 this.UcmNotAvailableOnTheNetwork = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.UpdateSessionRejected == objectToBeDeleted)))

@@ -1139,35 +1139,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // When objectToBeDeleted is null, every condition below is true. The first branch
-            // therefore handles it and returns, and the later slots are not touched.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-            { this.ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
+            { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 
             // Single-valued children are matched by reference identity, not equality, so only the
             // exact instance held in the slot is cleared.
             if (objectToBeDeleted == null || object.ReferenceEquals(this.LongName, objectToBeDeleted))
-            { this.LongName = null; return; }
+            { this.LongName = null; if (objectToBeDeleted != null) return; }
 
             if (objectToBeDeleted == null || object.ReferenceEquals(this.Desc, objectToBeDeleted))
-            { this.Desc = null; return; }
+            { this.Desc = null; if (objectToBeDeleted != null) return; }
 
             if (objectToBeDeleted == null || object.ReferenceEquals(this.AdminData, objectToBeDeleted))
-            { this.AdminData = null; return; }
+            { this.AdminData = null; if (objectToBeDeleted != null) return; }
 
             if (objectToBeDeleted == null || object.ReferenceEquals(this.Introduction, objectToBeDeleted))
-            { this.Introduction = null; return; }
+            { this.Introduction = null; if (objectToBeDeleted != null) return; }
 
             // Collection children are located with Contains after a cast. An object of another
             // type casts to null and is not found here.
             if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
-            { this.Annotations.DeleteChild(objectToBeDeleted); return; }
+            { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 
             if (objectToBeDeleted == null || this.NmNodes.Contains(objectToBeDeleted as INmCluster_NmNode))
-            { this.NmNodes.DeleteChild(objectToBeDeleted); return; }
+            { this.NmNodes.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 
             if (objectToBeDeleted == null || object.ReferenceEquals(this.VariationPoint, objectToBeDeleted))
-            { this.VariationPoint = null; return; }
+            { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
 
             if (objectToBeDeleted == null || object.ReferenceEquals(this.NetworkConfiguration, objectToBeDeleted))
             { this.NetworkConfiguration = null; return; }

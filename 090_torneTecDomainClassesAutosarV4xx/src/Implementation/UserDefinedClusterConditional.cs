@@ -288,11 +288,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // detached, so visitors skip it even if something still refers to it.
             if ( objectToBeDeleted != null ) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }
 
-            // A null argument takes the first branch and is handed to the channel collection.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ( objectToBeDeleted == null || PhysicalChannels.Contains(objectToBeDeleted as ICommunicationClusterContent_PhysicalChannel))
             {
                 PhysicalChannels.DeleteChild(objectToBeDeleted);
-                return;
+                if ( objectToBeDeleted != null ) return;
             }
 
             if ( objectToBeDeleted == null || VariationPoint == objectToBeDeleted)

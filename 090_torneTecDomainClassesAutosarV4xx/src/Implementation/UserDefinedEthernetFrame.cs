@@ -257,35 +257,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument always takes this first branch: the short-name fragments collection gets
-      // DeleteChild(null) and the method returns. None of the later null checks is ever reached.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)) {
         (ShortNameFragments as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || (object)LongName == objectToBeDeleted) {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || (object)Desc == objectToBeDeleted) {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || (object)AdminData == objectToBeDeleted) {
         AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || (object)Introduction == objectToBeDeleted) {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation)) {
         (Annotations as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || (object)VariationPoint == objectToBeDeleted) {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || ((ICollection<IPduToFrameMapping>)PduToFrameMappings).Contains(objectToBeDeleted as IPduToFrameMapping)) {
         (PduToFrameMappings as IAutosarObjectBase).DeleteChild(objectToBeDeleted);

@@ -497,22 +497,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// With a null argument the first branch always matches, so only ShortNameFragments is
-			// cleared and the method returns; the later null tests are never reached.
+			// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-				{ ShortNameFragments.DeleteChild(objectToBeDeleted); return; }
+				{ ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-				{ LongName = null; return; }
+				{ LongName = null; if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-				{ Desc = null; return; }
+				{ Desc = null; if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-				{ AdminData = null; return; }
+				{ AdminData = null; if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-				{ Introduction = null; return; }
+				{ Introduction = null; if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-				{ Annotations.DeleteChild(objectToBeDeleted); return; }
+				{ Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
-				{ VariationPoint = null; return; }
+				{ VariationPoint = null; if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || EventReceptionDefaultValue == objectToBeDeleted)
 				{ EventReceptionDefaultValue = null; return; }
 			// Reached only when a non-null object matches no child slot. By then that object has

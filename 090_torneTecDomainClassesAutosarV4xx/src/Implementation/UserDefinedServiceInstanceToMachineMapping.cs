@@ -441,33 +441,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           objectToBeDeleted.IsDeleted = true;
         }
         
-        // A null argument takes this first branch, so DeleteChild(null) is passed on to the
-        // ShortNameFragments collection and none of the later branches run.
+        // A null argument deletes every child: each branch below runs for it, and only the last one returns.
         if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
         {
           ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+          if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+        if (objectToBeDeleted == null || LongName == objectToBeDeleted)
         {
           LongName = null;
+          if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+        if (objectToBeDeleted == null || Desc == objectToBeDeleted)
         {
           Desc = null;
+          if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+        if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
         {
           this.AdminData = null;
+          if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+        if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
         {
           Introduction = null;
+          if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+        if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
         {
           ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+          if (objectToBeDeleted != null) return;
         }
-        else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+        if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
         {
           this.VariationPoint = null;
         }

@@ -257,10 +257,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			return false;
 		}
 		/// <summary>
-		/// A null argument clears only the first slot that is checked, Desc, and returns. A
-		/// non-null object first has its own children cleared and is marked deleted, and only then
-		/// is it matched by reference. An object that is not a child therefore ends up marked
-		/// deleted before the exception is thrown.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -272,12 +269,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
 			{
 				Desc = null;
-				return ;
+				if (objectToBeDeleted != null) return ;
 			}
 			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
 			{
 				Introduction = null;
-				return ;
+				if (objectToBeDeleted != null) return ;
 			}
 			if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
 			{

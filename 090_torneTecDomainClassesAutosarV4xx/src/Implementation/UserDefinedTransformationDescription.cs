@@ -304,9 +304,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			return false;
 		}
 		/// <summary>
-		/// Passing null clears only Desc. A non-null target is marked deleted, after its own
-		/// children are cleared, before membership is checked; ArgumentOutOfRangeException follows
-		/// when it is not one of the four children.
+		/// A null argument deletes every child. A non-null object is deleted from the member that holds it.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -318,17 +316,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
 			{
 				Desc = null;
-				return ;
+				if (objectToBeDeleted != null) return ;
 			}
 			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
 			{
 				Introduction = null;
-				return ;
+				if (objectToBeDeleted != null) return ;
 			}
 			if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
 			{
 				AdminData = null;
-				return ;
+				if (objectToBeDeleted != null) return ;
 			}
 			if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
 			{

@@ -419,22 +419,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument means clear everything: the first branch sets Desc to null and returns, so
-      // Introduction, AdminData and the variants are never reached by that call.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((null == objectToBeDeleted) || (Desc == objectToBeDeleted))
       {
         Desc = null;
-        return;
+        if (null != objectToBeDeleted) return;
       }
       if ((null == objectToBeDeleted) || (Introduction == objectToBeDeleted))
       {
         Introduction = null;
-        return;
+        if (null != objectToBeDeleted) return;
       }
       if ((null == objectToBeDeleted) || (AdminData == objectToBeDeleted))
       {
         AdminData = null;
-        return;
+        if (null != objectToBeDeleted) return;
       }
       // The 'as' cast yields null for an object of another type, and Contains is then asked about
       // null, so such an object falls through to the exception.

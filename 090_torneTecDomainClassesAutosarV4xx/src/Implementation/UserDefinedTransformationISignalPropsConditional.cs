@@ -400,15 +400,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
        objectToBeDeleted.DeleteChild(null);
        objectToBeDeleted.IsDeleted = true;
      }
-     // A null argument takes only the first branch, clearing the collection but leaving Ident and
-     // VariationPoint in place.
+     // A null argument deletes every child: each branch below runs for it, and only the last one returns.
      if ((objectToBeDeleted == null) || (DataPrototypeTransformationPropss.Contains(objectToBeDeleted as IDataPrototypeTransformationProps))) {
        DataPrototypeTransformationPropss.DeleteChild(objectToBeDeleted);
+       if (objectToBeDeleted != null) return;
      }
-     else if ((objectToBeDeleted == null) || (Ident == objectToBeDeleted)) {
+     if ((objectToBeDeleted == null) || (Ident == objectToBeDeleted)) {
        Ident = null;
+       if (objectToBeDeleted != null) return;
      }
-     else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted)) {
+     if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted)) {
        this.VariationPoint = null;
      }
      else {

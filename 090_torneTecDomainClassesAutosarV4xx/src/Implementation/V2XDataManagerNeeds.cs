@@ -239,34 +239,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument always takes this first branch. It is passed to
-            // ShortNameFragments.DeleteChild, and no other child is touched.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return ;
+                if(objectToBeDeleted != null) return ;
             }
             // Single-valued children are matched by equality and detached by setting the property
             // to null.
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return ;
+                if(objectToBeDeleted != null) return ;
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return ;
+                if(objectToBeDeleted != null) return ;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return ;
+                if(objectToBeDeleted != null) return ;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return ;
+                if(objectToBeDeleted != null) return ;
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {

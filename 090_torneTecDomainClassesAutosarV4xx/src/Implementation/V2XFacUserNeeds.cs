@@ -240,29 +240,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return ;
+                if(objectToBeDeleted != null) return ;
             }
             // Single-valued children are compared by equality and removed by setting the property
             // to null.
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return ;
+                if(objectToBeDeleted != null) return ;
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return ;
+                if(objectToBeDeleted != null) return ;
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return ;
+                if(objectToBeDeleted != null) return ;
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return ;
+                if(objectToBeDeleted != null) return ;
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {

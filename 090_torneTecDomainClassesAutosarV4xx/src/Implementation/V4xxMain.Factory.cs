@@ -1244,14 +1244,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         
         /// <summary>
-        /// This deletes a child of this object. The child's own children are deleted first, by
-        /// calling DeleteChild(null) on it. The child is then marked as deleted, and finally it is
-        /// removed from the property or collection that holds it here. Because the child is marked
-        /// before it is removed, it is already flagged if removal throws. Deleted objects are
-        /// skipped by AcceptVisitor. Only the first collection or property that holds the object is
-        /// cleared, so an object held in two places is removed from only one. An object this class
-        /// does not hold causes ArgumentOutOfRangeException, after it has already been marked as
-        /// deleted.
+        /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -1262,13 +1255,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // When the argument is null, this first branch is always taken and the method returns.
-            // With null, only the short-name fragments are passed on for deletion.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (((objectToBeDeleted == null) 
                         || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             // Single children are matched by reference and cleared by setting the property to
             // null.
@@ -1276,25 +1268,25 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (this.LongName == objectToBeDeleted)))
             {
                 this.LongName = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Desc == objectToBeDeleted)))
             {
                 this.Desc = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.AdminData == objectToBeDeleted)))
             {
                 this.AdminData = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.Introduction == objectToBeDeleted)))
             {
                 this.Introduction = null;
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             // Collection children are removed through the collection's own DeleteChild, so the
             // collection can update its own state.
@@ -1302,121 +1294,121 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || this.Annotations.Contains((objectToBeDeleted as IAnnotation))))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.ConstantMemorys.Contains((objectToBeDeleted as IParameterDataPrototype))))
             {
                 this.ConstantMemorys.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.ExclusiveAreas.Contains((objectToBeDeleted as IExclusiveArea))))
             {
                 this.ExclusiveAreas.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.ExclusiveAreaNestingOrders.Contains((objectToBeDeleted as IExclusiveAreaNestingOrder))))
             {
                 this.ExclusiveAreaNestingOrders.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.StaticMemorys.Contains((objectToBeDeleted as IVariableDataPrototype))))
             {
                 this.StaticMemorys.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.ArTypedPerInstanceMemorys.Contains((objectToBeDeleted as IVariableDataPrototype))))
             {
                 this.ArTypedPerInstanceMemorys.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.Events.Contains((objectToBeDeleted as ISwcInternalBehavior_Event))))
             {
                 this.Events.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.ExclusiveAreaPolicys.Contains((objectToBeDeleted as ISwcExclusiveAreaPolicy))))
             {
                 this.ExclusiveAreaPolicys.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.ExplicitInterRunnableVariables.Contains((objectToBeDeleted as IVariableDataPrototype))))
             {
                 this.ExplicitInterRunnableVariables.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.ImplicitInterRunnableVariables.Contains((objectToBeDeleted as IVariableDataPrototype))))
             {
                 this.ImplicitInterRunnableVariables.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.IncludedDataTypeSets.Contains((objectToBeDeleted as IIncludedDataTypeSet))))
             {
                 this.IncludedDataTypeSets.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.IncludedModeDeclarationGroupSets.Contains((objectToBeDeleted as IIncludedModeDeclarationGroupSet))))
             {
                 this.IncludedModeDeclarationGroupSets.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.InstantiationDataDefPropss.Contains((objectToBeDeleted as IInstantiationDataDefProps))))
             {
                 this.InstantiationDataDefPropss.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.PerInstanceMemorys.Contains((objectToBeDeleted as IPerInstanceMemory))))
             {
                 this.PerInstanceMemorys.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.PerInstanceParameters.Contains((objectToBeDeleted as IParameterDataPrototype))))
             {
                 this.PerInstanceParameters.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.PortApiOptions.Contains((objectToBeDeleted as IPortApiOption))))
             {
                 this.PortApiOptions.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.Runnables.Contains((objectToBeDeleted as IRunnableEntity))))
             {
                 this.Runnables.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.ServiceDependencys.Contains((objectToBeDeleted as ISwcServiceDependency))))
             {
                 this.ServiceDependencys.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.SharedParameters.Contains((objectToBeDeleted as IParameterDataPrototype))))
             {
                 this.SharedParameters.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || this.VariationPointProxys.Contains((objectToBeDeleted as IVariationPointProxy))))
             {
                 this.VariationPointProxys.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
                         || (this.VariationPoint == objectToBeDeleted)))

@@ -227,12 +227,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument means delete everything: it clears the label and returns here, so
-            // the choice items are never reached on that path.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if ((objectToBeDeleted == null) || (Label == objectToBeDeleted))
             {
                  Label = null;
-                 return;
+                 if (objectToBeDeleted != null) return;
              }
             // Anything that is neither the label nor one of the items ends in the exception below,
             // although it has already been marked deleted above.

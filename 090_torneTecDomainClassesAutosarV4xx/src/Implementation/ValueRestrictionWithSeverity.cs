@@ -443,10 +443,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       #region Serialization
 
       /// <summary>
-      /// A null argument deletes the whole subtree. It recurses into each child and then clears
-      /// Max, and returns at that point, so Min is not cleared on the null path. A non-null
-      /// argument is marked deleted before its ownership is checked. Because of this, an object
-      /// that is not a child is still flagged deleted when the exception is thrown.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -460,7 +457,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (( objectToBeDeleted == null ) || ( Max == objectToBeDeleted))
          {
              Max = null;
-             return;
+             if ( objectToBeDeleted != null ) return;
          }
          if (( objectToBeDeleted == null ) || ( Min == objectToBeDeleted))
          {

@@ -589,32 +589,39 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (ShortLabel == objectToBeDeleted))
             {
                 ShortLabel = null;
+                if ((objectToBeDeleted != null)) return;
             }
-            else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                 Desc = null;
+                if ((objectToBeDeleted != null)) return;
             }
-            else if ((objectToBeDeleted == null) || (BlueprintCondition == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (BlueprintCondition == objectToBeDeleted))
             {
                 BlueprintCondition = null;
+                if ((objectToBeDeleted != null)) return;
             }
-            else if ((objectToBeDeleted == null) || (FormalBlueprintCondition == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (FormalBlueprintCondition == objectToBeDeleted))
             {
                 FormalBlueprintCondition = null;
+                if ((objectToBeDeleted != null)) return;
             }
-            else if ((objectToBeDeleted == null) || (FormalBlueprintGenerator == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (FormalBlueprintGenerator == objectToBeDeleted))
             {
                 FormalBlueprintGenerator = null;
+                if ((objectToBeDeleted != null)) return;
             }
-            else if ((objectToBeDeleted == null) || (SwSyscond == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (SwSyscond == objectToBeDeleted))
             {
                 SwSyscond = null;
+                if ((objectToBeDeleted != null)) return;
             }
-            else if ((objectToBeDeleted == null) || PostBuildVariantConditions.Contains(objectToBeDeleted as IPostBuildVariantCondition))
+            if ((objectToBeDeleted == null) || PostBuildVariantConditions.Contains(objectToBeDeleted as IPostBuildVariantCondition))
             {
                 (PostBuildVariantConditions as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
             }
-            else if ((objectToBeDeleted == null) || (Sdg == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (Sdg == objectToBeDeleted))
             {
                 Sdg = null;
             }

@@ -657,11 +657,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
    }
 
       /// <summary>
-      /// Deletion first marks the object, and everything below it, as deleted, and then unhooks it
-      /// from the first slot that holds it. A null argument matches the first branch and returns
-      /// there, which is how the recursive DeleteChild(null) call on the child ends. An object held
-      /// in no slot that is checked here causes ArgumentOutOfRangeException, after it has already
-      /// been flagged as deleted.
+      /// A null argument deletes every child. A non-null object is deleted from the member that holds it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -677,47 +673,47 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
         {
           ShortNameFragments.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
         if (objectToBeDeleted == null || LongName == objectToBeDeleted)
         {
           LongName = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
         if (objectToBeDeleted == null || Desc == objectToBeDeleted)
         {
           Desc = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
         if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
         {
           AdminData = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
         if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
         {
           Introduction = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
         {
           Annotations.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
         if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
         {
           VariationPoint = null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
         if (objectToBeDeleted == null || DriverNotifications.Contains(objectToBeDeleted as IVehicleDriverNotification))
         {
           DriverNotifications.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
         if (objectToBeDeleted == null || RolloutQualifications.Contains(objectToBeDeleted as IVehicleRolloutStep))
         {
           RolloutQualifications.DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
         if (objectToBeDeleted == null || Ucms.Contains(objectToBeDeleted as IUcmDescription))
         {

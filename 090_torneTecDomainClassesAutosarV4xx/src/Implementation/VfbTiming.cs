@@ -560,99 +560,98 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             // The as cast gives null for other types. Contains is then called with null, and the
             // test is expected to be false for that.
             IShortNameFragment shortNameFragment = objectToBeDeleted as IShortNameFragment;
-            // A null argument always takes this first branch and is passed on to
-            // ShortNameFragments, so none of the later null checks is reached.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if( objectToBeDeleted == null || ShortNameFragments.Contains( shortNameFragment))
             {
                 ShortNameFragments.DeleteChild( objectToBeDeleted);
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             // Single-valued slots are matched by reference and cleared by setting them to null.
             if( objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             if( objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             if( objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 AdminData = null;
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             if( objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             IAnnotation annotation = objectToBeDeleted as IAnnotation;
             if( objectToBeDeleted == null || Annotations.Contains( annotation))
             {
                 Annotations.DeleteChild( objectToBeDeleted);
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             IAtpBlueprint_BlueprintPolicy atpBlueprint_BlueprintPolicy = objectToBeDeleted as IAtpBlueprint_BlueprintPolicy;
             if( objectToBeDeleted == null || BlueprintPolicys.Contains( atpBlueprint_BlueprintPolicy))
             {
                 BlueprintPolicys.DeleteChild( objectToBeDeleted);
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             if( objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             ITdletZoneClock tdletZoneClock = objectToBeDeleted as ITdletZoneClock;
             if( objectToBeDeleted == null || TimingClocks.Contains( tdletZoneClock))
             {
                 TimingClocks.DeleteChild( objectToBeDeleted);
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             ITimingClockSyncAccuracy timingClockSyncAccuracy = objectToBeDeleted as ITimingClockSyncAccuracy;
             if( objectToBeDeleted == null || TimingClockSyncAccuracys.Contains( timingClockSyncAccuracy))
             {
                 TimingClockSyncAccuracys.DeleteChild( objectToBeDeleted);
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             ITimingCondition timingCondition = objectToBeDeleted as ITimingCondition;
             if( objectToBeDeleted == null || TimingConditions.Contains( timingCondition))
             {
                 TimingConditions.DeleteChild( objectToBeDeleted);
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             ITimingExtension_TimingDescription timingExtension_TimingDescription = objectToBeDeleted as ITimingExtension_TimingDescription;
             if( objectToBeDeleted == null || TimingDescriptions.Contains( timingExtension_TimingDescription))
             {
                 TimingDescriptions.DeleteChild( objectToBeDeleted);
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             ITimingExtension_TimingGuarantee timingExtension_TimingGuarantee = objectToBeDeleted as ITimingExtension_TimingGuarantee;
             if( objectToBeDeleted == null || TimingGuarantees.Contains( timingExtension_TimingGuarantee))
             {
                 TimingGuarantees.DeleteChild( objectToBeDeleted);
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             ITimingExtension_TimingRequirement timingExtension_TimingRequirement = objectToBeDeleted as ITimingExtension_TimingRequirement;
             if( objectToBeDeleted == null || TimingRequirements.Contains( timingExtension_TimingRequirement))
             {
                 TimingRequirements.DeleteChild( objectToBeDeleted);
-                return;
+                if( objectToBeDeleted != null) return;
             }
         
             // The resource is the last place searched, after all collections.

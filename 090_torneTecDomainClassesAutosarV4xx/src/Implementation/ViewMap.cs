@@ -459,9 +459,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <param name="objectToBeDeleted">The child to delete</param>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
-            // With a null argument, the first branch below takes every null check. That call runs
-            // ShortNameFragments.DeleteChild(null) and returns at once, so none of the later
-            // branches run for null.
+            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted != null) 
             {
                  // The child's own descendants are deleted and the child is marked deleted before
@@ -476,38 +474,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                  LongName = null;
-                 return; 
+                 if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                  Desc = null;
-                 return; 
+                 if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                  AdminData = null;
-                 return; 
+                 if (objectToBeDeleted != null) return; 
             }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                  Introduction = null;
-                 return; 
+                 if (objectToBeDeleted != null) return; 
             }
     
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Role == objectToBeDeleted)
             {
                  Role = null;
-                 return; 
+                 if (objectToBeDeleted != null) return; 
             }
     
             // The plain reference collections have no branch here, so deleting one of their
@@ -515,7 +513,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || FirstElementInstanceIrefs.Contains(objectToBeDeleted as IAnyInstanceRef))
             {
                 FirstElementInstanceIrefs.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || SecondElementInstanceIrefs.Contains(objectToBeDeleted as IAnyInstanceRef))
             {

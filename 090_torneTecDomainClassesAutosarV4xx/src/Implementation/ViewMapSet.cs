@@ -452,35 +452,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // ShortNameFragments
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
         	if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 // LongName
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
         	if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 // Desc
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
         	if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 // AdminData
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
         	if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 // Introduction
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
         	// The "as" casts give null for objects of another type, so Contains fails for them and
@@ -489,14 +489,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // Annotations
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
         	if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
 		        // VariationPoint
 		        VariationPoint = null;
-                return;
+                if (objectToBeDeleted != null) return;
 	        }
 	        if (objectToBeDeleted == null || ViewMaps.Contains(objectToBeDeleted as IViewMap))
             {

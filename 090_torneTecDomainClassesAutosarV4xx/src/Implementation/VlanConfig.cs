@@ -338,35 +338,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // ShortNameFragments
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
         	if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 // LongName
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
         	if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 // Desc
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
         	if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 // AdminData
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
         	if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 // Introduction
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
 
         	if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))

@@ -424,69 +424,67 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					objectToBeDeleted.IsDeleted = true;
 				}
 				
-                // A null argument matches the first branch, so DeleteChild(null) is forwarded only
-                // to ShortNameFragments and returns there; the later null checks are never
-                // reached.
+                // A null argument deletes every child: each branch below runs for it, and only the last one returns.
                 if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) 
 				{
 					ShortNameFragments.DeleteChild(objectToBeDeleted);
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 
 					
                 if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted))
 				{
 					LongName = null;
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 
 					
                 if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted))
 				{
 					Desc = null;
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 
 					
                 if (objectToBeDeleted == null || ReferenceEquals(AdminData, objectToBeDeleted))
 				{
 					AdminData = null;
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 
 					
                 if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted))
 				{
 					Introduction = null;
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 
 					
                 if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) 
 				{
 					Annotations.DeleteChild(objectToBeDeleted);
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 
 					
                 if (objectToBeDeleted == null || ReferenceEquals(VariationPoint, objectToBeDeleted))
 				{
 					VariationPoint = null;
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 
 					
                 if (objectToBeDeleted == null || TpAddresss.Contains(objectToBeDeleted as ITpAddress)) 
 				{
 					TpAddresss.DeleteChild(objectToBeDeleted);
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 
 					
                 if (objectToBeDeleted == null || TpConnections.Contains(objectToBeDeleted as ILinTpConnection)) 
 				{
 					TpConnections.DeleteChild(objectToBeDeleted);
-					return;
+					if (objectToBeDeleted != null) return;
 				}
 
 					

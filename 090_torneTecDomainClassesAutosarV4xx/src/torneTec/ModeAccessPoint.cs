@@ -370,18 +370,17 @@ namespace torneTec
 								objectToBeDeleted.IsDeleted = true;
 							}
 
-							// A null argument clears only the first slot in this chain, the ident,
-							// and returns; the later slots stay in place.
+							// A null argument deletes every child: each branch below runs for it, and only the last one returns.
 							if (objectToBeDeleted == null || Ident == objectToBeDeleted)
 							{
 								Ident = null;
-								return;
+								if (objectToBeDeleted != null) return;
 							}
 
 							if (objectToBeDeleted == null || ModeGroupIref == objectToBeDeleted)
 							{
 								ModeGroupIref = null;
-								return;
+								if (objectToBeDeleted != null) return;
 							}
 
 							if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
