@@ -357,11 +357,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				// A value that fails the facet check is reported to the validator but still
-				// stored, so an invalid category survives a round trip. GetAncestor must find a
-				// referrable ancestor, or building the element path fails.
+				// stored, so an invalid category survives a round trip. Without a referrable
+				// ancestor the path is just "/.../".
 				if (!DomainClassHelpers.CheckCategoryStringFacets(value))
 				 {
-				    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Category", value, null));
+				    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Category", value, null));
 				 }
 				_category= value;
 			}
@@ -427,7 +427,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// label is reported and kept.
 				if (!DomainClassHelpers.CheckStrongRevisionLabelStringFacets(value))
 				 {
-				    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PreviousContractVersion", value, null));
+				    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PreviousContractVersion", value, null));
 				 }
 				_previousContractVersion= value;
 			}
@@ -457,7 +457,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckStrongRevisionLabelStringFacets(value))
 				 {
-				    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PreviousExecutableVersion", value, null));
+				    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PreviousExecutableVersion", value, null));
 				 }
 				_previousExecutableVersion= value;
 			}

@@ -53,9 +53,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 				// A non-conforming value is only reported, never rejected, and it is still stored
 				// below; a null value throws here unless CheckAddressFacets accepts null.
 				if (!value.CheckAddressFacets()) {
-					// The element path comes from the nearest referrable ancestor, so building the
-					// message needs one to exist whenever the check fails.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value));
+					// The element path comes from the nearest referrable ancestor. Without a
+					// referrable ancestor the path is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value));
 				}
 				this._value = value;
 			}

@@ -53,10 +53,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
 				// A failed facet check only submits a validator message, and the value is assigned
 				// anyway. Building the message calls GetAncestor for the nearest referrable
-				// ancestor, so it relies on that ancestor existing.
+				// ancestor. Without a referrable ancestor the path is just "/.../".
 				if (DomainClassHelpers.CheckAlignmentTypeFacets(value) == false)
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
 				}
                 _value = value;
             }

@@ -48,9 +48,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // invalid input can still be loaded and written back.
         if (! DomainClassHelpers.CheckAnyServiceInstanceIdFacets(value))
         {
-          // GetAncestor is dereferenced without a check, so a failing value on an object with no
-          // referrable ancestor throws here instead of being reported.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value));
+          // GetAncestor returns null for an object with no referrable ancestor; the reported path
+          // then starts with no ancestor element path.
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value));
         }
         _value = value;
       }

@@ -84,8 +84,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // stored. A null value throws here because of the extension call on it.
                 if (!value.CheckIntegerFacets())
                 {
-                    // Needs an IAutosarReferrableObject ancestor to build the path in the message.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PositionInTable", value));
+                    // Without an IAutosarReferrableObject ancestor the path starts with no ancestor element path.
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PositionInTable", value));
                 }
 
                 _positionInTable = value;

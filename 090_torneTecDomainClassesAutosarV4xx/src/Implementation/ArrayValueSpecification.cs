@@ -104,14 +104,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set 
       {
         // The value is stored even when it fails the positive-integer check. The failure is only
-        // reported to the validator, so a string such as "-1" or "abc" is still accepted. Building
-        // the message requires a referrable ancestor; without one, GetAncestor would yield null
-        // and ElementPath would throw.
+        // reported to the validator, so a string such as "-1" or "abc" is still accepted. Without
+        // a referrable ancestor the path is just "/.../".
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) 
           FoundationMain.Validator.SubmitMessage(
             this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-            GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../",
+            GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../",
             "IntendedPartialInitializationCount",
             value));
         _intendedPartialInitializationCount = value;

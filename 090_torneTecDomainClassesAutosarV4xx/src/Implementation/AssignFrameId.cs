@@ -128,13 +128,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 // A value that fails the facet check is reported to the validator but assigned
-                // anyway, so invalid text can round-trip to XML. The message path needs an
-                // IAutosarReferrableObject ancestor to build the element path.
+                // anyway, so invalid text can round-trip to XML. Without a referrable ancestor
+                // the path is just "/.../".
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(
                           this,
-                          FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                          FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                           "PositionInTable", value, null));
                 }
 
@@ -207,7 +207,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(
                           this,
-                          FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                          FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                           "MessageId", value, null));
                 }
 

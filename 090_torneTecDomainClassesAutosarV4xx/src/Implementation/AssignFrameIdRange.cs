@@ -139,7 +139,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(
                                                 this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                                                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                                                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                                                                 "PositionInTable", value, null));
                 }
 
@@ -252,7 +252,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(
                                                 this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                                                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                                                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                                                                 "StartIndex", value, null));
                 }
 

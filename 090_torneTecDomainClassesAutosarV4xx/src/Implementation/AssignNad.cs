@@ -92,10 +92,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         // An invalid value is reported to the validator but still stored, so a bad string read
-        // from XML survives and can be written back. The path lookup expects a referrable ancestor
-        // to exist.
+        // from XML survives and can be written back. Without a referrable ancestor the path is
+        // just "/.../".
         if(!DomainClassHelpers.CheckIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PositionInTable", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PositionInTable", value));
         this._positionInTable = value;
       }
     }
@@ -150,7 +150,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         // Same rule as PositionInTable: the failure is only reported, and the value is kept.
         if(!DomainClassHelpers.CheckIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NewNad", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NewNad", value));
         this._newNad = value;
       }
     }

@@ -33,9 +33,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
 				{
 					// The element path comes from the nearest referrable ancestor because this
-					// object has no short name of its own; it needs such an ancestor to exist when
-					// the check fails.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "BitNumber", value, null/*the regex for this property is hard coded into the method DomainClassHelpers.CheckPositiveIntegerFacets*/));
+					// object has no short name of its own. Without a referrable ancestor the path
+					// is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "BitNumber", value, null/*the regex for this property is hard coded into the method DomainClassHelpers.CheckPositiveIntegerFacets*/));
 				}
 				this._bitNumber = value;
 			}

@@ -28,7 +28,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 			// A value that fails the facet check is still stored. The failure is only reported to
 			// the validator, with a path built from the nearest referrable ancestor's ElementPath.
-			if (!DomainClassHelpers.CheckVerbatimStringSimpleFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value,null));
+			if (!DomainClassHelpers.CheckVerbatimStringSimpleFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value,null));
 				_value = value;
 			}
 		}

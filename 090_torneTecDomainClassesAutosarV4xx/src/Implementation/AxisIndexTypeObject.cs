@@ -47,7 +47,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if(!DomainClassHelpers.CheckAxisIndexTypeFacets(value))
               FoundationMain.Validator.SubmitMessage(this, 
                  FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                 this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+                 this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
 
 				this._value = value;
 			}

@@ -40,7 +40,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // stored, so invalid sizes round-trip unchanged. The message path comes from the
                 // nearest referrable ancestor.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "BaseTypeSize", value));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "BaseTypeSize", value));
                 _baseTypeSize = value;
             }
         }
@@ -56,7 +56,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as BaseTypeSize: the value is reported if it is not a positive integer
                 // but is kept anyway.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "MaxBaseTypeSize", value));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxBaseTypeSize", value));
                 _maxBaseTypeSize = value;
             }
         }
@@ -85,7 +85,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Alignment follows the same positive-integer check, which reports but does not
                 // reject.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "MemAlignment", value));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "MemAlignment", value));
                 _memAlignment = value;
             }
         }
@@ -135,7 +135,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Checked against the native-declaration string facets. A failure is reported but
                 // does not block the assignment.
                 if (!DomainClassHelpers.CheckNativeDeclarationStringFacets(value))
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "NativeDeclaration", value));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "NativeDeclaration", value));
                 _nativeDeclaration = value;
             }
         }

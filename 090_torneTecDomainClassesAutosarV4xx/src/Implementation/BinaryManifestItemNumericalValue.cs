@@ -55,10 +55,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckNumericalValueFacets(value))
                 {
                     // The error path points at the nearest referrable ancestor with "/.../"
-                    // appended, because this element has no path of its own. If there is no such
-                    // ancestor, the call on the returned value would fail here, and only on the
-                    // failing path.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value));
+                    // appended, because this element has no path of its own. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value));
                 }
                 _value = value;
             }

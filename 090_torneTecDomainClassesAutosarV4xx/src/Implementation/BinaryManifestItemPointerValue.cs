@@ -40,10 +40,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (DomainClassHelpers.CheckAddressFacets(value) == false)
         {
           // This class is not referrable, so the path is taken from the nearest referrable
-          // ancestor with "/.../" appended; without a parent that ancestor lookup has nothing to
-          // return.
+          // ancestor with "/.../" appended; without such an ancestor the path is just "/.../".
           FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Address", value, null));
+            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Address", value, null));
         }
         _address = value;
       }

@@ -48,7 +48,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // never throws for bad input.
                 if (!DomainClassHelpers.CheckBooleanFacets( value))
                     FoundationMain.Validator.SubmitMessage(this,
-                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
                 _value = value; 
             }
         }

@@ -54,7 +54,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The element path comes from the nearest referrable ancestor; "/.../" marks that
                // this policy itself has no short name in the path.
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "EnableTakeAddress", value, null));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "EnableTakeAddress", value, null));
             }
             _enableTakeAddress = value;
          }

@@ -62,7 +62,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // A failed facet check only reports a validator message; the value is still
                     // assigned below, so invalid input never throws here.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IFoundationReferrableObject>().ElementPath + "/.../", "EnableTakeAddress", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IFoundationReferrableObject>()?.ElementPath + "/.../", "EnableTakeAddress", value));
                 }
 
 				_enableTakeAddress = value;

@@ -37,11 +37,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // from a file survives a round trip instead of being dropped.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    // Needs an IAutosarReferrableObject ancestor to build the element path; the
-                    // message is built from the ancestor's ElementPath.
+                    // The message path comes from the nearest referrable ancestor; without one
+                    // it is just "/.../".
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "EnableTakeAddress",
+                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "EnableTakeAddress",
                             value));
                 }
 

@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// only records a message, so invalid text survives and is written back out.
 				if( !DomainClassHelpers.CheckBooleanFacets(value) )
 					FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-																(this.GetAncestor<IAutosarReferrableObject>()).ElementPath+"/.../", "EnhancedModeApi", value, null));
+																(this.GetAncestor<IAutosarReferrableObject>())?.ElementPath+"/.../", "EnhancedModeApi", value, null));
 				// Null is accepted and means the element is absent, since the XML writer skips
 				// ENHANCED-MODE-API when the field is null.
 				_enhancedModeApi = value;
@@ -70,7 +70,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if( !DomainClassHelpers.CheckBooleanFacets(value) )
 					FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-																(this.GetAncestor<IAutosarReferrableObject>()).ElementPath+"/.../", "SupportsAsynchronousModeSwitch", value, null));
+																(this.GetAncestor<IAutosarReferrableObject>())?.ElementPath+"/.../", "SupportsAsynchronousModeSwitch", value, null));
 				_supportsAsynchronousModeSwitch = value;
 			}
 		}

@@ -53,7 +53,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// stored.
 				if( !DomainClassHelpers.CheckBooleanFacets(value) )
 					FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-																(this.GetAncestor<IAutosarReferrableObject>()).ElementPath+"/.../", "EnhancedModeApi", value, null));
+																(this.GetAncestor<IAutosarReferrableObject>())?.ElementPath+"/.../", "EnhancedModeApi", value, null));
 				_enhancedModeApi = value;
 			}
 		}
@@ -89,7 +89,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// "abc" is still stored as text.
 				if( !DomainClassHelpers.CheckPositiveIntegerFacets(value) )
 					FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-																(this.GetAncestor<IAutosarReferrableObject>()).ElementPath+"/.../", "QueueLength", value, null));
+																(this.GetAncestor<IAutosarReferrableObject>())?.ElementPath+"/.../", "QueueLength", value, null));
 				_queueLength = value;
 			}
 		}

@@ -53,7 +53,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // An invalid value is reported to the validator but still stored below, so setting never
           // throws and a bad value read from XML survives a round trip.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "EnableTakeAddress", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "EnableTakeAddress", value, null));
         }
         _enableTakeAddress = value;
       }

@@ -59,7 +59,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A failed check is only reported to the validator; the value is still stored.
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "EnableTakeAddress", value, null));
+          torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "EnableTakeAddress", value, null));
         }
 
         this._enableTakeAddress = value;
@@ -140,7 +140,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // parses it, so no overflow can happen.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "QueueLength", value, null));
+          torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "QueueLength", value, null));
         }
 
         this._queueLength = value;

@@ -38,7 +38,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// model read from a faulty file keeps its original value.
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "EnableTakeAddress", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "EnableTakeAddress", value));
 				}
 				_enableTakeAddress = value;
 			}

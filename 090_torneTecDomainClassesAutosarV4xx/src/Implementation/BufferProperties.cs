@@ -69,7 +69,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The path of the nearest referrable ancestor is used because this object has
                     // no short name of its own.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "HeaderLength", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "HeaderLength", value));
                 }
                 this._headerLength = value;
             }
@@ -91,7 +91,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Like HeaderLength, the text is kept even when it fails the boolean check.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "InPlace", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "InPlace", value));
                 }
                 this._inPlace = value;
             }

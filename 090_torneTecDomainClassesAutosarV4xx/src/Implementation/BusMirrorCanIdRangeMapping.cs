@@ -53,10 +53,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // diagnostics.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    // The message path is built from the nearest referrable ancestor, so this
-                    // setter expects the object to already sit under one. Assigning on a detached
-                    // instance depends on GetAncestor returning a non-null result.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DestinationBaseId", value, null));
+                    // The message path is built from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DestinationBaseId", value, null));
                 }
                 _destinationBaseId = value;
             }
@@ -82,7 +81,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // anyway.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SourceCanIdCode", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SourceCanIdCode", value, null));
                 }
                 _sourceCanIdCode = value;
             }
@@ -107,7 +106,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as the other two values. The mask is stored even when the check fails.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SourceCanIdMask", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SourceCanIdMask", value, null));
                 }
                 _sourceCanIdMask = value;
             }

@@ -53,7 +53,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "RemappedCanId", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "RemappedCanId", value, null));
                 }
                 _remappedCanId = value;
             }

@@ -44,7 +44,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// A value failing the positive-integer check is reported to the validator but
 					// still stored below, so invalid input never blocks the assignment.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "RemappedCanId", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "RemappedCanId", value, null));
 				}
 				_remappedCanId = value;
 			}

@@ -36,9 +36,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // message, so bad text stays in the model and is written back out as it is.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          // The message path is built from the nearest referrable ancestor. If there is none,
-          // GetAncestor's result is dereferenced here before the message is sent.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "BorCounterL1ToL2", value, null));
+          // The message path is built from the nearest referrable ancestor. Without a
+          // referrable ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "BorCounterL1ToL2", value, null));
         }
         _borCounterL1ToL2 = value;
       }

@@ -37,9 +37,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // text is still kept and written back to XML.
         if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))
         {
-          // The message path uses the nearest referrable ancestor, so this object has to be
-          // attached to a tree containing one when an invalid value is set.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Baudrate", value));
+          // The message path uses the nearest referrable ancestor. Without a referrable
+          // ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Baudrate", value));
         }
         _baudrate = value;
       }
@@ -95,7 +95,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // positive-unlimited-integer check.
         if (!DomainClassHelpers.CheckIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Speed", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Speed", value));
         }
         _speed = value;
       }
@@ -129,7 +129,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "CanFdBaudrate", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "CanFdBaudrate", value));
         }
         _canFdBaudrate = value;
       }
@@ -145,7 +145,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "CanXlBaudrate", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "CanXlBaudrate", value));
         }
         _canXlBaudrate = value;
       }

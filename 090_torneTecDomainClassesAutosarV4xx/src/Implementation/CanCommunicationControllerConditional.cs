@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if ((DomainClassHelpers.CheckBooleanFacets(value) == false))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../"), "WakeUpByControllerSupported", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../"), "WakeUpByControllerSupported", value, null));
                 }
                 _wakeUpByControllerSupported = value;
             }

@@ -117,7 +117,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// can hold and write values that fail the integer check.
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PropSeg", value, null));
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PropSeg", value, null));
 				// The value is stored whether or not the check passed; the message is the only
 				// effect of a failed check.
 				_propSeg = value;
@@ -139,7 +139,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// As with PropSeg, a failed check only sends a message; the value is kept.
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SyncJumpWidth", value, null));
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SyncJumpWidth", value, null));
 				_syncJumpWidth = value;
 			}
 		}
@@ -159,7 +159,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// As with PropSeg, a failed check only sends a message; the value is kept.
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TimeSeg1", value, null));
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TimeSeg1", value, null));
 				_timeSeg1 = value;
 			}
 		}
@@ -179,7 +179,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// As with PropSeg, a failed check only sends a message; the value is kept.
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TimeSeg2", value, null));
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TimeSeg2", value, null));
 				_timeSeg2 = value;
 			}
 		}

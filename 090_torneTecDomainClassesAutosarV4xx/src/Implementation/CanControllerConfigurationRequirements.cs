@@ -60,9 +60,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // reported through the validator, so bad text read from a file stays in the model.
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    // GetAncestor is expected to find a referrable ancestor. The message path is
-                    // built from that ancestor's path.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "MaxNumberOfTimeQuantaPerBit", value, null));
+                    // The message path is built from that ancestor's path. Without a referrable
+                    // ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "MaxNumberOfTimeQuantaPerBit", value, null));
                 }
                 _maxNumberOfTimeQuantaPerBit = value;
             }
@@ -99,7 +99,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "MinNumberOfTimeQuantaPerBit", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "MinNumberOfTimeQuantaPerBit", value, null));
                 }
                 _minNumberOfTimeQuantaPerBit = value;
             }

@@ -51,10 +51,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // unchanged. The same pattern is used by every string setter in this class.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    // The message path is built from the nearest referrable ancestor. GetAncestor
-                    // is therefore resolved only when validation fails, and this path must be
-                    // valid at that point.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PaddingValue", value));
+                    // The message path is built from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PaddingValue", value));
                 }
 
                 _paddingValue = value;
@@ -79,7 +78,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PropSeg", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PropSeg", value));
                 }
 
                 _propSeg = value;
@@ -104,7 +103,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SspOffset", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SspOffset", value));
                 }
 
                 _sspOffset = value;
@@ -129,7 +128,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SyncJumpWidth", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SyncJumpWidth", value));
                 }
 
                 _syncJumpWidth = value;
@@ -151,7 +150,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TimeSeg1", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TimeSeg1", value));
                 }
 
                 _timeSeg1 = value;
@@ -176,7 +175,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TimeSeg2", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TimeSeg2", value));
                 }
 
                 _timeSeg2 = value;
@@ -246,7 +245,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // facets. It is still stored as text.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TxBitRateSwitch", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TxBitRateSwitch", value));
                 }
 
                 _txBitRateSwitch = value;

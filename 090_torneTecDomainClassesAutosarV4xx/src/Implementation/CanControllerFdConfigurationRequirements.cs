@@ -58,10 +58,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 				{
 				  // The reported path is the path of the nearest referrable ancestor with "/.../"
-				  // added, because this element has no path of its own. GetAncestor is
-				  // dereferenced without a check, so the path assumes this object has such an
-				  // ancestor.
-				  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxNumberOfTimeQuantaPerBit", value, null));
+				  // added, because this element has no path of its own. Without a referrable
+				  // ancestor the path is just "/.../".
+				  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxNumberOfTimeQuantaPerBit", value, null));
 				}
 				_maxNumberOfTimeQuantaPerBit = value;
 			}
@@ -188,7 +187,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 				{
-				  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinNumberOfTimeQuantaPerBit", value, null));
+				  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinNumberOfTimeQuantaPerBit", value, null));
 				}
 				_minNumberOfTimeQuantaPerBit = value;
 			}
@@ -312,7 +311,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// reported and then stored anyway.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-				  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PaddingValue", value, null));
+				  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PaddingValue", value, null));
 				}
 				_paddingValue = value;
 			}
@@ -332,7 +331,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// never lost.
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-				  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TxBitRateSwitch", value, null));
+				  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TxBitRateSwitch", value, null));
 				}
 				_txBitRateSwitch = value;
 			}

@@ -54,10 +54,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // text that failed the check.
                 if ((DomainClassHelpers.CheckBooleanFacets(value) == false))
                 {
-                    // The message path is built from the nearest referrable ancestor, so this
-                    // assumes one exists; "/.../" marks that the failing value sits somewhere
-                    // below that ancestor rather than on it directly.
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../"), "ErrorSignalingEnabled", value, null));
+                    // The message path is built from the nearest referrable ancestor. Without
+                    // a referrable ancestor the path is just "/.../".
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../"), "ErrorSignalingEnabled", value, null));
                 }
                 // Assigned after the check so that a failed check still changes the stored value;
                 // the check only reports and never blocks.
@@ -80,7 +79,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // values stay text and are never parsed into numbers here.
                 if ((DomainClassHelpers.CheckPositiveIntegerFacets(value) == false))
                 {
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../"), "PropSeg", value, null));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../"), "PropSeg", value, null));
                 }
                 this._propSeg = value;
             }
@@ -99,7 +98,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if ((DomainClassHelpers.CheckPositiveIntegerFacets(value) == false))
                 {
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../"), "PwmL", value, null));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../"), "PwmL", value, null));
                 }
                 this._pwmL = value;
             }
@@ -118,7 +117,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if ((DomainClassHelpers.CheckPositiveIntegerFacets(value) == false))
                 {
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../"), "PwmO", value, null));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../"), "PwmO", value, null));
                 }
                 this._pwmO = value;
             }
@@ -137,7 +136,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if ((DomainClassHelpers.CheckPositiveIntegerFacets(value) == false))
                 {
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../"), "PwmS", value, null));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../"), "PwmS", value, null));
                 }
                 this._pwmS = value;
             }
@@ -156,7 +155,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if ((DomainClassHelpers.CheckPositiveIntegerFacets(value) == false))
                 {
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../"), "SspOffset", value, null));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../"), "SspOffset", value, null));
                 }
                 this._sspOffset = value;
             }
@@ -175,7 +174,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if ((DomainClassHelpers.CheckPositiveIntegerFacets(value) == false))
                 {
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../"), "SyncJumpWidth", value, null));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../"), "SyncJumpWidth", value, null));
                 }
                 this._syncJumpWidth = value;
             }
@@ -194,7 +193,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if ((DomainClassHelpers.CheckPositiveIntegerFacets(value) == false))
                 {
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../"), "TimeSeg1", value, null));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../"), "TimeSeg1", value, null));
                 }
                 this._timeSeg1 = value;
             }
@@ -213,7 +212,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if ((DomainClassHelpers.CheckPositiveIntegerFacets(value) == false))
                 {
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../"), "TimeSeg2", value, null));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../"), "TimeSeg2", value, null));
                 }
                 this._timeSeg2 = value;
             }
@@ -232,7 +231,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if ((DomainClassHelpers.CheckBooleanFacets(value) == false))
                 {
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../"), "TrcvPwmModeEnabled", value, null));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../"), "TrcvPwmModeEnabled", value, null));
                 }
                 this._trcvPwmModeEnabled = value;
             }

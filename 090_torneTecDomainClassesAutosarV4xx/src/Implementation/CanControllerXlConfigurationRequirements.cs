@@ -56,10 +56,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// check like any other.
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					// The message path is taken from the nearest referrable ancestor. Because of
-					// this, the setter depends on the object already sitting under such an
-					// ancestor when a value is assigned.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "ErrorSignalingEnabled", value, null));
+					// The message path is taken from the nearest referrable ancestor. Without a
+					// referrable ancestor the path is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "ErrorSignalingEnabled", value, null));
 				}
 				// The value is stored whether or not validation passed. Later writes therefore
 				// emit invalid text unchanged rather than losing it.
@@ -88,7 +87,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// as given.
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MaxNumberOfTimeQuantaPerBit", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MaxNumberOfTimeQuantaPerBit", value, null));
 				}
 				_maxNumberOfTimeQuantaPerBit = value;
       }
@@ -114,7 +113,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// and then still stored by the line below.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MaxPwmL", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MaxPwmL", value, null));
 				}
 				_maxPwmL = value;
       }
@@ -138,7 +137,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MaxPwmO", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MaxPwmO", value, null));
 				}
 				_maxPwmO = value;
       }
@@ -162,7 +161,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MaxPwmS", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MaxPwmS", value, null));
 				}
 				_maxPwmS = value;
       }
@@ -320,7 +319,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// maximum goes unnoticed.
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MinNumberOfTimeQuantaPerBit", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MinNumberOfTimeQuantaPerBit", value, null));
 				}
 				_minNumberOfTimeQuantaPerBit = value;
       }
@@ -347,7 +346,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// accepted.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MinPwmL", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MinPwmL", value, null));
 				}
 				_minPwmL = value;
       }
@@ -371,7 +370,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MinPwmO", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MinPwmO", value, null));
 				}
 				_minPwmO = value;
       }
@@ -395,7 +394,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MinPwmS", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MinPwmS", value, null));
 				}
 				_minPwmS = value;
       }
@@ -546,7 +545,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// is stored and written back unchanged.
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "TrcvPwmModeEnabled", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "TrcvPwmModeEnabled", value, null));
 				}
 				_trcvPwmModeEnabled = value;
       }

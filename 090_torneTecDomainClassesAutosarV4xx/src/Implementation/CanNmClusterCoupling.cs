@@ -106,9 +106,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if ( !DomainClassHelpers.CheckBooleanFacets( value ) )
 				{
 					// The message path is the nearest referrable ancestor's path with "/.../"
-					// appended, because this object has no short name of its own. The lookup
-					// assumes such an ancestor exists.
-					Foundation.FoundationMain.Validator.SubmitMessage( this, Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "NmBusloadReductionEnabled", value ) );
+					// appended, because this object has no short name of its own. Without a
+					// referrable ancestor the path is just "/.../".
+					Foundation.FoundationMain.Validator.SubmitMessage( this, Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "NmBusloadReductionEnabled", value ) );
 				}
 
 				this._nmBusloadReductionEnabled = value;
@@ -131,7 +131,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// still stored.
 				if ( !DomainClassHelpers.CheckBooleanFacets( value ) )
 				{
-					Foundation.FoundationMain.Validator.SubmitMessage( this, Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "NmImmediateRestartEnabled", value ) );
+					Foundation.FoundationMain.Validator.SubmitMessage( this, Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "NmImmediateRestartEnabled", value ) );
 				}
 
 				this._nmImmediateRestartEnabled = value;

@@ -59,7 +59,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// loses the text as written.
 				if ( !DomainClassHelpers.CheckBooleanFacets( value ) )
 				{
-					Foundation.FoundationMain.Validator.SubmitMessage( this, Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "NmRepeatMsgIndicationEnabled", value ) );
+					Foundation.FoundationMain.Validator.SubmitMessage( this, Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "NmRepeatMsgIndicationEnabled", value ) );
 				}
 
 				this._nmRepeatMsgIndicationEnabled = value;

@@ -160,10 +160,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // the value, so the string is stored whatever its content.
                 if (DomainClassHelpers.CheckBooleanFacets(value) == false)
                 {
-                    // The reported path is built from the nearest referrable ancestor. If there is
-                    // no such ancestor, building this message fails, so checked setters need the
-                    // object to sit inside a referrable element before they receive invalid text.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "Cancellation", value, null));
+                    // The reported path is built from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "Cancellation", value, null));
                 }
                 _cancellation = value;
             } //Setter
@@ -217,7 +216,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // failing value is reported but still stored.
                 if (DomainClassHelpers.CheckIntegerFacets(value) == false)
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "MaxBlockSize", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "MaxBlockSize", value, null));
                 }
                 _maxBlockSize = value;
             } //Setter
@@ -255,7 +254,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // This uses the same report-but-keep rule as Cancellation.
                 if (DomainClassHelpers.CheckBooleanFacets(value) == false)
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "PaddingActivation", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "PaddingActivation", value, null));
                 }
                 _paddingActivation = value;
             } //Setter
@@ -490,7 +489,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (DomainClassHelpers.CheckBooleanFacets(value) == false)
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "TransmitCancellation", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "TransmitCancellation", value, null));
                 }
                 _transmitCancellation = value;
             } //Setter

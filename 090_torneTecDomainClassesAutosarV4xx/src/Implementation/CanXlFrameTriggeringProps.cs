@@ -44,10 +44,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // invalid text is kept and written back out.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          // Building the message needs an IAutosarReferrableObject ancestor, so an invalid value
-          // set on a detached instance may fail here instead of being reported.
+          // The message path comes from the nearest referrable ancestor; without one it is just
+          // "/.../".
           FoundationMain.Validator.SubmitMessage(this,
-              FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+              FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
               "AcceptanceField",
               value,
               null));
@@ -69,7 +69,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
           FoundationMain.Validator.SubmitMessage(this,
-              FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+              FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
               "PriorityId",
               value,
               null));
@@ -91,7 +91,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
           FoundationMain.Validator.SubmitMessage(this,
-              FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+              FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
               "SduType",
               value,
               null));
@@ -113,7 +113,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
           FoundationMain.Validator.SubmitMessage(this,
-              FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+              FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
               "Vcid",
               value,
               null));

@@ -46,7 +46,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
           FoundationMain.Validator.SubmitMessage(this,
-              FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+              FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
               "CanNmTxCanId",
               value,
               null));
@@ -90,7 +90,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
           FoundationMain.Validator.SubmitMessage(this,
-              FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+              FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
               "RxMask",
               value,
               null));

@@ -68,7 +68,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		    { 
 				string valueTmp = value;
 				if (!DomainClassHelpers.CheckCategoryStringFacets(valueTmp))
-		        {FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", valueTmp, null));}
+		        {FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", valueTmp, null));}
 				
 				_value = valueTmp;
 		    }

@@ -51,9 +51,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               // Needs a referrable ancestor to build the element path; the message path is that
-               // path plus a "/.../" suffix.
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "QueueLength", value));
+               // The message path comes from the nearest referrable ancestor; without one it is
+               // just "/.../".
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "QueueLength", value));
             }
             _queueLength = value;
          }

@@ -257,10 +257,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     public string LengthClientId
     {
       get { return _lengthClientId; }
-      // A value that fails the check is reported to the validator but is still stored. Reporting
-      // needs an IAutosarReferrableObject ancestor to build the element path. The path gets
-      // "/.../" appended to mark a location below that ancestor.
-      set { if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "LengthClientId", value, null));
+      // A value that fails the check is reported to the validator but is still stored. The path
+      // gets "/.../" appended to mark a location below that ancestor. Without a referrable
+      // ancestor the path is just "/.../".
+      set { if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "LengthClientId", value, null));
             _lengthClientId = value;
             }
 
@@ -274,7 +274,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       get { return _lengthSequenceCounter; }
       // Validation behaves the same way as for LengthClientId: the value is reported when invalid
       // and stored anyway.
-      set { if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "LengthSequenceCounter", value, null));
+      set { if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "LengthSequenceCounter", value, null));
             _lengthSequenceCounter = value;
             }
 

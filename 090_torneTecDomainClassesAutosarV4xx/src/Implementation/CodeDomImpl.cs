@@ -117,9 +117,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // reported to the validator, so loading tolerates bad input.
                 if (!DomainClassHelpers.CheckPrimitiveIdentifierFacets(value))
                 {
-                    // This requires a referrable ancestor; the path ends in "/.../" because this
-                    // object has no short name of its own.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ShortLabel", value));
+                    // The message path comes from the nearest referrable ancestor; without one
+                    // it is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ShortLabel", value));
                 }
                 _shortLabel = value;
             }

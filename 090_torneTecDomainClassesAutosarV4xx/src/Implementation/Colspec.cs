@@ -225,7 +225,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckTableSeparatorStringFacets(value))
                 {
                   FoundationMain.Validator.SubmitMessage(this,
-                      FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Colsep", value));
+                      FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Colsep", value));
                 }
                 // The value is stored whether or not the check passed, so the getter can return
                 // strings that failed validation.
@@ -279,7 +279,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckTableSeparatorStringFacets(value))
                 {
                   FoundationMain.Validator.SubmitMessage(this,
-                      FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Rowsep", value));
+                      FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Rowsep", value));
                 }
                 // Stored unconditionally, as with Colsep.
                 _rowsep = value;

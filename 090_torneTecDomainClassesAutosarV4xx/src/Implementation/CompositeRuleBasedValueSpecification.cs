@@ -132,7 +132,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// reported path is the nearest referrable ancestor's path followed by "/.../".
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "MaxSizeToFill", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "MaxSizeToFill", value, null));
 				}
 				_maxSizeToFill = value;
 			}

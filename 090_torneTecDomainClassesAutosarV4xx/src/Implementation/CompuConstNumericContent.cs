@@ -186,7 +186,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // A value failing the numeric facets is reported to the validator but still stored, so
             // invalid text is kept rather than rejected.
             if (!DomainClassHelpers.CheckNumericalValueFacets(value))
-            { FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "V", value, null)); }
+            { FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "V", value, null)); }
             _v = value;
          }
       }

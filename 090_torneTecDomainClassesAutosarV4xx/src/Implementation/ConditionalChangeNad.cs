@@ -131,12 +131,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 // An invalid value is reported to the validator but is still stored, so the object
-                // can hold and write text that failed the check. GetAncestor must find a
-                // referrable ancestor for the message path, so this object needs to be attached to
-                // a parent before an invalid value is set.
+                // can hold and write text that failed the check. Without a referrable ancestor the
+                // path is just "/.../".
                 if(!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PositionInTable", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PositionInTable", value, null));
                 }
                 _positionInTable = value;
             }
@@ -190,7 +189,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if(!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Byte", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Byte", value, null));
                 }
                 _byte = value;
             }
@@ -212,7 +211,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // the plain integer check.
                 if(!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Id", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Id", value, null));
                 }
                 _id = value;
             }
@@ -232,7 +231,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if(!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Invert", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Invert", value, null));
                 }
                 _invert = value;
             }
@@ -252,7 +251,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if(!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Mask", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Mask", value, null));
                 }
                 _mask = value;
             }
@@ -272,7 +271,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if(!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NewNad", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NewNad", value, null));
                 }
                 _newNad = value;
             }

@@ -95,7 +95,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
 					var errorText = FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-								   (GetAncestor<IAutosarReferrableObject>()).ElementPath + @"/.../", 
+								   (GetAncestor<IAutosarReferrableObject>())?.ElementPath + @"/.../", 
 								   @"HeaderIdLongHeader", value);
 					FoundationMain.Validator.SubmitMessage(this, errorText);
 				}
@@ -114,7 +114,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
 					var errorText = FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-								   (GetAncestor<IAutosarReferrableObject>()).ElementPath + @"/.../", 
+								   (GetAncestor<IAutosarReferrableObject>())?.ElementPath + @"/.../", 
 								   @"HeaderIdShortHeader", value);
 					FoundationMain.Validator.SubmitMessage(this, errorText);
 				}
@@ -133,7 +133,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
 					var errorText = FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-								   (GetAncestor<IAutosarReferrableObject>()).ElementPath + @"/.../", 
+								   (GetAncestor<IAutosarReferrableObject>())?.ElementPath + @"/.../", 
 								   @"Offset", value);
 					FoundationMain.Validator.SubmitMessage(this, errorText);
 				}
@@ -152,7 +152,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
 					var errorText = FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-								   (GetAncestor<IAutosarReferrableObject>()).ElementPath + @"/.../", 
+								   (GetAncestor<IAutosarReferrableObject>())?.ElementPath + @"/.../", 
 								   @"Priority", value);
 					FoundationMain.Validator.SubmitMessage(this, errorText);
 				}
@@ -235,7 +235,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
 					var errorText = FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-								   (GetAncestor<IAutosarReferrableObject>()).ElementPath + @"/.../", 
+								   (GetAncestor<IAutosarReferrableObject>())?.ElementPath + @"/.../", 
 								   @"UpdateIndicationBitPosition", value);
 					FoundationMain.Validator.SubmitMessage(this, errorText);
 				}

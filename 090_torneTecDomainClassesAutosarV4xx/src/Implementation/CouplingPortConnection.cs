@@ -100,7 +100,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PlcaLocalNodeCount", value, null));
+                        GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PlcaLocalNodeCount", value, null));
                 }
                 // Null clears the element: WriteElementsAsXml skips it when the field is null.
                 _plcaLocalNodeCount = value;
@@ -126,7 +126,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PlcaTransmitOpportunityTimer", value, null));
+                        GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PlcaTransmitOpportunityTimer", value, null));
                 }
                 _plcaTransmitOpportunityTimer = value;
             }

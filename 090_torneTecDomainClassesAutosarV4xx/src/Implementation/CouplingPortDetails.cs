@@ -82,9 +82,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     // The path names the nearest referrable ancestor with a "/.../" suffix,
-                    // because this object has no short name of its own. It assumes such an
-                    // ancestor exists.
-                    FoundationMain.Validator.SubmitMessage((IAutosarObjectBase)this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DefaultTrafficClass", value));
+                    // because this object has no short name of its own. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage((IAutosarObjectBase)this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DefaultTrafficClass", value));
                 }
                 _defaultTrafficClass = value;
             }
@@ -140,7 +140,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // not block the assignment.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage((IAutosarObjectBase)this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "FramePreemptionSupport", value));
+                    FoundationMain.Validator.SubmitMessage((IAutosarObjectBase)this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "FramePreemptionSupport", value));
                 }
                 _framePreemptionSupport = value;
             }

@@ -58,9 +58,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         // A value that fails the positive-integer check is only reported to the validator; it is
-        // still stored below. The report needs an ancestor that implements
-        // IAutosarReferrableObject to build its path.
-        if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) { FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../","DataLength", value, null)); }
+        // still stored below. Without a referrable ancestor the path is just "/.../".
+        if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) { FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../","DataLength", value, null)); }
         _dataLength = value;
       }
     }
@@ -102,7 +101,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         // Same rule as DataLength: an invalid value is reported but still kept.
-        if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) { FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../","Priority", value, null)); }
+        if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) { FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../","Priority", value, null)); }
         _priority = value;
       }
     }

@@ -63,7 +63,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // An invalid category is still stored; it is only reported to the validator, with
                 // a path built from the nearest referrable ancestor.
                 if (!DomainClassHelpers.CheckCategoryStringFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", "Category", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", "Category", value, null));
                 _category = value;
             }
         }
@@ -81,7 +81,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Inplace is kept as a string so that a value failing the boolean check can still
                 // be stored and reported rather than rejected.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", "Inplace", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", "Inplace", value, null));
                 _inplace = value;
             }
         }

@@ -62,7 +62,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // a model can hold and write back a non-boolean text.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>() .ElementPath + "/.../", "AllowContentTypeChange", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>() ?.ElementPath + "/.../", "AllowContentTypeChange", value, null));
                 }
 
                 _allowContentTypeChange = value;
@@ -80,7 +80,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>() .ElementPath + "/.../", "Exportability", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>() ?.ElementPath + "/.../", "Exportability", value, null));
                 }
 
                 _exportability = value;
@@ -101,7 +101,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // submitted.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>() .ElementPath + "/.../", "MaxNumberOfAllowedUpdates", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>() ?.ElementPath + "/.../", "MaxNumberOfAllowedUpdates", value, null));
                 }
 
                 _maxNumberOfAllowedUpdates = value;
@@ -119,7 +119,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>() .ElementPath + "/.../", "RestrictUpdate", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>() ?.ElementPath + "/.../", "RestrictUpdate", value, null));
                 }
 
                 _restrictUpdate = value;

@@ -56,7 +56,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // still stored on the next line, so invalid text survives and round-trips to XML.
                FoundationMain.Validator.SubmitMessage(this,
                   FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                     this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                     this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                      "CycleCounterProperty",
                      value));
             }

@@ -79,7 +79,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                FoundationMain.Validator.SubmitMessage(this,
                   FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                     this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                     this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                      "Category",
                      value));
             }

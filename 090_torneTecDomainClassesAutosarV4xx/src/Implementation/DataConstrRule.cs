@@ -50,7 +50,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// still stored, so reading a file never stops on a bad level.
 				if ( ! DomainClassHelpers.CheckIntegerFacets( value ) )
 				{
-					FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>().ElementPath + "/" + ".../", "ConstrLevel" , value, null ) );
+					FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/" + ".../", "ConstrLevel" , value, null ) );
 				}
 
 				_constrLevel = value;

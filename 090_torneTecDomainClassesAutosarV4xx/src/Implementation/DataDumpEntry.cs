@@ -98,7 +98,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if ( ! DomainClassHelpers.CheckIntegerFacets( value ) )
 				{
-					FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>().ElementPath + "/" + ".../", "PositionInTable" , value, null ) );
+					FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/" + ".../", "PositionInTable" , value, null ) );
 				}
 
 				_positionInTable = value;

@@ -88,7 +88,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // A failed check only submits a validator message; the value is still stored, so
             // invalid text can be read back and written to XML unchanged.
             if (!DomainClassHelpers.CheckUnlimitedIntegerFacets(value))
-              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", "Mask", value));
+              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", "Mask", value));
             _mask = value; 
           }
         }
@@ -104,7 +104,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           set 
           {
             if (!DomainClassHelpers.CheckUnlimitedIntegerFacets(value))
-              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", "Max", value));
+              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", "Max", value));
             _max = value; 
           }
         }
@@ -120,7 +120,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           set 
           {
             if (!DomainClassHelpers.CheckUnlimitedIntegerFacets(value))
-              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", "Min", value));
+              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", "Min", value));
             _min = value; 
           }
         }
@@ -138,7 +138,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Offset and Period are checked against positive-integer facets, while Mask, Max, Min
             // and X use unlimited-integer facets.
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", "Offset", value));
+              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", "Offset", value));
             _offset = value; 
           }
         }
@@ -154,7 +154,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           set 
           {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", "Period", value));
+              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", "Period", value));
             _period = value; 
           }
         }
@@ -170,7 +170,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           set 
           {
             if (!DomainClassHelpers.CheckUnlimitedIntegerFacets(value))
-              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", "X", value));
+              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", "X", value));
             _x = value; 
           }
         }

@@ -29,13 +29,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // lost.
         if (!DomainClassHelpers.CheckMacAddressStringFacets(value))
         {
-          // The path is taken from the nearest referrable ancestor, so the rule must be attached
-          // to one before an invalid value is set; the "/.../" suffix marks a location below that
-          // ancestor.
+          // The path is taken from the nearest referrable ancestor. Without a referrable ancestor
+          // the path is just "/.../".
           FoundationMain.Validator.SubmitMessage(
             this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-              $"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../" , 
+              $"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../" , 
               "DestinationMacAddress", 
               value,
               null));
@@ -54,7 +53,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           FoundationMain.Validator.SubmitMessage(
             this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-              $"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../" , 
+              $"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../" , 
               "DestinationMacAddressMask", 
               value,
               null));
@@ -75,7 +74,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           FoundationMain.Validator.SubmitMessage(
             this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-              $"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../" , 
+              $"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../" , 
               "EtherType", 
               value,
               null));
@@ -94,7 +93,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           FoundationMain.Validator.SubmitMessage(
             this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-              $"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../" , 
+              $"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../" , 
               "SourceMacAddress", 
               value,
               null));
@@ -113,7 +112,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           FoundationMain.Validator.SubmitMessage(
             this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-              $"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../" , 
+              $"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../" , 
               "SourceMacAddressMask", 
               value,
               null));
@@ -132,7 +131,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           FoundationMain.Validator.SubmitMessage(
             this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-              $"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../" , 
+              $"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../" , 
               "VlanId", 
               value,
               null));
@@ -151,7 +150,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           FoundationMain.Validator.SubmitMessage(
             this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-              $"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../" , 
+              $"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../" , 
               "VlanPriority", 
               value,
               null));

@@ -50,11 +50,11 @@ public class DataPrototypeInPortInterfaceRef : AutosarObject, IDataPrototypeInPo
             // fails the positive-integer check.
             if (!value.CheckPositiveIntegerFacets())
             {
-                // The path is built from the nearest referrable ancestor, so this object needs a
-                // parent chain that has one when an invalid value is set.
+                // The path is built from the nearest referrable ancestor. Without a referrable
+                // ancestor the path is just "/.../".
                 FoundationMain.Validator.SubmitMessage(this,
                     FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                    GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" ,
+                    GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" ,
                     "TagId",
                     value,
                     null));

@@ -185,11 +185,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         // An invalid value is reported to the validator but still stored, so reading a file with a
-        // bad TAG-ID keeps the text. The path lookup needs an ancestor that is a referrable
-        // object.
+        // bad TAG-ID keeps the text. Without a referrable ancestor the path is just "/.../".
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TagId", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TagId", value, null));
         }
         _tagId = value;
       }

@@ -58,9 +58,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckDateFacets(value))
 				{
                     // The message path is the element path of the nearest referrable ancestor plus
-                    // "/.../", so a DateObject needs such an ancestor when an invalid value is
-                    // set.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value));
+                    // "/.../". Without a referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value));
 				}
 								_value = value;
 			}

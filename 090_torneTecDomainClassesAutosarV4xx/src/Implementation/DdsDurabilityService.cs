@@ -134,7 +134,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The message path comes from the nearest referrable ancestor; an object not
                     // yet placed under one has no such ancestor to use.
                     FoundationMain.Validator.SubmitMessage(this,
-                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DurabilityServiceHistoryDepth", value));
+                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DurabilityServiceHistoryDepth", value));
                 }
                 _durabilityServiceHistoryDepth = value;
             }
@@ -204,7 +204,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this,
-                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DurabilityServiceMaxInstances", value));
+                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DurabilityServiceMaxInstances", value));
                 }
                 _durabilityServiceMaxInstances = value;
             }
@@ -227,7 +227,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this,
-                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DurabilityServiceMaxSamples", value));
+                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DurabilityServiceMaxSamples", value));
                 }
                 _durabilityServiceMaxSamples = value;
             }
@@ -250,7 +250,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this,
-                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DurabilityServiceMaxSamplesPerInstance", value));
+                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DurabilityServiceMaxSamplesPerInstance", value));
                 }
                 _durabilityServiceMaxSamplesPerInstance = value;
             }

@@ -74,7 +74,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// with bad content does not stop the read.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "HistoryOrderDepth", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "HistoryOrderDepth", value));
 				}
 				_historyOrderDepth = value;
 			}

@@ -21,9 +21,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <summary>
         /// An invalid strength is reported to the validator but still stored, so the value is kept
         /// as read and round-trips unchanged. The message path uses the nearest referrable
-        /// ancestor, so that ancestor must exist when the setter runs.
+        /// ancestor; without one it is just "/.../".
         /// </summary>
-        public string OwnershipStrength { get { return _ownershipStrength; } set { if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) { FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "OwnershipStrength", value)); } _ownershipStrength = value; } }
+        public string OwnershipStrength { get { return _ownershipStrength; } set { if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) { FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "OwnershipStrength", value)); } _ownershipStrength = value; } }
         private string _ownershipStrength;
 
         #endregion properties

@@ -45,10 +45,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// runs, so reading a file never stops on a bad version.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					// The path is taken from the nearest referrable ancestor, so this setter needs
-					// the object to sit under one when the check fails.
+					// The path is taken from the nearest referrable ancestor. Without a referrable
+					// ancestor the path is just "/.../".
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs
-						(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MajorVersion", value, null));
+						(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MajorVersion", value, null));
 				}
 
 				_majorVersion = value;
@@ -67,7 +67,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs
-						(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinorVersion", value, null));
+						(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinorVersion", value, null));
 				}
 
 				_minorVersion = value;

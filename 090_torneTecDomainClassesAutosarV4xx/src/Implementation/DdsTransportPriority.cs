@@ -50,7 +50,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // runs, so loading invalid input does not stop.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this,
-																				FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((GetAncestor<IAutosarReferrableObject>().ElementPath) + @"/.../", "TransportPriority", value, null));
+																				FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((GetAncestor<IAutosarReferrableObject>()?.ElementPath) + @"/.../", "TransportPriority", value, null));
                 this._transportPriority = value;
 			}
 		}

@@ -65,10 +65,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        // The path in the message comes from the nearest referrable ancestor, so this check
-        // assumes the list already sits under one when View is assigned.
+        // The path in the message comes from the nearest referrable ancestor. Without a
+        // referrable ancestor the path is just "/.../".
         if (!DomainClassHelpers.CheckViewTokensFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "View", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "View", value, null));
         _view = value;
       }
     }

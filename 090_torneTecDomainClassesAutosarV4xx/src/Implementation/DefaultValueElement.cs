@@ -54,9 +54,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // integer check fails, so a model read from file keeps its text unchanged.
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    // The message path depends on an ancestor that has a short name; if
-                    // GetAncestor finds none, this throws before the value is stored.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ElementByteValue", value));
+                    // The message path comes from the nearest referrable ancestor;
+                    // without one it is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ElementByteValue", value));
                 }
                 _elementByteValue = value;
             }
@@ -77,7 +77,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // assigned.
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ElementPosition", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ElementPosition", value));
                 }
                 _elementPosition = value;
             }

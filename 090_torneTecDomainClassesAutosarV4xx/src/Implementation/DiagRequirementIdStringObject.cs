@@ -42,14 +42,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
             set
             {
-                // Pattern failures are only reported. The value is stored regardless, and
-                // reporting requires a referrable ancestor.
+                // Pattern failures are only reported. Without a referrable ancestor the
+                // path is just "/.../".
                 if (!DomainClassHelpers.CheckDiagRequirementIdStringFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../",
+                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../",
                             "Value",
                             value));
                 }

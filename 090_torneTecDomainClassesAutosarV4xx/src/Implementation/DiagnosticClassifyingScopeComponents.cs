@@ -413,7 +413,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // referrable ancestor's ElementPath.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                         "Position",
                         value));
                 }
@@ -433,7 +433,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // message but does not reject the value.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                         "Size",
                         value));
                 }

@@ -72,10 +72,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // with bad numbers load and round-trip instead of failing.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    // The ancestor path plus "/.../" locates the message; this requires a
-                    // referrable ancestor, otherwise the lookup can fail before the value is
-                    // stored.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SubnetNumber", value, null));
+                    // The ancestor path plus "/.../" locates the message. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SubnetNumber", value, null));
                 }
                 
                 _subnetNumber = value;                

@@ -57,8 +57,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // it contained.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    // Requires a referrable ancestor to build the element path for the message.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SubNodeNumber", value, null));
+                    // The message path comes from the nearest referrable ancestor; without one
+                    // it is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SubNodeNumber", value, null));
                 }
                 
                 _subNodeNumber = value;                

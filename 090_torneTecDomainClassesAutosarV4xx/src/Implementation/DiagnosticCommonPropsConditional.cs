@@ -83,7 +83,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
                     // Failure
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "AgingRequiresTestedCycle", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "AgingRequiresTestedCycle", value));
                 }
                 // Stored even when validation failed, so invalid text read from XML is kept and
                 // written back unchanged.
@@ -245,7 +245,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     // Failure
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DtcStatusAvailabilityMask", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DtcStatusAvailabilityMask", value));
                 }
                 _dtcStatusAvailabilityMask = value;
             }
@@ -378,7 +378,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     // Failure
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxNumberOfEventEntries", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxNumberOfEventEntries", value));
                 }
                 _maxNumberOfEventEntries = value;
             }
@@ -400,7 +400,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     // Failure
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxNumberOfRequestCorrectlyReceivedResponsePending", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxNumberOfRequestCorrectlyReceivedResponsePending", value));
                 }
                 _maxNumberOfRequestCorrectlyReceivedResponsePending = value;
             }
@@ -485,7 +485,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
                     // Failure
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ResetConfirmedBitOnOverflow", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ResetConfirmedBitOnOverflow", value));
                 }
                 _resetConfirmedBitOnOverflow = value;
             }
@@ -506,7 +506,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
                     // Failure
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ResetPendingBitOnOverflow", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ResetPendingBitOnOverflow", value));
                 }
                 _resetPendingBitOnOverflow = value;
             }
@@ -527,7 +527,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
                     // Failure
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ResponseOnAllRequestSids", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ResponseOnAllRequestSids", value));
                 }
                 _responseOnAllRequestSids = value;
             }
@@ -548,7 +548,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
                     // Failure
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ResponseOnSecondDeclinedRequest", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ResponseOnSecondDeclinedRequest", value));
                 }
                 _responseOnSecondDeclinedRequest = value;
             }
@@ -634,7 +634,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
                     // Failure
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "StatusBitStorageTestFailed", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "StatusBitStorageTestFailed", value));
                 }
                 _statusBitStorageTestFailed = value;
             }

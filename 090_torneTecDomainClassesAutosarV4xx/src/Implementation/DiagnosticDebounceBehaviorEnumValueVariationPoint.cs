@@ -190,9 +190,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // validation is advisory and never blocks the assignment.
                 if (DomainClassHelpers.CheckPrimitiveIdentifierFacets(value) == false)
                 {
-                    // The message path comes from the nearest referrable ancestor, so this setter
-                    // expects the object to already be attached under one.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ShortLabel", value, null));
+                    // The message path comes from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ShortLabel", value, null));
                 }
                 _shortLabel = value;
             }
@@ -221,7 +221,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // As with ShortLabel, an invalid value is reported but still assigned.
                 if (DomainClassHelpers.CheckIdentifierSimpleFacets(value) == false)
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Base", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Base", value, null));
                 }
                 _base = value;
             }
@@ -251,7 +251,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // As with ShortLabel, an invalid value is reported but still assigned.
                 if (DomainClassHelpers.CheckRefFacets(value) == false)
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "EnumTable", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "EnumTable", value, null));
                 }
                 _enumTable = value;
             }

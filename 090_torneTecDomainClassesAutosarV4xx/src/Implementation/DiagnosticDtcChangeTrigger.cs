@@ -39,7 +39,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// check fails, so an invalid mask can still be read back and written to XML.
         /// </summary>
         public string DtcStatusMask { get { return _dtcStatusMask; } set { if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "DtcStatusMask", value, null));
+                    torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "DtcStatusMask", value, null));
                 _dtcStatusMask = value; } }
 
         public override void AcceptVisitor(torneTec.DomainClasses.Autosar.Foundation.IVisitor visitor, string role = null)

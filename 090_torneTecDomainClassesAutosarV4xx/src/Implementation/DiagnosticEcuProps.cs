@@ -32,9 +32,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 if ((DomainClassHelpers.CheckBooleanFacets(value) == false)) {
                     // The element path is taken from the nearest referrable ancestor plus a
                     // "/.../" suffix, because this object has no short name of its own.
-                    // GetAncestor is dereferenced directly, so setting a value with no such
-                    // ancestor fails.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../"), "IsObdRelevant", value, null));
+                    // The message path comes from the nearest referrable ancestor; without
+                    // one it is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../"), "IsObdRelevant", value, null));
                 }
                 this._isObdRelevant = value;
             }
@@ -46,7 +46,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             }
             set {
                 if ((DomainClassHelpers.CheckBooleanFacets(value) == false)) {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../"), "SendRespPendOnTransToBoot", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../"), "SendRespPendOnTransToBoot", value, null));
                 }
                 this._sendRespPendOnTransToBoot = value;
             }

@@ -49,11 +49,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 			get { return _storageStateEvaluation; }
 			set {
 				// A value that fails the boolean facet check is reported to the validator but
-				// still stored, so invalid text round-trips. The element path needs a referrable
-				// ancestor.
+				// still stored, so invalid text round-trips. Without a referrable ancestor the
+				// path is just "/.../".
 				if(DomainClassHelpers.CheckBooleanFacets(value) == false) {
 					// Report a non-satisfied facet pattern instead of throwing an exception.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "StorageStateEvaluation", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "StorageStateEvaluation", value, null));
 				}
 				_storageStateEvaluation = value; 
 			}

@@ -69,10 +69,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// is still stored. Validation here never rejects a value.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					// The message path is built from the nearest referrable ancestor. If no such
-					// ancestor exists, GetAncestor could return null here and this line would
-					// throw.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SourceAddressCode", value));
+					// The message path is built from the nearest referrable ancestor. Without a
+					// referrable ancestor the path is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SourceAddressCode", value));
 				}
 				_sourceAddressCode = value;
 			}
@@ -91,7 +90,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// invalid and stored anyway.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SourceAddressMask", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SourceAddressMask", value));
 				}
 				_sourceAddressMask = value;
 			}
@@ -110,7 +109,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// invalid and stored anyway.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SourceAddressRangeEnd", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SourceAddressRangeEnd", value));
 				}
 				_sourceAddressRangeEnd = value;
 			}
@@ -129,7 +128,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// invalid and stored anyway.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SourceAddressRangeStart", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SourceAddressRangeStart", value));
 				}
 				_sourceAddressRangeStart = value;
 			}

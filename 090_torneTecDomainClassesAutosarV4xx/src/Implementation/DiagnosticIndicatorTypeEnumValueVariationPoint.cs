@@ -120,7 +120,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A failed check only submits a validator message; the value is stored anyway, so invalid
         // identifiers can still be held and written out.
         if (!DomainClassHelpers.CheckPrimitiveIdentifierFacets(value))
-        FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ShortLabel", value));
+        FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ShortLabel", value));
         _shortLabel = value;
       }
     }
@@ -138,7 +138,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         // As with ShortLabel, a failed check is reported, not rejected, and the value is kept.
         if (!DomainClassHelpers.CheckIdentifierSimpleFacets(value))
-        FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Base", value));
+        FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Base", value));
         _base = value;
       }
     }
@@ -157,7 +157,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // EnumTable is checked against the reference facets rather than the identifier facets, yet
         // it is likewise stored even when the check fails.
         if (!DomainClassHelpers.CheckRefFacets(value))
-        FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "EnumTable", value));
+        FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "EnumTable", value));
         _enumTable = value;
       }
     }

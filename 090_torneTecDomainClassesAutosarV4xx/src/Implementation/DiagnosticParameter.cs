@@ -60,9 +60,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // reading bad input loses nothing.
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               // The message path needs an ancestor that is referrable; GetAncestor is expected to
-               // find one above this object.
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "BitOffset", value));
+               // The message path comes from the nearest referrable ancestor; without one it is
+               // just "/.../".
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "BitOffset", value));
             }
             _bitOffset = value;
          }
@@ -93,7 +93,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Same rule as BitOffset: a failed check is reported, and the value is stored anyway.
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ParameterSize", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ParameterSize", value));
             }
             _parameterSize = value;
          }

@@ -38,9 +38,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value ))
 				{
-					// The message path is built from the nearest referrable ancestor, so this
-					// object needs one when an invalid value is set.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SupportInfoBit", value, null));;
+					// The message path is built from the nearest referrable ancestor. Without
+					// a referrable ancestor the path is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SupportInfoBit", value, null));;
 				}
 				
 				this._supportInfoBit = value;

@@ -59,10 +59,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // fails. The failure only goes to the validator as a message.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    // The message path comes from the nearest referrable ancestor. This assumes
-                    // the object is attached to a tree that has one.
+                    // The message path comes from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
                     FoundationMain.Validator.SubmitMessage(this, 
-                          FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../","ObdRelevance", value));
+                          FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../","ObdRelevance", value));
                 }
                 this._obdRelevance = value;
             }

@@ -89,7 +89,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // A value that fails the pattern check is reported to the validator but is still stored.
           // The path in the message comes from the nearest referrable ancestor.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ShortLabel", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ShortLabel", value));
         }
         _shortLabel = value;
       }
@@ -105,7 +105,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if(!DomainClassHelpers.CheckIdentifierSimpleFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Base", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Base", value));
         }
         _base = value;
       }
@@ -121,7 +121,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if(!DomainClassHelpers.CheckRefFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "EnumTable", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "EnumTable", value));
         }
         _enumTable = value;
       }

@@ -132,12 +132,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // message to the validator and never rejects the assignment.
                 if (!DomainClassHelpers.CheckPrimitiveIdentifierFacets(value))
                 {
-                    // GetAncestor must find a referrable ancestor here. A detached object has
-                    // none, so an invalid value on it would fail while the message is being built.
+                    // The message path comes from the nearest referrable ancestor; without one it
+                    // is just "/.../".
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../",
+                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../",
                             "ShortLabel",
                             value));
                 }
@@ -160,7 +160,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../",
+                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../",
                             "Base",
                             value));
                 }
@@ -183,7 +183,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../",
+                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../",
                             "EnumTable",
                             value));
                 }

@@ -123,10 +123,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // An invalid value is reported but not rejected; it is stored regardless.
         if( DomainClassHelpers.CheckBooleanFacets( value ) == false )
         {
-          // The path is taken from the nearest referrable ancestor, so this throws if the object
-          // has no such ancestor when the value is invalid.
+          // The path is taken from the nearest referrable ancestor. Without a referrable
+          // ancestor the path is just "/.../".
           FoundationMain.Validator.SubmitMessage( this,
-            FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+            FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
             "SessionIdSupport", value, null ) );
         }
         _sessionIdSupport = value;
@@ -149,7 +149,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if( DomainClassHelpers.CheckBooleanFacets( value ) == false )
         {
           FoundationMain.Validator.SubmitMessage( this,
-            FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+            FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
             "TimestampSupport", value, null ) );
         }
         _timestampSupport = value;

@@ -46,7 +46,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                FoundationMain.Validator.SubmitMessage(
                   this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                  GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DoIpProtocolVersion", value, null));
+                  GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DoIpProtocolVersion", value, null));
             }
 
 

@@ -126,7 +126,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // value is stored on the next line either way, so an invalid string is kept
                     // and later written to XML as it is. The element path of the nearest
                     // referrable ancestor is used in the message.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IsActivationLineDependent", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IsActivationLineDependent", value, null));
                 }
                 this._isActivationLineDependent = value;
             }
@@ -202,7 +202,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The failed check only submits a message; the value is still stored
                     // afterwards.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxTesterConnections", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxTesterConnections", value, null));
                 }
                 this._maxTesterConnections = value;
             }
@@ -273,7 +273,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The failed check only submits a message; the value is still stored
                     // afterwards.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NetworkInterfaceId", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NetworkInterfaceId", value, null));
                 }
                 this._networkInterfaceId = value;
             }
@@ -437,7 +437,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The failed check only submits a message; the value is still stored
                     // afterwards.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "VehicleAnnouncementCount", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "VehicleAnnouncementCount", value, null));
                 }
                 this._vehicleAnnouncementCount = value;
             }
@@ -511,7 +511,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The failed check only submits a message; the value is still stored
                     // afterwards.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "VehicleIdentificationSyncStatus", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "VehicleIdentificationSyncStatus", value, null));
                 }
                 this._vehicleIdentificationSyncStatus = value;
             }

@@ -55,9 +55,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// is still stored; the setter never rejects it.
 				if(!DomainClassHelpers.CheckPositiveIntegerFacets((string)((string)value)))
 				{
-					// GetAncestor is dereferenced directly, so a detached object with no
-					// referrable ancestor would fail here when validation fails.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "EndAddress", (object)value, null));
+					// The message path comes from the nearest referrable ancestor; without one
+					// it is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "EndAddress", (object)value, null));
 				}
 				_endAddress = value;
 			}
@@ -132,7 +132,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if(!DomainClassHelpers.CheckPositiveIntegerFacets((string)((string)value)))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "StartAddress", (object)value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "StartAddress", (object)value, null));
 				}
 				_startAddress = value;
 			}

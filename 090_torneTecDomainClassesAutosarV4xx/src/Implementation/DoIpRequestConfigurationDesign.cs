@@ -35,7 +35,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // This object has no short name of its own, so the message path is the nearest
                // referrable ancestor's ElementPath followed by "/.../".
-               torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../" , "EndAddress", value, null));
+               torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../" , "EndAddress", value, null));
             }
             _endAddress = value;
          }
@@ -88,7 +88,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../" , "StartAddress", value, null));
+               torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../" , "StartAddress", value, null));
             }
             _startAddress = value;
          }

@@ -45,7 +45,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // still stored. Setting a property never throws for bad content, and the object can hold
         // values that fail the check. The path in the message comes from the nearest referrable
         // ancestor.
-        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/" + "..." + "/", "DestinationMaxAddress", value));
+        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/" + "..." + "/", "DestinationMaxAddress", value));
         _destinationMaxAddress = value;
       }
     } 
@@ -58,7 +58,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/" + "..." + "/", "DestinationMinAddress", value));
+        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/" + "..." + "/", "DestinationMinAddress", value));
         _destinationMinAddress = value;
       }
     } 
@@ -71,7 +71,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/" + "..." + "/", "InverseProtocolVersion", value));
+        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/" + "..." + "/", "InverseProtocolVersion", value));
         _inverseProtocolVersion = value;
       }
     } 
@@ -84,7 +84,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/" + "..." + "/", "PayloadLength", value));
+        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/" + "..." + "/", "PayloadLength", value));
         _payloadLength = value;
       }
     } 
@@ -97,7 +97,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/" + "..." + "/", "PayloadType", value));
+        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/" + "..." + "/", "PayloadType", value));
         _payloadType = value;
       }
     } 
@@ -110,7 +110,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/" + "..." + "/", "ProtocolVersion", value));
+        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/" + "..." + "/", "ProtocolVersion", value));
         _protocolVersion = value;
       }
     } 
@@ -123,7 +123,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/" + "..." + "/", "SourceMaxAddress", value));
+        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/" + "..." + "/", "SourceMaxAddress", value));
         _sourceMaxAddress = value;
       }
     } 
@@ -136,7 +136,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/" + "..." + "/", "SourceMinAddress", value));
+        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/" + "..." + "/", "SourceMinAddress", value));
         _sourceMinAddress = value;
       }
     } 
@@ -149,7 +149,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/" + "..." + "/", "UdsService", value));
+        if (! DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/" + "..." + "/", "UdsService", value));
         _udsService = value;
       }
     } 

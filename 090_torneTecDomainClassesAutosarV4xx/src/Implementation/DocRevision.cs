@@ -62,9 +62,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // value.
                 if (!DomainClassHelpers.CheckRevisionLabelStringFacets(value))
                 {
-                    // Builds the report path from the nearest referrable ancestor, so this throws
-                    // a NullReferenceException if the object is not attached under one.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "RevisionLabel", value, null));
+                    // Builds the report path from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "RevisionLabel", value, null));
                 }
                 _revisionLabel = value;
             }
@@ -81,7 +81,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckRevisionLabelStringFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "RevisionLabelP1", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "RevisionLabelP1", value, null));
                 }
                 _revisionLabelP1 = value;
             }
@@ -98,7 +98,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckRevisionLabelStringFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "RevisionLabelP2", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "RevisionLabelP2", value, null));
                 }
                 _revisionLabelP2 = value;
             }
@@ -142,7 +142,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // anyway.
                 if (!DomainClassHelpers.CheckDateFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Date", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Date", value, null));
                 }
                 _date = value;
             }

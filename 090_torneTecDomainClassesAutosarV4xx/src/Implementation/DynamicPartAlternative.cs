@@ -55,9 +55,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// records a message.
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-				    // The message path is built from the nearest referrable ancestor, so the
-				    // object has to be attached to one before this setter runs.
-				    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", "InitialDynamicPart", value));
+				    // The message path is built from the nearest referrable ancestor.
+				    // Without a referrable ancestor the path is just "/.../".
+				    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", "InitialDynamicPart", value));
 				}
 				_initialDynamicPart = value;
 			}
@@ -76,7 +76,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// has been told about it.
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 				{
-				    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", "SelectorFieldCode", value));
+				    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", "SelectorFieldCode", value));
 				}
 				_selectorFieldCode = value;
 			}

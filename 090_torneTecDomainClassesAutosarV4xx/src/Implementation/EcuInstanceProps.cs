@@ -47,7 +47,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
 							torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-							GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", 
+							GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", 
 							"DiagnosticAddress", 
 							value));
 					}

@@ -87,7 +87,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // An invalid value is reported to the validator but is still stored. The message path
           // comes from the nearest referrable ancestor.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Index", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Index", value, null));
         }
         _index = value;
       }
@@ -143,7 +143,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // As with Index, a value that fails the boolean facets is reported and then stored
           // anyway.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IsAutoValue", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IsAutoValue", value, null));
         }
         _isAutoValue = value;
       }

@@ -54,9 +54,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // or non-numeric length such as "-1" still reaches the XML output.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          // The message path is the nearest referrable ancestor's path plus "/.../"; with no such
-          // ancestor this line fails on a null ancestor.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxLength", value, null));
+          // The message path is the nearest referrable ancestor's path plus "/.../". Without a
+          // referrable ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxLength", value, null));
         }
         this._maxLength = value;
       }
@@ -72,7 +72,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinLength", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinLength", value, null));
         }
         this._minLength = value;
       }

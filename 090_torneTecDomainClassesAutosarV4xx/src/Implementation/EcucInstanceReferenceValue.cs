@@ -143,14 +143,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				// A value that fails the facet check is still stored; the validator only records a
-				// message. GetAncestor must find a referrable ancestor, or building the message
-				// path fails.
+				// message. Without a referrable ancestor the path is just "/.../".
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
 					FoundationMain.Validator.SubmitMessage(
 						this,
 						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-							this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+							this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
 							"Index",
 							value));
 				}
@@ -203,7 +202,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					FoundationMain.Validator.SubmitMessage(
 						this,
 						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-							this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+							this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
 							"IsAutoValue",
 							value));
 				}

@@ -28,12 +28,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// An invalid value only submits a validator message and is still stored, so reading a file
         /// never fails on a bad length. For example, "-3" is reported and kept.
         /// </summary>
-        public string MaxLength { get { return _maxLength; } set { if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxLength", value, null)); _maxLength = value; } }
+        public string MaxLength { get { return _maxLength; } set { if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxLength", value, null)); _maxLength = value; } }
         /// <summary>
         /// Same rule as MaxLength: the value is reported when it breaks the positive-integer
         /// facets, and is stored anyway.
         /// </summary>
-        public string MinLength { get { return _minLength; } set { if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinLength", value, null)); _minLength = value; } }
+        public string MinLength { get { return _minLength; } set { if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinLength", value, null)); _minLength = value; } }
         public string RegularExpression { get { return _regularExpression; } set { _regularExpression = value; } }
         public IVariationPoint VariationPoint { get { return _variationPoint; } set { _variationPoint = value; if (value != null) value.ParentElement = this; } }
 

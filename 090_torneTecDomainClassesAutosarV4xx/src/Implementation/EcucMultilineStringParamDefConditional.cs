@@ -111,13 +111,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // reading a file never fails on a malformed length.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    // The message path comes from the nearest referrable ancestor, so the object
-                    // needs such an ancestor when it is assigned a value that fails the check; an
-                    // unparented instance has none to ask.
+                    // The message path comes from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "MaxLength",
                             value));
                 }
@@ -147,7 +146,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "MinLength",
                             value));
                 }

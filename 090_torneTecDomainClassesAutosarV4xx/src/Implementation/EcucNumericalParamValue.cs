@@ -115,11 +115,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 // An invalid text is reported to the validator but is stored anyway, so the model
-                // can hold values that failed the positive-integer facet. The report needs an
-                // IAutosarReferrableObject ancestor to build its element path.
+                // can hold values that failed the positive-integer facet. Without a referrable
+                // ancestor the path is just "/.../".
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Index", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Index", value, null));
                 }
                 this._index = value;
             }
@@ -174,7 +174,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // still kept.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IsAutoValue", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IsAutoValue", value, null));
                 }
 
                 _isAutoValue = value;

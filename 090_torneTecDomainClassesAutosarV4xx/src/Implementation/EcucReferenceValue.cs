@@ -115,7 +115,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../"
+                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../"
                             , "Index"
                             , value
                             , null));
@@ -171,7 +171,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../"
+                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../"
                             , "IsAutoValue"
                             , value
                             , null));

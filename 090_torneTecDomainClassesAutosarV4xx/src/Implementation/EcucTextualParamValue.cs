@@ -166,10 +166,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // index.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    // The message path is built from the nearest referrable ancestor, so this
-                    // setter expects the object to already sit below such an ancestor when an
-                    // invalid value is assigned.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Index", value));
+                    // The message path is built from the nearest referrable ancestor. Without
+                    // a referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Index", value));
                 }
 
                 this._index = value;
@@ -247,7 +246,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // As with the index, an invalid boolean text is reported but still kept.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IsAutoValue", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IsAutoValue", value));
                 }
 
                 this._isAutoValue = value;

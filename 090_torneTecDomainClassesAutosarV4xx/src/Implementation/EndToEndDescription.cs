@@ -142,11 +142,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // helper rejects it, still reaches the field and is written to XML.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    // Building the message calls GetAncestor, so setting an invalid value on an
-                    // object with no referrable ancestor depends on what GetAncestor returns for a
-                    // detached object. "/.../" is appended as part of the path text reported with
-                    // the message.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DataIdMode", value, null));
+                    // Building the message calls GetAncestor. "/.../" is appended as part of the
+                    // path text reported with the message. Without a referrable ancestor the path
+                    // is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DataIdMode", value, null));
                 }
 
                 _dataIdMode = value;
@@ -169,7 +168,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // through this setter, so bad file content is reported during load and still kept.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DataLength", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DataLength", value, null));
                 }
 
                 _dataLength = value;
@@ -191,7 +190,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // This follows the same report-then-store rule as DataIdMode.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxDeltaCounterInit", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxDeltaCounterInit", value, null));
                 }
 
                 _maxDeltaCounterInit = value;
@@ -213,7 +212,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // This follows the same report-then-store rule as DataIdMode.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "CrcOffset", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "CrcOffset", value, null));
                 }
 
                 _crcOffset = value;
@@ -235,7 +234,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // This follows the same report-then-store rule as DataIdMode.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "CounterOffset", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "CounterOffset", value, null));
                 }
 
                 _counterOffset = value;
@@ -257,7 +256,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // This follows the same report-then-store rule as DataIdMode.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxNoNewOrRepeatedData", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxNoNewOrRepeatedData", value, null));
                 }
 
                 _maxNoNewOrRepeatedData = value;
@@ -279,7 +278,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // This follows the same report-then-store rule as DataIdMode.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SyncCounterInit", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SyncCounterInit", value, null));
                 }
 
                 _syncCounterInit = value;
@@ -301,7 +300,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // This follows the same report-then-store rule as DataIdMode.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DataIdNibbleOffset", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DataIdNibbleOffset", value, null));
                 }
 
                 _dataIdNibbleOffset = value;

@@ -97,7 +97,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // well-formed value.
         if (DomainClassHelpers.CheckCategoryStringFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "Category", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "Category", value, null));
         }
 
         _category = value; // a string, no cast required
@@ -154,7 +154,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // and then stored anyway.
         if (DomainClassHelpers.CheckBooleanFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "ClearFromValidToInvalid", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "ClearFromValidToInvalid", value, null));
         }
 
         _clearFromValidToInvalid = value; // a string, no cast required
@@ -173,7 +173,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckBooleanFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "DisableEndToEndCheck", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "DisableEndToEndCheck", value, null));
         }
 
         _disableEndToEndCheck = value; // a string, no cast required
@@ -192,7 +192,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckBooleanFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "DisableEndToEndStateMachine", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "DisableEndToEndStateMachine", value, null));
         }
 
         _disableEndToEndStateMachine = value; // a string, no cast required
@@ -227,7 +227,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // is reported to the validator and still stored.
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MaxDeltaCounter", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MaxDeltaCounter", value, null));
         }
 
         _maxDeltaCounter = value; // a string, no cast required
@@ -246,7 +246,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MaxErrorStateInit", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MaxErrorStateInit", value, null));
         }
 
         _maxErrorStateInit = value; // a string, no cast required
@@ -265,7 +265,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MaxErrorStateInvalid", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MaxErrorStateInvalid", value, null));
         }
 
         _maxErrorStateInvalid = value; // a string, no cast required
@@ -284,7 +284,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MaxErrorStateValid", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MaxErrorStateValid", value, null));
         }
 
         _maxErrorStateValid = value; // a string, no cast required
@@ -303,7 +303,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MaxNoNewOrRepeatedData", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MaxNoNewOrRepeatedData", value, null));
         }
 
         _maxNoNewOrRepeatedData = value; // a string, no cast required
@@ -322,7 +322,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MinOkStateInit", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MinOkStateInit", value, null));
         }
 
         _minOkStateInit = value; // a string, no cast required
@@ -341,7 +341,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MinOkStateInvalid", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MinOkStateInvalid", value, null));
         }
 
         _minOkStateInvalid = value; // a string, no cast required
@@ -360,7 +360,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "MinOkStateValid", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "MinOkStateValid", value, null));
         }
 
         _minOkStateValid = value; // a string, no cast required
@@ -379,7 +379,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "SyncCounterInit", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "SyncCounterInit", value, null));
         }
 
         _syncCounterInit = value; // a string, no cast required
@@ -398,7 +398,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "WindowSize", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "WindowSize", value, null));
         }
 
         _windowSize = value; // a string, no cast required
@@ -417,7 +417,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "WindowSizeInit", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "WindowSizeInit", value, null));
         }
 
         _windowSizeInit = value; // a string, no cast required
@@ -436,7 +436,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "WindowSizeInvalid", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "WindowSizeInvalid", value, null));
         }
 
         _windowSizeInvalid = value; // a string, no cast required
@@ -455,7 +455,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "WindowSizeValid", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "WindowSizeValid", value, null));
         }
 
         _windowSizeValid = value; // a string, no cast required

@@ -56,8 +56,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		/// <summary>
 		/// Creates an element with no parent. Property setters that report validation failures look
-		/// up a referrable ancestor, so set the parent before assigning values that may fail
-		/// validation.
+		/// up a referrable ancestor for the message path; without a parent that path is just
+		/// "/.../".
 		/// </summary>
 		public EndToEndTransformationDescription()
 		{
@@ -131,10 +131,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{ 
 			   
-			   // The failure message needs a referrable ancestor to build its element path.
+			   // The message path comes from the nearest referrable ancestor; without one
+			   // it is just "/.../".
 			   if (!DomainClassHelpers.CheckCategoryStringFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Category", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Category", value));
 			   }
 				this._category = value; 
 			}
@@ -200,7 +201,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   // unchanged.
 			   if (!DomainClassHelpers.CheckBooleanFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ClearFromValidToInvalid", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ClearFromValidToInvalid", value));
 			   }
 				this._clearFromValidToInvalid = value; 
 			}
@@ -220,7 +221,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   // offset, counter, state and window property below.
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "CounterOffset", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "CounterOffset", value));
 			   }
 				this._counterOffset = value; 
 			}
@@ -237,7 +238,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "CrcOffset", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "CrcOffset", value));
 			   }
 				this._crcOffset = value; 
 			}
@@ -289,7 +290,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DataIdNibbleOffset", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DataIdNibbleOffset", value));
 			   }
 				this._dataIdNibbleOffset = value; 
 			}
@@ -322,7 +323,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxDeltaCounter", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxDeltaCounter", value));
 			   }
 				this._maxDeltaCounter = value; 
 			}
@@ -339,7 +340,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxErrorStateInit", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxErrorStateInit", value));
 			   }
 				this._maxErrorStateInit = value; 
 			}
@@ -356,7 +357,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxErrorStateInvalid", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxErrorStateInvalid", value));
 			   }
 				this._maxErrorStateInvalid = value; 
 			}
@@ -373,7 +374,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxErrorStateValid", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxErrorStateValid", value));
 			   }
 				this._maxErrorStateValid = value; 
 			}
@@ -390,7 +391,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxNoNewOrRepeatedData", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxNoNewOrRepeatedData", value));
 			   }
 				this._maxNoNewOrRepeatedData = value; 
 			}
@@ -407,7 +408,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinOkStateInit", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinOkStateInit", value));
 			   }
 				this._minOkStateInit = value; 
 			}
@@ -424,7 +425,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinOkStateInvalid", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinOkStateInvalid", value));
 			   }
 				this._minOkStateInvalid = value; 
 			}
@@ -441,7 +442,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinOkStateValid", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinOkStateValid", value));
 			   }
 				this._minOkStateValid = value; 
 			}
@@ -458,7 +459,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Offset", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Offset", value));
 			   }
 				this._offset = value; 
 			}
@@ -519,7 +520,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SyncCounterInit", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SyncCounterInit", value));
 			   }
 				this._syncCounterInit = value; 
 			}
@@ -536,7 +537,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UpperHeaderBitsToShift", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UpperHeaderBitsToShift", value));
 			   }
 				this._upperHeaderBitsToShift = value; 
 			}
@@ -553,7 +554,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "WindowSize", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "WindowSize", value));
 			   }
 				this._windowSize = value; 
 			}
@@ -570,7 +571,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "WindowSizeInit", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "WindowSizeInit", value));
 			   }
 				this._windowSizeInit = value; 
 			}
@@ -587,7 +588,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "WindowSizeInvalid", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "WindowSizeInvalid", value));
 			   }
 				this._windowSizeInvalid = value; 
 			}
@@ -604,7 +605,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   
 			   if (!DomainClassHelpers.CheckPositiveIntegerFacets((string)value))
 			   {
-			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "WindowSizeValid", value));
+			   		FoundationMain.Validator.SubmitMessage(this,FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "WindowSizeValid", value));
 			   }
 				this._windowSizeValid = value; 
 			}

@@ -68,10 +68,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             set
             {
-                // An invalid category is reported to the validator but is still stored. Reporting
-                // requires an IAutosarReferrableObject ancestor for its element path.
+                // An invalid category is reported to the validator but is still stored. Without a
+                // referrable ancestor the path is just "/.../".
                 if (!value.CheckCategoryStringFacets())
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Category", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Category", value, null));
                 _category = value;
             }
         }

@@ -161,10 +161,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // An invalid value is reported, not rejected: the message is submitted and the
                 // value is still assigned. The element path in the message comes from the nearest
-                // referrable ancestor, so this setter needs one to be present.
+                // referrable ancestor. Without a referrable ancestor the path is just "/.../".
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DataLength", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DataLength", value));
                 }
                 _dataLength = value;
             }
@@ -183,7 +183,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as DataLength: report, then store anyway.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxDataLength", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxDataLength", value));
                 }
                 _maxDataLength = value;
             }
@@ -202,7 +202,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as DataLength: report, then store anyway.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinDataLength", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinDataLength", value));
                 }
                 _minDataLength = value;
             }
@@ -221,7 +221,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as DataLength: report, then store anyway.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SourceId", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SourceId", value));
                 }
                 _sourceId = value;
             }

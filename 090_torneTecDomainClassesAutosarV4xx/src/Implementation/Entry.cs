@@ -137,9 +137,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				// A separator that fails the pattern check is reported to the validator but is
 				// still stored, so invalid input can be loaded and shown rather than dropped. The
-				// message path is built from the nearest referrable ancestor, so this setter
-				// expects the entry to sit inside one.
-				if (!value.CheckTableSeparatorStringFacets()) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Colsep", value));
+				// message path is built from the nearest referrable ancestor. Without a
+				// referrable ancestor the path is just "/.../".
+				if (!value.CheckTableSeparatorStringFacets()) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Colsep", value));
 				_colsep = value;
 
 			}
@@ -217,7 +217,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				// Same rule as Colsep: the value is reported and then kept.
-				if (!value.CheckTableSeparatorStringFacets()) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Rowsep", value));
+				if (!value.CheckTableSeparatorStringFacets()) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Rowsep", value));
 				_rowsep = value;
 
 			}

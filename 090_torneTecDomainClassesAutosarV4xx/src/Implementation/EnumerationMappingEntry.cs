@@ -37,9 +37,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // it is still stored below, so invalid text is kept and written back out.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    // The report path is taken from the nearest referrable ancestor, so an entry
-                    // without such an ancestor cannot report a failing value here.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NumericalValue", value, null));
+                    // The report path is taken from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NumericalValue", value, null));
                     
                 }//if
                 _numericalValue = value;

@@ -78,14 +78,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          set
          {
             // A value that fails the MAC address check is reported to the validator but is still
-            // stored. GetAncestor must find a referrable ancestor, or building the message path
-            // fails.
+            // stored. Without a referrable ancestor the path is just "/.../".
             if( torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckMacAddressStringFacets((string)value) == false )
             {
                FoundationMain.Validator.SubmitMessage(
                   this,
                   FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                     this.GetAncestor<Foundation.IAutosarReferrableObject>().ElementPath + "/.../",
+                     this.GetAncestor<Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../",
                      "DestinationPhysicalAddress",
                      value,
                      null
@@ -175,7 +174,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                FoundationMain.Validator.SubmitMessage(
                   this,
                   FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                     this.GetAncestor<Foundation.IAutosarReferrableObject>().ElementPath + "/.../",
+                     this.GetAncestor<Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../",
                      "VlanPriority",
                      value,
                      null

@@ -244,7 +244,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			    // still stored, so the object can hold text that does not validate.
 			    if (!DomainClassHelpers.CheckBooleanFacets(value))
 			    {
-			        FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "PdelayResponseEnabled", value));
+			        FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "PdelayResponseEnabled", value));
 			    }
                 _pdelayResponseEnabled = value;
 			}

@@ -45,10 +45,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				// A failed boolean check reports to the validator but still stores the value.
-				// Reporting needs a referrable ancestor for the element path.
+				// Without a referrable ancestor the path is just "/.../".
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "OfsSubTlv", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "OfsSubTlv", value, null));
 				}
 
 				_ofsSubTlv = value;
@@ -65,7 +65,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "StatusSubTlv", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "StatusSubTlv", value, null));
 				}
 
 				_statusSubTlv = value;
@@ -82,7 +82,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TimeSubTlv", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TimeSubTlv", value, null));
 				}
 
 				_timeSubTlv = value;
@@ -99,7 +99,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UserDataSubTlv", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UserDataSubTlv", value, null));
 				}
 
 				_userDataSubTlv = value;

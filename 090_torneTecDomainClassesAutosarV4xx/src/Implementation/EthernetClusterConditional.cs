@@ -36,9 +36,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // returns what was set.
                 if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))
                 {
-                    // GetAncestor is called on the failure path, so this object must have a
-                    // referrable ancestor when an invalid value is assigned.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Baudrate", value, null));
+                    // GetAncestor is called on the failure path. Without a referrable
+                    // ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Baudrate", value, null));
                 }
                 _baudrate = value;
             }
@@ -139,7 +139,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // only a validator message is raised.
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Speed", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Speed", value, null));
                 }
                 _speed = value;
             }

@@ -70,11 +70,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				// Invalid input is reported to the validator but is still stored, so the model can
-				// hold and re-emit a non-conforming value. GetAncestor must find a referrable
-				// ancestor, or building the path fails.
+				// hold and re-emit a non-conforming value. Without a referrable ancestor the path
+				// is just "/.../".
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "WakeUpByControllerSupported", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "WakeUpByControllerSupported", value));
 				}
 
 				_wakeUpByControllerSupported = value;
@@ -159,7 +159,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// a message. The value is assigned anyway.
 				if (!DomainClassHelpers.CheckMacAddressStringFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MacUnicastAddress", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MacUnicastAddress", value));
 				}
 
 				_macUnicastAddress = value;
@@ -177,7 +177,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaximumReceiveBufferLength", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaximumReceiveBufferLength", value));
 				}
 
 				_maximumReceiveBufferLength = value;
@@ -198,7 +198,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// general integer check.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaximumTransmissionUnit", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaximumTransmissionUnit", value));
 				}
 
 				_maximumTransmissionUnit = value;
@@ -216,7 +216,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaximumTransmitBufferLength", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaximumTransmitBufferLength", value));
 				}
 
 				_maximumTransmitBufferLength = value;
@@ -235,7 +235,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SlaveActAsPassiveCommunicationSlave", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SlaveActAsPassiveCommunicationSlave", value));
 				}
 
 				_slaveActAsPassiveCommunicationSlave = value;

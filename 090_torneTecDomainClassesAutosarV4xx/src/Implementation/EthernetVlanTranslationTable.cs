@@ -35,9 +35,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// only reported to the validator, so loading and editing never throw on bad IDs.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) 
 				{
-					// This needs a referrable ancestor to build the element path, so the setter
-					// expects the entry to sit in a model tree when the check fails.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IngressVlanId", value, null));
+					// The message path comes from the nearest referrable ancestor; without one
+					// it is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IngressVlanId", value, null));
 				}
 				_ingressVlanId = value;
 			}
@@ -56,7 +56,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{ 
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) 
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TranslatedVlanId", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TranslatedVlanId", value, null));
 				}
 				_translatedVlanId = value;
 			}

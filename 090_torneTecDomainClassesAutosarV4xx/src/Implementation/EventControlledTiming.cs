@@ -52,7 +52,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // from the nearest referrable ancestor's ElementPath plus "/.../".
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Category", value));
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Category", value));
                 }
 
                 _category = value;
@@ -90,7 +90,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NumberOfRepetitions",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NumberOfRepetitions",
                             value));
                 }
 

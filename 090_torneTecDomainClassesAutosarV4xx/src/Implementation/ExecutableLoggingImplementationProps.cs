@@ -52,9 +52,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// stored, so malformed input from a file survives a round trip.
 				if (!DomainClassHelpers.CheckCategoryStringFacets(value))
 				{
-					// Building the element path needs a referrable ancestor; on a detached
-					// instance this call has none to use.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Category", value, null));
+					// The message path comes from the nearest referrable ancestor; without one
+					// it is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Category", value, null));
 				}
 				_category = value;
 			}
@@ -95,7 +95,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// reported and kept rather than rejected.
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UsesTimeBaseResource", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UsesTimeBaseResource", value, null));
 				}
 				_usesTimeBaseResource = value;
 			}

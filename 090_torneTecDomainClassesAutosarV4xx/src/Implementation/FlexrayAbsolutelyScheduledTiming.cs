@@ -86,9 +86,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // bad slot ids can be loaded and written back unchanged.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-                    // The report path is taken from the nearest referrable ancestor, so this needs
-                    // the object to sit under such an ancestor when an invalid value is set.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"SlotId", value, null));
+                    // The report path is taken from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"SlotId", value, null));
 				}
                 _slotId = value;
             }

@@ -61,7 +61,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The message path is built from the nearest referrable ancestor, since this
                     // element has no path of its own.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ConnectionPrioPdus", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ConnectionPrioPdus", value));
                 }
                 _connectionPrioPdus = value;
             }

@@ -72,12 +72,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // anything is stored, because the extension call dereferences it.
                 if(!value.CheckBooleanFacets())
                 {
-                    // The element path is taken from the nearest referrable ancestor. Setting an
-                    // invalid value on an object that has no such ancestor throws here instead of
-                    // being reported.
+                    // The element path is taken from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
                     FoundationMain.Validator.SubmitMessage(
                         this,
-                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "AdmitWithoutMessageId", value));
+                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "AdmitWithoutMessageId", value));
                 }
 
                 _admitWithoutMessageId = value;
@@ -106,7 +105,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(
                         this,
-                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "BaseCycle", value));
+                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "BaseCycle", value));
                 }
 
                 _baseCycle = value;
@@ -157,7 +156,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(
                         this,
-                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "CycleRepetition", value));
+                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "CycleRepetition", value));
                 }
 
                 _cycleRepetition = value;
@@ -184,7 +183,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(
                         this,
-                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "FifoDepth", value));
+                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "FifoDepth", value));
                 }
 
                 _fifoDepth = value;
@@ -228,7 +227,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(
                         this,
-                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MsgIdMask", value));
+                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MsgIdMask", value));
                 }
 
                 _msgIdMask = value;
@@ -254,7 +253,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(
                         this,
-                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MsgIdMatch", value));
+                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MsgIdMatch", value));
                 }
 
                 _msgIdMatch = value;

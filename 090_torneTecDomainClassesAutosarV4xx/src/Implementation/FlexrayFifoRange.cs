@@ -65,11 +65,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
                     // The path names the nearest referrable ancestor plus "/.../", because this
-                    // object has no short name of its own. It assumes such an ancestor exists.
+                    // object has no short name of its own. Without a referrable ancestor the
+                    // path is just "/.../".
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "RangeMax",
                             value));
                 }
@@ -106,7 +107,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "RangeMin",
                             value));
                 }

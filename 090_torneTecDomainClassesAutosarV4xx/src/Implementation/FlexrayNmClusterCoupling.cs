@@ -85,7 +85,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NmControlBitVectorEnabled",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NmControlBitVectorEnabled",
                             value, null));
                 }
 
@@ -107,7 +107,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NmDataDisabled", value,
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NmDataDisabled", value,
                             null));
                 }
 

@@ -35,7 +35,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// An invalid value is only reported to the validator; it is still stored below, so
 				// the object can hold and write back whatever was read.
 				if(!DomainClassHelpers.CheckBooleanFacets(value))
-					torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "NmHwVoteEnabled", value, null));
+					torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "NmHwVoteEnabled", value, null));
 				_nmHwVoteEnabled = value; 
 			} 
 		}
@@ -54,7 +54,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				// Same rule as NmHwVoteEnabled: the failure is reported, then the value is kept.
 				if(!DomainClassHelpers.CheckBooleanFacets(value))
-					torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "NmMainFunctionAcrossFrCycle", value, null));
+					torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "NmMainFunctionAcrossFrCycle", value, null));
 				_nmMainFunctionAcrossFrCycle = value; 
 			} 
 		}
@@ -73,7 +73,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				// Same rule as NmHwVoteEnabled: the failure is reported, then the value is kept.
 				if(!DomainClassHelpers.CheckBooleanFacets(value))
-					torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "NmRepeatMessageBitEnable", value, null));
+					torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "NmRepeatMessageBitEnable", value, null));
 				_nmRepeatMessageBitEnable = value; 
 			} 
 		}

@@ -94,9 +94,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // element is omitted on write.
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          // The reported path is built from the nearest referrable ancestor. This assumes the
-          // connection is already attached to such an ancestor when the value is set.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "BandwidthLimitation", value, null));
+          // The reported path is built from the nearest referrable ancestor. Without a
+          // referrable ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "BandwidthLimitation", value, null));
         }
         _bandwidthLimitation = value;
       }

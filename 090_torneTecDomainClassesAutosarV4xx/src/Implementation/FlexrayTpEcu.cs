@@ -70,10 +70,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 // Values failing the boolean pattern are still stored; the check only submits a
-                // validation message. The message path calls GetAncestor, which assumes a
-                // referrable ancestor exists.
+                // validation message. Without a referrable ancestor the path is just "/.../".
                 if(!DomainClassHelpers.CheckBooleanFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Cancellation", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Cancellation", value));
                 _cancellation = value;
             }
         }
@@ -156,7 +155,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 if(!DomainClassHelpers.CheckBooleanFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "FullDuplexEnabled", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "FullDuplexEnabled", value));
                 _fullDuplexEnabled = value;
             }
         }
@@ -178,7 +177,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 if(!DomainClassHelpers.CheckBooleanFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TransmitCancellation", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TransmitCancellation", value));
                 _transmitCancellation = value;
             }
         }

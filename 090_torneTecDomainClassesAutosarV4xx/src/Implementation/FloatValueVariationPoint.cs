@@ -109,7 +109,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// reported to the validator, with the nearest referrable ancestor's path followed
 				// by "/.../" as its location.
 				if (!DomainClassHelpers.CheckPrimitiveIdentifierFacets(value))
-					FoundationMain.Validator.SubmitMessage((object)this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "ShortLabel", value, null));
+					FoundationMain.Validator.SubmitMessage((object)this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "ShortLabel", value, null));
 				_shortLabel = value;
 			}
 		}

@@ -62,9 +62,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (!DomainClassHelpers.CheckNumericalValueFacets(value))
             {
                // The path is the nearest referrable ancestor's path with a marker added, because
-               // this element has no short name of its own. This throws if there is no such
-               // ancestor, for example before the value has been attached to the model.
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+               // this element has no short name of its own. Without a referrable ancestor the
+               // path is just "/.../".
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
             }
             // As with DefaultValue, an invalid value is reported but still stored.
             _value = value;

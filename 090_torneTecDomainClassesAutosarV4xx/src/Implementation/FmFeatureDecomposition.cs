@@ -63,10 +63,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // rather than being dropped.
                 if (!DomainClassHelpers.CheckCategoryStringFacets(value))
                 {
-                    // The message path is built from the nearest referrable ancestor; a
-                    // decomposition with no such ancestor attached depends on what GetAncestor
-                    // returns at that point.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{this.GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "Category", value));
+                    // The message path is built from the nearest referrable ancestor. Without
+                    // a referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{this.GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "Category", value));
                 }
 
                 _category = value;
@@ -115,7 +114,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // and the string is assigned either way.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{this.GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "Max", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{this.GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "Max", value));
                 }
 
                 // No check relates Max to Min here, so a Min larger than Max is stored as given.
@@ -143,7 +142,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // As with Max, a value failing the facet check is reported and then still kept.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{this.GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "Min", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{this.GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "Min", value));
                 }
 
                 _min = value;

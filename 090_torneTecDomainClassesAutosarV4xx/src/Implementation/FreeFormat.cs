@@ -339,14 +339,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set 
       {         
         // A value that fails the check is still stored; the failure is only reported to the
-        // validator. GetAncestor must find a referrable ancestor, otherwise building the path
-        // fails.
+        // validator. Without a referrable ancestor the path is just "/.../".
         if (!DomainClassHelpers.CheckIntegerFacets(value))
         {
           FoundationMain.Validator.SubmitMessage(
             this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-              GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+              GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
               "PositionInTable",
               value,
               null));

@@ -107,7 +107,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckRefFacets(value))				{
 					// GetAncestor is called only when the check fails, so a valid Ref can be set
 					// on an object that has no referrable ancestor.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Ref", value, null));				}
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Ref", value, null));				}
 				_ref = value;
 			}
 		}

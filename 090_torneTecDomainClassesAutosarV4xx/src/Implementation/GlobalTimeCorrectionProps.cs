@@ -214,7 +214,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// Will submit as validation message in case of invalid facets if set.
 					FoundationMain.Validator.SubmitMessage(this,
 						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-							GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+							GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 							"RateCorrectionsPerMeasurementDuration", value, null));
 				}
 				// Null is accepted and means unassigned; the writer then emits no element for this

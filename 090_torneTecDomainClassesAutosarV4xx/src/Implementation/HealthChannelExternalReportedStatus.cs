@@ -63,7 +63,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
           FoundationMain.Validator.SubmitMessage(this, 
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "StatusId", value));
+            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "StatusId", value));
         _statusId = value; 
       }
     }

@@ -45,7 +45,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // invalid values are kept and written out again.
       if (!DomainClassHelpers.CheckCategoryStringFacets(value))
     FoundationMain.Validator.SubmitMessage(this,
-        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
             "Category",
             value,
           null));

@@ -52,7 +52,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // The message path is built from the nearest referrable ancestor's element
                     // path.
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", "Category", value));
+                        GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", "Category", value));
                 }
                 this._category = value;
             }

@@ -91,9 +91,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // below, so reading a file never loses an invalid category.
             if (!DomainClassHelpers.CheckCategoryStringFacets(value))
             {
-               // The element path comes from the nearest referrable ancestor, so this report
-               // assumes the connector already sits under such an ancestor.
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Category", value, null));
+               // The element path comes from the nearest referrable ancestor. Without a
+               // referrable ancestor the path is just "/.../".
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Category", value, null));
             }
             _category = value;
          }

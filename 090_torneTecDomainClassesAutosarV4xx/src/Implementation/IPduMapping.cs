@@ -75,9 +75,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// rejected.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					// The message path assumes a referrable ancestor exists; with no such ancestor
-					// this dereference fails before the value is stored.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../","PduMaxLength", value, null));
+					// The message path comes from the nearest referrable ancestor; without one it
+					// is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../","PduMaxLength", value, null));
 				}
 				_pduMaxLength = value; 
 			}
@@ -94,7 +94,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// Same rule as PduMaxLength: report failing values, then keep them anyway.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../","PdurTpChunkSize", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../","PdurTpChunkSize", value, null));
 				}
 				_pdurTpChunkSize = value; 
 			}

@@ -96,9 +96,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // invalid input never blocks the assignment.
         if (!DomainClassHelpers.CheckCategoryStringFacets(value))
         {
-          // GetAncestor is expected to find a referrable ancestor; an unattached instance given a
-          // bad category has no path to report.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Category", value));
+          // The message path comes from the nearest referrable ancestor; without one it is just
+          // "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Category", value));
         }
         _category = value;
       }

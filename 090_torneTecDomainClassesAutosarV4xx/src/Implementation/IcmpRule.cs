@@ -48,7 +48,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // anyway, so invalid input is flagged rather than rejected.
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ChecksumVerification", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ChecksumVerification", value));
             }
             _checksumVerification = value;
          }
@@ -65,7 +65,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // reported, then stored unchanged.
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Code", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Code", value));
             }
             _code = value;
          }
@@ -80,7 +80,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Type", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Type", value));
             }
             _type = value;
          }

@@ -53,9 +53,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           var validatorSubscriber = FoundationMain.Validator;
 
-          // The message path is built from the nearest referrable ancestor plus "/.../"; this
-          // throws when the object has no such ancestor.
-          var args = FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null);
+          // The message path is built from the nearest referrable ancestor plus "/.../"; without
+          // such an ancestor it is just "/.../".
+          var args = FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null);
           validatorSubscriber.SubmitMessage(this, args);
           
         }

@@ -90,7 +90,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // A value that fails the positive-integer check is still stored below. The
                     // validator only receives a message, and the path comes from the nearest
                     // referrable ancestor.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "StreamIdentifier", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "StreamIdentifier", value, null));
                 }
                 this._streamIdentifier = value;
             }
@@ -111,7 +111,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // As with StreamIdentifier, a failed check is reported but never blocks the
                     // assignment.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SubType", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SubType", value, null));
                 }
                 this._subType = value;
             }
@@ -132,7 +132,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // As with StreamIdentifier, a failed check is reported but never blocks the
                     // assignment.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Version", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Version", value, null));
                 }
                 this._version = value;
             }

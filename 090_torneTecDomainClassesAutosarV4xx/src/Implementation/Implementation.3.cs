@@ -102,11 +102,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				// A value that fails the integer format check is reported to the validator but is
 				// still stored, so invalid text survives a round-trip. The message path is built
-				// from the nearest referrable ancestor, so that ancestor must exist when this
-				// runs.
+				// from the nearest referrable ancestor. Without a referrable ancestor the path is
+				// just "/.../".
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 				{
-					global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + @"/.../", "SegmentLength", value));
+					global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + @"/.../", "SegmentLength", value));
 				}
 
 				_segmentLength = value;
@@ -126,10 +126,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				// As with SegmentLength, a value that fails the integer check is reported and then
-				// stored anyway. The report needs a referrable ancestor to build the element path.
+				// stored anyway. Without a referrable ancestor the path is just "/.../".
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 				{
-					global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + @"/.../", "SegmentPositionProperty", value));
+					global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + @"/.../", "SegmentPositionProperty", value));
 				}
 
 				_segmentPositionProperty = value;
@@ -634,7 +634,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// element path comes from the nearest referrable ancestor.
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + @"/.../", "Computed", value));
+					global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + @"/.../", "Computed", value));
 				}
 
 				_computed = value;

@@ -35,8 +35,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if( !DomainClassHelpers.CheckPositiveIntegerFacets( value ) )
         {
           // The message path uses the nearest referrable ancestor, because this object has no path
-          // of its own; an instance with no such ancestor would fail here.
-          FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TagId", value, null ) );
+          // of its own. Without a referrable ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TagId", value, null ) );
         }
         _tagId = value;
       }

@@ -92,7 +92,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           FoundationMain.Validator.SubmitMessage(this, 
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TagId", value
+            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TagId", value
             ));
         }
         _tagId = value;

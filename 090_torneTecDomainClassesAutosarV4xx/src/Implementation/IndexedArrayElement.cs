@@ -116,9 +116,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // so invalid text can round-trip.
         if (!DomainClassHelpers.CheckIntegerFacets(value))
         {
-					// Needs an IAutosarReferrableObject ancestor to build the message path;
-					// ElementPath is taken from the result without a null check.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath +"/.../","Index",value, null));
+					// The message path comes from the nearest referrable ancestor; without one
+					// it is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath +"/.../","Index",value, null));
         }
         _index= value;
       }

@@ -132,9 +132,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// stored, so invalid text survives a read and write round trip.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					// The reported path assumes a referrable ancestor exists. On a detached object
-					// this lookup may have nothing to return.
-					torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "InitialRepetitionsMax", value));
+					// The message path comes from the nearest referrable ancestor; without one it
+					// is just "/.../".
+					torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "InitialRepetitionsMax", value));
 				}
 				_initialRepetitionsMax = value;
 			}

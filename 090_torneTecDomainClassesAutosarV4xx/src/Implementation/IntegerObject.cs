@@ -35,7 +35,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
 				{
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
 						"Value", value));
 				}
 				 _value = value;

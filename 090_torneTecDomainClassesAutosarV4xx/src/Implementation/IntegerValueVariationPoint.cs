@@ -99,7 +99,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPrimitiveIdentifierFacets(value))
 				{
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
 						"ShortLabel", value));
 				}
 				 _shortLabel = value;

@@ -97,11 +97,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				// A value that fails the numerical facet check is still stored; the failure only
-				// submits a validator message. The message path needs an IAutosarReferrableObject
-				// ancestor to exist. Writing null goes through the same check.
+				// submits a validator message. Writing null goes through the same check. Without
+				// a referrable ancestor the path is just "/.../".
 				if (!DomainClassHelpers.CheckNumericalValueFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxGradient", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxGradient", value));
 				}
 				_maxGradient = value;
 			}
@@ -120,7 +120,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// validator but still stored.
 				if (!DomainClassHelpers.CheckNumericalValueFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxDiff", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxDiff", value));
 				}
 				_maxDiff = value;
 			}

@@ -64,9 +64,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
                     // The message path is built from the nearest referrable ancestor, since this
-                    // object has no path of its own; the setter therefore expects to be attached
-                    // under one.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IsDefault", value, null));
+                    // object has no path of its own. Without a referrable ancestor the path is
+                    // just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IsDefault", value, null));
                 }
 
                 this._isDefault = value;

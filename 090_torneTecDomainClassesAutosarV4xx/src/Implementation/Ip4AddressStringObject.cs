@@ -45,8 +45,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckIp4AddressStringFacets(value))
                 {
                     // The message path is the element path of the nearest referrable ancestor plus
-                    // "/.../", so a standalone wrapper with no such ancestor cannot build it.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+                    // "/.../". Without a referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
                 }
                 
                 _value = value;

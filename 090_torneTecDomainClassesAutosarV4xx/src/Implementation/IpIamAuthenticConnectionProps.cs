@@ -73,10 +73,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     {
       get { return _localPortRangeEnd; }
       set {
-        // A failed check builds the message path from GetAncestor<IAutosarReferrableObject>(), so
-        // it relies on this object having a referrable ancestor.
+        // A failed check builds the message path from GetAncestor<IAutosarReferrableObject>().
+        // Without a referrable ancestor the path is just "/.../".
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "LocalPortRangeEnd", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "LocalPortRangeEnd", value));
         _localPortRangeEnd = value; }
     }
 
@@ -85,7 +85,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       get { return _localPortRangeStart; }
       set {
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "LocalPortRangeStart", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "LocalPortRangeStart", value));
         // The value is stored even when the positive-integer check fails; the failure is only
         // reported to the validator, so invalid text survives and is written back out as is.
         _localPortRangeStart = value; }
@@ -104,7 +104,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       get { return _remotePortRangeEnd; }
       set {
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "RemotePortRangeEnd", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "RemotePortRangeEnd", value));
         _remotePortRangeEnd = value; }
     }
 
@@ -113,7 +113,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       get { return _remotePortRangeStart; }
       set {
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "RemotePortRangeStart", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "RemotePortRangeStart", value));
         _remotePortRangeStart = value; }
     }
 

@@ -62,9 +62,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A value that fails the positive-integer check is reported to the validator but still
         // stored; the setter never rejects it.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets (value)) {
-          // GetAncestor is dereferenced without a null check, so this report path assumes a
-          // referrable ancestor exists.
-          FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ().ElementPath + "/.../", "TcpIpArpNumGratuitousArpOnStartup", value, null));
+          // The message path comes from the nearest referrable ancestor; without one it is
+          // just "/.../".
+          FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ()?.ElementPath + "/.../", "TcpIpArpNumGratuitousArpOnStartup", value, null));
         }
         _tcpIpArpNumGratuitousArpOnStartup = value;
       }
@@ -84,7 +84,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A value that fails the boolean check is reported but still stored, and the string itself
         // is kept, not normalized.
         if (!DomainClassHelpers.CheckBooleanFacets (value)) {
-          FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ().ElementPath + "/.../", "TcpIpArpPacketQueueEnabled", value, null));
+          FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ()?.ElementPath + "/.../", "TcpIpArpPacketQueueEnabled", value, null));
         }
         _tcpIpArpPacketQueueEnabled = value;
       }

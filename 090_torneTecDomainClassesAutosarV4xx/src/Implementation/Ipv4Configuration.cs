@@ -49,7 +49,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if(!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "AssignmentPriority", value , null ));
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "AssignmentPriority", value , null ));
 
                 _assignmentPriority = value;
             }
@@ -72,7 +72,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if(!DomainClassHelpers.CheckIp4AddressStringFacets(value))
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DefaultGateway", value , null ));
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DefaultGateway", value , null ));
 
                 _defaultGateway = value;
             }
@@ -158,7 +158,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if(!DomainClassHelpers.CheckIp4AddressStringFacets(value))
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Ipv4Address", value , null ));
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Ipv4Address", value , null ));
 
                 _ipv4Address = value;
             }
@@ -215,7 +215,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if(!DomainClassHelpers.CheckIp4AddressStringFacets(value))
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NetworkMask", value , null ));
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NetworkMask", value , null ));
 
                 _networkMask = value;
             }
@@ -237,7 +237,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if(!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Ttl", value , null ));
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Ttl", value , null ));
 
                 _ttl = value;
             }

@@ -57,7 +57,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // A value that fails the pattern check is reported to the validator but is still
                 // stored. The setter never refuses a value.
                 if (!DomainClassHelpers.CheckCategoryStringFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Category", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Category", value, null));
                 _category = value;
             }
         }
@@ -101,11 +101,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
             set
             {
-                // The error path calls GetAncestor and reads ElementPath on the result. This
-                // assumes a referrable ancestor exists when the format check fails, which the XML
-                // reader also needs.
+                // The error path calls GetAncestor and reads ElementPath on the result. Without a
+                // referrable ancestor the path is just "/.../".
                 if (!DomainClassHelpers.CheckIp4AddressStringFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "AddressRangeLowerBound", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "AddressRangeLowerBound", value, null));
                 _addressRangeLowerBound = value;
             }
         }
@@ -120,7 +119,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 if (!DomainClassHelpers.CheckIp4AddressStringFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "AddressRangeUpperBound", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "AddressRangeUpperBound", value, null));
                 _addressRangeUpperBound = value;
             }
         }
@@ -135,7 +134,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 if (!DomainClassHelpers.CheckIp4AddressStringFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DefaultGateway", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DefaultGateway", value, null));
                 _defaultGateway = value;
             }
         }
@@ -196,7 +195,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 if (!DomainClassHelpers.CheckIp4AddressStringFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NetworkMask", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NetworkMask", value, null));
                 _networkMask = value;
             }
         }

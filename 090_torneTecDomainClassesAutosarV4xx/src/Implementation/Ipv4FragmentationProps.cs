@@ -61,7 +61,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (DomainClassHelpers.CheckBooleanFacets(value) == false)
                 {
                     FoundationMain.Validator.SubmitMessage(this,
-                            FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpIpFragmentationRxEnabled", value, null));
+                            FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpIpFragmentationRxEnabled", value, null));
                 }
                 _tcpIpIpFragmentationRxEnabled = value;
             }
@@ -82,7 +82,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
                 {
                     FoundationMain.Validator.SubmitMessage(this,
-                            FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpIpNumFragments", value, null));
+                            FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpIpNumFragments", value, null));
                 }
                 _tcpIpIpNumFragments = value;
             }
@@ -103,7 +103,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
                 {
                     FoundationMain.Validator.SubmitMessage(this,
-                            FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpIpNumReassDgrams", value, null));
+                            FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpIpNumReassDgrams", value, null));
                 }
                 _tcpIpIpNumReassDgrams = value;
             }

@@ -62,7 +62,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                  // because this element has no path of its own.
                  if (!DomainClassHelpers.CheckBooleanFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "ChecksumVerification", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "ChecksumVerification", value, null));
                  }
                  _checksumVerification = value;
             }
@@ -82,7 +82,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                  if (!DomainClassHelpers.CheckIp4AddressStringFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "DestinationIpAddress", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "DestinationIpAddress", value, null));
                  }
                  _destinationIpAddress = value;
             }
@@ -102,7 +102,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                  if (!DomainClassHelpers.CheckIp4AddressStringFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "DestinationNetworkMask", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "DestinationNetworkMask", value, null));
                  }
                  _destinationNetworkMask = value;
             }
@@ -125,7 +125,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                  // header field.
                  if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "DifferentiatedServiceCodePoint", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "DifferentiatedServiceCodePoint", value, null));
                  }
                  _differentiatedServiceCodePoint = value;
             }
@@ -145,7 +145,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                  if (!DomainClassHelpers.CheckBooleanFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "DoNotFragment", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "DoNotFragment", value, null));
                  }
                  _doNotFragment = value;
             }
@@ -165,7 +165,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                  if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "ExplicitCongestionNotification", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "ExplicitCongestionNotification", value, null));
                  }
                  _explicitCongestionNotification = value;
             }
@@ -205,7 +205,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                  if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "InternetHeaderLength", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "InternetHeaderLength", value, null));
                  }
                  _internetHeaderLength = value;
             }
@@ -225,7 +225,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                  if (!DomainClassHelpers.CheckBooleanFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "MoreFragments", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "MoreFragments", value, null));
                  }
                  _moreFragments = value;
             }
@@ -245,7 +245,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                  if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "Protocol", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "Protocol", value, null));
                  }
                  _protocol = value;
             }
@@ -265,7 +265,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                  if (!DomainClassHelpers.CheckIp4AddressStringFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "SourceIpAddress", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "SourceIpAddress", value, null));
                  }
                  _sourceIpAddress = value;
             }
@@ -285,7 +285,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                  if (!DomainClassHelpers.CheckIp4AddressStringFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "SourceNetworkMask", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "SourceNetworkMask", value, null));
                  }
                  _sourceNetworkMask = value;
             }
@@ -307,7 +307,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                  // TtlMin is not greater than TtlMax.
                  if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "TtlMax", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "TtlMax", value, null));
                  }
                  _ttlMax = value;
             }
@@ -327,7 +327,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                  if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                  {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" , "TtlMin", value, null));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" , "TtlMin", value, null));
                  }
                  _ttlMin = value;
             }

@@ -51,9 +51,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // a load and can be written back out unchanged.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          // GetAncestor must find a referrable ancestor here, so the check assumes the object is
-          // already placed under a parent when a value is set.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "AssignmentPriority", value, null));
+          // The message path comes from the nearest referrable ancestor; without one it is just
+          // "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "AssignmentPriority", value, null));
         }
         _assignmentPriority = value;
       }
@@ -74,7 +74,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // rejects the value.
         if (!DomainClassHelpers.CheckIp6AddressStringFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DefaultRouter", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DefaultRouter", value, null));
         }
         _defaultRouter = value;
       }
@@ -110,7 +110,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "EnableAnycast", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "EnableAnycast", value, null));
         }
         _enableAnycast = value;
       }
@@ -129,7 +129,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "HopCount", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "HopCount", value, null));
         }
         _hopCount = value;
       }
@@ -187,7 +187,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IpAddressPrefixLength", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IpAddressPrefixLength", value, null));
         }
         _ipAddressPrefixLength = value;
       }
@@ -206,7 +206,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckIp6AddressStringFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Ipv6Address", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Ipv6Address", value, null));
         }
         _ipv6Address = value;
       }

@@ -87,7 +87,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					FoundationMain.Validator.SubmitMessage(
 						this,
 						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-							this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+							this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
 							"Category",
 							value
 						)
@@ -159,7 +159,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					FoundationMain.Validator.SubmitMessage(
 						this,
 						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-							this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+							this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
 							"AddressRangeLowerBound",
 							value
 						)
@@ -190,7 +190,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					FoundationMain.Validator.SubmitMessage(
 						this,
 						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-							this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+							this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
 							"AddressRangeUpperBound",
 							value
 						)
@@ -221,7 +221,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					FoundationMain.Validator.SubmitMessage(
 						this,
 						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-							this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+							this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
 							"DefaultGateway",
 							value
 						)
@@ -315,7 +315,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					FoundationMain.Validator.SubmitMessage(
 						this,
 						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-							this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+							this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
 							"NetworkMask",
 							value
 						)

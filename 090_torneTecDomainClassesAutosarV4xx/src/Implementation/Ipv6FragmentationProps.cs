@@ -103,11 +103,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// null value is also handed to the check.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					// GetAncestor is dereferenced without a null check, so reporting a bad value
-					// assumes this object already sits under a referrable ancestor. For example,
-					// setting an invalid value on an instance built with the parameterless
-					// constructor, before it is attached, depends on that lookup succeeding.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpIpReassemblyBufferCount", value));
+					// The message path comes from the nearest referrable ancestor; without one
+					// it is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpIpReassemblyBufferCount", value));
 				}
 				_tcpIpIpReassemblyBufferCount = value;
 			}
@@ -138,7 +136,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpIpReassemblyBufferSize", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpIpReassemblyBufferSize", value));
 				}
 				_tcpIpIpReassemblyBufferSize = value;
 			}
@@ -166,7 +164,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpIpReassemblySegmentCount", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpIpReassemblySegmentCount", value));
 				}
 				_tcpIpIpReassemblySegmentCount = value;
 			}
@@ -249,7 +247,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpIpTxFragmentBufferCount", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpIpTxFragmentBufferCount", value));
 				}
 				_tcpIpIpTxFragmentBufferCount = value;
 			}
@@ -277,7 +275,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpIpTxFragmentBufferSize", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpIpTxFragmentBufferSize", value));
 				}
 				_tcpIpIpTxFragmentBufferSize = value;
 			}

@@ -208,7 +208,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The message names the path of the nearest referrable ancestor followed by "/.../"
                // to place this unnamed object.
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpDefaultRouterListSize", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpDefaultRouterListSize", value));
             }
             _tcpIpNdpDefaultRouterListSize = value; 
          }
@@ -227,7 +227,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // stored.
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpDefensiveProcessing", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpDefensiveProcessing", value));
             }
             _tcpIpNdpDefensiveProcessing = value; 
          }
@@ -244,7 +244,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpDelayFirstProbeTime", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpDelayFirstProbeTime", value));
             }
             _tcpIpNdpDelayFirstProbeTime = value; 
          }
@@ -289,7 +289,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpDestinationCacheSize", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpDestinationCacheSize", value));
             }
             _tcpIpNdpDestinationCacheSize = value; 
          }
@@ -306,7 +306,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpDynamicHopLimitEnabled", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpDynamicHopLimitEnabled", value));
             }
             _tcpIpNdpDynamicHopLimitEnabled = value; 
          }
@@ -323,7 +323,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpDynamicMtuEnabled", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpDynamicMtuEnabled", value));
             }
             _tcpIpNdpDynamicMtuEnabled = value; 
          }
@@ -340,7 +340,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpDynamicReachableTimeEnabled", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpDynamicReachableTimeEnabled", value));
             }
             _tcpIpNdpDynamicReachableTimeEnabled = value; 
          }
@@ -357,7 +357,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpDynamicRetransTimeEnabled", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpDynamicRetransTimeEnabled", value));
             }
             _tcpIpNdpDynamicRetransTimeEnabled = value; 
          }
@@ -374,7 +374,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpMaxRandomFactor", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpMaxRandomFactor", value));
             }
             _tcpIpNdpMaxRandomFactor = value; 
          }
@@ -415,7 +415,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpMaxRtrSolicitations", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpMaxRtrSolicitations", value));
             }
             _tcpIpNdpMaxRtrSolicitations = value; 
          }
@@ -432,7 +432,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpMinRandomFactor", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpMinRandomFactor", value));
             }
             _tcpIpNdpMinRandomFactor = value; 
          }
@@ -449,7 +449,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpNeighborUnreachabilityDetectionEnabled", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpNeighborUnreachabilityDetectionEnabled", value));
             }
             _tcpIpNdpNeighborUnreachabilityDetectionEnabled = value; 
          }
@@ -466,7 +466,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpNumMulticastSolicitations", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpNumMulticastSolicitations", value));
             }
             _tcpIpNdpNumMulticastSolicitations = value; 
          }
@@ -483,7 +483,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpNumUnicastSolicitations", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpNumUnicastSolicitations", value));
             }
             _tcpIpNdpNumUnicastSolicitations = value; 
          }
@@ -500,7 +500,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpPacketQueueEnabled", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpPacketQueueEnabled", value));
             }
             _tcpIpNdpPacketQueueEnabled = value; 
          }
@@ -517,7 +517,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpPrefixListSize", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpPrefixListSize", value));
             }
             _tcpIpNdpPrefixListSize = value; 
          }
@@ -534,7 +534,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpRandomReachableTimeEnabled", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpRandomReachableTimeEnabled", value));
             }
             _tcpIpNdpRandomReachableTimeEnabled = value; 
          }
@@ -551,7 +551,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpRndRtrSolicitationDelayEnabled", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpRndRtrSolicitationDelayEnabled", value));
             }
             _tcpIpNdpRndRtrSolicitationDelayEnabled = value; 
          }
@@ -592,7 +592,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpSlaacDadNumberOfTransmissions", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpSlaacDadNumberOfTransmissions", value));
             }
             _tcpIpNdpSlaacDadNumberOfTransmissions = value; 
          }
@@ -633,7 +633,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpSlaacDelayEnabled", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpSlaacDelayEnabled", value));
             }
             _tcpIpNdpSlaacDelayEnabled = value; 
          }
@@ -650,7 +650,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpNdpSlaacOptimisticDadEnabled", value));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpNdpSlaacOptimisticDadEnabled", value));
             }
             _tcpIpNdpSlaacOptimisticDadEnabled = value; 
          }

@@ -61,9 +61,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // check never rejects the assignment.
         if (!DomainClassHelpers.CheckViewTokensFacets(value))
         {
-          // The message path is built from the nearest referrable ancestor, so setting View on an
-          // item with no such ancestor depends on what GetAncestor returns for a missing one.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "View", value, null));
+          // The message path is built from the nearest referrable ancestor. Without a referrable
+          // ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "View", value, null));
         }
         _view = value;
       }

@@ -161,10 +161,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 					// Every value is stored even when the check fails; the failure is only
-					// reported to the validator. Building the report needs an ancestor with an
-					// element path.
+					// reported to the validator. Without a referrable ancestor the path is
+					// just "/.../".
 					if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))
-						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Baudrate", value));
+						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Baudrate", value));
 				_baudrate = value;
 			}
 		}
@@ -225,7 +225,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// Speed is checked as an integer rather than a positive one, and the value is
 					// still stored when the check fails.
 					if (!DomainClassHelpers.CheckIntegerFacets(value))
-						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Speed", value));
+						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Speed", value));
 				_speed = value;
 			}
 		}
@@ -258,7 +258,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 					if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))
-						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "CanFdBaudrate", value));
+						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "CanFdBaudrate", value));
 				_canFdBaudrate = value;
 			}
 		}
@@ -274,7 +274,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 					if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))
-						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "CanXlBaudrate", value));
+						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "CanXlBaudrate", value));
 				_canXlBaudrate = value;
 			}
 		}
@@ -292,7 +292,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// NetworkId is checked as a positive integer and is stored whatever the
 					// result.
 					if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NetworkId", value));
+						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NetworkId", value));
 				_networkId = value;
 			}
 		}
@@ -310,7 +310,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The boolean check only reports a failure; the string is kept exactly as
 					// given.
 					if (!DomainClassHelpers.CheckBooleanFacets(value))
-						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Request2Support", value));
+						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Request2Support", value));
 				_request2Support = value;
 			}
 		}
@@ -326,7 +326,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 					if (!DomainClassHelpers.CheckBooleanFacets(value))
-						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UsesAddressArbitration", value));
+						FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UsesAddressArbitration", value));
 				_usesAddressArbitration = value;
 			}
 		}

@@ -42,9 +42,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // survives a round trip.
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          // The message path needs a referrable ancestor; with no parent, GetAncestor may not
-          // supply one and building the path can throw.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"ArbitraryAddressCapable", value));
+          // The message path comes from the nearest referrable ancestor; without one it is
+          // just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"ArbitraryAddressCapable", value));
         }
         this._arbitraryAddressCapable = value;
       }
@@ -58,7 +58,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // The same report-then-store rule applies to each integer field below.
         if (!DomainClassHelpers.CheckIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"EcuInstance", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"EcuInstance", value));
         }
         this._ecuInstance = value;
       }
@@ -71,7 +71,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"Function", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"Function", value));
         }
         this._function = value;
       }
@@ -84,7 +84,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"FunctionInstance", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"FunctionInstance", value));
         }
         this._functionInstance = value;
       }
@@ -97,7 +97,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"IdentitiyNumber", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"IdentitiyNumber", value));
         }
         this._identitiyNumber = value;
       }
@@ -110,7 +110,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"IndustryGroup", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"IndustryGroup", value));
         }
         this._industryGroup = value;
       }
@@ -123,7 +123,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"ManufacturerCode", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"ManufacturerCode", value));
         }
         this._manufacturerCode = value;
       }
@@ -136,7 +136,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"VehicleSystem", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"VehicleSystem", value));
         }
         this._vehicleSystem = value;
       }
@@ -149,7 +149,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"VehicleSystemInstance", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"VehicleSystemInstance", value));
         }
         this._vehicleSystemInstance = value;
       }

@@ -88,13 +88,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				return _acceptVariableDa;
 			}
 			// An invalid value is reported to the validator but is still stored, so loading keeps
-			// the text as read. Building the message calls GetAncestor, which needs this object to
-			// sit below a referrable ancestor.
+			// the text as read. Without a referrable ancestor the path is just "/.../".
 			set
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "AcceptVariableDa", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "AcceptVariableDa", value, null));
 				}
 				_acceptVariableDa = value;
 			}
@@ -110,7 +109,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "AcceptVariableSa", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "AcceptVariableSa", value, null));
 				}
 				_acceptVariableSa = value;
 			}
@@ -126,7 +125,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Broadcast", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Broadcast", value, null));
 				}
 				_broadcast = value;
 			}
@@ -144,7 +143,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "BufferRatio", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "BufferRatio", value, null));
 				}
 				_bufferRatio = value;
 			}
@@ -160,7 +159,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Cancellation", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Cancellation", value, null));
 				}
 				_cancellation = value;
 			}
@@ -205,7 +204,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DynamicBs", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DynamicBs", value, null));
 				}
 				_dynamicBs = value;
 			}
@@ -237,7 +236,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxBs", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxBs", value, null));
 				}
 				_maxBs = value;
 			}
@@ -253,7 +252,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxExpBs", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxExpBs", value, null));
 				}
 				_maxExpBs = value;
 			}
@@ -281,7 +280,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Retry", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Retry", value, null));
 				}
 				_retry = value;
 			}
@@ -370,7 +369,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UseVariableDa", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UseVariableDa", value, null));
 				}
 				_useVariableDa = value;
 			}
@@ -386,7 +385,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UseVariableSa", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UseVariableSa", value, null));
 				}
 				_useVariableSa = value;
 			}

@@ -89,9 +89,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set 
 			{ 
 				// An invalid View is reported to the validator but is still stored, so reading the
-				// XML keeps the value. Building the message needs a referrable ancestor.
+				// XML keeps the value. Without a referrable ancestor the path is just "/.../".
 				if (!DomainClassHelpers.CheckViewTokensFacets(value))
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../"), "View", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../"), "View", value));
 				_view = value; 
 			}
 		}

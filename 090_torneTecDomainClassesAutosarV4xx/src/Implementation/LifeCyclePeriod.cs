@@ -40,9 +40,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // validator, so the setter never rejects input.
                 if (!DomainClassHelpers.CheckDateFacets(value))
                 {
-                    // GetAncestor must find a referrable ancestor here, so a detached period that
-                    // gets a failing value has no path to report.
-                    _Foundation.Validator.SubmitMessage(this, _Foundation.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Date", value, null));
+                    // The message path comes from the nearest referrable ancestor; without one it
+                    // is just "/.../".
+                    _Foundation.Validator.SubmitMessage(this, _Foundation.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Date", value, null));
                 }
                 _date = value;
             }
@@ -58,7 +58,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckRevisionLabelStringFacets(value))
                 {
-                    _Foundation.Validator.SubmitMessage(this, _Foundation.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ArReleaseVersion", value, null));
+                    _Foundation.Validator.SubmitMessage(this, _Foundation.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ArReleaseVersion", value, null));
                 }
                 _arReleaseVersion = value;
             }
@@ -74,7 +74,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckRevisionLabelStringFacets(value))
                 {
-                    _Foundation.Validator.SubmitMessage(this, _Foundation.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ProductRelease", value, null));
+                    _Foundation.Validator.SubmitMessage(this, _Foundation.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ProductRelease", value, null));
                 }
                 _productRelease = value;
             }

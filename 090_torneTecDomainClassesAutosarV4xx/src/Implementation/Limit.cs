@@ -128,10 +128,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // invalid labels survive reading and can be written back out.
         if (!DomainClassHelpers.CheckPrimitiveIdentifierFacets(value))
         {
-          // The message path is built from the nearest referrable ancestor, so this setter expects
-          // the object to be attached below one; on a detached Limit the ancestor lookup has
-          // nothing to resolve.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ShortLabel", value, null));
+          // The message path is built from the nearest referrable ancestor. Without a referrable
+          // ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ShortLabel", value, null));
         }
 
         _shortLabel = value;

@@ -31,9 +31,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       get { return _value; }
       set
       {
-        // The message path comes from the nearest referrable ancestor, so building it needs such
-        // an ancestor to exist.
-        if (!DomainClassHelpers.CheckLimitValueSimpleFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value));
+        // The message path comes from the nearest referrable ancestor. Without a referrable
+        // ancestor the path is just "/.../".
+        if (!DomainClassHelpers.CheckLimitValueSimpleFacets(value)) FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value));
         _value = value;
       }
     }

@@ -39,7 +39,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // An invalid value is reported to the validator but still stored, so a failed
                 // check never rejects the assignment.
                 if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Baudrate", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Baudrate", value));
                 _baudrate = value;
             }
         }
@@ -91,7 +91,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // The same report-and-store rule as for Baudrate, using the integer check here
                 // instead of the positive check.
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Speed", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Speed", value));
                 _speed = value;
             }
         }

@@ -56,9 +56,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
                     // The message path is the nearest referrable ancestor's element path plus
-                    // "/.../", because this conditional element has no short name of its own; this
-                    // throws if there is no such ancestor.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "WakeUpByControllerSupported", value));
+                    // "/.../", because this conditional element has no short name of its own.
+                    // Without a referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "WakeUpByControllerSupported", value));
                 }
                 _wakeUpByControllerSupported = value;
             }

@@ -56,7 +56,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                // The message path is built from the nearest referrable ancestor, because this
                // entry has no short name of its own.
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Index", value, null));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Index", value, null));
             }
             // The value is stored even when the check fails. A failed check only reports a
             // validator message, so invalid input from files can still be loaded and written back.

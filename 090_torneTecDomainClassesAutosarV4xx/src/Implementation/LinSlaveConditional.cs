@@ -81,11 +81,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
           // The reported path is the nearest referrable ancestor's ElementPath plus "/.../",
-          // because this object has no short name of its own; GetAncestor must find such an
-          // ancestor or building the message fails.
+          // because this object has no short name of its own. Without a referrable ancestor
+          // the path is just "/.../".
           FoundationMain.Validator.SubmitMessage(this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "WakeUpByControllerSupported", value, null)); ;
+                        GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "WakeUpByControllerSupported", value, null)); ;
         }
         _wakeUpByControllerSupported = value; 
       }
@@ -117,7 +117,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           FoundationMain.Validator.SubmitMessage(this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "AssignNad", value, null)); ;
+                        GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "AssignNad", value, null)); ;
         }
         _assignNad = value; 
       }
@@ -141,7 +141,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           FoundationMain.Validator.SubmitMessage(this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ConfiguredNad", value, null)); ;
+                        GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ConfiguredNad", value, null)); ;
         }
         _configuredNad = value; 
       }
@@ -162,7 +162,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           FoundationMain.Validator.SubmitMessage(this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "FunctionId", value, null)); ;
+                        GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "FunctionId", value, null)); ;
         }
         _functionId = value; 
       }
@@ -183,7 +183,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           FoundationMain.Validator.SubmitMessage(this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "InitialNad", value, null)); ;
+                        GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "InitialNad", value, null)); ;
         }
         _initialNad = value; 
       }
@@ -270,7 +270,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           FoundationMain.Validator.SubmitMessage(this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SaveConfiguration", value, null)); ;
+                        GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SaveConfiguration", value, null)); ;
         }
         _saveConfiguration = value; 
       }
@@ -291,7 +291,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           FoundationMain.Validator.SubmitMessage(this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SupplierId", value, null)); ;
+                        GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SupplierId", value, null)); ;
         }
         _supplierId = value; 
       }
@@ -312,7 +312,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           FoundationMain.Validator.SubmitMessage(this,
             FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "VariantId", value, null)); ;
+                        GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "VariantId", value, null)); ;
         }
         _variantId = value; 
       }

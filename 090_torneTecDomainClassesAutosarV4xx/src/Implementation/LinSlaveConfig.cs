@@ -54,7 +54,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "ConfiguredNad", 
                             value));
 				}
@@ -84,7 +84,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "FunctionId", 
                             value));
 				}
@@ -134,7 +134,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "InitialNad", 
                             value));
 				}
@@ -253,7 +253,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "SupplierId", 
                             value));
 				}
@@ -279,7 +279,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "VariantId", 
                             value));
 				}

@@ -89,11 +89,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				// A value that fails the boolean check is only reported to the validator and is
-				// stored anyway. Getting the ancestor path needs a referrable ancestor to be
-				// present when this setter runs.
+				// stored anyway. Without a referrable ancestor the path is just "/.../".
 				if( ! DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DropNotRequestedNad", value ) );
+					FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DropNotRequestedNad", value ) );
 				}
 				_dropNotRequestedNad = value;
 			}
@@ -144,7 +143,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// integer.
 				if( ! DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxNumberOfRespPendingFrames", value ) );
+					FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxNumberOfRespPendingFrames", value ) );
 				}
 				_maxNumberOfRespPendingFrames = value;
 			}

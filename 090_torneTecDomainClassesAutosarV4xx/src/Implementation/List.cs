@@ -78,7 +78,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // stored.
                 if (!DomainClassHelpers.CheckViewTokensFacets(value))
                     FoundationMain.Validator.SubmitMessage(this, 
-                                                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath +"/.../", "View", value, null));
+                                                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath +"/.../", "View", value, null));
                 _view  = value;
             }
         }

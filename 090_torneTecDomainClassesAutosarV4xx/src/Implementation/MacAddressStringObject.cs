@@ -33,7 +33,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// See <see cref="IMacAddressStringObject.Value"/>.
     /// </summary>
-    public string Value { get { return _value; } set { if (!DomainClassHelpers.CheckMacAddressStringFacets(value)) { FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null)); } _value = value; } }
+    public string Value { get { return _value; } set { if (!DomainClassHelpers.CheckMacAddressStringFacets(value)) { FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null)); } _value = value; } }
 
     /// <summary>
     /// Accepts the specified visitor thus realizing the <see href="http://en.wikipedia.org/wiki/Visitor_pattern">Visitor Pattern</see>.

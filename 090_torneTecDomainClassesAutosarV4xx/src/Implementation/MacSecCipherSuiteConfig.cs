@@ -76,9 +76,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // reported to the validator.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          // The reported path is built from the nearest referrable ancestor, so this setter
-          // expects the object to have one.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "CipherSuitePriority", value, null));
+          // The reported path is built from the nearest referrable ancestor. Without a
+          // referrable ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "CipherSuitePriority", value, null));
         }
         _cipherSuitePriority = value;
       }

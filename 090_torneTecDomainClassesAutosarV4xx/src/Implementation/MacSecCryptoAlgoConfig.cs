@@ -123,9 +123,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // it is.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    // GetAncestor is assumed to find a referrable ancestor. The path prefix only
-                    // tells the user where the failing value sits.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ReplayProtection", value, null));
+                    // The path prefix only tells the user where the failing value sits. Without
+                    // a referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ReplayProtection", value, null));
                 }
                 _replayProtection = value;
             }
@@ -143,7 +143,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // reported, not rejected.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ReplayProtectionWindow", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ReplayProtectionWindow", value, null));
                 }
                 _replayProtectionWindow = value;
             }

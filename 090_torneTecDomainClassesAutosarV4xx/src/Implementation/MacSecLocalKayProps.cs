@@ -22,7 +22,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // The message path is that of the nearest referrable ancestor plus "/.../", because this
           // element has no short name of its own.
           FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DestinationMacAddress", value));
+            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DestinationMacAddress", value));
         }
         _destinationMacAddress = value;
       }
@@ -55,7 +55,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
           FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "KeyServerPriority", value));
+            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "KeyServerPriority", value));
         }
         _keyServerPriority = value;
       }
@@ -116,7 +116,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (!DomainClassHelpers.CheckMacAddressStringFacets(value))
         {
           FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SourceMacAddress", value));
+            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SourceMacAddress", value));
         }
         _sourceMacAddress = value;
       }

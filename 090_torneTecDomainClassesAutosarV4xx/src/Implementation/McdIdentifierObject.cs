@@ -37,10 +37,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if(!DomainClassHelpers.CheckMcdIdentifierFacets(value))
                 {
-                    // The message path comes from the nearest referrable ancestor; with no such
-                    // ancestor, GetAncestor could give null, and reading ElementPath would then
-                    // throw.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+                    // The message path comes from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
                 }
                 this._value = value;
             }

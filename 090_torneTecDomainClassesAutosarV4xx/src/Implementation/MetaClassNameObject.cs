@@ -39,9 +39,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // check for string facets
             if (!DomainClassHelpers.CheckMetaClassNameFacets(value))
             {
-              // The message path is built from the nearest referrable ancestor, so this object
-              // needs such an ancestor when an invalid value is assigned.
-              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value));
+              // The message path is built from the nearest referrable ancestor. Without a
+              // referrable ancestor the path is just "/.../".
+              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value));
             }
             _value = value;
           }

@@ -227,9 +227,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // check for string facets
             if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
             {
-              // Building the message path needs a referrable ancestor, so this object must be
-              // attached to one when an invalid Length is assigned.
-              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Length", value));
+              // The message path comes from the nearest referrable ancestor; without one it
+              // is just "/.../".
+              FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Length", value));
             }
             _length = value;
           }

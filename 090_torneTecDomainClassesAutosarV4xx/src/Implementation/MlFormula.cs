@@ -62,7 +62,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // to the validator, with a path built from the nearest referrable ancestor.
                 if(!DomainClassHelpers.CheckViewTokensFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "View", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "View", value));
                 }
                 _view = value; 
             }

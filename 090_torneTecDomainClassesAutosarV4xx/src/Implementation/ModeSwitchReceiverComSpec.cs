@@ -88,9 +88,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // still stored, so invalid text can be written back out unchanged.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    // GetAncestor must find a referrable ancestor, so setting an invalid value on
-                    // an object that has none fails here.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "EnhancedModeApi", value));
+                    // The message path comes from the nearest referrable ancestor; without one it
+                    // is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "EnhancedModeApi", value));
                 }
                 _enhancedModeApi = value;
             }
@@ -119,7 +119,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SupportsAsynchronousModeSwitch", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SupportsAsynchronousModeSwitch", value));
                 }
                 _supportsAsynchronousModeSwitch = value;
             }

@@ -87,7 +87,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // Validation only reports a message and does not reject the value; it is still stored
           // below, so invalid text survives into the XML output.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "EnhancedModeApi", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "EnhancedModeApi", value, null));
         }
 
         _enhancedModeApi = value;
@@ -147,7 +147,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // As with EnhancedModeApi, a value that is not a positive integer, for example "0" or
           // "-1", is reported but still stored.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "QueueLength", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "QueueLength", value, null));
         }
 
         _queueLength = value;

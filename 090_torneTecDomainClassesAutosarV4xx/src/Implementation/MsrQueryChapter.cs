@@ -72,7 +72,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // ancestor's ElementPath followed by "/.../".
                 if (DomainClassHelpers.CheckViewTokensFacets(value) == false)
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", nameof(View), value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", nameof(View), value, null));
                 }
 
                 _view = value;

@@ -56,10 +56,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // An invalid view string is still stored after the pattern failure is reported, so
                 // reading a file never loses the value. Building the message walks up to the
-                // nearest referrable ancestor, so this setter expects one to exist.
+                // nearest referrable ancestor. Without a referrable ancestor the path is just
+                // "/.../".
                 if (!DomainClassHelpers.CheckViewTokensFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "View", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "View", value, null));
                 }
 
                 _view = value;

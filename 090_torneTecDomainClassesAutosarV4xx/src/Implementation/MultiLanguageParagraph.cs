@@ -83,9 +83,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // input is kept and can be written back out.
                 if (!DomainClassHelpers.CheckViewTokensFacets(value)) 
                 {
-                    // The error path needs an ancestor that can be referred to; the message names
-                    // that ancestor's path because this object has no short name of its own.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "View", value, null));
+                    // The message path comes from the nearest referrable ancestor; without one it
+                    // is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "View", value, null));
                 }
 
                 _view = value;

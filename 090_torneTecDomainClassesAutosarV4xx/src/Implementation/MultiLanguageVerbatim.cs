@@ -79,9 +79,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckViewTokensFacets(value))
                 {
                     // A pattern failure is only reported to the validator. The value is still
-                    // stored below, so invalid views can be held and written out. The report needs
-                    // a referrable ancestor to build its path.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "View", value, null));
+                    // stored below, so invalid views can be held and written out. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "View", value, null));
                 }
 
                 this._view = value;

@@ -31,11 +31,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             set
             {
-                // A value that fails the facet check is reported but still stored. This needs a
-                // referrable ancestor to build the element path.
+                // A value that fails the facet check is reported but still stored. Without a
+                // referrable ancestor the path is just "/.../".
                 if (!DomainClassHelpers.CheckNativeDeclarationStringFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value));
                 }
                 _value = value;
             }

@@ -43,7 +43,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // A value that fails the positive-integer check is reported to the validator, but it is
           // still stored below, so invalid text survives a round trip through reading and writing.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NetworkSegmentId", value ));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NetworkSegmentId", value ));
         }
         // Null is accepted here and means the element is absent; the serializer writes nothing in
         // that case.

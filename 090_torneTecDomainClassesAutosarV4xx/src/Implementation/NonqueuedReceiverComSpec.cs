@@ -346,7 +346,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "MaxNoNewOrRepeatedData", 
                             value, 
                             null));
@@ -473,7 +473,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "SyncCounterInit", 
                             value, 
                             null));
@@ -575,7 +575,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "EnableUpdate", 
                             value, 
                             null));
@@ -621,7 +621,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "HandleDataStatus", 
                             value, 
                             null));
@@ -647,7 +647,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "HandleNeverReceived", 
                             value, 
                             null));

@@ -97,9 +97,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         // The value is stored even when the check fails; the failure is only reported to the
-        // validator. This path calls GetAncestor on this object, so it assumes a referrable
-        // ancestor exists when the check fails.
-        if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) { FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DefaultPattern", value, null)); }
+        // validator. This path calls GetAncestor on this object. Without a referrable
+        // ancestor the path is just "/.../".
+        if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) { FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DefaultPattern", value, null)); }
 
         _defaultPattern = value;
       }

@@ -69,12 +69,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // reported to the validator, so the setter never rejects input.
                 if (!DomainClassHelpers.CheckViewTokensFacets(value))
                 {
-                    // The element path comes from the nearest referrable ancestor, so this report
-                    // needs the note to be attached to a tree that has one.
+                    // The element path comes from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "View", value));
+                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "View", value));
                 }
                 _view = value;
             }

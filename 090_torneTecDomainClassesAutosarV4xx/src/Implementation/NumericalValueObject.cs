@@ -72,9 +72,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckNumericalValueFacets(value))
         {
-          // Needs a referrable ancestor for the message path. If none is found, the path lookup
-          // would dereference null.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+          // The message path comes from the nearest referrable ancestor; without one it is just
+          // "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
         }
         this._value = value;
       }

@@ -216,9 +216,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// still stored below, so reading from a file never loses it.
 				if (!DomainClassHelpers.CheckPrimitiveIdentifierFacets(value))
                 {
-					// The message path needs an ancestor that is referrable; without one this
-					// lookup fails before the value is stored.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ShortLabel", value));
+					// The message path comes from the nearest referrable ancestor; without one
+					// it is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ShortLabel", value));
 				}
 
 				_shortLabel = value;

@@ -57,10 +57,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
                 {
                     // The message path is the nearest referrable ancestor's path plus "/.../",
-                    // because this mapping has no short name of its own; this needs an ancestor,
-                    // so it must be attached to a tree before a failing value is set.
+                    // because this mapping has no short name of its own. Without a referrable
+                    // ancestor the path is just "/.../".
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        (GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "BitfieldTextTableMaskNvBlockDescriptor", value, null));                
+                        (GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "BitfieldTextTableMaskNvBlockDescriptor", value, null));                
                 }
 
                 _bitfieldTextTableMaskNvBlockDescriptor = value;
@@ -78,7 +78,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
                 {
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                        (GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "BitfieldTextTableMaskPortPrototype", value, null));                
+                        (GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "BitfieldTextTableMaskPortPrototype", value, null));                
                 }
 
                 _bitfieldTextTableMaskPortPrototype = value;

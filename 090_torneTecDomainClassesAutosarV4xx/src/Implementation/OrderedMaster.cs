@@ -79,7 +79,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The reported location is the nearest referrable ancestor's path with "/.../"
                     // appended. For example, an ancestor path "/Pkg/Ecu" gives "/Pkg/Ecu/.../".
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Index", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Index", value, null));
                 }
 
                 this._index = value;

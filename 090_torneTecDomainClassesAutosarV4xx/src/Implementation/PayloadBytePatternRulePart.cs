@@ -61,7 +61,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                                this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Offset", value, null));
+                                this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Offset", value, null));
                 }
 				_offset = value;
 			}
@@ -86,7 +86,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                                this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+                                this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
                 }
 				_value = value;
 			}

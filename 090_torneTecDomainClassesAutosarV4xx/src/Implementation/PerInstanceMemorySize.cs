@@ -45,7 +45,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The message path is the nearest referrable ancestor's path plus "/.../",
 					// because this object has no short name of its own.
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()
-						                                                                                                                   .ElementPath + "/.../", "Alignment", value));
+						                                                                                                                   ?.ElementPath + "/.../", "Alignment", value));
 				}
 				_alignment = value;
 			}

@@ -100,7 +100,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The message location is the path of the nearest referrable ancestor followed
                     // by "/.../".
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Length", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Length", value, null));
                 }
                 _length = value;
             }

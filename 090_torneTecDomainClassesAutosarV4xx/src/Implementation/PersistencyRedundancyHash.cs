@@ -117,7 +117,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A value that fails the positive-integer check is only reported to the validator. It is
         // still stored below, so invalid input from a file survives a read/write round trip.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "Length", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "Length", value));
 
         _length = value;
       }
@@ -135,7 +135,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "InitializationVectorLength", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "InitializationVectorLength", value));
 
         _initializationVectorLength = value;
       }

@@ -100,7 +100,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A failed check is only reported to the validator. The value is still stored, so it is
         // written back out exactly as it was read.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "M", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "M", value));
 
         _m = value;
       }
@@ -118,7 +118,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "N", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "N", value));
 
         _n = value;
       }

@@ -68,9 +68,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// invalid text is kept and written back out.
 				if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
 				{
-					// Requires an IAutosarReferrableObject ancestor; if GetAncestor finds none,
-					// reading ElementPath from its result fails before the message is sent.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PlcaLocalNodeId", value, null));
+					// The message path comes from the nearest referrable ancestor; without one
+					// it is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PlcaLocalNodeId", value, null));
 				}
 				this._plcaLocalNodeId = value;
 			}
@@ -89,7 +89,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PlcaMaxBurstCount", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PlcaMaxBurstCount", value, null));
 				}
 				this._plcaMaxBurstCount = value;
 			}
@@ -108,7 +108,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PlcaMaxBurstTimer", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PlcaMaxBurstTimer", value, null));
 				}
 				this._plcaMaxBurstTimer = value;
 			}

@@ -95,7 +95,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// A failed pattern check only submits a message to the validator. The value is
 					// stored anyway on the next line.
 					if (!DomainClassHelpers.CheckCategoryStringFacets(value))
-    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", 
+    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", 
 		"Category", value, null));
 					_category = value;
 				}
@@ -234,7 +234,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The value is kept as text. The check only reports values that do not have
 					// the form of a positive integer.
 					if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", 
+    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", 
 		"PncIdentifier", value, null));
 					_pncIdentifier = value;
 				}
@@ -269,7 +269,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// The value is kept as text, and only its boolean form is checked and
 					// reported.
 					if (!DomainClassHelpers.CheckBooleanFacets(value))
-    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", 
+    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", 
 		"PncWakeupEnable", value, null));
 					_pncWakeupEnable = value;
 				}

@@ -64,11 +64,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				// An invalid value is reported to the validator but still stored, so a value that
-				// fails the check can be read back and written to XML. The message path needs an
-				// IAutosarReferrableObject ancestor.
+				// fails the check can be read back and written to XML. Without a referrable
+				// ancestor the path is just "/.../".
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "EnableTakeAddress", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "EnableTakeAddress", value, null));
 				}
 				_enableTakeAddress = value;
 			}
@@ -98,7 +98,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IndirectApi", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IndirectApi", value, null));
 				}
 				_indirectApi = value;
 			}

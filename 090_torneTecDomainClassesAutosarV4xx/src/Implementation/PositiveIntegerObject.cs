@@ -56,10 +56,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // the validator.
             set
             {
-                // The path in the report comes from the nearest referrable ancestor, so the object
-                // must sit under one when an invalid value is set.
+                // The path in the report comes from the nearest referrable ancestor. Without a
+                // referrable ancestor the path is just "/.../".
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
                         _value = value;
             }
         }

@@ -105,9 +105,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // file never fails on a bad label.
                 if (!DomainClassHelpers.CheckPrimitiveIdentifierFacets(value))
                 {
-                    // Reporting needs an ancestor that is an IAutosarReferrableObject to build the
-                    // element path.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ShortLabel", value, null));
+                    // The message path comes from the nearest referrable ancestor; without one it
+                    // is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ShortLabel", value, null));
                 }
                 _shortLabel = value;
             }

@@ -37,8 +37,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // input from a file is kept as it is.
                 if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))
                 {
-                    // Building the path requires an ancestor that is an IAutosarReferrableObject.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+                    // The message path comes from the nearest referrable ancestor; without one it
+                    // is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
                 }
                 _value = value;
             }

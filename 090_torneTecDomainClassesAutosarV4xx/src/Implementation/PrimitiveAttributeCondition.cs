@@ -43,9 +43,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // a file is kept and written back out.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          // GetAncestor is dereferenced directly, so this report path throws if no referrable
-          // ancestor exists, for example before the object is attached to a tree.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "LowerMultiplicity", value, null));
+          // The message path comes from the nearest referrable ancestor; without one it is
+          // just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "LowerMultiplicity", value, null));
         }
         _lowerMultiplicity = value;
       }
@@ -66,7 +66,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UpperMultiplicity", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UpperMultiplicity", value, null));
         }
         _upperMultiplicity = value;
       }
@@ -89,7 +89,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // not compare it with UpperMultiplicity.
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UpperMultiplicityInfinite", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UpperMultiplicityInfinite", value, null));
         }
         _upperMultiplicityInfinite = value;
       }
@@ -131,7 +131,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxLength", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxLength", value, null));
         }
         _maxLength = value;
       }
@@ -172,7 +172,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinLength", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinLength", value, null));
         }
         _minLength = value;
       }

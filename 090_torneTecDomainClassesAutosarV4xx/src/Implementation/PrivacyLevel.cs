@@ -70,9 +70,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // write back out-of-facet text.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          // Throws if this object has no IAutosarReferrableObject ancestor, because ElementPath is
-          // read from the result without a null check.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PrivacyLevelProperty", value, null));
+          // The message path comes from the nearest referrable ancestor; without one it is just
+          // "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PrivacyLevelProperty", value, null));
         }
         _privacyLevelProperty = value;
       }

@@ -53,7 +53,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A value that fails the numeric facet check is still stored. The validator only reports
         // it, so reading a file never fails on a bad number.
         if (!DomainClassHelpers.CheckNumericalValueFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Abs", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Abs", value, null));
         _abs = value;
       }
     }
@@ -64,7 +64,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         if (!DomainClassHelpers.CheckNumericalValueFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Tol", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Tol", value, null));
         _tol = value;
       }
     }
@@ -75,7 +75,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         if (!DomainClassHelpers.CheckNumericalValueFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Min", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Min", value, null));
         _min = value;
       }
     }
@@ -86,7 +86,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         if (!DomainClassHelpers.CheckNumericalValueFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Typ", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Typ", value, null));
         _typ = value;
       }
     }
@@ -97,7 +97,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         if (!DomainClassHelpers.CheckNumericalValueFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Max", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Max", value, null));
         _max = value;
       }
     }

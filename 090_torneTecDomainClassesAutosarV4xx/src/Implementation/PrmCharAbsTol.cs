@@ -28,10 +28,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       get { return _abs; }
       set
       {
-        // Invalid values are reported but still stored. Reporting needs a referrable ancestor to
-        // build the path.
+        // Invalid values are reported but still stored. Without a referrable ancestor the path
+        // is just "/.../".
         if (!DomainClassHelpers.CheckNumericalValueFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Abs", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Abs", value, null));
         _abs = value;
       }
     }
@@ -42,7 +42,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         if (!DomainClassHelpers.CheckNumericalValueFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Tol", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Tol", value, null));
         _tol = value;
       }
     }

@@ -283,10 +283,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				// A value that fails the positive-integer check is only reported to the validator
-				// and is still stored. The message path assumes a referrable ancestor exists.
+				// and is still stored. Without a referrable ancestor the path is just "/.../".
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxNoNewOrRepeatedData", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxNoNewOrRepeatedData", value, null));
 				}
 				_maxNoNewOrRepeatedData = value;
 			}
@@ -390,7 +390,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SyncCounterInit", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SyncCounterInit", value, null));
 				}
 				_syncCounterInit = value;
 			}
@@ -438,7 +438,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "QueueLength", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "QueueLength", value, null));
 				}
 				_queueLength = value;
 			}

@@ -59,11 +59,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         // An invalid value is reported to the validator but is still stored; setters never reject
-        // input. The reported path is built from the nearest referrable ancestor, so setting a
-        // value while the object has no such ancestor depends on what GetAncestor returns.
+        // input. The reported path is built from the nearest referrable ancestor. Without a
+        // referrable ancestor the path is just "/.../".
         if(!DomainClassHelpers.CheckCategoryStringFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Category", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Category", value, null));
         }
         _category = value;
       }
@@ -114,7 +114,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // Same report-then-store rule as Category; null is passed to the facet check unchanged.
         if(!DomainClassHelpers.CheckIp4AddressStringFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IpV4Address", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IpV4Address", value, null));
         }
         _ipV4Address = value;
       }
@@ -130,7 +130,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if(!DomainClassHelpers.CheckIp6AddressStringFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IpV6Address", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IpV6Address", value, null));
         }
         _ipV6Address = value;
       }
@@ -148,7 +148,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // enforced here.
         if(!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UdpPort", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UdpPort", value, null));
         }
         _udpPort = value;
       }
@@ -164,7 +164,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if(!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpPort", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpPort", value, null));
         }
         _tcpPort = value;
       }

@@ -84,9 +84,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // goes to the validator as a message, so callers are never blocked by it.
                 if (!DomainClassHelpers.CheckCategoryStringFacets(value))
                 {
-                    // GetAncestor must find a referrable ancestor here; an element that is not yet
-                    // attached to one has no element path to report.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Category", value, null));
+                    // The message path comes from the nearest referrable ancestor; without one it
+                    // is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Category", value, null));
                 }
                 _category = value;
             }
@@ -151,7 +151,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // The same rule as Category applies: an invalid IPv4 string is reported but kept.
                 if (!DomainClassHelpers.CheckIp4AddressStringFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IpV4Address", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IpV4Address", value, null));
                 }
                 _ipV4Address = value;
             }
@@ -174,7 +174,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // families at once, each checked on its own.
                 if (!DomainClassHelpers.CheckIp6AddressStringFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IpV6Address", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IpV6Address", value, null));
                 }
                 _ipV6Address = value;
             }
@@ -199,7 +199,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // passes and "0" is reported, and any value is stored either way.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UdpPort", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UdpPort", value, null));
                 }
                 _udpPort = value;
             }

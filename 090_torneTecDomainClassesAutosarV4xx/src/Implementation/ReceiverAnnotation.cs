@@ -102,10 +102,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// told, so invalid text survives a round trip through XML.
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					// GetAncestor is assumed to find a referrable ancestor; on a detached instance
-					// the path lookup would fail before the message is sent.
+					// The message path comes from the nearest referrable ancestor; without one it
+					// is just "/.../".
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Computed", value, null));
+						GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Computed", value, null));
 				}
 				_computed = value;
 			}

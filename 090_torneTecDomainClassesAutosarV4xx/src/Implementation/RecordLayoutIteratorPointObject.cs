@@ -38,9 +38,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // Check facets of value. If value is invalid, submit an error to the AUTOSAR validator (if any exists) and continue anyway.
         if (!DomainClassHelpers.CheckRecordLayoutIteratorPointFacets(value))
         {
-          // An invalid pattern is only reported and the value is still stored; this needs an
-          // ancestor that is an IAutosarReferrableObject to build the element path.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+          // An invalid pattern is only reported and the value is still stored. Without a
+          // referrable ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
         }
 
         // Storing happens even after a failed facet check, so invalid text round-trips unchanged.

@@ -81,11 +81,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 // An invalid value is reported to the validator but still stored, so reading never
-                // loses data. The message path needs a referrable ancestor, so this setter expects
-                // the object to already sit in a tree that has one.
+                // loses data. Without a referrable ancestor the path is just "/.../".
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IsDefault", (object) value));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IsDefault", (object) value));
                  }
                 _isDefault = value;
             }
@@ -136,7 +135,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as IsDefault: report a pattern violation, then store the value anyway.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "IsGlobal", (object) value));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "IsGlobal", (object) value));
                  }
                 _isGlobal = value;
             }
@@ -186,7 +185,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as IsDefault: report a pattern violation, then store the value anyway.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "BaseIsThisPackage", (object) value));
+                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "BaseIsThisPackage", (object) value));
                  }
                 _baseIsThisPackage = value;
             }

@@ -51,9 +51,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// loaded from a bad file keeps its text and can still be written back out.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					// GetAncestor is called only on failure. Its result is dereferenced without a
-					// check, so a rejected value needs a referrable ancestor.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "LowerMultiplicity", value, null));
+					// GetAncestor is called only on failure. Without a referrable ancestor the path
+					// is just "/.../".
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "LowerMultiplicity", value, null));
 				}
 			
 				_lowerMultiplicity = value; 
@@ -71,7 +71,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{ 
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UpperMultiplicity", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UpperMultiplicity", value, null));
 				}
 			
 				_upperMultiplicity = value; 
@@ -91,7 +91,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// stored whatever the outcome.
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UpperMultiplicityInfinite", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UpperMultiplicityInfinite", value, null));
 				}
 			
 				_upperMultiplicityInfinite = value; 

@@ -51,10 +51,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
                     // The message path is built from the nearest referrable ancestor's
-                    // ElementPath, so this setter relies on a parent chain that reaches such an
-                    // ancestor.
+                    // ElementPath. Without a referrable ancestor the path is just "/.../".
                     FoundationMain.Validator.SubmitMessage(this,
-                     FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Relative", value));
+                     FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Relative", value));
                 }
                 _relative = value;
             }

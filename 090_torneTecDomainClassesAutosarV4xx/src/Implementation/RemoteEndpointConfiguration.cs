@@ -53,10 +53,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // message. The value is still stored and later written.
                 if (!DomainClassHelpers.CheckIp4AddressStringFacets(value))
                 {
-                    // The message path comes from the nearest referrable ancestor, so the object
-                    // must already be attached beneath one when this setter runs.
+                    // The message path comes from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
                     FoundationMain.Validator.SubmitMessage(this,
-                     FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Ipv4Address", value));
+                     FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Ipv4Address", value));
                 }
                 _ipv4Address = value;
             }
@@ -73,7 +73,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckIp6AddressStringFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this,
-                     FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Ipv6Address", value));
+                     FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Ipv6Address", value));
                 }
                 _ipv6Address = value;
             }
@@ -92,7 +92,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this,
-                     FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpPort", value));
+                     FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpPort", value));
                 }
                 _tcpPort = value;
             }
@@ -109,7 +109,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this,
-                     FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UdpPort", value));
+                     FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UdpPort", value));
                 }
                 _udpPort = value;
             }

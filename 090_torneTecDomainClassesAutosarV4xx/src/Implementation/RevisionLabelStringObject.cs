@@ -52,9 +52,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // never rejects a value.
                 if (!DomainClassHelpers.CheckRevisionLabelStringFacets(value))
                 {
-                    // The path comes from the nearest referrable ancestor; with no such ancestor
-                    // this line would throw before the value is stored.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+                    // The path comes from the nearest referrable ancestor. Without a referrable
+                    // ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
                 }
                 this._value = value;
             }

@@ -83,12 +83,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// stored, so reading a file never stops on it.
 				if (!DomainClassHelpers.CheckViewTokensFacets(value))
 				{
-					// This needs an ancestor implementing IAutosarReferrableObject to build the
-					// element path for the message.
+					// The message path comes from the nearest referrable ancestor; without one
+					// it is just "/.../".
 					FoundationMain.Validator.SubmitMessage(
 						this, 
 						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-							GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "View", value));
+							GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "View", value));
 				}
 				_view = value; 
 			}
@@ -170,7 +170,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					FoundationMain.Validator.SubmitMessage(
 						this, 
 						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-							GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Rowsep", value));
+							GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Rowsep", value));
 				}
 				_rowsep = value; 
 			}

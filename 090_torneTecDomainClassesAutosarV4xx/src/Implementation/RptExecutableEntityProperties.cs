@@ -54,7 +54,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A value that fails the positive-integer check only submits a validator message; the
         // string is still stored, so invalid text can be written back out unchanged.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxRptEventId", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxRptEventId", value));
         _maxRptEventId = value;
       }
     }
@@ -70,7 +70,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // Same rule as MaxRptEventId: failing the check reports a message but does not reject the
         // value.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinRptEventId", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinRptEventId", value));
         _minRptEventId = value;
       }
     }

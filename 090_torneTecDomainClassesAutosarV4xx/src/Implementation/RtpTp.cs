@@ -34,10 +34,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // so a non-conforming SSRC is still stored and written back out.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    // The path used in the message is the nearest referrable ancestor's path, so
-                    // this setter needs the object to sit under such an ancestor when the check
-                    // fails.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Ssrc", value));
+                    // The path used in the message is the nearest referrable ancestor's path.
+                    // Without a referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Ssrc", value));
                 }
                 
                 _ssrc = value;

@@ -126,10 +126,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			    // stored below; the setter never rejects it.
 			    if (!DomainClassHelpers.CheckAxisIndexTypeFacets(value))
 			    {
-			        // The message path is built from the nearest referrable ancestor, so this call
-			        // expects such an ancestor to exist.
+			        // The message path is built from the nearest referrable ancestor. Without a
+			        // referrable ancestor the path is just "/.../".
 			        FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory
-			            .CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+			            .CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 			                "SwAxisIndex", 
 			                value, 
 			                null));

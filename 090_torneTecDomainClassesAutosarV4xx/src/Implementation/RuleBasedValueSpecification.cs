@@ -107,10 +107,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // hold and write back out-of-facet text.
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                        // The message path is built from the nearest referrable ancestor; this
-                        // object has to be attached under one, or GetAncestor yields nothing to
-                        // take ElementPath from.
-                        FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath+ "/.../", "MaxSizeToFill", value, null));
+                        // The message path is built from the nearest referrable ancestor.
+                        // Without a referrable ancestor the path is just "/.../".
+                        FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+ "/.../", "MaxSizeToFill", value, null));
                 }
                 this._maxSizeToFill = value;
             }

@@ -62,9 +62,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // compared with UpperCanId, so a lower bound above the upper one is accepted.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          // The range has no element path of its own, so the message uses the nearest referrable
-          // ancestor's path with a marker; this throws if no such ancestor exists.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "LowerCanId", value));
+          // The range has no element path of its own. Without a referrable ancestor the path is
+          // just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "LowerCanId", value));
         }
         _lowerCanId = value;
       }
@@ -84,7 +84,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // Same reporting rule as LowerCanId: the value is stored even when it fails the check.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UpperCanId", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UpperCanId", value));
         }
         _upperCanId = value;
       }

@@ -134,9 +134,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               // "A1" is still stored and later written out.
               if (!DomainClassHelpers.CheckIntegerFacets(value))
               {
-                 // This needs a referrable ancestor to build the element path. If none is found,
-                 // the message cannot be built.
-                 FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PositionInTable", value));
+                 // The message path comes from the nearest referrable ancestor; without one it
+                 // is just "/.../".
+                 FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PositionInTable", value));
               }
               _positionInTable = value;
           }

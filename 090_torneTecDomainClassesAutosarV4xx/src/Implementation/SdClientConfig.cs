@@ -87,10 +87,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // unchanged.
                 if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
                 {
-                  // GetAncestor must find a referrable ancestor here; on an object not yet
-                  // attached to such a parent the path lookup can fail while reporting an invalid
-                  // value.
-                  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ClientServiceMajorVersion",value,null) );
+                  // The message path comes from the nearest referrable ancestor; without one it
+                  // is just "/.../".
+                  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ClientServiceMajorVersion",value,null) );
                 }
                 _clientServiceMajorVersion = value; 
             }
@@ -110,7 +109,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // anyway.
                 if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
                 {
-                  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ClientServiceMinorVersion",value,null) );
+                  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ClientServiceMinorVersion",value,null) );
                 }
                 _clientServiceMinorVersion = value; 
             }
@@ -166,7 +165,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // anyway.
                 if (DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
                 {
-                  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Ttl",value,null) );
+                  FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Ttl",value,null) );
                 }
                 _ttl = value; 
             }

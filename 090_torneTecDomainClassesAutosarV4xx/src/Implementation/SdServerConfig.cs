@@ -127,11 +127,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 // A value that fails the check is only reported to the validator; it is still
-                // assigned. Callers must not expect the setter to reject bad input. Building the
-                // message needs an IAutosarReferrableObject ancestor for ElementPath.
+                // assigned. Callers must not expect the setter to reject bad input. Without a
+                // referrable ancestor the path is just "/.../".
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ServerServiceMajorVersion", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ServerServiceMajorVersion", value, null));
                 }
                 _serverServiceMajorVersion = value;
             }
@@ -148,7 +148,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as the major version: failing values are reported and then stored.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ServerServiceMinorVersion", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ServerServiceMinorVersion", value, null));
                 }
                 _serverServiceMinorVersion = value;
             }
@@ -165,7 +165,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as the version setters: failing values are reported and then stored.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Ttl", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Ttl", value, null));
                 }
                 _ttl = value;
             }

@@ -57,8 +57,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		} // SecureCommunicationProps
 
 		/// <summary>
-		/// The parent is passed to the base class. Setters look up an ancestor when a value fails
-		/// its check, so objects that may receive invalid values should be built with a parent.
+		/// The parent is passed to the base class. Setters look up an ancestor for the message path
+		/// when a value fails its check.
 		/// </summary>
 		public SecureCommunicationProps(IAutosarObjectBase parent) : base(parent)
 		{
@@ -110,7 +110,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"AuthDataFreshnessLength", value));
 				_authDataFreshnessLength = value;
 			}
@@ -133,7 +133,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"AuthDataFreshnessStartPosition", value));
 				_authDataFreshnessStartPosition = value;
 			}
@@ -157,7 +157,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"AuthInfoTxLength", value));
 				_authInfoTxLength = value;
 			}
@@ -178,7 +178,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"AuthenticationBuildAttempts", value));
 				_authenticationBuildAttempts = value;
 			}
@@ -199,7 +199,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"AuthenticationRetries", value));
 				_authenticationRetries = value;
 			}
@@ -222,7 +222,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"DataId", value));
 				_dataId = value;
 			}
@@ -249,7 +249,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"FreshnessCounterSyncAttempts", value));
 				_freshnessCounterSyncAttempts = value;
 			}
@@ -271,7 +271,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"FreshnessTimestampTimePeriodFactor", value));
 				_freshnessTimestampTimePeriodFactor = value;
 			}
@@ -298,7 +298,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"FreshnessValueId", value));
 				_freshnessValueId = value;
 			}
@@ -318,7 +318,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"FreshnessValueLength", value));
 				_freshnessValueLength = value;
 			}
@@ -345,7 +345,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"FreshnessValueTxLength", value));
 				_freshnessValueTxLength = value;
 			}
@@ -367,7 +367,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"MessageLinkLength", value));
 				_messageLinkLength = value;
 			}
@@ -390,7 +390,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"MessageLinkPosition", value));
 				_messageLinkPosition = value;
 			}
@@ -418,7 +418,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"SecondaryFreshnessValueId", value));
 				_secondaryFreshnessValueId = value;
 			}
@@ -440,7 +440,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"SecuredAreaLength", value));
 				_securedAreaLength = value;
 			}
@@ -463,7 +463,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"SecuredAreaOffset", value));
 				_securedAreaOffset = value;
 			}
@@ -490,7 +490,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
 							CreatePatternConstraintFailedEventArgs(
-									this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+									this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
 									"UseFreshnessTimestamp", value));
 				_useFreshnessTimestamp = value;
 			}

@@ -70,9 +70,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // invalid text is kept and written back out.
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    // Builds the path from the nearest referrable ancestor plus "/.../", so this
-                    // setter needs an ancestor and is not meant for a detached object.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PduCounterSize", value, null));
+                    // Builds the path from the nearest referrable ancestor plus "/.../". Without
+                    // a referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PduCounterSize", value, null));
                 }
                 _pduCounterSize = value;
             }
@@ -93,7 +93,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as PduCounterSize: a failed check reports and still stores the value.
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PduCounterStartPosition", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PduCounterStartPosition", value, null));
                 }
                 _pduCounterStartPosition = value;
             }
@@ -114,7 +114,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as PduCounterSize: a failed check reports and still stores the value.
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PduCounterThreshold", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PduCounterThreshold", value, null));
                 }
                 _pduCounterThreshold = value;
             }

@@ -241,7 +241,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckCategoryStringFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "Category", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "Category", value));
         }
         _category = value;
       }
@@ -374,7 +374,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "ClientIpAddrFromConnectionRequest", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "ClientIpAddrFromConnectionRequest", value));
         }
         _clientIpAddrFromConnectionRequest = value;
       }
@@ -393,7 +393,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "ClientPortFromConnectionRequest", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "ClientPortFromConnectionRequest", value));
         }
         _clientPortFromConnectionRequest = value;
       }
@@ -523,7 +523,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // integer is kept, and only a validator message is raised.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "PduCollectionMaxBufferSize", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "PduCollectionMaxBufferSize", value));
         }
         _pduCollectionMaxBufferSize = value;
       }

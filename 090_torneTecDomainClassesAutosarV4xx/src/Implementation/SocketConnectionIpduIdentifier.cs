@@ -50,7 +50,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// Unexpected value for property input-facet-pattern
 					FoundationMain.Validator.SubmitMessage(
 						this,
-						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", "HeaderId", value));
+						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", "HeaderId", value));
 				}
 				_headerId = value;
 			}

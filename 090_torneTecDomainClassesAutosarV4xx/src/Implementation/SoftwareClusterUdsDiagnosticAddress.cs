@@ -109,11 +109,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // but still stored below, so invalid XML input is kept and round-trips.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    // Builds the pattern context from the nearest referrable ancestor's path, so
-                    // the object must already have such an ancestor when this setter runs.
+                    // Builds the pattern context from the nearest referrable ancestor's path.
+                    // Without a referrable ancestor the path is just "/.../".
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", // [!patternContext!]
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", // [!patternContext!]
                             "DiagnosticAddress",                                           // [!aScope!]
                             value,                                                         // [!aValue!]
                             null));                                                        // [!customPattern!]

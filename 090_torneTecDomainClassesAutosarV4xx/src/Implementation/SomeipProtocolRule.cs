@@ -60,9 +60,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // reaches the check, since null means ANY.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    // The element path comes from the nearest referrable ancestor. If this object
-                    // has no such ancestor yet, this line depends on what GetAncestor returns.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ClientId", value, null));
+                    // The element path comes from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ClientId", value, null));
                 }
 
                 #endregion
@@ -88,7 +88,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // integer.
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "LengthVerification", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "LengthVerification", value, null));
                 }
 
                 #endregion
@@ -112,7 +112,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MajorVersion", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MajorVersion", value, null));
                 }
 
                 #endregion
@@ -136,7 +136,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MessageType", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MessageType", value, null));
                 }
 
                 #endregion
@@ -160,7 +160,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MethodId", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MethodId", value, null));
                 }
 
                 #endregion
@@ -184,7 +184,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ProtocolVersion", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ProtocolVersion", value, null));
                 }
 
                 #endregion
@@ -208,7 +208,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ReturnCode", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ReturnCode", value, null));
                 }
 
                 #endregion
@@ -232,7 +232,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ServiceInterfaceId", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ServiceInterfaceId", value, null));
                 }
 
                 #endregion

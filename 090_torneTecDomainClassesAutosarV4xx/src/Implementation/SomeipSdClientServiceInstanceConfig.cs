@@ -98,7 +98,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this, 
-                      FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Priority", value)); 
+                      FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Priority", value)); 
                 }
 
                 // Assigned after validation on purpose: validation is advisory, and readers rely
@@ -120,7 +120,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this, 
-                      FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ServiceFindTimeToLive", value)); 
+                      FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ServiceFindTimeToLive", value)); 
                 }
 
                 // The raw string is kept as given, so the unit and range of the time to live are

@@ -71,7 +71,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // raises a validator message and is still stored. For example, "30490" passes,
                 // while "0" or "abc" is reported but kept.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SomeipServiceDiscoveryPort", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SomeipServiceDiscoveryPort", value, null));
                 _someipServiceDiscoveryPort = value;
             }
         }

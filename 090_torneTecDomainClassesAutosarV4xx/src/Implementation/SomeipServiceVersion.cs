@@ -54,9 +54,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
                     // This object has no path of its own, so the message uses the path of the
-                    // nearest referrable ancestor plus "/.../". A value that fails the check
-                    // therefore needs such an ancestor to be reachable when it is set.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MajorVersion", value, null)); 
+                    // nearest referrable ancestor plus "/.../". Without a referrable ancestor
+                    // the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MajorVersion", value, null)); 
                 }
 
                 // The value is stored even when the check fails, because validation only reports
@@ -81,7 +81,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The message path comes from the nearest referrable ancestor, as it does for
                     // MajorVersion.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinorVersion", value, null)); 
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinorVersion", value, null)); 
                 }
 
                 // This value is also stored whatever the check reports. The schema's 0-16777215

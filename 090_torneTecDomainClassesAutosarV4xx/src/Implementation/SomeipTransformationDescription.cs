@@ -45,11 +45,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         // An invalid value is reported to the validator but still stored, so a file that breaks
-        // the facet can be loaded and written back unchanged. The message path needs an
-        // IAutosarReferrableObject ancestor.
+        // the facet can be loaded and written back unchanged. Without a referrable ancestor the
+        // path is just "/.../".
         if (!DomainClassHelpers.CheckCategoryStringFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
             "Category", value, null));
         }
 
@@ -105,7 +105,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // string, so it is written exactly as it was read.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
             "Alignment", value, null));
         }
 
@@ -148,7 +148,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
             "InterfaceVersion", value, null));
         }
 

@@ -51,13 +51,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 // A category that fails the facet check is only reported; it is still stored
-                // below. The report needs a referrable ancestor to build its path.
+                // below. Without a referrable ancestor the path is just "/.../".
                 if (!DomainClassHelpers.CheckCategoryStringFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "Category",
                             value,
                             null));

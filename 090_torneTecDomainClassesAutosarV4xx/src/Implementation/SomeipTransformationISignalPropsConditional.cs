@@ -151,12 +151,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 			set
 			{
-				// A value failing the boolean facet check is still stored; the failure is only
-				// reported to the validator, with the path of the nearest referrable ancestor.
+				// A value failing the boolean facet check is still stored. Without a
+				// referrable ancestor the path is just "/.../".
 				if(DomainClassHelpers.CheckBooleanFacets(value) == false)
 				{
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath+ "/.../", "ImplementsLegacyStringSerialization", value, null));
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+ "/.../", "ImplementsLegacyStringSerialization", value, null));
 				}
 				_implementsLegacyStringSerialization = value;
 			}
@@ -176,7 +176,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if(DomainClassHelpers.CheckBooleanFacets(value) == false)
 				{
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath+ "/.../", "ImplementsSomeipStringHandling", value, null));
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+ "/.../", "ImplementsSomeipStringHandling", value, null));
 				}
 				_implementsSomeipStringHandling = value;
 			}
@@ -198,7 +198,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if(DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
 				{
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath+ "/.../", "InterfaceVersion", value, null));
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+ "/.../", "InterfaceVersion", value, null));
 				}
 				_interfaceVersion = value;
 			}
@@ -218,7 +218,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if(DomainClassHelpers.CheckBooleanFacets(value) == false)
 				{
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath+ "/.../", "IsDynamicLengthFieldSize", value, null));
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+ "/.../", "IsDynamicLengthFieldSize", value, null));
 				}
 				_isDynamicLengthFieldSize = value;
 			}
@@ -322,7 +322,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if(DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
 				{
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath+ "/.../", "SizeOfArrayLengthFields", value, null));
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+ "/.../", "SizeOfArrayLengthFields", value, null));
 				}
 				_sizeOfArrayLengthFields = value;
 			}
@@ -342,7 +342,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if(DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
 				{
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath+ "/.../", "SizeOfStringLengthFields", value, null));
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+ "/.../", "SizeOfStringLengthFields", value, null));
 				}
 				_sizeOfStringLengthFields = value;
 			}
@@ -362,7 +362,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if(DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
 				{
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath+ "/.../", "SizeOfStructLengthFields", value, null));
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+ "/.../", "SizeOfStructLengthFields", value, null));
 				}
 				_sizeOfStructLengthFields = value;
 			}
@@ -382,7 +382,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if(DomainClassHelpers.CheckPositiveIntegerFacets(value) == false)
 				{
 					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-						this.GetAncestor<IAutosarReferrableObject>().ElementPath+ "/.../", "SizeOfUnionLengthFields", value, null));
+						this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+ "/.../", "SizeOfUnionLengthFields", value, null));
 				}
 				_sizeOfUnionLengthFields = value;
 			}

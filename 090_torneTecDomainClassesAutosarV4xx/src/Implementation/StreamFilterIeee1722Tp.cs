@@ -50,9 +50,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // setter to reject or throw.
                 if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))       // simple primitive attribute constraints
                 {
-                    // The ancestor lookup needs a referrable ancestor for the element path, so a
-                    // failing value on an object with no such parent cannot build its message.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "StreamId", value, null));
+                    // The message path comes from the nearest referrable ancestor; without one
+                    // it is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "StreamId", value, null));
                 }
 
                 this._streamId = value;

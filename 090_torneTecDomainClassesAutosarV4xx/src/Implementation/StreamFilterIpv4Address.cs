@@ -51,7 +51,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The path is taken from the nearest referrable ancestor, and the property
                     // name tells this field's message apart from the mask's message.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "Ipv4Address", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "Ipv4Address", value, null));
                 }
 
                 this._ipv4Address = value;
@@ -72,7 +72,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // given in dotted form rather than as a prefix length.
                 if (!DomainClassHelpers.CheckIp4AddressStringFacets(value))       // simple primitive attribute constraints
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "Ipv4AddressMask", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "Ipv4AddressMask", value, null));
                 }
 
                 this._ipv4AddressMask = value;

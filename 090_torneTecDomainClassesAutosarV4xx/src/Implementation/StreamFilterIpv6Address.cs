@@ -50,7 +50,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // failed check leaves the invalid text in place.
                 if (!DomainClassHelpers.CheckIp6AddressStringFacets(value))       // simple primitive attribute constraints
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "Ipv6Address", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "Ipv6Address", value, null));
                 }
 
                 this._ipv6Address = value;
@@ -70,7 +70,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // The mask uses the same IPv6 address format as the address, not a prefix length.
                 if (!DomainClassHelpers.CheckIp6AddressStringFacets(value))       // simple primitive attribute constraints
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "Ipv6AddressMask", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "Ipv6AddressMask", value, null));
                 }
 
                 this._ipv6AddressMask = value;

@@ -50,7 +50,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // user only as validator messages.
                 if (!DomainClassHelpers.CheckMacAddressStringFacets(value))       // simple primitive attribute constraints
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "MacAddress", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "MacAddress", value, null));
                 }
 
                 this._macAddress = value;
@@ -70,7 +70,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // The mask is validated with the same MAC address format as the address.
                 if (!DomainClassHelpers.CheckMacAddressStringFacets(value))       // simple primitive attribute constraints
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "MacAddressMask", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($@"{this.GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "MacAddressMask", value, null));
                 }
 
                 this._macAddressMask = value;

@@ -204,7 +204,7 @@ public override bool SetPropertyValue(string propertyName, object value)
 			if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) 
 			{ 
 				// Pattern constraint violated! 
-				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"Max", value)); 
+				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"Max", value)); 
 			}
 		 
 			// An invalid value is stored anyway; the check only reports a pattern violation
@@ -230,7 +230,7 @@ public override bool SetPropertyValue(string propertyName, object value)
 			if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) 
 			{ 
 				// Pattern constraint violated! 
-				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"Min", value)); 
+				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"Min", value)); 
 			}
 		 
 			// As with Max, a value that fails the positive integer check is still kept after the

@@ -255,7 +255,7 @@ public override bool SetPropertyValue(string propertyName, object value)
 			if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) 
 			{ 
 				// Pattern constraint violated! 
-				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"EtherType", value)); 
+				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"EtherType", value)); 
 			}
 		 
 			// A value that fails the check is still stored; the validator message is the only
@@ -300,7 +300,7 @@ public override bool SetPropertyValue(string propertyName, object value)
 			if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) 
 			{ 
 				// Pattern constraint violated! 
-				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"VlanId", value)); 
+				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"VlanId", value)); 
 			}
 		 
 			_vlanId = value;
@@ -324,7 +324,7 @@ public override bool SetPropertyValue(string propertyName, object value)
 			if (!DomainClassHelpers.CheckPositiveIntegerFacets(value)) 
 			{ 
 				// Pattern constraint violated! 
-				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + @"/.../", @"VlanPriority", value)); 
+				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + @"/.../", @"VlanPriority", value)); 
 			}
 		 
 			_vlanPriority = value;

@@ -27,9 +27,9 @@ public class StrongRevisionLabelStringObject : AutosarObject, IStrongRevisionLab
     set
     {
       // A facet failure is only reported to the validator; the value is still stored. Building the
-      // message path calls GetAncestor, so an object without a referrable ancestor fails here.
+      // message path calls GetAncestor. Without a referrable ancestor the path is just "/.../".
       if (!DomainClassHelpers.CheckStrongRevisionLabelStringFacets(value))
-        FoundationMain.Validator.SubmitMessage((object) this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", (object) value, (string) null));
+        FoundationMain.Validator.SubmitMessage((object) this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", (object) value, (string) null));
       this._value = value;
     }
   }

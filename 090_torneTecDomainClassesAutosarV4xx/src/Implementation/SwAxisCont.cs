@@ -130,7 +130,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // A value failing the facet check is reported to the validator, but it is
                     // still stored below. The path is built from the nearest referrable ancestor's
                     // ElementPath.
-                    FoundationMain.Validator.SubmitMessage(this, (FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>()).ElementPath + @"/.../",
+                    FoundationMain.Validator.SubmitMessage(this, (FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(((IAutosarReferrableObject)GetAncestor<IAutosarReferrableObject>())?.ElementPath + @"/.../",
          @"SwAxisIndex",
          value,
          null)));

@@ -104,9 +104,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // validator, so invalid indexes survive editing and are written out.
             if (!DomainClassHelpers.CheckAxisIndexTypeFacets(value))
             {
-               // The reported path uses the nearest referrable ancestor, so this axis needs one;
-               // with no such ancestor the call on a null result would fail.
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SwAxisIndex", value, null));
+               // The reported path uses the nearest referrable ancestor. Without a referrable
+               // ancestor the path is just "/.../".
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SwAxisIndex", value, null));
             }
             _swAxisIndex = value;
          }

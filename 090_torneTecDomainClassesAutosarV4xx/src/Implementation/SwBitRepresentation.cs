@@ -33,10 +33,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // serialized.
             if (!DomainClassHelpers.CheckIntegerFacets(value))
             {
-               // The message path is built from the nearest referrable ancestor. This assumes the
-               // object already sits under such an ancestor when the value is set.
+               // The message path is built from the nearest referrable ancestor. Without a
+               // referrable ancestor the path is just "/.../".
                FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<
-IAutosarReferrableObject>().ElementPath + "/.../", "BitPosition", value, null));
+IAutosarReferrableObject>()?.ElementPath + "/.../", "BitPosition", value, null));
             }
             _bitPosition = value;
          }
@@ -60,7 +60,7 @@ IAutosarReferrableObject>().ElementPath + "/.../", "BitPosition", value, null));
             if (!DomainClassHelpers.CheckIntegerFacets(value))
             {
                FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<
-IAutosarReferrableObject>().ElementPath + "/.../", "NumberOfBits", value, null));
+IAutosarReferrableObject>()?.ElementPath + "/.../", "NumberOfBits", value, null));
             }
             _numberOfBits = value;
          }

@@ -63,9 +63,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (!DomainClassHelpers.CheckAxisIndexTypeFacets(value))
         {
           // A value that breaks the pattern is still stored on the next line; the validator only
-          // records a message. This line needs an ancestor that implements
-          // IAutosarReferrableObject to build the element path.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SwAxisIndex", value));
+          // records a message. Without a referrable ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SwAxisIndex", value));
         }
 				_swAxisIndex = value;
 			}
@@ -219,7 +218,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // This works like SwAxisIndex: a mismatch is reported to the validator and the value is
           // stored anyway.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DisplayFormat", value));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DisplayFormat", value));
         }
 				_displayFormat = value;
 			}

@@ -221,9 +221,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if(!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckAlignmentTypeFacets(value))
                 {
-                    // The message path is built from the nearest referrable ancestor. The setter
-                    // therefore depends on GetAncestor finding one when the check fails.
-                    global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "SwAlignment", value));
+                    // The message path is built from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
+                    global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "SwAlignment", value));
                 }
                 // Null passes through to the field and means absent; the writer skips the element
                 // only when this field is null, so an empty string is still written.
@@ -452,7 +452,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // reject the value.
                 if(!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckDisplayFormatStringFacets(value))
                 {
-                    global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "DisplayFormat", value));
+                    global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "DisplayFormat", value));
                 }
                 // The string is stored verbatim and written back unchanged.
                 this._displayFormat = value;
@@ -545,7 +545,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // stored regardless.
                 if(!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckNativeDeclarationStringFacets(value))
                 {
-                    global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "AdditionalNativeTypeQualifier", value));
+                    global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "AdditionalNativeTypeQualifier", value));
                 }
                 this._additionalNativeTypeQualifier = value;
             }
@@ -565,7 +565,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // survives a read/write round trip unchanged.
                 if(!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckNumericalValueFacets(value))
                 {
-                    global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "SwIntendedResolution", value));
+                    global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "SwIntendedResolution", value));
                 }
                 this._swIntendedResolution = value;
             }
@@ -840,7 +840,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // reported, and the string is still stored.
                 if(!torneTec.DomainClasses.Autosar.V4xx.DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "SwIsVirtual", value));
+                    global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, global::torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<global::torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "SwIsVirtual", value));
                 }
                 // Null means absent; the writer emits SW-IS-VIRTUAL only for a non-null field.
                 this._swIsVirtual = value;

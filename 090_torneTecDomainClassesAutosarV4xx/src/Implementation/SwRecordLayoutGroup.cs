@@ -102,12 +102,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          set
          {
             // Validation only reports a problem and never rejects it. The value is assigned even
-            // when the check fails. GetAncestor must find a referrable ancestor to build the
-            // message path, so the check runs after the parent is attached.
+            // when the check fails. The message path comes from the nearest referrable ancestor;
+            // without one it is just "/.../".
             if (!DomainClassHelpers.CheckAxisIndexTypeFacets(value))
             {
                FoundationMain.Validator.SubmitMessage(this,
-                 FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "SwRecordLayoutGroupAxis", value));
+                 FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "SwRecordLayoutGroupAxis", value));
             }
             _swRecordLayoutGroupAxis = value;
          }
@@ -167,7 +167,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (!DomainClassHelpers.CheckRecordLayoutIteratorPointFacets(value))
             {
                FoundationMain.Validator.SubmitMessage(this,
-                 FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "SwRecordLayoutGroupFrom", value));
+                 FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "SwRecordLayoutGroupFrom", value));
             }
             _swRecordLayoutGroupFrom = value;
          }
@@ -189,7 +189,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (!DomainClassHelpers.CheckRecordLayoutIteratorPointFacets(value))
             {
                FoundationMain.Validator.SubmitMessage(this,
-                 FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "SwRecordLayoutGroupTo", value));
+                 FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "SwRecordLayoutGroupTo", value));
             }
             _swRecordLayoutGroupTo = value;
          }
@@ -211,7 +211,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (!DomainClassHelpers.CheckIntegerFacets(value))
             {
                FoundationMain.Validator.SubmitMessage(this,
-                 FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{GetAncestor<IAutosarReferrableObject>().ElementPath}/.../", "SwRecordLayoutGroupStep", value));
+                 FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs($"{GetAncestor<IAutosarReferrableObject>()?.ElementPath}/.../", "SwRecordLayoutGroupStep", value));
             }
             _swRecordLayoutGroupStep = value;
          }

@@ -124,9 +124,9 @@ public class SwRecordLayoutV : Implementation.AutosarObject, ISwRecordLayoutV, I
 			// invalid input from files is kept rather than rejected.
 			if (!DomainClassHelpers.CheckAxisIndexTypeFacets(value))
 			{
-				// GetAncestor must find a referrable ancestor to build the element path; the
-				// message path is that ancestor's path followed by "/.../".
-				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SwRecordLayoutVAxis", value));
+				// The message path comes from the nearest referrable ancestor; without one
+				// it is just "/.../".
+				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SwRecordLayoutVAxis", value));
 			}
 			_swRecordLayoutVAxis = value;
         }
@@ -204,7 +204,7 @@ public class SwRecordLayoutV : Implementation.AutosarObject, ISwRecordLayoutV, I
             // failure is reported but the value is kept either way.
             if (!DomainClassHelpers.CheckIntegerFacets(value))
 			{
-				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "SwRecordLayoutVFixValue", value));
+				FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "SwRecordLayoutVFixValue", value));
 			}
             _swRecordLayoutVFixValue = value;
         }

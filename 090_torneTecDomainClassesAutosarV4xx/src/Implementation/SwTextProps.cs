@@ -110,7 +110,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// Builds the error location from the nearest referrable ancestor's path plus
 					// "/.../", because this element has no short name of its own.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>()).ElementPath + "/.../", "SwFillCharacter", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>())?.ElementPath + "/.../", "SwFillCharacter", value, null));
 				}
 				_swFillCharacter = value; 
 			}

@@ -88,9 +88,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // so invalid values are reported but not rejected.
             if (!DomainClassHelpers.CheckViewTokensFacets(value))
             {
-               // Needs an ancestor that implements IAutosarReferrableObject in order to build the
-               // path for the message. The message is created only when validation fails.
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "View", value, null));
+               // The message is created only when validation fails. Its path comes from the
+               // nearest referrable ancestor; without one it is just "/.../".
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "View", value, null));
             }
 
             _view = value;
@@ -205,7 +205,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckTableSeparatorStringFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Colsep", value, null));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Colsep", value, null));
             }
 
             _colsep = value;
@@ -396,7 +396,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          {
             if (!DomainClassHelpers.CheckTableSeparatorStringFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Rowsep", value, null));
+               FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Rowsep", value, null));
             }
 
             _rowsep = value;

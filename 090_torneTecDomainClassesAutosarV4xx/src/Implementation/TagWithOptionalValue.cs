@@ -42,9 +42,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // the validator.
         if (DomainClassHelpers.CheckIntegerFacets(value) == false)
         {
-          // The message path is built from the nearest referrable ancestor, so this setter expects
-          // one to exist.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "SequenceOffset", value));
+          // The message path is built from the nearest referrable ancestor. Without a referrable
+          // ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "SequenceOffset", value));
         }
         #endregion
         _sequenceOffset = value;

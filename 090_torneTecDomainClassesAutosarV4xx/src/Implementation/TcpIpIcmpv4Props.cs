@@ -40,9 +40,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // written. Null is passed to the check like any other value.
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          // The path is built from the nearest referrable ancestor, so this setter expects the
-          // object to be attached under one before any value is assigned.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpIcmpV4EchoReplyEnabled", value, null));
+          // The path is built from the nearest referrable ancestor. Without a referrable
+          // ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpIcmpV4EchoReplyEnabled", value, null));
         }
         _tcpIpIcmpV4EchoReplyEnabled = value;
       }
@@ -61,7 +61,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // the positive-integer facets is still kept after the message.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpIpIcmpV4Ttl", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpIpIcmpV4Ttl", value, null));
         }
         _tcpIpIcmpV4Ttl = value;
       }

@@ -42,7 +42,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // The ancestor's element path is only built when the check fails, so a valid assignment
           // never walks up the parent chain.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpCongestionAvoidanceEnabled", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpCongestionAvoidanceEnabled", value, null));
         }
 
         // This assignment runs whether or not validation passed.
@@ -109,7 +109,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A failed check is only reported, and the text is still stored.
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpFastRecoveryEnabled", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpFastRecoveryEnabled", value, null));
         }
 
         _tcpFastRecoveryEnabled = value;
@@ -131,7 +131,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A failed check is only reported, and the text is still stored.
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpFastRetransmitEnabled", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpFastRetransmitEnabled", value, null));
         }
 
         _tcpFastRetransmitEnabled = value;
@@ -193,7 +193,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A failed check is only reported, and the text is still stored.
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpKeepAliveEnabled", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpKeepAliveEnabled", value, null));
         }
 
         _tcpKeepAliveEnabled = value;
@@ -255,7 +255,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // reported, and the text is still stored.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpKeepAliveProbesMax", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpKeepAliveProbesMax", value, null));
         }
 
         _tcpKeepAliveProbesMax = value;
@@ -316,7 +316,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A failed positive-integer check is reported, and the text is still stored.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpMaxRtx", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpMaxRtx", value, null));
         }
 
         _tcpMaxRtx = value;
@@ -377,7 +377,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A failed check is only reported, and the text is still stored.
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpNagleEnabled", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpNagleEnabled", value, null));
         }
 
         _tcpNagleEnabled = value;
@@ -400,7 +400,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // text is still stored.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpReceiveWindowMax", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpReceiveWindowMax", value, null));
         }
 
         _tcpReceiveWindowMax = value;
@@ -461,7 +461,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A failed check is only reported, and the text is still stored.
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpSlowStartEnabled", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpSlowStartEnabled", value, null));
         }
 
         _tcpSlowStartEnabled = value;
@@ -483,7 +483,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A failed positive-integer check is reported, and the text is still stored.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpSynMaxRtx", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpSynMaxRtx", value, null));
         }
 
         _tcpSynMaxRtx = value;
@@ -544,7 +544,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // A failed positive-integer check is reported, and the text is still stored.
         if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "TcpTtl", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "TcpTtl", value, null));
         }
 
         _tcpTtl = value;

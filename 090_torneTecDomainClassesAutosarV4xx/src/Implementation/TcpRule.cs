@@ -45,7 +45,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "ChecksumVerification", value));
                 }
                 _checksumVerification = value;
@@ -70,7 +70,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "MaxDestinationPortNumber", value));
                 }
                 _maxDestinationPortNumber = value;
@@ -92,7 +92,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "MaxSourcePortNumber", value));
                 }
                 _maxSourcePortNumber = value;
@@ -114,7 +114,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "MinDestinationPortNumber", value));
                 }
                 _minDestinationPortNumber = value;
@@ -136,7 +136,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "MinSourcePortNumber", value));
                 }
                 _minSourcePortNumber = value;
@@ -158,7 +158,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "NumberOfParallelTcpSessions", value));
                 }
                 _numberOfParallelTcpSessions = value;
@@ -180,7 +180,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "StateManagementBasedOnTcpFlags", value));
                 }
                 _stateManagementBasedOnTcpFlags = value;
@@ -204,7 +204,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "TimeoutCheck", value));
                 }
                 _timeoutCheck = value;

@@ -148,11 +148,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // check like any other value.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    // The element path is taken from the nearest referrable ancestor, so this
-                    // needs the instance to sit under one when an invalid value is set.
+                    // The element path is taken from the nearest referrable ancestor. Without
+                    // a referrable ancestor the path is just "/.../".
                     torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
                         torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "KeepAliveProbesMax", value));
                 }
                 _keepAliveProbesMax = value;
@@ -208,7 +208,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
                         torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "KeepAlives", value));
                 }
                 _keepAlives = value;
@@ -230,7 +230,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
                         torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "NaglesAlgorithm", value));
                 }
                 _naglesAlgorithm = value;
@@ -254,7 +254,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this,
                         torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                             "ReceiveWindowMin", value));
                 }
                 _receiveWindowMin = value;

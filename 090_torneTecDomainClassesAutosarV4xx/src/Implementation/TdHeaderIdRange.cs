@@ -66,10 +66,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // validator.
       set
       {
-        // Building the message needs an identifiable ancestor; on an object with none, GetAncestor
-        // may return null and ElementPath would then throw.
+        // The message path comes from the nearest referrable ancestor; without one it is just
+        // "/.../".
         if (!DomainClassHelpers.CheckIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxHeaderId", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxHeaderId", value, null));
         _maxHeaderId = value;
       }
     }
@@ -87,7 +87,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       set
       {
         if (!DomainClassHelpers.CheckIntegerFacets(value))
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinHeaderId", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinHeaderId", value, null));
         _minHeaderId = value;
       }
     }

@@ -122,10 +122,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
-                    // GetAncestor must find an IAutosarReferrableObject above this object, because
-                    // its ElementPath is read without a null check to build the location in the
-                    // message.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../"), "IdenticalMapping", value, null));
+                    // The message path comes from the nearest referrable ancestor; without one it
+                    // is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../"), "IdenticalMapping", value, null));
                 }
                 _identicalMapping = value;
             }

@@ -89,7 +89,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// An invalid value is reported to the validator but still stored, so lenient input
 				// survives a read-write round trip.
 				if (!DomainClassHelpers.CheckIntegerFacets(value))
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Cols", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Cols", value));
 				_cols = value;
 			}
 		}
@@ -105,7 +105,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// Colsep and Rowsep share one separator check; as with Cols, a failed check
 				// reports and still assigns.
 				if (!DomainClassHelpers.CheckTableSeparatorStringFacets(value))
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Colsep", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Colsep", value));
 				_colsep = value;
 			}
 		}
@@ -119,7 +119,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				if (!DomainClassHelpers.CheckTableSeparatorStringFacets(value))
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Rowsep", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Rowsep", value));
 				_rowsep = value;
 			}
 		}

@@ -73,7 +73,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The message path is built from the nearest referrable ancestor, so that
 					// ancestor is looked up on every failed assignment.
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "AllowProviderRateCorrection", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "AllowProviderRateCorrection", value));
 				}
 				_allowProviderRateCorrection = value;
 			}
@@ -172,7 +172,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// stored anyway.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ProviderRateDeviationMax", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ProviderRateDeviationMax", value));
 				}
 				_providerRateDeviationMax = value;
 			}
@@ -193,7 +193,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// unchanged; the check here only reports them.
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "RateCorrectionsPerMeasurementDuration", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "RateCorrectionsPerMeasurementDuration", value));
 				}
 				_rateCorrectionsPerMeasurementDuration = value;
 			}

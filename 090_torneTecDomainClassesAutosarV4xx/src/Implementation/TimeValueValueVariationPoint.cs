@@ -145,7 +145,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// reported to the validator, under the nearest referrable ancestor's path.
 				if (!DomainClassHelpers.CheckPrimitiveIdentifierFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath+"/.../", "ShortLabel", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+"/.../", "ShortLabel", value, null));
 				}
 				this._shortLabel = value;
 			}

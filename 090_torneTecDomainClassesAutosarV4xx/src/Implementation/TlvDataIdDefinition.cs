@@ -74,12 +74,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
 					// The message path is built from the nearest referrable ancestor, because this
-					// object has no short name of its own; the trailing "/.../" marks that the
-					// failing Id sits somewhere below that element.
+					// object has no short name of its own. Without a referrable ancestor the path
+					// is just "/.../".
 					FoundationMain.Validator.SubmitMessage(
 						this, 
 						FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-							this.GetAncestor<IAutosarReferrableObject>().ElementPath+ "/.../", 
+							this.GetAncestor<IAutosarReferrableObject>()?.ElementPath+ "/.../", 
 							"Id", 
 							value, 
 							null));

@@ -59,9 +59,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 bool valueIsValid = DomainClassHelpers.CheckBooleanFacets(value);
                 if (!valueIsValid)
                 {
-                    // The message path comes from the nearest referrable ancestor; GetAncestor is
-                    // dereferenced directly, so this assumes one exists.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DynamicallyAssigned", value, null));
+                    // The message path comes from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DynamicallyAssigned", value, null));
                 }
                 _dynamicallyAssigned = value;
             }
@@ -84,7 +84,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 bool valueIsValid = DomainClassHelpers.CheckPositiveIntegerFacets(value);
                 if (!valueIsValid)
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PortNumber", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PortNumber", value, null));
                 }
                 _portNumber = value;
             }

@@ -97,14 +97,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 // A value that fails the check is reported to the validator but is still stored.
-                // The setter never rejects input. The message path needs an
-                // IAutosarReferrableObject ancestor.
+                // The setter never rejects input. Without a referrable ancestor the path is just
+                // "/.../".
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 { 
                     FoundationMain.Validator.SubmitMessage(
                         this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../",
+                            this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../",
                             "TimeMark",
                             value,
                             null));

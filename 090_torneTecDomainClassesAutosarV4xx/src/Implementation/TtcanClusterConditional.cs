@@ -49,10 +49,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))
         {
           // A value that fails the facet check is reported to the validator but is still stored,
-          // so invalid text survives until it is serialized. The ancestor lookup assumes a
-          // referrable ancestor exists when a value fails. The "/.../" suffix marks a path below
-          // that ancestor.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Baudrate", value, null));
+          // so invalid text survives until it is serialized. The "/.../" suffix marks a path
+          // below that ancestor. Without a referrable ancestor the path is just "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Baudrate", value, null));
         }
         _baudrate = value;
       }
@@ -124,7 +123,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // Speed uses the plain integer check, unlike the baudrates, which use the
           // positive-unlimited check. The value is still stored when the check fails.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Speed", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Speed", value, null));
         }
         _speed = value;
       }
@@ -169,7 +168,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // String facets 'Pattern' checks
         if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "CanFdBaudrate", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "CanFdBaudrate", value, null));
         }
         _canFdBaudrate = value;
       }
@@ -193,7 +192,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // String facets 'Pattern' checks
         if (!DomainClassHelpers.CheckPositiveUnlimitedIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "CanXlBaudrate", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "CanXlBaudrate", value, null));
         }
         _canXlBaudrate = value;
       }
@@ -213,7 +212,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // String facets 'Pattern' checks
         if (!DomainClassHelpers.CheckIntegerFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "BasicCycleLength", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "BasicCycleLength", value, null));
         }
         _basicCycleLength = value;
       }
@@ -281,7 +280,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // String facets 'Pattern' checks
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "OperationMode", value, null));
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "OperationMode", value, null));
         }
         _operationMode = value;
       }

@@ -65,7 +65,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // with "/.../" appended. This object has no short name of its own, so this is
                     // how it is located.
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
-                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                         "WakeUpByControllerSupported", value));
                 }
 
@@ -150,7 +150,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
-                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                         "ApplWatchdogLimit", value));
                 }
 
@@ -172,7 +172,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
-                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                         "ExpectedTxTrigger", value));
                 }
 
@@ -194,7 +194,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
-                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                         "ExternalClockSynchronisation", value));
                 }
 
@@ -216,7 +216,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
-                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                         "InitialRefOffset", value));
                 }
 
@@ -238,7 +238,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
-                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                         "Master", value));
                 }
 
@@ -260,7 +260,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
-                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                         "TimeMasterPriority", value));
                 }
 
@@ -282,7 +282,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
-                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                         "TimeTriggeredCanLevel", value));
                 }
 
@@ -304,7 +304,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
                     FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.
-                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", 
+                        CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", 
                         "TxEnableWindowLength", value));
                 }
 

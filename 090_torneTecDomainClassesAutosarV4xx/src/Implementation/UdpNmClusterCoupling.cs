@@ -100,9 +100,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // assignment below always happens.
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               // GetAncestor is called before the message is built, so this path relies on a
-               // referrable ancestor being present whenever the check fails.
-               FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NmBusLoadReductionEnabled", value , null) );
+               // GetAncestor is called before the message is built. Without a referrable
+               // ancestor the path is just "/.../".
+               FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NmBusLoadReductionEnabled", value , null) );
             }
             _nmBusLoadReductionEnabled = value;
          }
@@ -123,7 +123,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // reported and still kept.
             if (!DomainClassHelpers.CheckBooleanFacets(value))
             {
-               FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "NmImmediateRestartEnabled", value , null) );
+               FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "NmImmediateRestartEnabled", value , null) );
             }
             _nmImmediateRestartEnabled = value;
          }

@@ -51,7 +51,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     // The element path and the message are only built when the check fails,
                     // because the ancestor lookup happens inside this branch.
-                    FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ().ElementPath + "/.../", "NmRepeatMsgIndicationEnabled", value, null));
+                    FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ()?.ElementPath + "/.../", "NmRepeatMsgIndicationEnabled", value, null));
                 }
                 _nmRepeatMsgIndicationEnabled = value;
             }
@@ -71,7 +71,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // rejects the value.
                 if (!DomainClassHelpers.CheckBooleanFacets (value))
                 {
-                    FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ().ElementPath + "/.../", "NmSynchronizationPointEnabled", value, null));
+                    FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ()?.ElementPath + "/.../", "NmSynchronizationPointEnabled", value, null));
                 }
                 _nmSynchronizationPointEnabled = value;
             }

@@ -50,7 +50,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // assigned below and will be written back as is.
                 if (!DomainClassHelpers.CheckIp4AddressStringFacets (value))
                 {
-                    FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ().ElementPath + "/.../", "Ipv4MulticastIpAddress", value, null));
+                    FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ()?.ElementPath + "/.../", "Ipv4MulticastIpAddress", value, null));
                 }
                 _ipv4MulticastIpAddress = value;
             }
@@ -70,7 +70,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // value.
                 if (!DomainClassHelpers.CheckIp6AddressStringFacets (value))
                 {
-                    FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ().ElementPath + "/.../", "Ipv6MulticastIpAddress", value, null));
+                    FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ()?.ElementPath + "/.../", "Ipv6MulticastIpAddress", value, null));
                 }
                 _ipv6MulticastIpAddress = value;
             }
@@ -90,7 +90,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // serialized.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets (value))
                 {
-                    FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ().ElementPath + "/.../", "Priority", value, null));
+                    FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ()?.ElementPath + "/.../", "Priority", value, null));
                 }
                 _priority = value;
             }
@@ -109,7 +109,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Same rule as Priority: a failing port value is reported and kept.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets (value))
                 {
-                    FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ().ElementPath + "/.../", "UdpPort", value, null));
+                    FoundationMain.Validator.SubmitMessage (this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs (GetAncestor<IAutosarReferrableObject> ()?.ElementPath + "/.../", "UdpPort", value, null));
                 }
                 _udpPort = value;
             }

@@ -36,7 +36,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "UdpTtl", value));
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "UdpTtl", value));
                 _udpTtl = value;
             }
         }

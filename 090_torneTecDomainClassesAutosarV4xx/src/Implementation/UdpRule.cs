@@ -44,7 +44,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckBooleanFacets(value))
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ChecksumVerification", value));
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ChecksumVerification", value));
                 _checksumVerification = value;
             }
         }
@@ -57,7 +57,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxDestinationPortNumber", value));
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxDestinationPortNumber", value));
                 _maxDestinationPortNumber = value;
             }
         }
@@ -70,7 +70,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxSourcePortNumber", value));
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxSourcePortNumber", value));
                 _maxSourcePortNumber = value;
             }
         }
@@ -83,7 +83,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinDestinationPortNumber", value));
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinDestinationPortNumber", value));
                 _minDestinationPortNumber = value;
             }
         }
@@ -96,7 +96,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                     FoundationMain.Validator.SubmitMessage(this,
                         FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-                            GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinSourcePortNumber", value));
+                            GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinSourcePortNumber", value));
                 _minSourcePortNumber = value;
             }
         }

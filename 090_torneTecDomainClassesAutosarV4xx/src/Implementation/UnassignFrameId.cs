@@ -115,11 +115,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 // An invalid value is reported to the validator but is still stored, so reading a
-                // model never fails on a bad value. The path lookup requires an
-                // IAutosarReferrableObject ancestor.
+                // model never fails on a bad value. The message path comes from the nearest
+                // referrable ancestor; without one it is just "/.../".
                 if (!DomainClassHelpers.CheckIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "PositionInTable", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "PositionInTable", value));
                 }
                 _positionInTable = value;
             }
@@ -173,7 +173,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // = 1073741824.
                 if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MessageId", value));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MessageId", value));
                 }
                 _messageId = value;
             }

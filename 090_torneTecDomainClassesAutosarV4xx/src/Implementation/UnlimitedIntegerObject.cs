@@ -41,10 +41,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // stored, so invalid text can be kept and written back out.
                 if (!DomainClassHelpers.CheckUnlimitedIntegerFacets(value))
                 {
-                    // The message path is built from the nearest referrable ancestor, so this
-                    // setter expects the object to sit under such an ancestor when it is given a
-                    // bad value.
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value, null));
+                    // The message path is built from the nearest referrable ancestor. Without a
+                    // referrable ancestor the path is just "/.../".
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value, null));
                 }
                 this._value = value;
             }

@@ -106,11 +106,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             set
             {
-                // Same rule as the other setters: a failed identifier check is reported, the value
-                // is kept anyway, and the message path needs a referrable ancestor.
+                // The message path comes from the nearest referrable ancestor; without one it is
+                // just "/.../".
                 if (!DomainClassHelpers.CheckPrimitiveIdentifierFacets(value))
                 {
-                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ShortLabel", value, null));
+                    FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ShortLabel", value, null));
                 }
                 this._shortLabel = value;
             }

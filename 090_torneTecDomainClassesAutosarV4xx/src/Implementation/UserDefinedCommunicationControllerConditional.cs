@@ -35,10 +35,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				// Values that fail the boolean facet check are reported to the validator and still
-				// stored. The message path needs an ancestor that is an IAutosarReferrableObject.
+				// stored. Without a referrable ancestor the path is just "/.../".
 				if (!DomainClassHelpers.CheckBooleanFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "WakeUpByControllerSupported", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "WakeUpByControllerSupported", value));
 				}
 				_wakeUpByControllerSupported = value;
 			}

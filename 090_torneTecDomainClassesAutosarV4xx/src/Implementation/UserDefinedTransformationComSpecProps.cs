@@ -42,7 +42,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// An invalid category is still stored; the failed pattern check is only reported
 				// to the validator, so a bad value can be read back and written out.
 				if (DomainClassHelpers.CheckCategoryStringFacets(value) == false)
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Category", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Category", value));
 				_category = value;
 			}
 		}

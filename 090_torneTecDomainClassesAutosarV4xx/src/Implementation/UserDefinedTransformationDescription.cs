@@ -43,7 +43,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// A category that fails the facet check is reported to the validator but still
 				// stored.
 				if (DomainClassHelpers.CheckCategoryStringFacets(value) == false)
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Category", value));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Category", value));
 				_category = value;
 			}
 		}

@@ -109,7 +109,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // The message path is the nearest referrable ancestor's ElementPath plus "/.../",
           // because this object has no path of its own; a parentless instance has no such
           // ancestor.
-          torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../"), "Pgn", ((object)(value)), null));
+          torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../"), "Pgn", ((object)(value)), null));
         }
         this._pgn = value;
       }
@@ -134,7 +134,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // and is stored as the raw string.
         if ((DomainClassHelpers.CheckBooleanFacets(((string)(value))) == false))
         {
-          torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../"), "Requestable", ((object)(value)), null));
+          torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs((this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../"), "Requestable", ((object)(value)), null));
         }
         this._requestable = value;
       }

@@ -143,11 +143,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // A value that fails the positive-integer check is reported but still stored below.
             // This setter warns and never rejects. Null goes to the same check, so its result
             // there decides whether clearing the value raises a message. The message path comes
-            // from GetAncestor, so the setter relies on a referrable ancestor being present
-            // whenever a message is raised.
+            // from GetAncestor. Without a referrable ancestor the path is just "/.../".
             if( !DomainClassHelpers.CheckPositiveIntegerFacets( value ) ) 
               	{
-               FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MaxLength", value ) );
+               FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MaxLength", value ) );
             }
             _maxLength = value; 
       	}
@@ -198,11 +197,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       	set
       	{
             // A value that fails the positive-integer check is reported but still stored below.
-            // This setter warns and never rejects, and it needs a referrable ancestor to build the
-            // path used in the message.
+            // Without a referrable ancestor the path is just "/.../".
             if( !DomainClassHelpers.CheckPositiveIntegerFacets( value ) ) 
               	{
-               FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "MinLength", value ) );
+               FoundationMain.Validator.SubmitMessage( this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "MinLength", value ) );
             }
             _minLength = value; 
       	}

@@ -86,9 +86,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // PatternConstraint
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          // Needs a referrable ancestor to build the message path; the value is still stored even
-          // when the pattern check fails.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Variation", value));
+          // The message path comes from the nearest referrable ancestor; without one it is just
+          // "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Variation", value));
         }
         _variation = value;
       }

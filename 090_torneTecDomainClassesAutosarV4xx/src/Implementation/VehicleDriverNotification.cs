@@ -46,9 +46,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // PatternConstraint
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          // Needs a referrable ancestor to build the message path; the value is stored even when
-          // the pattern check fails.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "ApprovalRequired", value));
+          // The message path comes from the nearest referrable ancestor; without one it is just
+          // "/.../".
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "ApprovalRequired", value));
         }
         _approvalRequired = value;
       }

@@ -234,10 +234,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // to the validator, so reading a document never aborts on a bad value.
         if (DomainClassHelpers.CheckVerbatimStringPlainFacets(value) == false)
         {
-          // The message path is built from the nearest referrable ancestor; a wrapper with no such
-          // ancestor will fail here instead of reporting.
+          // The message path is built from the nearest referrable ancestor. Without a referrable
+          // ancestor the path is just "/.../".
           torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(
-              this.GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../" ,@"Value", value));
+              this.GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../" ,@"Value", value));
         }
         _value = value;
       }

@@ -41,11 +41,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set
 			{
 				// A failed positive-integer check only submits a validator message and never
-				// throws, so the value below is always stored. Reporting needs an ancestor
-				// implementing IAutosarReferrableObject to build the element path.
+				// throws, so the value below is always stored. The message path comes from the
+				// nearest referrable ancestor; without one it is just "/.../".
 				if (!DomainClassHelpers.CheckPositiveIntegerFacets(value))
 				{
-					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "DefaultPriority", value, null));
+					FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "DefaultPriority", value, null));
 				}
 				this._defaultPriority = value;
 			}
