@@ -819,6 +819,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.WorstCaseExecutionTime == objectToBeDeleted)
 			{
 				this.WorstCaseExecutionTime = null;
+				if (objectToBeDeleted != null) return;
+			}
+
+			if (objectToBeDeleted == null || this.IncludedLibraryRefs.Contains(objectToBeDeleted as IDependencyOnArtifactObjectRef))
+			{
+				this.IncludedLibraryRefs.DeleteChild(objectToBeDeleted);
 				return;
 			}
 

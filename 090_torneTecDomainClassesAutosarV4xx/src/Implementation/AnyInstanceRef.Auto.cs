@@ -215,6 +215,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
+			if ((objectToBeDeleted == null) || (this.ContextElementRefs.Contains(objectToBeDeleted as IAtpFeatureObjectRef))) { ContextElementRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted)) { VariationPoint =  null; return; }
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");               
 		}

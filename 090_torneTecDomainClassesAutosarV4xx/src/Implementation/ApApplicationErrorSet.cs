@@ -299,6 +299,11 @@
         if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
         {
           VariationPoint = null;
+          if (objectToBeDeleted != null) return;
+        }
+        if ((objectToBeDeleted == null) || (ApApplicationErrorRefs.Contains(objectToBeDeleted as IApApplicationErrorObjectRef)))
+        {
+          ApApplicationErrorRefs.DeleteChild(objectToBeDeleted);
           return;
         }
         // Reached when the object is not a direct child handled above.

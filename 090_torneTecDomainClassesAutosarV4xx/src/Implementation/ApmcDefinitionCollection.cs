@@ -447,11 +447,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
         VariationPoint = null;
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || FunctionalClusterRefs.Contains(objectToBeDeleted as IApmcFunctionalClusterDefObjectRef)) {
+        FunctionalClusterRefs.DeleteChild(objectToBeDeleted);
       }
       else {
         // An object that is not found among the children ends in this exception. It has already
         // had its children deleted and been marked as deleted. FunctionalClusterRefs entries are
-        // not checked, so they also end here.
+        // checked before this point, so they do not end here.
         throw new ArgumentOutOfRangeException(@"The object to be deleted is not a child of the given parent.");
       }
     }

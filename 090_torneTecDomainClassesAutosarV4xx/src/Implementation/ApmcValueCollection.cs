@@ -437,11 +437,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;
+                if (objectToBeDeleted != null) return;
+            }
+
+            if ((objectToBeDeleted == null) || (FunctionalClusterRefs.Contains(objectToBeDeleted as IApmcFunctionalClusterValueObjectRef)))
+            {
+                FunctionalClusterRefs.DeleteChild(objectToBeDeleted);
                 return;
             }
             
-            // Reached when the object is none of the children handled here; DesignRef and
-            // FunctionalClusterRefs entries are not removable this way.
+            // Reached when the object is none of the children handled here; DesignRef is not
+            // removable this way.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 

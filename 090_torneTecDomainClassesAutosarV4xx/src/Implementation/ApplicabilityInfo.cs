@@ -312,14 +312,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             
-            // Remark is the only removable child; a null argument also clears it.
             if ((objectToBeDeleted == null) || (Remark == objectToBeDeleted))
             {
                 Remark = null;
+                if (objectToBeDeleted != null) return;
+            }
+
+            if ((objectToBeDeleted == null) || (StdRefs.Contains(objectToBeDeleted as IAppliedStandardObjectRef)))
+            {
+                ((IAutosarObjectBase)StdRefs).DeleteChild(objectToBeDeleted);
                 return;
             }
 
-            // References and StdRefs entries cannot be removed this way and end here.
+            // The TraceRef reference cannot be removed this way and ends here.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 

@@ -865,10 +865,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (this.SymbolProps == objectToBeDeleted))
             {
                 this.SymbolProps = null;
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null)
+                        || (this.SwcMappingConstraintRefs.Contains(objectToBeDeleted as ISwComponentMappingConstraintsObjectRef)))
+            {
+                ((IAutosarObjectBase)this.SwcMappingConstraintRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null)
+                        || (this.UnitGroupRefs.Contains(objectToBeDeleted as IUnitGroupObjectRef)))
+            {
+                ((IAutosarObjectBase)this.UnitGroupRefs).DeleteChild(objectToBeDeleted);
                 return;
             }
             // Reaching this point means a non-null object that is held by none of the properties
-            // above, including the two reference collections, which are not checked here.
+            // above.
             throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         #endregion Child handling methods

@@ -487,6 +487,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         ((IAutosarObjectBase) this.Annotations).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || this.TraceRefs.Contains(objectToBeDeleted as ITraceableObjectRef))
+      {
+        ((IAutosarObjectBase) this.TraceRefs).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || (object) this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;
