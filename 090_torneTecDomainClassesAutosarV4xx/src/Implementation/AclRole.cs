@@ -291,16 +291,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-            // Passing null matches the first branch and deletes every short-name fragment. An
+            // Passing null runs every branch and deletes every child. An
             // object that is not a direct child throws ArgumentOutOfRangeException.
-            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) ShortNameFragments.DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted) LongName = null;
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted) Desc = null;
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted) AdminData = null;
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted) Introduction = null;
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) Annotations.DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) VariationPoint = null;
-            else if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) BlueprintPolicys.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) BlueprintPolicys.DeleteChild(objectToBeDeleted);
             else throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         

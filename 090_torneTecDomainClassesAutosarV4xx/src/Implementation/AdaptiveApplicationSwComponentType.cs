@@ -537,32 +537,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 			// The branches are tried in order and only the first match is removed. With a null
-			// argument the first branch is taken, and null is passed on to ShortNameFragments.
+			// argument every branch runs in turn, so every child is cleared.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-				ShortNameFragments.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-				LongName = null;
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-				Desc = null;
-			else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
-				this.AdminData = null;
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-				Introduction = null;
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-				Annotations.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
-				this.VariationPoint = null;
-			else if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
-				BlueprintPolicys.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || SwComponentDocumentations.Contains(objectToBeDeleted as ISwComponentDocumentation))
-				SwComponentDocumentations.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || ConsistencyNeedss.Contains(objectToBeDeleted as IConsistencyNeeds))
-				ConsistencyNeedss.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || Ports.Contains(objectToBeDeleted as ISwComponentType_Port))
-				Ports.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || PortGroups.Contains(objectToBeDeleted as IPortGroup))
-				PortGroups.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || InternalBehaviors.Contains(objectToBeDeleted as IAdaptiveSwcInternalBehavior))
+				{ ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+				{ LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+				{ Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+				{ this.AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+				{ Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+				{ Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+				{ this.VariationPoint = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
+				{ BlueprintPolicys.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || SwComponentDocumentations.Contains(objectToBeDeleted as ISwComponentDocumentation))
+				{ SwComponentDocumentations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || ConsistencyNeedss.Contains(objectToBeDeleted as IConsistencyNeeds))
+				{ ConsistencyNeedss.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Ports.Contains(objectToBeDeleted as ISwComponentType_Port))
+				{ Ports.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || PortGroups.Contains(objectToBeDeleted as IPortGroup))
+				{ PortGroups.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || InternalBehaviors.Contains(objectToBeDeleted as IAdaptiveSwcInternalBehavior))
 				InternalBehaviors.DeleteChild(objectToBeDeleted);
 			else
 				throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

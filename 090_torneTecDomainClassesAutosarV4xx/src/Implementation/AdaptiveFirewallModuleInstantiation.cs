@@ -295,9 +295,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			if (StateDepFirewallRefs.Contains(objectToBeDeleted as IStateDependentFirewallObjectRef))
+			if (objectToBeDeleted == null || StateDepFirewallRefs.Contains(objectToBeDeleted as IStateDependentFirewallObjectRef))
 			{
 				StateDepFirewallRefs.DeleteChild(objectToBeDeleted);
 				return;

@@ -175,8 +175,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A null argument clears every child: each branch runs in turn for null, but the first one
-		/// returns, so only ShortNameFragments is emptied. A non-null child first has its own
+		/// A null argument clears every child: each branch runs in turn for null, and only the last
+		/// one returns, so every child is cleared. A non-null child first has its own
 		/// children deleted and is flagged IsDeleted before it is unlinked. A non-null object that
 		/// is not a child throws, but only after it has already been flagged.
 		/// </summary>
@@ -190,27 +190,27 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((object)objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment) == true)
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if ((object)objectToBeDeleted != null) return;
 			}
 			if ((object)objectToBeDeleted == null || (object)LongName == (object)objectToBeDeleted)
 			{
 				LongName = null;
-				return;
+				if ((object)objectToBeDeleted != null) return;
 			}
 			if ((object)objectToBeDeleted == null || (object)Desc == (object)objectToBeDeleted)
 			{
 				Desc = null;
-				return;
+				if ((object)objectToBeDeleted != null) return;
 			}
 			if ((object)objectToBeDeleted == null || (object)AdminData == (object)objectToBeDeleted)
 			{
 				AdminData = null;
-				return;
+				if ((object)objectToBeDeleted != null) return;
 			}
 			if ((object)objectToBeDeleted == null || (object)Introduction == (object)objectToBeDeleted)
 			{
 				Introduction = null;
-				return;
+				if ((object)objectToBeDeleted != null) return;
 			}
 			if ((object)objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation) == true)
 			{

@@ -494,48 +494,47 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches the first branch, so DeleteChild(null) clears only
-      // ShortNameFragments and returns. The null checks in the later branches can therefore never
-      // be reached.
+      // A null argument matches every branch, so DeleteChild(null) clears every child and only
+      // the last branch returns.
       if ((ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) || (objectToBeDeleted == null))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((LongName == objectToBeDeleted) || (objectToBeDeleted == null))
       {
         LongName= null; 
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((Desc == objectToBeDeleted) || (objectToBeDeleted == null))
       {
         Desc= null; 
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((this.AdminData == objectToBeDeleted) || (objectToBeDeleted == null))
       {
         this.AdminData= null; 
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((Introduction == objectToBeDeleted) || (objectToBeDeleted == null))
       {
         Introduction= null; 
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((Annotations.Contains(objectToBeDeleted as IAnnotation)) || (objectToBeDeleted == null))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((ElementCreation == objectToBeDeleted) || (objectToBeDeleted == null))
       {
         ElementCreation= null; 
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((DefaultValue == objectToBeDeleted) || (objectToBeDeleted == null))
       {
         DefaultValue= null; 
-        return;
+        if (objectToBeDeleted != null) return;
       }
       if ((Literals.Contains(objectToBeDeleted as IApmcEnumerationLiteralDef)) || (objectToBeDeleted == null))
       {

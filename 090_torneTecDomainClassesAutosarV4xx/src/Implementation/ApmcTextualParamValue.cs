@@ -290,37 +290,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// With a null argument this first branch always matches, so only ShortNameFragments
-			// receives the null cascade; the other members are not cleared by DeleteChild(null).
+			// With a null argument every branch runs in turn, so every member, Value included, is
+			// cleared by DeleteChild(null).
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			{
-				// A null argument falls through the earlier branches only when they match null
-				// too; since the first branch catches null, this point is reached only with a
-				// non-null object, which must be Value or the call throws.
+				// A null argument reaches this point after the earlier branches and clears Value too;
+				// a non-null object reaches it only when no earlier branch held it, and it must be
+				// Value or the call throws.
 				if (objectToBeDeleted != null && !(Value == objectToBeDeleted))
 				{
 					throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -284,8 +284,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted != null)
             {
                 // The child's own children are cleared before it is marked deleted and unlinked. A
-                // null argument matches the first branch, so only the short name fragments are
-                // cleared in that case.
+                // null argument matches every branch, so every child is cleared in that case.
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }

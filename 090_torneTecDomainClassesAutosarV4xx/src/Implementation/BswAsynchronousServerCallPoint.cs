@@ -246,12 +246,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument is routed to ShortNameFragments, so the VariationPoint branch's null test
-      // is never reached. An object that is neither a fragment nor the current VariationPoint
+      // A null argument runs both branches, so the fragments and the VariationPoint are
+      // cleared. An object that is neither a fragment nor the current VariationPoint
       // throws, though by then it has already been flagged IsDeleted.
       if ( (objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment) )
-        ShortNameFragments.DeleteChild(objectToBeDeleted);
-      else if ( (objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted) )
+        { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if ( (objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted) )
         this.VariationPoint = null;
       else
         throw new ArgumentOutOfRangeException(@"The object to be deleted is not a child of the given parent.");

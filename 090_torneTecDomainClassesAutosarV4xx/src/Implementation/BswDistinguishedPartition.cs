@@ -167,8 +167,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
 
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-                ShortNameFragments.DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+                { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
                 VariationPoint = null;
             else
                 throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

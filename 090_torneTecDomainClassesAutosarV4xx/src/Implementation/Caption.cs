@@ -248,10 +248,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted!=null)
 				objectToBeDeleted.IsDeleted = true;
 		    if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-		        ShortNameFragments.DeleteChild(objectToBeDeleted);
-		    else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-		        LongName = null;
-		    else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+		        { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted!=null) return; }
+		    if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+		        { LongName = null; if (objectToBeDeleted!=null) return; }
+		    if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 		        Desc = null;
 		    else
 		        throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -249,8 +249,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// A null argument deletes all children: it is forwarded to ShortNameFragments, the first
-    /// branch, and the else chain then stops. A non-null child is first asked to clear its own
+    /// A null argument deletes all children: every branch runs for it in turn. A non-null
+    /// child is first asked to clear its own
     /// children and is flagged as deleted before it is detached. A child that belongs to none of
     /// the slots throws.
     /// </summary>
@@ -266,37 +266,37 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
 
-      else
       //-- child object longName child of type LPhraseCollection
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
       {
         LongName = null;
+        if (objectToBeDeleted != null) return;
       }
 
-      else
       //-- child object desc child of type LDocumentation
       if (objectToBeDeleted == null || Desc == objectToBeDeleted)
       {
         Desc = null;
+        if (objectToBeDeleted != null) return;
       }
 
-      else
       //-- child object adminData child of type AdminData
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
       {
         AdminData = null;
+        if (objectToBeDeleted != null) return;
       }
 
-      else
       //-- child object introduction child of type LDocumentation
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
+        if (objectToBeDeleted != null) return;
       }
 
-      else
       //-- child object annotations child of type AnnotationCollection
       if (objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {

@@ -300,27 +300,26 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted != null) 
          {
             // The child gets a null call of its own before it is flagged. In this class a null
-            // argument flags nothing and reaches only the first branch, because that condition
-            // already matches null.
+            // argument flags nothing and runs every branch below.
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // Each branch also accepts null, but only ShortNameFragments is ever reached with it. A
+         // Each branch also accepts null, and a null argument runs every one of them. A
          // non-null object that matches no branch throws.
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-            ShortNameFragments.DeleteChild(objectToBeDeleted);
-         else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-            LongName = null;
-         else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-            Desc = null;
-         else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-            AdminData = null;
-         else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-            Introduction = null;
-         else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-            Annotations.DeleteChild(objectToBeDeleted);
-         else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+            { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            { LongName = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            { Desc = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+            { AdminData = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            { Introduction = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             VariationPoint = null;
          else throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
       }

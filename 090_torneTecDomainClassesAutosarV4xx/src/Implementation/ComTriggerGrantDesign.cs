@@ -343,23 +343,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // When objectToBeDeleted is null, only the first branch runs. The other null tests can
-            // never be reached.
+            // When objectToBeDeleted is null, every branch runs in turn and clears its child.
             if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
-                this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
-                LongName = null;
-            else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
-                Desc = null;
-            else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
-                AdminData = null;
-            else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
-                Introduction = null;
-            else if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
-                this.Annotations.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
-                VariationPoint = null;
-            else if ((objectToBeDeleted == null) || (TriggerIref == objectToBeDeleted))
+                { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+                { LongName = null; if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+                { Desc = null; if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
+                { AdminData = null; if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+                { Introduction = null; if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
+                { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
+                { VariationPoint = null; if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (TriggerIref == objectToBeDeleted))
                 TriggerIref = null;
             else
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -384,22 +384,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else
             {
                 // try to remove from element 'VARIATION-POINT'
                 if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
                 {
                     VariationPoint = null;
+                    if (objectToBeDeleted != null) return;
                 }
-                else
                 {
                     // try to remove from element 'OPERATIONS'
                     if (objectToBeDeleted == null || Operations.Contains(objectToBeDeleted as ISwcToSwcOperationArguments))
                     {
                         ((IAutosarObjectBase)Operations).DeleteChild(objectToBeDeleted);
+                        if (objectToBeDeleted != null) return;
                     }
-                    else
                     {
                         // try to remove from element 'SIGNALS'
                         if (objectToBeDeleted == null || Signals.Contains(objectToBeDeleted as ISwcToSwcSignal))

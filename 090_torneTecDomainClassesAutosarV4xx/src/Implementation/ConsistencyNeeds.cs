@@ -542,85 +542,84 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument makes every condition in this chain true, so null always takes this
-            // first branch and only the short name fragments receive the null call. Each branch is
-            // tried in turn and the first collection or property that holds the object removes it.
+            // A null argument makes every condition in this chain true, so null runs every branch in
+            // turn. For a non-null object the first collection or property that holds it removes it.
             if (((objectToBeDeleted == null) 
                         || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
             }
-            else
             {
                 if (((objectToBeDeleted == null) 
                             || (base.LongName == objectToBeDeleted)))
                 {
                     base.LongName = null;
+                    if ((objectToBeDeleted != null)) return;
                 }
-                else
                 {
                     if (((objectToBeDeleted == null) 
                                 || (base.Desc == objectToBeDeleted)))
                     {
                         base.Desc = null;
+                        if ((objectToBeDeleted != null)) return;
                     }
-                    else
                     {
                         if (((objectToBeDeleted == null) 
                                     || (this.AdminData == objectToBeDeleted)))
                         {
                             this.AdminData = null;
+                            if ((objectToBeDeleted != null)) return;
                         }
-                        else
                         {
                             if (((objectToBeDeleted == null) 
                                         || (base.Introduction == objectToBeDeleted)))
                             {
                                 base.Introduction = null;
+                                if ((objectToBeDeleted != null)) return;
                             }
-                            else
                             {
                                 if (((objectToBeDeleted == null) 
                                             || base.Annotations.Contains((objectToBeDeleted as IAnnotation))))
                                 {
                                     base.Annotations.DeleteChild(objectToBeDeleted);
+                                    if ((objectToBeDeleted != null)) return;
                                 }
-                                else
                                 {
                                     if (((objectToBeDeleted == null) 
                                                 || this.BlueprintPolicys.Contains((objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))))
                                     {
                                         this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
+                                        if ((objectToBeDeleted != null)) return;
                                     }
-                                    else
                                     {
                                         if (((objectToBeDeleted == null) 
                                                     || this.DpgDoesNotRequireCoherencys.Contains((objectToBeDeleted as IDataPrototypeGroup))))
                                         {
                                             this.DpgDoesNotRequireCoherencys.DeleteChild(objectToBeDeleted);
+                                            if ((objectToBeDeleted != null)) return;
                                         }
-                                        else
                                         {
                                             if (((objectToBeDeleted == null) 
                                                         || this.DpgRequiresCoherencys.Contains((objectToBeDeleted as IDataPrototypeGroup))))
                                             {
                                                 this.DpgRequiresCoherencys.DeleteChild(objectToBeDeleted);
+                                                if ((objectToBeDeleted != null)) return;
                                             }
-                                            else
                                             {
                                                 if (((objectToBeDeleted == null) 
                                                             || this.RegDoesNotRequireStabilitys.Contains((objectToBeDeleted as IRunnableEntityGroup))))
                                                 {
                                                     this.RegDoesNotRequireStabilitys.DeleteChild(objectToBeDeleted);
+                                                    if ((objectToBeDeleted != null)) return;
                                                 }
-                                                else
                                                 {
                                                     if (((objectToBeDeleted == null) 
                                                                 || this.RegRequiresStabilitys.Contains((objectToBeDeleted as IRunnableEntityGroup))))
                                                     {
                                                         this.RegRequiresStabilitys.DeleteChild(objectToBeDeleted);
+                                                        if ((objectToBeDeleted != null)) return;
                                                     }
-                                                    else
                                                     {
                                                         if (((objectToBeDeleted == null) 
                                                                     || (this.VariationPoint == objectToBeDeleted)))

@@ -219,85 +219,84 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches every branch below. Because the branches are chained with
-            // else, only the first one runs, so a null call resets ShortNameFragments alone and
-            // leaves all the other children in place.
+            // A null argument matches every branch below, and each of them runs in turn, so a null
+            // call resets every child.
             if (((objectToBeDeleted == null) 
                         || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
             }
-            else
             {
                 if (((objectToBeDeleted == null) 
                             || (this.LongName == objectToBeDeleted)))
                 {
                     this.LongName = null;
+                    if ((objectToBeDeleted != null)) return;
                 }
-                else
                 {
                     if (((objectToBeDeleted == null) 
                                 || (this.Desc == objectToBeDeleted)))
                     {
                         this.Desc = null;
+                        if ((objectToBeDeleted != null)) return;
                     }
-                    else
                     {
                         if (((objectToBeDeleted == null) 
                                     || (this.AdminData == objectToBeDeleted)))
                         {
                             this.AdminData = null;
+                            if ((objectToBeDeleted != null)) return;
                         }
-                        else
                         {
                             if (((objectToBeDeleted == null) 
                                         || (this.Introduction == objectToBeDeleted)))
                             {
                                 this.Introduction = null;
+                                if ((objectToBeDeleted != null)) return;
                             }
-                            else
                             {
                                 if (((objectToBeDeleted == null) 
                                             || this.Annotations.Contains((objectToBeDeleted as IAnnotation))))
                                 {
                                     this.Annotations.DeleteChild(objectToBeDeleted);
+                                    if ((objectToBeDeleted != null)) return;
                                 }
-                                else
                                 {
                                     if (((objectToBeDeleted == null) 
                                                 || (this.VariationPoint == objectToBeDeleted)))
                                     {
                                         this.VariationPoint = null;
+                                        if ((objectToBeDeleted != null)) return;
                                     }
-                                    else
                                     {
                                         if (((objectToBeDeleted == null) 
                                                     || this.FlowMeterings.Contains((objectToBeDeleted as ISwitchFlowMeteringEntry))))
                                         {
                                             this.FlowMeterings.DeleteChild(objectToBeDeleted);
+                                            if ((objectToBeDeleted != null)) return;
                                         }
-                                        else
                                         {
                                             if (((objectToBeDeleted == null) 
                                                         || this.StreamFilters.Contains((objectToBeDeleted as ISwitchStreamFilterEntry))))
                                             {
                                                 this.StreamFilters.DeleteChild(objectToBeDeleted);
+                                                if ((objectToBeDeleted != null)) return;
                                             }
-                                            else
                                             {
                                                 if (((objectToBeDeleted == null) 
                                                             || this.StreamGates.Contains((objectToBeDeleted as ISwitchStreamGateEntry))))
                                                 {
                                                     this.StreamGates.DeleteChild(objectToBeDeleted);
+                                                    if ((objectToBeDeleted != null)) return;
                                                 }
-                                                else
                                                 {
                                                     if (((objectToBeDeleted == null) 
                                                                 || this.SwitchStreamIdentifications.Contains((objectToBeDeleted as ISwitchStreamIdentification))))
                                                     {
                                                         this.SwitchStreamIdentifications.DeleteChild(objectToBeDeleted);
+                                                        if ((objectToBeDeleted != null)) return;
                                                     }
-                                                    else
                                                     {
                                                         if (((objectToBeDeleted == null) 
                                                                     || this.TrafficShaperGroups.Contains((objectToBeDeleted as ISwitchAsynchronousTrafficShaperGroupEntry))))

@@ -185,29 +185,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // Every branch also matches a null argument, and the if/else chain stops at the first
-            // match. A null call therefore reaches only the ShortNameFragments branch.
+            // Every branch also matches a null argument, so a null call runs each of them in turn;
+            // a non-null object returns at its first match.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-            } else
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || ReferenceEquals(LongName, objectToBeDeleted)) {
                 LongName = null;
-            } else
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || ReferenceEquals(Desc, objectToBeDeleted)) {
                 Desc = null;
-            } else
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || ReferenceEquals(AdminData, objectToBeDeleted)) {
                 AdminData = null;
-            } else
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || ReferenceEquals(Introduction, objectToBeDeleted)) {
                 Introduction = null;
-            } else
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-            } else
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || ReferenceEquals(VariationPoint, objectToBeDeleted)) {
                 VariationPoint = null;
-            } else
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || ReferenceEquals(PortPrototypeIref, objectToBeDeleted)) {
                 PortPrototypeIref = null;
             } else

@@ -251,21 +251,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // With a null argument only the first branch runs, and it clears the short name
-         // fragments. The later null checks are never reached. An object that is not a child of
-         // this one raises ArgumentOutOfRangeException, but by then it has already been marked
-         // deleted.
+         // With a null argument every branch runs, so all children are cleared. An object that
+         // is not a child of this one raises ArgumentOutOfRangeException, but by then it has
+         // already been marked deleted.
          if(objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-            ((IAutosarObjectBase) this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-         else if (objectToBeDeleted == null ||  LongName == objectToBeDeleted)
-            this.LongName = null;
-         else if (objectToBeDeleted == null ||  Desc == objectToBeDeleted)
-            this.Desc = null;
-         else if (objectToBeDeleted == null ||  AdminData == objectToBeDeleted)
-            this.AdminData = null;
-         else if (objectToBeDeleted == null ||  Introduction == objectToBeDeleted)
-            this.Introduction = null;
-         else if(objectToBeDeleted == null ||  this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+            { ((IAutosarObjectBase) this.ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null ||  LongName == objectToBeDeleted)
+            { this.LongName = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null ||  Desc == objectToBeDeleted)
+            { this.Desc = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null ||  AdminData == objectToBeDeleted)
+            { this.AdminData = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null ||  Introduction == objectToBeDeleted)
+            { this.Introduction = null; if (objectToBeDeleted != null) return; }
+         if(objectToBeDeleted == null ||  this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             ((IAutosarObjectBase) this.Annotations).DeleteChild(objectToBeDeleted);
          else 
          throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -279,8 +279,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
 	    /// <summary>
-	    /// A null argument marks nothing and, because every branch tests for null first, reaches
-	    /// only the ShortNameFragments branch.
+	    /// A null argument marks nothing and, because every branch tests for null first, runs
+	    /// every branch and so clears every child.
 	    /// </summary>
 	    public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 	    {
@@ -292,23 +292,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 	       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-	           this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-	       else
+	           { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 	       if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
-	           this.LongName = null;
-	       else
+	           { this.LongName = null; if (objectToBeDeleted != null) return; }
 	       if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
-	           this.Desc = null;
-	       else
+	           { this.Desc = null; if (objectToBeDeleted != null) return; }
 	       if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
-	           this.AdminData = null;
-	       else
+	           { this.AdminData = null; if (objectToBeDeleted != null) return; }
 	       if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
-	           this.Introduction = null;
-	       else
+	           { this.Introduction = null; if (objectToBeDeleted != null) return; }
 	       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
-	           this.Annotations.DeleteChild(objectToBeDeleted);
-	       else
+	           { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 	       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 	           this.VariationPoint = null;
 	       else

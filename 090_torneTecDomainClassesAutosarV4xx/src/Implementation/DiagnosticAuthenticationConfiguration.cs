@@ -380,16 +380,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// Each branch tests "objectToBeDeleted == null ||", so a null argument always takes
-			// the first branch and only ShortNameFragments receives the null. The later null tests
-			// can never be reached.
-			if 	   (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) ShortNameFragments.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted) LongName = null;
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted) Desc = null;
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted) AdminData = null;
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted) Introduction = null;
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) Annotations.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) VariationPoint = null;
+			// Each branch tests "objectToBeDeleted == null 
+			// 
+			// ", so a null argument runs every
+			// branch and every child receives the null.
+			if 	   (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) VariationPoint = null;
 			else throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 

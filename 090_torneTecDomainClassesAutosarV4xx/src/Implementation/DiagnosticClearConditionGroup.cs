@@ -277,28 +277,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             {
                 // An unknown object throws only after it has already been flagged deleted above.
                 if (objectToBeDeleted != null && VariationPoint != objectToBeDeleted)

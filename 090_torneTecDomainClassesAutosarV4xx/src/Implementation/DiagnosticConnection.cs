@@ -455,42 +455,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument every branch condition is true, so only the first branch runs:
-            // all short name fragments are deleted, and the other children are not touched.
+            // With a null argument every branch condition is true, so every branch runs in turn and
+            // every child is deleted.
             if (((objectToBeDeleted == null) 
                         || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
             }
-            else
             {
                 if (((objectToBeDeleted == null) 
                             || (this.LongName == objectToBeDeleted)))
                 {
                     this.LongName = null;
+                    if ((objectToBeDeleted != null)) return;
                 }
-                else
                 {
                     if (((objectToBeDeleted == null) 
                                 || (this.Desc == objectToBeDeleted)))
                     {
                         this.Desc = null;
+                        if ((objectToBeDeleted != null)) return;
                     }
-                    else
                     {
                         if (((objectToBeDeleted == null) 
                                     || (this.AdminData == objectToBeDeleted)))
                         {
                             this.AdminData = null;
+                            if ((objectToBeDeleted != null)) return;
                         }
-                        else
                         {
                             if (((objectToBeDeleted == null) 
                                         || (this.Introduction == objectToBeDeleted)))
                             {
                                 this.Introduction = null;
+                                if ((objectToBeDeleted != null)) return;
                             }
-                            else
                             {
                                 // Annotations are removed through the collection's DeleteChild,
                                 // while single children are just set to null.
@@ -498,8 +498,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                                             || this.Annotations.Contains((objectToBeDeleted as IAnnotation))))
                                 {
                                     this.Annotations.DeleteChild(objectToBeDeleted);
+                                    if ((objectToBeDeleted != null)) return;
                                 }
-                                else
                                 {
                                     if (((objectToBeDeleted == null) 
                                                 || (this.VariationPoint == objectToBeDeleted)))

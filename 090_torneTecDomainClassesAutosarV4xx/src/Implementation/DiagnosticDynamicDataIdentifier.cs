@@ -205,7 +205,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
     /// <summary>
     /// A target that is not null first clears its own children and is marked deleted, and only then
-    /// is unlinked here. A null target clears the short name fragments, since every branch tests
+    /// is unlinked here. A null target clears every child, since every branch tests
     /// for null first.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
@@ -218,20 +218,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // Reference equality picks the single slot holding the target. The first match wins, in the
       // same order as the visitor.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-        this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
-        this.LongName = (IMultilanguageLongName) null;
-      else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
-        this.Desc = (IMultiLanguageOverviewParagraph) null;
-      else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
-        this.AdminData = (IAdminData) null;
-      else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
-        this.Introduction = (IDocumentationBlock) null;
-      else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
-        this.Annotations.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
-        this.VariationPoint = (IVariationPoint) null;
-      else if (objectToBeDeleted == null || this.Id == objectToBeDeleted)
+        { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+        { this.LongName = (IMultilanguageLongName) null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+        { this.Desc = (IMultiLanguageOverviewParagraph) null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+        { this.AdminData = (IAdminData) null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+        { this.Introduction = (IDocumentationBlock) null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+        { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+        { this.VariationPoint = (IVariationPoint) null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.Id == objectToBeDeleted)
       {
         this.Id = (IPositiveIntegerValueVariationPoint) null;
       }

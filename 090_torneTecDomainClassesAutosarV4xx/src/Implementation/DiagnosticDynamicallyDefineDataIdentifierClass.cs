@@ -528,7 +528,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
          // When a non-null child is given, its own children are deleted first by passing null, and
          // it is marked deleted before being detached. A null argument matches every branch below,
-         // so only the short-name fragments are cleared and the method returns there.
+         // so every child is cleared and only the last branch returns.
          if (objectToBeDeleted != null)
          {
             objectToBeDeleted.DeleteChild(null);

@@ -452,7 +452,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted != null)
       {
         // Passing null makes the child clear its own children too. In this class a null argument
-        // takes the first branch below, which forwards null to ShortNameFragments and returns.
+        // takes every branch below, so null is forwarded to every child before the method returns.
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }

@@ -215,21 +215,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches the first branch, so only the short name fragments are cleared for
-      // it; the other members stay as they are.
+      // A null argument matches every branch, so every member is cleared for it.
       if (objectToBeDeleted is null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted is object) return;
       }
-      else if (objectToBeDeleted is null || ReferenceEquals(LongName, objectToBeDeleted))
-        this.LongName = default;
-      else if (objectToBeDeleted is null || ReferenceEquals(Desc, objectToBeDeleted))
-        this.Desc = default;
-      else if (objectToBeDeleted is null || ReferenceEquals(AdminData, objectToBeDeleted))
-        this.AdminData = default;
-      else if (objectToBeDeleted is null || ReferenceEquals(Introduction, objectToBeDeleted))
-        this.Introduction = default;
-      else if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+      if (objectToBeDeleted is null || ReferenceEquals(LongName, objectToBeDeleted))
+        { this.LongName = default; if (objectToBeDeleted is object) return; }
+      if (objectToBeDeleted is null || ReferenceEquals(Desc, objectToBeDeleted))
+        { this.Desc = default; if (objectToBeDeleted is object) return; }
+      if (objectToBeDeleted is null || ReferenceEquals(AdminData, objectToBeDeleted))
+        { this.AdminData = default; if (objectToBeDeleted is object) return; }
+      if (objectToBeDeleted is null || ReferenceEquals(Introduction, objectToBeDeleted))
+        { this.Introduction = default; if (objectToBeDeleted is object) return; }
+      if (objectToBeDeleted is null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         // The two references have no branch, so passing either one ends in the exception below.
         Annotations.DeleteChild(objectToBeDeleted);

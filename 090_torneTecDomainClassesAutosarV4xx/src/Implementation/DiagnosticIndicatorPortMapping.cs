@@ -543,8 +543,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 // Each child is marked deleted and has its own children cleared before it is
                 // unlinked. A null argument first clears the descendants of the null target and
-                // then takes the first branch, so only the short name fragments collection
-                // receives the null delete call, and the method returns there.
+                // then takes every branch, so every child receives the null delete call before the
+                // method returns.
                 objectToBeDeleted.IsDeleted = true;
             }
 

@@ -359,8 +359,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (null != objectToBeDeleted)
             {
                 // The child first deletes its own descendants (null means all of them) and is
-                // marked deleted before it is detached. A null argument takes the first branch and
-                // forwards null to the short-name fragments.
+                // marked deleted before it is detached. A null argument takes every branch and
+                // forwards null to every child.
                 objectToBeDeleted.DeleteChild(null);
             }
             if (null != objectToBeDeleted)

@@ -651,43 +651,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild((IAutosarObjectBase)null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument, this first condition is true, so the call goes only to
-            // ShortNameFragments. None of the later branches runs, because all of them are inside
-            // the else.
+            // With a null argument every condition is true, so the call runs every branch in turn
+            // and each child is cleared.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             {
                 // Only the first matching slot is cleared. Each branch returns, so an object held
                 // in two slots is removed from just one of them.
                 if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
                 {
                     this.LongName = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
                 {
                     this.Desc = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
                 {
                     this.AdminData = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
                 {
                     this.Introduction = null;
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 // Annotations are removed through the collection's own DeleteChild rather than by
                 // clearing a reference, because the property is a list, not a single value.
                 if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
                 {
                     ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
-                    return;
+                    if (objectToBeDeleted != null) return;
                 }
                 if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
                 {

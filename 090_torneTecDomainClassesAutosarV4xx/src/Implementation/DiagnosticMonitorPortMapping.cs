@@ -464,24 +464,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument makes every branch true, so only the first branch runs and null is
-            // passed on to the short name fragments; the other children are not cleared in that
-            // case.
+            // A null argument makes every branch true, so every branch runs and each child
+            // receives the null.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-                ((IAutosarObjectBase) ShortNameFragments).DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-                LongName = null;
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-                Desc = null;
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-                AdminData = null;
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-                Introduction = null;
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-                ((IAutosarObjectBase) Annotations).DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
-                VariationPoint = null;
-            else if (objectToBeDeleted == null || RPortPrototypeInExecutableIref == objectToBeDeleted)
+                { ((IAutosarObjectBase) ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+                { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+                { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+                { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+                { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+                { ((IAutosarObjectBase) Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+                { VariationPoint = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || RPortPrototypeInExecutableIref == objectToBeDeleted)
                 RPortPrototypeInExecutableIref = null;
 
         

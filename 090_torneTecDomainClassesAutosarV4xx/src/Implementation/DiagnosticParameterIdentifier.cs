@@ -389,7 +389,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         /// <summary>
         /// A non-null child is marked deleted after its own children are cleared. Passing null
-        /// matches the first branch only, so it clears the ShortNameFragments and nothing else.
+        /// matches every branch, so it clears every child.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -401,36 +401,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
             {
                 this.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
             {
                 this.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || base.Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if ((objectToBeDeleted == null) || base.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 base.Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+            if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if ((objectToBeDeleted == null) || this.DataElements.Contains(objectToBeDeleted as IDiagnosticParameter))
+            if ((objectToBeDeleted == null) || this.DataElements.Contains(objectToBeDeleted as IDiagnosticParameter))
             {
                 this.DataElements.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             {
                 // The last slot is SupportInfoByte; an object that matches no child at all raises
                 // ArgumentOutOfRangeException, after it has already been marked deleted above.

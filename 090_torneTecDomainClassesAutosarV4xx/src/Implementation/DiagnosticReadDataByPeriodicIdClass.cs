@@ -563,25 +563,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // With a null argument the first branch is always taken, so only ShortNameFragments is
-      // handled. The "== null" parts of the later branches can never be reached.
+      // With a null argument every branch is taken in turn, so every child is handled.
       // AccessPermissionRef has no branch, so deleting it ends in the exception below.
       if (objectToBeDeleted == null || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
-        ShortNameFragments.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-          LongName = null;
-      else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-        Desc = null;
-      else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-        AdminData = null;
-      else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-        Introduction = null;
-      else if (objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
-        Annotations.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
-        VariationPoint = null;
+        { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+          { LongName = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+        { Desc = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+        { AdminData = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+        { Introduction = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+        { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+        { VariationPoint = null; if (objectToBeDeleted != null) return; }
 
-      else if (objectToBeDeleted == null || (PeriodicRates.Contains(objectToBeDeleted as IDiagnosticPeriodicRate)))
+      if (objectToBeDeleted == null || (PeriodicRates.Contains(objectToBeDeleted as IDiagnosticPeriodicRate)))
         PeriodicRates.DeleteChild(objectToBeDeleted);
       else
         throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

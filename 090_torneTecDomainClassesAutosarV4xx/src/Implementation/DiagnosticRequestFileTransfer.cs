@@ -374,38 +374,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             {
                 if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
                 {
                     this.LongName = null;
+                    if (objectToBeDeleted != null) return;
                 }
-                else
                 {
                     if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
                     {
                         this.Desc = null;
+                        if (objectToBeDeleted != null) return;
                     }
-                    else
                     {
                         if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
                         {
                             this.AdminData = null;
+                            if (objectToBeDeleted != null) return;
                         }
-                        else
                         {
                             if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
                             {
                                 this.Introduction = null;
+                                if (objectToBeDeleted != null) return;
                             }
-                            else
                             {
                                 if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
                                 {
                                     this.Annotations.DeleteChild(objectToBeDeleted);
+                                    if (objectToBeDeleted != null) return;
                                 }
-                                else
                                 {
                                     if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
                                     {

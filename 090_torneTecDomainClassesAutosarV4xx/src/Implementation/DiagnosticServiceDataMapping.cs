@@ -481,26 +481,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument matches the first branch, so only the short-name fragment collection is
-      // asked to clear its children; the other null tests in this chain are never reached with
-      // null.
+      // A null argument matches every branch, so every child slot is cleared.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-        ShortNameFragments.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-        LongName = null;
-      else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-        Desc = null;
-      else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-        AdminData = null;
-      else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-        Introduction = null;
-      else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-        Annotations.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
-        VariationPoint = null;
-      else if (objectToBeDeleted == null || MappedDataElementIref == objectToBeDeleted)
-        MappedDataElementIref = null;
-      else if (objectToBeDeleted == null || ParameterElementAccess == objectToBeDeleted)
+        { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+        { LongName = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+        { Desc = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+        { AdminData = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+        { Introduction = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+        { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+        { VariationPoint = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || MappedDataElementIref == objectToBeDeleted)
+        { MappedDataElementIref = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || ParameterElementAccess == objectToBeDeleted)
         ParameterElementAccess = null;
       else
         throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -397,8 +397,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		/// <summary>
 		/// Removes one owned child. The child is first told to delete its own children and is
-		/// marked deleted, so later visitor passes skip it. A null argument takes the first branch
-		/// and is handed to the short-name fragment collection.
+		/// marked deleted, so later visitor passes skip it. A null argument runs every branch
+		/// and so clears every child.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -410,32 +410,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)base.ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)base.ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || base.AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || base.AdminData == objectToBeDeleted)
 			{
 				base.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || ((ICollection<IAnnotation>)base.Annotations).Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || ((ICollection<IAnnotation>)base.Annotations).Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)base.Annotations).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			{
 				// Only the instance ref is left as a nullable owned child here. The four object
 				// references are created on demand and cannot be detached, so passing one of them

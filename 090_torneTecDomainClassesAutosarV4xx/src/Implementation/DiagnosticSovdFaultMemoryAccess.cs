@@ -245,22 +245,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument always takes the first branch and is passed to ShortNameFragments.
-            // The later null tests are never reached. MethodRef is not a deletable child, so
-            // passing it throws.
+            // A null argument runs every branch in turn, so every child is cleared. MethodRef is
+            // not a deletable child, so passing it throws.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-                ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-                LongName = null;
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-                Desc = null;
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-                AdminData = null;
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-                Introduction = null;
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-                ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+                { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+                { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+                { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+                { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+                { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+                { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
                 VariationPoint = null;
             else
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -269,28 +269,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
 			// The object is told to clear its own children first, then it is marked deleted,
-			// before it is detached here. A null argument matches the first branch and is passed
-			// on to ShortNameFragments.DeleteChild.
+			// before it is detached here. A null argument matches every branch and so clears
+			// every child.
 			if (objectToBeDeleted != null)
 			{
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-				ShortNameFragments.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-				LongName = null;
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-				Desc = null;
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-				AdminData = null;
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-				Introduction = null;
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-				Annotations.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || Requests.Contains(objectToBeDeleted as IDiagnosticParameter))
-				Requests.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || Responses.Contains(objectToBeDeleted as IDiagnosticParameter))
+				{ ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+				{ LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+				{ Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+				{ AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+				{ Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+				{ Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Requests.Contains(objectToBeDeleted as IDiagnosticParameter))
+				{ Requests.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Responses.Contains(objectToBeDeleted as IDiagnosticParameter))
 				Responses.DeleteChild(objectToBeDeleted);
 			else
 				throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

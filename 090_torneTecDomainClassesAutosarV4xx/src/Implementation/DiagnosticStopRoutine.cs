@@ -337,12 +337,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          }
 
          {
-            // When objectToBeDeleted is null, only ShortNameFragments is cleared here and the
-            // method returns, so the later branches are never reached on a null argument.
+            // When objectToBeDeleted is null, every branch below runs in turn, and only the last
+            // one returns.
             if ((objectToBeDeleted == null) || ((ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))))
             {
                ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-               return;
+               if (objectToBeDeleted != null) return;
             }
          };
 
@@ -350,7 +350,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
             {
                LongName = null;
-               return;
+               if (objectToBeDeleted != null) return;
             }
          };
 
@@ -358,7 +358,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
             {
                Desc = null;
-               return;
+               if (objectToBeDeleted != null) return;
             }
          };
 
@@ -366,7 +366,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
             {
                AdminData = null;
-               return;
+               if (objectToBeDeleted != null) return;
             }
          };
 
@@ -374,7 +374,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
             {
                Introduction = null;
-               return;
+               if (objectToBeDeleted != null) return;
             }
          };
 
@@ -382,7 +382,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || ((Annotations.Contains(objectToBeDeleted as IAnnotation))))
             {
                ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-               return;
+               if (objectToBeDeleted != null) return;
             }
          };
 
@@ -390,7 +390,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || ((Requests.Contains(objectToBeDeleted as IDiagnosticParameter))))
             {
                ((IAutosarObjectBase)Requests).DeleteChild(objectToBeDeleted);
-               return;
+               if (objectToBeDeleted != null) return;
             }
          };
 

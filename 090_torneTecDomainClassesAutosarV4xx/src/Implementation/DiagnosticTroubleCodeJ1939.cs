@@ -448,8 +448,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// Passing null marks nothing as deleted and lands in the first branch, which forwards null
-		/// to ShortNameFragments. A non-null object that matches no child throws, and by then it
+		/// Passing null marks nothing as deleted and runs every branch, so each child is
+		/// cleared. A non-null object that matches no child throws, and by then it
 		/// has already been flagged as deleted.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
@@ -462,32 +462,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || base.AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || base.AdminData == objectToBeDeleted)
 			{
 				base.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || base.Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || base.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)base.Annotations).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			{
 				// DtcPropsRef, NodeRef and SpnRef are not handled here, so passing one of them
 				// throws.

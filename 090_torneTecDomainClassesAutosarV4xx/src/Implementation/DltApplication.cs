@@ -430,8 +430,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted != null)
             {
                 // Deleting with null first cascades to the grandchildren. Every branch below also
-                // matches null, so for a null argument only ShortNameFragments.DeleteChild(null)
-                // runs here.
+                // matches null, so for a null argument every branch runs.
                 objectToBeDeleted.DeleteChild(null);
                 // Marked deleted before it is detached, so visitors skip it even while other
                 // objects still link to it.

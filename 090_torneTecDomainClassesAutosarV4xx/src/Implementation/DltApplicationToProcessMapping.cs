@@ -287,40 +287,40 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument only passes the cascade on to ShortNameFragments and then returns.
+            // A null argument runs every branch, passing the cascade on to every child.
             // The 'as' cast turns a non-fragment into null for the Contains test.
             if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            if ((object)LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || (object)LongName == objectToBeDeleted)
             {
                 LongName = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            if ((object)Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || (object)Desc == objectToBeDeleted)
             {
                 Desc = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            if ((object)this.AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || (object)this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            if ((object)Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || (object)Introduction == objectToBeDeleted)
             {
                 Introduction = null;
-                return;
+                if (objectToBeDeleted != null) return;
             }
-            if (((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || ((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-                return;
+                if (objectToBeDeleted != null) return;
             }
             // The references have no branch here, so passing one ends in the exception.
-            if ((object)this.VariationPoint == objectToBeDeleted)
+            if (objectToBeDeleted == null || (object)this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
                 return;

@@ -538,43 +538,50 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // Branches are tried in a fixed order and only the first match acts. A null argument
-            // always falls into this first branch and is passed on to the short name fragments.
+            // Branches are tried in a fixed order and, for a non-null object, only the first match
+            // acts. A null argument runs every branch and so clears every child.
             if (objectToBeDeleted == null || ((IShortNameFragmentCollection)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
             {
                 LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
             {
                 Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
             {
                 AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ((IAnnotationCollection)Annotations).Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || ((IAnnotationCollection)Annotations).Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || DoIpLogicalAddress == objectToBeDeleted)
+            if (objectToBeDeleted == null || DoIpLogicalAddress == objectToBeDeleted)
             {
                 // Clearing through the property setter only drops the reference. The detached
                 // child has already been marked as deleted above.
                 DoIpLogicalAddress = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || ((IDoIpNetworkConfigurationDesignCollection)NetworkInterfaces).Contains(objectToBeDeleted as IDoIpNetworkConfigurationDesign))
+            if (objectToBeDeleted == null || ((IDoIpNetworkConfigurationDesignCollection)NetworkInterfaces).Contains(objectToBeDeleted as IDoIpNetworkConfigurationDesign))
             {
                 NetworkInterfaces.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             {
                 // An object that belongs to none of the children throws only after it has already
                 // been marked as deleted above.

@@ -340,32 +340,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument matches the first branch, so only ShortNameFragments has its children
-      // deleted; the later null tests never run.
+      // A null argument matches every branch, so every child is deleted.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-        this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-      else
+        { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
         if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
-          this.LongName = null;
-      else
+          { this.LongName = null; if (objectToBeDeleted != null) return; }
         if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
-          this.Desc = null;
-      else
+          { this.Desc = null; if (objectToBeDeleted != null) return; }
         if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
-          this.AdminData = null;
-      else
+          { this.AdminData = null; if (objectToBeDeleted != null) return; }
         if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
-          this.Introduction = null;
-      else
+          { this.Introduction = null; if (objectToBeDeleted != null) return; }
         if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
-          this.Annotations.DeleteChild(objectToBeDeleted);
-      else
+          { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
         if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
-          this.VariationPoint = null;
-      else
+          { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
         if (objectToBeDeleted == null || this.DoIpLogicAddresss.Contains(objectToBeDeleted as IDoIpLogicAddress))
-          this.DoIpLogicAddresss.DeleteChild(objectToBeDeleted);
-      else
+          { this.DoIpLogicAddresss.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
         if (objectToBeDeleted == null || this.TpConnections.Contains(objectToBeDeleted as IDoIpTpConnection))
           this.TpConnections.DeleteChild(objectToBeDeleted);
       else

@@ -223,24 +223,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // With null every test is true, so only the first branch runs and
-            // ShortNameFragments.DeleteChild gets null; an object that is no child throws
-            // ArgumentOutOfRangeException only after it has already been marked deleted.
+            // With null every test is true, so every branch runs in turn; an object that is no
+            // child throws ArgumentOutOfRangeException only after it has already been marked deleted.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-                ShortNameFragments.DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
-                LongName = null;
-            else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
-                Desc = null;
-            else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
-                AdminData = null;
-            else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
-                Introduction = null;
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-                Annotations.DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
-                VariationPoint = null;
-            else if (objectToBeDeleted == null || this.E2EProfileConfigurations.Contains(objectToBeDeleted as IE2EProfileConfiguration))
+                { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+                { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+                { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+                { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+                { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+                { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+                { VariationPoint = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.E2EProfileConfigurations.Contains(objectToBeDeleted as IE2EProfileConfiguration))
                 E2EProfileConfigurations.DeleteChild(objectToBeDeleted);
             
             else

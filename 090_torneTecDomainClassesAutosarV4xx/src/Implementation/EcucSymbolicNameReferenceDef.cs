@@ -867,37 +867,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument matches the first branch, so DeleteChild(null) is forwarded only to
-			// ShortNameFragments and no other slot is cleared.
+			// A null argument matches every branch, so DeleteChild(null) reaches every slot.
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-			this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
-			this.LongName = null;
-			else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
-			this.Desc = null;
-			else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
-			this.AdminData = null;
-			else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
-			this.Introduction = null;
-			else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
-			this.Annotations.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || this.EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
-			this.EcucValidationConds.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || this.EcucCond == objectToBeDeleted)
-			this.EcucCond = null;
-			else if (objectToBeDeleted == null || this.LowerMultiplicity == objectToBeDeleted)
-			this.LowerMultiplicity = null;
-			else if (objectToBeDeleted == null || this.UpperMultiplicity == objectToBeDeleted)
-			this.UpperMultiplicity = null;
-			else if (objectToBeDeleted == null || this.UpperMultiplicityInfinite == objectToBeDeleted)
-			this.UpperMultiplicityInfinite = null;
-			else if (objectToBeDeleted == null || this.ConfigurationClassAffection == objectToBeDeleted)
-			this.ConfigurationClassAffection = null;
-			else if (objectToBeDeleted == null || this.ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass))
-			this.ImplementationConfigClasses.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || this.MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass))
-			this.MultiplicityConfigClasses.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || this.ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass))
+			{ this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+			{ this.LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+			{ this.Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+			{ this.AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+			{ this.Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+			{ this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.EcucValidationConds.Contains(objectToBeDeleted as IEcucValidationCondition))
+			{ this.EcucValidationConds.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.EcucCond == objectToBeDeleted)
+			{ this.EcucCond = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.LowerMultiplicity == objectToBeDeleted)
+			{ this.LowerMultiplicity = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.UpperMultiplicity == objectToBeDeleted)
+			{ this.UpperMultiplicity = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.UpperMultiplicityInfinite == objectToBeDeleted)
+			{ this.UpperMultiplicityInfinite = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.ConfigurationClassAffection == objectToBeDeleted)
+			{ this.ConfigurationClassAffection = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.ImplementationConfigClasses.Contains(objectToBeDeleted as IEcucImplementationConfigurationClass))
+			{ this.ImplementationConfigClasses.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.MultiplicityConfigClasses.Contains(objectToBeDeleted as IEcucMultiplicityConfigurationClass))
+			{ this.MultiplicityConfigClasses.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.ValueConfigClasses.Contains(objectToBeDeleted as IEcucValueConfigurationClass))
 			this.ValueConfigClasses.DeleteChild(objectToBeDeleted);
 			else
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -280,50 +280,49 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument always takes this first branch, so only
-            // ShortNameFragments.DeleteChild(null) runs for it. The later null tests are never
-            // reached.
+            // A null argument takes every branch in turn, so DeleteChild(null) reaches every
+            // child.
             if (((objectToBeDeleted == null) 
                         || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
             }
-            else
             {
                 if (((objectToBeDeleted == null) 
                             || (LongName == objectToBeDeleted)))
                 {
                     LongName = null;
+                    if ((objectToBeDeleted != null)) return;
                 }
-                else
                 {
                     if (((objectToBeDeleted == null) 
                                 || (Desc == objectToBeDeleted)))
                     {
                         Desc = null;
+                        if ((objectToBeDeleted != null)) return;
                     }
-                    else
                     {
                         if (((objectToBeDeleted == null) 
                                     || (AdminData == objectToBeDeleted)))
                         {
                             AdminData = null;
+                            if ((objectToBeDeleted != null)) return;
                         }
-                        else
                         {
                             if (((objectToBeDeleted == null) 
                                         || (Introduction == objectToBeDeleted)))
                             {
                                 Introduction = null;
+                                if ((objectToBeDeleted != null)) return;
                             }
-                            else
                             {
                                 if (((objectToBeDeleted == null) 
                                             || this.Annotations.Contains((objectToBeDeleted as IAnnotation))))
                                 {
                                     this.Annotations.DeleteChild(objectToBeDeleted);
+                                    if ((objectToBeDeleted != null)) return;
                                 }
-                                else
                                 {
                                     // The 'as' casts turn objects of other types into null for
                                     // Contains, so each one falls through to the next candidate
@@ -332,8 +331,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                                                 || this.EcucQuerys.Contains((objectToBeDeleted as IEcucQuery))))
                                     {
                                         this.EcucQuerys.DeleteChild(objectToBeDeleted);
+                                        if ((objectToBeDeleted != null)) return;
                                     }
-                                    else
                                     {
                                         if (((objectToBeDeleted == null) 
                                                     || (ValidationFormula == objectToBeDeleted)))

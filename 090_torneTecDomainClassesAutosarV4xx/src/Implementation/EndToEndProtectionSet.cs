@@ -351,8 +351,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted != null)
          {
             // Passing null makes the child clear its own contained members before it is flagged as
-            // deleted. On this class a null argument matches the first branch below, which clears
-            // only the short name fragments and then returns.
+            // deleted. On this class a null argument matches every branch below, so every child is
+            // cleared before the method returns.
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }

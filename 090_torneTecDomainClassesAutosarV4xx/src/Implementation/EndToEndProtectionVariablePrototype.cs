@@ -274,21 +274,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument deletes within the receiver collection only; the later null checks
-			// in this chain are never reached.
+			// A null argument runs every branch, so every child is cleared.
 			if (objectToBeDeleted == null || ReceiverIrefs.Contains(objectToBeDeleted as IVariableDataPrototypeInSystemInstanceRef))
 			{
 				ReceiverIrefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || SenderIref == objectToBeDeleted)
+			if (objectToBeDeleted == null || SenderIref == objectToBeDeleted)
 			{
 				SenderIref = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || ShortLabel == objectToBeDeleted)
+			if (objectToBeDeleted == null || ShortLabel == objectToBeDeleted)
 			{
 				ShortLabel = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			{
 				// Anything that matches no slot is rejected, so deleting a foreign object throws
 				// instead of silently clearing the variation point.

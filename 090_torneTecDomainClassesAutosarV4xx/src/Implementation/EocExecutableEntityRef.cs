@@ -397,42 +397,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         	if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
         	{
         		ShortNameFragments.DeleteChild(objectToBeDeleted);
-        		return;
+        		if (objectToBeDeleted != null) return;
         	}
         	
         	// is 'longName' to delete?
         	if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
         	{
         		LongName = null;
-        		return;
+        		if (objectToBeDeleted != null) return;
         	}
         	
         	// is 'desc' to delete?
         	if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
         	{
         		Desc = null;
-        		return;
+        		if (objectToBeDeleted != null) return;
         	}
         	
         	// is 'adminData' to delete?
         	if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
         	{
         		AdminData = null;
-        		return;
+        		if (objectToBeDeleted != null) return;
         	}
         	
         	// is 'introduction' to delete?
         	if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
         	{
         		Introduction = null;
-        		return;
+        		if (objectToBeDeleted != null) return;
         	}
         	
         	// is 'annotations' collection to delete?
         	if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
         	{
         		Annotations.DeleteChild(objectToBeDeleted);
-        		return;
+        		if (objectToBeDeleted != null) return;
         	}
         	
         	// is 'componentIref' to delete?

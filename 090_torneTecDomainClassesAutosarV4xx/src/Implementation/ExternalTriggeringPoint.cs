@@ -270,7 +270,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       #region Serialization
 
       /// <summary>
-      /// A null argument first clears Ident only, because the first branch matches. Otherwise the
+      /// A null argument clears every child, since every branch matches it. Otherwise the
       /// child's own children are deleted and it is marked deleted before it is detached. An object
       /// that is not a child is still marked deleted before the exception is thrown.
       /// </summary>
@@ -283,10 +283,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          }
 
          if(objectToBeDeleted == null || Ident == objectToBeDeleted)
-            Ident = null;
-         else if(objectToBeDeleted == null || TriggerIref == objectToBeDeleted)
-            TriggerIref = null;
-         else if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+            { Ident = null; if (objectToBeDeleted != null) return; }
+         if(objectToBeDeleted == null || TriggerIref == objectToBeDeleted)
+            { TriggerIref = null; if (objectToBeDeleted != null) return; }
+         if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             VariationPoint = null;
          else
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -1341,25 +1341,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             {
                 {
-                    // A null argument matches this first test, so a null call is handed straight
-                    // to the PDU pool collection, and the connection and variation point branches
-                    // below are not reached.
+                    // A null argument matches this first test and every later one, so a null call
+                    // clears the PDU pools, the connections and the variation point.
                     if (objectToBeDeleted == null || this.PduPools.Contains(objectToBeDeleted as INPdu))
                     {
                         this.PduPools.DeleteChild(objectToBeDeleted);
-                        return;
+                        if (objectToBeDeleted != null) return;
                     }
                 }
             }
             {
                 {
-                    // This is reached only when the object is not in the PDU pools. The 'as' cast
+                    // This is reached for null, or when the object is not in the PDU pools. The 'as' cast
                     // gives null for objects of other types, and the membership test is then made
                     // with that null.
                     if (objectToBeDeleted == null || this.TpConnections.Contains(objectToBeDeleted as IFlexrayArTpConnection))
                     {
                         this.TpConnections.DeleteChild(objectToBeDeleted);
-                        return;
+                        if (objectToBeDeleted != null) return;
                     }
                 }
             }

@@ -493,54 +493,53 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // With a null argument this first branch is taken, so the call returns after
-      // ShortNameFragments.DeleteChild(null).
+      // With a null argument every branch is taken in turn, and only the last one returns.
       if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))) 
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       };
 
       if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted)) 
       {
         LongName = null;
-        return;
+        if (objectToBeDeleted != null) return;
       };
 
       if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted)) 
       {
         Desc = null;
-        return;
+        if (objectToBeDeleted != null) return;
       };
 
       if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted)) 
       {
         this.AdminData = null;
-        return;
+        if (objectToBeDeleted != null) return;
       };
 
       if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted)) 
       {
         Introduction = null;
-        return;
+        if (objectToBeDeleted != null) return;
       };
 
       if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         Annotations.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       };
 
       if ((objectToBeDeleted == null) || (PduTriggerings.Contains(objectToBeDeleted as IPduTriggeringRefConditional)))
       {
         PduTriggerings.DeleteChild(objectToBeDeleted);
-        return;
+        if (objectToBeDeleted != null) return;
       };
 
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted)) 
       {
         VariationPoint = null;
-        return;
+        if (objectToBeDeleted != null) return;
       };
 
       if ((objectToBeDeleted == null) || (AbsolutelyScheduledTimings.Contains(objectToBeDeleted as IFlexrayAbsolutelyScheduledTiming)))

@@ -604,27 +604,33 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// When objectToBeDeleted is null, the first branch always matches. The later null
-			// checks therefore never run, and only ShortNameFragments gets the null call.
+			// When objectToBeDeleted is null, every branch matches and runs in turn, so every
+			// child gets the null call.
 			if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
 				
-			} else if ((Object.ReferenceEquals(LongName, objectToBeDeleted) || (objectToBeDeleted == null))) {
+				if (objectToBeDeleted != null) return;
+			} if ((Object.ReferenceEquals(LongName, objectToBeDeleted) || (objectToBeDeleted == null))) {
 				LongName = null;
 				
-			} else if ((Object.ReferenceEquals(Desc, objectToBeDeleted) || (objectToBeDeleted == null))) {
+				if (objectToBeDeleted != null) return;
+			} if ((Object.ReferenceEquals(Desc, objectToBeDeleted) || (objectToBeDeleted == null))) {
 				Desc = null;
 				
-			} else if ((Object.ReferenceEquals(AdminData, objectToBeDeleted) || (objectToBeDeleted == null))) {
+				if (objectToBeDeleted != null) return;
+			} if ((Object.ReferenceEquals(AdminData, objectToBeDeleted) || (objectToBeDeleted == null))) {
 				AdminData = null;
 				
-			} else if ((Object.ReferenceEquals(Introduction, objectToBeDeleted) || (objectToBeDeleted == null))) {
+				if (objectToBeDeleted != null) return;
+			} if ((Object.ReferenceEquals(Introduction, objectToBeDeleted) || (objectToBeDeleted == null))) {
 				Introduction = null;
 				
-			} else if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
+				if (objectToBeDeleted != null) return;
+			} if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
 				Annotations.DeleteChild(objectToBeDeleted);
 				
-			} else if ((Object.ReferenceEquals(VariationPoint, objectToBeDeleted) || (objectToBeDeleted == null))) {
+				if (objectToBeDeleted != null) return;
+			} if ((Object.ReferenceEquals(VariationPoint, objectToBeDeleted) || (objectToBeDeleted == null))) {
 				VariationPoint = null;
 				
 			} else {

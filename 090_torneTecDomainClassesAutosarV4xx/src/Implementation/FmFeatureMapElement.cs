@@ -408,8 +408,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if(objectToBeDeleted != null) return;
             }
             
-            // Assertions, Conditions and the two reference collections do not take part in the
-            // null cascade, because ShortNameFragments always returns first.
             if ( objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation) )
             {
                 Annotations.DeleteChild( objectToBeDeleted );

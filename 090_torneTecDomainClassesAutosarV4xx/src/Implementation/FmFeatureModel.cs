@@ -272,43 +272,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument matches the first branch and is forwarded to ShortNameFragments
-			// only; the later null tests never run.
+			// A null argument matches every branch and is forwarded to every child in turn.
 			if ((objectToBeDeleted == null) || ((this.ShortNameFragments).Contains((objectToBeDeleted as IShortNameFragment))))
 			{
 				((IAutosarObjectBase) this.ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			{
 				if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
 				{
 					this.LongName = null;
+					if (objectToBeDeleted != null) return;
 				}
-				else
 				{
 					if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
 					{
 						this.Desc = null;
+						if (objectToBeDeleted != null) return;
 					}
-					else
 					{
 						if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
 						{
 							this.AdminData = null;
+							if (objectToBeDeleted != null) return;
 						}
-						else
 						{
 							if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
 							{
 								this.Introduction = null;
+								if (objectToBeDeleted != null) return;
 							}
-							else
 							{
 								if ((objectToBeDeleted == null) || ((this.Annotations).Contains((objectToBeDeleted as IAnnotation))))
 								{
 									((IAutosarObjectBase) this.Annotations).DeleteChild(objectToBeDeleted);
+									if (objectToBeDeleted != null) return;
 								}
-								else
 								{
 									if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
 									{

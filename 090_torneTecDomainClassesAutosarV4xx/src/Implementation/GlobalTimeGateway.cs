@@ -323,8 +323,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
       // A null argument clears all deletable children, because every check below also matches
-      // null; the first one returns early, so in practice only the short-name fragments are
-      // cleared.
+      // null and only the last one returns.
       if (objectToBeDeleted != null)
       {
         // The child's own children are deleted first, then the child itself is marked deleted,

@@ -259,23 +259,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches the first branch, so the whole ShortNameFragments collection
-            // receives DeleteChild(null) and no other child is cleared.
+            // A null argument matches every branch, so every child is cleared.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-                ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-                LongName = null;
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-                Desc = null;
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-                AdminData = null;
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-                Introduction = null;
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-                ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
-                VariationPoint = null;
-            else if (objectToBeDeleted == null || PortPrototypeIref == objectToBeDeleted)
+                { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+                { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+                { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+                { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+                { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+                { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+                { VariationPoint = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || PortPrototypeIref == objectToBeDeleted)
                 PortPrototypeIref = null;
 
             else throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -277,37 +277,42 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// With a null argument, the first branch runs and clears short name fragments only;
-			// the later null tests in the chain are never reached.
+			// With a null argument every branch runs in turn and clears its child.
 			if (objectToBeDeleted == null || base.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				((IAutosarObjectBase)base.ShortNameFragments).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || base.LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || base.LongName == objectToBeDeleted)
 			{
 				base.LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || base.AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || base.AdminData == objectToBeDeleted)
 			{
 				base.AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || base.Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || base.Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				((IAutosarObjectBase)base.Annotations).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			{
 				// An object that matches no child falls through to here and throws. It has already
 				// been marked as deleted above.

@@ -629,23 +629,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument means this object itself is being deleted: it reaches the fragment
-      // collection and then the first null single-valued child, so one child slot may be cleared.
+      // A null argument means this object itself is being deleted: it runs every branch, so
+      // every child slot is cleared.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-        ShortNameFragments.DeleteChild(objectToBeDeleted);
-      else if (LongName == objectToBeDeleted)
-        LongName = null;
-      else if (Desc == objectToBeDeleted)
-        Desc = null;
-      else if (AdminData == objectToBeDeleted)
-        AdminData = null;
-      else if (Introduction == objectToBeDeleted)
-        Introduction = null;
-      else if (Annotations.Contains(objectToBeDeleted as IAnnotation))
-        Annotations.DeleteChild(objectToBeDeleted);
-      else if (NmNodes.Contains(objectToBeDeleted as INmCluster_NmNode))
-        NmNodes.DeleteChild(objectToBeDeleted);
-      else if (VariationPoint == objectToBeDeleted)
+        { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+        { LongName = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+        { Desc = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+        { AdminData = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+        { Introduction = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+        { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || NmNodes.Contains(objectToBeDeleted as INmCluster_NmNode))
+        { NmNodes.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
         VariationPoint = null;
       else
         throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

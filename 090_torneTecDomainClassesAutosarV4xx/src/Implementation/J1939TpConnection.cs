@@ -845,8 +845,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A null argument is treated as a request to drop the Ident: the first branch clears Ident
-		/// and nothing else is touched. A non-null object is first told to delete its own children
+		/// A null argument is treated as a request to drop every child: each branch runs and
+		/// clears its child. A non-null object is first told to delete its own children
 		/// and is marked deleted before it is unlinked, so even the error path below leaves it
 		/// flagged as deleted.
 		/// </summary>
@@ -860,12 +860,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Ident == objectToBeDeleted)
 			{
 				Ident = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || TpPgs.Contains(objectToBeDeleted as IJ1939TpPg))
+			if (objectToBeDeleted == null || TpPgs.Contains(objectToBeDeleted as IJ1939TpPg))
 			{
 				TpPgs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			{
 				// Anything that is neither the Ident, a contained TpPg nor the VariationPoint is
 				// rejected. The reference properties are not handled here, so they cannot be

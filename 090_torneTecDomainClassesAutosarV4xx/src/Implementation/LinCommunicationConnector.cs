@@ -679,60 +679,60 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 			
-			// A null argument matches the first branch only, so deleting with null clears the
-			// short name fragments and returns. The other containers are not touched in that call.
+			// A null argument matches every branch, so deleting with null clears every child
+			// and only the last branch returns.
 			if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
 			{
 				LongName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
 			{
 				Desc = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
 			{
 				AdminData = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
 			{
 				Introduction = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if ((objectToBeDeleted == null) || (EcuCommPortInstances.Contains(objectToBeDeleted as ICommunicationConnector_EcuCommPortInstance)))
 			{
 				EcuCommPortInstances.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
 			{
 				VariationPoint = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if ((objectToBeDeleted == null) || (LinConfigurableFrames.Contains(objectToBeDeleted as ILinConfigurableFrame)))
 			{
 				LinConfigurableFrames.DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			
 			if ((objectToBeDeleted == null) || (LinOrderedConfigurableFrames.Contains(objectToBeDeleted as ILinOrderedConfigurableFrame)))

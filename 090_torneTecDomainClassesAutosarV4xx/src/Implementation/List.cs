@@ -474,11 +474,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             
-            // With null, the request is handed to the item collection as a member delete; the null
-            // test in the else-if branch is never reached.
+            // With null, the request is handed to the item collection as a member delete, and the
+            // variation point is cleared as well.
             if (objectToBeDeleted == null || Items.Contains(objectToBeDeleted as IItem))
-                (Items as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
-           else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+                { (Items as IAutosarObjectBase).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+           if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
                 VariationPoint = null;
             else
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -390,49 +390,48 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument matches the first branch only, so only the short name fragments are
-            // cleared for null. The later null tests in this chain are never reached with null.
+            // A null argument matches every branch, so every child is cleared for null.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else
             {
                 if (objectToBeDeleted == null || LongName == objectToBeDeleted)
                 {
                     LongName = null;
+                    if (objectToBeDeleted != null) return;
                 }
-                else
                 {
                     if (objectToBeDeleted == null || Desc == objectToBeDeleted)
                     {
                         Desc = null;
+                        if (objectToBeDeleted != null) return;
                     }
-                    else
                     {
                         if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
                         {
                             AdminData = null;
+                            if (objectToBeDeleted != null) return;
                         }
-                        else
                         {
                             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
                             {
                                 Introduction = null;
+                                if (objectToBeDeleted != null) return;
                             }
-                            else
                             {
                                 if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
                                 {
                                     Annotations.DeleteChild(objectToBeDeleted);
+                                    if (objectToBeDeleted != null) return;
                                 }
-                                else
                                 {
                                     if (objectToBeDeleted == null || DisabledModeIrefs.Contains(objectToBeDeleted as IRModeInAtomicSwcInstanceRef))
                                     {
                                         DisabledModeIrefs.DeleteChild(objectToBeDeleted);
+                                        if (objectToBeDeleted != null) return;
                                     }
-                                    else
                                     {
                                         if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
                                         {

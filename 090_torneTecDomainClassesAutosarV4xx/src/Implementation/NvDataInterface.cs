@@ -412,7 +412,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             if ((null != objectToBeDeleted)) {
                 // Recursing with null first makes the child clear all of its own children before
                 // it is flagged deleted. Every branch below matches a null argument, so a null
-                // argument clears only the first branch, the short name fragments, and returns.
+                // argument clears every child before the method returns.
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }

@@ -512,33 +512,38 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             
-            // A null argument is routed to this first branch and handed on to
-            // ShortNameFragments.DeleteChild.
+            // A null argument runs this first branch and every later one in turn.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (this.LongName == objectToBeDeleted || objectToBeDeleted == null)
+            if (this.LongName == objectToBeDeleted || objectToBeDeleted == null)
             {
                 this.LongName = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (this.Desc == objectToBeDeleted || objectToBeDeleted == null)
+            if (this.Desc == objectToBeDeleted || objectToBeDeleted == null)
             {
                 this.Desc = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (this.AdminData == objectToBeDeleted || objectToBeDeleted == null)
+            if (this.AdminData == objectToBeDeleted || objectToBeDeleted == null)
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (this.Introduction == objectToBeDeleted || objectToBeDeleted == null)
+            if (this.Introduction == objectToBeDeleted || objectToBeDeleted == null)
             {
                 this.Introduction = null;
+                if (objectToBeDeleted != null) return;
             }
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
-            else if (this.VariationPoint == objectToBeDeleted || objectToBeDeleted == null)
+            if (this.VariationPoint == objectToBeDeleted || objectToBeDeleted == null)
             {
                 this.VariationPoint = null;
             }

@@ -251,8 +251,7 @@ public override void AcceptVisitor(IVisitor visitor, string role = null)
 
         /// <summary>
         /// A non-null target first has its own children deleted and is marked deleted. A null
-        /// target clears only the first slot that exists, starting with the short-name fragments,
-        /// and then returns, so one call never empties every child.
+        /// target runs every branch in turn, so one call empties every child.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -266,7 +265,7 @@ public override void AcceptVisitor(IVisitor visitor, string role = null)
 					if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 					{
 						((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-						return;
+						if (objectToBeDeleted != null) return;
 					}
 				}
 				
@@ -274,7 +273,7 @@ public override void AcceptVisitor(IVisitor visitor, string role = null)
 					if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
 					{
 						this.LongName = null;
-						return;
+						if (objectToBeDeleted != null) return;
 					}
 				}
 				
@@ -282,7 +281,7 @@ public override void AcceptVisitor(IVisitor visitor, string role = null)
 					if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
 					{
 						this.Desc = null;
-						return;
+						if (objectToBeDeleted != null) return;
 					}
 				}
 				
@@ -290,7 +289,7 @@ public override void AcceptVisitor(IVisitor visitor, string role = null)
 					if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
 					{
 						this.AdminData = null;
-						return;
+						if (objectToBeDeleted != null) return;
 					}
 				}
 				
@@ -298,7 +297,7 @@ public override void AcceptVisitor(IVisitor visitor, string role = null)
 					if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
 					{
 						this.Introduction = null;
-						return;
+						if (objectToBeDeleted != null) return;
 					}
 				}
 				

@@ -383,26 +383,26 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Slots are checked in the same order as in the visitor. The first slot that holds the
             // object is cleared.
             if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-                ShortNameFragments.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
-                LongName = null;
-            else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
-                Desc = null;
-            else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
-                this.AdminData = null;
-            else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
-                Introduction = null;
-            else if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
-                Annotations.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
-                this.VariationPoint = null;
-            else if ((objectToBeDeleted == null) || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
-                BlueprintPolicys.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || (IsService == objectToBeDeleted))
-                IsService = null;
-            else if ((objectToBeDeleted == null) || Namespaces.Contains(objectToBeDeleted as ISymbolProps))
-                Namespaces.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || Checkpoints.Contains(objectToBeDeleted as IPhmCheckpoint))
+                { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+                { LongName = null; if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+                { Desc = null; if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+                { this.AdminData = null; if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+                { Introduction = null; if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
+                { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+                { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
+                { BlueprintPolicys.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (IsService == objectToBeDeleted))
+                { IsService = null; if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || Namespaces.Contains(objectToBeDeleted as ISymbolProps))
+                { Namespaces.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || Checkpoints.Contains(objectToBeDeleted as IPhmCheckpoint))
                 Checkpoints.DeleteChild(objectToBeDeleted);
             else
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -765,15 +765,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // Each branch also matches a null argument. A null value therefore always ends in the
-            // first branch, which hands null on to ShortNameFragments.DeleteChild.
+            // Each branch also matches a null argument. A null value therefore runs every branch in
+            // turn, which hands null on to every child.
             if ((objectToBeDeleted == null) 
                         || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment)))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if ((objectToBeDeleted != null)) return;
             }
-            else
             {
                 // Single-valued children are compared by reference and cleared by setting the
                 // property to null.
@@ -781,41 +780,36 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             || (this.LongName == objectToBeDeleted)))
                 {
                     this.LongName = null;
-                    return;
+                    if ((objectToBeDeleted != null)) return;
                 }
-                else
                 {
                     if (((objectToBeDeleted == null) 
                                 || (this.Desc == objectToBeDeleted)))
                     {
                         this.Desc = null;
-                        return;
+                        if ((objectToBeDeleted != null)) return;
                     }
-                    else
                     {
                         if (((objectToBeDeleted == null) 
                                     || (this.AdminData == objectToBeDeleted)))
                         {
                             this.AdminData = null;
-                            return;
+                            if ((objectToBeDeleted != null)) return;
                         }
-                        else
                         {
                             if (((objectToBeDeleted == null) 
                                         || (this.Introduction == objectToBeDeleted)))
                             {
                                 this.Introduction = null;
-                                return;
+                                if ((objectToBeDeleted != null)) return;
                             }
-                            else
                             {
                                 if (((objectToBeDeleted == null) 
                                             || this.Annotations.Contains((objectToBeDeleted as IAnnotation))))
                                 {
                                     this.Annotations.DeleteChild(objectToBeDeleted);
-                                    return;
+                                    if ((objectToBeDeleted != null)) return;
                                 }
-                                else
                                 {
                                     // Setting VariationPoint to null does not change the removed
                                     // object's parent link, because the setter re-parents only
@@ -824,57 +818,50 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                                                 || (this.VariationPoint == objectToBeDeleted)))
                                     {
                                         this.VariationPoint = null;
-                                        return;
+                                        if ((objectToBeDeleted != null)) return;
                                     }
-                                    else
                                     {
                                         if (((objectToBeDeleted == null) 
                                                     || this.E2EEventProtectionPropss.Contains((objectToBeDeleted as IEnd2EndEventProtectionProps))))
                                         {
                                             this.E2EEventProtectionPropss.DeleteChild(objectToBeDeleted);
-                                            return;
+                                            if ((objectToBeDeleted != null)) return;
                                         }
-                                        else
                                         {
                                             if (((objectToBeDeleted == null) 
                                                         || this.E2EMethodProtectionPropss.Contains((objectToBeDeleted as IEnd2EndMethodProtectionProps))))
                                             {
                                                 this.E2EMethodProtectionPropss.DeleteChild(objectToBeDeleted);
-                                                return;
+                                                if ((objectToBeDeleted != null)) return;
                                             }
-                                            else
                                             {
                                                 if (((objectToBeDeleted == null) 
                                                             || this.SecureComConfigs.Contains((objectToBeDeleted as IServiceInterfaceElementSecureComConfig))))
                                                 {
                                                     this.SecureComConfigs.DeleteChild(objectToBeDeleted);
-                                                    return;
+                                                    if ((objectToBeDeleted != null)) return;
                                                 }
-                                                else
                                                 {
                                                     if (((objectToBeDeleted == null) 
                                                                 || this.CapabilityRecords.Contains((objectToBeDeleted as ITagWithOptionalValue))))
                                                     {
                                                         this.CapabilityRecords.DeleteChild(objectToBeDeleted);
-                                                        return;
+                                                        if ((objectToBeDeleted != null)) return;
                                                     }
-                                                    else
                                                     {
                                                         if (((objectToBeDeleted == null) 
                                                                     || this.EventPropss.Contains((objectToBeDeleted as ISomeipEventProps))))
                                                         {
                                                             this.EventPropss.DeleteChild(objectToBeDeleted);
-                                                            return;
+                                                            if ((objectToBeDeleted != null)) return;
                                                         }
-                                                        else
                                                         {
                                                             if (((objectToBeDeleted == null) 
                                                                         || this.MethodResponsePropss.Contains((objectToBeDeleted as ISomeipMethodProps))))
                                                             {
                                                                 this.MethodResponsePropss.DeleteChild(objectToBeDeleted);
-                                                                return;
+                                                                if ((objectToBeDeleted != null)) return;
                                                             }
-                                                            else
                                                             {
                                                                 if (((objectToBeDeleted == null) 
                                                                             || this.ProvidedEventGroups.Contains((objectToBeDeleted as ISomeipProvidedEventGroup))))

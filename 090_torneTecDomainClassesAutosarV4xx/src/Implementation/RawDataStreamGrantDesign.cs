@@ -373,23 +373,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild((IAutosarObjectBase)null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // With a null argument, the first branch is always taken. Only the short name
-            // fragments are cleared on that path, and every later "== null" test can never be
-            // reached. A non-null object that matches none of the branches throws, but only after
+            // With a null argument every branch is taken in turn, so every child is cleared.
+            // A non-null object that matches none of the branches throws, but only after
             // it has already been marked deleted. The references cannot be removed this way.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-                ShortNameFragments.DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-                LongName = null;
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-                Desc = null;
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-                AdminData = null;
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-                Introduction = null;
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-                Annotations.DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+                { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+                { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+                { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+                { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+                { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+                { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
                 VariationPoint = null;
             else
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -447,36 +447,35 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// With a null argument the first branch always matches, so only ShortNameFragments
-			// receives the null cascade and the later branches are never reached.
+			// With a null argument every branch matches, so every child is cleared.
 			if (objectToBeDeleted == null ||
 				ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-				ShortNameFragments.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null ||
+				{ ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null ||
 				LongName == objectToBeDeleted)
-				LongName = null;
-			else if (objectToBeDeleted == null ||
+				{ LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null ||
 				Desc == objectToBeDeleted)
-				Desc = null;
-			else if (objectToBeDeleted == null ||
+				{ Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null ||
 				AdminData == objectToBeDeleted)
-				AdminData = null;
-			else if (objectToBeDeleted == null ||
+				{ AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null ||
 				Introduction == objectToBeDeleted)
-				Introduction = null;
-			else if (objectToBeDeleted == null ||
+				{ Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null ||
 				Annotations.Contains(objectToBeDeleted as IAnnotation))
-				Annotations.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null ||
+				{ Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null ||
 				MultiplicityRestriction == objectToBeDeleted)
-				MultiplicityRestriction = null;
-			else if (objectToBeDeleted == null ||
+				{ MultiplicityRestriction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null ||
 				VariationRestriction == objectToBeDeleted)
-				VariationRestriction = null;
-			else if (objectToBeDeleted == null ||
+				{ VariationRestriction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null ||
 				TypeTailorings.Contains(objectToBeDeleted as IReferenceTailoring_TypeTailoring))
-				TypeTailorings.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null ||
+				{ TypeTailorings.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null ||
 				UnresolvedReferenceRestriction == objectToBeDeleted)
 				UnresolvedReferenceRestriction = null;
 			else

@@ -391,8 +391,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				// Deletion recurses first: passing null makes the child clear all of its own
 				// children before it is flagged as deleted. With null here, every branch below is
-				// taken at the first test, so only ShortNameFragments.DeleteChild(null) runs and
-				// the method returns.
+				// taken in turn, so every child is cleared before the method returns.
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}

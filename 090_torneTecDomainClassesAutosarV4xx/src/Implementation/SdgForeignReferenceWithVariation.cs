@@ -377,10 +377,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     #endregion SetPropertyValue
 
     /// <summary>
-    /// With null, each child deletes its own children, and only ShortNameFragments is given the
-    /// null, because the first branch of the chain is always taken. With a non-null object, its own
-    /// children are deleted and it is marked deleted before it is detached, and an object that is
-    /// not a child throws after it was already marked.
+    /// With null, every branch is taken in turn and every child is cleared. With a non-null
+    /// object, its own children are deleted and it is marked deleted before it is detached, and
+    /// an object that is not a child throws after it was already marked.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -391,16 +390,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
       if ((objectToBeDeleted == null) || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-        this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-      else if ((objectToBeDeleted == null) || this.LongName == objectToBeDeleted)
-        this.LongName = null;
-      else if ((objectToBeDeleted == null) || this.Desc == objectToBeDeleted)
-        this.Desc = null;
-      else if ((objectToBeDeleted == null) || this.AdminData == objectToBeDeleted)
-        this.AdminData = null;
-      else if ((objectToBeDeleted == null) || this.Introduction == objectToBeDeleted)
-        this.Introduction = null;
-      else if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+        { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if ((objectToBeDeleted == null) || this.LongName == objectToBeDeleted)
+        { this.LongName = null; if (objectToBeDeleted != null) return; }
+      if ((objectToBeDeleted == null) || this.Desc == objectToBeDeleted)
+        { this.Desc = null; if (objectToBeDeleted != null) return; }
+      if ((objectToBeDeleted == null) || this.AdminData == objectToBeDeleted)
+        { this.AdminData = null; if (objectToBeDeleted != null) return; }
+      if ((objectToBeDeleted == null) || this.Introduction == objectToBeDeleted)
+        { this.Introduction = null; if (objectToBeDeleted != null) return; }
+      if ((objectToBeDeleted == null) || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
         this.Annotations.DeleteChild(objectToBeDeleted);
       else throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }

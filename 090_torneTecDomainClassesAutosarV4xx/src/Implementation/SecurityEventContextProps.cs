@@ -462,8 +462,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A null argument recursively marks nothing itself but falls into the first branch, which
-		/// passes null on to ShortNameFragments. A non-null argument has its own children cleared
+		/// A null argument marks nothing itself but runs every branch, so every child is cleared.
+		/// A non-null argument has its own children cleared
 		/// and is flagged deleted before it is detached. An object that is not a child is flagged
 		/// deleted before the exception is thrown.
 		/// </summary>
@@ -477,36 +477,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || ContextDatas.Contains(objectToBeDeleted as ISecurityEventContextData))
+			if (objectToBeDeleted == null || ContextDatas.Contains(objectToBeDeleted as ISecurityEventContextData))
 			{
 				ContextDatas.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || SecurityEvents.Contains(objectToBeDeleted as ISecurityEventDefinitionRefConditional))
+			if (objectToBeDeleted == null || SecurityEvents.Contains(objectToBeDeleted as ISecurityEventDefinitionRefConditional))
 			{
 				SecurityEvents.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			{
 				if (objectToBeDeleted != null && VariationPoint != objectToBeDeleted)
 				{

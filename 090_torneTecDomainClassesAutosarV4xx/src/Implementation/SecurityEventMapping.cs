@@ -348,23 +348,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // With a null argument the first branch always matches, so only the short name fragments are
-      // cleared; the other children stay in place.
+      // With a null argument every branch matches, so every child is cleared.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-        ShortNameFragments.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
-        this.LongName = null;
-      else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
-        this.Desc = null;
-      else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
-        this.AdminData = null;
-      else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
-        this.Introduction = null;
-      else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
-        Annotations.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
-        this.VariationPoint = null;
-      else if (objectToBeDeleted == null || this.ReportingPortPrototypeIref == objectToBeDeleted)
+        { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+        { this.LongName = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+        { this.Desc = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+        { this.AdminData = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+        { this.Introduction = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+        { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+        { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.ReportingPortPrototypeIref == objectToBeDeleted)
         this.ReportingPortPrototypeIref = null;
       else
         throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -343,7 +343,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted != null)
             {
                 // The child is marked deleted before it is unlinked. A null argument skips this
-                // step and takes the first branch below.
+                // step and takes every branch below.
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }

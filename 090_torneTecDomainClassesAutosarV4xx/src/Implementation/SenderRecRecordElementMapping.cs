@@ -366,19 +366,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument clears the complex type mapping, which counts as the first deletable
-      // child; references cannot be deleted.
+      // A null argument clears every owned mapping; references cannot be deleted.
       if (objectToBeDeleted == null || ReferenceEquals(ComplexTypeMapping, objectToBeDeleted))
       {
         ComplexTypeMapping = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      if (ReferenceEquals(SenderToSignalTextTableMapping, objectToBeDeleted))
+      if (objectToBeDeleted == null || ReferenceEquals(SenderToSignalTextTableMapping, objectToBeDeleted))
       {
         SenderToSignalTextTableMapping = null;
-        return;
+        if (objectToBeDeleted != null) return;
       }
-      if (ReferenceEquals(SignalToReceiverTextTableMapping, objectToBeDeleted))
+      if (objectToBeDeleted == null || ReferenceEquals(SignalToReceiverTextTableMapping, objectToBeDeleted))
       {
         SignalToReceiverTextTableMapping = null;
         return;

@@ -752,8 +752,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted != null) return;
           }
 
-          // The null tests in the following checks can never be reached, because a null argument
-          // has already returned at the short-name fragment check.
+          // A null argument runs every check below, and only the last one returns.
           if (objectToBeDeleted == null || LongName == objectToBeDeleted)
           {
             LongName = null;

@@ -540,32 +540,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // cleared. An object that this instance does not own raises ArgumentOutOfRangeException
           // after it has already been marked as deleted.
           if (objectToBeDeleted == null || ShortNameFragments.Contains( objectToBeDeleted as IShortNameFragment))
-              ((IAutosarObjectBase)ShortNameFragments).DeleteChild( objectToBeDeleted);
-          else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-              LongName = null;
-          else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-              Desc = null;
-          else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-              AdminData = null;
-          else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-              Introduction = null;
-          else if (objectToBeDeleted == null || Annotations.Contains( objectToBeDeleted as IAnnotation))
-              ((IAutosarObjectBase)Annotations).DeleteChild( objectToBeDeleted);
-          else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
-              VariationPoint = null;
-          else if (objectToBeDeleted == null || BlueprintPolicys.Contains( objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
-              ((IAutosarObjectBase)BlueprintPolicys).DeleteChild( objectToBeDeleted);
-          else if (objectToBeDeleted == null || SwComponentDocumentations.Contains( objectToBeDeleted as ISwComponentDocumentation))
-              ((IAutosarObjectBase)SwComponentDocumentations).DeleteChild( objectToBeDeleted);
-          else if (objectToBeDeleted == null || ConsistencyNeedss.Contains( objectToBeDeleted as IConsistencyNeeds))
-              ((IAutosarObjectBase)ConsistencyNeedss).DeleteChild( objectToBeDeleted);
-          else if (objectToBeDeleted == null || Ports.Contains( objectToBeDeleted as ISwComponentType_Port))
-              ((IAutosarObjectBase)Ports).DeleteChild( objectToBeDeleted);
-          else if (objectToBeDeleted == null || PortGroups.Contains( objectToBeDeleted as IPortGroup))
-              ((IAutosarObjectBase)PortGroups).DeleteChild( objectToBeDeleted);
-          else if (objectToBeDeleted == null || InternalBehaviors.Contains( objectToBeDeleted as ISwcInternalBehavior))
-              ((IAutosarObjectBase)InternalBehaviors).DeleteChild( objectToBeDeleted);
-          else if (objectToBeDeleted == null || SymbolProps == objectToBeDeleted)
+              { ((IAutosarObjectBase)ShortNameFragments).DeleteChild( objectToBeDeleted); if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+              { LongName = null; if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+              { Desc = null; if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+              { AdminData = null; if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+              { Introduction = null; if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || Annotations.Contains( objectToBeDeleted as IAnnotation))
+              { ((IAutosarObjectBase)Annotations).DeleteChild( objectToBeDeleted); if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+              { VariationPoint = null; if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || BlueprintPolicys.Contains( objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
+              { ((IAutosarObjectBase)BlueprintPolicys).DeleteChild( objectToBeDeleted); if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || SwComponentDocumentations.Contains( objectToBeDeleted as ISwComponentDocumentation))
+              { ((IAutosarObjectBase)SwComponentDocumentations).DeleteChild( objectToBeDeleted); if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || ConsistencyNeedss.Contains( objectToBeDeleted as IConsistencyNeeds))
+              { ((IAutosarObjectBase)ConsistencyNeedss).DeleteChild( objectToBeDeleted); if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || Ports.Contains( objectToBeDeleted as ISwComponentType_Port))
+              { ((IAutosarObjectBase)Ports).DeleteChild( objectToBeDeleted); if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || PortGroups.Contains( objectToBeDeleted as IPortGroup))
+              { ((IAutosarObjectBase)PortGroups).DeleteChild( objectToBeDeleted); if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || InternalBehaviors.Contains( objectToBeDeleted as ISwcInternalBehavior))
+              { ((IAutosarObjectBase)InternalBehaviors).DeleteChild( objectToBeDeleted); if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || SymbolProps == objectToBeDeleted)
               SymbolProps = null;
           else
               throw new ArgumentOutOfRangeException( "The object to be deleted is not a child of the given parent.");

@@ -505,20 +505,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             // The slots are tested in this sequence and the first match wins. A null argument
-            // always takes this first branch.
+            // takes every branch in turn.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-                ShortNameFragments.DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-                LongName = null;
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-                Desc = null;
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-                AdminData = null;
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-                Introduction = null;
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-                Annotations.DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+                { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+                { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+                { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+                { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+                { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+                { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
                 VariationPoint = null;
             else
                 throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

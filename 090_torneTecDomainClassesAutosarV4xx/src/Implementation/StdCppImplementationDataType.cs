@@ -491,19 +491,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          // Branches are tried in declaration order and only the first owning slot is cleared. An
          // object not held by any slot reaches the final throw after it has already been flagged
          // deleted.
-         if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) ShortNameFragments.DeleteChild(objectToBeDeleted);
-         else if (objectToBeDeleted == null || LongName == objectToBeDeleted ) LongName = null;
-         else if (objectToBeDeleted == null || Desc == objectToBeDeleted ) Desc = null;
-         else if (objectToBeDeleted == null || AdminData == objectToBeDeleted ) AdminData = null;
-         else if (objectToBeDeleted == null || Introduction == objectToBeDeleted ) Introduction = null;
-         else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) Annotations.DeleteChild(objectToBeDeleted);
-         else if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) BlueprintPolicys.DeleteChild(objectToBeDeleted);
-         else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted ) VariationPoint = null;
-         else if (objectToBeDeleted == null || SwDataDefProps == objectToBeDeleted ) SwDataDefProps = null;
-         else if (objectToBeDeleted == null || ArraySize == objectToBeDeleted ) ArraySize = null;
-         else if (objectToBeDeleted == null || Namespaces.Contains(objectToBeDeleted as ISymbolProps)) Namespaces.DeleteChild(objectToBeDeleted);
-         else if (objectToBeDeleted == null || SubElements.Contains(objectToBeDeleted as ICppImplementationDataTypeElement)) SubElements.DeleteChild(objectToBeDeleted);
-         else if (objectToBeDeleted == null || TemplateArguments.Contains(objectToBeDeleted as ICppTemplateArgument)) TemplateArguments.DeleteChild(objectToBeDeleted);
+         if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || LongName == objectToBeDeleted ) { LongName = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || Desc == objectToBeDeleted ) { Desc = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || AdminData == objectToBeDeleted ) { AdminData = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || Introduction == objectToBeDeleted ) { Introduction = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) { BlueprintPolicys.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted ) { VariationPoint = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || SwDataDefProps == objectToBeDeleted ) { SwDataDefProps = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || ArraySize == objectToBeDeleted ) { ArraySize = null; if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || Namespaces.Contains(objectToBeDeleted as ISymbolProps)) { Namespaces.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || SubElements.Contains(objectToBeDeleted as ICppImplementationDataTypeElement)) { SubElements.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+         if (objectToBeDeleted == null || TemplateArguments.Contains(objectToBeDeleted as ICppTemplateArgument)) TemplateArguments.DeleteChild(objectToBeDeleted);
          else throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
          return;
       }

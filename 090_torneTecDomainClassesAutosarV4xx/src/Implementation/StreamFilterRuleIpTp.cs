@@ -282,43 +282,42 @@ public class StreamFilterRuleIpTp : AutosarObject, IStreamFilterRuleIpTp
       objectToBeDeleted.DeleteChild((IAutosarObjectBase)null);
       objectToBeDeleted.IsDeleted = true;
     }
-    // A null argument takes this first branch and only clears DestinationIpv4Address; the other
-    // children are left as they are.
+    // A null argument clears DestinationIpv4Address here and every other child below.
     if (objectToBeDeleted == null || (object)this.DestinationIpv4Address == (object)objectToBeDeleted)
     {
       this.DestinationIpv4Address = (IStreamFilterIpv4Address)null;
+      if (objectToBeDeleted != null) return;
     }
-    else
     {
       // The checks run in a fixed order and the first match wins. An object matching no child
       // throws ArgumentOutOfRangeException, but only after it has already been marked deleted.
-      if (objectToBeDeleted != null && (object)this.DestinationIpv6Address != (object)objectToBeDeleted)
+      if (objectToBeDeleted == null || (object)this.DestinationIpv6Address != (object)objectToBeDeleted)
       {
         // The "as" cast yields null for a non-port-range object, so Contains is asked about null
         // and the search moves on to the next check.
         if (objectToBeDeleted == null || ((ICollection<IStreamFilterPortRange>)this.DestinationPorts).Contains(objectToBeDeleted as IStreamFilterPortRange))
         {
           ((IAutosarObjectBase)this.DestinationPorts).DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
         if (objectToBeDeleted == null || (object)this.SourceIpv4Address == (object)objectToBeDeleted)
         {
           this.SourceIpv4Address = (IStreamFilterIpv4Address)null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
         if (objectToBeDeleted == null || (object)this.SourceIpv6Address == (object)objectToBeDeleted)
         {
           this.SourceIpv6Address = (IStreamFilterIpv6Address)null;
-          return;
+          if (objectToBeDeleted != null) return;
         }
         if (objectToBeDeleted == null || ((ICollection<IStreamFilterPortRange>)this.SourcePorts).Contains(objectToBeDeleted as IStreamFilterPortRange))
         {
           ((IAutosarObjectBase)this.SourcePorts).DeleteChild(objectToBeDeleted);
-          return;
+          if (objectToBeDeleted != null) return;
         }
-        throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
+        if (objectToBeDeleted != null) throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
       }
-      // Reached only when the target is DestinationIpv6Address.
+      // Reached when the target is DestinationIpv6Address, or for null after the checks above.
       this.DestinationIpv6Address = (IStreamFilterIpv6Address)null;
     }
   }

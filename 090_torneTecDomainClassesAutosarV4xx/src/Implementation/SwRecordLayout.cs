@@ -238,17 +238,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// branch matches when the argument is null.
 			if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }
 
-			// With a null argument only this first branch runs, so a null call clears the short
-			// name fragments and leaves the other children attached. An object that is not a child
-			// has already been flagged deleted before the exception below is thrown.
-			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); }
-			else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; }
-			else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; }
-			else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; }
-			else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; }
-			else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); }
-			else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; }
-			else if (objectToBeDeleted == null || this.SwRecordLayoutGroup == objectToBeDeleted) { this.SwRecordLayoutGroup = null; }
+			// With a null argument every branch runs, so a null call clears every child. An object
+			// that is not a child has already been flagged deleted before the exception below is thrown.
+			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { this.ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.SwRecordLayoutGroup == objectToBeDeleted) { this.SwRecordLayoutGroup = null; }
 			else { throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent."); }
 		}
 

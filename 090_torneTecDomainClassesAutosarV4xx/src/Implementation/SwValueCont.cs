@@ -295,17 +295,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// The children are tested in a fixed order, and the first match is cleared and the
-			// method returns.
+			// The children are tested in a fixed order; a non-null object's first match is cleared
+			// and the method returns, while null clears every child.
 			if ((object)objectToBeDeleted == null || UnitDisplayName == objectToBeDeleted) 
 			{
 				UnitDisplayName = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((object)objectToBeDeleted == null || SwArraysize == objectToBeDeleted) 
 			{
 				SwArraysize = null;
-				return;
+				if (objectToBeDeleted != null) return;
 			}
 			if ((object)objectToBeDeleted == null || SwValuesPhys == objectToBeDeleted) 
 			{

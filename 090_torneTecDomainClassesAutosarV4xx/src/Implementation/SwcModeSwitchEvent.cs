@@ -416,26 +416,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument always matches this first branch, so null is handed to
-			// ShortNameFragments.DeleteChild and no later branch is reached; each later "== null"
-			// test can only be false.
+			// A null argument matches every branch, so null is handed to every child in turn.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-				ShortNameFragments.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-				LongName = null;
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-				Desc = null;
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-				AdminData = null;
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-				Introduction = null;
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-				Annotations.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || DisabledModeIrefs.Contains(objectToBeDeleted as IRModeInAtomicSwcInstanceRef))
-				DisabledModeIrefs.DeleteChild(objectToBeDeleted);
-			else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
-				VariationPoint = null;
-			else if (objectToBeDeleted == null || ModeIrefs.Contains(objectToBeDeleted as IRModeInAtomicSwcInstanceRef))
+				{ ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+				{ LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+				{ Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+				{ AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+				{ Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+				{ Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || DisabledModeIrefs.Contains(objectToBeDeleted as IRModeInAtomicSwcInstanceRef))
+				{ DisabledModeIrefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+				{ VariationPoint = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || ModeIrefs.Contains(objectToBeDeleted as IRModeInAtomicSwcInstanceRef))
 				ModeIrefs.DeleteChild(objectToBeDeleted);
 			else
 				throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -163,19 +163,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // Branches are tried in order and the first match wins. A null argument always takes this
-      // first branch, so the later null tests are never reached.
+      // Branches are tried in order; for a non-null object the first match wins. A null
+      // argument takes every branch in turn.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-        ShortNameFragments.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-        LongName = null;
-      else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-        Desc = null;
-      else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-        AdminData = null;
-      else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-        Introduction = null;
-      else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+        { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+        { LongName = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+        { Desc = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+        { AdminData = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+        { Introduction = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
         Annotations.DeleteChild(objectToBeDeleted);
       else
         throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -429,26 +429,26 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 
 			if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
-				ShortNameFragments.DeleteChild(objectToBeDeleted);
-			else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
-				LongName = null;
-			else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
-				Desc = null;
-			else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
-				AdminData = null;
-			else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
-				Introduction = null;
-			else if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
-				Annotations.DeleteChild(objectToBeDeleted);
-			else if ((objectToBeDeleted == null) || (DisabledModeIrefs.Contains(objectToBeDeleted as IRModeInAtomicSwcInstanceRef)))
-				DisabledModeIrefs.DeleteChild(objectToBeDeleted);
-			else if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
-				VariationPoint = null;
-			else if ((objectToBeDeleted == null) || (OperationIref == objectToBeDeleted))
-				OperationIref = null;
-			else if ((objectToBeDeleted == null) || (RequiredTriggerIref == objectToBeDeleted))
-				RequiredTriggerIref = null;
-			else if ((objectToBeDeleted == null) || (TriggerIref == objectToBeDeleted))
+				{ ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
+				{ LongName = null; if (objectToBeDeleted != null) return; }
+			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
+				{ Desc = null; if (objectToBeDeleted != null) return; }
+			if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
+				{ AdminData = null; if (objectToBeDeleted != null) return; }
+			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
+				{ Introduction = null; if (objectToBeDeleted != null) return; }
+			if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
+				{ Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if ((objectToBeDeleted == null) || (DisabledModeIrefs.Contains(objectToBeDeleted as IRModeInAtomicSwcInstanceRef)))
+				{ DisabledModeIrefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
+				{ VariationPoint = null; if (objectToBeDeleted != null) return; }
+			if ((objectToBeDeleted == null) || (OperationIref == objectToBeDeleted))
+				{ OperationIref = null; if (objectToBeDeleted != null) return; }
+			if ((objectToBeDeleted == null) || (RequiredTriggerIref == objectToBeDeleted))
+				{ RequiredTriggerIref = null; if (objectToBeDeleted != null) return; }
+			if ((objectToBeDeleted == null) || (TriggerIref == objectToBeDeleted))
 				TriggerIref = null;
 			else throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}

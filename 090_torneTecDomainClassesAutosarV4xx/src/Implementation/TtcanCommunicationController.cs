@@ -347,47 +347,47 @@ objectToBeDeleted.IsDeleted = true;
 }
 {
 // Each block below tests one property in the same order as the lookup and the visitor, and it
-// returns at the first one that holds the object. The "as" casts yield null for objects of other
-// types, so Contains is only asked about matching types.
+// returns at the first one that holds the object; null runs every block. The "as" casts yield
+// null for objects of other types, so Contains is only asked about matching types.
 if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
 ShortNameFragments.DeleteChild(objectToBeDeleted);
-return;
+if (objectToBeDeleted != null) return;
 }
 }
 {
 if (objectToBeDeleted == null || LongName == objectToBeDeleted) {
 LongName = null;
-return;
+if (objectToBeDeleted != null) return;
 }
 }
 {
 if (objectToBeDeleted == null || Desc == objectToBeDeleted) {
 Desc = null;
-return;
+if (objectToBeDeleted != null) return;
 }
 }
 {
 if (objectToBeDeleted == null || AdminData == objectToBeDeleted) {
 AdminData = null;
-return;
+if (objectToBeDeleted != null) return;
 }
 }
 {
 if (objectToBeDeleted == null || Introduction == objectToBeDeleted) {
 Introduction = null;
-return;
+if (objectToBeDeleted != null) return;
 }
 }
 {
 if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
 Annotations.DeleteChild(objectToBeDeleted);
-return;
+if (objectToBeDeleted != null) return;
 }
 }
 {
 if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
 VariationPoint = null;
-return;
+if (objectToBeDeleted != null) return;
 }
 }
 {

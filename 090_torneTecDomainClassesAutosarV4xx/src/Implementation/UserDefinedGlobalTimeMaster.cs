@@ -319,16 +319,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument matches the first branch, so only the short name fragments get the null
-      // cascade. The other children are left alone. A non-null object that is not a child still
-      // throws, even after it has been marked deleted above.
-      if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-      else if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted)) LongName = null;
-      else if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted)) Desc = null;
-      else if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted)) AdminData = null;
-      else if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted)) Introduction = null;
-      else if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation)) ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-      else if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted)) VariationPoint = null;
+      // A null argument matches every branch, so every child gets the null cascade. A
+      // non-null object that is not a child still throws, even after it has been marked deleted above.
+      if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted)) { LongName = null; if (objectToBeDeleted != null) return; }
+      if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted)) { Desc = null; if (objectToBeDeleted != null) return; }
+      if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted)) { AdminData = null; if (objectToBeDeleted != null) return; }
+      if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted)) { Introduction = null; if (objectToBeDeleted != null) return; }
+      if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted)) VariationPoint = null;
       else
         throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }

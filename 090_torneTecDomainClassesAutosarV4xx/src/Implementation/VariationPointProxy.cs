@@ -718,21 +718,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// Every branch also tests for null: a null argument always takes the first branch, so
-			// only the short name fragments collection is asked to delete its children; the other
-			// children are not reached on a null call.
+			// Every branch also tests for null: a null argument takes every branch in turn, so
+			// every child collection is asked to delete its children.
 			if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-			{ ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted); }
-			else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; }
-			else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; }
-			else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; }
-			else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; }
-			else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
-			{ ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted); }
-			else if (objectToBeDeleted == null || this.ConditionAccess == objectToBeDeleted) { this.ConditionAccess = null; }
-			else if (objectToBeDeleted == null || this.PostBuildVariantConditions.Contains(objectToBeDeleted as IPostBuildVariantCondition))
-			{ ((IAutosarObjectBase)this.PostBuildVariantConditions).DeleteChild(objectToBeDeleted); }
-			else if (objectToBeDeleted == null || this.ValueAccess == objectToBeDeleted) { this.ValueAccess = null; }
+			{ ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.LongName == objectToBeDeleted) { this.LongName = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Desc == objectToBeDeleted) { this.Desc = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted) { this.AdminData = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+			{ ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.ConditionAccess == objectToBeDeleted) { this.ConditionAccess = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.PostBuildVariantConditions.Contains(objectToBeDeleted as IPostBuildVariantCondition))
+			{ ((IAutosarObjectBase)this.PostBuildVariantConditions).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.ValueAccess == objectToBeDeleted) { this.ValueAccess = null; }
 			else { throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent."); }
 		}
 

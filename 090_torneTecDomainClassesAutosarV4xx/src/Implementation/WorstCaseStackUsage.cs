@@ -333,49 +333,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument matches the first branch only, so deleting all children clears just
-			// the short name fragments and returns.
+			// A null argument matches every branch, so deleting all children clears every child in
+			// turn.
 			if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				((IAutosarObjectBase) this.ShortNameFragments).DeleteChild(objectToBeDeleted);
-				return;
+				if (objectToBeDeleted != null) return;
 			}
-			else
 			{
 				if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
 				{
 					this.LongName = null;
-					return;
+					if (objectToBeDeleted != null) return;
 				}
-				else
 				{
 					if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
 					{
 						this.Desc = null;
-						return;
+						if (objectToBeDeleted != null) return;
 					}
-					else
 					{
 						if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
 						{
 							this.AdminData = null;
-							return;
+							if (objectToBeDeleted != null) return;
 						}
-						else
 						{
 							if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
 							{
 								this.Introduction = null;
-								return;
+								if (objectToBeDeleted != null) return;
 							}
-							else
 							{
 								if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
 								{
 									((IAutosarObjectBase) this.Annotations).DeleteChild(objectToBeDeleted);
-									return;
+									if (objectToBeDeleted != null) return;
 								}
-								else
 								{
 									// References are not listed here, so passing
 									// ExecutableEntityRef or HwElementRef falls through to the
@@ -383,16 +377,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 									if ((objectToBeDeleted == null) || (this.HardwareConfiguration == objectToBeDeleted))
 									{
 										this.HardwareConfiguration = null;
-										return;
+										if (objectToBeDeleted != null) return;
 									}
-									else
 									{
 										if ((objectToBeDeleted == null) || (this.SoftwareContext == objectToBeDeleted))
 										{
 											this.SoftwareContext = null;
-											return;
+											if (objectToBeDeleted != null) return;
 										}
-										else
 										{
 											if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
 											{
