@@ -252,9 +252,17 @@ public class ApmcUriForeignReferenceValue : AutosarIdentifiableObject, IApmcUriF
       objectToBeDeleted.DeleteChild(null);
       objectToBeDeleted.IsDeleted = true;
     }
-    // A null argument matches the first branch, so only the short-name fragments are cleared, not
-    // every child.
-    if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
+    // A null argument matches the first branch, so every child is cleared.
+    if (objectToBeDeleted == null)
+    {
+      this.ShortNameFragments.DeleteChild(null);
+      this.LongName = null;
+      this.Desc = null;
+      this.AdminData = null;
+      this.Introduction = null;
+      this.Annotations.DeleteChild(null);
+    }
+    else if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
     {
       this.ShortNameFragments.DeleteChild(objectToBeDeleted);
     }
