@@ -81,7 +81,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             set
             {
                 // A value that fails the integer check is reported to the validator but still
-                // stored. A null value throws here because of the extension call on it.
+                // stored. A null value passes the check and clears the optional property.
                 if (!value.CheckIntegerFacets())
                 {
                     // Without an IAutosarReferrableObject ancestor the path starts with no ancestor element path.
