@@ -366,8 +366,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // When the argument is null, only ShortLabel is cleared and the method returns.
-      // VariationPoint and Elements are not touched in that case.
+      // When the argument is null, every branch below runs: ShortLabel and VariationPoint are
+      // cleared and all elements are deleted.
       if (objectToBeDeleted == null || ShortLabel == objectToBeDeleted)
       {
         ShortLabel = null;
@@ -380,9 +380,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted != null) return;
       }
 
-      // A null argument reaches this point only after ShortLabel and VariationPoint were already
-      // cleared and returned, so the null test here never fires. The cast yields null for objects
-      // that are not array elements, and Contains then fails, so the exception below is thrown.
+      // The cast yields null for objects that are not array elements, and Contains then fails, so
+      // the exception below is thrown.
       if (objectToBeDeleted == null || Elements.Contains(objectToBeDeleted as IArrayValueSpecification_Element))
       {
         Elements.DeleteChild(objectToBeDeleted);
