@@ -346,6 +346,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					DisabledModeIrefs.Add(item);
 				}
+				return true;
 			}
 			if (propertyName == "StartOnEventRef")
 			    throw new AutosarArgumentOutOfRangeException("Object reference property 'AsynchronousServerCallReturnsEvent.StartOnEventRef' is readonly.");
@@ -369,30 +370,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <param name="objectToBeDeleted">The object to be removed from the child collection.</param>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
-		    // A null argument reaches the first branch in the chain below, so it is passed on to
-		    // ShortNameFragments.DeleteChild. Any other object first has its own children deleted
-		    // and is marked deleted, and only then is it looked up among this event's children.
+		    // A null argument deletes every child: each branch below runs for it, and only the last
+		    // one returns. Any other object first has its own children deleted and is marked
+		    // deleted, and only then is it looked up among this event's children.
 		    if (objectToBeDeleted != null)
 		    {
 		        objectToBeDeleted.DeleteChild(null);
 		        objectToBeDeleted.IsDeleted = true;
 		    }
-		    if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) ShortNameFragments.DeleteChild(objectToBeDeleted);
-		    else
-            if (objectToBeDeleted == null || LongName == objectToBeDeleted) LongName = null;
-		    else
-            if (objectToBeDeleted == null || Desc == objectToBeDeleted) Desc = null;
-		    else
-            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) AdminData = null;
-		    else
-            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) Introduction = null;
-		    else
-            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) Annotations.DeleteChild(objectToBeDeleted);
-		    else
-            if (objectToBeDeleted == null || DisabledModeIrefs.Contains(objectToBeDeleted as IRModeInAtomicSwcInstanceRef)) DisabledModeIrefs.DeleteChild(objectToBeDeleted);
-		    else
-            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) VariationPoint = null;
-		    else
+		    if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || DisabledModeIrefs.Contains(objectToBeDeleted as IRModeInAtomicSwcInstanceRef)) { DisabledModeIrefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
 				throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 
