@@ -249,8 +249,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				return true;
 			}
-			// The Audiences branch has no return, so after replacing the list it goes on to the
-			// name checks below and ends by returning false.
+			// The Audiences branch replaces the list and then returns true.
 			if (propertyName == "Audiences")
 			{
 				this.Audiences.Clear();
@@ -260,6 +259,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					this.Audiences.Add(itemToAdd);
 				}
+				return true;
 			}
 			if (propertyName == "DiagRequirement")
 			{
