@@ -486,8 +486,6 @@ public class ApmcFunctionalClusterDef : AutosarIdentifiableObject, IApmcFunction
       case "UpperMultiplicityIsInfinite":
         this.UpperMultiplicityIsInfinite = value as string;
         return true;
-      // Works the same way as the blueprint policies: the collection is cleared and refilled, and
-      // the method still ends by returning false.
       case "Containers":
         // The aggregation property is only readonly.
         this.Containers.Clear();

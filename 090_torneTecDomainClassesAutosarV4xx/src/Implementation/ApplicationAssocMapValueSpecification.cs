@@ -242,7 +242,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // IHasVariationPoint
             case "VariationPoint" : this.VariationPoint = value as IVariationPoint; return true; 
             // IApplicationAssocMapValueSpecification
-            case "MapElementTuples" : { MapElementTuples.Clear(); foreach (IApplicationAssocMapElementValueSpecification item in value as System.Collections.Generic.IEnumerable<IApplicationAssocMapElementValueSpecification>) { MapElementTuples.Add(item); } } break; 
+            case "MapElementTuples" : { MapElementTuples.Clear(); foreach (IApplicationAssocMapElementValueSpecification item in value as System.Collections.Generic.IEnumerable<IApplicationAssocMapElementValueSpecification>) { MapElementTuples.Add(item); } } return true; 
          }
          return false;
       }

@@ -282,8 +282,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ( propertyName == "TargetDataPrototypeRef" )
         throw new AutosarArgumentOutOfRangeException( "Object reference property 'ApplicationDataPrototypeInSystemInstanceRef.TargetDataPrototypeRef' is readonly." );
 
-      // This also returns false after a collection has been replaced, so callers cannot tell a
-      // successful collection update from an unknown name by the return value.
       return false;
     }
 

@@ -756,8 +756,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
 				return true;
 			}
-			// No return follows the collection branches, so after a collection is replaced the
-			// later tests run, none match, and the method returns false.
 			if (propertyName == "DiscoveryTechnology")
 			{
 				this.DiscoveryTechnology = value as IDiscoveryTechnology;

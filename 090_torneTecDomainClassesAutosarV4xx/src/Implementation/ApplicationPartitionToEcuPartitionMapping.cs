@@ -281,8 +281,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				return true;
 			}
             // Replaces the whole list: existing entries are cleared, then each element of value is
-            // added. There is no return here, so the method goes on through the checks below and
-            // finally returns false.
+            // added.
             if (propertyName == "ApplicationPartitionRefs")
 			{
 				ApplicationPartitionRefs.Clear();

@@ -148,9 +148,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					(this.ControlledDataElementRefs as ICollection<IDiagnosticDataElementObjectRef>).Add(itemToAdd);
 				}
+				return true;
 			}
-			// The reference-list branch falls through to false even after replacing the contents,
-			// unlike the BitNumber branch.
 			return false;
 		}
 

@@ -155,6 +155,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     System.String item = enumerator_StandardRevisions.Current;
                     StandardRevisions.Add(item);
                 }
+                return true;
             }
             // Clears and then copies, like StandardRevisions, so the collection ends up with
             // exactly the given references.
@@ -167,6 +168,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     IDocumentationObjectRef item = enumerator_CustomSpecificationRefs.Current;
                     ((System.Collections.Generic.ICollection<IDocumentationObjectRef>)CustomSpecificationRefs).Add(item);
                 }
+                return true;
             }
             if (propertyName == "CustomSdgDefRefs")
             {
@@ -177,6 +179,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ISdgDefObjectRef item = enumerator_CustomSdgDefRefs.Current;
                     ((System.Collections.Generic.ICollection<ISdgDefObjectRef>)CustomSdgDefRefs).Add(item);
                 }
+                return true;
             }
             return false;
         }

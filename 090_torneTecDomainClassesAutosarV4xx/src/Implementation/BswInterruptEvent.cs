@@ -430,8 +430,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 return true;
             }
-            // This branch and the one above do not return true. They fall through to the false at
-            // the end, so callers are told the property is unknown even though it was set.
             if (propertyName == "DisabledInModeIrefs")
             {
                 DisabledInModeIrefs.Clear();

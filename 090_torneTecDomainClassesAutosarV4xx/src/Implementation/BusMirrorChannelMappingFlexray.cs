@@ -518,14 +518,14 @@ visitor.CurrentLevel--;
                     {
                         EcuInstances.Add(item);
                     }
-                    return false;
+                    return true;
                 case "GlobalTimeDomains":
                     GlobalTimeDomains.Clear();
                     foreach (var item in value as System.Collections.Generic.IEnumerable<IGlobalTimeDomainRefConditional>)
                     {
                         GlobalTimeDomains.Add(item);
                     }
-                    return false;
+                    return true;
                 case "MirroringProtocol":
                     // Passing null clears the Has flag. The backing field keeps its old value but
                     // can no longer be read through the getter.
@@ -550,7 +550,7 @@ visitor.CurrentLevel--;
                     {
                         TargetPduTriggerings.Add(item);
                     }
-                    return false;
+                    return true;
                 case "TransmissionDeadline":
                     if (value == null)
                     {

@@ -131,8 +131,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 return true;
             }
-           // The RecordElementMappings branch also falls through to false even though the
-           // collection was replaced.
            return false;
         }
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)

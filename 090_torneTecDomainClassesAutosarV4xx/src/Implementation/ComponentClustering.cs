@@ -391,8 +391,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return true;
                 
             }
-            // After the ClusteredComponentIrefs branch the result is false even though items were
-            // replaced, because that branch does not return.
             if (propertyName == "MappingScope")
             {
                 // Null clears the optional value; any other value must unbox to MappingScopeEnum

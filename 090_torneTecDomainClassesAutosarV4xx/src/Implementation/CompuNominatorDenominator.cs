@@ -105,10 +105,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                             this.Vs.Add(entry);
                         }
                     }
-                    break;
+                    return true;
             }
-            // This returns false even when "Vs" was handled, so callers cannot tell a successful
-            // set from an unknown name.
             return false;
         }
         #endregion

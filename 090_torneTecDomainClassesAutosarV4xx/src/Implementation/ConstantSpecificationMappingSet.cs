@@ -252,7 +252,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // been emptied.
         foreach (var item in (value as IEnumerable<IConstantSpecificationMapping>))
           Mappings.Add(item);
-        return false;
+        return true;
       }
       return false;
     }

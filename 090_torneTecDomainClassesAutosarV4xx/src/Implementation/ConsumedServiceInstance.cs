@@ -599,30 +599,30 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// value. The value must be an IEnumerable of the element type. Any other non-null type
 			// becomes null through "as", and the foreach then throws NullReferenceException. A
 			// null value just leaves the collection empty.
-			if (propertyName == "CapabilityRecords") { CapabilityRecords.Clear(); if (value != null) foreach (ITagWithOptionalValue val in (value as IEnumerable<ITagWithOptionalValue>)) CapabilityRecords.Add(val); }
+			if (propertyName == "CapabilityRecords") { CapabilityRecords.Clear(); if (value != null) foreach (ITagWithOptionalValue val in (value as IEnumerable<ITagWithOptionalValue>)) CapabilityRecords.Add(val); return true; }
 			// The assignment goes through the property setter, so facet validation still runs. A
 			// value that is not a string is stored as null.
 			if (propertyName == "MajorVersion") { MajorVersion = value as string; return true; }
-			if (propertyName == "MethodActivationRoutingGroups") { MethodActivationRoutingGroups.Clear(); if (value != null) foreach (IPduActivationRoutingGroup val in (value as IEnumerable<IPduActivationRoutingGroup>)) MethodActivationRoutingGroups.Add(val); }
-			if (propertyName == "RoutingGroupRefs") { RoutingGroupRefs.Clear(); if (value != null) foreach (ISoAdRoutingGroupObjectRef val in (value as IEnumerable<ISoAdRoutingGroupObjectRef>)) RoutingGroupRefs.Add(val); }
+			if (propertyName == "MethodActivationRoutingGroups") { MethodActivationRoutingGroups.Clear(); if (value != null) foreach (IPduActivationRoutingGroup val in (value as IEnumerable<IPduActivationRoutingGroup>)) MethodActivationRoutingGroups.Add(val); return true; }
+			if (propertyName == "RoutingGroupRefs") { RoutingGroupRefs.Clear(); if (value != null) foreach (ISoAdRoutingGroupObjectRef val in (value as IEnumerable<ISoAdRoutingGroupObjectRef>)) RoutingGroupRefs.Add(val); return true; }
 			// The setter makes this object the parent of the new variation point. The previous one
 			// is only dropped, not detached.
 			if (propertyName == "VariationPoint") { this.VariationPoint = value as IVariationPoint; return true; }
-			if (propertyName == "AllowedServiceProviders") { AllowedServiceProviders.Clear(); if (value != null) foreach (INetworkEndpointRefConditional val in (value as IEnumerable<INetworkEndpointRefConditional>)) AllowedServiceProviders.Add(val); }
+			if (propertyName == "AllowedServiceProviders") { AllowedServiceProviders.Clear(); if (value != null) foreach (INetworkEndpointRefConditional val in (value as IEnumerable<INetworkEndpointRefConditional>)) AllowedServiceProviders.Add(val); return true; }
 			if (propertyName == "AutoRequire") { AutoRequire = value as string; return true; }
-			if (propertyName == "BlacklistedVersions") { BlacklistedVersions.Clear(); if (value != null) foreach (ISomeipServiceVersion val in (value as IEnumerable<ISomeipServiceVersion>)) BlacklistedVersions.Add(val); }
-			if (propertyName == "BlocklistedVersions") { BlocklistedVersions.Clear(); if (value != null) foreach (ISomeipServiceVersion val in (value as IEnumerable<ISomeipServiceVersion>)) BlocklistedVersions.Add(val); }
-			if (propertyName == "ConsumedEventGroups") { ConsumedEventGroups.Clear(); if (value != null) foreach (IConsumedEventGroup val in (value as IEnumerable<IConsumedEventGroup>)) ConsumedEventGroups.Add(val); }
-			if (propertyName == "EventMulticastSubscriptionAddresss") { EventMulticastSubscriptionAddresss.Clear(); if (value != null) foreach (IApplicationEndpointRefConditional val in (value as IEnumerable<IApplicationEndpointRefConditional>)) EventMulticastSubscriptionAddresss.Add(val); }
+			if (propertyName == "BlacklistedVersions") { BlacklistedVersions.Clear(); if (value != null) foreach (ISomeipServiceVersion val in (value as IEnumerable<ISomeipServiceVersion>)) BlacklistedVersions.Add(val); return true; }
+			if (propertyName == "BlocklistedVersions") { BlocklistedVersions.Clear(); if (value != null) foreach (ISomeipServiceVersion val in (value as IEnumerable<ISomeipServiceVersion>)) BlocklistedVersions.Add(val); return true; }
+			if (propertyName == "ConsumedEventGroups") { ConsumedEventGroups.Clear(); if (value != null) foreach (IConsumedEventGroup val in (value as IEnumerable<IConsumedEventGroup>)) ConsumedEventGroups.Add(val); return true; }
+			if (propertyName == "EventMulticastSubscriptionAddresss") { EventMulticastSubscriptionAddresss.Clear(); if (value != null) foreach (IApplicationEndpointRefConditional val in (value as IEnumerable<IApplicationEndpointRefConditional>)) EventMulticastSubscriptionAddresss.Add(val); return true; }
 			if (propertyName == "InstanceIdentifier") { InstanceIdentifier = value as string; return true; }
-			if (propertyName == "LocalUnicastAddresss") { LocalUnicastAddresss.Clear(); if (value != null) foreach (IApplicationEndpointRefConditional val in (value as IEnumerable<IApplicationEndpointRefConditional>)) LocalUnicastAddresss.Add(val); }
+			if (propertyName == "LocalUnicastAddresss") { LocalUnicastAddresss.Clear(); if (value != null) foreach (IApplicationEndpointRefConditional val in (value as IEnumerable<IApplicationEndpointRefConditional>)) LocalUnicastAddresss.Add(val); return true; }
 			if (propertyName == "MinorVersion") { MinorVersion = value as string; return true; }
 			// The reference object cannot be replaced. Its target is changed through the object
 			// returned by the getter.
 			if (propertyName == "ProvidedServiceInstanceRef") { throw new AutosarArgumentOutOfRangeException("Object reference property 'ConsumedServiceInstance.ProvidedServiceInstanceRef' is readonly."); }
-			if (propertyName == "RemoteUnicastAddresss") { RemoteUnicastAddresss.Clear(); if (value != null) foreach (IApplicationEndpointRefConditional val in (value as IEnumerable<IApplicationEndpointRefConditional>)) RemoteUnicastAddresss.Add(val); }
+			if (propertyName == "RemoteUnicastAddresss") { RemoteUnicastAddresss.Clear(); if (value != null) foreach (IApplicationEndpointRefConditional val in (value as IEnumerable<IApplicationEndpointRefConditional>)) RemoteUnicastAddresss.Add(val); return true; }
 			if (propertyName == "SdClientConfig") { this.SdClientConfig = value as ISdClientConfig; return true; }
-			if (propertyName == "SdClientTimerConfigs") { SdClientTimerConfigs.Clear(); if (value != null) foreach (ISomeipSdClientServiceInstanceConfigRefConditional val in (value as IEnumerable<ISomeipSdClientServiceInstanceConfigRefConditional>)) SdClientTimerConfigs.Add(val); }
+			if (propertyName == "SdClientTimerConfigs") { SdClientTimerConfigs.Clear(); if (value != null) foreach (ISomeipSdClientServiceInstanceConfigRefConditional val in (value as IEnumerable<ISomeipSdClientServiceInstanceConfigRefConditional>)) SdClientTimerConfigs.Add(val); return true; }
 			if (propertyName == "ServiceIdentifier") { ServiceIdentifier = value as string; return true; }
 			// A null value clears only the flag, which is how the property is unset through this
 			// interface. A non-null value must be a boxed ServiceVersionAcceptanceKindEnum (or its

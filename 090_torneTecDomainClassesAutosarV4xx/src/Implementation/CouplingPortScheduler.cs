@@ -232,7 +232,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         this.PredecessorRefs.Clear();
         foreach (ICouplingPortStructuralElementObjectRef collectionItem in (value as System.Collections.Generic.IEnumerable<ICouplingPortStructuralElementObjectRef>))
           this.PredecessorRefs.Add(collectionItem);
-        return false;
+        return true;
       }
       else return false;
     }

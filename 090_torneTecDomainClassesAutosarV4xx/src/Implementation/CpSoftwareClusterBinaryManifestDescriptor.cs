@@ -513,9 +513,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return true;
             }
             
-            // Unlike VariationPoint and SoftwareClusterId, the collection branches fall through
-            // without returning true. After the contents are replaced, the method still ends by
-            // returning false.
             if (propertyName == @"ProvideResources")
             {
                 ProvideResources.Clear();

@@ -736,9 +736,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // The collection is cleared before value is enumerated. A null or wrongly typed
                 // value therefore throws a NullReferenceException after the old items are gone.
                 this.BlueprintPolicys.Clear();
-                // This branch does not return, so it falls through the rest of the checks and ends
-                // with false even though the items were replaced. Namespaces and
-                // KeySlotContentAllowedUsages behave the same way.
                 foreach (IAtpBlueprint_BlueprintPolicy item in (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>))
                 {
                     this.BlueprintPolicys.Add(item);

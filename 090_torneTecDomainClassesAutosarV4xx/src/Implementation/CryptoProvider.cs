@@ -265,7 +265,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						this.KeySlots.Add(item.Current);
 					}
-					return false;
+					return true;
 				}
 				
 			}

@@ -363,8 +363,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (propertyName == "BlueprintPolicys") {
 				BlueprintPolicys.Clear ();
 				// A value that is not an IEnumerable of the item type gives null here, and the
-				// foreach then throws. This branch has no return, so the checks below still run
-				// before false is returned.
+				// foreach then throws.
 				foreach (IAtpBlueprint_BlueprintPolicy o in (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>)) {
 					BlueprintPolicys.Add (o);
 				}

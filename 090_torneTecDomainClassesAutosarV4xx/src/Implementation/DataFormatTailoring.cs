@@ -192,8 +192,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
     #region SetPropertyValue
     /// <summary>
-    /// Replaces the whole collection with the given items. These branches return false even after a
-    /// successful assignment; only a base-class match returns true.
+    /// Replaces the whole collection with the given items and returns true, as a base-class match
+    /// does.
     /// </summary>
     public override bool SetPropertyValue(string propertyName, object value)
     {
@@ -211,7 +211,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ClassTailorings.Add(item);
         }
-        return false;
+        return true;
       }
       if (propertyName == "ConstraintTailorings")
       {
@@ -220,7 +220,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           ConstraintTailorings.Add(item);
         }
-        return false;
+        return true;
       }
       return false;
     }

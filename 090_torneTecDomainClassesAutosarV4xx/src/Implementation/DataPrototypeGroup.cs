@@ -293,8 +293,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
 				return true;
 			}
-			// Only the VariationPoint branch reports success; the two collection branches fall
-			// through and return false even after they have replaced the contents.
 			if( propertyName == "VariationPoint" )
 			{
 				VariationPoint = value as IVariationPoint;

@@ -374,8 +374,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             return false;
           }
       }
-      // Even after a successful collection replacement this returns false, so the return value
-      // cannot be used to tell whether a collection name was handled.
       return false;
     }
 

@@ -282,8 +282,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((propertyName == "TargetDataPrototypeInSrRef")) {
                 throw new AutosarArgumentOutOfRangeException("Object reference property \'DataPrototypeInSenderReceiverInterfaceInstanceRef.TargetDataPrototypeInSrRef\' is readonly.");
             }
-            // Reached also after the context list was replaced, so the result is false even though
-            // that assignment took effect.
             return false;
         }
         #endregion

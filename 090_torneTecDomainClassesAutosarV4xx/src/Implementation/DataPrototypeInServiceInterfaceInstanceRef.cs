@@ -270,8 +270,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((propertyName == "TargetDataPrototypeRef")) {
                 throw new AutosarArgumentOutOfRangeException("Object reference property \'DataPrototypeInServiceInterfaceInstanceRef.TargetDataPrototypeRef\' is readonly.");
             }
-            // Also reached after the context list was replaced, so false is returned even though
-            // the change was made.
             return false;
         }
         #endregion

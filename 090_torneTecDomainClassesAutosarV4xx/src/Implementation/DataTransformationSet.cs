@@ -268,8 +268,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         this.DataTransformations.Add(item);
                     }
-                    // The collection cases break to the final return false, so callers see false
-                    // even though the values were replaced.
                     return true;
 
                 case "TransformationTechnologys":

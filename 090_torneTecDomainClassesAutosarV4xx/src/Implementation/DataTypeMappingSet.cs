@@ -373,8 +373,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             return true;
          }
-         // The BlueprintPolicys branch above has no return, so control falls through to here and
-         // the method ends with false even after the list was replaced.
          if (propertyName == "ShortNamePattern")
          {
             ShortNamePattern = value as string;
@@ -404,7 +402,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             return true;
          }
-         // False is also returned for the three collection names, even when they were replaced.
          return false;
       }
 

@@ -293,10 +293,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 VariationPoint = value as IVariationPoint;
                 return true;
             }
-            // This branch and the next never return true, so a caller is told the property was not
-            // set even though the collection was replaced. A value that is not the expected
-            // sequence type makes the cast null and the foreach throws after Clear has emptied the
-            // collection.
+            // A value that is not the expected sequence type makes the cast null and the foreach
+            // throws after Clear has emptied the collection.
             if(propertyName == "DdsDomains")
             {
                 DdsDomains.Clear();

@@ -590,9 +590,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     this.TransportProtocols.Add(item);
                 }
 
-                // The list has already been replaced here although false is returned, so a caller
-                // treating false as "not found" will misread this.
-                return false;
+                return true;
             }
 
             // property not found, but maybe its name is wrong

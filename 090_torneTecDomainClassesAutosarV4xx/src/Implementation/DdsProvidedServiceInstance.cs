@@ -791,9 +791,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						this.E2EEventProtectionPropss.Add(_iEnd2EndEventProtectionProps); 
 					} 
 				}
-				// Collection cases break out of the switch instead of returning, so they fall to
-				// the final return false even though the assignment took effect.
-				break;
+				return true;
 				case "E2EMethodProtectionPropss" : 
 				{
 					this.E2EMethodProtectionPropss.Clear();
@@ -804,7 +802,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						this.E2EMethodProtectionPropss.Add(_iEnd2EndMethodProtectionProps); 
 					} 
 				}
-				break;
+				return true;
 				case "SecureComConfigs" : 
 				{
 					this.SecureComConfigs.Clear();
@@ -815,7 +813,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						this.SecureComConfigs.Add(_iServiceInterfaceElementSecureComConfig); 
 					} 
 				}
-				break;
+				return true;
 				case "ServiceInterfaceDeploymentRef" : 
 				{
                     // The reference object itself is owned and lazily created by this instance.
@@ -855,7 +853,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						this.EventQosPropss.Add(_iDdsEventQosProps); 
 					} 
 				}
-				break;
+				return true;
 				case "FieldNotifierQosPropss" : 
 				{
 					this.FieldNotifierQosPropss.Clear();
@@ -866,7 +864,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						this.FieldNotifierQosPropss.Add(_iDdsFieldQosProps); 
 					} 
 				}
-				break;
+				return true;
 				case "ResourceIdentifierType" : 
 				{
 					if (value == null)

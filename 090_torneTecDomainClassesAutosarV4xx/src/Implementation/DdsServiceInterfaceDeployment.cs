@@ -607,8 +607,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						typedObject.EventDeployments.Add(entry);
 					}
-					// The collection cases break to the final return false even though the
-					// collection was replaced, unlike the scalar cases, which return true.
 					return true;
 				case "FieldDeployments":
 					typedObject.FieldDeployments.Clear();

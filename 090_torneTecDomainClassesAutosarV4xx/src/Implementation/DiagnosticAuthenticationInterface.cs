@@ -431,8 +431,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             if (propertyName == "BlueprintPolicys")
             {
-                // Replaces the whole collection with the given sequence. Unlike the neighbouring
-                // branches, this one does not return, so it falls through and ends in false.
                 BlueprintPolicys.Clear();
                 foreach ( IAtpBlueprint_BlueprintPolicy element  in  (value as System.Collections.Generic.IEnumerable<IAtpBlueprint_BlueprintPolicy>))
                 {

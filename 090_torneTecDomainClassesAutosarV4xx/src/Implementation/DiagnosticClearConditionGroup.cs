@@ -258,8 +258,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 return true;
             }
-            // Reached after a successful ClearConditionRefs assignment too, so callers get false
-            // even though the list was replaced.
             return false;
         }
 

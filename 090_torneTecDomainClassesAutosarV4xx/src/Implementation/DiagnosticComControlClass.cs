@@ -445,9 +445,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return true;
             }
 
-            // The collection branches below fall through to "return false" even after they replace
-            // the contents, so callers see false for these names although the collection was
-            // updated.
             if (propertyName == "AllChannelsRefs")
             {
                 AllChannelsRefs.Clear();
@@ -458,6 +455,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     AllChannelsRefs.Add(anObject);
                 }
+                return true;
             }
 
             if (propertyName == "AllPhysicalChannels")
@@ -468,6 +466,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     AllPhysicalChannels.Add(anObject);
                 }
+                return true;
             }
 
             if (propertyName == "SpecificChannels")
@@ -478,6 +477,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     SpecificChannels.Add(anObject);
                 }
+                return true;
             }
 
             if (propertyName == "SubNodeChannels")
@@ -488,6 +488,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     SubNodeChannels.Add(anObject);
                 }
+                return true;
             }
             return false;
         }

@@ -137,7 +137,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						DiagnosticCommonPropsVariants.Add(item);
 					}
-					return false;
+					return true;
 				}
 			}
 			return false;

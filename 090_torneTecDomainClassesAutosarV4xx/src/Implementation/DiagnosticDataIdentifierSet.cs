@@ -248,7 +248,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         return true;
       }
-      // This branch falls through to false even after replacing the list.
       return false;
     }
 

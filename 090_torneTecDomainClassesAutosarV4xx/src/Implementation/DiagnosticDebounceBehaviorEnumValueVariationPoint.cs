@@ -485,8 +485,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return true;
             }
 
-            // This branch has no return true, so after replacing MixedContentItems it falls
-            // through and reports false.
             return false;
         }
 

@@ -366,10 +366,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.VariationPoint = value as IVariationPoint;
                 return true;
             }
-            // This branch, and the Namespaces branch, replace the whole collection. They do not
-            // return true, so the method still reaches return false. A value that is not the
-            // expected enumerable makes the "as" cast give null, and the enumeration then throws
-            // NullReferenceException.
+            // This branch, and the Namespaces branch, replace the whole collection. A value that is
+            // not the expected enumerable makes the "as" cast give null, and the enumeration then
+            // throws NullReferenceException.
             if (propertyName == "BlueprintPolicys")
             {
                 BlueprintPolicys.Clear();

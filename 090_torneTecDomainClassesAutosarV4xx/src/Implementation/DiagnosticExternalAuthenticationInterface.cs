@@ -500,8 +500,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           // The collection is replaced as a whole, and an empty value leaves it empty. A null or
           // non-enumerable value fails at GetEnumerator after the Clear, so the old items are
-          // already lost at that point. This branch returns no true value, so control falls
-          // through and the method ends by returning false.
+          // already lost at that point. Like the other branches, this one returns true on
+          // success.
           this.BlueprintPolicys.Clear();
           System.Collections.Generic.IEnumerator<IAtpBlueprint_BlueprintPolicy> _enum1 = (value as System.Collections.Generic.IEnumerable<IAtpBlueprint_BlueprintPolicy>).GetEnumerator();
           while (_enum1.MoveNext())
@@ -510,6 +510,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             this.BlueprintPolicys.Add(item);
           }
 
+          return true;
         }
       }
 
@@ -531,7 +532,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           if ((propertyName == "Namespaces"))
           {
             // As with BlueprintPolicys, the old items are cleared before enumerating, and this
-            // branch falls through to the final return false.
+            // branch returns true on success.
             this.Namespaces.Clear();
             System.Collections.Generic.IEnumerator<ISymbolProps> _enum2 = (value as System.Collections.Generic.IEnumerable<ISymbolProps>).GetEnumerator();
             while (_enum2.MoveNext())
@@ -540,6 +541,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               this.Namespaces.Add(item);
             }
 
+            return true;
           }
         }
       }

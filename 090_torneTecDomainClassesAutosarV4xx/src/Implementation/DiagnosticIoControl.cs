@@ -358,8 +358,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   IDiagnosticControlEnableMaskBit valueItemControlEnableMaskBits = valueEnumeratorControlEnableMaskBits.Current;
                   ControlEnableMaskBits.Add(valueItemControlEnableMaskBits);
                }
-               // Falls out of the switch to "return false", so a successful assignment of
-               // ControlEnableMaskBits is reported as not handled.
                return true;
             case @"DataIdentifierRef":
                throw new AutosarArgumentOutOfRangeException(@"Object reference property 'DiagnosticIoControl.DataIdentifierRef' is readonly.");

@@ -459,8 +459,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IDiagnosticIumprGroupIdentifier o = enumeratorIumprGroupIdentifiers.Current;
                         this.IumprGroupIdentifiers.Add(o);
                     }
-                    // The collection cases break and return false even though the items were
-                    // stored.
                     return true;
                 case "IumprRefs":
                     this.IumprRefs.Clear();

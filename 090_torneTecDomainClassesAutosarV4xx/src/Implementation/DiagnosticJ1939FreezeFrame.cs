@@ -343,8 +343,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         SpnRefs.Add(item);
                     }
-                    // This branch returns false even though the collection has been replaced.
-                    return false;
+                    return true;
             }
 
             return false;

@@ -293,9 +293,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             VariationPoint = value as IVariationPoint;
             return true;
          }
-         // After filling the collection this branch falls through and returns false, unlike the
-         // VariationPoint branch. A value that is not an IEnumerable of mappings makes the cast
-         // yield null and the GetEnumerator call throw, after the collection was already cleared.
+         // A value that is not an IEnumerable of mappings makes the cast yield null and the
+         // GetEnumerator call throw, after the collection was already cleared.
          if (propertyName == "MasterToSlaveEventMappings")
          {
             // The existing mappings are cleared before the new ones are added, so the property is

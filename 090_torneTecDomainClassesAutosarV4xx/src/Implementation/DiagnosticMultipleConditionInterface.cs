@@ -408,6 +408,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             BlueprintPolicys.Add(current);
           }
         }
+        return true;
       }
       if (propertyName == "ShortNamePattern")
       {
@@ -430,6 +431,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             Namespaces.Add(current2);
           }
         }
+        return true;
       }
       if (propertyName == "ServiceKind")
       {

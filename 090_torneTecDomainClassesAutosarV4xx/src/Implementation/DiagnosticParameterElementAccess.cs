@@ -207,8 +207,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             ContextElementRefs.Add(targetobj);
                         }
-                        // Even after a successful replace, the method falls through and returns
-                        // false.
                         return true;
                     }
                 case "TargetElementRef":

@@ -325,8 +325,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ( propertyName == "PidRefs" )
 			{
 				// The existing references are cleared before the new items are copied in, so the
-				// list is replaced rather than appended to. The handler does not return true, so
-				// the caller gets false even after the list has been replaced.
+				// list is replaced rather than appended to.
 				PidRefs.Clear();
 				IEnumerator<IDiagnosticParameterIdentifierObjectRef> iter = (value as IEnumerable<IDiagnosticParameterIdentifierObjectRef>).GetEnumerator();
 				while (iter.MoveNext())

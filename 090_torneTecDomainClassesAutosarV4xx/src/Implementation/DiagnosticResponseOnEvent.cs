@@ -474,10 +474,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // through the holder's target instead of replacing the holder.
         throw new AutosarArgumentOutOfRangeException("Object reference property 'DiagnosticResponseOnEvent.AccessPermissionRef' is readonly.");
       }
-      // Unlike the other branches, Events and EventWindows do not return true after they are
-      // replaced. Control falls through the remaining name checks to return false, so callers see
-      // the name as not handled. A value that is not an enumerable of the right element type makes
-      // the foreach throw, and it does so after the collection has already been cleared.
+      // A value that is not an enumerable of the right element type makes the foreach throw, and
+      // it does so after the collection has already been cleared.
       if (propertyName == "Events")
       {
         Events.Clear();
@@ -485,6 +483,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           Events.Add(item);
         }
+        return true;
       }
       if (propertyName == "EventWindows")
       {
@@ -493,6 +492,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           EventWindows.Add(item);
         }
+        return true;
       }
       if (propertyName == "ResponseOnEventAction")
       {

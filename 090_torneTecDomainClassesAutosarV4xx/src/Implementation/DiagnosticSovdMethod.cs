@@ -346,10 +346,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (propertyName == @"VariationPoint") { VariationPoint = value as IVariationPoint; return true; }
             // The collection is emptied first and then refilled, so the result always has exactly
             // the items of the given sequence, in that order.
-            if (propertyName == @"Deletes") { Deletes.Clear(); foreach (IDiagnosticSovdMethodPrimitive item in value as System.Collections.Generic.IEnumerable<IDiagnosticSovdMethodPrimitive>) { Deletes.Add(item); } }
-            if (propertyName == @"Gets") { Gets.Clear(); foreach (IDiagnosticSovdMethodPrimitive item in value as System.Collections.Generic.IEnumerable<IDiagnosticSovdMethodPrimitive>) { Gets.Add(item); } }
-            if (propertyName == @"Posts") { Posts.Clear(); foreach (IDiagnosticSovdMethodPrimitive item in value as System.Collections.Generic.IEnumerable<IDiagnosticSovdMethodPrimitive>) { Posts.Add(item); } }
-            if (propertyName == @"Puts") { Puts.Clear(); foreach (IDiagnosticSovdMethodPrimitive item in value as System.Collections.Generic.IEnumerable<IDiagnosticSovdMethodPrimitive>) { Puts.Add(item); } }
+            if (propertyName == @"Deletes") { Deletes.Clear(); foreach (IDiagnosticSovdMethodPrimitive item in value as System.Collections.Generic.IEnumerable<IDiagnosticSovdMethodPrimitive>) { Deletes.Add(item); } return true; }
+            if (propertyName == @"Gets") { Gets.Clear(); foreach (IDiagnosticSovdMethodPrimitive item in value as System.Collections.Generic.IEnumerable<IDiagnosticSovdMethodPrimitive>) { Gets.Add(item); } return true; }
+            if (propertyName == @"Posts") { Posts.Clear(); foreach (IDiagnosticSovdMethodPrimitive item in value as System.Collections.Generic.IEnumerable<IDiagnosticSovdMethodPrimitive>) { Posts.Add(item); } return true; }
+            if (propertyName == @"Puts") { Puts.Clear(); foreach (IDiagnosticSovdMethodPrimitive item in value as System.Collections.Generic.IEnumerable<IDiagnosticSovdMethodPrimitive>) { Puts.Add(item); } return true; }
             return false;
         }
 

@@ -237,7 +237,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		public override bool SetPropertyValue(string propertyName, object value)
 		{
 			// When Requests or Responses is set, the whole collection is replaced: it is cleared,
-			// then refilled from the given sequence. Both paths still return false.
+			// then refilled from the given sequence. Both paths then return true.
 			if (base.SetPropertyValue(propertyName, value))
 				return true;
 			{
@@ -251,6 +251,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var enumerator = (value as IEnumerable<IDiagnosticParameter>).GetEnumerator();
 					while (enumerator.MoveNext())
 						Requests.Add(enumerator.Current);
+					return true;
 				}
 				if (propertyName == "Responses")
 				{
@@ -258,6 +259,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					var enumerator = (value as IEnumerable<IDiagnosticParameter>).GetEnumerator();
 					while (enumerator.MoveNext())
 						Responses.Add(enumerator.Current);
+					return true;
 				}
 			}
 			return false;

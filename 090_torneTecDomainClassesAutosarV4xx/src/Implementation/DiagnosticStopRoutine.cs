@@ -313,16 +313,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                   Requests.Add(item);
                }
-               // Returns false even after the collection was replaced; only a base-handled name
-               // reports true.
-               return false;
+               return true;
             case "Responses":
                Responses.Clear();
                foreach (IDiagnosticParameter item in value as IEnumerable<IDiagnosticParameter>)
                {
                   Responses.Add(item);
                }
-               return false;
+               return true;
          }
          return false;
       }

@@ -326,8 +326,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         return true;
       }
       // The whole collection is replaced: it is cleared, then refilled from value. value must be
-      // enumerable, or the foreach throws. After the items are copied, the method still reaches
-      // return false.
+      // enumerable, or the foreach throws.
       if (propertyName == "MixedContentItems")
       {
         MixedContentItems.Clear();

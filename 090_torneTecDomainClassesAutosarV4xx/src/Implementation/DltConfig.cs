@@ -377,9 +377,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       
       
-      // Unlike the other branches this one returns no value, so control falls through to the
-      // remaining checks and the method ends up returning false even though the collection was
-      // replaced.
       if( propertyName == "DltLogChannels" )
       {
         // The collection is cleared before the new value is read, so it stays empty if the value

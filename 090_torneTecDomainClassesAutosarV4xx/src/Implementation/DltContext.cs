@@ -346,8 +346,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					DltMessages.Add(item);
 				}
-				// This branch returns false even though the collection was replaced.
-				return false;
+				return true;
 			}
 			return false;
 		}

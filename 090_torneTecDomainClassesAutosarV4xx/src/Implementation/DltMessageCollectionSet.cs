@@ -307,7 +307,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				return true;
 			}
 
-			// Reached for DltMessages as well, so a successful replacement still reports false.
 			return false;
 		}
 

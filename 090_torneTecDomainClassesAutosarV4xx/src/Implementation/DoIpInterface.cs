@@ -693,8 +693,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
            }
            // The collection is cleared before the new items are copied in. If value is null or not
            // an enumerable of the item type, the "as" yields null, and GetEnumerator then throws
-           // after the clear has already run. This branch also has no return, so evaluation
-           // continues through the remaining name checks and ends with false.
+           // after the clear has already run.
            if (propertyName == "DoIpRoutingActivations")
            {
                DoIpRoutingActivations.Clear();

@@ -278,11 +278,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             DoIpTesterRoutingActivationRefs.Add(collElem);
                         }
                     }
-                    break;
+                    return true;
             }
             
-            // Reached after a successful assignment too, so callers get false even when the
-            // collection was replaced.
+            // Reached only for a name that no case handles.
             return false;
         }
 

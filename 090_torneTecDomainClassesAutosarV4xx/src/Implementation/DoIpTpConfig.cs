@@ -320,7 +320,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           this.DoIpLogicAddresss.Clear();
           foreach (IDoIpLogicAddress v in (value as IEnumerable<IDoIpLogicAddress>))
             this.DoIpLogicAddresss.Add(v);
-          // These cases break to the final return false even after updating the collection.
           return true;
         case "TpConnections":
           this.TpConnections.Clear();

@@ -337,8 +337,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.Modifications.Add(modifications);
                 }
-                // Returns false even though the modifications were replaced.
-                return false;
+                return true;
             }
             else
             {

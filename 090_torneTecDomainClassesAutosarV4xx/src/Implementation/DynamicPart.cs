@@ -229,8 +229,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
 				return true;
 			}
-			// Only this branch returns true; after a collection is replaced the method falls
-			// through and returns false.
 			if (propertyName == "VariationPoint")
 			{
 				this.VariationPoint = value as torneTec.DomainClasses.Autosar.V4xx.IVariationPoint;

@@ -199,13 +199,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
                 case "E2EProfileConfigurations" :
                     // The collection is emptied before copying, so a null or non-enumerable value
-                    // leaves it empty and then throws; this case returns false even after the
-                    // items are stored.
+                    // leaves it empty and then throws; once the items are stored this case returns
+                    // true.
                     this.E2EProfileConfigurations.Clear();
                     IEnumerator<IE2EProfileConfiguration> Enumerator = (value as IEnumerable<IE2EProfileConfiguration>).GetEnumerator();
                     while(Enumerator.MoveNext())
                         this.E2EProfileConfigurations.Add(Enumerator.Current);
-                    return false;
+                    return true;
                     
 
                 default:

@@ -770,8 +770,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
 				return true;
 			}
-			// Also reached after a collection property has been replaced, because those branches
-			// fall through to this line.
 			return false;
 		}
 		#endregion

@@ -878,6 +878,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IEcucValidationCondition item5 = enumerator5.Current;
                this.EcucValidationConds.Add(item5);
             }
+            return true;
          }
          if (propertyName == "EcucCond")
          {
@@ -929,6 +930,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IEcucImplementationConfigurationClass item39 = enumerator39.Current;
                this.ImplementationConfigClasses.Add(item39);
             }
+            return true;
          }
          if (propertyName == "MultiplicityConfigClasses")
          {
@@ -939,6 +941,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IEcucMultiplicityConfigurationClass item44 = enumerator44.Current;
                this.MultiplicityConfigClasses.Add(item44);
             }
+            return true;
          }
          if (propertyName == "Origin")
          {
@@ -969,6 +972,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IEcucValueConfigurationClass item17 = enumerator17.Current;
                this.ValueConfigClasses.Add(item17);
             }
+            return true;
          }
          if (propertyName == "WithAuto")
          {
@@ -989,6 +993,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IEcucContainerDefObjectRef item48 = enumerator48.Current;
                this.DestinationRefs.Add(item48);
             }
+            return true;
          }
          // False means this type did not handle the name.
          return false;

@@ -125,8 +125,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     MixedContentItems.Add(item);
                 }
-                // This returns false even though the items were replaced.
-                return false;
+                return true;
             default:
                 return false;
             }

@@ -313,8 +313,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}	
 				return true;
 			}
-            // There is no return inside the EcucQuerys branch, so that case falls through to here
-            // and ends with false.
             if (propertyName == "InformalFormula")
             {
                 InformalFormula = value as IMlFormula;

@@ -232,8 +232,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}	
 				return true;
 			}
-            // The AffectedRefs branch has no return, so that case falls through to here and ends
-            // with false.
             if (propertyName == "AffectionKind")
             {
                 // Null clears the flag and leaves the stored enum value in place.

@@ -456,8 +456,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // The list is cleared and then refilled from the value. A value that is not the
                 // expected sequence makes the foreach throw after the clear, which leaves the list
-                // empty. This branch and the next two also end by returning false even after they
-                // succeed.
+                // empty.
                 ParameterValues.Clear();
                 foreach (IEcucContainerValue_ParameterValue aParameterValues in value as IEnumerable<IEcucContainerValue_ParameterValue>)
                 {

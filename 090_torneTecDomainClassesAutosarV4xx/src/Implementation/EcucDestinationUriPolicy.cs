@@ -331,6 +331,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   IEcucDestinationUriPolicy_Container item = aEnum.Current;
                   this.Containers.Add(item);
                }
+               return true;
             }
             if (propertyName == "DestinationUriNestingContract")
             {
@@ -344,9 +345,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                   this.DestinationUriNestingContract = (EcucDestinationUriNestingContractEnum) value;
                }
-               // Only DestinationUriNestingContract reports success here. The three collection
-               // branches fall through to return false even after they have replaced their
-               // contents.
+               // DestinationUriNestingContract reports success here, as the three collection
+               // branches do after they have replaced their contents.
                return true;
             }
             if (propertyName == "Parameters")
@@ -358,6 +358,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   IEcucDestinationUriPolicy_Parameter item = aEnum.Current;
                   this.Parameters.Add(item);
                }
+               return true;
             }
             if (propertyName == "References")
             {
@@ -368,6 +369,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   IEcucDestinationUriPolicy_Reference item = aEnum.Current;
                   this.References.Add(item);
                }
+               return true;
             }
          }
          return false;

@@ -887,9 +887,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         EcucValidationConds.Add(ecucValidationCondsItem);
                     }
-                    // Collection cases break to the final return false. By this method's contract,
-                    // true is reported only for single-valued properties, even though the
-                    // collection was replaced.
                     return true;
 
                 case "EcucCond":

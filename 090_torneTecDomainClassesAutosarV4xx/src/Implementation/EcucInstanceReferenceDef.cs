@@ -704,6 +704,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                EcucValidationConds.Add(obj);
             };
+            return true;
          }
          else if (propertyName == "EcucCond")
          {
@@ -747,6 +748,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                ImplementationConfigClasses.Add(obj);
             };
+            return true;
          }
          else if (propertyName == "MultiplicityConfigClasses")
          {
@@ -755,6 +757,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                MultiplicityConfigClasses.Add(obj);
             };
+            return true;
          }
          else if (propertyName == "Origin")
          {
@@ -783,6 +786,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                ValueConfigClasses.Add(obj);
             };
+            return true;
          }
          else if (propertyName == "WithAuto")
          {

@@ -164,8 +164,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					this.MixedContentItems.Clear();
 					// The items are copied before Clear runs, but value is cast with as, so a null
 					// value or one that is not an enumerable of mixed content items throws here.
-					// The case also never returns true, so the method reports false even after
-					// refilling the collection.
+					// After refilling the collection the case returns true.
 					System.Collections.Generic.IEnumerator<torneTec.DomainClasses.Autosar.V4xx.IEcucParameterDerivationFormula_MixedContentItem> enumerator = (value as System.Collections.Generic.IEnumerable<torneTec.DomainClasses.Autosar.V4xx.IEcucParameterDerivationFormula_MixedContentItem>).GetEnumerator();
 					while (enumerator.MoveNext())
 					{
@@ -173,7 +172,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						this.MixedContentItems.Add(collectionItem);
 					}
 				}
-				break;
+				return true;
 			}
 
 			return false;

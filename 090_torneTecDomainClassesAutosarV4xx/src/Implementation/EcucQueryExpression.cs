@@ -141,10 +141,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			{
 				MixedContentItems.Clear();
 				// A value that is not an item sequence makes the foreach throw after the list has
-				// already been cleared. The method still returns false after replacing the items.
+				// already been cleared. The method returns true after replacing the items.
 				foreach (IEcucQueryExpression_MixedContentItem item in (value as IEnumerable<IEcucQueryExpression_MixedContentItem>))
 					MixedContentItems.Add(item);
-				return false;
+				return true;
 			}
 
 			return false;

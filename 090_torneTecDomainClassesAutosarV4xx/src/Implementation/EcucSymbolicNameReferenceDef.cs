@@ -721,8 +721,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						this.EcucValidationConds.Add(item);
 					}
 
-					// Leaves the switch and reaches the final return, so a successful collection
-					// replace reports false, unlike the scalar cases.
 					return true;
 				}
 

@@ -258,7 +258,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 foreach (IEcucQuery curEcucQuery in (value as IEnumerable<IEcucQuery>))
                 {
                     this.EcucQuerys.Add(curEcucQuery);
-                }            }
+                }            return true; }
             if (propertyName == "ValidationFormula")
             {
                 // A value that is not an IEcucConditionFormula becomes null and so clears the

@@ -326,7 +326,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           this.EcucValues.Clear();
           foreach (IEcucModuleConfigurationValuesRefConditional value1 in (value as IEnumerable<IEcucModuleConfigurationValuesRefConditional>))
             this.EcucValues.Add(value1);
-          return false;
+          return true;
         default:
           return false;
       }

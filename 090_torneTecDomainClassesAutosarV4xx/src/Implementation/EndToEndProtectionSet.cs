@@ -322,8 +322,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
             // The whole collection is replaced by the contents of the given sequence. A value that
             // is not a sequence of protections fails at the cast before anything is added, but
-            // only after the existing entries have been cleared. This case also falls through and
-            // returns false, even though it applied the value.
+            // only after the existing entries have been cleared. Once it applied the value this case
+            // returns true.
             case "EndToEndProtections":
                {
                   EndToEndProtections.Clear();
@@ -334,7 +334,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                      EndToEndProtections.Add(item);
                   }
                }
-               break;
+               return true;
          }
          return false;
       }

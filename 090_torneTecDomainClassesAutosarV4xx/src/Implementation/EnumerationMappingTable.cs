@@ -251,7 +251,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
                 return true;
 			}
-			// Entrys is replaced above, yet false is returned because that branch does not return.
 			return false;
 		}
 

@@ -586,9 +586,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // are replaced, not merged. A value that is not an IEnumerable of the element type
                 // makes the as-cast yield null, and the foreach then throws after the clear.
                 PhysicalChannels.Clear();
-                // This branch does not return true, so execution continues through the remaining
-                // checks and the method ends with return false even though the collection was
-                // replaced.
                 foreach (ICommunicationClusterContent_PhysicalChannel _item in (value as System.Collections.Generic.IEnumerable<ICommunicationClusterContent_PhysicalChannel>))
                 {
                     PhysicalChannels.Add(_item);

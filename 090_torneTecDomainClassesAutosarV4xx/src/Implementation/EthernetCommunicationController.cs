@@ -186,10 +186,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           
             if (propertyName == "VariationPoint") { VariationPoint = value as IVariationPoint; return true;}
             // The existing variants are cleared before the new ones are copied in. A null or
-            // non-enumerable value throws after the clear has already happened. This branch does
-            // not return true, so the caller still receives false.
+            // non-enumerable value throws after the clear has already happened. On success this
+            // branch returns true.
             if (propertyName == "EthernetCommunicationControllerVariants") {EthernetCommunicationControllerVariants.Clear();foreach (IEthernetCommunicationControllerConditional formerValue in value as System.Collections.Generic.IEnumerable<IEthernetCommunicationControllerConditional>){ 
                      EthernetCommunicationControllerVariants.Add(formerValue);}
+                     return true;
                     }
 
             return false;

@@ -267,7 +267,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		/// <summary>
 		/// When given PduToFrameMappings, the existing items are cleared and the new ones copied
-		/// in, yet the method still returns false.
+		/// in, and the method returns true.
 		/// </summary>
 		public override bool SetPropertyValue(string propertyName, object value)
 		{
@@ -292,6 +292,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						IPduToFrameMapping current = enumerator.Current;
 						((System.Collections.Generic.ICollection<IPduToFrameMapping>)PduToFrameMappings).Add(current);
 					}
+					return true;
 				}
 				return false;
 			}

@@ -727,9 +727,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           " is readonly.");
       }
 
-      // This branch does not return true. After the copy, the remaining name checks fail and the
-      // method returns false, although the collection was replaced. The same happens for the other
-      // collection branches.
       if (propertyName == @"ConsumedEventGroupRefs")
       {
         this.ConsumedEventGroupRefs.Clear();

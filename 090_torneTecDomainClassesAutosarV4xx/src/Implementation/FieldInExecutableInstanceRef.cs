@@ -249,9 +249,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Returns true only for names the base class accepts; the collection is replaced in place
-        /// yet false is still returned, and single references throw because they can only be
-        /// changed through their own object.
+        /// Returns true for names the base class accepts and after the collection is replaced in
+        /// place; single references throw because they can only be changed through their own object.
         /// </summary>
         public override bool SetPropertyValue(string propertyName, Object value)
         {

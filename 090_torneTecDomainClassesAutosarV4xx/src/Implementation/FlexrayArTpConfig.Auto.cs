@@ -378,8 +378,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 return true;
             }
-            // Reached after a collection replacement as well as for an unknown name, so false does
-            // not mean nothing was changed.
             return false;            
         }
 

@@ -310,8 +310,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               ConnectorRefs.Add(avalue);
             }
-            // This case breaks and falls to 'return false', unlike the other cases, so callers see
-            // the set as not handled even though the list was replaced.
             return true;
           }
         case "TpAddressRef":

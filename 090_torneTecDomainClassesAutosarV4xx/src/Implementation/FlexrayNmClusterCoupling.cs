@@ -333,8 +333,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         CoupledClusterRefs.Add(newElem);
                     }
 
-                    // This case returns false rather than true, even though the collection has
-                    // been replaced.
                     return true;
                 case "NmControlBitVectorEnabled":
                     NmControlBitVectorEnabled = value as string;

@@ -500,10 +500,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			return null;
 		}
 
-		/// <summary>
-		/// Returns false after replacing a collection even though the assignment happened; callers
-		/// cannot use the result to tell whether a collection name was handled.
-		/// </summary>
 		public override bool SetPropertyValue(string propertyName, object value)
 		{
 			if (base.SetPropertyValue(propertyName, value))

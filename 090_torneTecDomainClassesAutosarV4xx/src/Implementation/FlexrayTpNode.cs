@@ -470,8 +470,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.VariationPoint = value as IVariationPoint;
                 return true;
             }
-            // The connector branch also falls through to here, so the caller receives false even
-            // after the list was replaced.
             return false;
         }
 

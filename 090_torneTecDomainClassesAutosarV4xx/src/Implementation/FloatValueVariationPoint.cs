@@ -291,9 +291,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					global::torneTec.DomainClasses.Autosar.V4xx.IFloatValueVariationPoint_MixedContentItem element = enumerator.Current;
 					this.MixedContentItems.Add(element);
 				}
-				// This branch returns false even though the items were replaced, unlike the other
-				// handled properties.
-				return false;
+				return true;
 			}
 
 			return false;

@@ -137,7 +137,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 }
                 return true;
             }
-            // The result is false even when MixedContentItems was assigned.
             return false;
         }
 

@@ -260,7 +260,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// RootRef can only be changed through the reference object itself, never replaced.
 				throw new AutosarArgumentOutOfRangeException("Object reference property 'FmFeatureModel.RootRef' is readonly.");
 			}
-			// FeatureRefs also reaches this line, so a successful list replacement reports false.
 			return false;
 		}
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)

@@ -213,8 +213,7 @@ public class ForbiddenSignalPath : AutosarObject, IForbiddenSignalPath
  }
 
  /// <summary>
- /// Replaces the whole collection content for collection properties; for these three names the
- /// method still falls through and returns false.
+ /// Replaces the whole collection content for collection properties.
  /// </summary>
  public override bool SetPropertyValue(string propertyName, object value)
  {

@@ -99,8 +99,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         VariationPoint = value as IVariationPoint;
         return true;
       }
-      // The list contents are replaced by the given sequence, but this branch returns false, not
-      // true.
       if (propertyName == "OfsDataIdLists")
       {
         OfsDataIdLists.Clear();

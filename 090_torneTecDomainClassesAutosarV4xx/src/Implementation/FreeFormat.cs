@@ -142,8 +142,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         return true;
       }
-      // The ByteValues branch falls through to here, so the caller gets false even though the list
-      // was replaced.
       return false;
     }
     /// <summary>

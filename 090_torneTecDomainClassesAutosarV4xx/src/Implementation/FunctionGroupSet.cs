@@ -298,8 +298,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return true;
             }
 
-            // Also reached after FunctionGroups has been replaced, so false does not prove that
-            // nothing was changed.
             return false;
         }
 		#endregion

@@ -301,8 +301,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         VariationPoint = (value as IVariationPoint);
         return true;
       case "PduTriggeringRefs":
-        // Replaces the whole content of the collection. Afterwards false is returned even though
-        // the property was handled.
         PduTriggeringRefs.Clear();
         foreach (IPduTriggeringObjectRef item in (value as ctac.IEnumerable<IPduTriggeringObjectRef>))
         {

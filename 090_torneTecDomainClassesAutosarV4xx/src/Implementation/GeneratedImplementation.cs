@@ -261,9 +261,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
              AllowedIPv6ExtHeaders.Add(item);
            }
 
-           // The new entries are already stored here, yet the method still returns false, unlike
-           // every other property that this override handles.
-           return false; 
+           return true; 
          }
 
 

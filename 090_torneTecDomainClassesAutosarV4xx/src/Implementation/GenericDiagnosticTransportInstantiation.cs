@@ -277,8 +277,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return true;
             }
 
-            // A successful TpConnectionRefs assignment still falls through to here and returns
-            // false.
             return false;
         }
 

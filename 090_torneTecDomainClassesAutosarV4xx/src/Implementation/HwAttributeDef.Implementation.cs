@@ -358,10 +358,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
          if ( base.SetPropertyValue( propertyName, value ) ) { return true; }
       
-         // This branch clears the collection and then copies the items in. It does not return
-         // true, so it falls through to the later checks and the method ends with false. A value
-         // that is not a sequence of literal definitions makes the foreach throw after the
-         // collection has already been cleared.
+         // This branch clears the collection and then copies the items in. A value that is not a
+         // sequence of literal definitions makes the foreach throw after the collection has
+         // already been cleared.
          if ( propertyName == "HwAttributeLiterals" )
          {
             HwAttributeLiterals.Clear();

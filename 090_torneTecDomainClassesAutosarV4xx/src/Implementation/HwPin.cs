@@ -450,12 +450,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 HwCategoryRefs.Clear();
                 foreach (IHwCategoryObjectRef item in value as IEnumerable<IHwCategoryObjectRef>)
                     HwCategoryRefs.Add(item);
+                return true;
             }
             else if (propertyName == "HwAttributeValues")
             {
                 HwAttributeValues.Clear();
                 foreach (IHwAttributeValue item in value as IEnumerable<IHwAttributeValue>)
                     HwAttributeValues.Add(item);
+                return true;
             }
             else if (propertyName == "FunctionNames")
             {
@@ -464,6 +466,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 FunctionNames.Clear();
                 foreach (String item in value as IEnumerable<String>)
                     FunctionNames.Add(item);
+                return true;
             }
             else if (propertyName == "PackagingPinName")
             {

@@ -166,8 +166,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             return true;
          }
-         // This is also reached after ChoiceItems has been replaced, so the caller gets false even
-         // though the value was applied.
          return false;
       }
 

@@ -391,8 +391,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 return true;
             }
-            // False is returned even after SpnRefs was replaced, because that branch falls through
-            // to this line.
             return false;
         }
 

@@ -529,8 +529,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return true;
             }
 
-            // The three collection branches fall through to here, so they return false even though
-            // the items were replaced.
             return false;
         }
 

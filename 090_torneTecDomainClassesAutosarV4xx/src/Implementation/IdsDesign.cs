@@ -243,7 +243,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// </summary>
         /// <param name="propertyName">The name of the property value to set.</param>
         /// <param name="value">The value to set.</param>
-        /// <returns>True if a non-list property value has been set successfully, otherwise false.</returns>
+        /// <returns>True if a property value has been set successfully, otherwise false.</returns>
         public override Boolean SetPropertyValue(String propertyName, Object value)
         {
             if (base.SetPropertyValue(propertyName, value)) { return true; }
@@ -262,9 +262,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         Elements.Add(item);
                     }
-                    // Returns false for the list even when refilled, as the summary states only
-                    // non-list properties report true.
-                    return false;
+                    return true;
                 default: return false;
             }
             return true;

@@ -570,8 +570,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // The collection branches clear the existing items before copying, so the new value
                // replaces the old one rather than merging with it. If value is not the expected
                // enumerable, "as" yields null and the foreach throws after the Clear, which leaves
-               // the collection empty. These branches also fall through to "return false" even
-               // though the property was set.
+               // the collection empty.
                BlockStates.Clear();
                foreach(IBlockState item in value as IEnumerable<IBlockState>)
                {

@@ -213,7 +213,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					TpConnections.Clear();
 					foreach (var tmpObj in (value as System.Collections.Generic.IEnumerable<IIeee1722TpConnectionRefConditional>))
 						TpConnections.Add(tmpObj);
-					return false;
+					return true;
 			}
 			return false;
 		}

@@ -339,7 +339,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				BlueprintPolicys.Clear();
 				foreach (IAtpBlueprint_BlueprintPolicy child in value as IEnumerable<IAtpBlueprint_BlueprintPolicy>)
 					BlueprintPolicys.Add(child);
-				return false;
+				return true;
 			}
 			if (propertyName == "ShortNamePattern") {
 				ShortNamePattern = value as string;
@@ -349,7 +349,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				ImpositionTimes.Clear();
 				foreach (IImpositionTime child in value as IEnumerable<IImpositionTime>)
 					ImpositionTimes.Add(child);
-				return false;
+				return true;
 			}
 			return false;
 		}

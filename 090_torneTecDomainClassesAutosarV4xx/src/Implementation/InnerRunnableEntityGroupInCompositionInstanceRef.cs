@@ -239,7 +239,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         ((AutosarObjectCollection<ISwComponentPrototypeObjectRef>)this.ContextSwComponentPrototypeRefs).Clear();
         // The list is cleared before the value is checked. A null value or one of the wrong type
-        // throws and leaves the list empty. This branch then falls through and returns false.
+        // throws and leaves the list empty.
         foreach (var value_loopVariable in (value as System.Collections.Generic.IEnumerable<ISwComponentPrototypeObjectRef>))
         {
           ISwComponentPrototypeObjectRef value_ = value_loopVariable;

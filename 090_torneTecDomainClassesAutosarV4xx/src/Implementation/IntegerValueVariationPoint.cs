@@ -243,7 +243,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					IIntegerValueVariationPoint_MixedContentItem element = enumerator.Current;
 					MixedContentItems.Add(element);
 				}
-				return false;
+				return true;
 			}
 			return false;
 		}

@@ -307,8 +307,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					InterpolationRoutineMappings.Add(item);
 				return true;
 			}
-			// This path is also reached after the mappings have been replaced, so the return value
-			// is false even though the property was set.
 			return false;
 		}
 		#endregion

@@ -781,8 +781,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Retry = (value as string);
 				return true;
 			}
-			// Same replace-by-clear-and-copy rule as the other lists, including the fall-through
-			// to return false.
 			if (propertyName == "TpPgs")
 			{
 				TpPgs.Clear();
@@ -809,8 +807,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
 				return true;
 			}
-			// Same replace-by-clear-and-copy rule as the other lists, including the fall-through
-			// to return false.
 			if (propertyName == "TpSduRefs")
 			{
 				TpSduRefs.Clear();

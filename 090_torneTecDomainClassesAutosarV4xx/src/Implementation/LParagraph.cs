@@ -147,7 +147,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 foreach (ILParagraph_MixedContentItem o in (value as IEnumerable<ILParagraph_MixedContentItem>)) {
                    MixedContentItems.Add(o);
                 }
-                return false;
+                return true;
             default:
                 return false;
             }

@@ -437,9 +437,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// Returns true when the base class or a single element slot takes the value; the
-    /// LifeCycleInfos case breaks out of the switch and falls through to return false even though
-    /// it replaced the contents.
+    /// Returns true when the base class, a single element slot or the LifeCycleInfos case takes
+    /// the value.
     /// </summary>
     public override bool SetPropertyValue(string propertyName, object value)
     {
@@ -490,7 +489,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 LifeCycleInfos.Add(typedElement);
             }
           }
-          break; // multiple element case.
+          return true; // multiple element case.
         }
         case "UsedLifeCycleStateDefinitionGroupRef":
         {

@@ -537,7 +537,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ILimit_MixedContentItem itemToAdd = ((ILimit_MixedContentItem)enumerator.Current);
           MixedContentItems.Add(itemToAdd);
         }
-        return false;
+        return true;
       }
 
       #endregion

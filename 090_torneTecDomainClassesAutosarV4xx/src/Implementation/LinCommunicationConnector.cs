@@ -594,9 +594,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// before the new ones are added. A value that is not an enumerable of the expected
 				// item type fails in the loop below after the clear has already run.
 				EcuCommPortInstances.Clear();
-				// Unlike the scalar branches, the collection branches have no return, so execution
-				// continues through the later name checks and the method ends by returning false
-				// even though the values were set.
 				foreach (var val in value as IEnumerable<ICommunicationConnector_EcuCommPortInstance>)
 				{
 					EcuCommPortInstances.Add(val);

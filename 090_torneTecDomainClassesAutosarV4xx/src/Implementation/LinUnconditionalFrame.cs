@@ -327,8 +327,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						PduToFrameMappings.Add( item);
 					}
-					// Returns false even though the mappings were replaced.
-					return false;
+					return true;
 				default:
 					return false;
 			}

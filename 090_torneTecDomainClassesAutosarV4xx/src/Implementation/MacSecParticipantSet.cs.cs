@@ -380,8 +380,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				return true;
             }
 
-            // Also returned after MkaParticipants has been replaced, so false does not by itself
-            // mean nothing changed.
             return false;
         }
 

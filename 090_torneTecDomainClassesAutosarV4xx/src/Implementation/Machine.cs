@@ -554,8 +554,6 @@ using torneTec.DomainClasses.Autosar.Foundation.Implementation;
                     {
                         EnvironmentVariables.Add(current);
                     }
-                    // These collection cases break to the final return false, so the caller is
-                    // told false even though the collection was replaced.
                     return true;
                 case "MachineDesignRef":
                     // The reference object itself cannot be replaced; its target has to be changed

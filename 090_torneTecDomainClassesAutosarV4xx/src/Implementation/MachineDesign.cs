@@ -508,16 +508,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// instead of throwing.
 			if (propertyName == "VariationPoint") { VariationPoint = value as IVariationPoint; return true; }
 			else if (propertyName == "AccessControl") { if (value == null) { HasAccessControl = false; return true; } else { AccessControl = (AccessControlEnum)value; return true; } }
-			else if (propertyName == "CommunicationConnectors") { CommunicationConnectors.Clear(); foreach (var v in value as IEnumerable<IMachineDesign_CommunicationConnector>) CommunicationConnectors.Add(v); }
-			else if (propertyName == "CommunicationControllers") { CommunicationControllers.Clear(); foreach (var v in value as IEnumerable<IMachineDesign_CommunicationController>) CommunicationControllers.Add(v); }
-			else if (propertyName == "CryptoKeySlots") { CryptoKeySlots.Clear(); foreach (var v in value as IEnumerable<ICryptoKeySlotDesign>) CryptoKeySlots.Add(v); }
-			else if (propertyName == "EthIpPropsRefs") { EthIpPropsRefs.Clear(); foreach (var v in value as IEnumerable<IEthIpPropsObjectRef>) EthIpPropsRefs.Add(v); }
-			else if (propertyName == "FunctionalClusterDesigns") { FunctionalClusterDesigns.Clear(); foreach (var v in value as IEnumerable<IDoIpFunctionalClusterDesign>) FunctionalClusterDesigns.Add(v); }
+			else if (propertyName == "CommunicationConnectors") { CommunicationConnectors.Clear(); foreach (var v in value as IEnumerable<IMachineDesign_CommunicationConnector>) CommunicationConnectors.Add(v); return true; }
+			else if (propertyName == "CommunicationControllers") { CommunicationControllers.Clear(); foreach (var v in value as IEnumerable<IMachineDesign_CommunicationController>) CommunicationControllers.Add(v); return true; }
+			else if (propertyName == "CryptoKeySlots") { CryptoKeySlots.Clear(); foreach (var v in value as IEnumerable<ICryptoKeySlotDesign>) CryptoKeySlots.Add(v); return true; }
+			else if (propertyName == "EthIpPropsRefs") { EthIpPropsRefs.Clear(); foreach (var v in value as IEnumerable<IEthIpPropsObjectRef>) EthIpPropsRefs.Add(v); return true; }
+			else if (propertyName == "FunctionalClusterDesigns") { FunctionalClusterDesigns.Clear(); foreach (var v in value as IEnumerable<IDoIpFunctionalClusterDesign>) FunctionalClusterDesigns.Add(v); return true; }
 			else if (propertyName == "PnResetTimer") { if (value == null) { HasPnResetTimer = false; return true; } else { PnResetTimer = (double)value; return true; } }
 			else if (propertyName == "PncPrepareSleepTimer") { if (value == null) { HasPncPrepareSleepTimer = false; return true; } else { PncPrepareSleepTimer = (double)value; return true; } }
-			else if (propertyName == "ServiceDiscoveryConfigs") { ServiceDiscoveryConfigs.Clear(); foreach (var v in value as IEnumerable<ISomeipServiceDiscovery>) ServiceDiscoveryConfigs.Add(v); }
-			else if (propertyName == "TcpIpIcmpPropsRefs") { TcpIpIcmpPropsRefs.Clear(); foreach (var v in value as IEnumerable<IEthTcpIpIcmpPropsObjectRef>) TcpIpIcmpPropsRefs.Add(v); }
-			else if (propertyName == "TcpIpPropsRefs") { TcpIpPropsRefs.Clear(); foreach (var v in value as IEnumerable<IEthTcpIpPropsObjectRef>) TcpIpPropsRefs.Add(v); }
+			else if (propertyName == "ServiceDiscoveryConfigs") { ServiceDiscoveryConfigs.Clear(); foreach (var v in value as IEnumerable<ISomeipServiceDiscovery>) ServiceDiscoveryConfigs.Add(v); return true; }
+			else if (propertyName == "TcpIpIcmpPropsRefs") { TcpIpIcmpPropsRefs.Clear(); foreach (var v in value as IEnumerable<IEthTcpIpIcmpPropsObjectRef>) TcpIpIcmpPropsRefs.Add(v); return true; }
+			else if (propertyName == "TcpIpPropsRefs") { TcpIpPropsRefs.Clear(); foreach (var v in value as IEnumerable<IEthTcpIpPropsObjectRef>) TcpIpPropsRefs.Add(v); return true; }
 			return false;
 		}
 

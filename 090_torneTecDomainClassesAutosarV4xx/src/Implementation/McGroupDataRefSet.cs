@@ -158,9 +158,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             McGroupDataRefSetVariants.Add(item);
                         }
-                        // Returns false even though the variants were replaced, so a false result
-                        // here does not mean that nothing changed.
-                        return false;
+                        return true;
                     }
             }
             return false;

@@ -223,9 +223,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             FlatMapEntryRefs.Add(item);
                         }
-                        // The reference collections return false after being replaced, while
-                        // VariationPoint returns true, so callers cannot rely on the result to
-                        // tell whether anything was set.
                         return true;
                     }
                 case "McDataInstanceRefs":

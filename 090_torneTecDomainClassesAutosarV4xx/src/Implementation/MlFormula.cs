@@ -531,7 +531,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         LGraphics.Clear();
                         foreach (ILGraphic arrayElement in (value as IEnumerable<ILGraphic>))
                             LGraphics.Add(arrayElement);
-                        break;
+                        return true;
                     case "Verbatim":
                         Verbatim = value as IMultiLanguageVerbatim;
                         return true;

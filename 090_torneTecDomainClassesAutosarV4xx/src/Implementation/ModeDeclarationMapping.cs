@@ -350,8 +350,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 throw new AutosarArgumentOutOfRangeException("Object reference property 'ModeDeclarationMapping.SecondModeRef' is readonly.");
             }
 
-            // This is also reached after FirstModeRefs is assigned, so callers get false even
-            // though the value was stored.
             return false;
         }
         #endregion DynamicModelAccess

@@ -363,7 +363,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IRModeInAtomicSwcInstanceRef collectionElement = enumeratorDisabledModeIrefs.Current;
                         DisabledModeIrefs.Add(collectionElement);
                     }
-                    break;
+                    return true;
                 case "StartOnEventRef":
                     throw new AutosarArgumentOutOfRangeException("Object reference property 'ModeSwitchedAckEvent.StartOnEventRef' is readonly.");
                 case "VariationPoint":

@@ -149,6 +149,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IMsrQueryArg item = collEnumerator.Current;
                MsrQueryArgs.Add(item);
             }
+            return true;
          }
          if (propertyName == "Comment")
          {

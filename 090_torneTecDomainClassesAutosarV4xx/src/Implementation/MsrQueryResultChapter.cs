@@ -118,6 +118,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                IChapter item = collEnumerator.Current;
                Chapters.Add(item);
             }
+            return true;
          }
          return false;
       }

@@ -118,6 +118,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                ITopic1 item = collEnumerator.Current;
                Topic1s.Add(item);
             }
+            return true;
          }
          return false;
       }

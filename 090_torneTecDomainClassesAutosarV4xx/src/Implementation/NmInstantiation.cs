@@ -262,7 +262,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					NetworkHandles.Add(newListEnumerator.Current);
 				}
-				return false;
+				return true;
 			}
 			return false;
 		}

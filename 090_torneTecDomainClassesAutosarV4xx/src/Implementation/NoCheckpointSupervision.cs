@@ -219,8 +219,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                }
                return true;
          }
-         // False is returned even after CheckpointRefs was handled; only the base result reports
-         // success.
          return false;
       }
 

@@ -726,9 +726,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			return null;
 		}
 		/// <summary>
-		/// Returns true when the base class or one of the single-valued properties handled the
-		/// name; collection properties are replaced but fall through, so the method ends by
-		/// returning false for them.
+		/// Returns true when the base class or one of the properties handled the name; collection
+		/// properties are replaced, not merged.
 		/// </summary>
 		public override bool SetPropertyValue(string propertyName, object value)
 		{

@@ -316,10 +316,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         return true;
       }
 
-      // This branch does not return, so after refilling the list the remaining checks run and the
-      // method ends by returning false. A value that is not an IEnumerable of
-      // DiagnosticAudienceEnum throws a NullReferenceException after the list has already been
-      // cleared.
+      // A value that is not an IEnumerable of DiagnosticAudienceEnum throws a
+      // NullReferenceException after the list has already been cleared.
       if (propertyName == "Audiences")
       {
         this.Audiences.Clear();
@@ -328,6 +326,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
           this.Audiences.Add(enumerator.Current);
         }
+        return true;
       }
 
       if (propertyName == "DiagRequirement")

@@ -369,10 +369,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          // Base properties take precedence, the same order as in GetPropertyValue.
          if (base.SetPropertyValue(propertyName, value))
             return true;
-         // Unlike the other properties, this branch has no return, so after refilling Audiences
-         // the remaining name checks fail and the method returns false. A value that is not an
-         // IEnumerable of DiagnosticAudienceEnum makes the foreach throw, and the list has already
-         // been cleared at that point.
+         // A value that is not an IEnumerable of DiagnosticAudienceEnum makes the foreach throw, and
+         // the list has already been cleared at that point.
          if (propertyName == "Audiences") 
          {  
             // Audiences has no setter, so the list is refilled in place; any caller holding the

@@ -264,8 +264,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		      }
 		      return true;
 		   }
-		   // A collection name falls through these checks and reaches the final return false, so a
-		   // successful collection assignment still reports false.
 		   if (propertyName == "ContextPortPrototypeRef")
 		   {
 		      throw new AutosarArgumentOutOfRangeException("Object reference property 'OperationArgumentInComponentInstanceRef.ContextPortPrototypeRef' is readonly.");

@@ -347,8 +347,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 return true;
             }
-            // Even after DisabledModeIrefs is set successfully, this method falls through to the
-            // checks below and returns false, since that branch has no return.
             if ((propertyName == "StartOnEventRef"))
             {
                 throw new torneTec.DomainClasses.Autosar.Foundation.AutosarArgumentOutOfRangeException("Object reference property \'OsTaskExecutionEvent.StartOnEventRef" +

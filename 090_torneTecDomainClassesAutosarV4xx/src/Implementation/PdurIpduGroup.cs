@@ -335,9 +335,7 @@ public override bool SetPropertyValue(string propertyName, object value)
 				IPduTriggeringRefConditional currentItem = enumerator.Current;
 				IPdus.Add(currentItem);
 			}
-			// This case returns false even though the items were assigned, unlike the other cases,
-			// so callers cannot use the result here to tell that the name was recognised.
-			return false;
+			return true;
 	}
 	return false;
 }

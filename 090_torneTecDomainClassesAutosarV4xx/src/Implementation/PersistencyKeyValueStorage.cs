@@ -422,10 +422,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               IPersistencyDeploymentUri item = enumerator.Current;
               DeploymentUris.Add(item);
             }
-            // Collection cases break out of the switch and fall to the final return false, so the
-            // caller sees false even though the collection was replaced. Only the scalar cases
-            // return true.
-            break;
+            return true;
           }
         case "MaximumAllowedSize":
           MaximumAllowedSize = value as string;
@@ -442,7 +439,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               IPersistencyDeployment_RedundancyHandling item = enumerator.Current;
               RedundancyHandlings.Add(item);
             }
-            break;
+            return true;
           }
         case "UpdateStrategy":
           // Null clears the flag but leaves the old enum value in the field; the getter still
@@ -468,7 +465,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               IPersistencyKeyValuePair item = enumerator.Current;
               KeyValuePairs.Add(item);
             }
-            break;
+            return true;
           }
         default:
           return false;

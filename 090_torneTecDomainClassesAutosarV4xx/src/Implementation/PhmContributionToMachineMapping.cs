@@ -347,8 +347,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 return true;
             }
-            // After the PhmContributionRefs branch has replaced the contents, control still falls
-            // through to this line, so the call reports false.
             return false;
         }
         

@@ -454,6 +454,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IAtpBlueprint_BlueprintPolicy val = enumerator.Current;
                         BlueprintPolicys.Add(val);
                     }
+                    return true;
                 }
                 else if (propertyName == "ShortNamePattern")
                 {
@@ -474,6 +475,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         ISymbolProps val = enumerator.Current;
                         Namespaces.Add(val);
                     }
+                    return true;
                 }
                 else if (propertyName == "ServiceKind")
                 {
@@ -496,6 +498,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         IPhmHealthChannelStatus val = enumerator.Current;
                         Statuss.Add(val);
                     }
+                    return true;
                 }
             }
             return false;

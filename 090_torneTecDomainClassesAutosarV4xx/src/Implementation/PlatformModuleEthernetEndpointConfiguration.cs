@@ -596,9 +596,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     ((ICollection<IRemoteEndpointConfiguration>) RemoteConfigs).Add(elementsEnumerator.Current);
                 }
+                return true;
             }
-            // No return follows the RemoteConfigs branch, so after a successful replacement
-            // control falls through here and the method ends by returning false.
             if (propertyName == "SecureComPropsForTcpRef")
             {
                 throw new AutosarArgumentOutOfRangeException(

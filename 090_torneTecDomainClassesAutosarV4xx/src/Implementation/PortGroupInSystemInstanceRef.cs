@@ -268,8 +268,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         ISwComponentPrototypeObjectRef item = enumerator2.Current;
                         this.ContextComponentRefs.Add(item);
                     }
-                    // Even a successful replacement of the list falls through to the false return
-                    // below.
                     return true;
                 case "TargetRef":
                     throw new AutosarArgumentOutOfRangeException("Object reference property 'PortGroupInSystemInstanceRef.TargetRef' is readonly.");

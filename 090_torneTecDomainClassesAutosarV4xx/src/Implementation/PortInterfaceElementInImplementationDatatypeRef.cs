@@ -234,8 +234,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 throw new AutosarArgumentOutOfRangeException("Object reference property 'PortInterfaceElementInImplementationDatatypeRef.TargetDataPrototypeRef' is readonly.");
             }
-            // Reaching this line, including after a successful collection set, returns false.
-            // Callers should not read false as meaning the name was unknown.
             return false;
         }
 

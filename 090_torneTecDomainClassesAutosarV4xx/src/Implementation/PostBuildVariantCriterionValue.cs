@@ -221,8 +221,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Annotations.Add((IAnnotation)item);
         return true;
       }
-      // Annotations also reaches here, so the caller gets false even though the collection was
-      // replaced.
       return false;
     }
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)

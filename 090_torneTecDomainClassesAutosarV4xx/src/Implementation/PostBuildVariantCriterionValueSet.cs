@@ -253,7 +253,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           PostBuildVariantCriterionValues.Add((IPostBuildVariantCriterionValue)item);
         return true;
       }
-      // Also reached after replacing the values, so callers get false for that property.
       return false;
     }
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)

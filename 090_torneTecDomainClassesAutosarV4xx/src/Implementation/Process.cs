@@ -409,8 +409,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 				}
 				return true;
 			}
-			// The three collection branches fall through to here and return false even though they
-			// applied the value.
 			return false;
 		}
 

@@ -224,8 +224,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (propertyName=="CapabilityRecords")
       {
         // A collection assignment replaces the contents: the collection is cleared, then each
-        // element of the given sequence is added in order. Unlike the scalar branches, this branch
-        // does not return here, so matching continues and the method ends by returning false.
+        // element of the given sequence is added in order.
         CapabilityRecords.Clear();
         // If the value is not a sequence of the expected element type, the cast gives null and the
         // loop throws, after the collection has already been cleared.

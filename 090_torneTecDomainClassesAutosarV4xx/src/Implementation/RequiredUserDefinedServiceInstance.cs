@@ -358,6 +358,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					(this.E2EEventProtectionPropss as System.Collections.Generic.ICollection<IEnd2EndEventProtectionProps>).Add((IEnd2EndEventProtectionProps)e2EEventProtectionPropss);
 				}
+				return true;
 			}
 			if (propertyName == "E2EMethodProtectionPropss")
 			{
@@ -366,6 +367,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					(this.E2EMethodProtectionPropss as System.Collections.Generic.ICollection<IEnd2EndMethodProtectionProps>).Add((IEnd2EndMethodProtectionProps)e2EMethodProtectionPropss);
 				}
+				return true;
 			}
 			if (propertyName == "SecureComConfigs")
 			{
@@ -374,6 +376,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					(this.SecureComConfigs as System.Collections.Generic.ICollection<IServiceInterfaceElementSecureComConfig>).Add((IServiceInterfaceElementSecureComConfig)secureComConfigs);
 				}
+				return true;
 			}
 			if (propertyName == "ServiceInterfaceDeploymentRef")
 			{

@@ -433,8 +433,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						Entrys.Add(obj);
 					}
-					// The entries are replaced, yet the result is false.
-					return false;
+					return true;
 				}
 				case "VariationPoint":
 				{

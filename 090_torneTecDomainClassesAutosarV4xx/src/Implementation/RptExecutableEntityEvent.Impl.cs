@@ -435,6 +435,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         this.ExecutionContextRefs.Add(currElement);
                     }
+                    return true;
                 }
                 if (propertyName == "McDataAssignments")
                 {
@@ -443,6 +444,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         this.McDataAssignments.Add(currElement);
                     }
+                    return true;
                 }
                 if (propertyName == "RptEventId")
                 {
@@ -468,6 +470,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         this.RptServicePointPostRefs.Add(currElement);
                     }
+                    return true;
                 }
                 if (propertyName == "RptServicePointPreRefs")
                 {
@@ -476,6 +479,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         this.RptServicePointPreRefs.Add(currElement);
                     }
+                    return true;
                 }
                 if (propertyName == "VariationPoint")
                 {

@@ -305,8 +305,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (propertyName == "Sdgs")
 			{
 				this.Sdgs.Clear();
-				// A value that is not an ISdg sequence makes the foreach throw. This branch has no
-				// return, so it falls through to the checks below and ends with a false result.
+				// A value that is not an ISdg sequence makes the foreach throw.
 				foreach (ISdg item in value as IEnumerable<ISdg>)
 				{
 					this.Sdgs.Add(item);

@@ -225,8 +225,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Unknown names and the collection case return false; only a name handled by the base
-        /// class gives true.
+        /// Unknown names return false; a name handled by the base class or the collection case
+        /// gives true.
         /// </summary>
         public override bool SetPropertyValue(string propertyName, object value)
         {

@@ -251,7 +251,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					this.SdgClasses.Add(v);
 				return true;
 			}
-			// After SdgClasses is replaced, false is still returned.
 			return false;
 		}
 

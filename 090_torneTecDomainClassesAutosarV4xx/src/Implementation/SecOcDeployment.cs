@@ -239,8 +239,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         return true;
       }
-      // False is returned even after the job mappings were replaced, so callers cannot tell that
-      // this property was set.
       return false;
     }
 

@@ -255,9 +255,9 @@ public class SecurityEventContextMappingApplication: AutosarIdentifiableObject, 
 		if (propertyName == "VariationPoint"){VariationPoint = value as IVariationPoint; return true;}
 		// Setting a collection replaces its whole content: it is cleared and then refilled from
 		// the given sequence.
-		if (propertyName == "FilterChains"){FilterChains.Clear(); foreach(ISecurityEventFilterChainRefConditional val in value as IEnumerable<ISecurityEventFilterChainRefConditional>) FilterChains.Add(val);}
-		if (propertyName == "IdsmInstances"){IdsmInstances.Clear(); foreach(IIdsmInstanceRefConditional val in value as IEnumerable<IIdsmInstanceRefConditional>) IdsmInstances.Add(val);}
-		if (propertyName == "MappedSecurityEvents"){MappedSecurityEvents.Clear(); foreach(ISecurityEventContextProps val in value as IEnumerable<ISecurityEventContextProps>) MappedSecurityEvents.Add(val);}
+		if (propertyName == "FilterChains"){FilterChains.Clear(); foreach(ISecurityEventFilterChainRefConditional val in value as IEnumerable<ISecurityEventFilterChainRefConditional>) FilterChains.Add(val); return true; }
+		if (propertyName == "IdsmInstances"){IdsmInstances.Clear(); foreach(IIdsmInstanceRefConditional val in value as IEnumerable<IIdsmInstanceRefConditional>) IdsmInstances.Add(val); return true; }
+		if (propertyName == "MappedSecurityEvents"){MappedSecurityEvents.Clear(); foreach(ISecurityEventContextProps val in value as IEnumerable<ISecurityEventContextProps>) MappedSecurityEvents.Add(val); return true; }
 		if (propertyName == "AffectedApplication"){AffectedApplication = value as string; return true;}
 		return false;
 	}

@@ -287,9 +287,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 return true;
             }
-            // Reports a match for the first four collection names only after clearing and
-            // refilling, because those branches fall through to here. A caller that checks the
-            // result sees false even though the collection was replaced.
             return false;
         }
         #endregion

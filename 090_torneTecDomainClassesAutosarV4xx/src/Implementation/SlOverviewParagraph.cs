@@ -301,7 +301,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         MixedContentItems.Add(collectionElement);
                     }
 
-                    return false;
+                    return true;
                 default:
                     // There is no property with the specified name
                     return false;

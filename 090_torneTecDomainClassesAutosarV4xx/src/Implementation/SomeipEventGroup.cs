@@ -241,9 +241,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                      this.EventRefs.Add(item);
                   }
                }
-               // Unlike the other setters, this case falls through to return false even after
-               // applying the value.
-               break;
+               return true;
          }
          return false;
       }

@@ -252,8 +252,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 return true;
             }
-            // The EventGroupRefs branch has no return, so it continues through these checks and
-            // ends with the final false.
             if (propertyName == "Ipv4Address")
             {
                 Ipv4Address = value as string;

@@ -386,7 +386,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
 				return true;
 			}
-			// The collection branches fall through to false even after replacing the contents.
 			return false;
 		}
 

@@ -232,8 +232,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		public override bool SetPropertyValue(string propertyName, object value)
 		{
-			// Only the base class makes this return true for a name. AlternativeName and InScope
-			// return true here, while the list replacement returns false like the scope list does.
+			// The base class is tried first. AlternativeName, InScope and the list replacement
+			// return true here.
 			if (base.SetPropertyValue(propertyName, value)) return true;
 
 			if (propertyName == "AlternativeName")

@@ -560,6 +560,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     enumerator.Dispose();
                 }
+                return true;
             }
             if (propertyName == "ExecutionErrorRef")
             {
@@ -589,6 +590,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     enumerator.Dispose();
                 }
+                return true;
             }
             if (propertyName == "SchedulingPolicy")
             {

@@ -157,8 +157,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         
         public override bool SetPropertyValue(string propertyName, object value)
         {
-            // Even after "Parts" is replaced the method returns false, so callers cannot use the
-            // result to tell whether the name was known.
             if (base.SetPropertyValue(propertyName, value)) { return true; }
             switch (propertyName)
             {

@@ -343,9 +343,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               ISwGenericAxisParamType item = iterator.Current;
               SwGenericAxisParamTypes.Add(item);
             }
-            // Returns false even though the list was replaced, unlike the single-valued properties
-            // above.
-            return false;
+            return true;
           }
           
           return false;

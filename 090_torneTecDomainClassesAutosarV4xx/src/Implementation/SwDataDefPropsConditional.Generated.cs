@@ -1608,14 +1608,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         this.SwValueBlockSizeMults.Add(item);
                     }
-                    return false;
+                    return true;
                 case "Annotations":
                     this.Annotations.Clear();
                     foreach (global::torneTec.DomainClasses.Autosar.V4xx.IAnnotation item in (value as System.Collections.Generic.IEnumerable< global::torneTec.DomainClasses.Autosar.V4xx.IAnnotation>))
                     {
                         this.Annotations.Add(item);
                     }
-                    return false;
+                    return true;
                 case "SwAddrMethodRef":
                     // Reference holders cannot be replaced by name. Set their target path on the
                     // object returned by the getter instead.
@@ -1655,7 +1655,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         this.SwComparisonVariables.Add(item);
                     }
-                    return false;
+                    return true;
                 case "CompuMethodRef":
                     throw new global::torneTec.DomainClasses.Autosar.Foundation.AutosarArgumentOutOfRangeException("Object reference property 'SwDataDefPropsConditional.CompuMethodRef' is readonly.");
                 case "DataConstrRef":

@@ -259,8 +259,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						IAnnotation item = (IAnnotation)e_Annotations.Current;
 						this.Annotations.Add(item);
 					}
-					// Annotations are replaced, yet this path still ends by returning false rather
-					// than true.
 					return true;
 				default:
 					break;

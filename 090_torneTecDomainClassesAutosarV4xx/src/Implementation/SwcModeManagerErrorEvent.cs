@@ -377,10 +377,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                foreach (IRModeInAtomicSwcInstanceRef val in value as IEnumerable<IRModeInAtomicSwcInstanceRef>) {
                   DisabledModeIrefs.Add(val);
                }
-               // Unlike the other settable branches this returns false even though the collection
-               // was replaced, so callers cannot use the return value alone to tell that the
-               // property was handled here.
-               return false;
+               return true;
              case "StartOnEventRef":
                throw new AutosarArgumentOutOfRangeException("Object reference property 'SwcModeManagerErrorEvent.StartOnEventRef' is readonly.");
              case "VariationPoint":

@@ -610,8 +610,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 throw new AutosarArgumentOutOfRangeException("Object reference property 'SwcServiceDependencyInSystemInstanceRef.ContextRootSwCompositionRef' is readonly.");
 
             // Clears first and then copies the items in, so the old entries are gone even if
-            // enumerating the value throws. The method falls through and returns false here as
-            // well.
+            // enumerating the value throws.
             if (propertyName.Equals("ContextSwComponentPrototypeRefs"))
             {
                 ContextSwComponentPrototypeRefs.Clear();

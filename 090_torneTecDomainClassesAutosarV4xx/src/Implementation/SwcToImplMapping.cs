@@ -316,6 +316,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.ComponentIrefs.Add(entry);
                 }
+                return true;
             }
             if (propertyName == "VariationPoint")
             {

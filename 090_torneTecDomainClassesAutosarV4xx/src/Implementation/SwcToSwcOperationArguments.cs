@@ -198,10 +198,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     this.OperationIrefs.Add(entry);
                 }
+                return true;
             }
             
-            // Also reached after OperationIrefs was replaced, so that name reports false even
-            // though it was applied.
             return false;
         }
         #endregion

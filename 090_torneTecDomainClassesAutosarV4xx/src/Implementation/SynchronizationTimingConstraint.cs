@@ -497,9 +497,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			return null;
 		}
 		/// <summary>
-		/// Returns true once the property is handled. The collection branches fall through after
-		/// filling the collection and do not return true early; later name checks do not match them
-		/// either, so in the end this method returns false for them.
+		/// Returns true once the property is handled.
 		/// </summary>
 		public override bool SetPropertyValue(string propertyName, object value)
 		{

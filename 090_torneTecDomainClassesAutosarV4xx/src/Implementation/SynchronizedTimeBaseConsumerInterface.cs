@@ -434,10 +434,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						BlueprintPolicys.Add(item);
 					}
-					// Returns false even though the collection was replaced, unlike the
-					// single-valued cases; callers that rely on the return value see this property
-					// as not set.
-					return false;
+					return true;
 				case "ShortNamePattern":
 					ShortNamePattern = value as string;
 					return true;
@@ -452,7 +449,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						Namespaces.Add(item);
 					}
-					return false;
+					return true;
 				case "ServiceKind":
 				{
 					// Null clears only the presence flag; the stored enum value stays but is

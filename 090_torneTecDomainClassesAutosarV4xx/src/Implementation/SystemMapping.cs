@@ -1436,8 +1436,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return true;
             }
 
-            // False tells the caller that this name was not handled as a single-valued property
-            // here.
+            // False tells the caller that this name was not handled here.
             return false;
         }
 

@@ -354,6 +354,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                enumerator.Dispose();
             }
+            return true;
          }
          // The reference object itself cannot be replaced; callers change its target instead.
          if (propertyName == "TransformingSystemSignalRef")

@@ -185,8 +185,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         return true;
       }
       
-	    // Also reached after Rows has been replaced, so the result reports Rows as not handled
-	    // even though it was set.
 	    return false;
     }
     #endregion

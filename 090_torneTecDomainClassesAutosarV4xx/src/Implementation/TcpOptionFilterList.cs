@@ -244,7 +244,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
    					AllowedTcpOptions.Add(elem);
                     }
-                    return false;
+                    return true;
                 }
             return false;
         }

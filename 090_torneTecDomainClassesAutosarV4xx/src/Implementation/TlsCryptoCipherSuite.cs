@@ -595,9 +595,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 							EllipticCurveRefs.Add(item);
 						}
 					}
-					// The collection cases use break, so after replacing the collection the method
-					// returns false as if the name were unknown.
-					break;
+					return true;
 				case "EncryptionRef":
 					throw new AutosarArgumentOutOfRangeException("Object reference property \'TlsCryptoCipherSuite.EncryptionRef\' is readonly.");
 				case "KeyExchangeAuthenticationRefs":
@@ -611,7 +609,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 							KeyExchangeAuthenticationRefs.Add(item);
 						}
 					}
-					break;
+					return true;
 				case "KeyExchangeRefs":
 					{
 						KeyExchangeRefs.Clear();
@@ -623,7 +621,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 							KeyExchangeRefs.Add(item);
 						}
 					}
-					break;
+					return true;
 				case "PreSharedKeyRef":
 					throw new AutosarArgumentOutOfRangeException("Object reference property \'TlsCryptoCipherSuite.PreSharedKeyRef\' is readonly.");
 				case "Priority":
@@ -648,7 +646,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 							SignatureSchemeRefs.Add(item);
 						}
 					}
-					break;
+					return true;
 				case "Version":
 					// Null clears the version flag. Any value that is not a boxed TlsVersionEnum
 					// makes the cast throw.

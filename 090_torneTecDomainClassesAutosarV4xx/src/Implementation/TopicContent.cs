@@ -204,8 +204,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
 				return true;
 			}
-			// False is returned even when ChoiceItems was set, so callers cannot rely on the
-			// result to tell that this property was applied.
 			return false;
 		}
 

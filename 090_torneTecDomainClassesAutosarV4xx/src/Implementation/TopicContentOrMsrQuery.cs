@@ -125,7 +125,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             ChoiceItems.Add(currentValue);
                         }
 
-                        return false;
+                        return true;
                     }
 
                 default:

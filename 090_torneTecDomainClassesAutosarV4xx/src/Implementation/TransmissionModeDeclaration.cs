@@ -334,8 +334,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ModeDrivenFalseConditions.Add(newItem);
                 return true;
             }
-            // The three collection branches do not return, so they fall through to the final
-            // "return false". A successful collection assignment is reported as not handled.
             if (propertyName == "ModeDrivenTrueConditions")
             {
                 ModeDrivenTrueConditions.Clear();

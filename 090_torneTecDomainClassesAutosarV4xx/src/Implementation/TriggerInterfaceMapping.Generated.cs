@@ -330,8 +330,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
 				return true;
 			}
-			// After the BlueprintPolicys copy there is no return, so that branch falls through and
-			// the method ends by returning false.
 			if (propertyName == "ShortNamePattern")
 			{
 				this.ShortNamePattern = value as string;

@@ -315,10 +315,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         var item = enumerator.Current;
                         TtcanClusterVariants.Add(item);
                     }
-                    // Unlike the VariationPoint case and the base call, this branch reports false
-                    // even after the collection has been replaced, so a caller testing the result
-                    // cannot tell it from an unknown name.
-                    return false;
+                    return true;
                 default:
                     return false;
             }

@@ -614,9 +614,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         }
                     }
 
-                    // The collection cases break out of the switch and return false even though
-                    // they replaced the contents.
-                    break;
+                    return true;
                 case "PncFilterArrayMasks":
                     {
                         PncFilterArrayMasks.Clear();
@@ -626,7 +624,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         }
                     }
 
-                    break;
+                    return true;
                 case "PncGatewayType":
                     {
                         // Null clears the flag but leaves the stored enum value in place; it stays

@@ -259,7 +259,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             PhysicalChannels.Add(element);
                         }
                     }
-                    break;
+                    return true;
                 case "ProtocolName":
                     ProtocolName = value as string;
                     return true;

@@ -195,9 +195,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         /// <summary>
         /// Collection properties are filled in place: the existing collection is cleared and
-        /// refilled from the enumerable given, so the collection object stays the same. Only
-        /// VariationPoint reports success from this method; a name that matches nothing returns
-        /// false.
+        /// refilled from the enumerable given, so the collection object stays the same. A name that
+        /// matches nothing returns false.
         /// </summary>
         public override bool SetPropertyValue(string propertyName, object value)
         {

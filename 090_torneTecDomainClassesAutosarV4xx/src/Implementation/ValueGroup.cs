@@ -206,8 +206,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ChoiceItems.Add(item);
                 return true;
             }
-            // This is also reached after ChoiceItems has been replaced, so a false result does not
-            // mean nothing changed.
             return false;
         }
 

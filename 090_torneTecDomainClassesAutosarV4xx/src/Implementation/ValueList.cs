@@ -149,7 +149,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ChoiceItems.Add(item);
                 return true;
             }
-            // False is also returned after ChoiceItems has been replaced.
             return false;
         }
 

@@ -281,8 +281,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         return true;
       }
       // The existing list is cleared before copying, so a value that is not an IEnumerable of the
-      // reference type throws after the refs were already emptied. This branch does not return
-      // true, so control continues and the method finally reports false.
+      // reference type throws after the refs were already emptied.
       if (propertyName == "ContextSwComponentPrototypeRefs") {
         this.ContextSwComponentPrototypeRefs.Clear();
         IEnumerator<ISwComponentPrototypeObjectRef> enumerator = (value as IEnumerable<ISwComponentPrototypeObjectRef>).GetEnumerator();

@@ -305,7 +305,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   this.ContextComponentRefs.Add(obj);
                }
             }
-            break;
+            return true;
          // The single references are objects owned by this instance; they can only be changed
          // through their own members, never replaced by name.
          case "ContextCompositionRef":
@@ -320,8 +320,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          default:
             return false;
          }
-         // Only reached after the collection was replaced, so success here still returns false,
-         // which per the contract means "not set by the base class".
          return false;
       }
       #endregion // SetPropertyValue

@@ -308,15 +308,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   this.ContextDataPrototypeRefs.Add(obj);
                }
             }
-            break;
+            return true;
          case "TargetDataPrototypeRef":
             // Reference
             throw new AutosarArgumentOutOfRangeException("Object reference property 'VariableInAtomicSwcTypeInstanceRef.TargetDataPrototypeRef' is readonly.");
          default:
             return false;
          }
-         // Reached only after the collection was replaced; false here means "not set by the base
-         // class", not failure.
          return false;
       }
       #endregion // SetPropertyValue

@@ -384,8 +384,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						{
 							TpAddresss.Add(item);
 						}
-						// Collection cases leave the switch and return false even though the list
-						// was replaced.
 						return true;
 						
 					case "TpConnections":

@@ -609,12 +609,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             torneTec.DomainClasses.Autosar.V4xx.ISoftwareClusterDependencyFormula_Part element = enumerator.Current;
                             this.Parts.Add(element);
                         }
+                        return true;
                     }
                 }
             }
 
-            // Parts also falls through to here, so the caller gets false even though the
-            // assignment took place.
             return false;
         }
 

@@ -201,8 +201,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         throw new torneTec.DomainClasses.Autosar.Foundation.AutosarArgumentOutOfRangeException(@"Object reference property 'RPortPrototypeInExecutableInstanceRef.TargetRPortPrototypeRef' is readonly.");
       }
-      // Also reached after the collection was filled, so a successful collection assignment
-      // reports false.
       return false;
     }
 #endregion

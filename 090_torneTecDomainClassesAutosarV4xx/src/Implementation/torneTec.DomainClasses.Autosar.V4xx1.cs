@@ -194,7 +194,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         throw new torneTec.DomainClasses.Autosar.Foundation.AutosarArgumentOutOfRangeException(@"Object reference property 'RPortPrototypeInSoftwareClusterDesignInstanceRef.TargetRPortPrototypeRef' is readonly.");
       }
-      // Also reached after a collection assignment, so that case returns false.
       return false;
     }
 #endregion
