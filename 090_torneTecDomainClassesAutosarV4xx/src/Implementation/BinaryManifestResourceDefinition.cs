@@ -289,7 +289,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             IBinaryManifestItemDefinition current = enumerator.Current;
             ItemDefinitions.Add(current);
           }
-          return false;
+          return true;
       }
       return false;
     }
@@ -300,7 +300,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// <summary>
     /// Deletes a given child object. An <code>ArgumentOutOfRangeException</code>
     /// is thrown in case the given object is not a child. Passing <code>null</code>
-    /// marks the children of the first child container as deleted.
+    /// deletes all children.
     /// </summary>
     /// <param name="objectToBeDeleted">The object to be deleted.</param>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
@@ -312,8 +312,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // With a null argument this first branch always runs, so only ShortNameFragments receives
-      // the null; the null checks in the later branches are never the deciding condition.
+      // A null argument deletes every child here; the chain below handles a single child.
+      if (objectToBeDeleted == null)
+      {
+        ShortNameFragments.DeleteChild(null);
+        LongName = null;
+        Desc = null;
+        AdminData = null;
+        Introduction = null;
+        Annotations.DeleteChild(null);
+        ItemDefinitions.DeleteChild(null);
+        return;
+      }
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
