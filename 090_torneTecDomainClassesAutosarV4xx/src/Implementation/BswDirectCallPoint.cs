@@ -216,8 +216,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     ContextLimitationRefs.Clear();
                     foreach (var val in value as IEnumerable<IBswDistinguishedPartitionObjectRef>)
                         ContextLimitationRefs.Add(val);
-                    // This returns false even though the collection was replaced.
-                    return false;
+                    return true;
                 case "VariationPoint":
                     VariationPoint = value as IVariationPoint;
                     return true;
@@ -244,12 +243,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument goes to the short-name fragments. Any object that is neither a
-            // fragment nor the current variation point causes a throw, after it has already been
-            // marked deleted.
-            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
+            // A null argument deletes every child here. Any other object that is neither a
+            // fragment, a context limitation reference nor the current variation point causes a
+            // throw, after it has already been marked deleted.
+            if (objectToBeDeleted == null)
+            {
+                ShortNameFragments.DeleteChild(null);
+                ContextLimitationRefs.DeleteChild(null);
+                VariationPoint = null;
+                return;
+            }
+            if (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
+            else if (ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))
+                ContextLimitationRefs.DeleteChild(objectToBeDeleted);
+            else if (VariationPoint == objectToBeDeleted)
                 VariationPoint = null;
             else
                 throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
