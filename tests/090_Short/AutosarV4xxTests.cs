@@ -231,5 +231,33 @@ namespace Tests.AutosarV4xx
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void DeletingAnEvent_DeletesEveryChildOfIt()
+        {
+            IBswInternalBehavior behavior = V4xxMain.Factory.CreateBswInternalBehavior("Behavior");
+            IBswModeSwitchedAckEvent ackEvent = V4xxMain.Factory.CreateBswModeSwitchedAckEvent("Acked");
+            behavior.Events.Add(ackEvent);
+            IModeInBswModuleDescriptionInstanceRef disabledIn = ackEvent.DisabledInModeIrefs.AddNew();
+
+            // The behavior's event collection deletes the event, which then deletes its own children.
+            ((IAutosarObjectBase)behavior.Events).DeleteChild(ackEvent);
+
+            Assert.True(ackEvent.IsDeleted);
+            Assert.True(disabledIn.IsDeleted);
+            Assert.Empty(ackEvent.DisabledInModeIrefs);
+        }
+
+        [Fact]
+        public void DeleteChild_OfAReference_RemovesItFromItsCollection()
+        {
+            IBswModeSwitchedAckEvent ackEvent = V4xxMain.Factory.CreateBswModeSwitchedAckEvent("Acked");
+            IBswDistinguishedPartitionObjectRef partition = ackEvent.ContextLimitationRefs.AddNew();
+
+            ackEvent.DeleteChild(partition);
+
+            Assert.True(partition.IsDeleted);
+            Assert.Empty(ackEvent.ContextLimitationRefs);
+        }
     }
 }

@@ -370,10 +370,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
       /// <summary>
-      /// A null argument is sent on to ShortNameFragments, so it reaches the fragment collection's
-      /// own DeleteChild with null. Any other object is first told to delete its own children and
-      /// is marked deleted before the owner is found, so it stays marked even when the method then
-      /// throws because this event does not own it.
+      /// A null argument deletes every child of this event. Any other object is first told to
+      /// delete its own children and is marked deleted before the owner is found, so it stays
+      /// marked even when the method then throws because this event does not own it.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -382,8 +381,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.DeleteChild(null);
             objectToBeDeleted.IsDeleted = true;
          }
-         // The checks run in order and the first match wins. ContextLimitationRefs and the single
-         // references are not checked, so passing one of them ends in the exception.
+         // A null argument deletes every child here.
+         if (objectToBeDeleted == null)
+         {
+            ((IAutosarObjectBase)ShortNameFragments).DeleteChild(null);
+            LongName = null;
+            Desc = null;
+            AdminData = null;
+            Introduction = null;
+            ((IAutosarObjectBase)Annotations).DeleteChild(null);
+            ((IAutosarObjectBase)ContextLimitationRefs).DeleteChild(null);
+            ((IAutosarObjectBase)DisabledInModeIrefs).DeleteChild(null);
+            VariationPoint = null;
+            return;
+         }
+         // The checks run in order and the first match wins. The single references are not
+         // checked, so passing one of them ends in the exception.
          if (objectToBeDeleted == null || ((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment))
          {
             ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
@@ -412,6 +425,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation))
          {
             ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+            return;
+         }
+         if (((ICollection<IBswDistinguishedPartitionObjectRef>)ContextLimitationRefs).Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))
+         {
+            ((IAutosarObjectBase)ContextLimitationRefs).DeleteChild(objectToBeDeleted);
             return;
          }
          if (((ICollection<IModeInBswModuleDescriptionInstanceRef>)DisabledInModeIrefs).Contains(objectToBeDeleted as IModeInBswModuleDescriptionInstanceRef))
