@@ -961,6 +961,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.BlueprintPolicys.Add(atpBlueprint_BlueprintPolicy1);
             }
+            return true;
          }
 
          if(propertyName == "ShortNamePattern")
@@ -977,6 +978,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.ExpectedEntrys.Add(bswModuleEntryRefConditional1);
             }
+            return true;
          }
 
          if(propertyName == "ImplementedEntrys")
@@ -986,6 +988,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.ImplementedEntrys.Add(bswModuleEntryRefConditional1);
             }
+            return true;
          }
 
          if(propertyName == "ModuleId")
@@ -1003,6 +1006,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.BswModuleDocumentations.Add(swComponentDocumentation1);
             }
+            return true;
          }
 
          if(propertyName == "ProvidedEntrys")
@@ -1012,6 +1016,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.ProvidedEntrys.Add(bswModuleEntryRefConditional1);
             }
+            return true;
          }
 
          if(propertyName == "OutgoingCallbacks")
@@ -1021,6 +1026,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.OutgoingCallbacks.Add(bswModuleEntryRefConditional1);
             }
+            return true;
          }
 
          if(propertyName == "BswModuleDependencys")
@@ -1030,6 +1036,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.BswModuleDependencys.Add(bswModuleDependency1);
             }
+            return true;
          }
 
          if(propertyName == "ProvidedModeGroups")
@@ -1039,6 +1046,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.ProvidedModeGroups.Add(modeDeclarationGroupPrototype1);
             }
+            return true;
          }
 
          if(propertyName == "RequiredModeGroups")
@@ -1048,6 +1056,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.RequiredModeGroups.Add(modeDeclarationGroupPrototype1);
             }
+            return true;
          }
 
          if(propertyName == "ReleasedTriggers")
@@ -1057,6 +1066,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.ReleasedTriggers.Add(trigger1);
             }
+            return true;
          }
 
          if(propertyName == "RequiredTriggers")
@@ -1066,6 +1076,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.RequiredTriggers.Add(trigger1);
             }
+            return true;
          }
 
          if(propertyName == "ProvidedClientServerEntrys")
@@ -1075,6 +1086,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.ProvidedClientServerEntrys.Add(bswModuleClientServerEntry1);
             }
+            return true;
          }
 
          if(propertyName == "RequiredClientServerEntrys")
@@ -1084,6 +1096,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.RequiredClientServerEntrys.Add(bswModuleClientServerEntry1);
             }
+            return true;
          }
 
          if(propertyName == "ProvidedDatas")
@@ -1093,6 +1106,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.ProvidedDatas.Add(variableDataPrototype1);
             }
+            return true;
          }
 
          if(propertyName == "RequiredDatas")
@@ -1102,6 +1116,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.RequiredDatas.Add(variableDataPrototype1);
             }
+            return true;
          }
 
          if(propertyName == "InternalBehaviors")
@@ -1111,6 +1126,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                this.InternalBehaviors.Add(bswInternalBehavior1);
             }
+            return true;
          }
          return false;
       }
