@@ -60,9 +60,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // below, so invalid input never throws and still reaches the XML output.
         if (!DomainClassHelpers.CheckBooleanFacets(value))
         {
-          // GetAncestor must find a referrable ancestor, or building the element path fails; a
-          // detached policy with no such ancestor cannot report here.
-          torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>().ElementPath + "/.../", "EnableTakeAddress", value, null));
+          // A detached policy with no referrable ancestor reports with an empty element path.
+          torneTec.DomainClasses.Autosar.Foundation.FoundationMain.Validator.SubmitMessage(this, torneTec.DomainClasses.Autosar.Foundation.FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(this.GetAncestor<torneTec.DomainClasses.Autosar.Foundation.IAutosarReferrableObject>()?.ElementPath + "/.../", "EnableTakeAddress", value, null));
         }
 
         this._enableTakeAddress = value;
