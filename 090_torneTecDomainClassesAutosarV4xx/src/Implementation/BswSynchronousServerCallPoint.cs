@@ -387,11 +387,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || (this as IBswSynchronousServerCallPoint).VariationPoint == objectToBeDeleted)
             {
                 (this as IBswSynchronousServerCallPoint).VariationPoint = null;
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))
+            {
+                ContextLimitationRefs.DeleteChild(objectToBeDeleted);
             }
             else 
             {
-               // Only short name fragments and the variation point are removed here. The reference
-               // properties and the context limitation refs cannot be deleted through this method
+               // Only short name fragments, the variation point and the context limitation refs are
+               // removed here. The reference properties cannot be deleted through this method
                // and reach this exception.
                throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
