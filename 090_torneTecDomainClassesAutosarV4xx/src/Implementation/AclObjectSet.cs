@@ -769,6 +769,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
                 if (((Object)objectToBeDeleted) != null) return;
             }
+            if ((((Object) objectToBeDeleted) == null) || DerivedFromBlueprintRefs.Contains(objectToBeDeleted as IAtpBlueprintObjectRef)) {
+                DerivedFromBlueprintRefs.DeleteChild(objectToBeDeleted);
+                if (((Object)objectToBeDeleted) != null) return;
+            }
+            if ((((Object) objectToBeDeleted) == null) || ObjectDefinitionRefs.Contains(objectToBeDeleted as IAtpDefinitionObjectRef)) {
+                ObjectDefinitionRefs.DeleteChild(objectToBeDeleted);
+                if (((Object)objectToBeDeleted) != null) return;
+            }
+            if ((((Object) objectToBeDeleted) == null) || ObjectDefintionRefs.Contains(objectToBeDeleted as IAtpDefinitionObjectRef)) {
+                ObjectDefintionRefs.DeleteChild(objectToBeDeleted);
+                if (((Object)objectToBeDeleted) != null) return;
+            }
+            if ((((Object) objectToBeDeleted) == null) || ObjectRefs.Contains(objectToBeDeleted as IReferrableObjectRef)) {
+                ObjectRefs.DeleteChild(objectToBeDeleted);
+                if (((Object)objectToBeDeleted) != null) return;
+            }
             if ((((Object) objectToBeDeleted) == null) 
                         || (this.EngineeringObjects.Contains(objectToBeDeleted as IAutosarEngineeringObject))){
                 this.EngineeringObjects.DeleteChild(objectToBeDeleted);

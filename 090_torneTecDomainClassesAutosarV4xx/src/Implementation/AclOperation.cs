@@ -315,6 +315,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				VariationPoint = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || (ImpliedOperationRefs.Contains(objectToBeDeleted as IAclOperationObjectRef))) {
+				ImpliedOperationRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || (BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))) {
 				BlueprintPolicys.DeleteChild(objectToBeDeleted);
 				return;

@@ -512,6 +512,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				VariationPoint = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || AclObjectRefs.Contains(objectToBeDeleted as IAclObjectSetObjectRef))
+			{
+				((IAutosarObjectBase)AclObjectRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || AclOperationRefs.Contains(objectToBeDeleted as IAclOperationObjectRef))
+			{
+				((IAutosarObjectBase)AclOperationRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || AclRoleRefs.Contains(objectToBeDeleted as IAclRoleObjectRef))
+			{
+				((IAutosarObjectBase)AclRoleRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
 			{
 				((IAutosarObjectBase)BlueprintPolicys).DeleteChild(objectToBeDeleted);

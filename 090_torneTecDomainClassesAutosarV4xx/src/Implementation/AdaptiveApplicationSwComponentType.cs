@@ -562,6 +562,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{ Ports.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || PortGroups.Contains(objectToBeDeleted as IPortGroup))
 				{ PortGroups.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || SwcMappingConstraintRefs.Contains(objectToBeDeleted as ISwComponentMappingConstraintsObjectRef))
+				{ SwcMappingConstraintRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || UnitGroupRefs.Contains(objectToBeDeleted as IUnitGroupObjectRef))
+				{ UnitGroupRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || InternalBehaviors.Contains(objectToBeDeleted as IAdaptiveSwcInternalBehavior))
 				InternalBehaviors.DeleteChild(objectToBeDeleted);
 			else

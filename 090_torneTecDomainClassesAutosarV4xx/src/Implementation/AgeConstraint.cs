@@ -527,6 +527,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted != null) return;
       }
 
+      if (objectToBeDeleted == null || TraceRefs.Contains(objectToBeDeleted as ITraceableObjectRef))
+      {
+        ((IAutosarObjectBase)TraceRefs).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       // Minimum
       if (objectToBeDeleted == null || Minimum == objectToBeDeleted)
       {
@@ -534,9 +539,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         return;
       }
 
-      // Trace references, the timing condition reference and the scope reference are not handled
-      // here. Passing any of them, or an unrelated object, ends here after it has already been
-      // marked deleted.
+      // The timing condition reference and the scope reference are not handled here. Passing
+      // either of them, or an unrelated object, ends here after it has already been marked deleted.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
 

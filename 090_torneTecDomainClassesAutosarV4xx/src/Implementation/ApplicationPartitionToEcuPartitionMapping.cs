@@ -343,13 +343,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Annotations.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if ((objectToBeDeleted == null) || (ApplicationPartitionRefs.Contains(objectToBeDeleted as IApplicationPartitionObjectRef)))
+			{
+				ApplicationPartitionRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
 			{
 				VariationPoint = null;
 				return;
 			}
-			// Application partition refs and the ECU partition ref are not handled here, so
-			// passing either one ends in this exception.
+			// The ECU partition ref is not handled here, so passing it ends in this exception.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 

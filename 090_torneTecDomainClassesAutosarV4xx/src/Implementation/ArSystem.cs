@@ -836,6 +836,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.RootSoftwareCompositions.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if ((objectToBeDeleted == null) || this.ClientIdDefinitionSetRefs.Contains(objectToBeDeleted as IClientIdDefinitionSetObjectRef))
+			{
+				this.ClientIdDefinitionSetRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if ((objectToBeDeleted == null) || this.InterpolationRoutineMappingSetRefs.Contains(objectToBeDeleted as IInterpolationRoutineMappingSetObjectRef))
+			{
+				this.InterpolationRoutineMappingSetRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			// SwClusters (ownedelement volatile)
 			if ((objectToBeDeleted == null) || this.SwClusters.Contains(objectToBeDeleted as ICpSoftwareClusterRefConditional))
 			{
@@ -843,8 +853,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				return;
 			}
 			// Reached only when the object is in none of the searched slots.
-			// ClientIdDefinitionSetRefs and InterpolationRoutineMappingSetRefs are not searched,
-			// so their members also end here.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 		#endregion // DeleteChild

@@ -251,6 +251,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // throws, though by then it has already been flagged IsDeleted.
       if ( (objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment) )
         { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if ( (objectToBeDeleted == null) || ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef) )
+        { ContextLimitationRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if ( (objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted) )
         this.VariationPoint = null;
       else

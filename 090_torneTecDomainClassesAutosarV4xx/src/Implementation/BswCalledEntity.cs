@@ -1264,15 +1264,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted != null) return;
       }
 
+      if ((objectToBeDeleted == null) || (((ICollection<IExclusiveAreaObjectRef>)CanEnterExclusiveAreaRefs).Contains(objectToBeDeleted as IExclusiveAreaObjectRef)))
+      {
+        ((IAutosarObjectBase)CanEnterExclusiveAreaRefs).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if ((objectToBeDeleted == null) || (((ICollection<IExclusiveAreaNestingOrderObjectRef>)ExclusiveAreaNestingOrderRefs).Contains(objectToBeDeleted as IExclusiveAreaNestingOrderObjectRef)))
+      {
+        ((IAutosarObjectBase)ExclusiveAreaNestingOrderRefs).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if ((objectToBeDeleted == null) || (((ICollection<IExclusiveAreaObjectRef>)RunsInsideExclusiveAreaRefs).Contains(objectToBeDeleted as IExclusiveAreaObjectRef)))
+      {
+        ((IAutosarObjectBase)RunsInsideExclusiveAreaRefs).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {
         this.VariationPoint = null;
         return;
       }
-      // Single references such as SwAddrMethodRef, ImplementedEntryRef and SchedulerNamePrefixRef,
-      // and the ref collections CanEnterExclusiveAreaRefs, ExclusiveAreaNestingOrderRefs and
-      // RunsInsideExclusiveAreaRefs, are not listed above. Passing one of them reaches this throw,
-      // and by this point it has already been marked deleted.
+      // Single references such as SwAddrMethodRef, ImplementedEntryRef and SchedulerNamePrefixRef
+      // are not listed above. Passing one of them reaches this throw, and by this point it has
+      // already been marked deleted.
       throw new ArgumentOutOfRangeException(@"The object to be deleted is not a child of the given parent.");
     }
 

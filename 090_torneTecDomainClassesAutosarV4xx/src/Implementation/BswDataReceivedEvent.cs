@@ -508,14 +508,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             DisabledInModeIrefs.DeleteChild(objectToBeDeleted);
             if (objectToBeDeleted != null) return;
          }
+         if (objectToBeDeleted == null || ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))
+         {
+            ContextLimitationRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {
             VariationPoint = null;
             return;
          }
-         // Reached only when the object is not held by any member checked above.
-         // ContextLimitationRefs and the single references are not checked, so their entries also
-         // end here, after they have already been flagged as deleted.
+         // Reached only when the object is not held by any member checked above. The single
+         // references are not checked, so they also end here, after they have already been flagged
+         // as deleted.
          throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
       }
 

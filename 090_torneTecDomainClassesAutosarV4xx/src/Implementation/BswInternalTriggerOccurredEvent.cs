@@ -490,6 +490,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         DisabledInModeIrefs.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted is not null) return;
       }
+      if (objectToBeDeleted is null || ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))
+      {
+        ContextLimitationRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted is not null) return;
+      }
       if (objectToBeDeleted is null || ReferenceEquals(VariationPoint, objectToBeDeleted))
       {
         VariationPoint = null;

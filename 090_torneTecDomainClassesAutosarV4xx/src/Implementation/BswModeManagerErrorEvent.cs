@@ -580,6 +580,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 DisabledInModeIrefs.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))
+            {
+                ContextLimitationRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || (object)this.VariationPoint == (object)objectToBeDeleted)
             {
                 VariationPoint = null;

@@ -461,6 +461,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted != null) return; 
       } 
        
+      if (objectToBeDeleted == null || this.ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))
+      {
+        this.ContextLimitationRefs.DeleteChild(objectToBeDeleted); 
+        if (objectToBeDeleted != null) return; 
+      }
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null; 
@@ -468,8 +473,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       } 
        
 
-      // ContextLimitationRefs and the three single references are not listed here, so handing one
-      // of them in ends with this exception after it has already been flagged deleted.
+      // The three single references are not listed here, so handing one of them in ends with
+      // this exception after it has already been flagged deleted.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");     
     } // DeleteChild
     

@@ -467,14 +467,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted != null) return;
          }
 
-         // Only DisabledInModeIrefs is searched here among the collections. A child found nowhere
-         // in these checks, even after it was marked deleted above, ends in the exception.
+         // DisabledInModeIrefs and ContextLimitationRefs are the collections searched here. A child
+         // found nowhere in these checks, even after it was marked deleted above, ends in the exception.
          if (objectToBeDeleted == null || this.DisabledInModeIrefs.Contains(objectToBeDeleted as IModeInBswModuleDescriptionInstanceRef))
          {
             this.DisabledInModeIrefs.DeleteChild(objectToBeDeleted);
             if (objectToBeDeleted != null) return;
          }
 
+         if (objectToBeDeleted == null || this.ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))
+         {
+            this.ContextLimitationRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
          {
             this.VariationPoint = null;

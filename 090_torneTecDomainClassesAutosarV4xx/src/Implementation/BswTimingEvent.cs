@@ -502,8 +502,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
          // The child first receives DeleteChild(null) and is flagged IsDeleted before being
          // detached, and this happens even if it turns out not to belong here. A null argument
-         // matches the first branch only, so only ShortNameFragments gets DeleteChild(null). Later
-         // branches are not reached on null.
+         // runs every branch below, and only the last one returns.
          if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; };
          if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
@@ -535,7 +534,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             Annotations.DeleteChild(objectToBeDeleted);
             if (objectToBeDeleted != null) return;
          }
-         // ContextLimitationRefs, StartsOnEventRef and ActivationReasonRepresentationRef have no
+         if (objectToBeDeleted == null || ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))
+         {
+            ContextLimitationRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         // StartsOnEventRef and ActivationReasonRepresentationRef have no
          // branch here, so passing one of them ends in the ArgumentOutOfRangeException below,
          // after it has already been flagged IsDeleted.
          if (objectToBeDeleted == null || DisabledInModeIrefs.Contains(objectToBeDeleted as IModeInBswModuleDescriptionInstanceRef))

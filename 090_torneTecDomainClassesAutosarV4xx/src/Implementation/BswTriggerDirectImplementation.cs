@@ -888,6 +888,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if ((objectToBeDeleted == null) || (ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))) 
+      {
+        ContextLimitationRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted)) 
       {
         this.VariationPoint = null;
@@ -895,8 +900,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
       }
       else
       {
-          // AccessedVariableRef and ContextLimitationRefs are not tested above, so passing one of
-          // them ends here after it has already been marked as deleted.
+          // AccessedVariableRef is not tested above, so passing it ends here after it has already
+          // been marked as deleted.
           throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
       }
     }

@@ -596,13 +596,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          PatternLength = null;
          if (objectToBeDeleted != null) return;
        }
+       if ((objectToBeDeleted == null || TraceRefs.Contains(objectToBeDeleted as ITraceableObjectRef)))
+       {
+         ((IAutosarObjectBase) TraceRefs).DeleteChild(objectToBeDeleted);
+         if (objectToBeDeleted != null) return;
+       }
        if ((objectToBeDeleted == null || ReferenceEquals(PatternPeriod,objectToBeDeleted)))
        {
          PatternPeriod = null;
          return;
        }
-       // Reached when the object is not a direct child; TraceRefs, TimingConditionRef and EventRef
-       // are not removable through this method.
+       // Reached when the object is not a direct child; TimingConditionRef and EventRef are not
+       // removable through this method.
        throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
 

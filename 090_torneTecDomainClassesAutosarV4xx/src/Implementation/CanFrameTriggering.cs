@@ -913,6 +913,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         CanXlFrameTriggeringProps = null;
         if (objectToBeDeleted != null) return;
       }
+      if ((objectToBeDeleted == null) || (FramePortRefs.Contains(objectToBeDeleted as IFramePortObjectRef)))
+      {
+        FramePortRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if ((objectToBeDeleted == null) || (RxIdentifierRange == objectToBeDeleted))
       {
         RxIdentifierRange = null;

@@ -565,6 +565,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 PduTriggerings.DeleteChild(objectToBeDeleted); 
                 if (objectToBeDeleted != null) return; 
             }
+            if (objectToBeDeleted == null || ManagedPhysicalChannelRefs.Contains(objectToBeDeleted as IPhysicalChannelObjectRef))
+            { 
+                ManagedPhysicalChannelRefs.DeleteChild(objectToBeDeleted); 
+                if (objectToBeDeleted != null) return; 
+            }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             { 
                 VariationPoint = null; 

@@ -712,7 +712,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // With a null argument, only Introduction is cleared, and the method returns at that point.
+      // With a null argument every branch runs in turn, and only the last one returns.
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
       {
         Introduction = null;
@@ -723,13 +723,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         VariationPoint = null;
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || EventGroupRefs.Contains(objectToBeDeleted as IConsumedEventGroupObjectRef))
+      {
+        EventGroupRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || EventHandlerRefs.Contains(objectToBeDeleted as IEventHandlerObjectRef))
+      {
+        EventHandlerRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || ServiceInstanceRefs.Contains(objectToBeDeleted as IAbstractServiceInstanceObjectRef))
+      {
+        ServiceInstanceRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || ClientServerOperationIref == objectToBeDeleted)
       {
         ClientServerOperationIref = null;
         return;
       }
-      // Collection members and the lazily created references are not matched by any branch, so
-      // passing them ends up here.
+      // The lazily created references are not matched by any branch, so passing them ends up
+      // here.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
 

@@ -378,6 +378,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted != null) return;
       }
 
+      if (objectToBeDeleted == null || ((ICollection<IGrantObjectRef>)this.GrantRefs).Contains(objectToBeDeleted as IGrantObjectRef))
+      {
+        ((IAutosarObjectBase)this.GrantRefs).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || ((ICollection<IAnnotation>)this.Annotations).Contains(objectToBeDeleted as IAnnotation))
       {
         ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);

@@ -264,6 +264,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
         if ((objectToBeDeleted != null)) return ;
       }
       if (((objectToBeDeleted == null) 
+          || CallbackHeaderRefs.Contains((objectToBeDeleted as IServiceNeedsObjectRef)))) {
+        CallbackHeaderRefs.DeleteChild(objectToBeDeleted);
+        if ((objectToBeDeleted != null)) return ;
+      }
+      if (((objectToBeDeleted == null) 
           || ArtifactDescriptors.Contains((objectToBeDeleted as IAutosarEngineeringObject)))) {
         ArtifactDescriptors.DeleteChild(objectToBeDeleted);
         return ;

@@ -656,6 +656,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.CollectedInstanceIrefs.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.ElementRefs.Contains(objectToBeDeleted as IIdentifiableObjectRef))
+            {
+                this.ElementRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || this.SourceElementRefs.Contains(objectToBeDeleted as IIdentifiableObjectRef))
+            {
+                this.SourceElementRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.SourceInstanceIrefs.Contains(objectToBeDeleted as IAnyInstanceRef))
             {
                 this.SourceInstanceIrefs.DeleteChild(objectToBeDeleted);

@@ -263,13 +263,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.RemoteSubjectRefs.Contains(objectToBeDeleted as IAbstractIamRemoteSubjectObjectRef))
+            {
+                ((IAutosarObjectBase)this.RemoteSubjectRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
                 return;
             }
             // Any object that is not one of the children checked above ends here, including the
-            // four reference properties, which this method never detaches.
+            // three single reference properties, which this method never detaches.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         #endregion

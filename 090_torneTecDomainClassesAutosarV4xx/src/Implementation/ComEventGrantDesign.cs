@@ -486,6 +486,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
+            if ((objectToBeDeleted == null) || RemoteSubjectRefs.Contains(objectToBeDeleted as IAbstractIamRemoteSubjectObjectRef))
+            {
+                ((IAutosarObjectBase)RemoteSubjectRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if ((objectToBeDeleted == null) || (EventIref == objectToBeDeleted))
             {
                 EventIref = null;
@@ -493,7 +498,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
 
             // Thrown for any object this element does not hold as a deletable child, including
-            // ProcessDesignRef and entries of RemoteSubjectRefs.
+            // ProcessDesignRef.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 

@@ -450,14 +450,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted != null) return;
       }
 
+      if (ReferenceEquals(objectToBeDeleted, null) || RemoteSubjectRefs.Contains(objectToBeDeleted as IAbstractIamRemoteSubjectObjectRef))
+      {
+        ((IAutosarObjectBase)RemoteSubjectRefs).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (ReferenceEquals(objectToBeDeleted, null) ||ReferenceEquals(this.FieldIref, objectToBeDeleted))
       {
         this.FieldIref = null;
         return;
       }
 
-      // ProcessDesignRef and RemoteSubjectRefs are not handled here, so passing one of them also
-      // lands here.
+      // ProcessDesignRef is not handled here, so passing it also lands here.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
     #endregion

@@ -499,14 +499,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				((IAutosarObjectBase)ComManagementPortGroupIrefs).DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || ((ICollection<IISignalIPduGroupObjectRef>)ComManagementGroupRefs).Contains(objectToBeDeleted as IISignalIPduGroupObjectRef))
+			{
+				((IAutosarObjectBase)ComManagementGroupRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || ((ICollection<IPhysicalChannelObjectRef>)PhysicalChannelRefs).Contains(objectToBeDeleted as IPhysicalChannelObjectRef))
+			{
+				((IAutosarObjectBase)PhysicalChannelRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
 			}
 			else
 			{
-				// This is reached when the object matches none of the branches above, including a
-				// child of a collection that has no branch here.
+				// This is reached when the object matches none of the branches above.
 				throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 			}
 		}

@@ -635,6 +635,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
+            if ((objectToBeDeleted == null) || this.RemoteSubjectRefs.Contains(objectToBeDeleted as IAbstractIamRemoteSubjectObjectRef))
+            {
+                ((IAutosarObjectBase)this.RemoteSubjectRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             // Try to find child (recursively) in aggregation 'VariationPoint'.
             if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {

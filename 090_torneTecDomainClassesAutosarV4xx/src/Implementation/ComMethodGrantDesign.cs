@@ -375,6 +375,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 VariationPoint = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (ReferenceEquals(null, objectToBeDeleted) || RemoteSubjectRefs.Contains(objectToBeDeleted as IAbstractIamRemoteSubjectObjectRef))
+            {
+                RemoteSubjectRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (ReferenceEquals(null, objectToBeDeleted) || ReferenceEquals(MethodIref, objectToBeDeleted))
             {
                 MethodIref = null;

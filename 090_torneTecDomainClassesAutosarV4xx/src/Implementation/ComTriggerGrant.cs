@@ -520,6 +520,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+        if (objectToBeDeleted == null || RemoteSubjectRefs.Contains(objectToBeDeleted as IAbstractIamRemoteSubjectObjectRef))
+      {
+        ((IAutosarObjectBase)RemoteSubjectRefs).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
         if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;

@@ -358,6 +358,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
                 { VariationPoint = null; if (objectToBeDeleted != null) return; }
+            if ((objectToBeDeleted == null) || (this.RemoteSubjectRefs.Contains(objectToBeDeleted as IAbstractIamRemoteSubjectObjectRef)))
+                { this.RemoteSubjectRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if ((objectToBeDeleted == null) || (TriggerIref == objectToBeDeleted))
                 TriggerIref = null;
             else

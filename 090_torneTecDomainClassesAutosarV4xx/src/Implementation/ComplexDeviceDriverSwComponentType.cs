@@ -767,14 +767,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.InternalBehaviors.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.SwcMappingConstraintRefs.Contains(objectToBeDeleted as ISwComponentMappingConstraintsObjectRef))
+            {
+                this.SwcMappingConstraintRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || this.UnitGroupRefs.Contains(objectToBeDeleted as IUnitGroupObjectRef))
+            {
+                this.UnitGroupRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || this.HardwareElementRefs.Contains(objectToBeDeleted as IHwDescriptionEntityObjectRef))
+            {
+                this.HardwareElementRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.SymbolProps == objectToBeDeleted)
             {
                 this.SymbolProps = null;
                 return;
             }
-            // This is reached when a non-null object matches no child. SwcMappingConstraintRefs,
-            // UnitGroupRefs and HardwareElementRefs are never checked, so objects from them also
-            // end here, after the IsDeleted flag has already been set.
+            // This is reached when a non-null object matches no child, after the IsDeleted flag has
+            // already been set.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 

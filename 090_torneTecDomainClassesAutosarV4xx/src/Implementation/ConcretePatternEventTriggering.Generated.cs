@@ -522,6 +522,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 ((IAutosarObjectBase)Offsets).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || TraceRefs.Contains(objectToBeDeleted as ITraceableObjectRef))
+            {
+                ((IAutosarObjectBase)TraceRefs).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || PatternLength == objectToBeDeleted)
             {
                 PatternLength = null; return;

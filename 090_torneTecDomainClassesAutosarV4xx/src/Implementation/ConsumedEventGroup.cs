@@ -817,6 +817,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (null != objectToBeDeleted) return;
             }
 
+            if ((null == objectToBeDeleted) || RoutingGroupRefs.Contains(
+                        objectToBeDeleted as ISoAdRoutingGroupObjectRef))
+            {
+                RoutingGroupRefs.DeleteChild(objectToBeDeleted);
+                if (null != objectToBeDeleted) return;
+            }
             if ((null == objectToBeDeleted) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;

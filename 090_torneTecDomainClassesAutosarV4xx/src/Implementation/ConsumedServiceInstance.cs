@@ -665,6 +665,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || LocalUnicastAddresss.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)) { ((IAutosarObjectBase)LocalUnicastAddresss).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || RemoteUnicastAddresss.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)) { ((IAutosarObjectBase)RemoteUnicastAddresss).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || (object)this.SdClientConfig == (object)objectToBeDeleted) { this.SdClientConfig = null; if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || RoutingGroupRefs.Contains(objectToBeDeleted as ISoAdRoutingGroupObjectRef)) { ((IAutosarObjectBase)RoutingGroupRefs).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || SdClientTimerConfigs.Contains(objectToBeDeleted as ISomeipSdClientServiceInstanceConfigRefConditional)) { ((IAutosarObjectBase)SdClientTimerConfigs).DeleteChild(objectToBeDeleted); return; }
 
 			// Reached when the object belongs to none of the children checked above. The caller

@@ -908,6 +908,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         ContainedIPduProps = null;
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || ContainedPduTriggeringRefs.Contains(objectToBeDeleted as IPduTriggeringObjectRef))
+      {
+        ContainedPduTriggeringRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || ContainedIPduTriggeringPropss.Contains(objectToBeDeleted as IContainedIPduProps))
       {
         ContainedIPduTriggeringPropss.DeleteChild(objectToBeDeleted);

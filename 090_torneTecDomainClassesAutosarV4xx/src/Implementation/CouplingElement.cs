@@ -787,13 +787,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ((IAutosarObjectBase)this.CouplingElementDetails).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.FirewallRuleRefs.Contains(objectToBeDeleted as IStateDependentFirewallObjectRef))
+            {
+                ((IAutosarObjectBase)this.FirewallRuleRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.CouplingPorts.Contains(objectToBeDeleted as ICouplingPort))
             {
                 ((IAutosarObjectBase)this.CouplingPorts).DeleteChild(objectToBeDeleted);
                 return;
             }
-            // CommunicationClusterRef, EcuInstanceRef and FirewallRuleRefs are not checked above.
-            // Passing one of them ends up here.
+            // CommunicationClusterRef and EcuInstanceRef are not checked above. Passing one of them
+            // ends up here.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 

@@ -1038,15 +1038,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.VlanMemberships.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.MacMulticastAddressRefs.Contains(objectToBeDeleted as IMacMulticastGroupObjectRef))
+            {
+                this.MacMulticastAddressRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || this.PncMappingRefs.Contains(objectToBeDeleted as IPncMappingIdentObjectRef))
+            {
+                this.PncMappingRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
             }
             else
             {
-                // Only a child owned by this port may be deleted; references such as
-                // DefaultVlanRef or MacMulticastAddressRefs are not listed, so passing one of them
-                // lands here.
+                // Only a child owned by this port may be deleted; single references such as
+                // DefaultVlanRef are not listed, so passing one of them lands here.
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }

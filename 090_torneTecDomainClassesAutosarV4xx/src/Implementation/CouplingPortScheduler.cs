@@ -276,6 +276,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         this.Introduction = null;
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || (this.PredecessorRefs.Contains(objectToBeDeleted as ICouplingPortStructuralElementObjectRef)))
+      {
+        this.PredecessorRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         this.Annotations.DeleteChild(objectToBeDeleted);

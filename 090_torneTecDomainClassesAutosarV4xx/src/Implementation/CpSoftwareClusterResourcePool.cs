@@ -330,6 +330,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 VariationPoint = null;
                 if (objectToBeDeleted != null) return;
             }
+            if ((objectToBeDeleted == null) || (EcuScopeRefs.Contains(objectToBeDeleted as IEcuInstanceObjectRef)))
+            {
+                ((IAutosarObjectBase)EcuScopeRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if ((objectToBeDeleted == null) || (Resources.Contains(objectToBeDeleted as ICpSoftwareClusterResourcePool_Resource)))
             {
                 ((IAutosarObjectBase)Resources).DeleteChild(objectToBeDeleted);

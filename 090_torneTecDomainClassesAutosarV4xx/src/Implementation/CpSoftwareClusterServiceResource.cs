@@ -365,6 +365,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Annotations.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || ResourceNeedsRefs.Contains(objectToBeDeleted as IEcucContainerValueObjectRef))
+            {
+                ResourceNeedsRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || DependentResources.Contains(objectToBeDeleted as IRoleBasedResourceDependency))
             {
                 DependentResources.DeleteChild(objectToBeDeleted);

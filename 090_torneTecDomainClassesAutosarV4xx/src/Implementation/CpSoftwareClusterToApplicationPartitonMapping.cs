@@ -367,6 +367,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Annotations.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if ((null == objectToBeDeleted) || (ApplicationPartitionRefs.Contains(objectToBeDeleted as IApplicationPartitionObjectRef)))
+            {
+                ApplicationPartitionRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if ((null == objectToBeDeleted) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;

@@ -410,15 +410,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 			
+            if (objectToBeDeleted == null || this.RequesterRefs.Contains(objectToBeDeleted as ICpSoftwareClusterObjectRef))
+            {
+                this.RequesterRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
                 return;
             }
 			
-			// Reached only when the object belongs to none of the removable children; the
-			// provider, requester and service-resource references cannot be removed here. The
-			// object has already been flagged IsDeleted by then.
+			// Reached only when the object belongs to none of the removable children; the provider
+			// and service-resource references cannot be removed here. The object has already been
+			// flagged IsDeleted by then.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         

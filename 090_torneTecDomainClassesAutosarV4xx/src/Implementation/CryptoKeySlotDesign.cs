@@ -491,6 +491,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.Introduction = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || (this.OwnerRefs.Contains(objectToBeDeleted as ICryptoKeySlotUsageDesignObjectRef)))
+            {
+                this.OwnerRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || (this.UserRefs.Contains(objectToBeDeleted as ICryptoKeySlotUsageDesignObjectRef)))
+            {
+                this.UserRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);

@@ -443,6 +443,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Annotations.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || TransformerChainRefs.Contains(objectToBeDeleted as ITransformationTechnologyObjectRef))
+            {
+                TransformerChainRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;

@@ -867,8 +867,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         MethodActivationRoutingGroups.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
-      // RoutingGroupRefs and the topic and QoS references are not handled here. Passing one of
-      // them reaches the exception below.
+      // The topic and QoS references are not handled here. Passing one of them reaches the
+      // exception below.
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {
         VariationPoint = null;
@@ -892,6 +892,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || (StaticRemoteMulticastAddresses.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)))
       {
         StaticRemoteMulticastAddresses.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if ((objectToBeDeleted == null) || (RoutingGroupRefs.Contains(objectToBeDeleted as ISoAdRoutingGroupObjectRef)))
+      {
+        RoutingGroupRefs.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (StaticRemoteUnicastAddresses.Contains(objectToBeDeleted as IApplicationEndpointRefConditional)))

@@ -993,13 +993,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
+                        || this.RoutingGroupRefs.Contains((objectToBeDeleted as ISoAdRoutingGroupObjectRef))))
+            {
+                this.RoutingGroupRefs.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
+            }
+            if (((objectToBeDeleted == null) 
                         || this.StaticRemoteUnicastAddresses.Contains((objectToBeDeleted as IApplicationEndpointRefConditional))))
             {
                 this.StaticRemoteUnicastAddresses.DeleteChild(objectToBeDeleted);
                 return;
             }
-            // This is reached when the object is in none of the containers. This includes
-            // RoutingGroupRefs and the topic and QoS references, none of which is checked above.
+            // This is reached when the object is in none of the containers. This includes the topic
+            // and QoS references, none of which is checked above.
             throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 

@@ -502,6 +502,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
+                        || this.SecOcComPropsForMulticastRefs.Contains((objectToBeDeleted as ISecOcSecureComPropsObjectRef))))
+            {
+                this.SecOcComPropsForMulticastRefs.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
+            }
+            if (((objectToBeDeleted == null) 
+                        || this.ServiceInstanceRefs.Contains((objectToBeDeleted as IAdaptivePlatformServiceInstanceObjectRef))))
+            {
+                this.ServiceInstanceRefs.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
+            }
+            if (((objectToBeDeleted == null) 
                         || (this.VariationPoint == objectToBeDeleted)))
             {
                 this.VariationPoint = null;

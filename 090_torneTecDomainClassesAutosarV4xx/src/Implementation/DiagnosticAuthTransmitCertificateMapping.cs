@@ -564,14 +564,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted != null) return;
       }
 
+      if ((objectToBeDeleted == null) || CryptoServiceCertificateRefs.Contains(objectToBeDeleted as ICryptoServiceCertificateObjectRef))
+      {
+        ((IAutosarObjectBase)CryptoServiceCertificateRefs).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {
         VariationPoint = null;
         return;
       }
 
-      // Reached when the object is none of the children listed above. The reference properties are
-      // not handled here.
+      // Reached when the object is none of the children listed above. The single reference
+      // properties are not handled here.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
     #endregion

@@ -262,8 +262,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// References in ClearConditionRefs are not checked here. Passing one marks it deleted and
-        /// then throws, because the final branch accepts only the variation point.
+        /// References in ClearConditionRefs are removed through their collection. Any other
+        /// object is marked deleted and then throws, unless it is the variation point.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -295,6 +295,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
             {
                 Introduction = null;
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || ClearConditionRefs.Contains(objectToBeDeleted as IDiagnosticClearConditionObjectRef))
+            {
+                ((IAutosarObjectBase)ClearConditionRefs).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))

@@ -541,11 +541,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             VariationPoint = null; 
             if (objectToBeDeleted != null) return;
           }
-          // AllChannelsRefs, AllPhysicalChannels and AccessPermissionRef are not searched, so a
-          // reference object from them falls through to the exception below.
+          // AccessPermissionRef is not searched, so passing it falls through to the exception
+          // below.
           if (objectToBeDeleted == null || SpecificChannels.Contains(objectToBeDeleted as IDiagnosticComControlSpecificChannel))
           {
             SpecificChannels.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+          }
+          if (objectToBeDeleted == null || AllChannelsRefs.Contains(objectToBeDeleted as ICommunicationClusterObjectRef))
+          {
+            AllChannelsRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+          }
+          if (objectToBeDeleted == null || AllPhysicalChannels.Contains(objectToBeDeleted as IEthernetPhysicalChannelObjectRef))
+          {
+            AllPhysicalChannels.DeleteChild(objectToBeDeleted);
             if (objectToBeDeleted != null) return;
           }
           if (objectToBeDeleted == null || SubNodeChannels.Contains(objectToBeDeleted as IDiagnosticComControlSubNodeChannel))

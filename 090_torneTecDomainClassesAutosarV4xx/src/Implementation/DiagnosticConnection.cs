@@ -502,13 +502,25 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                                 }
                                 {
                                     if (((objectToBeDeleted == null) 
+                                                || this.FunctionalRequestRefs.Contains((objectToBeDeleted as ITpConnectionIdentObjectRef))))
+                                    {
+                                        this.FunctionalRequestRefs.DeleteChild(objectToBeDeleted);
+                                        if ((objectToBeDeleted != null)) return;
+                                    }
+                                    if (((objectToBeDeleted == null) 
+                                                || this.PeriodicResponseUudtRefs.Contains((objectToBeDeleted as IPduTriggeringObjectRef))))
+                                    {
+                                        this.PeriodicResponseUudtRefs.DeleteChild(objectToBeDeleted);
+                                        if ((objectToBeDeleted != null)) return;
+                                    }
+                                    if (((objectToBeDeleted == null) 
                                                 || (this.VariationPoint == objectToBeDeleted)))
                                     {
                                         this.VariationPoint = null;
                                     }
                                     else
                                     {
-                                        // References are not handled here, so passing one lands in
+                                        // Single references are not handled here, so passing one lands in
                                         // this branch and throws after it has already been flagged
                                         // deleted.
                                         throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

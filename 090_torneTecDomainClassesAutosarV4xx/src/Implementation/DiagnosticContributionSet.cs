@@ -492,6 +492,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         ((IAutosarObjectBase)Elements).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || EcuInstanceRefs.Contains(objectToBeDeleted as IEcuInstanceObjectRef))
+      {
+        ((IAutosarObjectBase)EcuInstanceRefs).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || ServiceTables.Contains(objectToBeDeleted as IDiagnosticServiceTableRefConditional))
       {
         ((IAutosarObjectBase)ServiceTables).DeleteChild(objectToBeDeleted);

@@ -275,9 +275,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || DataIdentifierRefs.Contains(objectToBeDeleted as IDiagnosticDataIdentifierObjectRef)) { DataIdentifierRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
 
-      // Reached for any object that is not a known child, including data identifier references.
+      // Reached for any object that is not a known child.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
 

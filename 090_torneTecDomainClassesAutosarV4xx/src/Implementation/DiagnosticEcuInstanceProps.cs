@@ -382,12 +382,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
+                        || this.EcuInstanceRefs.Contains((objectToBeDeleted as IEcuInstanceObjectRef)))) {
+                this.EcuInstanceRefs.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
+            }
+            if (((objectToBeDeleted == null) 
                         || (this.VariationPoint == objectToBeDeleted))) {
                 this.VariationPoint = null;
                 return;
             }
-            // EcuInstanceRefs cannot be removed through this method. Passing one of them reaches
-            // this throw, after it has already been marked deleted above.
+            // Reached for an object that is none of the children above, after it has already been
+            // marked deleted above.
             throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         

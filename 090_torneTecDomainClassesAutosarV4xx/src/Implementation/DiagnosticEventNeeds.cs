@@ -882,6 +882,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || DeferringFidRefs.Contains(objectToBeDeleted as IFunctionInhibitionNeedsObjectRef))
+            {
+                ((IAutosarObjectBase)DeferringFidRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || InhibitingSecondaryFidRefs.Contains(objectToBeDeleted as IFunctionInhibitionNeedsObjectRef))
+            {
+                ((IAutosarObjectBase)InhibitingSecondaryFidRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             // Find element 'DiagEventDebounceAlgorithm'
             if (objectToBeDeleted == null || DiagEventDebounceAlgorithm == objectToBeDeleted)
             {

@@ -450,8 +450,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
-            // References in GroupedAliasEventRefs are not matched by any branch, so passing one of
-            // them leads to the exception below.
+            if ((objectToBeDeleted == null) || this.GroupedAliasEventRefs.Contains(objectToBeDeleted as IDiagnosticFimAliasEventObjectRef))
+            {
+                this.GroupedAliasEventRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            // An object that matches no branch leads to the exception below.
             if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;

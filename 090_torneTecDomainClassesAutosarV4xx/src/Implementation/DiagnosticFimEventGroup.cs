@@ -331,6 +331,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Annotations.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || EventRefs.Contains(objectToBeDeleted as IDiagnosticEventObjectRef))
+            {
+                EventRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;

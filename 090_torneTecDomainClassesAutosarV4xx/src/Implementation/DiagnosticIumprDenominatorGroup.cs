@@ -441,6 +441,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (objectToBeDeleted != null) return;
 			}
 
+			if ((objectToBeDeleted == null) || IumprRefs.Contains(objectToBeDeleted as IDiagnosticIumprObjectRef))
+			{
+				IumprRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
 			{
 				VariationPoint = null;
@@ -448,8 +453,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 
 			// Reached only for a non-null object that none of the branches above matched.
-			// IumprRefs has no branch here, so a reference held only in that collection also ends
-			// up here.
 			throw new ArgumentOutOfRangeException(@"The object to be deleted is not a child of the given parent.");
 		}
 

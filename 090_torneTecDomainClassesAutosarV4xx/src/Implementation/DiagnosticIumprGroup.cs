@@ -531,8 +531,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.GroupIdentifier = null;
                 if (objectToBeDeleted != null) return;
             }
-            // IumprRefs has no branch here, so asking to delete one of its items throws even
-            // though the visitor and the writer both treat it as a child.
+            if (objectToBeDeleted == null || this.IumprRefs.Contains(objectToBeDeleted as IDiagnosticIumprObjectRef))
+            {
+                this.IumprRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            // An object that matches no branch throws, after it has already been flagged deleted.
             if (objectToBeDeleted == null || this.IumprGroupIdentifiers.Contains(objectToBeDeleted as IDiagnosticIumprGroupIdentifier))
             {
                 this.IumprGroupIdentifiers.DeleteChild(objectToBeDeleted);

@@ -397,6 +397,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Annotations.DeleteChild(objectToBeDeleted);
                 if (null != objectToBeDeleted) return;
             }
+            if (null == objectToBeDeleted || SpnRefs.Contains(objectToBeDeleted as IDiagnosticJ1939SpnObjectRef))
+            {
+                SpnRefs.DeleteChild(objectToBeDeleted);
+                if (null != objectToBeDeleted) return;
+            }
             if (null == objectToBeDeleted || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;

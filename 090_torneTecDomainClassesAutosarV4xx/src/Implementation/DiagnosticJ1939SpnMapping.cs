@@ -475,6 +475,11 @@
 					this.Annotations.DeleteChild(objectToBeDeleted);
 					if (objectToBeDeleted != null) return;
 				}
+				if (null == objectToBeDeleted || this.SendingNodeRefs.Contains(objectToBeDeleted as IDiagnosticJ1939NodeObjectRef))
+				{
+					this.SendingNodeRefs.DeleteChild(objectToBeDeleted);
+					if (objectToBeDeleted != null) return;
+				}
 				if (null == objectToBeDeleted || this.VariationPoint == objectToBeDeleted)
 				{
 					this.VariationPoint = null;

@@ -929,14 +929,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         this.VariationPoint = null;
         if (objectToBeDeleted != null) return;
       }
+      if ((objectToBeDeleted == null) || (this.AuthRoleRefs.Contains(objectToBeDeleted as IDiagnosticAuthRoleObjectRef)))
+      {
+        this.AuthRoleRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if ((objectToBeDeleted == null) || (AuthenticationEnabled == objectToBeDeleted))
       {
         this.AuthenticationEnabled = null;
       }
       else
       {
-        // AuthRoleRefs and AuthenticationRoleRef have no branch here, so passing one of their
-        // items ends up in this exception.
+        // AuthenticationRoleRef has no branch here, so passing it ends up in this exception.
         throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
       }
     }

@@ -389,6 +389,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if ( objectToBeDeleted != null ) return;
 			}
 
+			if ( objectToBeDeleted == null || PidRefs.Contains( objectToBeDeleted as IDiagnosticParameterIdentifierObjectRef ) )
+			{
+				PidRefs.DeleteChild( objectToBeDeleted );
+				if ( objectToBeDeleted != null ) return;
+			}
 			if ( objectToBeDeleted == null || VariationPoint == objectToBeDeleted )
 			{
 				VariationPoint = null;

@@ -396,14 +396,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted != null) return;
          }
 
+         if (objectToBeDeleted == null || MemoryRangeRefs.Contains(objectToBeDeleted as IDiagnosticMemoryIdentifierObjectRef))
+         {
+            MemoryRangeRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
          {
             this.VariationPoint = null;
             return;
          }
 
-         // The three reference properties are not handled here, so deleting one of them ends in
-         // this exception.
+         // The two single reference properties are not handled here, so deleting one of them
+         // ends in this exception.
          throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
       }
 

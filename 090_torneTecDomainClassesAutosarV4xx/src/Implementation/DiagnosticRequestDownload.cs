@@ -378,6 +378,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         Annotations.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if ((objectToBeDeleted == null) || (MemoryRangeRefs.Contains(objectToBeDeleted as IDiagnosticMemoryIdentifierObjectRef)))
+      {
+        MemoryRangeRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {
         VariationPoint = null; // Deletion of attached variation-point leads to deletion of all attached elements

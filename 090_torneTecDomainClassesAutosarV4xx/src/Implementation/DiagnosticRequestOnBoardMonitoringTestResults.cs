@@ -501,14 +501,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Annotations.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || DiagnosticTestResultRefs.Contains(objectToBeDeleted as IDiagnosticTestResultObjectRef))
+            {
+                DiagnosticTestResultRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;
             }
             else
             {
-                // Reference properties and the test result list are not handled here, so passing
-                // one of them ends up in this exception.
+                // The single reference properties are not handled here, so passing one of them ends up
+                // in this exception.
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }

@@ -454,6 +454,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Annotations.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted!= null) return;
 			}
+			if (objectToBeDeleted == null || MemoryRangeRefs.Contains(objectToBeDeleted as IDiagnosticMemoryIdentifierObjectRef))
+			{
+				MemoryRangeRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted!= null) return;
+			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;

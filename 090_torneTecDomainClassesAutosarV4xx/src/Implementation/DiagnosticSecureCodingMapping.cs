@@ -406,6 +406,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             Annotations.DeleteChild(objectToBeDeleted);
             if (objectToBeDeleted != null) return;
          }
+         if ((objectToBeDeleted == null || DataIdentifierRefs.Contains(objectToBeDeleted as IDiagnosticWriteDataByIdentifierObjectRef)))
+         {
+            DataIdentifierRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if ((objectToBeDeleted == null || VariationPoint == objectToBeDeleted))
          {
             VariationPoint = null;

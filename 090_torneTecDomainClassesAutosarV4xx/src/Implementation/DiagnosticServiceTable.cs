@@ -372,9 +372,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || (object)this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || DiagnosticConnections.Contains(objectToBeDeleted as IDiagnosticConnectionRefConditional)) { ((IAutosarObjectBase)DiagnosticConnections).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || ServiceInstanceRefs.Contains(objectToBeDeleted as IDiagnosticServiceInstanceObjectRef)) { ((IAutosarObjectBase)ServiceInstanceRefs).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || DiagnosticServiceInstances.Contains(objectToBeDeleted as IDiagnosticServiceInstanceRefConditional)) { ((IAutosarObjectBase)DiagnosticServiceInstances).DeleteChild(objectToBeDeleted); return; }
-			// The reference properties cannot be deleted through here, so passing one of them
-			// throws.
+			// EcuInstanceRef cannot be deleted through here, so passing it throws.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 

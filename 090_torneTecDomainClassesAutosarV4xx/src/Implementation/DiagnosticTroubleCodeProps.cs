@@ -1012,6 +1012,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.Priority = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticMemoryDestinationObjectRef>)this.MemoryDestinationRefs).Contains(objectToBeDeleted as IDiagnosticMemoryDestinationObjectRef)))
+			{
+				((IAutosarObjectBase)this.MemoryDestinationRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if ((objectToBeDeleted == null) || (((ICollection<IDiagnosticDataIdentifierSetRefConditional>)this.SnapshotRecordContents).Contains(objectToBeDeleted as IDiagnosticDataIdentifierSetRefConditional)))
 			{
 				((IAutosarObjectBase)this.SnapshotRecordContents).DeleteChild(objectToBeDeleted);

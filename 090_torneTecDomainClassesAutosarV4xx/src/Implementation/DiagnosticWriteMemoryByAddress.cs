@@ -442,13 +442,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (objectToBeDeleted != null) return;
 			}
 
+			if (objectToBeDeleted == null || this.MemoryRangeRefs.Contains(objectToBeDeleted as IDiagnosticMemoryIdentifierObjectRef))
+			{
+				this.MemoryRangeRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
 				return;
 			}
 			
-			// Reached when the object is not held in any of the checked slots, including the
+			// Reached when the object is not held in any of the checked slots, including the single
 			// reference properties.
 			throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}

@@ -847,15 +847,25 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if ((objectToBeDeleted != null)) return;
             }
 
+            if ((objectToBeDeleted == null) || (this.ApplicationContextRefs.Contains(objectToBeDeleted as IDltContextObjectRef)))
+            {
+                this.ApplicationContextRefs.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
+            }
+            if ((objectToBeDeleted == null) || (this.DltMessageRefs.Contains(objectToBeDeleted as IDltMessageObjectRef)))
+            {
+                this.DltMessageRefs.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
+            }
             if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
                 return;
             }
 
-            // Only the inherited documentation parts and annotations are handled; references and
-            // other properties of this class end here with an exception, after the child was
-            // already marked deleted.
+            // Only the inherited documentation parts, annotations and reference collections are
+            // handled; the single references and other properties of this class end here with an
+            // exception, after the child was already marked deleted.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 

@@ -462,9 +462,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		#region DeleteChild
 		/// <summary>
 		/// The object's own children are cleared first by passing null, and the object is flagged
-		/// as deleted. It is then detached from the first slot that holds it. A null argument
-		/// always ends in the ShortNameFragments branch. DltContextRef, DltLogSinkRefs and
-		/// ProcessRef have no branch here, so passing one of them throws.
+		/// as deleted. It is then detached from the first slot that holds it. A null argument runs
+		/// every branch. DltContextRef and ProcessRef have no branch here, so passing one of them
+		/// throws.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -514,6 +514,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || PPortPrototypeIref == objectToBeDeleted)
 			{
 				PPortPrototypeIref = null;
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || DltLogSinkRefs.Contains(objectToBeDeleted as IDltLogSinkObjectRef))
+			{
+				DltLogSinkRefs.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
 			if (objectToBeDeleted == null || RPortPrototypeIref == objectToBeDeleted)

@@ -849,6 +849,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                Annotations.DeleteChild(objectToBeDeleted);
                if (objectToBeDeleted != null) return;
            }
+           if (objectToBeDeleted == null || DoipConnectionRefs.Contains(objectToBeDeleted as ISocketConnectionBundleObjectRef))
+           {
+               DoipConnectionRefs.DeleteChild(objectToBeDeleted);
+               if (objectToBeDeleted != null) return;
+           }
+           if (objectToBeDeleted == null || SocketConnectionRefs.Contains(objectToBeDeleted as IStaticSocketConnectionObjectRef))
+           {
+               SocketConnectionRefs.DeleteChild(objectToBeDeleted);
+               if (objectToBeDeleted != null) return;
+           }
            if (objectToBeDeleted == null || DoIpRoutingActivations.Contains(objectToBeDeleted as IDoIpRoutingActivation))
            {
                DoIpRoutingActivations.DeleteChild(objectToBeDeleted);

@@ -324,6 +324,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.Introduction = null;
                 if (ReferenceEquals(objectToBeDeleted , null) == false) return;
             }
+            if (ReferenceEquals(objectToBeDeleted , null) || DoIpTesterRoutingActivationRefs.Contains(objectToBeDeleted as IDoIpRoutingActivationObjectRef))
+            {
+                DoIpTesterRoutingActivationRefs.DeleteChild(objectToBeDeleted);
+                if (ReferenceEquals(objectToBeDeleted , null) == false) return;
+            }
             if (ReferenceEquals(objectToBeDeleted , null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);

@@ -807,6 +807,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted!= null) return;
             }
 
+            if (objectToBeDeleted == null || NetworkConfigurationRefs.Contains(objectToBeDeleted as IPlatformModuleEthernetEndpointConfigurationObjectRef))
+            {
+                NetworkConfigurationRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted!= null) return;
+            }
+            if (objectToBeDeleted == null || TpConnectionRefs.Contains(objectToBeDeleted as IGenericTpConnectionObjectRef))
+            {
+                TpConnectionRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted!= null) return;
+            }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation ))
             {
                 Annotations.DeleteChild(objectToBeDeleted);

@@ -405,6 +405,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
         		Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || TailoringRefs.Contains(objectToBeDeleted as IDataFormatElementReferenceObjectRef))
+			{
+        		TailoringRefs.DeleteChild(objectToBeDeleted);
 				return;
 			}
 

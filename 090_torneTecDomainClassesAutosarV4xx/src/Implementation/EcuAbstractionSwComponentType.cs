@@ -872,6 +872,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if ((objectToBeDeleted != null)) return;
 			}
 			if (((objectToBeDeleted == null) 
+						|| this.SwcMappingConstraintRefs.Contains(objectToBeDeleted as ISwComponentMappingConstraintsObjectRef)))
+			{
+				this.SwcMappingConstraintRefs.DeleteChild(objectToBeDeleted);
+				if ((objectToBeDeleted != null)) return;
+			}
+			if (((objectToBeDeleted == null) 
+						|| this.UnitGroupRefs.Contains(objectToBeDeleted as IUnitGroupObjectRef)))
+			{
+				this.UnitGroupRefs.DeleteChild(objectToBeDeleted);
+				if ((objectToBeDeleted != null)) return;
+			}
+			if (((objectToBeDeleted == null) 
+						|| this.HardwareElementRefs.Contains(objectToBeDeleted as IHwDescriptionEntityObjectRef)))
+			{
+				this.HardwareElementRefs.DeleteChild(objectToBeDeleted);
+				if ((objectToBeDeleted != null)) return;
+			}
+			if (((objectToBeDeleted == null) 
 						|| (this.SymbolProps == objectToBeDeleted)))
 			{
 				this.SymbolProps = null;

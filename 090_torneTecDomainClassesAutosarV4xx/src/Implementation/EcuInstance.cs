@@ -2026,14 +2026,43 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.EcuInstancePropss.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 				}
+			if (objectToBeDeleted == null || this.AssociatedComIPduGroupRefs.Contains(objectToBeDeleted as IISignalIPduGroupObjectRef))
+				{
+				this.AssociatedComIPduGroupRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+				}
+			if (objectToBeDeleted == null || this.AssociatedPdurIPduGroupRefs.Contains(objectToBeDeleted as IPdurIPduGroupObjectRef))
+				{
+				this.AssociatedPdurIPduGroupRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+				}
+			if (objectToBeDeleted == null || this.CanTpAddressRefs.Contains(objectToBeDeleted as ICanTpAddressObjectRef))
+				{
+				this.CanTpAddressRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+				}
+			if (objectToBeDeleted == null || this.EcuTaskProxyRefs.Contains(objectToBeDeleted as IOsTaskProxyObjectRef))
+				{
+				this.EcuTaskProxyRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+				}
+			if (objectToBeDeleted == null || this.FirewallRuleRefs.Contains(objectToBeDeleted as IStateDependentFirewallObjectRef))
+				{
+				this.FirewallRuleRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+				}
+			if (objectToBeDeleted == null || this.TpAddressRefs.Contains(objectToBeDeleted as ITpAddressObjectRef))
+				{
+				this.TpAddressRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+				}
 			if (objectToBeDeleted == null || this.Partitions.Contains(objectToBeDeleted as IEcuPartition))
 				{
 				this.Partitions.DeleteChild(objectToBeDeleted);
 				return;
 				}
-			// This is reached when a non-null object matches no member that holds a child.
-			// Reference collections are not searched, so a reference passed here also ends up
-			// throwing.
+			// This is reached when a non-null object matches no member that holds a child, so it
+			// ends up throwing.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 			}
 

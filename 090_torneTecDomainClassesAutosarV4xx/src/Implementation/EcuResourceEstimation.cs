@@ -471,12 +471,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         RteResourceEstimation = null;
         if (objectToBeDeleted != null) return;
       }
+      if ((objectToBeDeleted == null) || SwCompToEcuMappingRefs.Contains(objectToBeDeleted as ISwcToEcuMappingObjectRef))
+      {
+        SwCompToEcuMappingRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {
         VariationPoint = null;
         return;
       }
-      // Reference properties cannot be deleted here; they are not direct children in this sense.
+      // Single reference properties cannot be deleted here; they are not direct children in this sense.
       throw new ArgumentOutOfRangeException(@"The object to be deleted is not a child of the given parent.");
     }
     #endregion

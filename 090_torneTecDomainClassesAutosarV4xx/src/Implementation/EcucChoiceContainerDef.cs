@@ -761,10 +761,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.UpperMultiplicityInfinite = null;
 				if ( objectToBeDeleted != null ) return;
 			}
-			// DestinationUriRefs has no branch here, so passing one of its references ends in the
-			// exception below.
+			// An object that matches no branch ends in the exception below.
 			if ( objectToBeDeleted == null || this.MultiplicityConfigClasses.Contains( objectToBeDeleted as IEcucMultiplicityConfigurationClass ) ) {
 				this.MultiplicityConfigClasses.DeleteChild( objectToBeDeleted );
+				if ( objectToBeDeleted != null ) return;
+			}
+			if ( objectToBeDeleted == null || this.DestinationUriRefs.Contains( objectToBeDeleted as IEcucDestinationUriDefObjectRef ) ) {
+				this.DestinationUriRefs.DeleteChild( objectToBeDeleted );
 				if ( objectToBeDeleted != null ) return;
 			}
 			if ( objectToBeDeleted == null || this.Choices.Contains( objectToBeDeleted as IEcucParamConfContainerDef ) ) {

@@ -407,6 +407,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.VariationPoint = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.ModuleRefs.Contains(objectToBeDeleted as IEcucModuleDefObjectRef))
+            {
+                this.ModuleRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
             {
                 this.BlueprintPolicys.DeleteChild(objectToBeDeleted);

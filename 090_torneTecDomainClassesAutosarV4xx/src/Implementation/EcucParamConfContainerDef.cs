@@ -851,6 +851,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 References.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || DestinationUriRefs.Contains(objectToBeDeleted as IEcucDestinationUriDefObjectRef))
+            {
+                DestinationUriRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || SubContainers.Contains(objectToBeDeleted as IEcucParamConfContainerDef_SubContainer))
             {
                 SubContainers.DeleteChild(objectToBeDeleted);

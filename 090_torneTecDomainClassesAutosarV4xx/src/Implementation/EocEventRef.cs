@@ -576,6 +576,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.Annotations.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || this.DirectSuccessorRefs.Contains(objectToBeDeleted as IEocExecutableEntityRefAbstractObjectRef))
+			{
+				this.DirectSuccessorRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || this.SuccessorRefs.Contains(objectToBeDeleted as IEocExecutableEntityRefAbstractObjectRef))
+			{
+				this.SuccessorRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || this.ComponentIref == objectToBeDeleted)
 			{
 				// Unlike the lazily created references, this one may be set back to null, and it
@@ -584,9 +594,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 			else
 			{
-				// Reached when the object is not held by any removable slot of this object; the
-				// lazily created references and the successor collections have no branch here, so
-				// passing one of them also ends here.
+				// Reached when the object is not held by any removable slot of this object; the lazily
+				// created references have no branch here, so passing one of them also ends here.
 				throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 			}
 		}

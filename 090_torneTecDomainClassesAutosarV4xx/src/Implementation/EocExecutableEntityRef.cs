@@ -435,6 +435,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         		if (objectToBeDeleted != null) return;
         	}
         	
+        	if (objectToBeDeleted == null || this.DirectSuccessorRefs.Contains(objectToBeDeleted as IEocExecutableEntityRefAbstractObjectRef))
+        	{
+        		DirectSuccessorRefs.DeleteChild(objectToBeDeleted);
+        		if (objectToBeDeleted != null) return;
+        	}
+        	if (objectToBeDeleted == null || this.SuccessorRefs.Contains(objectToBeDeleted as IEocExecutableEntityRefAbstractObjectRef))
+        	{
+        		SuccessorRefs.DeleteChild(objectToBeDeleted);
+        		if (objectToBeDeleted != null) return;
+        	}
         	// is 'componentIref' to delete?
         	if (objectToBeDeleted == null || this.ComponentIref == objectToBeDeleted)
         	{

@@ -600,7 +600,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// <summary>
         /// Marks the given child deleted, then removes it from the slot that owns it. Before that,
         /// DeleteChild(null) is called on the child so its own children are handled as well.
-        /// Reference collections are not searched, so passing a reference throws.
+        /// Single references are not searched, so passing one throws.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -643,6 +643,26 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
+            if ((objectToBeDeleted == null) || DirectSuccessorRefs.Contains(objectToBeDeleted as IEocExecutableEntityRefAbstractObjectRef))
+            {
+                DirectSuccessorRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || LetIntervalRefs.Contains(objectToBeDeleted as ITimingDescriptionEventChainObjectRef))
+            {
+                LetIntervalRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || NestedElementRefs.Contains(objectToBeDeleted as IEocExecutableEntityRefAbstractObjectRef))
+            {
+                NestedElementRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || SuccessorRefs.Contains(objectToBeDeleted as IEocExecutableEntityRefAbstractObjectRef))
+            {
+                SuccessorRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);

@@ -177,8 +177,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          return false;
       }
       /// <summary>
-      /// Only the Ident can be deleted through this method. Anything else is marked deleted and
-      /// then causes an ArgumentOutOfRangeException.
+      /// Only the Ident and the TpSduRefs entries can be deleted through this method. Anything
+      /// else is marked deleted and then causes an ArgumentOutOfRangeException.
       /// </summary>
       public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
       {
@@ -188,6 +188,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true; // The object is marked as deleted, so that the corresponding references can be cleaned up. 
          }
 
+         if (objectToBeDeleted == null || TpSduRefs.Contains(objectToBeDeleted as IPduTriggeringObjectRef))
+         {
+            TpSduRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || Ident == objectToBeDeleted)
          {
             Ident = null;

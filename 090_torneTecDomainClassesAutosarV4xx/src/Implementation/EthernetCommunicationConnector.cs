@@ -740,13 +740,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 VariationPoint = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || CanXlPropsRefs.Contains(objectToBeDeleted as ICanXlPropsObjectRef)) {
+                this.CanXlPropsRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || NetworkEndpointRefs.Contains(objectToBeDeleted as INetworkEndpointObjectRef)) {
+                this.NetworkEndpointRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || UnicastNetworkEndpointRefs.Contains(objectToBeDeleted as INetworkEndpointObjectRef)) {
+                this.UnicastNetworkEndpointRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || ApApplicationEndpoints.Contains(objectToBeDeleted as IApApplicationEndpoint)) {
                 this.ApApplicationEndpoints.DeleteChild(objectToBeDeleted);
                 return;
             }
-            // Only reached when the object is in none of the child slots above. CommControllerRef,
-            // EthIpPropsRef, CanXlPropsRefs and both endpoint reference collections are not
-            // checked here, so passing one of their items throws this exception.
+            // Only reached when the object is in none of the child slots above. CommControllerRef and
+            // EthIpPropsRef are not checked here, so passing one of them throws this exception.
             throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         #endregion

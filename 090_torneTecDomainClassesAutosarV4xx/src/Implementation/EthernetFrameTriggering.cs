@@ -454,14 +454,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 				PduTriggerings.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || FramePortRefs.Contains(objectToBeDeleted as IFramePortObjectRef))
+			{
+				FramePortRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
 			}
 			else
 			{
-				// Reached when the object is in none of the lists or slots; FramePortRefs and
-				// FrameRef are not checked, so deleting one of those ends here.
+				// Reached when the object is in none of the lists or slots; FrameRef is not checked, so
+				// deleting it ends here.
 				throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 			}
 		}

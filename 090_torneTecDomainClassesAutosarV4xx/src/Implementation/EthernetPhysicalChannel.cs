@@ -711,6 +711,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 SoAdConfig = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || ManagedPhysicalChannelRefs.Contains(objectToBeDeleted as IPhysicalChannelObjectRef))
+            {
+                ((IAutosarObjectBase)ManagedPhysicalChannelRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || Vlan == objectToBeDeleted)
             {
                 Vlan = null;

@@ -384,6 +384,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             Annotations.DeleteChild(objectToBeDeleted);
             if (objectToBeDeleted != null) return;
          }
+         if (objectToBeDeleted == null || this.EvaluatedElementRefs.Contains(objectToBeDeleted as ICollectableElementObjectRef))
+         {
+            EvaluatedElementRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || this.EvaluatedVariantRefs.Contains(objectToBeDeleted as IPredefinedVariantObjectRef))
+         {
+            EvaluatedVariantRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
          {
             this.VariationPoint = null;

@@ -929,6 +929,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
       if (objectToBeDeleted == null ||
+        this.ConsumedEventGroupRefs.Contains(
+            objectToBeDeleted as IConsumedEventGroupObjectRef))
+      {
+        ((IAutosarObjectBase)
+            this.ConsumedEventGroupRefs).DeleteChild(
+            objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null ||
+        this.RoutingGroupRefs.Contains(
+            objectToBeDeleted as ISoAdRoutingGroupObjectRef))
+      {
+        ((IAutosarObjectBase)
+            this.RoutingGroupRefs).DeleteChild(
+            objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null ||
         (object)this.VariationPoint == (object)objectToBeDeleted)
       {
         this.VariationPoint = null;
@@ -936,8 +954,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
       // An object that is no longer found in any container or slot, including an
-      // ApplicationEndpointRef, ConsumedEventGroupRefs or RoutingGroupRefs entry, ends here. By
-      // this point it has already been marked deleted.
+      // ApplicationEndpointRef, ends here. By this point it has already been marked deleted.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
 

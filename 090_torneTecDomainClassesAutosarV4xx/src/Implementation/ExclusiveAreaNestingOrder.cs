@@ -175,8 +175,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       return false;
     }
     /// <summary>
-    /// Only short-name fragments and the variation point can be deleted here; a reference in
-    /// ExclusiveAreaRefs ends in the exception.
+    /// Only short-name fragments, the variation point and references in ExclusiveAreaRefs
+    /// can be deleted here; any other object ends in the exception.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -189,6 +189,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             || this.ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
       {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
+        if ((objectToBeDeleted != null)) return;
+      }
+      if (((objectToBeDeleted == null) 
+            || this.ExclusiveAreaRefs.Contains((objectToBeDeleted as IExclusiveAreaObjectRef))))
+      {
+        this.ExclusiveAreaRefs.DeleteChild(objectToBeDeleted);
         if ((objectToBeDeleted != null)) return;
       }
       if (((objectToBeDeleted == null) 

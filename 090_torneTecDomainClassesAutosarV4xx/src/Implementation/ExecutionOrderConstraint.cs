@@ -588,6 +588,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				VariationPoint = null;
 				if( objectToBeDeleted != null ) return;
 			}
+			if( objectToBeDeleted == null || TraceRefs.Contains( objectToBeDeleted as ITraceableObjectRef ) )
+			{
+				TraceRefs.DeleteChild( objectToBeDeleted );
+				if( objectToBeDeleted != null ) return;
+			}
 			if( objectToBeDeleted == null || OrderedElements.Contains( objectToBeDeleted as IExecutionOrderConstraint_OrderedElement ) )
 			{
 				OrderedElements.DeleteChild( objectToBeDeleted );

@@ -596,6 +596,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Maximum = null;
                 if(objectToBeDeleted != null) return;
             }
+            if(objectToBeDeleted == null || TraceRefs.Contains(objectToBeDeleted as ITraceableObjectRef))
+            {
+                TraceRefs.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
+            }
             if(objectToBeDeleted == null || Minimum == objectToBeDeleted)
             {
                 Minimum = null;

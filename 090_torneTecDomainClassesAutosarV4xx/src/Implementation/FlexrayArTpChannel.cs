@@ -1364,6 +1364,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             {
                 {
+                    if (objectToBeDeleted == null || this.NPduRefs.Contains(objectToBeDeleted as INPduObjectRef))
+                    {
+                        this.NPduRefs.DeleteChild(objectToBeDeleted);
+                        if (objectToBeDeleted != null) return;
+                    }
                     // The variation point is held by a single property, so it is detached by
                     // setting the property to null rather than through a collection.
                     if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

@@ -435,7 +435,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Ident is the only child that this element can delete.
+        /// Ident and the entries of TargetRefs and TransmitPduRefs are the only children that this element can delete.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -443,6 +443,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
+            }
+            if (objectToBeDeleted == null || TargetRefs.Contains(objectToBeDeleted as IFlexrayArTpNodeObjectRef))
+            {
+                TargetRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || TransmitPduRefs.Contains(objectToBeDeleted as INPduObjectRef))
+            {
+                TransmitPduRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || Ident == objectToBeDeleted)
             {

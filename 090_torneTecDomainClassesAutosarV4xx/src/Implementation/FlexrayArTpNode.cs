@@ -376,6 +376,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted != null) return;
       }
 
+      if ((objectToBeDeleted == null) || ConnectorRefs.Contains(objectToBeDeleted as IFlexrayCommunicationConnectorObjectRef))
+      {
+        ConnectorRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {
         VariationPoint = null;

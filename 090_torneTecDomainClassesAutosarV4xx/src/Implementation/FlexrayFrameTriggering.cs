@@ -542,6 +542,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted != null) return;
       };
 
+      if ((objectToBeDeleted == null) || (FramePortRefs.Contains(objectToBeDeleted as IFramePortObjectRef)))
+      {
+        FramePortRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if ((objectToBeDeleted == null) || (AbsolutelyScheduledTimings.Contains(objectToBeDeleted as IFlexrayAbsolutelyScheduledTiming)))
       {
         AbsolutelyScheduledTimings.DeleteChild(objectToBeDeleted);

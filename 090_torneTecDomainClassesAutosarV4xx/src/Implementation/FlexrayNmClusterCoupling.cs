@@ -372,6 +372,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
+            if ((objectToBeDeleted == null) || CoupledClusterRefs.Contains(objectToBeDeleted as IFlexrayNmClusterObjectRef))
+            {
+                CoupledClusterRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             // Null, or the current variation point, clears that slot. Anything else is already
             // marked deleted above before this method throws.
             if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))

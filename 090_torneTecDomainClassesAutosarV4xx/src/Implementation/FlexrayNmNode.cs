@@ -630,6 +630,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Annotations.DeleteChild(objectToBeDeleted);
 				
 				if (objectToBeDeleted != null) return;
+			} if ((objectToBeDeleted == null) || RxNmPduRefs.Contains(objectToBeDeleted as INmPduObjectRef)) {
+				RxNmPduRefs.DeleteChild(objectToBeDeleted);
+				
+				if (objectToBeDeleted != null) return;
+			} if ((objectToBeDeleted == null) || TxNmPduRefs.Contains(objectToBeDeleted as INmPduObjectRef)) {
+				TxNmPduRefs.DeleteChild(objectToBeDeleted);
+				
+				if (objectToBeDeleted != null) return;
 			} if ((Object.ReferenceEquals(VariationPoint, objectToBeDeleted) || (objectToBeDeleted == null))) {
 				VariationPoint = null;
 				

@@ -619,11 +619,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // Passing null clears Ident. Only Ident and VariationPoint can be removed this way. Any
-      // other object throws, even though it has already been marked deleted above.
+      // Passing null clears Ident and the ReceiverRefs. Only these and VariationPoint can be
+      // removed this way. Any other object throws, even though it has already been marked deleted above.
       if (objectToBeDeleted == null || Ident == objectToBeDeleted)
       {
         Ident = null;
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || ReceiverRefs.Contains(objectToBeDeleted as IFlexrayTpNodeObjectRef))
+      {
+        ReceiverRefs.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)

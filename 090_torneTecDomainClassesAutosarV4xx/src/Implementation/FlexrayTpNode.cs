@@ -520,15 +520,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.Annotations.DeleteChild( objectToBeDeleted);
                 if( objectToBeDeleted != null) return;
             }
+            if( (objectToBeDeleted == null) || (this.ConnectorRefs.Contains(objectToBeDeleted as ICommunicationConnectorObjectRef))) 
+            {
+                this.ConnectorRefs.DeleteChild( objectToBeDeleted);
+                if( objectToBeDeleted != null) return;
+            }
             if( (objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted)) 
             {
                 this.VariationPoint = null;
             }
             else
             {
-                // Reached only for a non-null object that none of the own children match;
-                // connector and address references are not searched here, so passing one of them
-                // ends up here as well.
+                // Reached only for a non-null object that none of the own children match; the address
+                // reference is not searched here, so passing it ends up here as well.
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }

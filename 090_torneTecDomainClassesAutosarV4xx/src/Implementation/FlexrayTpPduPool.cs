@@ -233,9 +233,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || NPduRefs.Contains(objectToBeDeleted as INPduObjectRef)) { ((IAutosarObjectBase)NPduRefs).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; return; }
-      // Reached only when the object is not a direct child held in one of the members above;
-      // NPduRefs entries are not matched here and end up in this exception.
+      // Reached only when the object is not a direct child held in one of the members above.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
 

@@ -414,14 +414,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if(objectToBeDeleted != null) return;
             }
             
-            // Value-set references are not searched, so passing one here falls through to the
-            // exception.
             if ( objectToBeDeleted == null || Assertions.Contains(objectToBeDeleted as IFmFeatureMapAssertion) )
             {
                 Assertions.DeleteChild( objectToBeDeleted );
                 if(objectToBeDeleted != null) return;
             }
             
+            if ( objectToBeDeleted == null || PostBuildVariantCriterionValueSetRefs.Contains(objectToBeDeleted as IPostBuildVariantCriterionValueSetObjectRef) )
+            {
+                PostBuildVariantCriterionValueSetRefs.DeleteChild( objectToBeDeleted );
+                if(objectToBeDeleted != null) return;
+            }
+            if ( objectToBeDeleted == null || SwSystemconstantValueSetRefs.Contains(objectToBeDeleted as ISwSystemconstantValueSetObjectRef) )
+            {
+                SwSystemconstantValueSetRefs.DeleteChild( objectToBeDeleted );
+                if(objectToBeDeleted != null) return;
+            }
             if ( objectToBeDeleted == null || Conditions.Contains(objectToBeDeleted as IFmFeatureMapCondition) )
             {
                 Conditions.DeleteChild( objectToBeDeleted );

@@ -308,14 +308,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 									if (objectToBeDeleted != null) return;
 								}
 								{
+									if ((objectToBeDeleted == null) || ((this.FeatureRefs).Contains((objectToBeDeleted as IFmFeatureObjectRef))))
+									{
+										((IAutosarObjectBase) this.FeatureRefs).DeleteChild(objectToBeDeleted);
+										if (objectToBeDeleted != null) return;
+									}
 									if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
 									{
 										this.VariationPoint = null;
 									}
 									else
 									{
-										// FeatureRefs and RootRef are not handled here, so
-										// deleting them throws as well.
+										// RootRef is not handled here, so
+										// deleting it throws as well.
 										throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 									}
 								}

@@ -326,8 +326,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             Annotations.DeleteChild(objectToBeDeleted);
             if (objectToBeDeleted != null) return;
          }
-         // FeatureRefs has no branch here, so deleting one of its items ends in the exception
-         // below.
+         if (objectToBeDeleted == null || FeatureRefs.Contains(objectToBeDeleted as IFmFeatureObjectRef))
+         {
+            FeatureRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         // An object that matches no branch ends in the exception below.
          if (objectToBeDeleted == null || Restriction == objectToBeDeleted)
          {
             Restriction = null;

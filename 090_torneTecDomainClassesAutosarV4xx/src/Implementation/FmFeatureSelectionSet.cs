@@ -441,14 +441,23 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.VariationPoint = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.FeatureModelRefs.Contains(objectToBeDeleted as IFmFeatureModelObjectRef))
+            {
+                this.FeatureModelRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || this.IncludeRefs.Contains(objectToBeDeleted as IFmFeatureSelectionSetObjectRef))
+            {
+                this.IncludeRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.Selections.Contains(objectToBeDeleted as IFmFeatureSelection))
             {
                 this.Selections.DeleteChild(objectToBeDeleted);
             }
             else
             {
-                // FeatureModelRefs and IncludeRefs are not in this list, so passing one of their
-                // references ends here.
+                // An object that matches none of the branches above ends here.
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }

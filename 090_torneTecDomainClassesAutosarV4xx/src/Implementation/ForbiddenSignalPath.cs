@@ -291,6 +291,11 @@ public class ForbiddenSignalPath : AutosarObject, IForbiddenSignalPath
  this.Operations.DeleteChild(objectToBeDeleted);
  if (objectToBeDeleted != null) return;
  }
+ if (objectToBeDeleted == null || this.PhysicalChannelRefs.Contains(objectToBeDeleted as IPhysicalChannelObjectRef) == true)
+ {
+ this.PhysicalChannelRefs.DeleteChild(objectToBeDeleted);
+ if (objectToBeDeleted != null) return;
+ }
  if (objectToBeDeleted == null || this.Signals.Contains(objectToBeDeleted as ISwcToSwcSignal) == true)
  {
  this.Signals.DeleteChild(objectToBeDeleted);

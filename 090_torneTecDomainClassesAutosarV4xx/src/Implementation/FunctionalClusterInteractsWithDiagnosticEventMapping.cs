@@ -567,15 +567,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
+            if (objectToBeDeleted == null || this.DiagnosticEventRefs.Contains(objectToBeDeleted as IDiagnosticEventObjectRef))
+            {
+                this.DiagnosticEventRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
                 return;
             }
 
-            // Reached only when a non-null object matched none of the slots above. The three
-            // reference properties have no branch here, so asking to delete one of them also ends
-            // here.
+            // Reached only when a non-null object matched none of the slots above. The single
+            // reference properties have no branch here, so asking to delete one of them also ends here.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 

@@ -355,6 +355,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         ((IAutosarObjectBase)(Annotations)).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || PduTriggeringRefs.Contains(objectToBeDeleted as IPduTriggeringObjectRef))
+      {
+        ((IAutosarObjectBase)(PduTriggeringRefs)).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;

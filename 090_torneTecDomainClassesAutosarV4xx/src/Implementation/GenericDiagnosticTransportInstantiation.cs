@@ -319,6 +319,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.Introduction = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.TpConnectionRefs.Contains(objectToBeDeleted as IGenericTpConnectionObjectRef))
+            {
+                this.TpConnectionRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);

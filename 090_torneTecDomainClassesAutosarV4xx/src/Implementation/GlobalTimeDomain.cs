@@ -1209,6 +1209,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Master = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if ((objectToBeDeleted == null) || CommunicationClusterRefs.Contains(objectToBeDeleted as ICommunicationClusterObjectRef)) {
+				CommunicationClusterRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if ((objectToBeDeleted == null) || SubDomainRefs.Contains(objectToBeDeleted as IGlobalTimeDomainObjectRef)) {
+				SubDomainRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (((objectToBeDeleted == null) || (NetworkSegmentId == objectToBeDeleted))) {
 				NetworkSegmentId = null;
 				if (objectToBeDeleted != null) return;

@@ -393,6 +393,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         HealthChannelIref = null;
         if (objectToBeDeleted != null) return;
       }
+      if ((objectToBeDeleted == null) || (RecoveryNotificationRefs.Contains(objectToBeDeleted as IRecoveryNotificationObjectRef)))
+      {
+        ((IAutosarObjectBase)RecoveryNotificationRefs).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if ((objectToBeDeleted == null) || (NotifiedStatuss.Contains(objectToBeDeleted as IHealthChannelExternalReportedStatus)))
       {
         ((IAutosarObjectBase)NotifiedStatuss).DeleteChild(objectToBeDeleted);

@@ -326,6 +326,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted != null) return;
       }
 
+      if ((objectToBeDeleted == null) || (this.RecoveryNotificationRefs.Contains(objectToBeDeleted as IRecoveryNotificationObjectRef)))
+      {
+        (this.RecoveryNotificationRefs as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
       {
         (this.Annotations as IAutosarObjectBase).DeleteChild(objectToBeDeleted);

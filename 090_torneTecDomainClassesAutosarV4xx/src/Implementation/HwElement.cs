@@ -517,14 +517,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.HwPinGroups.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if ((objectToBeDeleted == null) || (this.HwCategoryRefs.Contains(objectToBeDeleted as IHwCategoryObjectRef)))
+            {
+                this.HwCategoryRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if ((objectToBeDeleted == null) || (this.HwElementConnections.Contains(objectToBeDeleted as IHwElementConnector)))
             {
                 this.HwElementConnections.DeleteChild(objectToBeDeleted);
             }
             else
             {
-                // Reached only for a non-null object found in none of the slots above. HwTypeRef
-                // and HwCategoryRefs are not checked, so their entries end up here.
+                // Reached only for a non-null object found in none of the slots above. HwTypeRef is not
+                // checked, so it ends up here.
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }

@@ -507,6 +507,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if(objectToBeDeleted != null) return;
       } 
       
+      if(objectToBeDeleted == null || HwElementRefs.Contains(objectToBeDeleted as IHwElementObjectRef))
+      {
+        HwElementRefs.DeleteChild(objectToBeDeleted);
+        if(objectToBeDeleted != null) return;
+      }
       if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
@@ -514,7 +519,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       } 
       
       
-      // Element refs cannot be deleted this way; passing one ends up here.
+      // An object that matches no branch ends up here.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
 

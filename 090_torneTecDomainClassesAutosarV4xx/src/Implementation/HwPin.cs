@@ -540,6 +540,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
+            if (objectToBeDeleted == null || HwCategoryRefs.Contains(objectToBeDeleted as IHwCategoryObjectRef))
+            {
+                (HwCategoryRefs as IAutosarObject).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;

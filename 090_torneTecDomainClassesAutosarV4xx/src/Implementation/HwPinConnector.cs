@@ -360,7 +360,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
 
             // Only one slot is cleared per call, checked in the order Desc, Introduction,
-            // AdminData, VariationPoint.
+            // AdminData, HwPinRefs, VariationPoint.
             if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
             {
                 this.Desc = null;
@@ -374,6 +374,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
             {
                 this.AdminData = null;
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || HwPinRefs.Contains(objectToBeDeleted as IHwPinObjectRef))
+            {
+                HwPinRefs.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
             if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))

@@ -502,14 +502,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 HwPinGroupContent = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || HwCategoryRefs.Contains(objectToBeDeleted as IHwCategoryObjectRef))
+            {
+                ((IAutosarObjectBase)HwCategoryRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || ReferenceEquals(VariationPoint, objectToBeDeleted))
             {
                 VariationPoint = null;
             }
             else
             {
-                // HwTypeRef and HwCategoryRefs are never matched here, so deleting either of them
-                // ends in this exception.
+                // HwTypeRef is never matched here, so deleting it ends in this exception.
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }

@@ -586,6 +586,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           if (objectToBeDeleted != null) return;
         }
         
+        if (objectToBeDeleted == null || this.HwPinGroupRefs.Contains(objectToBeDeleted as IHwPinGroupObjectRef))
+        {
+          HwPinGroupRefs.DeleteChild(objectToBeDeleted);
+          if (objectToBeDeleted != null) return;
+        }
         if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
         {
           VariationPoint = null;

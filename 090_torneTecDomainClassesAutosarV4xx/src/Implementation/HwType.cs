@@ -434,6 +434,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				VariationPoint = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || HwCategoryRefs.Contains(objectToBeDeleted as IHwCategoryObjectRef))
+			{
+				HwCategoryRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || HwAttributeValues.Contains(objectToBeDeleted as IHwAttributeValue))
 			{
 				HwAttributeValues.DeleteChild(objectToBeDeleted);

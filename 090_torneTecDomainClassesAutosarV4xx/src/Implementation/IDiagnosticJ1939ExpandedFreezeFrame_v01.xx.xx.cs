@@ -439,8 +439,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Annotations.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
-            // NodeRef and SpnRefs have no branch here, so passing one of them ends in the
-            // exception below.
+            if ((objectToBeDeleted == null) || (SpnRefs.Contains(objectToBeDeleted as IDiagnosticJ1939SpnObjectRef)))
+            {
+                SpnRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            // NodeRef has no branch here, so passing it ends in the exception below.
             if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;

@@ -387,14 +387,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ((IAutosarObjectBase)((IISignalGroup)this).ComBasedSignalGroupTransformations).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || ((IISignalGroup)this).ISignalRefs.Contains(objectToBeDeleted as IISignalObjectRef))
+            {
+                ((IAutosarObjectBase)((IISignalGroup)this).ISignalRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || ((IISignalGroup)this).TransformationISignalPropss.Contains(objectToBeDeleted as IISignalGroup_TransformationISignalProps))
             {
                 ((IAutosarObjectBase)((IISignalGroup)this).TransformationISignalPropss).DeleteChild(objectToBeDeleted);
             }
             else
             {
-                // This is reached only when the object matches no child slot. ISignalRefs and
-                // SystemSignalGroupRef have no branch, so deleting either of them lands here.
+                // This is reached only when the object matches no child slot. SystemSignalGroupRef has
+                // no branch, so deleting it lands here.
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }

@@ -392,14 +392,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.Annotations.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || this.ISignalPortRefs.Contains(objectToBeDeleted as IISignalPortObjectRef))
+			{
+				this.ISignalPortRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
 				return;
 			}
 			
-			// Port references, ISignalGroupRef and ISignalRef are not handled here, so deleting
-			// one of them ends in this exception.
+			// ISignalGroupRef and ISignalRef are not handled here, so deleting one of them ends in
+			// this exception.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         

@@ -428,6 +428,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Annotations.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || IdsTimeBaseRefs.Contains(objectToBeDeleted as ITimeBaseResourceObjectRef))
+			{
+				IdsTimeBaseRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || NetworkInterfaceRefs.Contains(objectToBeDeleted as IPlatformModuleEthernetEndpointConfigurationObjectRef))
+			{
+				NetworkInterfaceRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || ReportableSecurityEventRefs.Contains(objectToBeDeleted as ISecurityEventMappingObjectRef))
+			{
+				ReportableSecurityEventRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || TimeBases.Contains(objectToBeDeleted as ITimeBaseResourceRefConditional))
 			{
 				TimeBases.DeleteChild(objectToBeDeleted);

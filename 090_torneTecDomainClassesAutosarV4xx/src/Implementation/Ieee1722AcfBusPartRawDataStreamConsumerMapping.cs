@@ -430,6 +430,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			   VariationPoint = null;
 			   if (objectToBeDeleted != null) return;
 			}
+			if ((objectToBeDeleted == null) || AcfBusPartRefs.Contains(objectToBeDeleted as IIeee1722TpAcfBusPartObjectRef))
+			{
+				((IAutosarObjectBase)AcfBusPartRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			// Only the settable children can be detached here. The object references are created
 			// on demand and cannot be set, so they are never matched.
 			if ((objectToBeDeleted == null) || (PortPrototypeIref == objectToBeDeleted))

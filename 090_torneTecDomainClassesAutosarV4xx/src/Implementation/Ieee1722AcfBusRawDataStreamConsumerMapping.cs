@@ -502,6 +502,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.VariationPoint = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.AcfBusRefs.Contains(objectToBeDeleted as IIeee1722TpAcfBusObjectRef))
+            {
+                (this.AcfBusRefs as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.PortPrototypeIref == objectToBeDeleted)
             {
                 this.PortPrototypeIref = null;

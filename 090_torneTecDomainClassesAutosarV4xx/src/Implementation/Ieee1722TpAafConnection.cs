@@ -1275,6 +1275,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				VariationPoint = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if(objectToBeDeleted == null || SduRefs.Contains(objectToBeDeleted as IPduTriggeringObjectRef))
+			{
+				SduRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if(objectToBeDeleted == null || GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional))
 			{
 				GlobalTimeDomains.DeleteChild(objectToBeDeleted);
@@ -1282,8 +1287,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 			else
 			{
-				// PduRef and SduRefs are not matched by any branch, so deleting one of them ends
-				// here with an exception.
+				// PduRef is not matched by any branch, so deleting it ends here with an exception.
 				throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 			}
 		}

@@ -855,8 +855,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.VariationPoint = null;
                 if (objectToBeDeleted != null) return;
             }
-            // SduRefs and PduRef are not among the slots checked here, so passing one of them ends
-            // in the exception below.
+            if (objectToBeDeleted == null || this.SduRefs.Contains(objectToBeDeleted as IPduTriggeringObjectRef))
+            {
+                this.SduRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            // PduRef is not among the slots checked here, so passing it ends in the exception below.
             if (objectToBeDeleted == null || this.GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional))
             {
                 this.GlobalTimeDomains.DeleteChild(objectToBeDeleted);

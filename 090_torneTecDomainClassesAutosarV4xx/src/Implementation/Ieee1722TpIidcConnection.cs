@@ -1016,13 +1016,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.VariationPoint = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if ((objectToBeDeleted == null) || SduRefs.Contains(objectToBeDeleted as IPduTriggeringObjectRef))
+			{
+				SduRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if ((objectToBeDeleted == null) || GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional))
 			{
 				GlobalTimeDomains.DeleteChild(objectToBeDeleted);
 				return;
 			}
-			// PduRef and SduRefs are not among the searched children, so passing one of them ends
-			// up here.
+			// PduRef is not among the searched children, so passing it ends up here.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 

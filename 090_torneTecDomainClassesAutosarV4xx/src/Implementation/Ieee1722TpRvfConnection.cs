@@ -1006,6 +1006,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted != null) return;
       }
 
+      if (objectToBeDeleted == null || SduRefs.Contains(objectToBeDeleted as IPduTriggeringObjectRef))
+      {
+        SduRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional))
       {
         GlobalTimeDomains.DeleteChild(objectToBeDeleted);
@@ -1013,9 +1018,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
 
-      // PduRef and SduRefs are not matched above, so deleting either one, or any object that is
-      // not a child, reaches this throw. By then the child has already been cascaded and flagged
-      // IsDeleted.
+      // PduRef is not matched above, so deleting it, or any object that is not a child, reaches
+      // this throw. By then the child has already been cascaded and flagged IsDeleted.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
 

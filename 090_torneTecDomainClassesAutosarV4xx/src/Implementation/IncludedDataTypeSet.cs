@@ -166,8 +166,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // Null means clear every owned child. LiteralPrefix is the only child removed here;
-      // references in DataTypeRefs are not matched.
+      // Null means clear every owned child: the references in DataTypeRefs and LiteralPrefix.
+      if ((objectToBeDeleted == null) || DataTypeRefs.Contains(objectToBeDeleted as IAutosarDataTypeObjectRef))
+        { DataTypeRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if ((objectToBeDeleted == null) || (LiteralPrefix == objectToBeDeleted))
         LiteralPrefix = null;
       else

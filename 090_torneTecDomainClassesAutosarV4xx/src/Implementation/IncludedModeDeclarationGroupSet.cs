@@ -165,8 +165,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // Null clears every owned child. Only Prefix is removed here; group references are not
-      // matched.
+      // Null clears every owned child: the group references and Prefix.
+      if ((objectToBeDeleted == null) || ModeDeclarationGroupRefs.Contains(objectToBeDeleted as IModeDeclarationGroupObjectRef))
+        { ModeDeclarationGroupRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if ((objectToBeDeleted == null) || (Prefix == objectToBeDeleted))
         Prefix = null;
       else

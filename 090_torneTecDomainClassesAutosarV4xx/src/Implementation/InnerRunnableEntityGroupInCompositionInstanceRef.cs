@@ -275,8 +275,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // A null argument clears the variation point. Any other object, including a context or
-      // target reference, is marked deleted first and then rejected with the exception.
+      if ((objectToBeDeleted == null) || ContextSwComponentPrototypeRefs.Contains(objectToBeDeleted as ISwComponentPrototypeObjectRef))
+      {
+        ContextSwComponentPrototypeRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      // A null argument clears the context references and the variation point. Any other object,
+      // including the target reference, is marked deleted first and then rejected with the exception.
       if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
       {
         this.VariationPoint = null;

@@ -382,13 +382,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Annotations.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || LocalIpSecRuleRefs.Contains(objectToBeDeleted as IIpSecRuleObjectRef))
+			{
+				LocalIpSecRuleRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
 				return;
 			}
-			// Reached when the object belongs to none of the slots above, including
-			// LocalIpSecRuleRefs entries, which are not handled here.
+			// Reached when the object belongs to none of the slots above.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 

@@ -871,6 +871,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         this.Introduction = null;
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || this.LocalCertificateRefs.Contains(objectToBeDeleted as ICryptoServiceCertificateObjectRef))
+      {
+        this.LocalCertificateRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.RemoteCertificateRefs.Contains(objectToBeDeleted as ICryptoServiceCertificateObjectRef))
+      {
+        this.RemoteCertificateRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.RemoteIpAddressRefs.Contains(objectToBeDeleted as INetworkEndpointObjectRef))
+      {
+        this.RemoteIpAddressRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         this.Annotations.DeleteChild(objectToBeDeleted);

@@ -559,10 +559,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { VariationPoint = null; if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.RxNmPduRefs.Contains(objectToBeDeleted as INmPduObjectRef)) { this.RxNmPduRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+      if (objectToBeDeleted == null || this.TxNmPduRefs.Contains(objectToBeDeleted as INmPduObjectRef)) { this.TxNmPduRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || this.NodeName == objectToBeDeleted) { NodeName = null; return; }
-  		// Reached only when a non-null object matches no child. The reference properties and PDU
-  		// reference collections are not checked here, so objects held there also end up in this
-  		// throw.
+  		// Reached only when a non-null object matches no child. The single reference properties
+  		// are not checked here, so objects held there also end up in this throw.
   		throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
 

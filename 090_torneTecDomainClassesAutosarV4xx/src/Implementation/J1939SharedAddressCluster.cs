@@ -339,6 +339,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Annotations.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || ParticipatingJ1939ClusterRefs.Contains(objectToBeDeleted as IJ1939ClusterObjectRef))
+			{
+				ParticipatingJ1939ClusterRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			// objectToBeDeleted == null: we expect the GUI to remove all selected elements. It first deletes the children and then the top level element...
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{

@@ -858,15 +858,30 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Ident = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || FlowControlPduRefs.Contains(objectToBeDeleted as INPduObjectRef))
+			{
+				FlowControlPduRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || ReceiverRefs.Contains(objectToBeDeleted as IJ1939TpNodeObjectRef))
+			{
+				ReceiverRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || TpSduRefs.Contains(objectToBeDeleted as IIPduObjectRef))
+			{
+				TpSduRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || TpPgs.Contains(objectToBeDeleted as IJ1939TpPg))
 			{
 				TpPgs.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
 			{
-				// Anything that is neither the Ident, a contained TpPg nor the VariationPoint is
-				// rejected. The reference properties are not handled here, so they cannot be
-				// deleted through this method.
+				// Anything that is neither the Ident, a contained TpPg, a reference in one of the reference
+				// collections nor the VariationPoint is rejected. The single reference properties are not
+				// handled here, so they cannot be deleted through this method.
 				if (objectToBeDeleted != null && VariationPoint != objectToBeDeleted)
 				{
 					throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

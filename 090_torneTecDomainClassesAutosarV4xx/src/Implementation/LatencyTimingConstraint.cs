@@ -728,13 +728,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Maximum = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || TraceRefs.Contains(objectToBeDeleted as ITraceableObjectRef))
+			{
+				TraceRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || Nominal == objectToBeDeleted)
 			{
 				Nominal = null;
 				return;
 			}
-			// Only the children listed above can be deleted here. TraceRefs, TimingConditionRef
-			// and ScopeRef are not among them, so passing one of them throws.
+			// Only the children listed above can be deleted here. TimingConditionRef and ScopeRef are
+			// not among them, so passing one of them throws.
 			throw (new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent."));
 		}
 

@@ -459,6 +459,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.VariationPoint = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.LinUnconditionalFrameRefs.Contains(objectToBeDeleted as ILinUnconditionalFrameObjectRef))
+            {
+                this.LinUnconditionalFrameRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.PduToFrameMappings.Contains(objectToBeDeleted as IPduToFrameMapping))
             {
                 this.PduToFrameMappings.DeleteChild(objectToBeDeleted);

@@ -598,6 +598,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ((IAutosarObjectBase)PduTriggerings).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if ((objectToBeDeleted == null) || (FramePortRefs.Contains(objectToBeDeleted as IFramePortObjectRef)))
+            {
+                ((IAutosarObjectBase)FramePortRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;

@@ -590,6 +590,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 				VariationPoint = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || ManagedPhysicalChannelRefs.Contains(objectToBeDeleted as IPhysicalChannelObjectRef))
+			{
+				ManagedPhysicalChannelRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || ScheduleTables.Contains(objectToBeDeleted as ILinScheduleTable))
 			{
 				ScheduleTables.DeleteChild(objectToBeDeleted);

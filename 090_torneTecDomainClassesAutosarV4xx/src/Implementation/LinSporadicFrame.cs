@@ -418,6 +418,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         this.VariationPoint = null;
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || (this.SubstitutedFrameRefs.Contains(objectToBeDeleted as ILinUnconditionalFrameObjectRef)))
+      {
+        this.SubstitutedFrameRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || (this.PduToFrameMappings.Contains(objectToBeDeleted as IPduToFrameMapping)))
       {
         this.PduToFrameMappings.DeleteChild(objectToBeDeleted);

@@ -782,6 +782,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if(objectToBeDeleted != null) return;
 			}
 	
+			if (objectToBeDeleted == null || ReceiverRefs.Contains(objectToBeDeleted as ILinTpNodeObjectRef))
+			{
+				ReceiverRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;

@@ -410,6 +410,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.Introduction = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.LogSinkRefs.Contains(objectToBeDeleted as IDltLogSinkObjectRef))
+            {
+                this.LogSinkRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || this.TimeBaseResourceRefs.Contains(objectToBeDeleted as ITimeBaseResourceObjectRef))
+            {
+                this.TimeBaseResourceRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
@@ -417,8 +427,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
             else
             {
-                // DltEcuRef, LogSinkRefs and TimeBaseResourceRefs are not matched here, so passing
-                // one of them reaches this throw after it has already been marked deleted.
+                // DltEcuRef is not matched here, so passing it reaches this throw after it has already been
+                // marked deleted.
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }

@@ -370,8 +370,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Introduction = null;
 				if (objectToBeDeleted != null) return;
 			}
-			// The reference collections of this class are not checked here, so deleting one of
-			// their entries through this method throws.
+			if (objectToBeDeleted == null || InitialCheckpointRefs.Contains(objectToBeDeleted as ISupervisionCheckpointObjectRef))
+			{
+				InitialCheckpointRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || FinalCheckpointRefs.Contains(objectToBeDeleted as ISupervisionCheckpointObjectRef))
+			{
+				FinalCheckpointRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || TransitionRefs.Contains(objectToBeDeleted as ICheckpointTransitionObjectRef))
+			{
+				TransitionRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);

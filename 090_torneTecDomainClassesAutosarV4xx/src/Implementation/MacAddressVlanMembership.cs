@@ -293,6 +293,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
             if (objectToBeDeleted != null) return;
          }
+         if (objectToBeDeleted == null || MacMulticastAddressRefs.Contains(objectToBeDeleted as IMacMulticastGroupObjectRef))
+         {
+            ((IAutosarObjectBase)MacMulticastAddressRefs).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || VlanRefs.Contains(objectToBeDeleted as IEthernetPhysicalChannelObjectRef))
+         {
+            ((IAutosarObjectBase)VlanRefs).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {
             VariationPoint = null;

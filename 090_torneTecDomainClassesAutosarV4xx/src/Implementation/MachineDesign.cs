@@ -543,13 +543,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; if (objectToBeDeleted != null) return; }
-			// The reference collections and service discovery are not among the cases here, apart
-			// from service discovery at the end. Removing from the reference collections this way
-			// throws ArgumentOutOfRangeException.
+			// Service discovery is handled at the end, after the collections.
 			if (objectToBeDeleted == null || CommunicationConnectors.Contains(objectToBeDeleted as IMachineDesign_CommunicationConnector)) { CommunicationConnectors.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || CommunicationControllers.Contains(objectToBeDeleted as IMachineDesign_CommunicationController)) { CommunicationControllers.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || CryptoKeySlots.Contains(objectToBeDeleted as ICryptoKeySlotDesign)) { CryptoKeySlots.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || FunctionalClusterDesigns.Contains(objectToBeDeleted as IDoIpFunctionalClusterDesign)) { FunctionalClusterDesigns.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || EthIpPropsRefs.Contains(objectToBeDeleted as IEthIpPropsObjectRef)) { EthIpPropsRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || TcpIpIcmpPropsRefs.Contains(objectToBeDeleted as IEthTcpIpIcmpPropsObjectRef)) { TcpIpIcmpPropsRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || TcpIpPropsRefs.Contains(objectToBeDeleted as IEthTcpIpPropsObjectRef)) { TcpIpPropsRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || ServiceDiscoveryConfigs.Contains(objectToBeDeleted as ISomeipServiceDiscovery)) { ServiceDiscoveryConfigs.DeleteChild(objectToBeDeleted); return; }
 			// Reached only for a non-null object held by none of the members above. It has by then
 			// already been marked deleted.

@@ -671,6 +671,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 LocMeasurementSet =null; if(objectToBeDeleted != null) return;
             }
             
+            if(objectToBeDeleted == null || SubFunctionRefs.Contains(objectToBeDeleted as IMcFunctionObjectRef))
+            {
+            ((IAutosarObjectBase)SubFunctionRefs).DeleteChild(objectToBeDeleted); 
+            if(objectToBeDeleted != null) return;
+            }
             if(objectToBeDeleted == null || OutMeasurementSet == objectToBeDeleted)   
             {
                 OutMeasurementSet =null; return;

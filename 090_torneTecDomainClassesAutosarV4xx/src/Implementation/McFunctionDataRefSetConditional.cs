@@ -302,6 +302,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
+			if ((objectToBeDeleted == null) || FlatMapEntryRefs.Contains(objectToBeDeleted as IFlatInstanceDescriptorObjectRef))
+			{
+				FlatMapEntryRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if ((objectToBeDeleted == null) || McDataInstanceRefs.Contains(objectToBeDeleted as IMcDataInstanceObjectRef))
+			{
+				McDataInstanceRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
 			{
 				this.VariationPoint = null;

@@ -469,6 +469,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (objectToBeDeleted != null) return;
 			}
             
+            if (objectToBeDeleted == null || SubGroupRefs.Contains(objectToBeDeleted as IMcGroupObjectRef))
+			{
+				this.SubGroupRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+            if (objectToBeDeleted == null || McFunctionRefs.Contains(objectToBeDeleted as IMcFunctionObjectRef))
+			{
+				this.McFunctionRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
             if (objectToBeDeleted == null || this.RefMeasurementSet == objectToBeDeleted)
 			{
                 this.RefMeasurementSet = null;

@@ -251,8 +251,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // Only the variation point can be deleted here; references in the two collections are
-            // rejected with the exception, after being marked deleted.
+            if (objectToBeDeleted == null || FlatMapEntryRefs.Contains(objectToBeDeleted as IFlatInstanceDescriptorObjectRef))
+            {
+                FlatMapEntryRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || McDataInstanceRefs.Contains(objectToBeDeleted as IMcDataInstanceObjectRef))
+            {
+                McDataInstanceRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            // Only the references in the two collections and the variation point can be deleted here;
+            // any other object is rejected with the exception, after being marked deleted.
             if (objectToBeDeleted == null || (object)this.VariationPoint == (object)objectToBeDeleted)
             {
                 VariationPoint = null;

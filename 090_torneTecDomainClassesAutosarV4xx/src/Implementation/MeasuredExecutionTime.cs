@@ -751,6 +751,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.MinimumExecutionTime = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.IncludedLibraryRefs.Contains(objectToBeDeleted as IDependencyOnArtifactObjectRef))
+            {
+                this.IncludedLibraryRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.NominalExecutionTime == objectToBeDeleted)
             {
                 this.NominalExecutionTime = null;

@@ -142,8 +142,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             {
-                // A null argument is passed to the collection to delete all items; data element
-                // references are never deleted here.
+                if ((objectToBeDeleted == null) || DataElementRefs.Contains(objectToBeDeleted as IVariableDataPrototypeObjectRef))
+                {
+                    DataElementRefs.DeleteChild(objectToBeDeleted);
+                    if (objectToBeDeleted != null) return;
+                }
+                // A null argument is passed to each collection to delete all items.
                 if ((objectToBeDeleted == null) || this.MetaDataItems.Contains(objectToBeDeleted as IMetaDataItem))
                 {
                     MetaDataItems.DeleteChild(objectToBeDeleted);

@@ -394,13 +394,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Introduction = null;
                 if (objectToBeDeleted != null) return;
             }
+            if ((objectToBeDeleted == null) || FirstModeRefs.Contains(objectToBeDeleted as IModeDeclarationObjectRef))
+            {
+                FirstModeRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
             }
             else
             {
-                // Mode references are not among the deletable children, so passing one ends here
+                // The second mode reference is not among the deletable children, so passing it ends here
                 // after it has already been marked deleted.
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");            
             }

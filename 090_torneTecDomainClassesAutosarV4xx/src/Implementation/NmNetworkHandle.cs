@@ -266,6 +266,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
+      if (objectToBeDeleted == null || PartialNetworkRefs.Contains(objectToBeDeleted as IPncMappingIdentObjectRef))
+      {
+        PartialNetworkRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || VlanRefs.Contains(objectToBeDeleted as IEthernetCommunicationConnectorObjectRef))
+      {
+        VlanRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       // A null argument is passed on to ShortNameFragments. Any other object must be one of the
       // short-name fragments, otherwise an exception is thrown.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))

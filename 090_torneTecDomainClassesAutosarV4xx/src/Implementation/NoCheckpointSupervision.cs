@@ -263,6 +263,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             Introduction = null;
             if (objectToBeDeleted != null) return;
          }
+         if (objectToBeDeleted == null || CheckpointRefs.Contains(objectToBeDeleted as ISupervisionCheckpointObjectRef))
+         {
+            CheckpointRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);

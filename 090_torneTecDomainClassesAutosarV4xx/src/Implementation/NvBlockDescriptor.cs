@@ -941,6 +941,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				WritingStrategyRole = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || ConstantValueMappingRefs.Contains(objectToBeDeleted as IConstantSpecificationMappingSetObjectRef))
+			{
+				ConstantValueMappingRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || DataTypeMappingRefs.Contains(objectToBeDeleted as IDataTypeMappingSetObjectRef))
+			{
+				DataTypeMappingRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;

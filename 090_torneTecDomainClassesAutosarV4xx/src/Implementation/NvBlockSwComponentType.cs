@@ -817,6 +817,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ((IAutosarObjectBase)BulkNvDataDescriptors).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || SwcMappingConstraintRefs.Contains(objectToBeDeleted as ISwComponentMappingConstraintsObjectRef))
+            {
+                ((IAutosarObjectBase)SwcMappingConstraintRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || UnitGroupRefs.Contains(objectToBeDeleted as IUnitGroupObjectRef))
+            {
+                ((IAutosarObjectBase)UnitGroupRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || NvBlockDescriptors.Contains(objectToBeDeleted as INvBlockDescriptor))
             {
                 ((IAutosarObjectBase)NvBlockDescriptors).DeleteChild(objectToBeDeleted);
@@ -824,8 +834,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             else
             {
                 // This is reached only for a non-null object that is not held in any member.
-                // SwcMappingConstraintRefs and UnitGroupRefs are never checked, so deleting one of
-                // their items also ends here.
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }

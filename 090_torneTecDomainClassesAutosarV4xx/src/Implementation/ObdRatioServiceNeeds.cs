@@ -669,6 +669,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
+            if (objectToBeDeleted == null || UsedSecondaryFidRefs.Contains(objectToBeDeleted as IFunctionInhibitionNeedsObjectRef))
+            {
+                UsedSecondaryFidRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
@@ -676,7 +681,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
 
             // This is reached only when a non-null object matches none of this object's own
-            // children. References and Audiences are not removable through this method.
+            // children. Single references and Audiences are not removable through this method.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 

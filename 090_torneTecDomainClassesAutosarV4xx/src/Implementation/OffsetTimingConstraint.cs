@@ -719,14 +719,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             } 
 
+            if (objectToBeDeleted == null || TraceRefs.Contains(objectToBeDeleted as ITraceableObjectRef))
+            {
+                TraceRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || Maximum == objectToBeDeleted)
             {
                 Maximum = null;
                 return;
             } 
 
-            // This point is reached only when the object is not one of the deletable children
-            // listed above. TraceRefs and the three object references are never matched here.
+            // This point is reached only when the object is not one of the deletable children listed
+            // above. The three object references are never matched here.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         #region IXmlFormat

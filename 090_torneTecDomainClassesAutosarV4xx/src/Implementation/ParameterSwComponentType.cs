@@ -593,6 +593,26 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				PortGroups.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || SwcMappingConstraintRefs.Contains(objectToBeDeleted as ISwComponentMappingConstraintsObjectRef))
+			{
+				SwcMappingConstraintRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || UnitGroupRefs.Contains(objectToBeDeleted as IUnitGroupObjectRef))
+			{
+				UnitGroupRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || ConstantMappingRefs.Contains(objectToBeDeleted as IConstantSpecificationMappingSetObjectRef))
+			{
+				ConstantMappingRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || DataTypeMappingRefs.Contains(objectToBeDeleted as IDataTypeMappingSetObjectRef))
+			{
+				DataTypeMappingRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || InstantiationDataDefPropss.Contains(objectToBeDeleted as IInstantiationDataDefProps))
 			{
 				InstantiationDataDefPropss.DeleteChild(objectToBeDeleted);

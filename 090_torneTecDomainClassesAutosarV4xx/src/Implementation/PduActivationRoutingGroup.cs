@@ -400,6 +400,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
+                        || IPduIdentifierTcpRefs.Contains((objectToBeDeleted as ISoConIPduIdentifierObjectRef))))
+            {
+                IPduIdentifierTcpRefs.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
+            }
+            if (((objectToBeDeleted == null) 
+                        || IPduIdentifierUdpRefs.Contains((objectToBeDeleted as ISoConIPduIdentifierObjectRef))))
+            {
+                IPduIdentifierUdpRefs.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
+            }
+            if (((objectToBeDeleted == null) 
                         || (VariationPoint == objectToBeDeleted)))
             {
                 VariationPoint = null;

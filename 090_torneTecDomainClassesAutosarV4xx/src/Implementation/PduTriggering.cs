@@ -491,6 +491,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         this.TriggerIPduSendConditions.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || this.IPduPortRefs.Contains(objectToBeDeleted as IIPduPortObjectRef))
+      {
+        this.IPduPortRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;

@@ -537,6 +537,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Jitter = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || TraceRefs.Contains(objectToBeDeleted as ITraceableObjectRef))
+            {
+                this.TraceRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || Period == objectToBeDeleted)
             {
                 Period = null;
@@ -544,8 +549,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             else
             {
                 // Reached when the object matches none of the owned children. This includes
-                // TraceRefs entries, TimingConditionRef and EventRef, which this chain never
-                // checks.
+                // TimingConditionRef and EventRef, which this chain never checks.
                 throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }

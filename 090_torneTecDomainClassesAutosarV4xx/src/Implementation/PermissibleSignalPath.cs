@@ -471,6 +471,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         Operations.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if ((objectToBeDeleted == null) || (PhysicalChannelRefs.Contains(objectToBeDeleted as IPhysicalChannelObjectRef)))
+      {
+        PhysicalChannelRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if ((objectToBeDeleted == null) || (Signals.Contains(objectToBeDeleted as ISwcToSwcSignal)))
       {
         Signals.DeleteChild(objectToBeDeleted);

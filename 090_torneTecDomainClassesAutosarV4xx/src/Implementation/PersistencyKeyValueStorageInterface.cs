@@ -634,6 +634,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || DataElements.Contains(objectToBeDeleted as IPersistencyDataElement)) {
         DataElements.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || DataTypeForSerializationRefs.Contains(objectToBeDeleted as IAbstractImplementationDataTypeObjectRef)) {
+        DataTypeForSerializationRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || DataTypeMapping == objectToBeDeleted) {
         DataTypeMapping = null; return;
       }

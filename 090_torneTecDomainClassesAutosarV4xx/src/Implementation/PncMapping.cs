@@ -1017,6 +1017,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (objectToBeDeleted != null) return;
 			}
 
+    if (objectToBeDeleted == null || DynamicPncMappingPduGroupRefs.Contains(objectToBeDeleted as IISignalIPduGroupObjectRef))
+			{
+				DynamicPncMappingPduGroupRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+    if (objectToBeDeleted == null || PhysicalChannelRefs.Contains(objectToBeDeleted as IPhysicalChannelObjectRef))
+			{
+				PhysicalChannelRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+    if (objectToBeDeleted == null || PncGroupRefs.Contains(objectToBeDeleted as IISignalIPduGroupObjectRef))
+			{
+				PncGroupRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+    if (objectToBeDeleted == null || PncPdurGroupRefs.Contains(objectToBeDeleted as IPdurIPduGroupObjectRef))
+			{
+				PncPdurGroupRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+    if (objectToBeDeleted == null || RelevantForDynamicPncMappingRefs.Contains(objectToBeDeleted as IEcuInstanceObjectRef))
+			{
+				RelevantForDynamicPncMappingRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+    if (objectToBeDeleted == null || ServiceInstanceRefs.Contains(objectToBeDeleted as IAdaptivePlatformServiceInstanceObjectRef))
+			{
+				ServiceInstanceRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+    if (objectToBeDeleted == null || WakeupFrameRefs.Contains(objectToBeDeleted as IFrameTriggeringObjectRef))
+			{
+				WakeupFrameRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
     if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;

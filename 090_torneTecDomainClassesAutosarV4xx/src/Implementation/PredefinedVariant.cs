@@ -466,6 +466,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || IncludedVariantRefs.Contains(objectToBeDeleted as IPredefinedVariantObjectRef))
+			{
+				((IAutosarObjectBase)IncludedVariantRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || PostBuildVariantCriterionValueSetRefs.Contains(objectToBeDeleted as IPostBuildVariantCriterionValueSetObjectRef))
+			{
+				((IAutosarObjectBase)PostBuildVariantCriterionValueSetRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || SwSystemconstantValueSetRefs.Contains(objectToBeDeleted as ISwSystemconstantValueSetObjectRef))
+			{
+				((IAutosarObjectBase)SwSystemconstantValueSetRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;

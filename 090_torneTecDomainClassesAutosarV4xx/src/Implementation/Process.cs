@@ -446,12 +446,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 			} if (objectToBeDeleted == null || ProcessStateMachine == objectToBeDeleted) {
 				ProcessStateMachine = null;
 				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || ExecutableRefs.Contains (objectToBeDeleted as IExecutableObjectRef)) {
+				ExecutableRefs.DeleteChild (objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			} if (objectToBeDeleted == null || SecurityEventRefs.Contains (objectToBeDeleted as
+					ISecurityEventDefinitionObjectRef)) {
+				SecurityEventRefs.DeleteChild (objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			} if (objectToBeDeleted == null || StateDependentStartupConfigs.Contains (objectToBeDeleted as
 					IStateDependentStartupConfig)) {
 				StateDependentStartupConfigs.DeleteChild (objectToBeDeleted);
 			} else {
-				// DesignRef, ExecutableRefs and SecurityEventRefs have no branch here, so passing
-				// one of them ends in this exception.
+				// DesignRef has no branch here, so passing it ends in this exception.
 				throw new System.ArgumentOutOfRangeException (
 						"The object to be deleted is not a child of the given parent.");
 			}

@@ -271,6 +271,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 { Introduction = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
                 { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || ExecutableRefs.Contains(objectToBeDeleted as IExecutableObjectRef))
+                { ExecutableRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
                 VariationPoint = null;
             else

@@ -594,14 +594,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         if (objectToBeDeleted != null) return;
       }
       
+      if ((objectToBeDeleted == null || this.ShallNotRunOnRefs.Contains(objectToBeDeleted as IProcessorCoreObjectRef)))
+      {
+        this.ShallNotRunOnRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if ((objectToBeDeleted == null || this.ShallRunOnRefs.Contains(objectToBeDeleted as IProcessorCoreObjectRef)))
+      {
+        this.ShallRunOnRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         this.Annotations.DeleteChild(objectToBeDeleted);
         return;
       }
       
-      // Only the base-class children are handled; mapping references and core lists are not
-      // deletable through this method and end here.
+      // Only the base-class children and the core lists are handled; single mapping references
+      // are not deletable through this method and end here.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
     

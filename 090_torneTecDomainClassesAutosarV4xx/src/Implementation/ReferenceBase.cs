@@ -548,8 +548,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument resets all owned children; the label is the only one tracked by
-            // DeleteChild.
+            // A null argument resets all owned children: the package references and the label.
+            if ((objectToBeDeleted == null) || this.GlobalInPackageRefs.Contains(objectToBeDeleted as GalroDorPackageObjectRef))
+            {
+                ((IAutosarObjectBase) this.GlobalInPackageRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if ((objectToBeDeleted == null) || (this.ShortLabel == objectToBeDeleted))
             {
                 this.ShortLabel = null;

@@ -424,13 +424,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Annotations.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if ((objectToBeDeleted == null) || (CalibrationParameterValueSetRefs.Contains(objectToBeDeleted as ICalibrationParameterValueSetObjectRef)))
+			{
+				CalibrationParameterValueSetRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
 			{
 				VariationPoint = null;
 				return;
 			}
-			// Reference properties such as FlatMapRef and SoftwareCompositionTref are not listed
-			// here. Passing one of them ends in this exception.
+			// Single reference properties such as FlatMapRef and SoftwareCompositionTref are not
+			// listed here. Passing one of them ends in this exception.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 

@@ -609,6 +609,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 VariationPoint = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || IncludedLibraryRefs.Contains(objectToBeDeleted as IDependencyOnArtifactObjectRef))
+            {
+                IncludedLibraryRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || EstimatedExecutionTime == objectToBeDeleted)
             {
                 EstimatedExecutionTime = null;

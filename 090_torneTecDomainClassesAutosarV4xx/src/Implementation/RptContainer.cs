@@ -606,15 +606,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.RptSwPrototypingAccess = null;
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.ExplicitRptProfileSelectionRefs.Contains(objectToBeDeleted as IRptProfileObjectRef))
+            {
+                this.ExplicitRptProfileSelectionRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
                 return;
             }
-            // None of the owned slots or collections held the object.
-            // ExplicitRptProfileSelectionRefs is never checked here, so objects in that collection
-            // also end up at this throw. The object has already been marked deleted when the
-            // exception is thrown.
+            // None of the owned slots or collections held the object. The object has already been
+            // marked deleted when the exception is thrown.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 

@@ -559,13 +559,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.RptImplPolicy = null;
                 if( objectToBeDeleted != null ) return;
             }
+            if (objectToBeDeleted == null || ExecutionContextRefs.Contains(objectToBeDeleted as IRptExecutionContextObjectRef))
+            {
+                ExecutionContextRefs.DeleteChild(objectToBeDeleted);
+                if( objectToBeDeleted != null ) return;
+            }
+            if (objectToBeDeleted == null || RptServicePointPostRefs.Contains(objectToBeDeleted as IRptServicePointObjectRef))
+            {
+                RptServicePointPostRefs.DeleteChild(objectToBeDeleted);
+                if( objectToBeDeleted != null ) return;
+            }
+            if (objectToBeDeleted == null || RptServicePointPreRefs.Contains(objectToBeDeleted as IRptServicePointObjectRef))
+            {
+                RptServicePointPreRefs.DeleteChild(objectToBeDeleted);
+                if( objectToBeDeleted != null ) return;
+            }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
                 return;
             }
             // This is reached only when the object is not held by any slot or collection checked
-            // above. Execution-context and service-point references are not among those checks.
+            // above.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
          }
 		#endregion

@@ -1818,6 +1818,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       WrittenLocalVariables.DeleteChild(objectToBeDeleted);
       if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || CanEnterExclusiveAreaRefs.Contains(objectToBeDeleted as IExclusiveAreaObjectRef))
+      {
+      CanEnterExclusiveAreaRefs.DeleteChild(objectToBeDeleted);
+      if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || ExclusiveAreaNestingOrderRefs.Contains(objectToBeDeleted as IExclusiveAreaNestingOrderObjectRef))
+      {
+      ExclusiveAreaNestingOrderRefs.DeleteChild(objectToBeDeleted);
+      if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || RunsInsideExclusiveAreaRefs.Contains(objectToBeDeleted as IExclusiveAreaObjectRef))
+      {
+      RunsInsideExclusiveAreaRefs.DeleteChild(objectToBeDeleted);
+      if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
       VariationPoint = null;

@@ -297,11 +297,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
       // The child's own descendants are deleted first, and then the child is marked deleted.
-      // Passing null only clears the variation point.
+      // Passing null clears the context references and the variation point.
       if(objectToBeDeleted != null)
       {
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
+      }
+      if (objectToBeDeleted == null || ContextSwComponentPrototypeRefs.Contains(objectToBeDeleted as ISwComponentPrototypeObjectRef))
+      {
+        ContextSwComponentPrototypeRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
       }
       if ( objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {

@@ -465,6 +465,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             this.Annotations.DeleteChild(objectToBeDeleted);
             if(objectToBeDeleted != null) return;
          }
+         if (objectToBeDeleted == null || this.SdgConstraintRefs.Contains(objectToBeDeleted as ITraceableTextObjectRef))
+         {
+            this.SdgConstraintRefs.DeleteChild(objectToBeDeleted);
+            if(objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || this.Attributes.Contains(objectToBeDeleted as ISdgClass_Attribute))
          {
             this.Attributes.DeleteChild(objectToBeDeleted);

@@ -392,6 +392,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Annotations.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || BlockIfStateActiveCpRefs.Contains(objectToBeDeleted as IBlockStateObjectRef))
+            {
+                BlockIfStateActiveCpRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || BlockIfStateActiveApIrefs.Contains(objectToBeDeleted as IFunctionGroupStateInFunctionGroupSetInstanceRef))
             {
                 BlockIfStateActiveApIrefs.DeleteChild(objectToBeDeleted);

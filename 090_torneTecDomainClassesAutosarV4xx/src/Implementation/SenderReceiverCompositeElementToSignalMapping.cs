@@ -651,6 +651,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 DataElementIref = null;
                 if (objectToBeDeleted != null) return;
             }
+            if ((objectToBeDeleted == null) || EventGroupRefs.Contains(objectToBeDeleted as IConsumedEventGroupObjectRef))
+            {
+                EventGroupRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || EventHandlerRefs.Contains(objectToBeDeleted as IEventHandlerObjectRef))
+            {
+                EventHandlerRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || ServiceInstanceRefs.Contains(objectToBeDeleted as IAbstractServiceInstanceObjectRef))
+            {
+                ServiceInstanceRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if ((objectToBeDeleted == null) || (TypeMapping == objectToBeDeleted))
             {
                 TypeMapping = null;

@@ -590,8 +590,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // Only Introduction, VariationPoint, DataElementIref and TypeMapping are matched.
-            // Collection entries and SignalGroupRef fall through to the exception below.
+            // Only Introduction, VariationPoint, DataElementIref, TypeMapping and the reference
+            // collections are matched. SignalGroupRef falls through to the exception below.
             if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
@@ -605,6 +605,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || this.DataElementIref == objectToBeDeleted)
             {
                 this.DataElementIref = null;
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || EventGroupRefs.Contains(objectToBeDeleted as IConsumedEventGroupObjectRef))
+            {
+                EventGroupRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || EventHandlerRefs.Contains(objectToBeDeleted as IEventHandlerObjectRef))
+            {
+                EventHandlerRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || ServiceInstanceRefs.Contains(objectToBeDeleted as IAbstractServiceInstanceObjectRef))
+            {
+                ServiceInstanceRefs.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.TypeMapping == objectToBeDeleted)

@@ -633,8 +633,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // The first matching single-valued child is detached, and the method returns. The reference
-      // collections and the system signal reference are not handled here.
+      // The first matching child is detached, and the method returns. The system signal reference
+      // is not handled here.
       if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
       {
         this.Introduction = null;
@@ -653,6 +653,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || this.SenderToSignalTextTableMapping == objectToBeDeleted)
       {
         this.SenderToSignalTextTableMapping = null;
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || EventGroupRefs.Contains(objectToBeDeleted as IConsumedEventGroupObjectRef))
+      {
+        EventGroupRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || EventHandlerRefs.Contains(objectToBeDeleted as IEventHandlerObjectRef))
+      {
+        EventHandlerRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || ServiceInstanceRefs.Contains(objectToBeDeleted as IAbstractServiceInstanceObjectRef))
+      {
+        ServiceInstanceRefs.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.SignalToReceiverTextTableMapping == objectToBeDeleted)

@@ -827,8 +827,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted != null) return;
           }
 
-          // SwcMappingConstraintRefs, UnitGroupRefs and SensorActuatorRef have no branch, so
-          // deleting one of them reaches the exception.
+          if (objectToBeDeleted == null || SwcMappingConstraintRefs.Contains(objectToBeDeleted as ISwComponentMappingConstraintsObjectRef))
+          {
+            SwcMappingConstraintRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+          }
+          if (objectToBeDeleted == null || UnitGroupRefs.Contains(objectToBeDeleted as IUnitGroupObjectRef))
+          {
+            UnitGroupRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+          }
+          // SensorActuatorRef has no branch, so deleting it reaches the exception.
           if (objectToBeDeleted == null || SymbolProps == objectToBeDeleted)
           {
             SymbolProps = null;

@@ -383,13 +383,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.BlueprintPolicys.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || (this.SourceServiceInterfaceRefs.Contains(objectToBeDeleted as IServiceInterfaceObjectRef)))
+            {
+                this.SourceServiceInterfaceRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
                 return;
             }
 
-            // Interface references are not handled here, so passing one of them ends in this
+            // Single interface references are not handled here, so passing one of them ends in this
             // exception.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }

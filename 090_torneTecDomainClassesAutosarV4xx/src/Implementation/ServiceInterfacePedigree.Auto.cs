@@ -332,13 +332,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         Annotations.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || ServiceInterfaceRefs.Contains(objectToBeDeleted as IServiceInterfaceObjectRef))
+      {
+        ServiceInterfaceRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;
         return;
       }
-      // Service interface references are not handled here, so passing one of them reaches this
-      // exception.
+      // An object that matches no branch reaches this exception.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
 

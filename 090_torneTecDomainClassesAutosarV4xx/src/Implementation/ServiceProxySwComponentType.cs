@@ -756,6 +756,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
+                        || SwcMappingConstraintRefs.Contains((objectToBeDeleted as ISwComponentMappingConstraintsObjectRef)))) {
+                SwcMappingConstraintRefs.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
+            }
+            if (((objectToBeDeleted == null) 
+                        || UnitGroupRefs.Contains((objectToBeDeleted as IUnitGroupObjectRef)))) {
+                UnitGroupRefs.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
+            }
+            if (((objectToBeDeleted == null) 
                         || (this.SymbolProps == objectToBeDeleted))) {
                 this.SymbolProps = null;
                 return;

@@ -565,6 +565,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               { ((IAutosarObjectBase)PortGroups).DeleteChild( objectToBeDeleted); if (objectToBeDeleted != null) return; }
           if (objectToBeDeleted == null || InternalBehaviors.Contains( objectToBeDeleted as ISwcInternalBehavior))
               { ((IAutosarObjectBase)InternalBehaviors).DeleteChild( objectToBeDeleted); if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || SwcMappingConstraintRefs.Contains( objectToBeDeleted as ISwComponentMappingConstraintsObjectRef))
+              { ((IAutosarObjectBase)SwcMappingConstraintRefs).DeleteChild( objectToBeDeleted); if (objectToBeDeleted != null) return; }
+          if (objectToBeDeleted == null || UnitGroupRefs.Contains( objectToBeDeleted as IUnitGroupObjectRef))
+              { ((IAutosarObjectBase)UnitGroupRefs).DeleteChild( objectToBeDeleted); if (objectToBeDeleted != null) return; }
           if (objectToBeDeleted == null || SymbolProps == objectToBeDeleted)
               SymbolProps = null;
           else

@@ -870,6 +870,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (objectToBeDeleted != null) return;
 			}
 
+			if (objectToBeDeleted == null || ServiceInstanceRefs.Contains(objectToBeDeleted as IAdaptivePlatformServiceInstanceObjectRef))
+			{
+				ServiceInstanceRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || TimingResource == objectToBeDeleted)
 			{
 				TimingResource = null;

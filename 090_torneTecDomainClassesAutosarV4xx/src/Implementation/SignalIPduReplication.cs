@@ -313,9 +313,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument means "clear the optional child", which is also what the recursive
-            // call above relies on; the variation point is the only deletable child, and anything
-            // else throws after having already been marked deleted.
+            if (objectToBeDeleted == null || ReplicaPdusRefs.Contains(objectToBeDeleted as IISignalIPduObjectRef))
+            {
+                ReplicaPdusRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            // A null argument means "clear the optional children", which is also what the recursive
+            // call above relies on; the replica references and the variation point are the only
+            // deletable children, and anything else throws after having already been marked deleted.
             if (objectToBeDeleted == null ||
                 this.VariationPoint == objectToBeDeleted)
             {

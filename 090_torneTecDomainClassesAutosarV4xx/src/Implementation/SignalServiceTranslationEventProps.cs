@@ -493,8 +493,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ElementPropss.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
-            // ServiceElementMappingRefs has no branch here, so a mapping reference passed in
-            // reaches the exception below.
+            if ((objectToBeDeleted == null) || (ServiceElementMappingRefs.Contains(objectToBeDeleted as IAbstractSignalBasedToISignalTriggeringMappingObjectRef)))
+            {
+                ServiceElementMappingRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            // An object that matches no branch reaches the exception below.
             if ((objectToBeDeleted == null) || (TranslationTargetIref == objectToBeDeleted))
             {
                 TranslationTargetIref = null;

@@ -533,6 +533,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
+            if ((objectToBeDeleted == null) || (ControlConsumedEventGroupRefs.Contains(objectToBeDeleted as IConsumedEventGroupObjectRef)))
+            {
+                ((IAutosarObjectBase)ControlConsumedEventGroupRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (ControlPncRefs.Contains(objectToBeDeleted as IPncMappingIdentObjectRef)))
+            {
+                ((IAutosarObjectBase)ControlPncRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (ControlProvidedEventGroupRefs.Contains(objectToBeDeleted as IEventHandlerObjectRef)))
+            {
+                ((IAutosarObjectBase)ControlProvidedEventGroupRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if ((objectToBeDeleted == null) || (SignalServiceTranslationEventPropss.Contains(objectToBeDeleted as ISignalServiceTranslationEventProps)))
             {
                 ((IAutosarObjectBase)SignalServiceTranslationEventPropss).DeleteChild(objectToBeDeleted);

@@ -666,8 +666,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Introduction = null;
                 if (objectToBeDeleted != null) return;
             }
-            // The reference properties have no branch here. Passing one of them falls through to
-            // the exception below, after it has already been flagged as deleted above.
+            // The single reference properties have no branch here. Passing one of them falls through
+            // to the exception below, after it has already been flagged as deleted above.
             if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
@@ -701,6 +701,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if(objectToBeDeleted == null || MinimumExecutionTime == objectToBeDeleted)
             {
                 MinimumExecutionTime = null;
+                if (objectToBeDeleted != null) return;
+            }
+            if(objectToBeDeleted == null || IncludedLibraryRefs.Contains(objectToBeDeleted as IDependencyOnArtifactObjectRef))
+            {
+                IncludedLibraryRefs.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
             if(objectToBeDeleted == null || NominalExecutionTime == objectToBeDeleted)

@@ -773,6 +773,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ((IAutosarObjectBase)StaticSocketConnections).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || MulticastConnectorRefs.Contains(objectToBeDeleted as IEthernetCommunicationConnectorObjectRef))
+            {
+                ((IAutosarObjectBase)MulticastConnectorRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             {
                 VariationPoint = null;

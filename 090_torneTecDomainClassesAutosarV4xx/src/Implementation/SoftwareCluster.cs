@@ -1063,6 +1063,46 @@ public class SoftwareCluster : AutosarIdentifiableObject, ISoftwareCluster, IHas
 			ConflictsTo = null;
 			if ( objectToBeDeleted != null ) return;
 		}
+		if (objectToBeDeleted == null || ClaimedFunctionGroupRefs.Contains(objectToBeDeleted as IModeDeclarationGroupPrototypeObjectRef))
+		{
+			ClaimedFunctionGroupRefs.DeleteChild(objectToBeDeleted);
+			if ( objectToBeDeleted != null ) return;
+		}
+		if (objectToBeDeleted == null || ContainedFibexElementRefs.Contains(objectToBeDeleted as IFibexElementObjectRef))
+		{
+			ContainedFibexElementRefs.DeleteChild(objectToBeDeleted);
+			if ( objectToBeDeleted != null ) return;
+		}
+		if (objectToBeDeleted == null || ContainedPackageElementRefs.Contains(objectToBeDeleted as IUploadablePackageElementObjectRef))
+		{
+			ContainedPackageElementRefs.DeleteChild(objectToBeDeleted);
+			if ( objectToBeDeleted != null ) return;
+		}
+		if (objectToBeDeleted == null || ContainedProcessRefs.Contains(objectToBeDeleted as IProcessObjectRef))
+		{
+			ContainedProcessRefs.DeleteChild(objectToBeDeleted);
+			if ( objectToBeDeleted != null ) return;
+		}
+		if (objectToBeDeleted == null || DesignRefs.Contains(objectToBeDeleted as ISoftwareClusterDesignObjectRef))
+		{
+			DesignRefs.DeleteChild(objectToBeDeleted);
+			if ( objectToBeDeleted != null ) return;
+		}
+		if (objectToBeDeleted == null || LicenseRefs.Contains(objectToBeDeleted as IDocumentationObjectRef))
+		{
+			LicenseRefs.DeleteChild(objectToBeDeleted);
+			if ( objectToBeDeleted != null ) return;
+		}
+		if (objectToBeDeleted == null || ModuleInstantiationRefs.Contains(objectToBeDeleted as IAdaptiveModuleInstantiationObjectRef))
+		{
+			ModuleInstantiationRefs.DeleteChild(objectToBeDeleted);
+			if ( objectToBeDeleted != null ) return;
+		}
+		if (objectToBeDeleted == null || ContainedArElementRefs.Contains(objectToBeDeleted as GalroDorElementObjectRef))
+		{
+			ContainedArElementRefs.DeleteChild(objectToBeDeleted);
+			if ( objectToBeDeleted != null ) return;
+		}
 		if (objectToBeDeleted == null || DependsOn == objectToBeDeleted)
 		{
 			DependsOn = null;

@@ -659,6 +659,41 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             VariationPoint = null;
             if (objectToBeDeleted != null) return;
          }
+         if (objectToBeDeleted == null || ContainedProcessRefs.Contains(objectToBeDeleted as IProcessDesignObjectRef))
+         {
+            ContainedProcessRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || DiagnosticContributionRefs.Contains(objectToBeDeleted as IDiagnosticContributionSetObjectRef))
+         {
+            DiagnosticContributionRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || IntendedTargetMachineRefs.Contains(objectToBeDeleted as IMachineDesignObjectRef))
+         {
+            IntendedTargetMachineRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || RequiredDesignElementRefs.Contains(objectToBeDeleted as IUploadableDesignElementObjectRef))
+         {
+            RequiredDesignElementRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || RequiredFibexElementRefs.Contains(objectToBeDeleted as IFibexElementObjectRef))
+         {
+            RequiredFibexElementRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || RequiredPackageElementRefs.Contains(objectToBeDeleted as IUploadablePackageElementObjectRef))
+         {
+            RequiredPackageElementRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || RequiredArElementRefs.Contains(objectToBeDeleted as GalroDorElementObjectRef))
+         {
+            RequiredArElementRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || RootComposition == objectToBeDeleted)
          {
             RootComposition = null;

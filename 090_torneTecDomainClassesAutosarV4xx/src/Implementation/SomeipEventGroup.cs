@@ -285,12 +285,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             this.Introduction = null;
             if (objectToBeDeleted != null) return;
          }
+         if (objectToBeDeleted == null || this.EventRefs.Contains(objectToBeDeleted as ISomeipEventDeploymentObjectRef))
+         {
+            this.EventRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             this.Annotations.DeleteChild(objectToBeDeleted);
             return;
          }
-         // EventRefs items are not matched by any branch, so deleting one of them ends up here.
+         // An object that matches no branch ends up here.
          throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
       }
 

@@ -492,8 +492,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         /// <summary>
         /// Marks the given child and its own children as deleted, then removes it from whichever
-        /// slot holds it. Only inherited children and VariationPoint are searched; the references
-        /// of this class are not handled here.
+        /// slot holds it. Inherited children, VariationPoint and the reference collections are
+        /// searched; the single references of this class are not handled here.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -518,6 +518,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 { Introduction = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
                 { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || SecOcComPropsForMulticastRefs.Contains(objectToBeDeleted as ISecOcSecureComPropsObjectRef))
+                { SecOcComPropsForMulticastRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || ServiceInstanceRefs.Contains(objectToBeDeleted as IAdaptivePlatformServiceInstanceObjectRef))
+                { ServiceInstanceRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || RemoteMulticastConfigRefs.Contains(objectToBeDeleted as ISomeipRemoteMulticastConfigObjectRef))
+                { RemoteMulticastConfigRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || RemoteUnicastConfigRefs.Contains(objectToBeDeleted as ISomeipRemoteUnicastConfigObjectRef))
+                { RemoteUnicastConfigRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
                 VariationPoint = null;
             else

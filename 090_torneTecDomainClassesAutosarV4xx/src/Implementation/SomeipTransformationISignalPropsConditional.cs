@@ -928,6 +928,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.TlvDataIds.DeleteChild(objectToBeDeleted);
 				if(objectToBeDeleted != null) return;
 			}
+			if(objectToBeDeleted == null || this.TlvDataId0Refs.Contains(objectToBeDeleted as ITlvDataIdDefinitionSetObjectRef))
+			{
+				this.TlvDataId0Refs.DeleteChild(objectToBeDeleted);
+				if(objectToBeDeleted != null) return;
+			}
+			if(objectToBeDeleted == null || this.TlvDataIdDefinitionRefs.Contains(objectToBeDeleted as ITlvDataIdDefinitionSetObjectRef))
+			{
+				this.TlvDataIdDefinitionRefs.DeleteChild(objectToBeDeleted);
+				if(objectToBeDeleted != null) return;
+			}
 			if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
@@ -935,8 +945,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			else
 			{
 				// Raised when the object is neither in the owned collections nor the Ident or
-				// VariationPoint; reference collections and TransformerRef cannot be deleted
-				// through here.
+				// VariationPoint; TransformerRef cannot be deleted through here.
 				throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 			}
 		}

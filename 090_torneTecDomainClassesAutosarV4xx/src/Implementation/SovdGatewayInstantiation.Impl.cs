@@ -539,6 +539,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         Annotations.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || CommunicationConnectorRefs.Contains(objectToBeDeleted as ICommunicationConnectorObjectRef))
+      {
+        CommunicationConnectorRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || this.UnicastCredentials == objectToBeDeleted)
       {
         this.UnicastCredentials = null;

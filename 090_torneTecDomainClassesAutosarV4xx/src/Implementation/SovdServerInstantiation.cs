@@ -467,6 +467,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         Introduction = null;
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || CommunicationConnectorRefs.Contains(objectToBeDeleted as ICommunicationConnectorObjectRef))
+      {
+        CommunicationConnectorRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
         Annotations.DeleteChild(objectToBeDeleted);
@@ -474,8 +479,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       else
       {
-        // Anything not matched above throws. That includes the connector references and the
-        // TCP/UDP references, which none of the branches cover.
+        // Anything not matched above throws. That includes the TCP/UDP references, which none
+        // of the branches cover.
         throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
       }
     }

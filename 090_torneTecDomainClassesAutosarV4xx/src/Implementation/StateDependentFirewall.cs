@@ -514,6 +514,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         FirewallRulePropss.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || FirewallStateModeDeclarationRefs.Contains(objectToBeDeleted as IModeDeclarationObjectRef))
+      {
+        FirewallStateModeDeclarationRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || FirewallStateIrefs.Contains(objectToBeDeleted as IFirewallStateInFirwallStateSwitchInterfaceInstanceRef))
       {
         FirewallStateIrefs.DeleteChild(objectToBeDeleted);

@@ -337,15 +337,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.Introduction = null;
                 if(objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.ActiveSupervisionRefs.Contains(objectToBeDeleted as IPhmSupervisionObjectRef))
+            {
+                this.ActiveSupervisionRefs.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 this.Annotations.DeleteChild(objectToBeDeleted);
             }
             else
             {
-                // ActiveSupervisionRefs and ModeConditionRef are not handled here, so passing
-                // either one reaches this throw after it has already been flagged as deleted
-                // above.
+                // ModeConditionRef is not handled here, so passing it reaches this throw after it has
+                // already been flagged as deleted above.
                 throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }

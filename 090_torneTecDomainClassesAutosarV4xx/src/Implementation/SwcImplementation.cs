@@ -1120,6 +1120,11 @@ public class SwcImplementation : AutosarIdentifiableObject, IAutosarObject, IIde
 			ResourceConsumption = null;
 			if (objectToBeDeleted != null) return;
 		}
+		if (objectToBeDeleted == null || HwElementRefs.Contains(objectToBeDeleted as IHwElementObjectRef))
+		{
+			HwElementRefs.DeleteChild(objectToBeDeleted);
+			if (objectToBeDeleted != null) return;
+		}
 		if (objectToBeDeleted == null || PerInstanceMemorySizes.Contains(objectToBeDeleted as IPerInstanceMemorySize))
 		{
 			PerInstanceMemorySizes.DeleteChild(objectToBeDeleted);

@@ -398,13 +398,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				VariationPoint = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || EcuInstanceRefs.Contains(objectToBeDeleted as IEcuInstanceObjectRef))
+			{
+				EcuInstanceRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || ComponentIref == objectToBeDeleted)
 			{
 				ComponentIref = null;
 				return;
 			}
-			// The unit reference list is not checked here, so removing an item from it throws this
-			// exception.
+			// An object that matches no branch throws this exception.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 

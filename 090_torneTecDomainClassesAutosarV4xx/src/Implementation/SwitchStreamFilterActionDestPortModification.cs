@@ -290,6 +290,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             Introduction = null;
             if (objectToBeDeleted != null) return;
          }
+         if ((objectToBeDeleted == null) || EgressPortRefs.Contains(objectToBeDeleted as ICouplingPortObjectRef))
+         {
+            EgressPortRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);

@@ -624,14 +624,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
+            if (objectToBeDeleted == null || this.StreamIdentificationHandleRefs.Contains(objectToBeDeleted as ISwitchStreamIdentificationObjectRef))
+            {
+                ((IAutosarObjectBase)this.StreamIdentificationHandleRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
                 return;
             }
 
-            // This is also thrown for the reference properties and the stream identification
-            // references, which are not handled as deletable children here.
+            // This is also thrown for the single reference properties, which are not handled as
+            // deletable children here.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         #endregion // IPropertyAccessor

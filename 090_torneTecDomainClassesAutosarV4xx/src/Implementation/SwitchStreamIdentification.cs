@@ -455,8 +455,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		/// <summary>
 		/// Deleting first cascades into the child and marks it deleted, then detaches it from
-		/// whichever slot holds it. Reference entries in EgressPortRefs and IngressPortRefs are not
-		/// matched here, so passing one of them throws.
+		/// whichever slot holds it. An object that matches none of the slots throws.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -499,6 +498,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if ((objectToBeDeleted == null) || (this.FilterActionDestPortModification == objectToBeDeleted))
 			{
 				this.FilterActionDestPortModification = null;
+				if (objectToBeDeleted != null) return;
+			}
+			if ((objectToBeDeleted == null) || (EgressPortRefs.Contains(objectToBeDeleted as ICouplingPortObjectRef)))
+			{
+				EgressPortRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if ((objectToBeDeleted == null) || (IngressPortRefs.Contains(objectToBeDeleted as ICouplingPortObjectRef)))
+			{
+				IngressPortRefs.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
 			if ((objectToBeDeleted == null) || (this.StreamFilterRule == objectToBeDeleted))

@@ -624,6 +624,31 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted != null) return;
          }
 
+         if (objectToBeDeleted == null || TraceRefs.Contains(objectToBeDeleted as ITraceableObjectRef))
+         {
+            TraceRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || SourceEecRefs.Contains(objectToBeDeleted as IEocExecutableEntityRefGroupObjectRef))
+         {
+            SourceEecRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || SourceEventRefs.Contains(objectToBeDeleted as IAbstractEventObjectRef))
+         {
+            SourceEventRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || TargetEecRefs.Contains(objectToBeDeleted as IEocExecutableEntityRefGroupObjectRef))
+         {
+            TargetEecRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || TargetEventRefs.Contains(objectToBeDeleted as IAbstractEventObjectRef))
+         {
+            TargetEventRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {
             VariationPoint = null;
@@ -631,8 +656,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          }
 
 
-         // Only the roles listed above are owned children. Reference collections hold references,
-         // not children, so deleting one of them by value throws here.
+         // Only the roles and reference collections listed above are owned children, so any other
+         // object throws here.
          throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");     
       } // DeleteChild()
 

@@ -630,13 +630,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.VariationPoint = null;
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || this.TraceRefs.Contains(objectToBeDeleted as ITraceableObjectRef))
+			{
+				((IAutosarObjectBase)this.TraceRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || this.ScopeEventRefs.Contains(objectToBeDeleted as ITimingDescriptionEventObjectRef))
+			{
+				((IAutosarObjectBase)this.ScopeEventRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || this.ScopeRefs.Contains(objectToBeDeleted as ITimingDescriptionEventChainObjectRef))
+			{
+				((IAutosarObjectBase)this.ScopeRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || this.Tolerance == objectToBeDeleted)
 			{
 				this.Tolerance = null;
 				return;
 			}
-			// References such as TraceRefs, TimingConditionRef, ScopeEventRefs and ScopeRefs are
-			// not handled here, so passing one of them ends up at this exception.
+			// References such as TimingConditionRef are not handled here, so passing one of them ends
+			// up at this exception.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 		

@@ -405,13 +405,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
             if (objectToBeDeleted != null) return;
          }
+         if (objectToBeDeleted == null || SystemSignalRefs.Contains(objectToBeDeleted as ISystemSignalObjectRef))
+         {
+            ((IAutosarObjectBase)SystemSignalRefs).DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {
             VariationPoint = null;
             return;
          }
-         // The signal references and transforming reference are not matched by any branch above,
-         // so passing one of them ends here.
+         // The transforming reference is not matched by any branch above, so passing it ends here.
          throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");         
       }
 

@@ -457,6 +457,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Annotations.DeleteChild(objectToBeDeleted);
           if (objectToBeDeleted != null) return;
         }
+        if (objectToBeDeleted == null || RequestorRefs.Contains(objectToBeDeleted as ICpSoftwareClusterObjectRef))
+        {
+          RequestorRefs.DeleteChild(objectToBeDeleted);
+          if (objectToBeDeleted != null) return;
+        }
         if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
         {
           VariationPoint = null;

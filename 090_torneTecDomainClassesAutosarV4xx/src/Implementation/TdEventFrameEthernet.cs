@@ -651,6 +651,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 OccurrenceExpression = null;
                 if (objectToBeDeleted != null) return;
             }
+            if ((objectToBeDeleted == null) || (TdPduTriggeringFilterRefs.Contains(objectToBeDeleted as IPduTriggeringObjectRef)))
+            {
+                TdPduTriggeringFilterRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if ((objectToBeDeleted == null) || (TdHeaderIdFilters.Contains(objectToBeDeleted as ITdHeaderIdRange)))
             {
                 TdHeaderIdFilters.DeleteChild(objectToBeDeleted);

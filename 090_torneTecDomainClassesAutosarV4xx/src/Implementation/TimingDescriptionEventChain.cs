@@ -463,13 +463,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				this.Annotations.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || this.SegmentRefs.Contains(objectToBeDeleted as ITimingDescriptionEventChainObjectRef))
+			{
+				this.SegmentRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
 				return;
 			}
-			// References and segment references are not deletable children here, so passing one of
-			// them ends up at this exception.
+			// Single references are not deletable children here, so passing one of them ends up at
+			// this exception.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 

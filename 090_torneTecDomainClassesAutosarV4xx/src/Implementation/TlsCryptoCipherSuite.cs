@@ -715,14 +715,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				if (objectToBeDeleted != null) return;
 			}
 
+			if (objectToBeDeleted == null || EllipticCurveRefs.Contains(objectToBeDeleted as ICryptoEllipticCurvePropsObjectRef))
+			{
+				((IAutosarObjectBase)EllipticCurveRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || KeyExchangeAuthenticationRefs.Contains(objectToBeDeleted as ICryptoServicePrimitiveObjectRef))
+			{
+				((IAutosarObjectBase)KeyExchangeAuthenticationRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || KeyExchangeRefs.Contains(objectToBeDeleted as ICryptoServicePrimitiveObjectRef))
+			{
+				((IAutosarObjectBase)KeyExchangeRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || SignatureSchemeRefs.Contains(objectToBeDeleted as ICryptoSignatureSchemeObjectRef))
+			{
+				((IAutosarObjectBase)SignatureSchemeRefs).DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || PskIdentity == objectToBeDeleted)
 			{
 				PskIdentity = null;
 				return;
 			}
 
-			// Reference properties and reference collections are not handled here, so passing one
-			// of them ends in this exception.
+			// Single reference properties are not handled here, so passing one of them ends in this
+			// exception.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 

@@ -493,10 +493,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             this.VariationPoint = null;
             if (objectToBeDeleted != null) return;
          }
+         if (objectToBeDeleted == null || KeyExchangeRefs.Contains(objectToBeDeleted as ICryptoServicePrimitiveObjectRef))
+         {
+            KeyExchangeRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || ((DomainClasses.Autosar.V4xx.Implementation.TlsCryptoCipherSuiteCollection)this.TlsCipherSuites).Contains(objectToBeDeleted as DomainClasses.Autosar.V4xx.Implementation.TlsCryptoCipherSuite))
          {
-            // Key exchange references are not listed among the deletable children, so passing one
-            // ends in the exception below.
+            // An object that is not listed among the deletable children ends in the exception below.
             TlsCipherSuites.DeleteChild(objectToBeDeleted);
          }
          else

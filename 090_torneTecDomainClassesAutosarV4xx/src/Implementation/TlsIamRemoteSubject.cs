@@ -349,8 +349,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         /// <summary>
         /// Deleting a child first clears the child's own subtree (DeleteChild(null)) and marks it
-        /// deleted, so visitors skip it afterwards. The three reference collections are not
-        /// searched here; an object found only in them ends in ArgumentOutOfRangeException.
+        /// deleted, so visitors skip it afterwards. The three reference collections are searched as
+        /// well; an object found nowhere ends in ArgumentOutOfRangeException.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -381,6 +381,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) {
                 Annotations.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || AcceptedCryptoCipherSuiteWithPskRefs.Contains(objectToBeDeleted as ITlsCryptoCipherSuiteObjectRef)) {
+                AcceptedCryptoCipherSuiteWithPskRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || AcceptedRemoteCertificateRefs.Contains(objectToBeDeleted as ICryptoServiceCertificateObjectRef)) {
+                AcceptedRemoteCertificateRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || IamRelevantTlsSecureComPropsRefs.Contains(objectToBeDeleted as ITlsSecureComPropsObjectRef)) {
+                IamRelevantTlsSecureComPropsRefs.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) {

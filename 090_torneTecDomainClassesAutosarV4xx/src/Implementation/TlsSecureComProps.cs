@@ -421,6 +421,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Annotations.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || KeyExchangeRefs.Contains(objectToBeDeleted as ICryptoServicePrimitiveObjectRef))
+            {
+                KeyExchangeRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || (this.VariationPoint == objectToBeDeleted))
             {
                 this.VariationPoint = null;
@@ -433,8 +438,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             else
             {
-                // Also reached for key exchange references, because no branch checks
-                // KeyExchangeRefs. The target has already been flagged as deleted at this point.
+                // The target has already been flagged as deleted at this point.
                 throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }

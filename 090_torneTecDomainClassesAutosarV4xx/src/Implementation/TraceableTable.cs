@@ -434,13 +434,17 @@ public class TraceableTable : AutosarIdentifiableObject, ITraceableTable
 		    Annotations.DeleteChild(objectToBeDeleted);
 		    if (objectToBeDeleted != null) return;
 		}
+		if (objectToBeDeleted == null || TraceRefs.Contains(objectToBeDeleted as ITraceableObjectRef))
+		{
+		    TraceRefs.DeleteChild(objectToBeDeleted);
+		    if (objectToBeDeleted != null) return;
+		}
 		if (objectToBeDeleted == null || Table == objectToBeDeleted)
 		{
 		    Table = null;
 		    return;
 		}
-		// Reached only when a non-null object is none of the deletable children; TraceRefs are not
-		// checked here.
+		// Reached only when a non-null object is none of the deletable children.
 		throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 	}
 

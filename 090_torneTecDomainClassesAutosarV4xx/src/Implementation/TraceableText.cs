@@ -615,14 +615,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             ChoiceItems.DeleteChild(objectToBeDeleted);
             if(objectToBeDeleted != null) return;
          }
+         if (objectToBeDeleted == null || TraceRefs.Contains(objectToBeDeleted as ITraceableObjectRef))
+         {
+            TraceRefs.DeleteChild(objectToBeDeleted);
+            if(objectToBeDeleted != null) return;
+         }
          if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
          {
             this.VariationPoint = null;
             return;
          }
          // Reached only when the object is not found among shortname fragments, long name,
-         // description, admin data, introduction, annotations, choice items or variation point;
-         // trace refs are not searched.
+         // description, admin data, introduction, annotations, choice items, trace refs or
+         // variation point.
          throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent."); 
       }
 

@@ -498,9 +498,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // Only the children inherited from the base class and the variation point are handled
-            // here. The reference collections of this class are not searched, so passing one of
-            // their members reaches the exception below.
+            // Only the children inherited from the base class, the reference collections of this class
+            // and the variation point are handled here.
             if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
@@ -531,6 +530,34 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
+            if ((objectToBeDeleted == null) || EventRefs.Contains(objectToBeDeleted as IVariableDataPrototypeObjectRef)) {
+                EventRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || FieldRefs.Contains(objectToBeDeleted as IFieldObjectRef)) {
+                FieldRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || MethodCallRefs.Contains(objectToBeDeleted as IClientServerOperationObjectRef)) {
+                MethodCallRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || MethodRefs.Contains(objectToBeDeleted as IClientServerOperationObjectRef)) {
+                MethodRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || MethodReturnRefs.Contains(objectToBeDeleted as IClientServerOperationObjectRef)) {
+                MethodReturnRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || TlvDataIdDefinitionRefs.Contains(objectToBeDeleted as ITlvDataIdDefinitionSetObjectRef)) {
+                TlvDataIdDefinitionRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || TriggerRefs.Contains(objectToBeDeleted as ITriggerObjectRef)) {
+                TriggerRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted)) {
                 this.VariationPoint = null;
                 return;

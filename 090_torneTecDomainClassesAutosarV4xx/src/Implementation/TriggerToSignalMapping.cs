@@ -488,8 +488,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
     
-			// Only single-valued children are detached here. Reference collection members are not
-			// matched, so for them the exception below is raised.
+			// Single-valued children and reference collection members are detached here; any other
+			// object raises the exception below.
 			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
@@ -500,6 +500,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.VariationPoint = null;
                 if (objectToBeDeleted != null) return;
             }
+			if (objectToBeDeleted == null || EventGroupRefs.Contains(objectToBeDeleted as IConsumedEventGroupObjectRef))
+			{
+                EventGroupRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || EventHandlerRefs.Contains(objectToBeDeleted as IEventHandlerObjectRef))
+			{
+                EventHandlerRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || ServiceInstanceRefs.Contains(objectToBeDeleted as IAbstractServiceInstanceObjectRef))
+			{
+                ServiceInstanceRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || this.TriggerIref == objectToBeDeleted)
             {
                 this.TriggerIref = null;

@@ -663,6 +663,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         this.PduTriggerings.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || this.ManagedPhysicalChannelRefs.Contains(objectToBeDeleted as IPhysicalChannelObjectRef))
+      {
+        this.ManagedPhysicalChannelRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;

@@ -347,9 +347,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true;
          }
 
-         // A null argument also clears VariationPoint. The variation point is the only deletable
-         // child handled here; any other object throws after it has already been flagged as
-         // deleted.
+         if ((objectToBeDeleted == null) || CoupledClusterRefs.Contains(objectToBeDeleted as IUdpNmClusterObjectRef))
+         {
+            CoupledClusterRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         // A null argument also clears the coupled cluster references and VariationPoint. These are
+         // the only deletable children handled here; any other object throws after it has already
+         // been flagged as deleted.
          if ( (objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted) )
          {
             VariationPoint = null;

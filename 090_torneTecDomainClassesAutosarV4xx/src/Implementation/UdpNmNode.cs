@@ -751,12 +751,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				Annotations.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if (objectToBeDeleted == null || RxNmPduRefs.Contains(objectToBeDeleted as INmPduObjectRef) ) {
+				RxNmPduRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || TxNmPduRefs.Contains(objectToBeDeleted as INmPduObjectRef) ) {
+				TxNmPduRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
 				VariationPoint = null;
 				return;
 			}
-			// An object that is not one of the children listed above is rejected. References and
-			// PDU reference lists are not removed here.
+			// An object that is not one of the children listed above is rejected. Single references
+			// are not removed here.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 		

@@ -441,8 +441,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         Annotations.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
-      // UnitRefs entries are not matched here, so deleting a unit reference from the group ends in
-      // ArgumentOutOfRangeException.
+      if (objectToBeDeleted == null || UnitRefs.Contains(objectToBeDeleted as IUnitObjectRef))
+      {
+        UnitRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      // An object that matches no branch ends in ArgumentOutOfRangeException.
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;

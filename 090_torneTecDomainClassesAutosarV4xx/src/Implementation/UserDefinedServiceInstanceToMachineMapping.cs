@@ -472,6 +472,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
           if (objectToBeDeleted != null) return;
         }
+        if (objectToBeDeleted == null || SecOcComPropsForMulticastRefs.Contains(objectToBeDeleted as ISecOcSecureComPropsObjectRef))
+        {
+          ((IAutosarObjectBase)SecOcComPropsForMulticastRefs).DeleteChild(objectToBeDeleted);
+          if (objectToBeDeleted != null) return;
+        }
+        if (objectToBeDeleted == null || ServiceInstanceRefs.Contains(objectToBeDeleted as IAdaptivePlatformServiceInstanceObjectRef))
+        {
+          ((IAutosarObjectBase)ServiceInstanceRefs).DeleteChild(objectToBeDeleted);
+          if (objectToBeDeleted != null) return;
+        }
         if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
         {
           this.VariationPoint = null;
@@ -479,7 +489,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         
         else
         {
-          // Reached only when the object is none of the children listed here. The reference
+          // Reached only when the object is none of the children listed here. The single reference
           // properties are not handled in this chain.
           throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }

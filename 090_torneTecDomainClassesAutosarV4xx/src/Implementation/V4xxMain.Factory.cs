@@ -1411,6 +1411,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if ((objectToBeDeleted != null)) return;
             }
             if (((objectToBeDeleted == null) 
+                        || this.ConstantValueMappingRefs.Contains((objectToBeDeleted as IConstantSpecificationMappingSetObjectRef))))
+            {
+                this.ConstantValueMappingRefs.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
+            }
+            if (((objectToBeDeleted == null) 
+                        || this.DataTypeMappingRefs.Contains((objectToBeDeleted as IDataTypeMappingSetObjectRef))))
+            {
+                this.DataTypeMappingRefs.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
+            }
+            if (((objectToBeDeleted == null) 
                         || (this.VariationPoint == objectToBeDeleted)))
             {
                 this.VariationPoint = null;

@@ -318,8 +318,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // Only the variation point counts as a deletable child; null clears it too. Any other object
-      // is still marked deleted before the exception is thrown.
+      if (objectToBeDeleted == null || ContextSwComponentPrototypeRefs.Contains(objectToBeDeleted as ISwComponentPrototypeObjectRef)) {
+        ContextSwComponentPrototypeRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      // Only the context references and the variation point count as deletable children; null
+      // clears them too. Any other object is still marked deleted before the exception is thrown.
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) {
         VariationPoint = null;
         return;

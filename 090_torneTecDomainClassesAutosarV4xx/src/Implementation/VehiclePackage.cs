@@ -715,6 +715,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           RolloutQualifications.DeleteChild(objectToBeDeleted);
           if (objectToBeDeleted != null) return;
         }
+        if (objectToBeDeleted == null || UcmMasterFallbackRefs.Contains(objectToBeDeleted as IUcmDescriptionObjectRef))
+        {
+          UcmMasterFallbackRefs.DeleteChild(objectToBeDeleted);
+          if (objectToBeDeleted != null) return;
+        }
         if (objectToBeDeleted == null || Ucms.Contains(objectToBeDeleted as IUcmDescription))
         {
           Ucms.DeleteChild(objectToBeDeleted);

@@ -508,11 +508,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                  if (objectToBeDeleted != null) return; 
             }
     
-            // The plain reference collections have no branch here, so deleting one of their
-            // elements reaches the exception. The child has by then already been marked IsDeleted.
+            // An object that matches no branch reaches the exception. The child has by then already
+            // been marked IsDeleted.
             if (objectToBeDeleted == null || FirstElementInstanceIrefs.Contains(objectToBeDeleted as IAnyInstanceRef))
             {
                 FirstElementInstanceIrefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || FirstElementRefs.Contains(objectToBeDeleted as IReferrableObjectRef))
+            {
+                FirstElementRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || SecondElementRefs.Contains(objectToBeDeleted as IReferrableObjectRef))
+            {
+                SecondElementRefs.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || SecondElementInstanceIrefs.Contains(objectToBeDeleted as IAnyInstanceRef))
