@@ -246,7 +246,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         ISdg child = valueEnumerator.Current;
                         Sdgs.Add(child as ISdg);
                     }
-                    return false;
+                    return true;
             }
 
             return false;
@@ -269,8 +269,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches this branch, so only Command is cleared and Sdgs is left as
-            // it is.
+            // A null argument runs both branches, so Command and Sdgs are both cleared.
             if (objectToBeDeleted == null || Command == objectToBeDeleted)
             {
                 Command = null;
