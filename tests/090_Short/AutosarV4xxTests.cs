@@ -259,5 +259,25 @@ namespace Tests.AutosarV4xx
             Assert.True(partition.IsDeleted);
             Assert.Empty(ackEvent.ContextLimitationRefs);
         }
+
+        [Fact]
+        public void Arxml_EmptyListItem_KeepsTheItemsAfterIt()
+        {
+            const string xml =
+                "<BUILD-ENGINEERING-OBJECT xmlns=\"http://autosar.org/schema/r4.0\">" +
+                "<SHORT-LABEL>Out</SHORT-LABEL>" +
+                "<REVISION-LABELS><REVISION-LABEL/><REVISION-LABEL>1.0</REVISION-LABEL></REVISION-LABELS>" +
+                "<DOMAIN>Build</DOMAIN>" +
+                "</BUILD-ENGINEERING-OBJECT>";
+            IBuildEngineeringObject engineeringObject = V4xxMain.Factory.CreateBuildEngineeringObject();
+            using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
+            {
+                reader.MoveToContent();
+                engineeringObject.ReadFromXml(reader);
+            }
+
+            Assert.Equal(new[] { "", "1.0" }, engineeringObject.RevisionLabels);
+            Assert.Equal("Build", engineeringObject.Domain);
+        }
     }
 }

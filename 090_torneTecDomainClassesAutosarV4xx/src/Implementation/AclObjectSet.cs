@@ -1061,13 +1061,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         if (((xmlReader.NodeType == XmlNodeType.Element) 
                                     && (xmlReader.LocalName == "ACL-OBJECT-CLASS")))
                         {
-                            xmlReader.Read();
-                            // The text is converted from hyphens back to underscores before
-                            // parsing. A value is added only when parsing succeeds, so an
-                            // unparsable entry leaves the list one item shorter.
-                            if (XmlFormatUtilities.TryParseEnum<ReferrableSubtypesEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out aclObjectClass, this, "AclObjectClasss"))
+                            if (!xmlReader.IsEmptyElement)
                             {
-                                this.AclObjectClasss.Add(aclObjectClass);
+                                xmlReader.Read();
+                                // The text is converted from hyphens back to underscores before
+                                // parsing. A value is added only when parsing succeeds, so an
+                                // unparsable entry leaves the list one item shorter.
+                                if (XmlFormatUtilities.TryParseEnum<ReferrableSubtypesEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out aclObjectClass, this, "AclObjectClasss"))
+                                {
+                                    this.AclObjectClasss.Add(aclObjectClass);
+                                }
                             }
                             // This moves past the ACL-OBJECT-CLASS end tag so the loop next sees
                             // either a sibling entry or the closing ACL-OBJECT-CLASSS tag.

@@ -725,8 +725,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 							// Steps from the start tag onto its text. The Read after the text
 							// moves past the end tag. Example: <ACL-CONTEXT>a</ACL-CONTEXT> adds
 							// "a".
-							xmlReader.Read();
-							string context = xmlReader.ReadContentAsString();
+							string context = String.Empty;
+							if (!xmlReader.IsEmptyElement)
+							{
+								xmlReader.Read();
+								context = xmlReader.ReadContentAsString();
+							}
 							AclContexts.Add(context);
 							xmlReader.Read();
 						}

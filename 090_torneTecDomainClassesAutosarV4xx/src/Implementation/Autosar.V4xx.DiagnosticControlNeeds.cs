@@ -368,13 +368,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "AUDIENCE")
 						{
-							xmlReader.Read();
-							DiagnosticAudienceEnum parsedValue;
-							// An audience token that does not parse is reported through
-							// TryParseEnum and skipped rather than stopping the read.
-							if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out parsedValue, this, "Audiences"))
+							if (!xmlReader.IsEmptyElement)
 							{
-								this.Audiences.Add(parsedValue);
+								xmlReader.Read();
+								DiagnosticAudienceEnum parsedValue;
+								// An audience token that does not parse is reported through
+								// TryParseEnum and skipped rather than stopping the read.
+								if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out parsedValue, this, "Audiences"))
+								{
+									this.Audiences.Add(parsedValue);
+								}
 							}
 							// Moves past the AUDIENCE end element, since ReadContentAsString
 							// leaves the reader on it; this relies on AUDIENCE holding a single

@@ -365,11 +365,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "REVISION-LABEL")
 						{
-							// This assumes each REVISION-LABEL has text content.
-							// ReadContentAsString stops on the end tag and the next Read steps
-							// past it.
-							xmlReader.Read();
-							string value1 = xmlReader.ReadContentAsString();
+							// An empty REVISION-LABEL adds an empty label. ReadContentAsString stops
+							// on the end tag and the next Read steps past it.
+							string value1 = String.Empty;
+							if (!xmlReader.IsEmptyElement)
+							{
+								xmlReader.Read();
+								value1 = xmlReader.ReadContentAsString();
+							}
 							// Labels read from XML are appended to any labels already in the list.
 							this.RevisionLabels.Add(value1);
 							xmlReader.Read();

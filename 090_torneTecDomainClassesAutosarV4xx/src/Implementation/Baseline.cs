@@ -260,8 +260,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             // This moves from the start tag onto the text. The Read after the
                             // value moves past the end tag of STANDARD-REVISION.
-                            xmlReader.Read();
-                            System.String value_0 = xmlReader.ReadContentAsString();
+                            System.String value_0 = System.String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                value_0 = xmlReader.ReadContentAsString();
+                            }
                             StandardRevisions.Add(value_0);
                             xmlReader.Read();
                         }

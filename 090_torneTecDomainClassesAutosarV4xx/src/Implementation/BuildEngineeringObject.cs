@@ -548,8 +548,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             // This moves from the REVISION-LABEL start tag onto its content. The
                             // trailing Read then steps past the end tag, leaving the reader on the
                             // next sibling.
-                            xmlReader.Read ();
-                            var revisionLabelsItem = xmlReader.ReadContentAsString();
+                            var revisionLabelsItem = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read ();
+                                revisionLabelsItem = xmlReader.ReadContentAsString();
+                            }
                             RevisionLabels.Add(revisionLabelsItem);
                             xmlReader.Read ();
                         }

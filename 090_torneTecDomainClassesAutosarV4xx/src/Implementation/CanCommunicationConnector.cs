@@ -899,8 +899,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               // This moves onto the mask's text. ReadContentAsString then leaves the reader on the
               // closing tag, and the next Read steps past it. No CheckTextNode is done here,
               // unlike the scalar values.
-              xmlReader.Read();
-              string value = xmlReader.ReadContentAsString();
+              string value = string.Empty;
+              if (!xmlReader.IsEmptyElement)
+              {
+                  xmlReader.Read();
+                  value = xmlReader.ReadContentAsString();
+              }
               PncFilterArrayMasks.Add(value);
               xmlReader.Read();
             }

@@ -433,8 +433,12 @@ public class CanGlobalTimeDomainProps : AutosarObject, ICanGlobalTimeDomainProps
 					    {
 					        // The first Read steps onto the item's text. ReadContentAsString stops
 					        // at the item's end tag, and the next Read moves past it.
-					        xmlReader.Read();
-					        string fupDataIdListsTempValue = xmlReader.ReadContentAsString();
+					        string fupDataIdListsTempValue = string.Empty;
+					        if (!xmlReader.IsEmptyElement)
+					        {
+					            xmlReader.Read();
+					            fupDataIdListsTempValue = xmlReader.ReadContentAsString();
+					        }
 					        this.FupDataIdLists.Add(fupDataIdListsTempValue);
 					        xmlReader.Read();
 					    }
@@ -465,8 +469,12 @@ public class CanGlobalTimeDomainProps : AutosarObject, ICanGlobalTimeDomainProps
 					{
 					    if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "OFNS-DATA-ID-LIST")
 					    {
-					        xmlReader.Read();
-					        string ofnsDataIdListsTempValue = xmlReader.ReadContentAsString();
+					        string ofnsDataIdListsTempValue = string.Empty;
+					        if (!xmlReader.IsEmptyElement)
+					        {
+					            xmlReader.Read();
+					            ofnsDataIdListsTempValue = xmlReader.ReadContentAsString();
+					        }
 					        this.OfnsDataIdLists.Add(ofnsDataIdListsTempValue);
 					        xmlReader.Read();
 					    }
@@ -494,8 +502,12 @@ public class CanGlobalTimeDomainProps : AutosarObject, ICanGlobalTimeDomainProps
 					{
 					    if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "OFS-DATA-ID-LIST")
 					    {
-					        xmlReader.Read();
-					        string ofsDataIdListsTempValue = xmlReader.ReadContentAsString();
+					        string ofsDataIdListsTempValue = string.Empty;
+					        if (!xmlReader.IsEmptyElement)
+					        {
+					            xmlReader.Read();
+					            ofsDataIdListsTempValue = xmlReader.ReadContentAsString();
+					        }
 					        this.OfsDataIdLists.Add(ofsDataIdListsTempValue);
 					        xmlReader.Read();
 					    }
@@ -523,8 +535,12 @@ public class CanGlobalTimeDomainProps : AutosarObject, ICanGlobalTimeDomainProps
 					{
 					    if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SYNC-DATA-ID-LIST")
 					    {
-					        xmlReader.Read();
-					        string syncDataIdListsTempValue = xmlReader.ReadContentAsString();
+					        string syncDataIdListsTempValue = string.Empty;
+					        if (!xmlReader.IsEmptyElement)
+					        {
+					            xmlReader.Read();
+					            syncDataIdListsTempValue = xmlReader.ReadContentAsString();
+					        }
 					        this.SyncDataIdLists.Add(syncDataIdListsTempValue);
 					        xmlReader.Read();
 					    }

@@ -652,8 +652,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             // Reads past the start tag, reads the text, then reads past the end
                             // tag. This leaves the reader on the next sibling.
-                            xmlReader.Read();
-                            var text = xmlReader.ReadContentAsString();
+                            var text = string.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                text = xmlReader.ReadContentAsString();
+                            }
                             this.AssignedTrafficClasss.Add(text);
                             xmlReader.Read();
                         }

@@ -277,8 +277,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // the next sibling.
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "PRIORITY"))
             {
-              xmlReader.Read();
-              string priority = xmlReader.ReadContentAsString();
+              string priority = String.Empty;
+              if (!xmlReader.IsEmptyElement)
+              {
+                xmlReader.Read();
+                priority = xmlReader.ReadContentAsString();
+              }
               Prioritys.Add(priority);
               xmlReader.Read();
             }

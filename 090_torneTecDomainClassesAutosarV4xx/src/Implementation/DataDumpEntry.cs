@@ -497,12 +497,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 					if ( ( xmlReader.NodeType == XmlNodeType.Element ) && ( xmlReader.LocalName == "BYTE-VALUE") )
 					{
-						// An empty BYTE-VALUE element has no content, so this read lands on the
-						// next node.
-						xmlReader.Read();
-						string itemByteValue = xmlReader.ReadContentAsString();
+						// An empty BYTE-VALUE element has no content, so it adds an empty value.
+						string itemByteValue = String.Empty;
+						if (!xmlReader.IsEmptyElement)
+						{
+							xmlReader.Read();
+							itemByteValue = xmlReader.ReadContentAsString();
+						}
 						ByteValues.Add(itemByteValue);
-						// Moves past the BYTE-VALUE end tag to the next item.
+						// Moves past the BYTE-VALUE end tag, or the empty element, to the next item.
 						xmlReader.Read();
 					}
 					else if ( xmlReader.NodeType == XmlNodeType.EndElement && !( xmlReader.LocalName != "BYTE-VALUES" ) )

@@ -782,9 +782,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "TRANSPORT-PROTOCOL")
                         {
-                            xmlReader.Read();
+                            String item = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
 
-                            String item = xmlReader.ReadContentAsString();
+                                item = xmlReader.ReadContentAsString();
+                            }
                             // Items read here are appended, so reading into an object that already
                             // holds protocols keeps the old entries.
                             this.TransportProtocols.Add(item);

@@ -1112,11 +1112,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						if ((xmlReader.NodeType == global::System.Xml.XmlNodeType.Element) && xmlReader.LocalName.Equals("TRANSPORT-PROTOCOL") )
 						{
-							// Unlike the other text elements, this path neither checks
-							// IsEmptyElement nor calls CheckTextNode, so the reader is assumed to
-							// be on a start tag that holds text.
-							xmlReader.Read();
-							string newObject = xmlReader.ReadContentAsString();
+							// Unlike the other text elements, this path does not call
+							// CheckTextNode; an empty element adds an empty protocol.
+							string newObject = string.Empty;
+							if (!xmlReader.IsEmptyElement)
+							{
+								xmlReader.Read();
+								newObject = xmlReader.ReadContentAsString();
+							}
 							// Entries are appended, so reading into an object that already holds
 							// protocols keeps the old ones ahead of the new.
 							TransportProtocols.Add(newObject);

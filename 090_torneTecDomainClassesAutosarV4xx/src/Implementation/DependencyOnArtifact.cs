@@ -357,12 +357,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     for (; ; ) {
                         if (((xmlReader.NodeType == XmlNodeType.Element) 
                                     && (xmlReader.LocalName == "USAGE"))) {
-                            xmlReader.Read();
-                            DependencyUsageEnum item;
-                            // Values that fail to parse are not added; reporting them is left to
-                            // TryParseEnum with this object and the "Usages" property as context.
-                            if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString(), out item, this, "Usages")) {
-                                this.Usages.Add(item);
+                            if (!xmlReader.IsEmptyElement) {
+                                xmlReader.Read();
+                                DependencyUsageEnum item;
+                                // Values that fail to parse are not added; reporting them is left to
+                                // TryParseEnum with this object and the "Usages" property as context.
+                                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString(), out item, this, "Usages")) {
+                                    this.Usages.Add(item);
+                                }
                             }
                             xmlReader.Read();
                             continue;

@@ -486,12 +486,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			            {
 			                // Steps into the AUDIENCE element's text before its content is read;
 			                // an unparsable value is skipped and the loop goes on.
-			                xmlReader.Read();
-			                DiagnosticAudienceEnum intermediate;
-			                if (Foundation.XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-","_"), out intermediate, this, "Audiences")) 
-			                    { 
-			              		    this.Audiences.Add(intermediate);
-			              		}
+			                if (!xmlReader.IsEmptyElement)
+			                {
+			                    xmlReader.Read();
+			                    DiagnosticAudienceEnum intermediate;
+			                    if (Foundation.XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-","_"), out intermediate, this, "Audiences")) 
+			                        { 
+			              		        this.Audiences.Add(intermediate);
+			              		    }
+			                }
 			              		// Moves past the AUDIENCE end tag to the next sibling.
 			              		xmlReader.Read();
 			            }

@@ -496,17 +496,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{ 
 						if ((xmlReader.NodeType == XmlNodeType.Element ) && (xmlReader.LocalName == "AUDIENCE" ))
 						{
-							xmlReader.Read();
-							// A value that cannot be parsed is skipped, and TryParseEnum is given
-							// this object and the property name for its report.
-							if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"),
-								out DiagnosticAudienceEnum value, this, "Audiences"))
-							{ 
-								this.Audiences.Add(value);
+							if (!xmlReader.IsEmptyElement)
+							{
+								xmlReader.Read();
+								// A value that cannot be parsed is skipped, and TryParseEnum is given
+								// this object and the property name for its report.
+								if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"),
+									out DiagnosticAudienceEnum value, this, "Audiences"))
+								{ 
+									this.Audiences.Add(value);
+								}
 							}
 
-							// This assumes the reader now sits on the closing AUDIENCE tag after
-							// ReadContentAsString.
+							// The reader now sits on the closing AUDIENCE tag after
+							// ReadContentAsString, or on the empty AUDIENCE element.
 							xmlReader.Read(); // move behind closing tag
 						}
 						else if ((xmlReader.NodeType == XmlNodeType.EndElement ) && (xmlReader.LocalName == "AUDIENCES" ))

@@ -226,18 +226,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         if ((xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "AUDIENCE"))
                         {
-                            xmlReader.Read();
-
-                            // The reverse mapping turns hyphens back into underscores. A value
-                            // that fails to parse is reported by TryParseEnum and skipped, not
-                            // added.
-                            if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out DiagnosticAudienceEnum audience, this, "Audiences"))
+                            if (!xmlReader.IsEmptyElement)
                             {
-                                Audiences.Add(audience);
+                                xmlReader.Read();
+
+                                // The reverse mapping turns hyphens back into underscores. A value
+                                // that fails to parse is reported by TryParseEnum and skipped, not
+                                // added.
+                                if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out DiagnosticAudienceEnum audience, this, "Audiences"))
+                                {
+                                    Audiences.Add(audience);
+                                }
                             }
 
-                            // This steps past the AUDIENCE end tag. It assumes the text content
-                            // was consumed by ReadContentAsString.
+                            // This steps past the AUDIENCE end tag, or past an empty AUDIENCE
+                            // element.
                             xmlReader.Read();
                         }
                         else if ((xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.LocalName == "AUDIENCES"))

@@ -713,15 +713,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                   if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SUBFUNCTION")
                   {
-                     // Unlike the single-valued elements, no empty-element or text-node check is
-                     // made here, so an empty SUBFUNCTION element is read as empty content.
-                     xmlReader.Read();
-                     DiagnosticDynamicallyDefineDataIdentifierSubfunctionEnum valueDiagnosticDynamicallyDefineDataIdentifierSubfunctionEnum;
-                     if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out valueDiagnosticDynamicallyDefineDataIdentifierSubfunctionEnum, this, "Subfunctions")) 
+                     // Unlike the single-valued elements, no text-node check is made here; an
+                     // empty SUBFUNCTION element adds nothing.
+                     if (!xmlReader.IsEmptyElement)
                      {
-                         // Entries are appended, not replaced, so reading into an element that
-                         // already has subfunctions keeps them, and duplicates are kept as well.
-                         Subfunctions.Add(valueDiagnosticDynamicallyDefineDataIdentifierSubfunctionEnum);
+                        xmlReader.Read();
+                        DiagnosticDynamicallyDefineDataIdentifierSubfunctionEnum valueDiagnosticDynamicallyDefineDataIdentifierSubfunctionEnum;
+                        if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out valueDiagnosticDynamicallyDefineDataIdentifierSubfunctionEnum, this, "Subfunctions")) 
+                        {
+                            // Entries are appended, not replaced, so reading into an element that
+                            // already has subfunctions keeps them, and duplicates are kept as well.
+                            Subfunctions.Add(valueDiagnosticDynamicallyDefineDataIdentifierSubfunctionEnum);
+                        }
                      }
                      // Moves past the SUBFUNCTION end tag, which ReadContentAsString leaves as the
                      // current node.

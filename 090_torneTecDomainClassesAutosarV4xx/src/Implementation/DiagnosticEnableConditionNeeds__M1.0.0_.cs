@@ -468,12 +468,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         xmlReader.LocalName == "AUDIENCE") 
                        {
                            // Moves past the AUDIENCE start tag onto its text content.
-                           xmlReader.Read();
-                           torneTec.DomainClasses.Autosar.V4xx.DiagnosticAudienceEnum _AudiencesValue;
-                           // Values that fail to parse are skipped, with the failure reported
-                           // through TryParseEnum. The remaining items are still read.
-                           if (global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out _AudiencesValue, this, "Audiences"))
-                               Audiences.Add(_AudiencesValue);
+                           if (!xmlReader.IsEmptyElement)
+                           {
+                               xmlReader.Read();
+                               torneTec.DomainClasses.Autosar.V4xx.DiagnosticAudienceEnum _AudiencesValue;
+                               // Values that fail to parse are skipped, with the failure reported
+                               // through TryParseEnum. The remaining items are still read.
+                               if (global::torneTec.DomainClasses.Autosar.Foundation.XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out _AudiencesValue, this, "Audiences"))
+                                   Audiences.Add(_AudiencesValue);
+                           }
                            // Advances past the AUDIENCE end tag to the next sibling.
                            xmlReader.Read();
                        }

@@ -565,13 +565,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         { xmlReader.Read();
           while (true)
           { if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "AUDIENCE")
-            { xmlReader.Read();
-              DiagnosticAudienceEnum enumItem;
-              // An audience that fails to parse is skipped, so the read list may be shorter than
-              // the number of AUDIENCE elements in the file. Valid entries are appended to any
-              // already in the list; the list is not cleared first.
-              if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out enumItem, this, "Audiences"))
-              { this.Audiences.Add(enumItem);}
+            { if (!xmlReader.IsEmptyElement)
+              { xmlReader.Read();
+                DiagnosticAudienceEnum enumItem;
+                // An audience that fails to parse is skipped, so the read list may be shorter than
+                // the number of AUDIENCE elements in the file. Valid entries are appended to any
+                // already in the list; the list is not cleared first.
+                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out enumItem, this, "Audiences"))
+                { this.Audiences.Add(enumItem);}}
               // Moves off the text content and past the AUDIENCE end tag, ready for the next item
               // or the AUDIENCES end tag.
               xmlReader.Read();}

@@ -426,16 +426,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "AUDIENCE")
 						{
-							xmlReader.Read(); // read the content of the tag
-
-							DiagnosticAudienceEnum temp_01;
-							// Enum member names use underscores where the XML form uses hyphens,
-							// so the text is converted back before parsing; this mirrors the write
-							// side. A value that does not parse is left to TryParseEnum to report
-							// against "Audiences" and is not added.
-							if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out temp_01, this, "Audiences"))
+							if (!xmlReader.IsEmptyElement)
 							{
-								this.Audiences.Add(temp_01);
+								xmlReader.Read(); // read the content of the tag
+
+								DiagnosticAudienceEnum temp_01;
+								// Enum member names use underscores where the XML form uses hyphens,
+								// so the text is converted back before parsing; this mirrors the write
+								// side. A value that does not parse is left to TryParseEnum to report
+								// against "Audiences" and is not added.
+								if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out temp_01, this, "Audiences"))
+								{
+									this.Audiences.Add(temp_01);
+								}
 							}
 							// ReadContentAsString stops at the AUDIENCE end tag; this moves past
 							// it so the next loop pass sees a sibling or the closing AUDIENCES.

@@ -1069,14 +1069,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "AUDIENCE")
                         {
-                            xmlReader.Read();
-                            DiagnosticAudienceEnum tempAudiencesValue;
-                            // Enum names use '_' where the XML text uses '-', so "-" becomes "_"
-                            // before parsing. When TryParseEnum fails, the entry is skipped rather
-                            // than added, and reading continues with the next node.
-                            if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out tempAudiencesValue, this, "Audiences"))
+                            if (!xmlReader.IsEmptyElement)
                             {
-                                Audiences.Add(tempAudiencesValue);
+                                xmlReader.Read();
+                                DiagnosticAudienceEnum tempAudiencesValue;
+                                // Enum names use '_' where the XML text uses '-', so "-" becomes "_"
+                                // before parsing. When TryParseEnum fails, the entry is skipped rather
+                                // than added, and reading continues with the next node.
+                                if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out tempAudiencesValue, this, "Audiences"))
+                                {
+                                    Audiences.Add(tempAudiencesValue);
+                                }
                             }
                             // This Read steps past the AUDIENCE end tag, so the loop resumes on
                             // the next sibling or on the AUDIENCES end tag.

@@ -448,14 +448,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         if ( xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "AUDIENCE" )
                         {
-                            xmlReader.Read();
-                            // AUDIENCE text is read with hyphens turned back into underscores, the
-                            // reverse of the write path; a value that fails TryParseEnum is not
-                            // added, so an unknown audience shrinks the list instead of aborting
-                            // the read.
-                            if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-","_"), out DiagnosticAudienceEnum var, this, "Audiences")) 
+                            if (!xmlReader.IsEmptyElement)
                             {
-                                Audiences.Add( var );
+                                xmlReader.Read();
+                                // AUDIENCE text is read with hyphens turned back into underscores, the
+                                // reverse of the write path; a value that fails TryParseEnum is not
+                                // added, so an unknown audience shrinks the list instead of aborting
+                                // the read.
+                                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-","_"), out DiagnosticAudienceEnum var, this, "Audiences")) 
+                                {
+                                    Audiences.Add( var );
+                                }
                             }
                             xmlReader.Read();
                         }

@@ -381,14 +381,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						{
 							if((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "AUDIENCE"))
 							{
-								xmlReader.Read();
-                                DiagnosticAudienceEnum enumValue;
-                                // Hyphens are turned back into underscores to match enum names; a
-                                // value that does not parse is reported by TryParseEnum and
-                                // dropped.
-                                if(XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue, this, "Audiences") == true)
+								if (!xmlReader.IsEmptyElement)
 								{
-									Audiences.Add(enumValue);
+									xmlReader.Read();
+	                                DiagnosticAudienceEnum enumValue;
+	                                // Hyphens are turned back into underscores to match enum names; a
+	                                // value that does not parse is reported by TryParseEnum and
+	                                // dropped.
+	                                if(XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out enumValue, this, "Audiences") == true)
+									{
+										Audiences.Add(enumValue);
+									}
 								}
 								// Skips the AUDIENCE end tag.
 								xmlReader.Read();

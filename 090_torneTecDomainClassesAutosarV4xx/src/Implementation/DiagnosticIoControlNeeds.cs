@@ -597,17 +597,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "AUDIENCE")
 						{
-							xmlReader.Read();
-							DiagnosticAudienceEnum tempDiagnosticAudienceEnum;
-							// Values that fail to parse are reported through TryParseEnum with
-							// this element and the "Audiences" role, and are dropped instead of
-							// being added.
-							if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out tempDiagnosticAudienceEnum,this,"Audiences"))
+							if (!xmlReader.IsEmptyElement)
 							{
-								Audiences.Add(tempDiagnosticAudienceEnum);
+								xmlReader.Read();
+								DiagnosticAudienceEnum tempDiagnosticAudienceEnum;
+								// Values that fail to parse are reported through TryParseEnum with
+								// this element and the "Audiences" role, and are dropped instead of
+								// being added.
+								if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out tempDiagnosticAudienceEnum,this,"Audiences"))
+								{
+									Audiences.Add(tempDiagnosticAudienceEnum);
+								}
 							}
-							// This steps past the AUDIENCE end tag. The call assumes
-							// ReadContentAsString left the reader on that end tag.
+							// This steps past the AUDIENCE end tag, or past an empty
+							// AUDIENCE element.
 							xmlReader.Read();
 						}
 						else if (xmlReader.NodeType == XmlNodeType.EndElement && (xmlReader.LocalName == "AUDIENCES"))

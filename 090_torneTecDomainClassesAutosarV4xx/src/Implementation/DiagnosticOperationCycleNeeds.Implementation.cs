@@ -486,14 +486,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                {
                   if (xmlReader.NodeType == System.Xml.XmlNodeType.Element  &&  xmlReader.LocalName == "AUDIENCE")
                   {
-                     xmlReader.Read();
-                     DiagnosticAudienceEnum item;
-                     // Hyphens are mapped back to underscores before parsing. Unknown tokens are
-                     // reported by TryParseEnum and dropped, so the list can end up shorter than
-                     // the XML.
-                     if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out item, this, "Audiences"))
+                     if (!xmlReader.IsEmptyElement)
                      {
-                        Audiences.Add(item);
+                        xmlReader.Read();
+                        DiagnosticAudienceEnum item;
+                        // Hyphens are mapped back to underscores before parsing. Unknown tokens are
+                        // reported by TryParseEnum and dropped, so the list can end up shorter than
+                        // the XML.
+                        if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out item, this, "Audiences"))
+                        {
+                           Audiences.Add(item);
+                        }
                      }
                      // Step past the end tag of the AUDIENCE element.
                      xmlReader.Read();

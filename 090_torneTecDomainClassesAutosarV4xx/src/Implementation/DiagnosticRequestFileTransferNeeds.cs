@@ -362,17 +362,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "AUDIENCE"))
 					{
-						xmlReader.Read();
-			            DiagnosticAudienceEnum foundEnum;
-						// Turns XML dashes back into enum underscores, the inverse of the write
-						// side. Values that fail to parse are handled by TryParseEnum and simply
-						// not added.
-						if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out foundEnum, this, "Audiences")) 
+						if (!xmlReader.IsEmptyElement)
 						{
-							Audiences.Add(foundEnum);
+							xmlReader.Read();
+				            DiagnosticAudienceEnum foundEnum;
+							// Turns XML dashes back into enum underscores, the inverse of the write
+							// side. Values that fail to parse are handled by TryParseEnum and simply
+							// not added.
+							if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out foundEnum, this, "Audiences")) 
+							{
+								Audiences.Add(foundEnum);
+							}
 						}
-						// Steps past the AUDIENCE end tag. This assumes the text content was
-						// followed directly by the end tag.
+						// Steps past the AUDIENCE end tag, or past an empty AUDIENCE
+						// element.
 						xmlReader.Read(); 
 					}
 					else if ((xmlReader.NodeType == XmlNodeType.EndElement) && (xmlReader.LocalName == "AUDIENCES"))

@@ -418,12 +418,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 							// Steps from the AUDIENCE start tag onto its text; the Read after
 							// parsing then leaves the AUDIENCE end tag so the loop sees the next
 							// sibling.
-							xmlReader.Read();
-							// A value that does not parse is not added, so unknown audiences drop
-							// out of the list on read.
-							if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), 
-									out DiagnosticAudienceEnum enumValue, this, "Audiences"))
-								Audiences.Add(enumValue);
+							if (!xmlReader.IsEmptyElement)
+							{
+								xmlReader.Read();
+								// A value that does not parse is not added, so unknown audiences drop
+								// out of the list on read.
+								if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), 
+										out DiagnosticAudienceEnum enumValue, this, "Audiences"))
+									Audiences.Add(enumValue);
+							}
 							xmlReader.Read();
 						}
 						else if ((xmlReader.NodeType == XmlNodeType.EndElement) && (xmlReader.LocalName == "AUDIENCES"))

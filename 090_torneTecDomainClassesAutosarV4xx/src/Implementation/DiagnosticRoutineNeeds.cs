@@ -510,10 +510,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             // Steps into the AUDIENCE text; the Read after the parse steps over
                             // the end tag. A value that fails to parse is reported by TryParseEnum
                             // and skipped, not added.
-                            xmlReader.Read();
-                            DiagnosticAudienceEnum parsedEnum;
-                            if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out parsedEnum, this, "Audiences"))
-                                Audiences.Add(parsedEnum);
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                DiagnosticAudienceEnum parsedEnum;
+                                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out parsedEnum, this, "Audiences"))
+                                    Audiences.Add(parsedEnum);
+                            }
                             xmlReader.Read();
                         }
                         else

@@ -650,13 +650,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             // Steps from the AUDIENCE start tag onto its text. ReadContentAsString
                             // then leaves the reader on the AUDIENCE end tag, and the Read below
                             // moves past it.
-                            xmlReader.Read();
-                            // XML enum spellings use hyphens and C# identifiers cannot, so hyphens
-                            // become underscores before parsing; for example a value written as
-                            // A-B is parsed as A_B. A value that fails to parse is not added to
-                            // the list.
-                            if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out DiagnosticAudienceEnum tempAudiences, this, "Audiences"))
-                                Audiences.Add(tempAudiences);
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                // XML enum spellings use hyphens and C# identifiers cannot, so hyphens
+                                // become underscores before parsing; for example a value written as
+                                // A-B is parsed as A_B. A value that fails to parse is not added to
+                                // the list.
+                                if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out DiagnosticAudienceEnum tempAudiences, this, "Audiences"))
+                                    Audiences.Add(tempAudiences);
+                            }
                             xmlReader.Read();
                         }
                         else if (xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.LocalName == "AUDIENCES")

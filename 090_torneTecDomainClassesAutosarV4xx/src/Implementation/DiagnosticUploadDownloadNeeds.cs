@@ -431,15 +431,18 @@ Values are of strings instead of integers for building of expandable formulas*/
           {
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "AUDIENCE")
             {
-              xmlReader.Read();
-              DiagnosticAudienceEnum enumAudienceTmp;
-              // Hyphens are turned back into underscores to match the enum member names, which
-              // reverses the mapping used when writing. A value that fails to parse is passed to
-              // TryParseEnum along with this object and the property name, and is not added to the
-              // list.
-              if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumAudienceTmp, this, "Audiences"))
+              if (!xmlReader.IsEmptyElement)
               {
-                Audiences.Add(enumAudienceTmp);
+                xmlReader.Read();
+                DiagnosticAudienceEnum enumAudienceTmp;
+                // Hyphens are turned back into underscores to match the enum member names, which
+                // reverses the mapping used when writing. A value that fails to parse is passed to
+                // TryParseEnum along with this object and the property name, and is not added to the
+                // list.
+                if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enumAudienceTmp, this, "Audiences"))
+                {
+                  Audiences.Add(enumAudienceTmp);
+                }
               }
               // This moves past the AUDIENCE end tag so the loop resumes on the next sibling or on
               // the AUDIENCES end tag.

@@ -691,13 +691,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "AUDIENCE")
 						{
-							xmlReader.Read();   // Skip current start element
-							DiagnosticAudienceEnum _value;
-							// An unparsable audience is left out of the list rather than stopping
-							// the read; TryParseEnum receives this element and property name.
-							if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out _value, this, "Audiences"))
+							if (!xmlReader.IsEmptyElement)
 							{
-								Audiences.Add(_value);
+								xmlReader.Read();   // Skip current start element
+								DiagnosticAudienceEnum _value;
+								// An unparsable audience is left out of the list rather than stopping
+								// the read; TryParseEnum receives this element and property name.
+								if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out _value, this, "Audiences"))
+								{
+									Audiences.Add(_value);
+								}
 							}
 							// Steps past the AUDIENCE end element so the loop resumes at the next
 							// sibling.

@@ -397,12 +397,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // the end tag.
                if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "AUDIENCE"))
                {
-                  xmlReader.Read();
-                  DiagnosticAudienceEnum value;
-                  // An unparsable entry is dropped from the list rather than stopping the read.
-                  if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out value, this, "Audiences"))
+                  if (!xmlReader.IsEmptyElement)
                   {
-                     this.Audiences.Add(value);
+                     xmlReader.Read();
+                     DiagnosticAudienceEnum value;
+                     // An unparsable entry is dropped from the list rather than stopping the read.
+                     if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out value, this, "Audiences"))
+                     {
+                        this.Audiences.Add(value);
+                     }
                   }
                   xmlReader.Read();
          continue;

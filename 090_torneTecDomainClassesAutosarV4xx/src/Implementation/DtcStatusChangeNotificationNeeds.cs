@@ -603,17 +603,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         if ((xmlReader.NodeType == global::System.Xml.XmlNodeType.Element) && (xmlReader.LocalName == "AUDIENCE"))
                         {
-                            xmlReader.Read();
-                            DiagnosticAudienceEnum currentValue;
-                            // Text that does not parse as a DiagnosticAudienceEnum is skipped
-                            // rather than added. TryParseEnum is handed this object and the
-                            // property name, so the failure can be reported against this element.
-                            if (xmlReader.ReadContentAsString().Replace("-", "_").TryParseEnum(out currentValue, this, "Audiences"))
+                            if (!xmlReader.IsEmptyElement)
                             {
-                                this.Audiences.Add(currentValue);
+                                xmlReader.Read();
+                                DiagnosticAudienceEnum currentValue;
+                                // Text that does not parse as a DiagnosticAudienceEnum is skipped
+                                // rather than added. TryParseEnum is handed this object and the
+                                // property name, so the failure can be reported against this element.
+                                if (xmlReader.ReadContentAsString().Replace("-", "_").TryParseEnum(out currentValue, this, "Audiences"))
+                                {
+                                    this.Audiences.Add(currentValue);
+                                }
                             }
-                            // Moves past the closing AUDIENCE tag. This assumes the reader has
-                            // ended on it after the content has been read.
+                            // Moves past the closing AUDIENCE tag, or past an empty AUDIENCE
+                            // element.
                             xmlReader.Read();
                         }
                         else

@@ -1102,16 +1102,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SUPPORTED-CONFIG-VARIANT")
                         {
-                            // Items are assumed to contain text and are not checked for emptiness.
                             // Read moves onto the text node, ReadContentAsString consumes it, and
                             // the Read that follows steps past the item's end tag.
-                            xmlReader.Read();
-                            EcucConfigurationVariantEnum itemValue;
-                            // Hyphens are turned back into underscores to match enum member names,
-                            // reversing the writer's mapping. Values that do not parse are
-                            // dropped, so the list may come out shorter than the XML.
-                            if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out itemValue, this, "SupportedConfigVariants"))
-                                this.SupportedConfigVariants.Add(itemValue);
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                EcucConfigurationVariantEnum itemValue;
+                                // Hyphens are turned back into underscores to match enum member names,
+                                // reversing the writer's mapping. Values that do not parse are
+                                // dropped, so the list may come out shorter than the XML.
+                                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out itemValue, this, "SupportedConfigVariants"))
+                                    this.SupportedConfigVariants.Add(itemValue);
+                            }
                             xmlReader.Read();
                         }
                         else

@@ -561,8 +561,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             // Moves onto the text, reads it, then the following Read moves past
                             // the DATA-ID end tag.
-                            xmlReader.Read();
-                            string dataId = xmlReader.ReadContentAsString();
+                            string dataId = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                dataId = xmlReader.ReadContentAsString();
+                            }
                             DataIds.Add(dataId);
                             xmlReader.Read();
                         }

@@ -673,8 +673,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             // Moves into the text; after reading content the reader sits on the
                             // closing tag, which the next Read skips.
-                            xmlReader.Read();
-                            string value = xmlReader.ReadContentAsString();
+                            string value = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                value = xmlReader.ReadContentAsString();
+                            }
                             this.DataIds.Add(value);
                             xmlReader.Read();
                         }

@@ -694,12 +694,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "DATA-ID")
                         {
-                            xmlReader.Read();
+                            string DataIdsValue = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
 
-                            // There is no CheckTextNode here, unlike the scalar elements, so an
-                            // empty DATA-ID text reads as an empty string and is added to the
-                            // list.
-                            string DataIdsValue = xmlReader.ReadContentAsString();
+                                // There is no CheckTextNode here, unlike the scalar elements; an
+                                // empty DATA-ID reads as an empty string and is added to the list.
+                                DataIdsValue = xmlReader.ReadContentAsString();
+                            }
                             // Read values are appended to the existing list without clearing it
                             // first, so reading into a populated object keeps the earlier ids and
                             // may duplicate them.

@@ -798,8 +798,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             // Steps into the text node, reads it, then steps past the DATA-ID end
                             // tag. The ids are appended to any already held and are not checked
                             // for duplicates.
-                            xmlReader.Read();
-                            string value = xmlReader.ReadContentAsString();
+                            string value = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                value = xmlReader.ReadContentAsString();
+                            }
                             DataIds.Add(value);
                             xmlReader.Read();
                         }

@@ -528,8 +528,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   {
                      // Assumes the text node follows the start tag directly. The final Read steps
                      // past the item's end tag.
-                     xmlReader.Read();
-                     string item = xmlReader.ReadContentAsString();
+                     string item = String.Empty;
+                     if (!xmlReader.IsEmptyElement)
+                     {
+                        xmlReader.Read();
+                        item = xmlReader.ReadContentAsString();
+                     }
                      this.FupDataIdLists.Add(item);
                      xmlReader.Read();
                   }

@@ -1021,11 +1021,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     xmlReader.Read();
                     while (true) {
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "PNC-FILTER-ARRAY-MASK") {
-                            // Steps into the mask element and reads its text. Unlike the
-                            // single-value blocks, this does no empty-element check and no
+                            // Steps into the mask element and reads its text; an empty mask adds
+                            // an empty string. Unlike the single-value blocks, this does no
                             // text-node check.
-                            xmlReader.Read();
-                            var _value = xmlReader.ReadContentAsString();
+                            var _value = string.Empty;
+                            if (!xmlReader.IsEmptyElement) {
+                                xmlReader.Read();
+                                _value = xmlReader.ReadContentAsString();
+                            }
                             PncFilterArrayMasks.Add(_value);
                             xmlReader.Read();
                         }

@@ -723,8 +723,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               // This moves onto the text node inside SOCKET-OPTION. ReadContentAsString then stops
               // at the end tag, and the following Read steps past that end tag.
-              xmlReader.Read();
-              string tmp = xmlReader.ReadContentAsString();
+              string tmp = String.Empty;
+              if (!xmlReader.IsEmptyElement)
+              {
+                xmlReader.Read();
+                tmp = xmlReader.ReadContentAsString();
+              }
               this.SocketOptions.Add(tmp);
               xmlReader.Read();
             }

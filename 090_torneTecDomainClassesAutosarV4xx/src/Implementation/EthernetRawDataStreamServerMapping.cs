@@ -764,8 +764,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         // tag, and the next Read moves past that end tag to the next sibling.
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SOCKET-OPTION")
                         {
-                            xmlReader.Read();
-                            string item = xmlReader.ReadContentAsString();
+                            string item = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                item = xmlReader.ReadContentAsString();
+                            }
                             SocketOptions.Add(item);
 
                             xmlReader.Read();

@@ -958,10 +958,13 @@ public override IAutosarReferrableObject this[string shortName]
 					{
 						if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "PNC-FILTER-ARRAY-MASK")
 						{
-							xmlReader.Read();
-							// No text-node check is made here, unlike the single-value elements,
-							// so an empty mask element is read differently from them.
-							string temp = xmlReader.ReadContentAsString();
+							string temp = String.Empty;
+							if (!xmlReader.IsEmptyElement)
+							{
+								xmlReader.Read();
+								// No text-node check is made here, unlike the single-value elements.
+								temp = xmlReader.ReadContentAsString();
+							}
 							PncFilterArrayMasks.Add(temp);
 							xmlReader.Read();
 						}

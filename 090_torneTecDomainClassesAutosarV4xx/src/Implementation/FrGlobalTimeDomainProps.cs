@@ -208,8 +208,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // Each entry is entered, read as text, and then its end tag is skipped.
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "OFS-DATA-ID-LIST"))
             {
-              xmlReader.Read();
-              var item = xmlReader.ReadContentAsString();
+              var item = String.Empty;
+              if (!xmlReader.IsEmptyElement)
+              {
+                xmlReader.Read();
+                item = xmlReader.ReadContentAsString();
+              }
               this.OfsDataIdLists.Add(item);
               xmlReader.Read();
             }
@@ -236,8 +240,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "SYNC-DATA-ID-LIST"))
             {
-              xmlReader.Read();
-              var item = xmlReader.ReadContentAsString();
+              var item = String.Empty;
+              if (!xmlReader.IsEmptyElement)
+              {
+                xmlReader.Read();
+                item = xmlReader.ReadContentAsString();
+              }
               this.SyncDataIdLists.Add(item);
               xmlReader.Read();
             }

@@ -256,11 +256,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           while(true)
           {
             // Each BYTE-VALUE is entered, its text is read, and its end tag is skipped; an empty
-            // <BYTE-VALUE/> would misalign this sequence.
+            // <BYTE-VALUE/> adds an empty value and is skipped itself.
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "BYTE-VALUE"))
             {
-              xmlReader.Read();
-              var item = xmlReader.ReadContentAsString();
+              var item = String.Empty;
+              if (!xmlReader.IsEmptyElement)
+              {
+                xmlReader.Read();
+                item = xmlReader.ReadContentAsString();
+              }
               this.ByteValues.Add(item);
               xmlReader.Read();
             }

@@ -369,8 +369,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // Step past the start tag to its text, read the text as the value, then step past
                 // the end tag so the loop sees the next sibling. An element with no text, such as
                 // <ALLOWED-I-PV-6-EXT-HEADER/>, has no end tag for these reads to skip.
-                xmlReader.Read();
-                string value = xmlReader.ReadContentAsString();
+                string value = String.Empty;
+                if (!xmlReader.IsEmptyElement)
+                {
+                  xmlReader.Read();
+                  value = xmlReader.ReadContentAsString();
+                }
                 this.AllowedIPv6ExtHeaders.Add(value);
                 xmlReader.Read(); // advance from text to end element
               }

@@ -1236,10 +1236,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "REVISION-LABEL")
                         {
                             // This Read moves onto the text, and the one after ReadContentAsString
-                            // moves off the REVISION-LABEL end tag. An empty <REVISION-LABEL/> is
-                            // not handled by IsEmptyElement here.
-                            xmlReader.Read();
-                            string revisionLabel = xmlReader.ReadContentAsString();
+                            // moves off the REVISION-LABEL end tag. An empty <REVISION-LABEL/> adds
+                            // an empty label.
+                            string revisionLabel = string.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                revisionLabel = xmlReader.ReadContentAsString();
+                            }
                             // Labels are appended without clearing first, so any labels already in
                             // the list are kept, and duplicates from the file are kept in order.
                             this.RevisionLabels.Add(revisionLabel);

@@ -700,8 +700,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         // steps past that tag.
                         if ((xmlReader.NodeType == System.Xml.XmlNodeType.Element) && (xmlReader.LocalName == @"FUNCTION-NAME"))
                         {
-                            xmlReader.Read();
-                            String container = xmlReader.ReadContentAsString();
+                            String container = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                container = xmlReader.ReadContentAsString();
+                            }
                             FunctionNames.Add(container);
                            xmlReader.Read();
                         }

@@ -566,10 +566,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "SOCKET-OPTION"))
 						{
 							// move to text node
-							xmlReader.Read();
-							// The reader was moved onto the text node first, so this reads the
-							// option text. The next Read steps past the SOCKET-OPTION end tag.
-							string item = xmlReader.ReadContentAsString();
+							string item = String.Empty;
+							if (!xmlReader.IsEmptyElement)
+							{
+								xmlReader.Read();
+								// The reader was moved onto the text node first, so this reads the
+								// option text. The next Read steps past the SOCKET-OPTION end tag.
+								item = xmlReader.ReadContentAsString();
+							}
 							SocketOptions.Add(item);
 							// Leaves the reader on the next sibling, or on the SOCKET-OPTIONS end
 							// tag, for the next pass of the loop.

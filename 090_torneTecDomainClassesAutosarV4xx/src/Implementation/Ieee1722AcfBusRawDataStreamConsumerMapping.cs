@@ -643,10 +643,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "SOCKET-OPTION")
                         {
                             // Steps from the SOCKET-OPTION start tag onto its text content.
-                            xmlReader.Read();
-                            // ReadContentAsString consumes the text and stops on the closing
-                            // SOCKET-OPTION tag. The Read after it moves to the next sibling.
-                            string readObject = xmlReader.ReadContentAsString();
+                            string readObject = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                // ReadContentAsString consumes the text and stops on the closing
+                                // SOCKET-OPTION tag. The Read after it moves to the next sibling.
+                                readObject = xmlReader.ReadContentAsString();
+                            }
                             this.SocketOptions.Add(readObject);
                             xmlReader.Read();
                         }

@@ -374,8 +374,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                             // Steps from the SOCKET-OPTION start tag onto its text content.
                             // ReadContentAsString then consumes that text, and the following Read
                             // moves past the end tag to the next sibling.
-                            xmlReader.Read();
-                            string mapLocalVal = xmlReader.ReadContentAsString();
+                            string mapLocalVal = String.Empty;
+                            if (!xmlReader.IsEmptyElement) {
+                                xmlReader.Read();
+                                mapLocalVal = xmlReader.ReadContentAsString();
+                            }
                             SocketOptions.Add(mapLocalVal);
                             xmlReader.Read();
                         } else if (xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.LocalName == "SOCKET-OPTIONS") {

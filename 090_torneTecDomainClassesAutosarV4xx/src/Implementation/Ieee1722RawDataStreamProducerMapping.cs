@@ -676,8 +676,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               // Moves from the SOCKET-OPTION start tag onto its text node. ReadContentAsString
               // then leaves the reader on the end tag, and the following Read() steps past that
               // end tag.
-              xmlReader.Read();
-              string value = xmlReader.ReadContentAsString();
+              string value = String.Empty;
+              if (!xmlReader.IsEmptyElement)
+              {
+                xmlReader.Read();
+                value = xmlReader.ReadContentAsString();
+              }
               SocketOptions.Add(value);
               xmlReader.Read();
             }

@@ -843,9 +843,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 							// Steps into the text of one item; the Read after the content moves
 							// past its end tag so the loop sees the next item or the list's end
 							// tag.
-							xmlReader.Read();
-							string value;
-							value = xmlReader.ReadContentAsString();
+							string value = String.Empty;
+							if (!xmlReader.IsEmptyElement)
+							{
+								xmlReader.Read();
+								value = xmlReader.ReadContentAsString();
+							}
 							AhCipherSuiteNames.Add(value);
 							xmlReader.Read();
 						}
@@ -904,9 +907,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "ESP-CIPHER-SUITE-NAME")
 						{
-							xmlReader.Read();
-							string value;
-							value = xmlReader.ReadContentAsString();
+							string value = String.Empty;
+							if (!xmlReader.IsEmptyElement)
+							{
+								xmlReader.Read();
+								value = xmlReader.ReadContentAsString();
+							}
 							EspCipherSuiteNames.Add(value);
 							xmlReader.Read();
 						}

@@ -566,11 +566,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         if(xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "DNS-SERVER-ADDRESS")
                         {
-                            // Unlike the single-value elements, no CheckTextNode call and no
-                            // IsEmptyElement test are made here, so each DNS-SERVER-ADDRESS is
-                            // assumed to hold text.
-                            xmlReader.Read();
-                            string value = xmlReader.ReadContentAsString();
+                            // Unlike the single-value elements, no CheckTextNode call is made
+                            // here; an empty DNS-SERVER-ADDRESS adds an empty string.
+                            string value = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                value = xmlReader.ReadContentAsString();
+                            }
                             // Items are appended to whatever the list already holds; the list is
                             // not cleared before reading.
                             DnsServerAddresses.Add(value);

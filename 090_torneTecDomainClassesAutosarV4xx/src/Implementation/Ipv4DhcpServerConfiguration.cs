@@ -652,12 +652,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "DNS-SERVER-ADDRESS")
                         {
-                            xmlReader.Read();
-                            // ReadContentAsString consumes the text node and leaves the reader on
-                            // the DNS-SERVER-ADDRESS end tag, so the following Read steps past it
-                            // to the next sibling. An empty <DNS-SERVER-ADDRESS/> element gets no
-                            // such handling here.
-                            string value2 = xmlReader.ReadContentAsString();
+                            string value2 = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                // ReadContentAsString consumes the text node and leaves the reader on
+                                // the DNS-SERVER-ADDRESS end tag, so the following Read steps past it
+                                // to the next sibling. An empty <DNS-SERVER-ADDRESS/> element adds an
+                                // empty string.
+                                value2 = xmlReader.ReadContentAsString();
+                            }
                             DnsServerAddresses.Add(value2);
                             xmlReader.Read();
                         }

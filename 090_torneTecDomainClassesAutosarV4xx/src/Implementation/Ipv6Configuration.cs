@@ -573,11 +573,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "DNS-SERVER-ADDRESS")
             {
-              // Unlike the scalar elements, a DNS-SERVER-ADDRESS item is neither checked for
-              // emptiness nor passed to CheckTextNode, and entries are appended, so reading into a
-              // list that already holds entries adds to them.
-              xmlReader.Read();
-              String item = xmlReader.ReadContentAsString();
+              // Unlike the scalar elements, a DNS-SERVER-ADDRESS item is not passed to
+              // CheckTextNode, and entries are appended, so reading into a list that already holds
+              // entries adds to them.
+              String item = String.Empty;
+              if (!xmlReader.IsEmptyElement)
+              {
+                xmlReader.Read();
+                item = xmlReader.ReadContentAsString();
+              }
               DnsServerAddresses.Add(item);
               xmlReader.Read();
             }

@@ -964,8 +964,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 							// Entries are appended to whatever the list already holds; no check
 							// for duplicates or address format is made here. A second Read skips
 							// the closing DNS-SERVER-ADDRESS tag.
-							xmlReader.Read();
-							string item = xmlReader.ReadContentAsString();
+							string item = String.Empty;
+							if (!xmlReader.IsEmptyElement)
+							{
+								xmlReader.Read();
+								item = xmlReader.ReadContentAsString();
+							}
 							DnsServerAddresses.Add(item);
 							xmlReader.Read();
 						}

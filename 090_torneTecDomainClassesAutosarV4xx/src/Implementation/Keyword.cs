@@ -437,8 +437,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             // Reads past the start tag onto the text; ReadContentAsString then
                             // stops on the end tag, which the next Read consumes.
-                            xmlReader.Read();
-                            var newString1 = xmlReader.ReadContentAsString();
+                            var newString1 = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                newString1 = xmlReader.ReadContentAsString();
+                            }
                             // Entries are appended, so reading into a keyword that already has
                             // classifications keeps the old ones in front.
                             this.Classifications.Add(newString1);

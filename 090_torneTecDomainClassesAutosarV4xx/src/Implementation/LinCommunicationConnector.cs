@@ -963,10 +963,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "PNC-FILTER-ARRAY-MASK")) 
 						{
 							// Steps into the mask element; an empty <PNC-FILTER-ARRAY-MASK/> has
-							// no content, so this read moves on to the next node rather than into
-							// the element.
-							xmlReader.Read();
-							var valueItem = xmlReader.ReadContentAsString();
+							// no content and adds an empty string.
+							var valueItem = String.Empty;
+							if (!xmlReader.IsEmptyElement)
+							{
+								xmlReader.Read();
+								valueItem = xmlReader.ReadContentAsString();
+							}
 							PncFilterArrayMasks.Add(valueItem);
 							xmlReader.Read();
 						}  

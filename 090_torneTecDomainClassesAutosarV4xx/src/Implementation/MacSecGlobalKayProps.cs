@@ -387,8 +387,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "BYPASS-ETHER-TYPE")
             {
               // This moves from the BYPASS-ETHER-TYPE start tag onto its text content.
-              xmlReader.Read();
-              string bypassEtherType = xmlReader.ReadContentAsString();
+              string bypassEtherType = string.Empty;
+              if (!xmlReader.IsEmptyElement)
+              {
+                xmlReader.Read();
+                bypassEtherType = xmlReader.ReadContentAsString();
+              }
               BypassEtherTypes.Add(bypassEtherType);
               // ReadContentAsString leaves the reader on the closing BYPASS-ETHER-TYPE tag, and
               // this Read steps past it to the next sibling.
@@ -423,8 +427,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               // The VLAN list is read the same way as the ether-type list: step onto the text,
               // take it, then step past the closing tag.
-              xmlReader.Read();
-              string bypassVlan = xmlReader.ReadContentAsString();
+              string bypassVlan = string.Empty;
+              if (!xmlReader.IsEmptyElement)
+              {
+                xmlReader.Read();
+                bypassVlan = xmlReader.ReadContentAsString();
+              }
               BypassVlans.Add(bypassVlan);
               xmlReader.Read();
             } // if (xmlReader.NodeType == System.Xml.XmlNodeType.Element && xmlReader.LocalName == "BYPASS-VLAN")

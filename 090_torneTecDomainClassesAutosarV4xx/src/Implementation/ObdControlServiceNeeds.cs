@@ -490,12 +490,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             // Steps into the text of AUDIENCE. ReadContentAsString then stops on
                             // the AUDIENCE end tag, and the Read below moves past it.
-                            xmlReader.Read();
-                            // A value that does not parse is not added. TryParseEnum is given this
-                            // element and "Audiences" so it can report the failure with context.
-                            if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out DiagnosticAudienceEnum oStActualVal, this, "Audiences"))
+                            if (!xmlReader.IsEmptyElement)
                             {
-                                this.Audiences.Add(oStActualVal);
+                                xmlReader.Read();
+                                // A value that does not parse is not added. TryParseEnum is given this
+                                // element and "Audiences" so it can report the failure with context.
+                                if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out DiagnosticAudienceEnum oStActualVal, this, "Audiences"))
+                                {
+                                    this.Audiences.Add(oStActualVal);
+                                }
                             }
 
                             xmlReader.Read();

@@ -484,16 +484,19 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "AUDIENCE"))
             {
-              xmlReader.Read();
-              DiagnosticAudienceEnum tmp;
-
-
-              // The XML form uses hyphens where the enum names use underscores, so the text is
-              // mapped back before parsing. An unparsable value is not added; TryParseEnum
-              // receives this object and the property name, presumably to report it.
-              if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out tmp, this, "Audiences"))
+              if (!xmlReader.IsEmptyElement)
               {
-                this.Audiences.Add(tmp);
+                xmlReader.Read();
+                DiagnosticAudienceEnum tmp;
+
+
+                // The XML form uses hyphens where the enum names use underscores, so the text is
+                // mapped back before parsing. An unparsable value is not added; TryParseEnum
+                // receives this object and the property name, presumably to report it.
+                if (XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out tmp, this, "Audiences"))
+                {
+                  this.Audiences.Add(tmp);
+                }
               }
 
               // Steps past the AUDIENCE end tag so the loop next sees either another child or the

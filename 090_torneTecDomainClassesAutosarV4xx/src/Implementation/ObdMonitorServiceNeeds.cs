@@ -745,13 +745,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "AUDIENCE")
               {
-                xmlReader.Read();
-                DiagnosticAudienceEnum audience;
-                // The text is mapped back from hyphens to underscores before parsing. A value that
-                // does not parse is reported by TryParseEnum and is left out of the list.
-                if (Foundation.XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out audience, this, "Audiences"))
+                if (!xmlReader.IsEmptyElement)
                 {
-                    Audiences.Add(audience);
+                  xmlReader.Read();
+                  DiagnosticAudienceEnum audience;
+                  // The text is mapped back from hyphens to underscores before parsing. A value that
+                  // does not parse is reported by TryParseEnum and is left out of the list.
+                  if (Foundation.XmlFormatUtilities.TryParseEnum<DiagnosticAudienceEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out audience, this, "Audiences"))
+                  {
+                      Audiences.Add(audience);
+                  }
                 }
                 // This moves past the AUDIENCE end tag so that the next loop turn sees a sibling
                 // or the closing AUDIENCES tag.

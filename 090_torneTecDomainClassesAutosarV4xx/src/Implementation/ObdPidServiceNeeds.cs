@@ -523,15 +523,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                   {
                      // Steps from the AUDIENCE start tag to its text. ReadContentAsString then
                      // leaves the reader on the end tag, and the Read below moves past it.
-                     xmlReader.Read();
-                     DiagnosticAudienceEnum value;
-                     // Enum member names use underscores while the XML text uses hyphens, for
-                     // example "DIAG-TESTER" is parsed as DIAG_TESTER. A value that does not parse
-                     // is skipped, not added, and any report about it goes through TryParseEnum
-                     // with this object and "Audiences".
-                     if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out value, /*IAutosarObject parent:*/ this, /*string propertyName:*/ "Audiences"))
+                     if (!xmlReader.IsEmptyElement)
                      {
-                        Audiences.Add(value);
+                        xmlReader.Read();
+                        DiagnosticAudienceEnum value;
+                        // Enum member names use underscores while the XML text uses hyphens, for
+                        // example "DIAG-TESTER" is parsed as DIAG_TESTER. A value that does not parse
+                        // is skipped, not added, and any report about it goes through TryParseEnum
+                        // with this object and "Audiences".
+                        if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out value, /*IAutosarObject parent:*/ this, /*string propertyName:*/ "Audiences"))
+                        {
+                           Audiences.Add(value);
+                        }
                      }
                      xmlReader.Read();
                   }

@@ -497,14 +497,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         if ((xmlReader.NodeType == XmlNodeType.Element) && (xmlReader.LocalName == "AUDIENCE"))
                         {
-                            xmlReader.Read();
-                            // Hyphens in the text map to underscores in the enum member names, the
-                            // reverse of what WriteElementsAsXml does. If parsing fails,
-                            // TryParseEnum is given this object and the property name, and nothing
-                            // is added to the list.
-                            if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out DiagnosticAudienceEnum parsedEnumValue, this, "Audiences"))
+                            if (!xmlReader.IsEmptyElement)
                             {
-                                Audiences.Add(parsedEnumValue);
+                                xmlReader.Read();
+                                // Hyphens in the text map to underscores in the enum member names, the
+                                // reverse of what WriteElementsAsXml does. If parsing fails,
+                                // TryParseEnum is given this object and the property name, and nothing
+                                // is added to the list.
+                                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out DiagnosticAudienceEnum parsedEnumValue, this, "Audiences"))
+                                {
+                                    Audiences.Add(parsedEnumValue);
+                                }
                             }
 
                             // After ReadContentAsString the reader sits on the AUDIENCE end tag.

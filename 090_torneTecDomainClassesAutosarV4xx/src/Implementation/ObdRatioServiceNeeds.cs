@@ -798,17 +798,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             // Moves from the AUDIENCE start tag to its text. The Read after the
                             // value consumes the end tag. An empty or self-closing AUDIENCE
-                            // element would break this three-step sequence.
-                            xmlReader.Read();
-                            DiagnosticAudienceEnum tempEnumValue;
-                            // Enum names use underscores where the XML uses hyphens, so the text
-                            // is converted before parsing. For example, "A-B" becomes "A_B". A
-                            // value that fails to parse is not added. TryParseEnum receives this
-                            // object and the property name, presumably so it can report the
-                            // failure.
-                            if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out tempEnumValue, this, "Audiences"))
+                            // element adds nothing and is only stepped past.
+                            if (!xmlReader.IsEmptyElement)
                             {
-                                Audiences.Add(tempEnumValue);
+                                xmlReader.Read();
+                                DiagnosticAudienceEnum tempEnumValue;
+                                // Enum names use underscores where the XML uses hyphens, so the text
+                                // is converted before parsing. For example, "A-B" becomes "A_B". A
+                                // value that fails to parse is not added. TryParseEnum receives this
+                                // object and the property name, presumably so it can report the
+                                // failure.
+                                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out tempEnumValue, this, "Audiences"))
+                                {
+                                    Audiences.Add(tempEnumValue);
+                                }
                             }
                             xmlReader.Read();
                         }

@@ -723,11 +723,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "GLOBAL-ELEMENT")
                         {
-                            xmlReader.Read();
-                            // An unknown token is dropped rather than added; TryParseEnum receives
-                            // this object and the property name, presumably for reporting.
-                            if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out ReferrableSubtypesEnum temp, this, "GlobalElements"))
-                                GlobalElements.Add(temp);
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                // An unknown token is dropped rather than added; TryParseEnum receives
+                                // this object and the property name, presumably for reporting.
+                                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out ReferrableSubtypesEnum temp, this, "GlobalElements"))
+                                    GlobalElements.Add(temp);
+                            }
                             xmlReader.Read();
                             continue;
                         }

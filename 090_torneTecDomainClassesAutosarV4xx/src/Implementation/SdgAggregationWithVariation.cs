@@ -621,14 +621,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == @"VALID-BINDING-TIME")
 						{
-							xmlReader.Read();
-							FullBindingTimeEnum valueOfVALIDBINDINGTIME;
-							// Dashes in the element text are turned back into underscores before
-							// parsing, which undoes the mapping applied on write. Values that fail
-							// to parse are not added.
-							if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out valueOfVALIDBINDINGTIME, this, "ValidBindingTimes"))
+							if (!xmlReader.IsEmptyElement)
 							{
-								this.ValidBindingTimes.Add(valueOfVALIDBINDINGTIME);
+								xmlReader.Read();
+								FullBindingTimeEnum valueOfVALIDBINDINGTIME;
+								// Dashes in the element text are turned back into underscores before
+								// parsing, which undoes the mapping applied on write. Values that fail
+								// to parse are not added.
+								if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out valueOfVALIDBINDINGTIME, this, "ValidBindingTimes"))
+								{
+									this.ValidBindingTimes.Add(valueOfVALIDBINDINGTIME);
+								}
 							}
 							xmlReader.Read(); 
 						}

@@ -547,14 +547,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "VALID-BINDING-TIME")
             {
-              xmlReader.Read();
-              FullBindingTimeEnum __enumValValidBindingTime;
-              // Hyphens are turned back into underscores before parsing; a token that is not a
-              // member of the enum is dropped, and TryParseEnum is given this element and the
-              // property name for reporting.
-              if (XmlFormatUtilities.TryParseEnum<FullBindingTimeEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out __enumValValidBindingTime, this, "ValidBindingTimes"))
+              if (!xmlReader.IsEmptyElement)
               {
-                this.ValidBindingTimes.Add(__enumValValidBindingTime);
+                xmlReader.Read();
+                FullBindingTimeEnum __enumValValidBindingTime;
+                // Hyphens are turned back into underscores before parsing; a token that is not a
+                // member of the enum is dropped, and TryParseEnum is given this element and the
+                // property name for reporting.
+                if (XmlFormatUtilities.TryParseEnum<FullBindingTimeEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out __enumValValidBindingTime, this, "ValidBindingTimes"))
+                {
+                  this.ValidBindingTimes.Add(__enumValValidBindingTime);
+                }
               }
               // Moves past the VALID-BINDING-TIME end tag so the loop sees the next sibling or the
               // closing VALID-BINDING-TIMES.

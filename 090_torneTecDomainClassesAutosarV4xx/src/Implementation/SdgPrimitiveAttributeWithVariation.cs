@@ -514,10 +514,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "VALID-BINDING-TIME")
             {
-              xmlReader.Read();
-              FullBindingTimeEnum value;
-              if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out value, this, "ValidBindingTimes"))
-                ValidBindingTimes.Add(value);
+              if (!xmlReader.IsEmptyElement)
+              {
+                xmlReader.Read();
+                FullBindingTimeEnum value;
+                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out value, this, "ValidBindingTimes"))
+                  ValidBindingTimes.Add(value);
+              }
               xmlReader.Read();
             }
             else if (xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.LocalName == "VALID-BINDING-TIMES")

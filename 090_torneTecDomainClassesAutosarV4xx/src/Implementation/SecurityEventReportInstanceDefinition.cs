@@ -453,8 +453,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         // Moves into the item's text; the read after it steps past the item's end
                         // tag. Items are appended, so reading into a filled list adds to it.
-                        xmlReader.Read();
-                        string contextTypeList = xmlReader.ReadContentAsString();
+                        string contextTypeList = String.Empty;
+                        if (!xmlReader.IsEmptyElement)
+                        {
+                            xmlReader.Read();
+                            contextTypeList = xmlReader.ReadContentAsString();
+                        }
                         this.ContextTypeLists.Add(@contextTypeList);
                         xmlReader.Read();
                         continue;

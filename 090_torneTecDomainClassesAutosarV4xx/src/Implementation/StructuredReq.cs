@@ -1589,11 +1589,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                             // Steps into the APPLIES-TO text node; a token that cannot be parsed
                             // is skipped, so the list may come out shorter than the number of
                             // elements.
-                            xmlReader.Read();
-                            StandardNameEnum arPropAppliesToValue;
-                            if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString(), out arPropAppliesToValue, this, "AppliesToDependencies"))
+                            if (!xmlReader.IsEmptyElement)
                             {
-                                AppliesToDependencies.Add(arPropAppliesToValue);
+                                xmlReader.Read();
+                                StandardNameEnum arPropAppliesToValue;
+                                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString(), out arPropAppliesToValue, this, "AppliesToDependencies"))
+                                {
+                                    AppliesToDependencies.Add(arPropAppliesToValue);
+                                }
                             }
                             // Moves from the text to the APPLIES-TO end tag; the loop then
                             // continues with the next sibling.

@@ -346,10 +346,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					{
 						if (xmlReader.NodeType == XmlNodeType.Element && string.Equals(xmlReader.LocalName, "ALLOWED-TCP-OPTION"))
 						{
-							xmlReader.Read();
-							// Reads the text content and leaves the reader on the item's end tag,
-							// which the next Read steps past.
-							var item = xmlReader.ReadContentAsString();
+							var item = String.Empty;
+							if (!xmlReader.IsEmptyElement)
+							{
+								xmlReader.Read();
+								// Reads the text content and leaves the reader on the item's end tag,
+								// which the next Read steps past.
+								item = xmlReader.ReadContentAsString();
+							}
 							AllowedTcpOptions.Add(item);
 							xmlReader.Read(); // End of item
 						}

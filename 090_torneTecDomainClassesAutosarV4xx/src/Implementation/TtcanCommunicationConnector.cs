@@ -946,8 +946,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             // The reader steps into the mask element to reach its text; the next
                             // Read moves past its end tag.
-                            xmlReader.Read();
-                            string value = xmlReader.ReadContentAsString();
+                            string value = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                value = xmlReader.ReadContentAsString();
+                            }
                             // Masks are appended to what the list already holds. Duplicates and
                             // empty strings are kept as they are.
                             this.PncFilterArrayMasks.Add(value);

@@ -620,8 +620,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "PNC-FILTER-ARRAY-MASK") {
               // The reader steps from the start tag onto the text. ReadContentAsString then leaves
               // it on the end tag, which the next Read skips.
-              xmlReader.Read();
-              string xml_PNC_FILTER_ARRAY_MASK_string = xmlReader.ReadContentAsString();
+              string xml_PNC_FILTER_ARRAY_MASK_string = String.Empty;
+              if (!xmlReader.IsEmptyElement) {
+                xmlReader.Read();
+                xml_PNC_FILTER_ARRAY_MASK_string = xmlReader.ReadContentAsString();
+              }
               PncFilterArrayMasks.Add(xml_PNC_FILTER_ARRAY_MASK_string);
               xmlReader.Read();
             } else if (xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.LocalName == "PNC-FILTER-ARRAY-MASKS") {

@@ -366,13 +366,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           {
             if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.LocalName == "VALID-BINDING-TIME")
             {
-              xmlReader.Read();
-              FullBindingTimeEnum value1;
-              // Reads appended to whatever the list already holds; values that cannot be parsed
-              // are dropped.
-              if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out value1, this, "ValidBindingTimes"))
+              if (!xmlReader.IsEmptyElement)
               {
-                ((IVariationRestrictionWithSeverity)this).ValidBindingTimes.Add(value1);
+                xmlReader.Read();
+                FullBindingTimeEnum value1;
+                // Reads appended to whatever the list already holds; values that cannot be parsed
+                // are dropped.
+                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out value1, this, "ValidBindingTimes"))
+                {
+                  ((IVariationRestrictionWithSeverity)this).ValidBindingTimes.Add(value1);
+                }
               }
               // Assumes one text node, so it skips that item's end tag.
               xmlReader.Read();

@@ -497,8 +497,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         {
                             // Steps into the SAFETY-CONDITION element so that ReadContentAsString
                             // reads its text. The Read below then moves past the closing tag.
-                            xmlReader.Read();
-                            var tmp = xmlReader.ReadContentAsString();
+                            var tmp = String.Empty;
+                            if (!xmlReader.IsEmptyElement)
+                            {
+                                xmlReader.Read();
+                                tmp = xmlReader.ReadContentAsString();
+                            }
                             this.SafetyConditions.Add(tmp);
 
                             xmlReader.Read();

@@ -380,14 +380,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
               // Steps into the text node. ReadContentAsString then stops on the AUDIENCE end tag,
               // which the next Read moves past.
-              xmlReader.Read();
-
-              DiagnosticAudienceEnum value;
-              // A value that does not parse is skipped rather than added, and the loop goes on
-              // with the next child.
-              if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out value, this, "Audiences"))
+              if (!xmlReader.IsEmptyElement)
               {
-                this.Audiences.Add(value);
+                xmlReader.Read();
+
+                DiagnosticAudienceEnum value;
+                // A value that does not parse is skipped rather than added, and the loop goes on
+                // with the next child.
+                if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString().Replace("-", "_"), out value, this, "Audiences"))
+                {
+                  this.Audiences.Add(value);
+                }
               }
               xmlReader.Read();
             }
