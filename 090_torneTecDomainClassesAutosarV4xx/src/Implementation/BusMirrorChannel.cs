@@ -56,7 +56,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // unchanged.
                 if ( !DomainClassHelpers.CheckPositiveIntegerFacets( value ) )
                     FoundationMain.Validator.SubmitMessage( this,
-                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "BusMirrorNetworkId", value, null ) );
+                        FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs( GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "BusMirrorNetworkId", value, null ) );
                 _busMirrorNetworkId = value;
             }
         }

@@ -43,9 +43,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (!DomainClassHelpers.CheckCIdentifierSimpleFacets(value))
         {
-          // The path in the message comes from the nearest referrable ancestor, so this object
-          // must be attached below one when the check fails.
-          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>().ElementPath + "/.../", "Value", value));
+          // The path in the message comes from the nearest referrable ancestor, if there is one;
+          // without one the path is left empty.
+          FoundationMain.Validator.SubmitMessage(this, FoundationMain.ValidatorFactory.CreatePatternConstraintFailedEventArgs(GetAncestor<IAutosarReferrableObject>()?.ElementPath + "/.../", "Value", value));
         }
         _value = value;
       }
