@@ -349,11 +349,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					CanClusterVariants.Add(iCrossRef);
 				}
-				// Unlike the VariationPoint branch, which returns true, this branch refills the
-				// collection but still returns false, so callers see the same result as for an
-				// unknown name. A null or non-enumerable value makes the foreach throw after Clear
+				// Like the VariationPoint branch, this branch refills the collection and returns
+				// true. A null or non-enumerable value makes the foreach throw after Clear
 				// has already emptied the collection.
-				return false;
+				return true;
 			}
 			return false;
 		}
