@@ -567,7 +567,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             EcuCommPortInstances.Add(item);
           }
         }
-        return result;
+        return true;
       }
       if (propertyName == "PncFilterArrayMasks")
       {
@@ -578,7 +578,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             PncFilterArrayMasks.Add(item);
           }
         }
-        return result;
+        return true;
       }
       if (propertyName == "PncGatewayType")
       {
