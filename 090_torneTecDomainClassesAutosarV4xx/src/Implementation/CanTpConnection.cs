@@ -937,8 +937,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // The existing receivers are removed before the new ones are copied in, so the
                 // collection is replaced rather than merged. The items are added in enumeration
                 // order.
-                ReceiverRefs.Clear();
                 valueAsCanTpNodeObjectRefList = value as IEnumerable<ICanTpNodeObjectRef>;
+                if (valueAsCanTpNodeObjectRefList == null)
+                {
+                    throw new AutosarArgumentOutOfRangeException("Value for property 'CanTpConnection.ReceiverRefs' must be a collection of ICanTpNodeObjectRef.");
+                }
+                ReceiverRefs.Clear();
                 foreach(var valueCurrent in valueAsCanTpNodeObjectRefList)
                 {
                     ReceiverRefs.Add(valueCurrent);
