@@ -506,18 +506,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return true;
             }
 
-            // Replaces the whole collection: a null value or one that is not an IEnumerable of
-            // IChapter_ChoiceItem leaves localEnum null, so GetEnumerator throws after the items
-            // have already been cleared.
+            // Replaces the whole collection: a null value only clears the items, and a value that
+            // is not an IEnumerable of IChapter_ChoiceItem throws InvalidCastException before the
+            // items are cleared.
             if (propertyName == "ChoiceItems")
             {
+                IEnumerable<IChapter_ChoiceItem> localEnum = (IEnumerable<IChapter_ChoiceItem>)value;
                 this.ChoiceItems.Clear();
-                IEnumerable<IChapter_ChoiceItem> localEnum = (value as IEnumerable<IChapter_ChoiceItem>);
-                IEnumerator<IChapter_ChoiceItem> objects = (localEnum).GetEnumerator();
-                while (objects.MoveNext())
+                if (localEnum != null)
                 {
-                    IChapter_ChoiceItem item = objects.Current;
-                    this.ChoiceItems.Add(item);
+                    IEnumerator<IChapter_ChoiceItem> objects = (localEnum).GetEnumerator();
+                    while (objects.MoveNext())
+                    {
+                        IChapter_ChoiceItem item = objects.Current;
+                        this.ChoiceItems.Add(item);
+                    }
                 }
                 return true;
             }
