@@ -175,7 +175,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						{
 							ChoiceItems.Add(element);
 						}
-						break;
+						return true;
 				}
 			}
 			return false;
