@@ -560,8 +560,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (propertyName == "DestinationRefs")
             {
                 // The existing references are cleared before the new ones are added, so the given
-                // sequence replaces the collection. Unlike the other branches this one falls
-                // through and returns false.
+                // sequence replaces the collection.
                 this.DestinationRefs.Clear();
 
                 IEnumerator<IApmcContainerDefObjectRef> i =
@@ -627,11 +626,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
-            // DestinationRefs is not checked here, so deleting one of its references ends in the
-            // exception below.
             if (objectToBeDeleted == null || this.ElementCreation == objectToBeDeleted)
             {
                 this.ElementCreation = null;
+                if (objectToBeDeleted != null) return;
+            }
+
+            // References in DestinationRefs are removed through their collection.
+            if ((objectToBeDeleted == null) || this.DestinationRefs.Contains(objectToBeDeleted as IApmcContainerDefObjectRef))
+            {
+                this.DestinationRefs.DeleteChild(objectToBeDeleted);
                 return;
             }
 
