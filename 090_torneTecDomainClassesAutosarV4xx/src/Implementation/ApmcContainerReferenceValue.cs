@@ -350,8 +350,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #region IAutosarObjectBase Members
 
         /// <summary>
-        /// A null argument deletes all children. It recurses into ShortNameFragments, which runs
-        /// DeleteChild(null) there, and then returns. Any other argument is first deleted
+        /// A null argument deletes all children. It recurses into ShortNameFragments and Annotations,
+        /// which run DeleteChild(null) there, and clears the other child slots. Any other argument is first deleted
         /// recursively and flagged IsDeleted, and only then looked up among this object's children.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
