@@ -373,8 +373,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         FunctionalClusterRefs.Add(o);
                     }
-                    // After replacing the collection this falls through and returns false, unlike
-                    // the VariationPoint case.
+                    // After replacing the collection this reports success, like the VariationPoint
+                    // case.
                     return true;
             }
             return false;
