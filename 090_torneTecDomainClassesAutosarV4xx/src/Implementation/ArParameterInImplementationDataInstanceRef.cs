@@ -243,8 +243,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 throw new AutosarArgumentOutOfRangeException("Object reference property 'ArParameterInImplementationDataInstanceRef.TargetDataPrototypeRef' is readonly.");
             }
 
-            // Also reached after a successful collection assignment, so false here does not always
-            // mean the name was unknown.
+            // Reached only when the name is not handled above, so false here means the name was
+            // unknown.
             return false;
         }
         #endregion
