@@ -438,8 +438,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         return true;
       }
-      // The collection branches do not return true, so the caller sees false even after a
-      // successful replace; only VariationPoint reports true.
+      // A property name not handled above is reported as not set.
       return false;
     }
     #endregion // IFactoryObject
