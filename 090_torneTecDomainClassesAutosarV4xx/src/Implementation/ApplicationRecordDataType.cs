@@ -416,8 +416,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		#region public override bool SetPropertyValue(string propertyName, object value)
 		/// <summary>
 		/// Properties of the base type take precedence. The collection cases replace the whole
-		/// contents but then fall through to return false, while the single-valued cases return
-		/// true.
+		/// contents; like the single-valued cases they return true.
 		/// </summary>
 		public override bool SetPropertyValue(string propertyName, object value)
 		{
@@ -439,7 +438,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						this.BlueprintPolicys.Add(item);
 					}
 				}
-					break;
+					return true;
 				case "ShortNamePattern":
 					this.ShortNamePattern = value as string;
 
@@ -463,7 +462,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						this.Elements.Add(item);
 					}
 				}
-					break;
+					return true;
 			}
 
 			return false;
