@@ -482,8 +482,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
-            // The null test here and in the branches below can only be true for non-null
-            // arguments, because a null argument has already returned above.
+            // For a null argument each branch below runs in turn and only the last one returns.
             if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
