@@ -1179,7 +1179,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         while (enumerator.MoveNext()) AssignedDataTypes.Add(enumerator.Current);
                     }
-                    return false;
+                    break;
                 
                 case "DiagnosticRelevance":
                     // A null value marks the property as unset instead of assigning a default.
@@ -1209,7 +1209,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         while (enumerator.MoveNext()) AssignedDatas.Add(enumerator.Current);
                     }
-                    return false;
+                    break;
                 
                 case "AssignedEntryRoles":
                     AssignedEntryRoles.Clear();
@@ -1218,7 +1218,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     {
                         while (enumerator.MoveNext()) AssignedEntryRoles.Add(enumerator.Current);
                     }
-                    return false;
+                    break;
                 
                 case "ServiceNeeds":
                     // Any service-needs kind is accepted here. Its concrete type decides which
@@ -1246,7 +1246,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             // Collections are searched by membership and single children by reference, in the
-            // order of the branches below. Only the first matching slot is cleared.
+            // order of the branches below. Only the first matching slot is cleared; null clears all.
             if ((objectToBeDeleted == null) || (AssignedDataTypes.Contains(objectToBeDeleted as IRoleBasedDataTypeAssignment)))
             {
                 AssignedDataTypes.DeleteChild(objectToBeDeleted);
