@@ -628,7 +628,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// <summary>
 		/// The child is first told to delete its own children and is marked deleted, and then it is
 		/// detached from whichever slot holds it. The slots are checked in declaration order and
-		/// the first match wins.
+		/// the first match wins; a null argument runs every slot and deletes all children.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
@@ -640,61 +640,80 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || LongName == objectToBeDeleted)
+			if (objectToBeDeleted == null || LongName == objectToBeDeleted)
 			{
 				LongName = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Desc == objectToBeDeleted)
+			if (objectToBeDeleted == null || Desc == objectToBeDeleted)
 			{
 				Desc = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
+			if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
+			if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
+			if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
 			{
 				Annotations.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
+			if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
 			{
 				BlueprintPolicys.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || DeliveryArtifacts.Contains(objectToBeDeleted as IAutosarEngineeringObject))
+			if (objectToBeDeleted == null || DeliveryArtifacts.Contains(objectToBeDeleted as IAutosarEngineeringObject))
 			{
 				DeliveryArtifacts.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || Invocation == objectToBeDeleted)
+			if (objectToBeDeleted == null || Invocation == objectToBeDeleted)
 			{
 				Invocation = null;
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || CreatedDatas.Contains(objectToBeDeleted as IBuildActionIoElement))
+			if (objectToBeDeleted == null || PredecessorActionRefs.Contains(objectToBeDeleted as IBuildActionObjectRef))
+			{
+				PredecessorActionRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || FollowUpActionRefs.Contains(objectToBeDeleted as IBuildActionObjectRef))
+			{
+				FollowUpActionRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if (objectToBeDeleted == null || CreatedDatas.Contains(objectToBeDeleted as IBuildActionIoElement))
 			{
 				CreatedDatas.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || InputDatas.Contains(objectToBeDeleted as IBuildActionIoElement))
+			if (objectToBeDeleted == null || InputDatas.Contains(objectToBeDeleted as IBuildActionIoElement))
 			{
 				InputDatas.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else if (objectToBeDeleted == null || ModifiedDatas.Contains(objectToBeDeleted as IBuildActionIoElement))
+			if (objectToBeDeleted == null || ModifiedDatas.Contains(objectToBeDeleted as IBuildActionIoElement))
 			{
 				ModifiedDatas.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
 			}
-			else
+			// Reached only when no earlier slot matched, or for a null argument. Anything that is
+			// not the current variation point is reported as not being a child of this object.
+			if (objectToBeDeleted != null && VariationPoint != objectToBeDeleted)
 			{
-				// Reached only when no earlier slot matched. Anything that is not the current
-				// variation point is reported as not being a child of this object.
-				if (objectToBeDeleted != null && VariationPoint != objectToBeDeleted)
-				{
-					throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
-				}
-				VariationPoint = null;
+				throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 			}
+			VariationPoint = null;
 		}
 
 		/// <summary>
