@@ -386,7 +386,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if( objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; if( objectToBeDeleted != null) return; }
          if( objectToBeDeleted == null || BlueprintPolicys.Contains( objectToBeDeleted as IAtpBlueprint_BlueprintPolicy)) { BlueprintPolicys.DeleteChild( objectToBeDeleted); if( objectToBeDeleted != null) return; }
          if( objectToBeDeleted == null || BuildActions.Contains( objectToBeDeleted as IBuildAction)) { BuildActions.DeleteChild( objectToBeDeleted); if( objectToBeDeleted != null) return; }
-         if( objectToBeDeleted == null || BuildActionEnvironments.Contains( objectToBeDeleted as IBuildActionEnvironment)) { BuildActionEnvironments.DeleteChild( objectToBeDeleted); return; }
+         if( objectToBeDeleted == null || BuildActionEnvironments.Contains( objectToBeDeleted as IBuildActionEnvironment)) { BuildActionEnvironments.DeleteChild( objectToBeDeleted); if( objectToBeDeleted != null) return; }
+         if( objectToBeDeleted == null || StartActionRefs.Contains( objectToBeDeleted as IBuildActionObjectRef)) { StartActionRefs.DeleteChild( objectToBeDeleted); if( objectToBeDeleted != null) return; }
+         if( objectToBeDeleted == null || TearDownActionRefs.Contains( objectToBeDeleted as IBuildActionObjectRef)) { TearDownActionRefs.DeleteChild( objectToBeDeleted); if( objectToBeDeleted != null) return; }
+         if( objectToBeDeleted == null || DynamicActionRefs.Contains( objectToBeDeleted as IBuildActionObjectRef)) { DynamicActionRefs.DeleteChild( objectToBeDeleted); return; }
          // Reached when the object is not held by any part that is checked above.
          throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
       } 
