@@ -517,6 +517,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 (this.Arguments as torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase).DeleteChild(objectToBeDeleted);
                 if (!(objectToBeDeleted is null)) return;
             }
+            if (((objectToBeDeleted is null) || this.PossibleApErrorRefs.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IApApplicationErrorObjectRef))))
+            {
+                (this.PossibleApErrorRefs as torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (!(objectToBeDeleted is null)) return;
+            }
+            if (((objectToBeDeleted is null) || this.PossibleApErrorSetRefs.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IApApplicationErrorSetObjectRef))))
+            {
+                (this.PossibleApErrorSetRefs as torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (!(objectToBeDeleted is null)) return;
+            }
+            if (((objectToBeDeleted is null) || this.PossibleErrorRefs.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IApplicationErrorObjectRef))))
+            {
+                (this.PossibleErrorRefs as torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase).DeleteChild(objectToBeDeleted);
+                if (!(objectToBeDeleted is null)) return;
+            }
             if (((objectToBeDeleted is null) || (this.VariationPoint == objectToBeDeleted)))
             {
                 this.VariationPoint = null;
