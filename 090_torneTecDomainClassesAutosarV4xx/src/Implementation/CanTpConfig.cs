@@ -261,7 +261,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// Returns true only when the base or the variation point branch handles the name.
+    /// Returns true when the base or any branch below handles the name.
     /// </summary>
     public override bool SetPropertyValue(string propertyName, object value)
     {
@@ -324,35 +324,69 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // Each branch is also taken when the argument is null, so a null argument only ever reaches
-      // the first branch, which passes null on to ShortNameFragments.DeleteChild. Only the first
-      // matching slot is cleared.
+      // A null argument deletes every child: each branch below runs for it, and only the last one
+      // returns. Otherwise only the first matching slot is cleared.
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
+      {
         this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
+      {
         this.LongName = null;
-      else if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.Desc == objectToBeDeleted)
+      {
         this.Desc = null;
-      else if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
+      {
         this.AdminData = null;
-      else if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
+      {
         this.Introduction = null;
-      else if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
+      {
         this.Annotations.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
+      {
         this.VariationPoint = null;
-      else if (objectToBeDeleted == null || this.TpAddresss.Contains(objectToBeDeleted as ICanTpAddress))
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.TpAddresss.Contains(objectToBeDeleted as ICanTpAddress))
+      {
         this.TpAddresss.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || this.TpChannels.Contains(objectToBeDeleted as ICanTpChannel))
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.TpChannels.Contains(objectToBeDeleted as ICanTpChannel))
+      {
         this.TpChannels.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || this.TpConnections.Contains(objectToBeDeleted as ICanTpConnection))
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.TpConnections.Contains(objectToBeDeleted as ICanTpConnection))
+      {
         this.TpConnections.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || this.TpEcus.Contains(objectToBeDeleted as ICanTpEcu))
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.TpEcus.Contains(objectToBeDeleted as ICanTpEcu))
+      {
         this.TpEcus.DeleteChild(objectToBeDeleted);
-      else if (objectToBeDeleted == null || this.TpNodes.Contains(objectToBeDeleted as ICanTpNode))
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.TpNodes.Contains(objectToBeDeleted as ICanTpNode))
+      {
         this.TpNodes.DeleteChild(objectToBeDeleted);
-      else
-        throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
+        return;
+      }
+      throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
     #endregion
 
