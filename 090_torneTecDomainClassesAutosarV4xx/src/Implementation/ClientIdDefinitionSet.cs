@@ -292,19 +292,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // The null checks make a null argument take the first branch, so a null argument
-            // deletes children through ShortNameFragments. A non-child argument is flagged as
-            // deleted before the exception is thrown.
-            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) ShortNameFragments.DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || LongName == objectToBeDeleted) LongName = null;
-            else if (objectToBeDeleted == null || Desc == objectToBeDeleted) Desc = null;
-            else if (objectToBeDeleted == null || AdminData == objectToBeDeleted) AdminData = null;
-            else if (objectToBeDeleted == null || Introduction == objectToBeDeleted) Introduction = null;
-            else if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) Annotations.DeleteChild(objectToBeDeleted);
-            else if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) this.VariationPoint = null;
-            else if (objectToBeDeleted == null || ClientIdDefinitions.Contains(objectToBeDeleted as IClientIdDefinition)) ClientIdDefinitions.DeleteChild(objectToBeDeleted);
-            else
-                throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
+            // A null argument deletes every child: each branch below runs for it, and only the last
+            // one returns. A non-child argument is flagged as deleted before the exception is thrown.
+            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || ClientIdDefinitions.Contains(objectToBeDeleted as IClientIdDefinition)) { ClientIdDefinitions.DeleteChild(objectToBeDeleted); return; }
+            throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 
         #region IXmlFormat Members
