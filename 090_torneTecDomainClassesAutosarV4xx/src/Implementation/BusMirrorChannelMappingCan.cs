@@ -751,40 +751,85 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
 
             // Slots are tested in the order they are visited and written, and only the first match
-            // is cleared. Collections are matched by Contains and single-valued children by
-            // reference equality, so an equal but distinct instance does not match.
+            // is cleared; a null argument runs every slot and deletes all children. Collections are
+            // matched by Contains and single-valued children by reference equality, so an equal
+            // but distinct instance does not match.
             if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
+            {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.LongName == objectToBeDeleted))
+            {
                 this.LongName = null;
-            else if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.Desc == objectToBeDeleted))
+            {
                 this.Desc = null;
-            else if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.AdminData == objectToBeDeleted))
+            {
                 this.AdminData = null;
-            else if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
+            {
                 this.Introduction = null;
-            else if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.Annotations.Contains(objectToBeDeleted as IAnnotation)))
+            {
                 this.Annotations.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.VariationPoint == objectToBeDeleted))
+            {
                 this.VariationPoint = null;
-            else if ((objectToBeDeleted == null) || (this.EcuInstances.Contains(objectToBeDeleted as IEcuInstanceRefConditional)))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.EcuInstances.Contains(objectToBeDeleted as IEcuInstanceRefConditional)))
+            {
                 this.EcuInstances.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || (this.GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional)))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.GlobalTimeDomains.Contains(objectToBeDeleted as IGlobalTimeDomainRefConditional)))
+            {
                 this.GlobalTimeDomains.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || (this.SourceChannel == objectToBeDeleted))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.SourceChannel == objectToBeDeleted))
+            {
                 this.SourceChannel = null;
-            else if ((objectToBeDeleted == null) || (this.TargetChannel == objectToBeDeleted))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.TargetChannel == objectToBeDeleted))
+            {
                 this.TargetChannel = null;
-            else if ((objectToBeDeleted == null) || (this.TargetPduTriggerings.Contains(objectToBeDeleted as IPduTriggeringRefConditional)))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.TargetPduTriggerings.Contains(objectToBeDeleted as IPduTriggeringRefConditional)))
+            {
                 this.TargetPduTriggerings.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || (this.CanIdRangeMappings.Contains(objectToBeDeleted as IBusMirrorCanIdRangeMapping)))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.CanIdRangeMappings.Contains(objectToBeDeleted as IBusMirrorCanIdRangeMapping)))
+            {
                 this.CanIdRangeMappings.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || (this.CanIdToCanIdMappings.Contains(objectToBeDeleted as IBusMirrorCanIdToCanIdMapping)))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.CanIdToCanIdMappings.Contains(objectToBeDeleted as IBusMirrorCanIdToCanIdMapping)))
+            {
                 this.CanIdToCanIdMappings.DeleteChild(objectToBeDeleted);
-            else if ((objectToBeDeleted == null) || (this.LinPidToCanIdMappings.Contains(objectToBeDeleted as IBusMirrorLinPidToCanIdMapping)))
+                if (objectToBeDeleted != null) return;
+            }
+            if ((objectToBeDeleted == null) || (this.LinPidToCanIdMappings.Contains(objectToBeDeleted as IBusMirrorLinPidToCanIdMapping)))
+            {
                 this.LinPidToCanIdMappings.DeleteChild(objectToBeDeleted);
-            else
-                throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
+                return;
+            }
+            throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 
         #endregion
