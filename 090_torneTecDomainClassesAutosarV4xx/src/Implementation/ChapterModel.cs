@@ -209,7 +209,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             return true;
          }
 
-         // False is also returned after ChoiceItems has been replaced.
+         // False is returned for names that are not known here.
          return false;
       }
       /// <summary>
