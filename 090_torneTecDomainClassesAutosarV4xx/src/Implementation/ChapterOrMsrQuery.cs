@@ -167,7 +167,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				}
 				return true;
 			}
-			// The result is false even after ChoiceItems has been replaced.
+			// The result is false for a property name that is not known.
 			return false;
 		}
 
