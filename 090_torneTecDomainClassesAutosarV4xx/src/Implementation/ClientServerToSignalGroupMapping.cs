@@ -622,8 +622,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          }
          
          // Collection properties are replaced as a whole: the collection is cleared first and then
-         // refilled from the enumerable. This branch does not return true, so the method falls
-         // through the remaining checks and ends up returning false. A value that is not an
+         // refilled from the enumerable, and the branch then returns true. A value that is not an
          // enumerable of the matching item type makes the foreach throw, and this happens after
          // the clear has already run.
          if (propertyName == "EventGroupRefs")
