@@ -494,9 +494,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // When objectToBeDeleted is null this whole object is being deleted, so the first
-            // matching branch handles it: the Sdgs collection is cleared and the method returns
-            // before the single-valued children are reached.
+            // When objectToBeDeleted is null this whole object is being deleted, so every branch
+            // runs: the Sdgs collection and each single-valued child are cleared before the
+            // method returns.
             if ((objectToBeDeleted == null) || Sdgs.Contains(objectToBeDeleted as ISdg))
             {
                 Sdgs.DeleteChild(objectToBeDeleted);
