@@ -225,8 +225,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          set
          {
             // The reference is stored before the kind is worked out, so the referenced object and
-            // Dest are both set by one assignment. Assigning null stores null here first, then
-            // reaches the throw below, and Dest keeps its previous value.
+            // Dest are both set by one assignment. Assigning null clears the target, and Dest keeps
+            // its previous value.
             TargetAsReferrable = (IAutosarReferrableObject)value;
             // The tests run top to bottom and the first interface that matches decides Dest. An
             // object that implements several of these interfaces gets the kind of the earliest
@@ -471,7 +471,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (value != null )
                Dest = AtpFeatureSubtypesEnum.ATP_FEATURE;
             else 
-            throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name));
+            if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name));
          }
       }
 
@@ -487,8 +487,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          set
          {
             // The assignment goes through Target, so Dest is recomputed from the object's
-            // interfaces instead of being fixed to this property's kind. Assigning null throws in
-            // the Target setter.
+            // interfaces instead of being fixed to this property's kind. Assigning null clears the
+            // target and keeps Dest.
             Target = value;
          }
       }

@@ -85,8 +85,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           }
           set 
           {
-            // The target is stored before its type is checked, so a null value is already stored
-            // when the exception below is thrown.
+            // The target is stored before its type is checked; a null value clears the target and
+            // keeps Dest.
             TargetAsReferrable = value;
             // The checks run in order and the first matching interface wins, so an object that
             // implements several of them takes the first kind listed.
@@ -111,7 +111,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             else if (value != null)
               Dest = DataFormatElementReferenceSubtypesEnum.DATA_FORMAT_ELEMENT_REFERENCE;
             else
-              throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name));
+              if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name));
           }
         }
 

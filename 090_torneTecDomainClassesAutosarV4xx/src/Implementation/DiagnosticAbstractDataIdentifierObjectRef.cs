@@ -104,9 +104,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         else // ERROR: wrong input type
         {
-          // A null target is rejected here, but TargetAsReferrable has already been set to null on
-          // the line above, so the reference is cleared before this exception is thrown.
-          throw new AutosarArgumentOutOfRangeException("Invalid type of target object: null");
+          // Only a null target reaches this point; it clears the reference and keeps Dest.
+          if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: null");
         }
       }
     }

@@ -94,8 +94,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 return null;
             }
             set {
-                // The referrable is stored before the type checks, so a null value is kept as the
-                // target even though the setter then throws.
+                // The referrable is stored before the type checks, so a null value clears the
+                // target and keeps Dest.
                 this.TargetAsReferrable = value;
                 // The more specific container kinds are tested first; any other non-null container
                 // falls through to the general ECUC_CONTAINER_DEF value.
@@ -111,9 +111,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                     this.Dest = EcucContainerDefSubtypesEnum.ECUC_CONTAINER_DEF;
                     return;
                 }
-                // Only null reaches this point, since every non-null value returns above; the
-                // message then shows an empty type name.
-                throw new AutosarArgumentOutOfRangeException($"Invalid type of target object: {value?.GetType().Name}");
+                // Only null reaches this point, since every non-null value returns above.
+                if (value != null) throw new AutosarArgumentOutOfRangeException($"Invalid type of target object: {value?.GetType().Name}");
             }
         }
         

@@ -91,9 +91,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
       set
       {
-        // The target is stored before Dest is derived, so a null value is already assigned when
-        // the exception is thrown. Any non-null object that is neither a file store nor a
-        // key-value store gets the general PERSISTENCY_DEPLOYMENT kind.
+        // The target is stored before Dest is derived; a null value clears the target and keeps
+        // Dest. Any non-null object that is neither a file store nor a key-value store gets the
+        // general PERSISTENCY_DEPLOYMENT kind.
         this.TargetAsReferrable = (IAutosarReferrableObject)value;
         if (value is IPersistencyFileStorage)
           this.Dest = PersistencyDeploymentSubtypesEnum.PERSISTENCY_FILE_STORAGE;
@@ -102,7 +102,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         else if (value != null)
           this.Dest = PersistencyDeploymentSubtypesEnum.PERSISTENCY_DEPLOYMENT;        
         else
-          throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name));
+          if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name));
       }
     }
 

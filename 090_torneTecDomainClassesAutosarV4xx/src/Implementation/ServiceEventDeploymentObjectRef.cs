@@ -89,8 +89,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             set
             { 
-                // The target is stored before the kind is worked out. A null value is therefore
-                // stored first and then rejected by the throw at the end.
+                // The target is stored before the kind is worked out. A null value clears the
+                // target and keeps Dest.
                 TargetAsReferrable = (IAutosarReferrableObject)value;
                 
                 // The more specific interfaces are checked before the general fallback. A DDS
@@ -117,7 +117,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     Dest = ServiceEventDeploymentSubtypesEnum.SERVICE_EVENT_DEPLOYMENT;
                     return; 
                 }
-                throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name));
+                if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name));
             }
         }
         /// <summary>

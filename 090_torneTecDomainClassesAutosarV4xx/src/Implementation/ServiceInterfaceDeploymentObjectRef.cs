@@ -76,8 +76,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          }
          set
          {
-            // The target is stored before the null check, so a null value is assigned and then the
-            // exception is thrown.
+            // The target is stored before the null check, so a null value clears the target and
+            // keeps Dest.
             TargetAsReferrable = value;
             // Subtypes are tested before the base fallback, so a DDS, SOME/IP or user-defined
             // target never gets the base Dest value.
@@ -88,7 +88,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (value is IUserDefinedServiceInterfaceDeployment) Dest = ServiceInterfaceDeploymentSubtypesEnum.USER_DEFINED_SERVICE_INTERFACE_DEPLOYMENT;
             else
             if (value != null) Dest = ServiceInterfaceDeploymentSubtypesEnum.SERVICE_INTERFACE_DEPLOYMENT;
-            else throw new AutosarArgumentOutOfRangeException("Invalid type of target object: null");
+            else if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: null");
          }
       }
       public IDdsServiceInterfaceDeployment TargetAsDdsServiceInterfaceDeployment

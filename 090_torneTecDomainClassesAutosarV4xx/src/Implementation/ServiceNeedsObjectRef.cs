@@ -494,15 +494,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 else
                 {
                     // Any non-null object that matches none of the specific interfaces is recorded
-                    // under the general SERVICE_NEEDS kind. Only null reaches the exception
-                    // branch.
+                    // under the general SERVICE_NEEDS kind. A null value clears the target and keeps
+                    // Dest.
                     if (value != null)
                     {
                         Dest = ServiceNeedsSubtypesEnum.SERVICE_NEEDS;
                     }
                     else
                     {
-                        throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name));
+                        if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name));
                     }
                 }
             }

@@ -275,7 +275,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           Dest = TimingDescriptionSubtypesEnum.TIMING_DESCRIPTION;
         }
         else
-          throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name));
+          if (value != null) throw new AutosarArgumentOutOfRangeException("Invalid type of target object: " + (value == null ? "null" : value.GetType().Name));
       }
     }
 

@@ -77,8 +77,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             // Dest is derived from the runtime type of the value. The AP test comes before the
             // plain SOME/IP test, so a value implementing both interfaces is recorded as
-            // AP_SOMEIP_TRANSFORMATION_PROPS. A null value throws only after the base target has
-            // already been cleared.
+            // AP_SOMEIP_TRANSFORMATION_PROPS. A null value clears the base target and keeps Dest.
             set
             {
                 base.TargetAsReferrable = (IAutosarReferrableObject)value;
@@ -100,7 +99,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 }
                 else
                 {
-                    throw new AutosarArgumentOutOfRangeException(
+                    if (value != null) throw new AutosarArgumentOutOfRangeException(
                         "Invalid type of target object: null");
                 }
             }
