@@ -283,10 +283,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
       {
         this.VariationPoint = null;
+        if (objectToBeDeleted != null) return;
+      }
+      // ContextLimitationRefs
+      if ((objectToBeDeleted == null) || this.ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))
+      {
+        this.ContextLimitationRefs.DeleteChild(objectToBeDeleted);
         return;
       }
-      // Context limitation refs and the call point reference are not handled here, so passing them
-      // throws.
+      // The call point reference is not handled here, so passing it throws.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
 
