@@ -761,6 +761,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted == null || TimingResource == objectToBeDeleted)
             {
                 TimingResource = null;
+                if (objectToBeDeleted != null) return;
+            }
+
+            if (objectToBeDeleted == null || ImplementationRefs.Contains(objectToBeDeleted as IBswImplementationObjectRef))
+            {
+                ImplementationRefs.DeleteChild(objectToBeDeleted);
                 return;
             }
 
