@@ -294,20 +294,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 foreach (IImplementationDataTypeElement item in (value as IEnumerable<IImplementationDataTypeElement>)) {
                     this.LocalDebugDatas.Add(item);
                 }
+                return true;
             }
-            // A matching name still falls through to the later checks and ends with false, because
-            // no return follows the collection branches.
+            // Each collection branch reports the property as found once it has been replaced.
             if (propertyName == "ParameterAccessedForDebugRefs") {
                 this.ParameterAccessedForDebugRefs.Clear();
                 foreach (IParameterDataPrototypeObjectRef item in (value as IEnumerable<IParameterDataPrototypeObjectRef>)) {
                     this.ParameterAccessedForDebugRefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "VariableAccessedForDebugRefs") {
                 this.VariableAccessedForDebugRefs.Clear();
                 foreach (IVariableDataPrototypeObjectRef item in (value as IEnumerable<IVariableDataPrototypeObjectRef>)) {
                     this.VariableAccessedForDebugRefs.Add(item);
                 }
+                return true;
             }
             if (propertyName == "VariationPoint") {
                 // A value of another type becomes null here and removes the variation point.
@@ -352,10 +354,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
-            // The parameter and variable references are not checked, so deleting one of them ends
-            // in the exception below.
+            // The parameter and variable references are checked alongside the local debug data.
             if (objectToBeDeleted == null || this.LocalDebugDatas.Contains(objectToBeDeleted as IImplementationDataTypeElement)) {
                 ((IAutosarObjectBase)this.LocalDebugDatas).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || this.ParameterAccessedForDebugRefs.Contains(objectToBeDeleted as IParameterDataPrototypeObjectRef)) {
+                ((IAutosarObjectBase)this.ParameterAccessedForDebugRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || this.VariableAccessedForDebugRefs.Contains(objectToBeDeleted as IVariableDataPrototypeObjectRef)) {
+                ((IAutosarObjectBase)this.VariableAccessedForDebugRefs).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) {
