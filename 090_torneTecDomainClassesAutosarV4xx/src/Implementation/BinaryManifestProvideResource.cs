@@ -443,9 +443,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches the first branch only, so only
-            // ShortNameFragments.DeleteChild receives null and the later null tests are never
-            // reached.
+            // A null argument deletes every child here; the chain below handles a single child.
+            if ((objectToBeDeleted == null))
+            {
+                ShortNameFragments.DeleteChild(null);
+                LongName = null;
+                Desc = null;
+                AdminData = null;
+                Introduction = null;
+                Annotations.DeleteChild(null);
+                Items.DeleteChild(null);
+                return;
+            }
             if (((objectToBeDeleted == null) 
                         || ShortNameFragments.Contains((objectToBeDeleted as IShortNameFragment))))
             {
