@@ -274,8 +274,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// Branches are tried in the same member order as lookup and visiting, and the first
-			// owner found handles the child. An object held by none of them raises
+			// A null argument deletes every child here.
+			if (objectToBeDeleted == null)
+			{
+				ShortNameFragments.DeleteChild(null);
+				LongName = null;
+				Desc = null;
+				AdminData = null;
+				Introduction = null;
+				Annotations.DeleteChild(null);
+				VariationPoint = null;
+				BlueprintPolicys.DeleteChild(null);
+				BswEntryRelationships.DeleteChild(null);
+				return;
+			}
+			// Otherwise branches are tried in the same member order as lookup and visiting, and the
+			// first owner found handles the child. An object held by none of them raises
 			// ArgumentOutOfRangeException.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
