@@ -400,8 +400,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
 
-            // A null argument takes this first branch, so only the short-name fragments are
-            // handled in that case.
+            // A null argument deletes every child here.
+            if (objectToBeDeleted == null)
+            {
+                ShortNameFragments.DeleteChild(null);
+                LongName = null;
+                Desc = null;
+                AdminData = null;
+                Introduction = null;
+                Annotations.DeleteChild(null);
+                DisabledInModeIrefs.DeleteChild(null);
+                ContextLimitationRefs.DeleteChild(null);
+                VariationPoint = null;
+                return;
+            }
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
@@ -433,6 +445,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             else if (objectToBeDeleted == null || object.ReferenceEquals(VariationPoint, objectToBeDeleted))
             {
                 VariationPoint = null;
+            }
+            else if (ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))
+            {
+                ContextLimitationRefs.DeleteChild(objectToBeDeleted);
             }
             else if (objectToBeDeleted != null)
             {
