@@ -309,6 +309,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.Introduction == objectToBeDeleted) { this.Introduction = null; if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation)) { this.Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || this.DisabledInModeIrefs.Contains(objectToBeDeleted as IModeInBswModuleDescriptionInstanceRef)) { this.DisabledInModeIrefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+			if (objectToBeDeleted == null || this.ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef)) { this.ContextLimitationRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted) { this.VariationPoint = null; return; }
 
 			// Reached when the object is in none of the slots checked above.
