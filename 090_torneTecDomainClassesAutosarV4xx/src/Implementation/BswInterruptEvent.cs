@@ -498,12 +498,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Annotations.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
-            // Only the mode instance references and the fields above can be removed this way; a
-            // context limitation reference, or one of the two single references, falls through to
-            // the exception.
+            // Only the mode instance and context limitation references and the fields above can
+            // be removed this way; one of the two single references falls through to the
+            // exception.
             if (objectToBeDeleted == null || DisabledInModeIrefs.Contains(objectToBeDeleted as IModeInBswModuleDescriptionInstanceRef))
             {
                 DisabledInModeIrefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || ContextLimitationRefs.Contains(objectToBeDeleted as IBswDistinguishedPartitionObjectRef))
+            {
+                ContextLimitationRefs.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
