@@ -352,9 +352,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (propertyName == @"ArtifactChecksumRefs")
             {
                 // The collection is cleared before enumerating. A null or non-matching value
-                // leaves it empty and then throws NullReferenceException on GetEnumerator. This
-                // branch then falls through and returns false, even though it has already changed
-                // the collection.
+                // leaves it empty and then throws NullReferenceException on GetEnumerator.
                 ArtifactChecksumRefs.Clear();
                 System.Collections.Generic.IEnumerator<IArtifactChecksumObjectRef> objEnum = (value as System.Collections.Generic.IEnumerable<IArtifactChecksumObjectRef>).GetEnumerator();
                 while (objEnum.MoveNext())
@@ -420,6 +418,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 Annotations.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || ArtifactChecksumRefs.Contains(objectToBeDeleted as IArtifactChecksumObjectRef))
+            {
+                ArtifactChecksumRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || (VariationPoint == objectToBeDeleted))
             {
                 VariationPoint = null;
@@ -427,8 +430,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             else
             {
                 // By this point the child has already been recursively cleared and marked deleted,
-                // even though it was not found here. ArtifactChecksumRefs and CryptoProviderRef
-                // are not handled, so deleting them ends up in this branch.
+                // even though it was not found here. CryptoProviderRef is not handled, so deleting
+                // it ends up in this branch.
                 throw new System.ArgumentOutOfRangeException(@"The object to be deleted is not a child of the given parent.");
             }
         }
