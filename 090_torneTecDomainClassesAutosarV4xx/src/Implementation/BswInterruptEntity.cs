@@ -1554,6 +1554,21 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ((IAutosarObjectBase)this.ManagedModeGroups).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.CanEnterExclusiveAreaRefs.Contains(objectToBeDeleted as IExclusiveAreaObjectRef))
+            {
+                ((IAutosarObjectBase)this.CanEnterExclusiveAreaRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || this.ExclusiveAreaNestingOrderRefs.Contains(objectToBeDeleted as IExclusiveAreaNestingOrderObjectRef))
+            {
+                ((IAutosarObjectBase)this.ExclusiveAreaNestingOrderRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+            if (objectToBeDeleted == null || this.RunsInsideExclusiveAreaRefs.Contains(objectToBeDeleted as IExclusiveAreaObjectRef))
+            {
+                ((IAutosarObjectBase)this.RunsInsideExclusiveAreaRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
