@@ -1611,6 +1611,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				ServiceDependencys.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
+			if ((objectToBeDeleted == null) || (ConstantValueMappingRefs.Contains(objectToBeDeleted as IConstantSpecificationMappingSetObjectRef)))
+			{
+				ConstantValueMappingRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
+			if ((objectToBeDeleted == null) || (DataTypeMappingRefs.Contains(objectToBeDeleted as IDataTypeMappingSetObjectRef)))
+			{
+				DataTypeMappingRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if ((objectToBeDeleted == null) || (PerInstanceParameters.Contains(objectToBeDeleted as IParameterDataPrototype)))
 			{
 				PerInstanceParameters.DeleteChild(objectToBeDeleted);
