@@ -331,8 +331,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 /* >E65* 1 *#BEGIN_NO_GENERATION#* */
                 if(this._hwElementRefs == null)
                 {
-                    // The collection holds references only, not aggregated children. For that
-                    // reason DeleteChild does not look in it.
+                    // The collection holds references only, not aggregated children.
                     this._hwElementRefs = new HwElementObjectRefCollection(this);
                 }
                 /* <E65* */
@@ -1727,6 +1726,30 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 this.DebugInfos.DeleteChild(objectToBeDeleted);
                 if(objectToBeDeleted != null) return;
             }
+
+            if(objectToBeDeleted == null || this.HwElementRefs.Contains(objectToBeDeleted as IHwElementObjectRef))
+            {
+                this.HwElementRefs.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
+            }
+
+            if(objectToBeDeleted == null || this.PreconfiguredConfigurationRefs.Contains(objectToBeDeleted as IEcucModuleConfigurationValuesObjectRef))
+            {
+                this.PreconfiguredConfigurationRefs.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
+            }
+
+            if(objectToBeDeleted == null || this.RecommendedConfigurationRefs.Contains(objectToBeDeleted as IEcucModuleConfigurationValuesObjectRef))
+            {
+                this.RecommendedConfigurationRefs.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
+            }
+
+            if(objectToBeDeleted == null || this.VendorSpecificModuleDefRefs.Contains(objectToBeDeleted as IEcucModuleDefObjectRef))
+            {
+                this.VendorSpecificModuleDefRefs.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
+            }
             
             if(objectToBeDeleted == null || this.VendorApiInfix == objectToBeDeleted)
             {
@@ -1735,8 +1758,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             
             // Reached only for a non-null object that matches none of the owned children.
-            // Reference-only members such as HwElementRefs, SwcBswMappingRef and BehaviorRef are
-            // not tested above, so deleting one of them ends here.
+            // Single references such as SwcBswMappingRef and BehaviorRef are not tested above, so
+            // deleting one of them ends here.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 
