@@ -110,8 +110,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        // The target is stored before the type check, so a null value is written into the
-        // reference before the exception is raised.
+        // The target is stored before the type check; a null value clears it and keeps Dest.
         TargetAsReferrable = value;
         if (value is IArgumentDataPrototype)
         {
