@@ -274,8 +274,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if ((propertyName == "MixedContentItems"))
       {
         // Existing items are cleared before the new sequence is copied in, so the assignment
-        // replaces rather than appends. This branch ends without returning true, so the caller
-        // sees false even though the items were replaced.
+        // replaces rather than appends.
         this.MixedContentItems.Clear();
         enumerator = (value as IEnumerable<IBooleanValueVariationPoint_MixedContentItem>).GetEnumerator();
         for (
