@@ -116,8 +116,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 						return element;
 				}
 
-				// ReferencedBaseline is not searched here, so names inside it cannot be found
-				// through this indexer.
+				if (ReferencedBaseline != null)
+				{
+					element = ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObject)ReferencedBaseline)[shortName];
+					if (element != null)
+						return element;
+				}
+
+				// ReferencedBaseline is searched last, so a name there is found only if no other
+				// child holds it.
 				return null;
 
             	/*PROTECTED REGION END*/
@@ -445,41 +452,32 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// With a null argument every condition below is true, so only the first branch runs
-			// and the null is passed on to ShortNameFragments; the remaining children are not
-			// cleared here. A non-null object that matches no child throws
+			// With a null argument every condition below is true, so every branch runs and every
+			// child is cleared; only a non-null match returns early. A non-null object that matches
+			// no child throws
 			// ArgumentOutOfRangeException, but only after it has already been marked deleted
 			// above.
 			if ((objectToBeDeleted == null) || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
-				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
-			else
+			{ ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
-				LongName = null;
-			else
+			{ LongName = null; if (objectToBeDeleted != null) return; }
 			if ((objectToBeDeleted == null) || (Desc == objectToBeDeleted))
-				Desc = null;
-			else
+			{ Desc = null; if (objectToBeDeleted != null) return; }
 			if ((objectToBeDeleted == null) || (AdminData == objectToBeDeleted))
-				AdminData = null;
-			else
+			{ AdminData = null; if (objectToBeDeleted != null) return; }
 			if ((objectToBeDeleted == null) || (Introduction == objectToBeDeleted))
-				Introduction = null;
-			else
+			{ Introduction = null; if (objectToBeDeleted != null) return; }
 			if ((objectToBeDeleted == null) || (Annotations.Contains(objectToBeDeleted as IAnnotation)))
-				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
-			else
+			{ ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
 			if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))
-				VariationPoint = null;
-			else
+			{ VariationPoint = null; if (objectToBeDeleted != null) return; }
 			if ((objectToBeDeleted == null) || (ReferencedBaseline == objectToBeDeleted))
-				ReferencedBaseline = null;
-			else
+			{ ReferencedBaseline = null; if (objectToBeDeleted != null) return; }
 			if ((objectToBeDeleted == null) || (SpecificationScope == objectToBeDeleted))
-				SpecificationScope = null;
-			else
+			{ SpecificationScope = null; if (objectToBeDeleted != null) return; }
 			if ((objectToBeDeleted == null) || (DataFormatTailoring == objectToBeDeleted))
-				DataFormatTailoring = null;
-			else throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
+			{ DataFormatTailoring = null; return; }
+			throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 
 		#endregion
