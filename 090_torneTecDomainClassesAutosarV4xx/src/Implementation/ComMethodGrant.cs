@@ -647,7 +647,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return;
             }
 
-            // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+            // Only a non-null object found in none of the aggregations gets here; a null argument
+            // runs every branch above and returns from the last one.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 
