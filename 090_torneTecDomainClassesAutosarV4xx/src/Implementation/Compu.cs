@@ -230,7 +230,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          objectToBeDeleted.IsDeleted = true;
          }
          // A null argument deletes every child: the scales collection clears all entries, then
-         // returns before the default value is reached.
+         // the default value is cleared too.
          if ((objectToBeDeleted == null) || CompuScales.Contains(objectToBeDeleted as ICompuScale))
          {
             ((IAutosarObjectBase)CompuScales).DeleteChild(objectToBeDeleted);
