@@ -69,8 +69,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        // The target is assigned before the type check, so a null value stores null and then
-        // fails.
+        // The target is assigned before the type check, so a null value stores null and leaves
+        // Dest as it was.
         TargetAsReferrable = value;
 
         // The more specific subtypes are tested first. Any other non-null resource falls back to
@@ -98,7 +98,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     public ICpSoftwareClusterCommunicationResource TargetAsCpSoftwareClusterCommunicationResource
     {
       get { return this.Target as ICpSoftwareClusterCommunicationResource; }
-      // Passing a null value ends in the null branch of the Target setter and throws.
+      // Passing a null value ends in the null branch of the Target setter and clears the target.
       set { this.Target = value as ICpSoftwareClusterResource; }
     }
 
