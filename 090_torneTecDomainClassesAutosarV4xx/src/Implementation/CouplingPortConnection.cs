@@ -394,8 +394,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument deletes all node ports through the collection and never reaches the
-            // variation-point branch.
+            // A null argument deletes all node ports through the collection and then also clears
+            // the variation point.
             if (objectToBeDeleted == null || NodePorts.Contains(objectToBeDeleted as ICouplingPortRefConditional))
             {
                 NodePorts.DeleteChild(objectToBeDeleted);
