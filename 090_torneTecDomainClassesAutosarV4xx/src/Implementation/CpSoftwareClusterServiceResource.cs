@@ -330,7 +330,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted != null)
             {
                 // Passing null asks the child to run its own null path, which in this class clears
-                // every short-name fragment.
+                // every child.
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
