@@ -320,8 +320,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // A null argument hits this branch first, so only the IPv4 configuration is cleared and the
-      // IPv6 one stays.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || Ipv4DhcpServerConfiguration == objectToBeDeleted)
       {
         Ipv4DhcpServerConfiguration = null;
