@@ -100,8 +100,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               }
       set
       {
-                  // The target is stored before the type is classified, so a rejected value has
-                  // already replaced the previous target.
+                  // The target is stored before the type is classified; a null value clears the
+                  // target and keeps Dest.
                   TargetAsReferrable = value;
         // More specific interfaces are tested before ICppImplementationDataType, so an element or
         // custom/std type keeps its precise kind.
