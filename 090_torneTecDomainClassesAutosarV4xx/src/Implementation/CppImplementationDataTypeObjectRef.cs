@@ -64,13 +64,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
             get
             {
-                // Only these three Dest values yield the stored target; any other Dest value makes
+                // Only these four Dest values yield the stored target; any other Dest value makes
                 // the getter return null even when a target is stored.
                 if (Dest == CppImplementationDataTypeSubtypesEnum.CUSTOM_CPP_IMPLEMENTATION_DATA_TYPE)
                 {
                     return this.TargetAsReferrable as ICppImplementationDataType;
                 }
                 if (Dest == CppImplementationDataTypeSubtypesEnum.STD_CPP_IMPLEMENTATION_DATA_TYPE)
+                {
+                    return this.TargetAsReferrable as ICppImplementationDataType;
+                }
+                if (Dest == CppImplementationDataTypeSubtypesEnum.CPP_IMPLEMENTATION_DATA_TYPE)
                 {
                     return this.TargetAsReferrable as ICppImplementationDataType;
                 }
