@@ -241,7 +241,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     
     /// <summary>
     /// A null argument deletes every child: each branch below is entered when the argument is null,
-    /// and the first one returns. With a non-null argument the object is first cleared of its own
+    /// and only the last one returns. With a non-null argument the object is first cleared of its own
     /// children and flagged deleted, and only then located; if it is not found here the exception
     /// is thrown after it has already been flagged.
     /// </summary>
