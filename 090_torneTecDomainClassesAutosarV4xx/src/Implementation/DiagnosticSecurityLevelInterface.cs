@@ -590,8 +590,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // The target first has its own children deleted and is marked deleted before it is detached,
       // so visitors and XML writing skip it even while something still holds a reference to it.
       if(objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }
- // The checks run in a fixed order and each matching branch returns, so at most one member is
- // cleared for each call.
+ // The checks run in a fixed order and a matching branch returns, so one member is cleared for
+ // a non-null object. A null argument runs every branch and clears all members.
  if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
  { ShortNameFragments.DeleteChild(objectToBeDeleted); if(objectToBeDeleted != null) return; }
  if (objectToBeDeleted == null || LongName == objectToBeDeleted)
