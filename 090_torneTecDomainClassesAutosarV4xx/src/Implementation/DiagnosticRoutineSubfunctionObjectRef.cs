@@ -38,8 +38,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set 
       { 
-        // The target is stored before its type is checked, so it is kept even on the path that
-        // throws below.
+        // The target is stored before its type is checked. A null value only clears it, and Dest
+        // keeps its last value.
         this.TargetAsReferrable = value;  
               
         // Order matters: the three concrete subtypes are tested first, and only an object matching
