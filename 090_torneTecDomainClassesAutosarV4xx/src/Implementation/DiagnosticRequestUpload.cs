@@ -413,8 +413,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 		/// <summary>
 		/// The target first has its own children deleted and is marked as deleted, and only after
-		/// that is it detached from this object. Only base members and VariationPoint are detached
-		/// here; anything else throws.
+		/// that is it detached from this object. Only base members, MemoryRangeRefs and VariationPoint
+		/// are detached here; anything else throws.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
