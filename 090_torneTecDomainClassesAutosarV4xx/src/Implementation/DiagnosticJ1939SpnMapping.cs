@@ -485,8 +485,8 @@
 					this.VariationPoint = null;
 					return;
 				}
-				// Only base members and the variation point can be detached here. A reference or
-				// sending-node entry passed in ends at this exception.
+				// Only base members, sending-node entries and the variation point can be detached here.
+				// A single reference passed in ends at this exception.
 				throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 			}
 
