@@ -113,8 +113,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 // The target is stored before its kind is checked. When the type matches no branch
                 // and the exception is thrown, the new target stays assigned and Dest keeps its
-                // previous value. A null value matches no branch either, and reading its type at
-                // the throw raises a NullReferenceException instead.
+                // previous value. A null value matches no branch either; it skips the throw, so it
+                // only clears the target and Dest is kept.
                 TargetAsReferrable = value;
                 
                 // Order matters: the specific event kinds are tested first and IRteEvent,

@@ -110,8 +110,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             else
                return null;
          }
-         // A null value passes no check and reaches the throw, where value.GetType() raises a
-         // NullReferenceException instead of the range exception.
+         // A null value passes no check and skips the throw, so it only clears the target and
+         // Dest is kept.
          set
          {
             // The target is stored before the type check, so an object of the wrong type is kept

@@ -55,7 +55,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			set 
 			{
 				// The target is stored before its type is checked, so an unsupported object stays
-				// assigned when the exception below is thrown, and a null value fails on GetType.
+				// assigned when the exception below is thrown; a null value only clears the target.
 				TargetAsReferrable = value;
 				// Subtypes are tested before IBswModuleEntity because every one of them would also
 				// match that test; the most specific match decides Dest.

@@ -1491,7 +1491,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			}
 			else
 			{
-				// A null argument deletes every child: each branch below runs for it, and only the last one returns.
+				// Only a non-null object found in none of the branches above gets here.
 				throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 			}
 		}

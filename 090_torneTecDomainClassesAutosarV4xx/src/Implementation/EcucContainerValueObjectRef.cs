@@ -82,7 +82,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 return null;
             }
             set {
-                // Unlike the definition reference, this setter accepts null without throwing and
+                // This setter accepts null without throwing; unlike the definition reference, it
                 // still sets Dest.
                 this.TargetAsReferrable = value;
                 this.Dest = EcucContainerValueSubtypesEnum.ECUC_CONTAINER_VALUE;

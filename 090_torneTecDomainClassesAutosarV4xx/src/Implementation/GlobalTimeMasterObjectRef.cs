@@ -72,7 +72,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
       }
       // The target is stored before its type is checked. A null value reaches the final branch,
-      // where value.GetType() throws a NullReferenceException instead of the intended exception.
+      // which does not throw for it, so null only clears the target and Dest is kept.
       set
       {
         this.TargetAsReferrable = value;

@@ -69,8 +69,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       } 
       set
       {
-        // The referrable is stored before the type checks, so a value of an unlisted type is kept
-        // as the target even though the setter then throws.
+        // The referrable is stored before the type checks. Every non-null value matches a branch
+        // below, and a null value only clears the target and keeps Dest.
         TargetAsReferrable = value;
         // Specific slave interfaces are tested before the general IGlobalTimeSlave, which every
         // value of this property's type satisfies; moving that test first would record

@@ -112,8 +112,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             set
             {
-                // The target is stored before its kind is checked, so it stays assigned even if
-                // the null branch below throws.
+                // The target is stored before its kind is checked. A null value skips every
+                // branch below, so it only clears the target and Dest is kept.
                 TargetAsReferrable = value;
                 // The type tests run in this order and the first match sets Dest, so an object
                 // that implements several of these interfaces takes the earliest one.

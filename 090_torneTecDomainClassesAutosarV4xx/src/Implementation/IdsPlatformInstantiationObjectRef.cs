@@ -66,8 +66,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 			set
 			{
-				// The target is stored before the type check, so a rejected value is already
-				// assigned when the exception is thrown.
+				// The target is stored before the type check. A null value skips the throw, so it
+				// only clears the target and keeps Dest.
 				TargetAsReferrable = (IAutosarReferrableObject)value;
 
 				// The more specific module instantiation is tested first. Every other non-null

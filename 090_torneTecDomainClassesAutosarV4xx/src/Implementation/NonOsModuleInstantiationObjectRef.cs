@@ -178,8 +178,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // previous value.
             set
             {
-                // Assigning null stores null here and then reaches the throw branch, where
-                // value.GetType() throws a NullReferenceException instead of the range exception.
+                // Assigning null stores null here and then skips the throw, so the target is
+                // cleared and Dest is kept.
                 TargetAsReferrable = value;
 
                 // The first matching interface wins. An object implementing several of these

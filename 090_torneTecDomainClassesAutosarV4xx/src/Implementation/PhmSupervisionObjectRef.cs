@@ -91,8 +91,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             set
             {
-                // The target is stored before the type check, so an unsupported object is kept as
-                // the target even though the setter then throws.
+                // The target is stored before the type check. Every non-null value matches a
+                // branch below, and a null value only clears the target.
                 TargetAsReferrable = (IAutosarReferrableObject)value;
 
                 // Order matters: the specific subtypes are tested before the general

@@ -352,8 +352,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// Children are matched in the same order in which they are visited and written; the
-			// first match wins and returns, so each call removes at most one child.
+			// Children are matched in the same order in which they are visited and written; a
+			// non-null child returns at its match, while null runs every branch.
 			if ((objectToBeDeleted == null) || (this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				this.ShortNameFragments.DeleteChild(objectToBeDeleted);

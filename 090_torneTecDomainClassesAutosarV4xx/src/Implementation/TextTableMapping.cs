@@ -433,8 +433,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // The checks run in declaration order and return after the first one that matches, so
-            // one call removes at most one child.
+            // The checks run in declaration order; a non-null object returns after its match,
+            // while null runs every branch and clears all children.
             if (((objectToBeDeleted == null) 
                         || (this.BitfieldTextTableMaskFirst == objectToBeDeleted)))
             {

@@ -113,8 +113,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        // The target is stored before its type is checked, so a null value is stored before the
-        // throw.
+        // The target is stored before its type is checked, so a null value clears the target
+        // and skips the throw.
         TargetAsReferrable = value;
         // The consumer test runs before the provider test, so an object implementing both is
         // recorded as a consumer.

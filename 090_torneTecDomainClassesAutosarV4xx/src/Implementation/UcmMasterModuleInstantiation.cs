@@ -473,8 +473,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         
         /// <summary>
-        /// Marks the given child and its whole subtree as deleted, then clears the one slot that
-        /// holds it. The first matching branch wins, so each call clears at most one slot.
+        /// Marks the given child and its whole subtree as deleted, then clears the slot that
+        /// holds it. A null argument clears every slot.
         /// </summary>
         public override void DeleteChild(global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase objectToBeDeleted)
         {
