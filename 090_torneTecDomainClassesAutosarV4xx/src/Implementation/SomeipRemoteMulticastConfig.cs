@@ -273,31 +273,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         public override void DeleteChild(Foundation.IAutosarObjectBase objectToBeDeleted)
         {
             // The target's own children are deleted first and it is marked deleted before being
-            // unlinked. With a null argument, the first branch runs on the short-name fragments.
+            // unlinked. A null argument runs every branch below and deletes every child.
             if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }
 
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
-                ShortNameFragments.DeleteChild(objectToBeDeleted);
-            else
+            { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
-                LongName = null;
-            else
+            { LongName = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted)
-                Desc = null;
-            else
+            { Desc = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted)
-                AdminData = null;
-            else
+            { AdminData = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted)
-                Introduction = null;
-            else
+            { Introduction = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
-                Annotations.DeleteChild(objectToBeDeleted);
-            else
+            { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
-                VariationPoint = null;
-            else
-                throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
+            { VariationPoint = null; return; }
+            throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         /// <summary>
         /// Elements are written in a fixed order after the base elements. ReadElementsFromXml
