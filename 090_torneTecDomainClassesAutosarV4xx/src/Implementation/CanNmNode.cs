@@ -1122,64 +1122,63 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 			// When objectToBeDeleted is null, every branch of this chain matches its first
-			// operand, so only the ShortNameFragments branch runs and the later children are never
-			// cleared; a non-null object goes to the first container that holds it or matches it
-			// by reference.
+			// operand and runs, so every child is cleared; a non-null object goes to the first
+			// container that holds it or matches it by reference.
 			if (((objectToBeDeleted == null) 
 						|| ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
+				if ((objectToBeDeleted != null)) return;
 			}
-			else
 			{
 				if (((objectToBeDeleted == null) 
 							|| ((object)(LongName) == (object)(objectToBeDeleted))))
 				{
 					LongName = null;
+					if ((objectToBeDeleted != null)) return;
 				}
-				else
 				{
 					if (((objectToBeDeleted == null) 
 								|| ((object)(Desc) == (object)(objectToBeDeleted))))
 					{
 						Desc = null;
+						if ((objectToBeDeleted != null)) return;
 					}
-					else
 					{
 						if (((objectToBeDeleted == null) 
 									|| ((object)(AdminData) == (object)(objectToBeDeleted))))
 						{
 							AdminData = null;
+							if ((objectToBeDeleted != null)) return;
 						}
-						else
 						{
 							if (((objectToBeDeleted == null) 
 										|| ((object)(Introduction) == (object)(objectToBeDeleted))))
 							{
 								Introduction = null;
+								if ((objectToBeDeleted != null)) return;
 							}
-							else
 							{
 								if (((objectToBeDeleted == null) 
 											|| Annotations.Contains(objectToBeDeleted as IAnnotation)))
 								{
 									Annotations.DeleteChild(objectToBeDeleted);
+									if ((objectToBeDeleted != null)) return;
 								}
-								else
 								{
 									if (((objectToBeDeleted == null) 
 												|| ((object)(VariationPoint) == (object)(objectToBeDeleted))))
 									{
 										VariationPoint = null;
+										if ((objectToBeDeleted != null)) return;
 									}
-									else
 									{
 										if (((objectToBeDeleted == null) 
 													|| ((object)(CanXlNmProps) == (object)(objectToBeDeleted))))
 										{
 											CanXlNmProps = null;
+											if ((objectToBeDeleted != null)) return;
 										}
-										else
 										{
 											if (((objectToBeDeleted == null) 
 														|| ((object)(NmRangeConfig) == (object)(objectToBeDeleted))))
