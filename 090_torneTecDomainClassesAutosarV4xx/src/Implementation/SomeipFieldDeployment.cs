@@ -416,8 +416,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         /// <summary>
         /// Deletes one child, or every optional child when null is passed. With null, the child
-        /// itself is not marked, and only the first branch runs, so only
-        /// ShortNameFragments.DeleteChild(null) is called. A non-null child first deletes its own
+        /// itself is not marked, and every branch runs, so each slot and collection is
+        /// cleared, ShortNameFragments included. A non-null child first deletes its own
         /// children and is marked deleted. Then the first slot holding it is cleared. A child found
         /// in no slot raises ArgumentOutOfRangeException, after it has already been marked deleted.
         /// </summary>
@@ -434,64 +434,64 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || ShortNameFragments.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IShortNameFragment))))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
             }
-            else
             {
                 if (((objectToBeDeleted == null) 
                             || (LongName == objectToBeDeleted)))
                 {
                     LongName = null;
+                    if ((objectToBeDeleted != null)) return;
                 }
-                else
                 {
                     if (((objectToBeDeleted == null) 
                                 || (Desc == objectToBeDeleted)))
                     {
                         Desc = null;
+                        if ((objectToBeDeleted != null)) return;
                     }
-                    else
                     {
                         if (((objectToBeDeleted == null) 
                                     || (AdminData == objectToBeDeleted)))
                         {
                             AdminData = null;
+                            if ((objectToBeDeleted != null)) return;
                         }
-                        else
                         {
                             if (((objectToBeDeleted == null) 
                                         || (Introduction == objectToBeDeleted)))
                             {
                                 Introduction = null;
+                                if ((objectToBeDeleted != null)) return;
                             }
-                            else
                             {
                                 if (((objectToBeDeleted == null) 
                                             || Annotations.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.IAnnotation))))
                                 {
                                     Annotations.DeleteChild(objectToBeDeleted);
+                                    if ((objectToBeDeleted != null)) return;
                                 }
-                                else
                                 {
                                     if (((objectToBeDeleted == null) 
                                                 || (VariationPoint == objectToBeDeleted)))
                                     {
                                         VariationPoint = null;
+                                        if ((objectToBeDeleted != null)) return;
                                     }
-                                    else
                                     {
                                         if (((objectToBeDeleted == null) 
                                                     || (Get == objectToBeDeleted)))
                                         {
                                             Get = null;
+                                            if ((objectToBeDeleted != null)) return;
                                         }
-                                        else
                                         {
                                             if (((objectToBeDeleted == null) 
                                                         || (Notifier == objectToBeDeleted)))
                                             {
                                                 Notifier = null;
+                                                if ((objectToBeDeleted != null)) return;
                                             }
-                                            else
                                             {
                                                 if (((objectToBeDeleted == null) 
                                                             || (Set == objectToBeDeleted)))
