@@ -478,71 +478,70 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches the first branch only, so null is forwarded to
-            // ShortNameFragments alone and the later branches are never reached for it. For a real
+            // A null argument matches every branch, so every slot below is cleared. For a real
             // child, each branch checks one slot in the same order that AcceptVisitor visits them.
             if ((object.Equals(objectToBeDeleted, null) 
                         || ((System.Collections.Generic.ICollection<IShortNameFragment>)(this.ShortNameFragments)).Contains((objectToBeDeleted as IShortNameFragment))))
             {
                 ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.ShortNameFragments)).DeleteChild(objectToBeDeleted);
+                if ((objectToBeDeleted != null)) return;
             }
-            else
             {
                 if ((object.Equals(objectToBeDeleted, null) 
                             || object.ReferenceEquals(this.LongName, objectToBeDeleted)))
                 {
                     this.LongName = null;
+                    if ((objectToBeDeleted != null)) return;
                 }
-                else
                 {
                     if ((object.Equals(objectToBeDeleted, null) 
                                 || object.ReferenceEquals(this.Desc, objectToBeDeleted)))
                     {
                         this.Desc = null;
+                        if ((objectToBeDeleted != null)) return;
                     }
-                    else
                     {
                         if ((object.Equals(objectToBeDeleted, null) 
                                     || object.ReferenceEquals(this.AdminData, objectToBeDeleted)))
                         {
                             this.AdminData = null;
+                            if ((objectToBeDeleted != null)) return;
                         }
-                        else
                         {
                             if ((object.Equals(objectToBeDeleted, null) 
                                         || object.ReferenceEquals(this.Introduction, objectToBeDeleted)))
                             {
                                 this.Introduction = null;
+                                if ((objectToBeDeleted != null)) return;
                             }
-                            else
                             {
                                 if ((object.Equals(objectToBeDeleted, null) 
                                             || ((System.Collections.Generic.ICollection<IAnnotation>)(this.Annotations)).Contains((objectToBeDeleted as IAnnotation))))
                                 {
                                     ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.Annotations)).DeleteChild(objectToBeDeleted);
+                                    if ((objectToBeDeleted != null)) return;
                                 }
-                                else
                                 {
                                     if ((object.Equals(objectToBeDeleted, null) 
                                                 || object.ReferenceEquals(this.VariationPoint, objectToBeDeleted)))
                                     {
                                         this.VariationPoint = null;
+                                        if ((objectToBeDeleted != null)) return;
                                     }
-                                    else
                                     {
                                         if ((object.Equals(objectToBeDeleted, null) 
                                                     || ((System.Collections.Generic.ICollection<IAtpBlueprint_BlueprintPolicy>)(this.BlueprintPolicys)).Contains((objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))))
                                         {
                                             ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.BlueprintPolicys)).DeleteChild(objectToBeDeleted);
+                                            if ((objectToBeDeleted != null)) return;
                                         }
-                                        else
                                         {
                                             if ((object.Equals(objectToBeDeleted, null) 
                                                         || object.ReferenceEquals(this.IsService, objectToBeDeleted)))
                                             {
                                                 this.IsService = null;
+                                                if ((objectToBeDeleted != null)) return;
                                             }
-                                            else
                                             {
                                                 if ((object.Equals(objectToBeDeleted, null) 
                                                             || ((System.Collections.Generic.ICollection<ISymbolProps>)(this.Namespaces)).Contains((objectToBeDeleted as ISymbolProps))))
