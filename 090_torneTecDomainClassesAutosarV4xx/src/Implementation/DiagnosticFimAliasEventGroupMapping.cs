@@ -390,39 +390,39 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument falls into the short name fragment branch and is passed on to that
-            // collection's DeleteChild.
+            // A null argument runs every branch below and deletes every child; only a non-null
+            // match returns.
             if(objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted != null && this.LongName == objectToBeDeleted)
+            if(objectToBeDeleted == null || this.LongName == objectToBeDeleted)
             {
                 this.LongName = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted != null && this.Desc == objectToBeDeleted)
+            if(objectToBeDeleted == null || this.Desc == objectToBeDeleted)
             {
                 this.Desc = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted != null && this.AdminData == objectToBeDeleted)
+            if(objectToBeDeleted == null || this.AdminData == objectToBeDeleted)
             {
                 this.AdminData = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted != null && this.Introduction == objectToBeDeleted)
+            if(objectToBeDeleted == null || this.Introduction == objectToBeDeleted)
             {
                 this.Introduction = null;
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted != null && Annotations.Contains(objectToBeDeleted as IAnnotation))
+            if(objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
                 Annotations.DeleteChild(objectToBeDeleted);
-                return;
+                if(objectToBeDeleted != null) return;
             }
-            else if(objectToBeDeleted != null && this.VariationPoint == objectToBeDeleted)
+            if(objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
                 return;
