@@ -1134,7 +1134,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (objectToBeDeleted != null)
             {
                 // Passing null makes the child run its own null path. In this class, that path
-                // reaches the first branch below and hands null to ShortNameFragments.DeleteChild.
+                // runs every branch below and clears every child.
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
