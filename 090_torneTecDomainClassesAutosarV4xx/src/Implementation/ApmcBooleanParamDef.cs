@@ -359,8 +359,8 @@ public class ApmcBooleanParamDef : AutosarIdentifiableObject, IApmcBooleanParamD
     #endregion
 
     /// <summary>
-    /// A null argument removes all children. Because the ShortNameFragments branch returns early, a
-    /// null argument only reaches that first collection and clears it. A non-null object is first
+    /// A null argument removes all children: every branch runs for it, and only a non-null match
+    /// returns early. A non-null object is first
     /// told to clear its own children and is marked deleted before it is detached. An object that
     /// matches no child throws, even though it has already been marked deleted.
     /// </summary>
