@@ -573,7 +573,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Deletes the given child object. If the child is null, the parent's Delete() method is called, i.e. then this instance is deleted.
+        /// Deletes the given child object. If the child is null, every child of this instance is deleted.
         /// </summary>
         /// <param name="objectToBeDeleted">The child to be deleted.</param>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
@@ -585,8 +585,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument always takes this branch, so the whole deletion is passed to the
-            // collection and the checks below are reached only for a non-null child.
+            // A null argument takes every branch, so the collection and every child below are
+            // cleared; only a non-null match returns early.
             if (objectToBeDeleted == null || DataPrototypeTransformationPropss.Contains(objectToBeDeleted as IDataPrototypeTransformationProps))
             {
                 DataPrototypeTransformationPropss.DeleteChild(objectToBeDeleted);
