@@ -195,8 +195,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument always takes this branch and is passed on to the fragments
-			// collection.
+			// A null argument takes both branches, so the fragments collection and Symbol are
+			// cleared.
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
