@@ -352,7 +352,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         
         /// <summary>
         /// Marks the object and its own children deleted before detaching it, so a visitor reaching
-        /// it later skips it; a null argument only clears the short name fragments.
+        /// it later skips it; a null argument clears every child.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
@@ -362,8 +362,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
               objectToBeDeleted.IsDeleted = true;
             }
           
-            // Every test below starts with a null check, but the null case always stops here at
-            // the short name fragments.
+            // Every test below starts with a null check, so the null case runs every branch; only
+            // a non-null match returns early.
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 ShortNameFragments.DeleteChild(objectToBeDeleted);
