@@ -765,6 +765,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
                 // These are the base kinds that the setter's fallback branches can record. They
                 // are listed so that a reference classified as a base kind still resolves.
+                if (Dest == AtpBlueprintSubtypesEnum.ABSTRACT_CRYPTO_KEY_SLOT_INTERFACE)
+                {
+                    return TargetAsReferrable as IAtpBlueprint;
+                }
                 if (Dest == AtpBlueprintSubtypesEnum.ABSTRACT_RAW_DATA_STREAM_INTERFACE)
                 {
                     return TargetAsReferrable as IAtpBlueprint;
