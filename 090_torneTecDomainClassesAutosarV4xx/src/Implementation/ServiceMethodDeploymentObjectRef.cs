@@ -49,11 +49,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     {
       get
       {
-        // Target returns the base target only when Dest is a method-deployment subtype or
-        // Undefined. For any other Dest value, including SERVICE_METHOD_DEPLOYMENT, it returns
-        // null.
+        // Target returns the base target only when Dest is a method-deployment subtype,
+        // SERVICE_METHOD_DEPLOYMENT or Undefined. For any other Dest value it returns null.
         if (Dest == ServiceMethodDeploymentSubtypesEnum.SOMEIP_METHOD_DEPLOYMENT) return this.TargetAsReferrable as IServiceMethodDeployment;
         if (Dest == ServiceMethodDeploymentSubtypesEnum.USER_DEFINED_METHOD_DEPLOYMENT) return this.TargetAsReferrable as IServiceMethodDeployment;
+        if (Dest == ServiceMethodDeploymentSubtypesEnum.SERVICE_METHOD_DEPLOYMENT) return this.TargetAsReferrable as IServiceMethodDeployment;
         if (Dest == ServiceMethodDeploymentSubtypesEnum.Undefined) return this.TargetAsReferrable as IServiceMethodDeployment;
         return null;
       }
