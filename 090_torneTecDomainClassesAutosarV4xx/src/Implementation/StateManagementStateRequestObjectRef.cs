@@ -36,9 +36,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
             get
             {
-                // Unknown, trigger and state-request destinations all return the target cast to
-                // IStateManagementStateRequest. A REQUEST_ERROR destination returns null here.
+                // Unknown, error, trigger and state-request destinations all return the target cast
+                // to IStateManagementStateRequest.
                 if (Dest == StateManagementStateRequestSubtypesEnum.Unknown) return (TargetAsReferrable) as IStateManagementStateRequest;
+                if (Dest == StateManagementStateRequestSubtypesEnum.STATE_MANAGEMENT_REQUEST_ERROR)
+                    return (TargetAsReferrable) as IStateManagementStateRequest;
                 if (Dest == StateManagementStateRequestSubtypesEnum.STATE_MANAGEMENT_REQUEST_TRIGGER)
                     return (TargetAsReferrable) as IStateManagementStateRequest;
                 if (Dest == StateManagementStateRequestSubtypesEnum.STATE_MANAGEMENT_STATE_REQUEST)
@@ -61,7 +63,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         public IStateManagementRequestError TargetAsStateManagementRequestError
         {
-            // This reads through Target, so it yields null whenever Dest is REQUEST_ERROR.
             get { return Target as IStateManagementRequestError; }
             set { Target = value; }
         }
