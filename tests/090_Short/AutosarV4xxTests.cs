@@ -91,6 +91,17 @@ namespace Tests.AutosarV4xx
         }
 
         [Fact]
+        public void Reference_ToAnAdaptiveComponent_ReadsBackItsTarget()
+        {
+            ISwComponentPrototype prototype = V4xxMain.Factory.CreateSwComponentPrototype("App");
+            var component = V4xxMain.Factory.CreateAdaptiveApplicationSwComponentType("AppType");
+
+            prototype.TypeTref.Target = component;
+
+            Assert.Same(component, prototype.TypeTref.Target);
+        }
+
+        [Fact]
         public void Arxml_V4File_ReadsIntoModel()
         {
             string file = Path.Combine(Path.GetTempPath(), "h22_v4_" + System.Guid.NewGuid().ToString("N") + ".arxml");

@@ -70,6 +70,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // target is stored.
         if (Dest == default(SwComponentTypeSubtypesEnum))
           return TargetAsReferrable as ISwComponentType;
+        else if (Dest == SwComponentTypeSubtypesEnum.ADAPTIVE_APPLICATION_SW_COMPONENT_TYPE)
+          return TargetAsReferrable as ISwComponentType;
         else if (Dest == SwComponentTypeSubtypesEnum.APPLICATION_SW_COMPONENT_TYPE)
           return TargetAsReferrable as ISwComponentType;
         else if (Dest == SwComponentTypeSubtypesEnum.COMPLEX_DEVICE_DRIVER_SW_COMPONENT_TYPE)
