@@ -40,8 +40,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Dest filters the result. The two concrete subtypes or an unset Dest of 0 return the
-        /// resolved target; any other value, including the generic TD_EVENT_SWC, returns null.
+        /// Dest filters the result. The two concrete subtypes, the generic TD_EVENT_SWC or an
+        /// unset Dest of 0 return the resolved target; any other value returns null.
         /// </summary>
         public ITdEventSwc Target
         {
@@ -55,15 +55,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     return TargetAsReferrable as ITdEventSwc;
                 }
+                if (Dest == TdEventSwcSubtypesEnum.TD_EVENT_SWC)
+                {
+                    return TargetAsReferrable as ITdEventSwc;
+                }
                 if (Dest == 0)
                 {
                     return TargetAsReferrable as ITdEventSwc;
                 }
                 return null;
             }
-            // Dest is derived from the runtime type of the value. Setting null throws, and the
-            // message itself calls GetType on null, so a NullReferenceException is raised instead
-            // of the intended exception.
+            // Dest is derived from the runtime type of the value. Setting null only clears the
+            // target and leaves Dest unchanged.
             set 
             { 
                 TargetAsReferrable = value;
