@@ -34,7 +34,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         /// <summary>
         /// Reading returns the stored referrable cast to IUcmModuleInstantiation only when Dest is
-        /// 0 or one of the two listed subtypes; any other Dest value yields null, even if a target
+        /// 0 or one of the three listed subtypes; any other Dest value yields null, even if a target
         /// is stored.
         /// </summary>
         public IUcmModuleInstantiation Target
@@ -42,6 +42,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             get
             {
                 if (Dest == 0)
+                {
+                    return TargetAsReferrable as IUcmModuleInstantiation;
+                }
+                if (Dest == UcmModuleInstantiationSubtypesEnum.UCM_MASTER_MODULE_INSTANTIATION)
                 {
                     return TargetAsReferrable as IUcmModuleInstantiation;
                 }
