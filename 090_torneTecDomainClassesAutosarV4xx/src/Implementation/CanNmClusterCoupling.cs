@@ -385,8 +385,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.IsDeleted = true;
 			}
 
-			// A null argument clears the variation point. Reference collection entries are not
-			// children here, so passing one of them throws.
+			// A null argument runs every branch below and clears the coupled cluster references
+			// and the variation point; a non-null object goes to the branch that holds it.
+			if ( objectToBeDeleted == null || this.CoupledClusterRefs.Contains( objectToBeDeleted as ICanNmClusterObjectRef ) )
+			{
+				this.CoupledClusterRefs.DeleteChild( objectToBeDeleted );
+				if ( objectToBeDeleted != null ) return;
+			}
 			if ( objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted )
 			{
 				this.VariationPoint = null;
