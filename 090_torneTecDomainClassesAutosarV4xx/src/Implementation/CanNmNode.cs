@@ -1167,6 +1167,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 								}
 								{
 									if (((objectToBeDeleted == null) 
+												|| RxNmPduRefs.Contains(objectToBeDeleted as INmPduObjectRef)))
+									{
+										RxNmPduRefs.DeleteChild(objectToBeDeleted);
+										if ((objectToBeDeleted != null)) return;
+									}
+									if (((objectToBeDeleted == null) 
+												|| TxNmPduRefs.Contains(objectToBeDeleted as INmPduObjectRef)))
+									{
+										TxNmPduRefs.DeleteChild(objectToBeDeleted);
+										if ((objectToBeDeleted != null)) return;
+									}
+									if (((objectToBeDeleted == null) 
 												|| ((object)(VariationPoint) == (object)(objectToBeDeleted))))
 									{
 										VariationPoint = null;
@@ -1188,10 +1200,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 											else
 											{
 												// This is reached only when the object is neither
-												// contained in a collection nor identical by
-												// reference to a single-valued child; the reference
-												// properties and PDU reference sets are not searched
-												// here.
+												// contained in a collection (the PDU reference sets
+												// included) nor identical by reference to a
+												// single-valued child; the single reference
+												// properties are not searched here.
 												throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 											}
 										}
