@@ -1038,19 +1038,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             } //if (objectToBeDeleted != null)
-            // Only the aggregated Ident and VariationPoint can be deleted through this method.
-            // References are owned but are not handled here.
+            // The aggregated Ident and VariationPoint and the entries of ReceiverRefs can be
+            // deleted through this method. The single references are not handled here.
             if ((objectToBeDeleted == null) || ((IAutosarObjectBase)Ident == (IAutosarObjectBase)objectToBeDeleted))
             {
                 Ident = null;
                 if (objectToBeDeleted != null) return;
             } //if ((objectToBeDeleted == null) || (objectToBeDeleted == Ident))
+            if ((objectToBeDeleted == null) || ReceiverRefs.Contains(objectToBeDeleted as ICanTpNodeObjectRef))
+            {
+                ReceiverRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            } //if ((objectToBeDeleted == null) || ReceiverRefs.Contains(objectToBeDeleted))
             if ((objectToBeDeleted == null) || ((IAutosarObjectBase)VariationPoint == (IAutosarObjectBase)objectToBeDeleted))
             {
                 VariationPoint = null;
                 return;
             } //if ((objectToBeDeleted == null) || (objectToBeDeleted == VariationPoint))
-            // An object that is neither aggregated child raises ArgumentOutOfRangeException. By
+            // An object that is none of these children raises ArgumentOutOfRangeException. By
             // then it has already been flagged as deleted above.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         } //DeleteChild
