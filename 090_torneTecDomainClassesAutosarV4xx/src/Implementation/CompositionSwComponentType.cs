@@ -1701,6 +1701,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         this.PortGroups.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || this.SwcMappingConstraintRefs.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentMappingConstraintsObjectRef))
+      {
+        this.SwcMappingConstraintRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.UnitGroupRefs.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IUnitGroupObjectRef))
+      {
+        this.UnitGroupRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || this.Components.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ISwComponentPrototype))
       {
         this.Components.DeleteChild(objectToBeDeleted);
@@ -1709,6 +1719,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || this.Connectors.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.ICompositionSwComponentType_Connector))
       {
         this.Connectors.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.ConstantValueMappingRefs.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IConstantSpecificationMappingSetObjectRef))
+      {
+        this.ConstantValueMappingRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
+      if (objectToBeDeleted == null || this.DataTypeMappingRefs.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IDataTypeMappingSetObjectRef))
+      {
+        this.DataTypeMappingRefs.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.InstantiationRteEventPropss.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IInstantiationTimingEventProps))
