@@ -616,6 +616,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
 
             }
+            if (objectToBeDeleted == null || AuthenticationRoleRefs.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IDiagnosticAuthRoleObjectRef))
+            {
+                AuthenticationRoleRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+
+            }
+            if (objectToBeDeleted == null || DiagnosticSessionRefs.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSessionObjectRef))
+            {
+                DiagnosticSessionRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+
+            }
+            if (objectToBeDeleted == null || SecurityLevelRefs.Contains(objectToBeDeleted as global::torneTec.DomainClasses.Autosar.V4xx.IDiagnosticSecurityLevelObjectRef))
+            {
+                SecurityLevelRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+
+            }
             if (objectToBeDeleted == null || AuthenticationEnabled == objectToBeDeleted)
             {
                 AuthenticationEnabled = null;
@@ -623,8 +641,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             else
             {
-                // Only the branches above count as owned children. A reference or reference
-                // collection passed here ends up in this exception.
+                // Only the branches above count as owned children. A single reference passed
+                // here ends up in this exception.
                 throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
             }
         }
