@@ -249,6 +249,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             Introduction = null;
             if (objectToBeDeleted != null) return;
          }
+         if ((objectToBeDeleted == null) || DoIpTargetAddressRefs.Contains(objectToBeDeleted as IDoIpLogicTargetAddressPropsObjectRef))
+         {
+            DoIpTargetAddressRefs.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
          if ((objectToBeDeleted == null) || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
