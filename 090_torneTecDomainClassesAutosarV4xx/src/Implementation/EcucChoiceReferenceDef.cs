@@ -1103,6 +1103,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                      || (this.ValueConfigClasses.Contains((objectToBeDeleted as IEcucValueConfigurationClass)) == true)))
          {
             this.ValueConfigClasses.DeleteChild(objectToBeDeleted);
+            if ((objectToBeDeleted != null)) return;
+         }
+         if (((objectToBeDeleted == null) 
+                     || (this.DestinationRefs.Contains((objectToBeDeleted as IEcucContainerDefObjectRef)) == true)))
+         {
+            this.DestinationRefs.DeleteChild(objectToBeDeleted);
             return;
          }
          // This is reached when none of the listed properties or collections holds the object. It
