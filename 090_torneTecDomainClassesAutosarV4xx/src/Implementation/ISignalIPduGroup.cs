@@ -585,8 +585,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if (objectToBeDeleted != null) return;
             }
 
-            // ContainedISignalIPduGroupRefs has no branch here. Deleting one of its items reaches
-            // the exception below, even though the item has already been marked deleted.
+            if (objectToBeDeleted == null || ContainedISignalIPduGroupRefs.Contains(objectToBeDeleted as IISignalIPduGroupObjectRef))
+            {
+                (ContainedISignalIPduGroupRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+
             if (objectToBeDeleted == null || ISignalIPdus.Contains(objectToBeDeleted as IISignalIPduRefConditional))
             {
                 (ISignalIPdus).DeleteChild(objectToBeDeleted);
