@@ -336,6 +336,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
          if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
          {
             Annotations.DeleteChild(objectToBeDeleted);
+            if (objectToBeDeleted != null) return;
+         }
+         if (objectToBeDeleted == null || GrantRefs.Contains(objectToBeDeleted as IGrantObjectRef))
+         {
+            GrantRefs.DeleteChild(objectToBeDeleted);
             return;
          }
 
