@@ -213,8 +213,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
-			// A null argument deletes every deletable child, which here means only the variation
-			// point. Any other object is rejected after it has already been marked deleted.
+			// A null argument deletes every deletable child: the context component prototype
+			// references and the variation point. Any other object is rejected after it has
+			// already been marked deleted.
+			if (objectToBeDeleted == null || ContextSwComponentPrototypeRefs.Contains(objectToBeDeleted as ISwComponentPrototypeObjectRef))
+			{
+				ContextSwComponentPrototypeRefs.DeleteChild(objectToBeDeleted);
+				if (objectToBeDeleted != null) return;
+			}
 			if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
