@@ -351,6 +351,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             (Remark == objectToBeDeleted))
          {
             Remark = null;
+            if (objectToBeDeleted != null) return;
+         }
+         if ((objectToBeDeleted == null) ||
+            UseInsteadRefs.Contains(objectToBeDeleted as IReferrableObjectRef))
+         {
+            UseInsteadRefs.DeleteChild(objectToBeDeleted);
             return;
          }
          throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
