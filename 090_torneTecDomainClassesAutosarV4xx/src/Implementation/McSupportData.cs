@@ -388,6 +388,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 McVariableInstances.DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
+            if (objectToBeDeleted == null || this.MeasurableSystemConstantValuesRefs.Contains(objectToBeDeleted as ISwSystemconstantValueSetObjectRef))
+            {
+                MeasurableSystemConstantValuesRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             // RptSupportData is matched by reference identity and detached by setting the property
             // to null.
             if (objectToBeDeleted == null || this.RptSupportData == objectToBeDeleted)
@@ -396,7 +401,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return;
             }
             // Reached only when a non-null object is in none of the owned lists and is not
-            // RptSupportData. MeasurableSystemConstantValuesRefs is not checked here.
+            // RptSupportData.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         #endregion
