@@ -558,6 +558,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
       {
         this.VariationPoint = null;
+        if (objectToBeDeleted != null) return;
+      }
+
+      if (objectToBeDeleted == null || this.ServiceInterfaceElementMappingRefs.Contains(objectToBeDeleted as IServiceInterfaceElementMappingObjectRef))
+      {
+        this.ServiceInterfaceElementMappingRefs.DeleteChild(objectToBeDeleted);
         return;
       }
 
