@@ -400,10 +400,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (((objectToBeDeleted == null) 
                         || (this.VariationPoint == objectToBeDeleted))) {
                 this.VariationPoint = null;
+                if ((objectToBeDeleted != null)) return;
+            }
+            if (((objectToBeDeleted == null) 
+                        || this.PhmContributionRefs.Contains((objectToBeDeleted as IPlatformHealthManagementContributionObjectRef)))) {
+                this.PhmContributionRefs.DeleteChild(objectToBeDeleted);
                 return;
             }
-            // MachineRef and the contribution references are not handled here, so passing one of
-            // them ends in this exception even though they belong to this mapping.
+            // MachineRef is not handled here, so passing it ends in this exception even though it
+            // belongs to this mapping.
             throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         
