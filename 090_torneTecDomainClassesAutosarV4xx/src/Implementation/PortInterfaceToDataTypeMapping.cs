@@ -420,6 +420,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         Annotations.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || DataTypeMappingSetRefs.Contains(objectToBeDeleted as IDataTypeMappingSetObjectRef))
+      {
+        DataTypeMappingSetRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
