@@ -414,6 +414,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         MethodActivationRoutingGroups.DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
+      if (objectToBeDeleted == null || RoutingGroupRefs.Contains(objectToBeDeleted as ISoAdRoutingGroupObjectRef))
+      {
+        RoutingGroupRefs.DeleteChild(objectToBeDeleted);
+        if (objectToBeDeleted != null) return;
+      }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
       {
         VariationPoint = null;
