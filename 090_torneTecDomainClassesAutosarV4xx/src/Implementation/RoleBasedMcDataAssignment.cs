@@ -273,6 +273,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
 
             // A null argument deletes every child: each branch below runs for it, and only the last one returns.
+            if (objectToBeDeleted == null || this.ExecutionContextRefs.Contains(objectToBeDeleted as IRptExecutionContextObjectRef))
+            {
+                this.ExecutionContextRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+
+            if (objectToBeDeleted == null || this.McDataInstanceRefs.Contains(objectToBeDeleted as IMcDataInstanceObjectRef))
+            {
+                this.McDataInstanceRefs.DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
+
             if (objectToBeDeleted == null || this.Role == objectToBeDeleted)
             {
                 this.Role = null;
@@ -285,8 +297,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 return;
             }
 
-            // Reached for any object that is neither Role nor VariationPoint, including members of
-            // the reference collections, which are not handled here.
+            // Reached for any object that is neither Role nor VariationPoint nor a member of the
+            // reference collections.
             throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 
