@@ -288,6 +288,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             { Introduction = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             { Annotations.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || EventGroupRefs.Contains(objectToBeDeleted as ISomeipEventGroupObjectRef))
+            { EventGroupRefs.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
             { VariationPoint = null; return; }
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
