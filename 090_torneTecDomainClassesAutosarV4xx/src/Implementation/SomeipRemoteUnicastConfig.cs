@@ -444,8 +444,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 ((global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
-            // Event group references are not matched here, so deleting one of them through this
-            // method throws.
+            if (objectToBeDeleted == null || this.EventGroupRefs.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.ISomeipEventGroupObjectRef))
+            {
+                ((global::torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)this.EventGroupRefs).DeleteChild(objectToBeDeleted);
+                if (objectToBeDeleted != null) return;
+            }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
                 this.VariationPoint = null;
