@@ -729,6 +729,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 if(objectToBeDeleted != null) return;
             }
 
+            if (objectToBeDeleted == null || this.TraceRefs.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.ITraceableObjectRef))
+            {
+                this.TraceRefs.DeleteChild(objectToBeDeleted);
+                if(objectToBeDeleted != null) return;
+            }
+
 			
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
             {
@@ -761,8 +767,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
 
 			  // This is reached only when a non-null object matches none of the owned slots.
-			  // Reference properties such as TraceRefs, TimingConditionRef and EventRef are not
-			  // checked above, so passing one of them ends up here.
+			  // The single references TimingConditionRef and EventRef are not checked above, so
+			  // passing one of them ends up here.
 			  throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
 
