@@ -462,11 +462,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         || (this.ComponentIref == objectToBeDeleted)))
             {
                 this.ComponentIref = null;
+                if ((objectToBeDeleted != null)) return;
+            }
+            if (((objectToBeDeleted == null) 
+                        || this.TdEventVfbPortRefs.Contains((objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.ITdEventVfbPortObjectRef))))
+            {
+                ((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)(this.TdEventVfbPortRefs)).DeleteChild(objectToBeDeleted);
                 return;
             }
             // Reached only for a non-null object that is none of the children checked above;
-            // ClockReferenceRef and TdEventVfbPortRefs are not checked here, so passing one of
-            // them also throws.
+            // ClockReferenceRef is not checked here, so passing it also throws.
             throw new System.ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
         
