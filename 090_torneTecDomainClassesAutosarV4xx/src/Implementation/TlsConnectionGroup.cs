@@ -473,11 +473,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
 			{
 				this.VariationPoint = null;
+				if (objectToBeDeleted != null) return;
+			}
+
+			if (objectToBeDeleted == null || this.TlsConnectionRefs.Contains(objectToBeDeleted as torneTec.DomainClasses.Autosar.V4xx.ITlsCryptoServiceMappingObjectRef))
+			{
+				((torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase)this.TlsConnectionRefs).DeleteChild(objectToBeDeleted);
 				return;
 			}
 
-			// The TLS connection refs are not among the branches above, so deleting one of them
-			// ends here.
+			// Reached only for a non-null object that none of the branches above holds.
 			throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
 		}
 
