@@ -238,8 +238,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
       // Children of the object are deleted first and it is flagged deleted before being detached.
-      // A null argument matches every branch below, so only the first (ShortNameFragments) is
-      // cleared before returning.
+      // A null argument matches every branch below and each one runs, so every child is cleared;
+      // only the last branch returns.
       if (objectToBeDeleted != null) { objectToBeDeleted.DeleteChild(null); objectToBeDeleted.IsDeleted = true; }
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
       if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }

@@ -364,7 +364,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
            if (objectToBeDeleted != null)
            {
               // Passing null asks the child to delete all of its children. In this class, that
-              // makes the first branch below true, so only ShortNameFragments is cleared.
+              // makes every branch below true, and each one runs, so every child is cleared.
               objectToBeDeleted.DeleteChild(null);
               objectToBeDeleted.IsDeleted = true;
            }

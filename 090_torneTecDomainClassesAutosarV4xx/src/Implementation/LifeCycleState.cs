@@ -244,8 +244,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// A null argument deletes every child: each check below is true for null, but the first
-        /// one returns, so in practice null only reaches the short-name fragments.
+        /// A null argument deletes every child: each check below is true for null and only the
+        /// last branch returns, so every child is cleared.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted) 
         {

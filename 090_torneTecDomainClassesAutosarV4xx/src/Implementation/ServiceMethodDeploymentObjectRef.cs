@@ -59,8 +59,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        // The target is stored before the type checks run, so a null value is stored first and
-        // then rejected with an exception.
+        // The target is stored before the type checks run. A null value just clears the target:
+        // no check below matches it, so Dest keeps its previous value and nothing is thrown.
         this.TargetAsReferrable = value;
         // The most specific interface is tested first. A target that implements neither subtype
         // falls back to SERVICE_METHOD_DEPLOYMENT.
