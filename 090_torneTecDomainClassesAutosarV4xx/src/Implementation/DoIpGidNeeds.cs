@@ -217,7 +217,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		#region IAbstractAutosarObjectInternal members
 
 		/// <summary>
-		/// A null argument clears a child, ending at ShortNameFragments. A non-null argument first
+		/// A null argument clears every child, ending at Annotations. A non-null argument first
 		/// recursively clears that object's own children, then marks it deleted.
 		/// </summary>
 		public override void DeleteChild( IAutosarObjectBase objectToBeDeleted )
