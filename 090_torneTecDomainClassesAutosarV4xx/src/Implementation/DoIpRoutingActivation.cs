@@ -223,7 +223,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             objectToBeDeleted.IsDeleted = true; // to avoid access to deleted objects
          }
 
-         // Only the first branch whose owner matches is taken, checked in this order.
+         // A non-null object is detached by the first branch whose owner matches, checked in this
+         // order; a null argument runs every branch.
          if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
          {
             ShortNameFragments.DeleteChild(objectToBeDeleted);
