@@ -760,8 +760,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null);
         objectToBeDeleted.IsDeleted = true;
       }
-      // Each branch below removes the child from the one place that holds it and returns, so only
-      // the first matching place is changed.
+      // Each branch below removes a non-null child from the one place that holds it and returns, so
+      // only the first matching place is changed; a null argument runs every branch.
       if (objectToBeDeleted == null || (ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
