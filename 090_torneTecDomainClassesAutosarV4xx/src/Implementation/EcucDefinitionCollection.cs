@@ -371,7 +371,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             // Matches are tried in declaration order and the first owning slot or collection takes
-            // the object; only one place is cleared.
+            // the object; for a non-null object only one place is cleared, a null one clears all.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
