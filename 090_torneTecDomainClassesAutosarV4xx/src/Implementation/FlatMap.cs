@@ -419,7 +419,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// </summary>
         /// <param name="propertyName">Name of the property.</param>
         /// <param name="value">The new value for the property.</param>
-        /// <returns>True if the value of a single-valued property could be set; otherwise false.</returns>
+        /// <returns>True if the value of the property could be set; otherwise false.</returns>
         public override bool SetPropertyValue(string propertyName, object value)
         {
             // The base class handles inherited names first. Only names it does not know reach the
