@@ -325,8 +325,7 @@ Values are of strings instead of integers for building of expandable formulas*/
 
     /// <summary>
     /// The child is marked deleted, and its own children are cleared, before it is detached. A null
-    /// argument is routed to ShortNameFragments.DeleteChild with null. An object that matches no
-    /// child causes an exception.
+    /// argument deletes every child. An object that matches no child causes an exception.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
@@ -336,7 +335,7 @@ Values are of strings instead of integers for building of expandable formulas*/
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // Each branch returns after the first match, so only one slot is cleared per call.
+      // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
