@@ -773,8 +773,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 		
 		/// <summary>
-		/// Returns true when the base class or a scalar branch handled the name. The collection
-		/// branches replace the whole contents but then continue to the following checks.
+		/// Returns true when the base class or a branch below handled the name. The collection
+		/// branches replace the whole contents.
 		/// </summary>
 		public override bool SetPropertyValue(string propertyName, object value)
 		{
