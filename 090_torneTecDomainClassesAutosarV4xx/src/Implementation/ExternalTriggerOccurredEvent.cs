@@ -488,8 +488,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.IsDeleted = true;
       }
 
-      // Every branch tests for null first, so a null argument is handled by whichever branch comes
-      // first and then returns.
+      // Every branch tests for null first, so a null argument runs every branch in turn, and only
+      // the last one returns.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
         ShortNameFragments.DeleteChild(objectToBeDeleted);
