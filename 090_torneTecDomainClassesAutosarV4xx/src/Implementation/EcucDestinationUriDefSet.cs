@@ -427,8 +427,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
         /// <summary>
         /// Removes one direct child. The child is first told to delete its own children and is
-        /// flagged deleted, then detached from whichever member holds it. A null argument only
-        /// reaches the short name fragment branch.
+        /// flagged deleted, then detached from whichever member holds it. A null argument runs
+        /// every branch and so deletes all children.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
