@@ -452,8 +452,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         		return;
         	}
         	
-			// Only ComponentIref can be removed among this class's own members. The other
-			// references are lazily recreated and cannot be detached.
+			// Besides the successor references, only ComponentIref can be removed among this
+			// class's own members. The other references are lazily recreated and cannot be detached.
 			if (objectToBeDeleted != null)
 			{
 				throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
