@@ -560,7 +560,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
 			// A null argument falls into this branch and is passed on to the collection. When
 			// called with null, CouplingPorts handles the recursive clean-up and the method
-			// returns before the VariationPoint branch is reached.
+			// goes on to the VariationPoint branch.
 			if (objectToBeDeleted == null || this.CouplingPorts.Contains(objectToBeDeleted as ICouplingPort))
 			{
 				((IAutosarObjectBase)this.CouplingPorts).DeleteChild(objectToBeDeleted);
