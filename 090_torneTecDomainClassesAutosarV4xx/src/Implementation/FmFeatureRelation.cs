@@ -132,13 +132,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
       /// <summary>
-      /// Returns a new or existing instance of the Restriction property. If necessary, a new instance is created and assigned to the property.
+      /// Creates a new instance of the Restriction property and assigns it, replacing any existing one.
       /// </summary>
-      /// <returns>The new or existing instance.</returns>
+      /// <returns>The new instance.</returns>
       public IFmConditionByFeaturesAndAttributes CreateRestriction()
       {
-         // Despite the summary, this always replaces any existing restriction with a fresh
-         // instance.
          Restriction = V4xxMain.Factory.CreateFmConditionByFeaturesAndAttributes();
          return Restriction;
       }
