@@ -31,7 +31,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.QualifiedName = @"ApplicationDataPrototypeInSystemInstanceRef";
                     _typeDescriptor.Description = @"LifeCycleStatus = REMOVED!!!";
                     _typeDescriptor.IsInterface = true;
-                    _typeDescriptor.LifeCycleStatus = @"valid";
+                    _typeDescriptor.LifeCycleStatus = @"removed";
                     // This is a self-reference through the already-set field, so it does not
                     // recurse.
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
