@@ -64,9 +64,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				pTargetComponentRef1.XsdName = "TARGET-COMPONENT-REF";
 				pTargetComponentRef1.QualifiedName = "ComponentInCompositionInstanceRef.targetComponent";
 				pTargetComponentRef1.TypeDescriptors.Add(ISwComponentPrototypeObjectRefHelper.TypeDescriptor);
-				// The target reference may be left out here. The system-level instance reference
-				// below makes its target required.
-				pTargetComponentRef1.LowerMultiplicity = 0;
+				// The target reference is required, since an instance reference without it
+				// cannot resolve to any prototype.
+				pTargetComponentRef1.LowerMultiplicity = 1;
 				pTargetComponentRef1.UpperMultiplicity = 1;
 				pTargetComponentRef1.LifeCycleStatus = "valid";
 				//ReferenceDescriptors
