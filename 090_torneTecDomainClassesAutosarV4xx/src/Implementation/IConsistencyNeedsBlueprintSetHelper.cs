@@ -64,9 +64,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     // so two blueprints that share a short name stay distinct when their labels
                     // differ.
                     pd.Splitkey = "consistencyNeeds.shortName, consistencyNeeds.variationPoint.shortLabel";
-                    // Variants of this aggregation must be resolved no later than pre-compile
-                    // time.
-                    pd.LatestBindingTime = "preCompileTime";
+                    // Variants of this aggregation must be resolved no later than blueprint
+                    // derivation time.
+                    pd.LatestBindingTime = "blueprintDerivationTime";
                     pd.LifeCycleStatus = "valid";
                 }
                 return _typeDescriptor;
