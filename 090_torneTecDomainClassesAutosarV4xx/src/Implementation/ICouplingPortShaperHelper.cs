@@ -55,8 +55,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           propertyDescriptor.QualifiedName = "CouplingPortShaper.predecessorFifo";
           propertyDescriptor.Description = "Defines the CouplingPortFifo which provides the input to this shaper. [LifeCycleStatus = OBSOLETE!!!]";
           propertyDescriptor.TypeDescriptors.Add(ICouplingPortFifoObjectRefHelper.TypeDescriptor);
-          // The predecessor fifo is required, exactly one, even though it is obsolete.
-          propertyDescriptor.LowerMultiplicity = 1;
+          // The predecessor fifo is optional, at most one, as it is obsolete.
+          propertyDescriptor.LowerMultiplicity = 0;
           propertyDescriptor.UpperMultiplicity = 1;
           propertyDescriptor.LifeCycleStatus = "obsolete";
         }
