@@ -76,9 +76,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					hwPortMappingsDescriptor.QualifiedName = "ECUMapping.hwPortMapping";
 					hwPortMappingsDescriptor.Description = "The ECUMapping contains the mapping of all HW Communication Ports of the ECU.";
 					hwPortMappingsDescriptor.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IHwPortMappingHelper.TypeDescriptor);
-					// Lower 1 with an unbounded upper count: at least one HW port mapping is
-					// required. This is the only collection here that may not be empty.
-					hwPortMappingsDescriptor.LowerMultiplicity = new System.Nullable<int>(1);
+					// Lower 0 with an unbounded upper count: any number of HW port mappings is
+					// allowed, including none.
+					hwPortMappingsDescriptor.LowerMultiplicity = new System.Nullable<int>(0);
 					hwPortMappingsDescriptor.UpperMultiplicity = new System.Nullable<int>(int.MaxValue);
 					hwPortMappingsDescriptor.LifeCycleStatus = "valid";
 				}
