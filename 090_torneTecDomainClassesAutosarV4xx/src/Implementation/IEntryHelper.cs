@@ -45,9 +45,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     bgcolorProperty.XsdName = "BGCOLOR";
                     bgcolorProperty.QualifiedName = "Entry.bgcolor";
                     bgcolorProperty.Description = "This allows to recommend a background color of the entry. It is specified bases on 6 digits RGB hex-code.";
-                    // Bgcolor is the only mandatory (1..1) property of Entry; every other scalar
-                    // here is 0..1.
-                    bgcolorProperty.LowerMultiplicity = 1;
+                    // Bgcolor, like every other scalar property of Entry here, is 0..1.
+                    bgcolorProperty.LowerMultiplicity = 0;
                     bgcolorProperty.UpperMultiplicity = 1;
                     bgcolorProperty.LifeCycleStatus = "valid";
 
