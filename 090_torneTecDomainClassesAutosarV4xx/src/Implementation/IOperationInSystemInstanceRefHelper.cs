@@ -64,13 +64,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     propertyDescriptorContextPortRef.LowerMultiplicity = 1;
                     propertyDescriptorContextPortRef.UpperMultiplicity = 1;
                     propertyDescriptorContextPortRef.LifeCycleStatus = "valid";
-                    // The target operation is optional (0..1), unlike the required port.
+                    // The target operation is required (1..1), like the port.
                     IPropertyDescriptor propertyDescriptorTargetOperationRef = _typeDescriptor.PropertyDescriptors.AddNew();
                     propertyDescriptorTargetOperationRef.Name = "TargetOperationRef";
                     propertyDescriptorTargetOperationRef.XsdName = "TARGET-OPERATION-REF";
                     propertyDescriptorTargetOperationRef.QualifiedName = "OperationInSystemInstanceRef.targetOperation";
                     propertyDescriptorTargetOperationRef.TypeDescriptors.Add(IClientServerOperationObjectRefHelper.TypeDescriptor);
-                    propertyDescriptorTargetOperationRef.LowerMultiplicity = 0;
+                    propertyDescriptorTargetOperationRef.LowerMultiplicity = 1;
                     propertyDescriptorTargetOperationRef.UpperMultiplicity = 1;
                     propertyDescriptorTargetOperationRef.LifeCycleStatus = "valid";
                 }
