@@ -17,9 +17,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// descriptors; other helpers reach it while building their own descriptors.
 					_typeDescriptor = new torneTec.DomainClasses.Autosar.Foundation.Implementation.TypeDescriptor(typeof(torneTec.DomainClasses.Autosar.V4xx.IReferrable));
 					_typeDescriptor.XsdName = @"IReferrable";
-					// The qualified name here is Identifier, not Referrable, and the two blueprint
-					// properties below use the Identifier prefix to match.
-					_typeDescriptor.QualifiedName = @"Identifier";
+					// The qualified name here is Referrable; the two blueprint properties below
+					// keep the Identifier prefix of the attributes they describe.
+					_typeDescriptor.QualifiedName = @"Referrable";
 					_typeDescriptor.Description = @"Instances of this class can be referred to by their identifier (while adhering to namespace borders).";
 					_typeDescriptor.IsInterface = true;
 					_typeDescriptor.LifeCycleStatus = @"valid";
