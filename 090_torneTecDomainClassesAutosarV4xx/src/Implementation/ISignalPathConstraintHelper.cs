@@ -17,7 +17,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     /// </summary>
     private static ITypeDescriptor _typeDescriptor;
     /// <summary>
-    /// Lazily builds the metadata for a signal path constraint. Its only property is a required
+    /// Lazily builds the metadata for a signal path constraint. Its only property is an optional
     /// documentation block.
     /// </summary>
     public static ITypeDescriptor TypeDescriptor
@@ -51,9 +51,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           propertyDescriptor.Description = @"This represents introductory documentation about the signal path constraint.";
           // The property takes a documentation block object, not a reference.
           propertyDescriptor.TypeDescriptors.Add(IDocumentationBlockHelper.TypeDescriptor);
-          // A lower multiplicity of 1 makes Introduction the only required property in these
-          // descriptors. A model file must contain exactly one.
-          propertyDescriptor.LowerMultiplicity = 1;
+          // A lower multiplicity of 0 makes Introduction optional in these
+          // descriptors. A model file may contain at most one.
+          propertyDescriptor.LowerMultiplicity = 0;
           propertyDescriptor.UpperMultiplicity = 1;
           propertyDescriptor.LifeCycleStatus = "valid";
 
