@@ -67,9 +67,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
 					prop_ISwcToEcuMappingConstraint_SwcToEcuMappingConstraintType.XsdName = "SWC-TO-ECU-MAPPING-CONSTRAINT-TYPE";
 					prop_ISwcToEcuMappingConstraint_SwcToEcuMappingConstraintType.QualifiedName = "SwcToEcuMappingConstraint.swcToEcuMappingConstraintType";
 					prop_ISwcToEcuMappingConstraint_SwcToEcuMappingConstraintType.Description = "This attribute determines if dedicated or exclusive mapping is used.";
-					// The constraint type is required and single, since the ECU list cannot be
-					// read without it.
-					prop_ISwcToEcuMappingConstraint_SwcToEcuMappingConstraintType.LowerMultiplicity = 1;
+					// The constraint type is optional and single; it tells how the ECU list
+					// is read when it is given.
+					prop_ISwcToEcuMappingConstraint_SwcToEcuMappingConstraintType.LowerMultiplicity = 0;
 					prop_ISwcToEcuMappingConstraint_SwcToEcuMappingConstraintType.UpperMultiplicity = 1;
 					prop_ISwcToEcuMappingConstraint_SwcToEcuMappingConstraintType.LifeCycleStatus = "valid";
 	
