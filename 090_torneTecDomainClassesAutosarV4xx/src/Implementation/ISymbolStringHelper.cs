@@ -41,9 +41,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     iPropertyDescriptor1.XsdName = "NAME-PATTERN";
                     iPropertyDescriptor1.QualifiedName = "SymbolString.namePattern";
                     iPropertyDescriptor1.Description = "This attribute represents a pattern which shall be used to define the value of the identifier if the CIdentifier in question is part of a blueprint. For more details refer to TPS_StandardizationTemplate.";
-                    // Lower and upper multiplicity are both 1, so NamePattern is required and
+                    // Lower multiplicity is 0 and upper is 1, so NamePattern is optional and
                     // single-valued; no value type is recorded for it.
-                    iPropertyDescriptor1.LowerMultiplicity = 1;
+                    iPropertyDescriptor1.LowerMultiplicity = 0;
                     iPropertyDescriptor1.UpperMultiplicity = 1;
                     iPropertyDescriptor1.LifeCycleStatus = "valid";
                 }
