@@ -354,9 +354,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		}
 
 		/// <summary>
-		/// A null argument deletes every child in turn. The sequence is: each child's subtree is
-		/// cleared, the child is flagged deleted, its property is set to null, and the method
-		/// returns, so it calls itself again with null. A non-null object that is not one of the
+		/// A null argument deletes every child: each branch below runs for it and sets its
+		/// property to null, and only the last one returns. A non-null object that is not one of the
 		/// four children is still cleared and flagged before the exception is thrown.
 		/// </summary>
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
