@@ -383,6 +383,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if ( propertyName == "DnsServerAddresses" ) {
                 // Replaces the whole list. A null value or one that is not an IEnumerable<string>
                 // makes the foreach throw after the list has already been cleared.
+                if ( ReferenceEquals( value, DnsServerAddresses ) ) return true;
                 DnsServerAddresses.Clear();
                 foreach ( string item in value as IEnumerable<string> ) {
                     DnsServerAddresses.Add( item );
