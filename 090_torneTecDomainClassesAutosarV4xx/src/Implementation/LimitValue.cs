@@ -275,7 +275,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       {
         if (HasIntervalType && IntervalType == IntervalTypeEnum.INFINITE)
         {
-          // An INFINITE limit always returns +Infinity, whatever Value holds.
+          // An INFINITE limit returns -Infinity when Value is negative, otherwise +Infinity.
+          if (!string.IsNullOrEmpty(Value) && Value.TrimStart().StartsWith("-"))
+          {
+            return double.NegativeInfinity;
+          }
           return double.PositiveInfinity;
         }
 
