@@ -247,8 +247,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         return true;
       }
 
-      // Reached for both unknown names and a handled PrmChars, so false does not mean the property
-      // was ignored.
+      // Reached only for names that neither the base class nor this class handles.
       return false;
     }
 
