@@ -596,7 +596,7 @@ public class GlobalSupervision : AutosarIdentifiableObject, IGlobalSupervision
             return true;
         }
 
-        // A false result is returned whenever the base class did not handle the name.
+        // A false result is returned only when neither the base class nor this class handled the name.
         return false;
     }
 
