@@ -295,7 +295,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       #region Interface IChild
 
       /// <summary>
-      /// A null argument deletes the first child group reached: the short-name fragments. The
+      /// A null argument deletes every child group, from the short-name fragments to GrantRefs. The
       /// object passed in is marked deleted, together with its own contents, before it is detached
       /// here.
       /// </summary>
