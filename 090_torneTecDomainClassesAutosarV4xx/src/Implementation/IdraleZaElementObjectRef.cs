@@ -137,8 +137,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       set
       {
-        // The target is stored before the type checks run, so it stays set even when the final
-        // branch throws.
+        // The target is stored before the type checks run; a null value only clears it.
         this.TargetAsReferrable = (IAutosarReferrableObject)value;
         
         // The checks run in order and the first interface that matches picks Dest. An object that
