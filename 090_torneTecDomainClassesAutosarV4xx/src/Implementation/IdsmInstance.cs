@@ -642,9 +642,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                // Deletion first recurses into the child with a null argument, which makes the
                // child clear all of its own children, and then marks the child deleted. Only after
                // that is the child unlinked from this object. A null argument reaches every branch
-               // below, because each test begins with "objectToBeDeleted == null". Note, though,
-               // that the first branch returns, so a null call only passes null on to
-               // ShortNameFragments.DeleteChild and clears nothing else here.
+               // below, because each test begins with "objectToBeDeleted == null", and only the
+               // last branch returns for it, so a null call clears every child here.
                objectToBeDeleted.DeleteChild(null);
                objectToBeDeleted.IsDeleted = true;
            }
