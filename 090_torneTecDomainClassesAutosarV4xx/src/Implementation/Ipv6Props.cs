@@ -200,10 +200,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             // A null argument clears every child: DeleteChild(null) is how the parent cascades
-            // deletion, so this branch must stay first and the chain below is only reached for a
-            // specific object. A specific object must match one of the three children by
-            // reference, or an ArgumentOutOfRangeException is thrown after it has already been
-            // marked deleted.
+            // deletion, so each branch below runs for it. A specific object must match one of the
+            // three children by reference, or an ArgumentOutOfRangeException is thrown after it
+            // has already been marked deleted.
             if (objectToBeDeleted == null || DhcpProps == objectToBeDeleted)
             {
                 DhcpProps = null;
