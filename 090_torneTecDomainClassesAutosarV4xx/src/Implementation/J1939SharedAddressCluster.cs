@@ -304,7 +304,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// objectToBeDeleted == null: we expect the GUI to remove all selected elements. It first deletes the children and then the top level element...
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
-				// Only the first matching branch runs. An object that matches none of them throws
+				// For a non-null object only the first matching branch runs; a null argument runs
+				// every branch. A non-null object that matches none of them throws
 				// ArgumentOutOfRangeException.
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
