@@ -741,9 +741,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			// The existing list is cleared before the new items are copied in, so the call
 			// replaces the content instead of appending. The value must be an enumerable of the
 			// matching item type, because the "as" cast turns anything else into null and
-			// GetEnumerator then throws after the list has already been cleared. This branch does
-			// not return, so the remaining name checks still run and the method ends by returning
-			// false.
+			// GetEnumerator then throws after the list has already been cleared. This branch returns
+			// true once the items are copied.
 			if (propertyName == "FlowControlPduRefs")
 			{
 				FlowControlPduRefs.Clear();
