@@ -166,7 +166,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         /// </summary>
         /// <param name="propertyName">The name of the aggregation to set.</param>
         /// <param name="value">"MultiReferences" to the contained instances.</param>
-        /// <returns>"true", if the base type handled the given name; otherwise "false".</returns>
+        /// <returns>"true", if the given name was handled; otherwise "false".</returns>
         public override bool SetPropertyValue(string propertyName, object value)
         {
             if (base.SetPropertyValue(propertyName, value))
