@@ -465,8 +465,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             // A null argument means "delete everything": children are first told to delete their
-            // own content, then the whole slave collection is emptied. Because that branch
-            // returns, the variation point is kept when null is passed.
+            // own content, then the whole slave collection is emptied and the variation point is
+            // cleared as well.
             if ((objectToBeDeleted == null) || ((LinSlaves.Contains(objectToBeDeleted as ILinSlaveConfig))))
             {
                 LinSlaves.DeleteChild(objectToBeDeleted);
