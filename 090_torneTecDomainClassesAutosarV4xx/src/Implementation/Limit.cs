@@ -868,10 +868,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     {
       get
       {
-        // An INFINITE limit is always +Infinity, even when it is used as a lower bound, and its
-        // text is ignored.
+        // An INFINITE limit returns -Infinity when its text is negative, otherwise +Infinity.
         if (HasIntervalType && IntervalType == IntervalTypeEnum.INFINITE)
         {
+          if (!string.IsNullOrEmpty(ValueAsString) && ValueAsString.TrimStart().StartsWith("-"))
+          {
+            return double.NegativeInfinity;
+          }
           return double.PositiveInfinity;
         }
 
