@@ -437,8 +437,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					this.HasSeverity = false;
 					return true;
 				}
-				// The unboxing cast expects a SeverityEnum. Any other type, including a string
-				// name, throws InvalidCastException.
+				// A string is parsed as the enumeration name. Otherwise the unboxing cast expects a
+				// SeverityEnum, and any other type throws InvalidCastException.
+				if (value is string)
+				{
+					Severity = (SeverityEnum)Enum.Parse(typeof(SeverityEnum), (string)value);
+					return true;
+				}
 				Severity = (SeverityEnum)value;
 				return true;
 			}
