@@ -348,7 +348,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // Slots are checked in a fixed order, and only the first matching slot is cleared.
+            // Slots are checked in a fixed order. A null argument clears every slot; otherwise only the
+            // first matching slot is cleared.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
