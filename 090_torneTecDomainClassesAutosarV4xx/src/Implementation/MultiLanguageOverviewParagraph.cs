@@ -162,8 +162,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     return true;
                 }
             }
-            // Even after "L2s" has been handled this returns false, so callers cannot tell this
-            // case from an unknown name.
+            // Only an unknown name reaches this point, so false means the property was not found.
             return false;
         }
 
