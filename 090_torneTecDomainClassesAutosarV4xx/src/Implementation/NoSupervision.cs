@@ -345,7 +345,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
 
         /// <summary>
-        /// Deletes an object's child, signals failure in case objectToBeDeleted is null or not a child of the given parent.
+        /// Deletes an object's child, signals failure in case objectToBeDeleted is not a child of the given parent; null deletes every child.
         /// </summary>
         /// <param name="objectToBeDeleted">The child object to be deleted.</param>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
