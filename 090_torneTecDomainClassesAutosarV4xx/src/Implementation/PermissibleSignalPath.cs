@@ -483,7 +483,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
 
       // This is reached only when the object is not held here as Introduction, VariationPoint, an
-      // operation or a signal.
+      // operation, a physical channel reference or a signal.
       throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
     }
 
