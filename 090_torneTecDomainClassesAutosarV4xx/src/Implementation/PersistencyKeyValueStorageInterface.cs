@@ -596,8 +596,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         objectToBeDeleted.DeleteChild(null); // delete the object itself
         objectToBeDeleted.IsDeleted = true; // mark all child objects as deleted, too
       }
-      // Roles are checked in a fixed order, and only the first matching role is cleared before the
-      // method returns.
+      // Roles are checked in a fixed order. An object clears only the first matching role before
+      // the method returns; a null argument clears every role.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) {
         ShortNameFragments.DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return;
       }
