@@ -419,8 +419,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				// is looked up among the parts.
 				if (objectToBeDeleted != null )
 				{
-					// Passing null makes the child clear its parts: the first null branch below is
-					// taken and it returns at once.
+					// Passing null makes the child clear all of its parts.
 					objectToBeDeleted.DeleteChild(null);
 					objectToBeDeleted.IsDeleted = true;
 				}
