@@ -99,8 +99,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             set
             {
-                // The target is stored before the type checks. If a check throws, the target has
-                // already changed while Dest has not.
+                // The target is stored before the type checks.
                 TargetAsReferrable = (IAutosarReferrableObject)value;
                 // Order matters: the specific subtypes are tested first. An object that is none of
                 // them but is not null gets the generic PORT_INTERFACE_MAPPING value.
