@@ -178,7 +178,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     return true;
 
             }
-            // This method returns true only when the base class handled the name.
+            // A name that neither the base class nor this class handles returns false.
             return false;
         }
     }
