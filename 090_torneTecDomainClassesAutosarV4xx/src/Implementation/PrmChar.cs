@@ -328,8 +328,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
     }
 
     /// <summary>
-    /// A null argument deletes the children recursively. Only Cond is cleared, because of the early
-    /// return.
+    /// A null argument deletes the children recursively. Cond, PrmUnit and Remark are all cleared.
     /// </summary>
     public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
     {
