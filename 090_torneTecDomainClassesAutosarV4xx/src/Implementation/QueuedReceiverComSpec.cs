@@ -976,7 +976,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		public override void DeleteChild(torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectBase objectToBeDeleted)
 		{
 			// The child's own subtree is cleared and it is flagged as deleted before it is
-			// unlinked here. A null argument instead clears the first child slot matched below.
+			// unlinked here. A null argument instead clears every child slot below.
 			if (objectToBeDeleted != null)
 			{
 				objectToBeDeleted.DeleteChild(null);
