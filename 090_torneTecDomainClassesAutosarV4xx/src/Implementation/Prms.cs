@@ -420,8 +420,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 	            objectToBeDeleted.DeleteChild(null); // ensure removal of eventually contained direct children
                 objectToBeDeleted.IsDeleted = true;
             }
-	       // Label is matched first by reference. A null argument also lands here and only clears
-	       // Label; the parameter list is left as it is.
+	       // Label is matched first by reference. A null argument clears Label and then the
+	       // parameter list.
 	       if(objectToBeDeleted == null || Label == objectToBeDeleted)
 	        {
         	    Label = null;
