@@ -217,7 +217,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       return null;
     }
     /// <summary>
-    /// Returns true only when the base class or the VariationPoint branch handled the name.
+    /// Returns true only when the base class or one of the branches below handled the name.
     /// </summary>
     public override bool SetPropertyValue(string propertyName, object value)
     {
@@ -249,7 +249,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
         return true;
       }
-      // Also reached after a collection property has been replaced.
+      // Reached only when no branch above handled the name.
       return false;
     }
 
