@@ -671,7 +671,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 TypeMapping = null;
                 return;
             }
-            // Reached when the object is not among the four aggregated roles. The object has still
+            // Reached when no member above holds the object. The object has still
             // been flagged as deleted before this throw.
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");
         }
