@@ -437,11 +437,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					this.HasSeverity = false;
 					return true;
 				}
-				// A string is parsed as the enumeration name. Otherwise the unboxing cast expects a
+				// A string goes through SeverityAsString. Otherwise the unboxing cast expects a
 				// SeverityEnum, and any other type throws InvalidCastException.
 				if (value is string)
 				{
-					Severity = (SeverityEnum)Enum.Parse(typeof(SeverityEnum), (string)value);
+					SeverityAsString = (string)value;
 					return true;
 				}
 				Severity = (SeverityEnum)value;
