@@ -264,9 +264,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         }
                 
         /// <summary>
-        /// A non-null child is marked deleted and has its own children cleared first. The null
-        /// checks then send a null argument into the short-name fragment collection branch and
-        /// return there.
+        /// A non-null child is marked deleted and has its own children cleared first. A null
+        /// argument runs every branch and so clears every child.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
