@@ -513,7 +513,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.IsDeleted = true;
             }
             // The branches are tested in order, and the first matching slot is cleared before the
-            // method returns. Only one slot is ever affected per call.
+            // method returns. For a non-null object only one slot is affected per call.
             if ((objectToBeDeleted == null) || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
                 this.ShortNameFragments.DeleteChild(objectToBeDeleted);
