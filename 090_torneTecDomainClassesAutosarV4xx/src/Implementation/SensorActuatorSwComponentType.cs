@@ -740,8 +740,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           if (objectToBeDeleted != null)
           {
             // Passing null to the child's DeleteChild is the signal to unlink all of its children.
-            // When this object receives null, the first check below matches, and null is passed on
-            // to ShortNameFragments before returning.
+            // When this object receives null, every check below matches, so every child is
+            // cleared and null is passed on to each collection.
             objectToBeDeleted.DeleteChild(null);//unlink the children
             objectToBeDeleted.IsDeleted = true;
           }          
