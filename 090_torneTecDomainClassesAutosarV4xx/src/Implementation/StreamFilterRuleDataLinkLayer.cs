@@ -377,8 +377,6 @@ public override bool SetPropertyValue(string propertyName, object value)
 				if (objectToBeDeleted != null) return;
 			}
 
-			// The null test here can never be true, because a null argument has already returned
-			// above.
 			if (objectToBeDeleted == null || (object)SourceMacAddress == (object)objectToBeDeleted)
 			{
 				SourceMacAddress = null;
