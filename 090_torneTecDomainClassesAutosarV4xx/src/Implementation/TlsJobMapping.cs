@@ -161,8 +161,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         #region DeleteChild
 
         /// <summary>
-        /// Passing null deletes nothing at this level. It clears the first child slot instead:
-        /// ShortNameFragments.DeleteChild(null), then return.
+        /// A null argument deletes every child. A non-null object is deleted from the slot that holds it.
         /// </summary>
         public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
         {
