@@ -335,7 +335,6 @@ return false;
 /// The <paramref name="objectToBeDeleted"/> will be marked as deleted, all references to <paramref name="objectToBeDeleted"/> throw an <see cref="InvalidOperationException"/>.
 /// </summary>
 /// <param name="objectToBeDeleted">The child object to be deleted.</param>
-/// <exception cref="ArgumentNullException">If <paramref name="objectToBeDeleted"/> is <b>null</b>.</exception>
 /// <exception cref="ArgumentOutOfRangeException">If <paramref name="objectToBeDeleted"/> is not a child.</exception>
 public override void DeleteChild (IAutosarObjectBase objectToBeDeleted)
 {
