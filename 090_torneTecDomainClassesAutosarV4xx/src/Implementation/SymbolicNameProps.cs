@@ -175,7 +175,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
   
 
-      // The null test is unreachable because a null argument already returned above.
+      // A null argument also reaches this branch and clears the symbol.
       if (objectToBeDeleted == null || this.Symbol == objectToBeDeleted)
       {
         this.Symbol = null;
