@@ -232,8 +232,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // Only the two child slots can match. The first matching slot is cleared and the
-            // method returns.
+            // Only the two child slots can match. A null object clears both slots; otherwise the
+            // first matching slot is cleared and the method returns.
             if (objectToBeDeleted == null || SwComponentIref == objectToBeDeleted) {
                 SwComponentIref = null;
                 if (objectToBeDeleted != null) return;
