@@ -351,7 +351,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		public override void DeleteChild(IAutosarObjectBase objectToBeDeleted)
 		{
 			// A null argument is the recursive call made by the parent. In that case the child is
-			// not marked itself, and the first matching branch below runs.
+			// not marked itself, and every branch below runs.
 			if (objectToBeDeleted != null)
 			{
 				// in the tree the current object becomes the root
@@ -363,8 +363,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
 			{
 				( ( IAutosarObjectBase ) ShortNameFragments).DeleteChild(objectToBeDeleted );
-				// Each branch returns after handling its slot, so an object leaves at most one
-				// role.
+				// For a given child, each branch returns after handling its slot, so an object
+				// leaves at most one role.
 				if (objectToBeDeleted != null) return;
 			}
 		
