@@ -60,7 +60,10 @@ public static class EnumDescriptionExtensions
         {
             // The snapshot is rebuilt only when something was added, and it replaces the field as
             // a whole. Readers see either the old map or the new one.
-            descriptions = new Dictionary<Enum, string>(Register);
+            lock (Register)
+            {
+                descriptions = new Dictionary<Enum, string>(Register);
+            }
         }
 
         return changed;
