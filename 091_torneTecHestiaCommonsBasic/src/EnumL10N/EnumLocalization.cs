@@ -24,6 +24,11 @@ public static class EnumLocalization
     private static IReadOnlyDictionary<Enum, EnumLocalizationInfo>? localization;
 
     /// <summary>
+    /// Serializes building and publishing the snapshot.
+    /// </summary>
+    private static readonly object SnapshotLock = new();
+
+    /// <summary>
     /// Registers a enum type with all values in the <see cref="EnumLocalization"/> registry.
     /// </summary>
     /// <typeparam name="T">The enum type to register.</typeparam>
@@ -66,9 +71,12 @@ public static class EnumLocalization
 
         if (registered)
         {
-            // The snapshot copies the whole register, so concurrent registrations each publish a
-            // full copy and the last write wins.
-            localization = Register.ToFrozenDictionary();
+            // The snapshot copies the whole register; building and publishing under the lock makes
+            // the last published copy include every value added before it.
+            lock (SnapshotLock)
+            {
+                localization = Register.ToFrozenDictionary();
+            }
         }
 
         // False is also returned when the type was already registered, since no new value was
