@@ -117,9 +117,8 @@ public static class CollectionExtensions
         // Source is checked by the overload called next; only the comparer needs checking here.
         ArgumentNullException.ThrowIfNull(comparer);
 
-        // The adapter treats a Compare result of zero as equality, but hashes with the element's
-        // own GetHashCode, so elements that compare equal must also hash equal or duplicates may
-        // be missed.
+        // The adapter treats a Compare result of zero as equality and gives every element the same
+        // hash, so each element is compared with the comparer and no duplicate is missed.
         return source.HasDuplicates(new DerivedEqualityComparer<TSource>(comparer));
     }
 
@@ -422,6 +421,6 @@ public static class CollectionExtensions
 
         public bool Equals(T? x, T? y) => this.comparer.Compare(x, y) == 0;
 
-        public int GetHashCode([DisallowNull] T obj) => obj.GetHashCode();
+        public int GetHashCode([DisallowNull] T obj) => 0;
     }
 }
