@@ -183,6 +183,9 @@ public static class TraverseExtensions
         {
             ArgumentNullException.ThrowIfNull(rootNodes);
             
+            // Each enumeration starts with an empty set of visited nodes.
+            this.check?.Clear();
+
             // A stack of enumerators rather than nodes keeps the walk iterative, so deep trees do
             // not overflow the call stack, and children are produced in their own order.
             var stack = new Stack<IEnumerator<T>>();
