@@ -232,7 +232,7 @@ public static class TypeConversionExtensions
         // Enum.GetName gives null for a value with no single named member.
         if (value != null && type.IsEnum)
         {
-            return Enum.GetName(type, value);
+            return Enum.GetName(type, value) ?? value.ToString();
         }
 
         switch (value)
