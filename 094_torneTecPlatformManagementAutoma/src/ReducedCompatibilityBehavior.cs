@@ -27,7 +27,7 @@ namespace torneTec.PlatformManagement.Automation
         /// <summary>
         /// Ignoring detected ReducedIncompatibilities before using the platform
         /// </summary>
-        [torneTec.Common.PropertyGrid.LocalizableEnumDescription("IDS_ENUM_REDUCEDCOMPATIBILITY_BEHAVIOR_ABORT", "torneTec.PlatformManagement.Automation.BaseTypes.Resources.EnumResources", "torneTec.InterfaceDefinitions.PlatformManagement.Automation30")]
+        [torneTec.Common.PropertyGrid.LocalizableEnumDescription("IDS_ENUM_REDUCEDCOMPATIBILITY_BEHAVIOR_IGNORE", "torneTec.PlatformManagement.Automation.BaseTypes.Resources.EnumResources", "torneTec.InterfaceDefinitions.PlatformManagement.Automation30")]
         IgnoreReducedIncompatibility = 2,
     }
 }
