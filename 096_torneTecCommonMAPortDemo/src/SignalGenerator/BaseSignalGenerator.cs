@@ -120,11 +120,11 @@ namespace torneTec.Common.MAPortDemo.SignalGenerator
                     case ErrorType.NotSupportedException:
                         throw new NotSupportedException();
                     case ErrorType.eCOMMON_INVALID_METHODCALL_FETCH:
-                        throw new MAPortException_impl(null, 1039, "eCOMMON_INVALID_METHODCALL_FETCH", 0, "eCOMMON_INVALID_METHODCALL_FETCH");
+                        throw new MAPortException_impl(null, 1040, "eCOMMON_INVALID_METHODCALL_FETCH", 0, "eCOMMON_INVALID_METHODCALL_FETCH");
                     case ErrorType.eCOMMON_INVALID_STATE_CHANGE:
-                        throw new MAPortException_impl(null, 1041, "eCOMMON_INVALID_STATE_CHANGE", 0, "eCOMMON_INVALID_STATE_CHANGE");
+                        throw new MAPortException_impl(null, 1043, "eCOMMON_INVALID_STATE_CHANGE", 0, "eCOMMON_INVALID_STATE_CHANGE");
                     case ErrorType.eCOMMON_INVALID_STATE_FETCH:
-                        throw new MAPortException_impl(null, 1041, "eCOMMON_INVALID_STATE_FETCH", 0, "eCOMMON_INVALID_STATE_FETCH");
+                        throw new MAPortException_impl(null, 1042, "eCOMMON_INVALID_STATE_FETCH", 0, "eCOMMON_INVALID_STATE_FETCH");
                     case ErrorType.TestBenchErrorCode100:
                         throw new MAPortException_impl(null, 100, "100", 0, "100");
                 }
