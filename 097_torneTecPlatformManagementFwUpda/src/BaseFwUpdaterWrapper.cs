@@ -2375,7 +2375,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                             // An IP slot number is stored as the module number and always marks
                             // the entry as a module. The Remove/Add pair overwrites the flag set
                             // just above.
-                            PlatformInventory.Add("INVENTORY_MODULE_NUMBER", IPSlot);
+                            PlatformInventory["INVENTORY_MODULE_NUMBER"] = IPSlot;
                             try
                             {
                                 PlatformInventory.Remove("INVENTORY_IS_MODULE");
@@ -2555,7 +2555,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         }
                         if (!IPSlot.Equals(String.Empty))
                         {
-                            PlatformInventory.Add("INVENTORY_MODULE_NUMBER", IPSlot);
+                            PlatformInventory["INVENTORY_MODULE_NUMBER"] = IPSlot;
                             try
                             {
                                 PlatformInventory.Remove("INVENTORY_IS_MODULE");
