@@ -181,7 +181,6 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 						{
 							UInt32.TryParse(ArcChecksumValueString.Substring(2), NumberStyles.HexNumber, null, out archiveCRCFromArchiveDescription_temp);
 						}
-						archiveCRCFromArchiveDescription_temp = 0x14011005;
 						if (archiveCRCFromArchiveDescription_temp == 0x14011005)
 						{
 							LogFileHelper.LogFileWrite(new InfoOutputToLog("Consistency check disabled."));
@@ -428,7 +427,6 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 									String ArcChecksumValueString = String.Empty;
 									CommonUtils.GetDictVal(FWParamDArray[0], "ARCHIVE_CHECKSUM", out ArcChecksumValueString);
 									UInt32.TryParse(ArcChecksumValueString.Substring(2), NumberStyles.HexNumber, null, out archiveCRCFromArchiveDescription);
-									archiveCRCFromArchiveDescription = 0x14011005;
 									if (archiveCRCFromArchiveDescription == 0x14011005)
 									{
 										LogFileHelper.LogFileWrite(new InfoOutputToLog("Consistency check disabled."));
@@ -1242,7 +1240,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 										CRCValue = CRCCalculation.CRC32Utils.CountCrc(buffer, 0, bytesRead, CRCValue);
 									}
 									byte[] lengthBytes = new byte[4];
-									long entryLength = entryStream.Length;
+									long entryLength = entry.Length;
 									lengthBytes[0] = (byte)(entryLength & 0xFF);
 									lengthBytes[1] = (byte)((entryLength >> 8) & 0xFF);
 									lengthBytes[2] = (byte)((entryLength >> 16) & 0xFF);
@@ -1296,7 +1294,6 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 			{
 				returnValue = 1;
 			}
-			CRCValue = 0x14011005;
 			ContainsX64Dll = archiveContainsX64Arc;
 			return returnValue;
 		}
