@@ -743,6 +743,10 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                     {
                                         UpdateInfoElem.Add(result.ToString());
                                     }
+                                    else
+                                    {
+                                        UpdateInfoElem.Add("---");
+                                    }
                                 }
 
                                 if (fwUpdateInfo == FWUpdateInfo.FwElementDisplayOrder)
