@@ -763,7 +763,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 {
                     IPlatformInformation platformInformation = affectedPlatforms[i] as IPlatformInformation;
                     string platformState = ((PfmProcessorState)platformInformation.GetPlatformInformation(PlatformInformation.PfmProcessorState)).ToString();
-                    if (platformState.Equals("Running"))
+                    if (platformState.Equals(PfmProcessorState.StateRunning.ToString()))
                     {
                         platformRunning = true;
                         break;
