@@ -516,8 +516,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         try
                         {
                             PlatformApplicationStop(ProcessId, PfListBak);
-                            // A failed stop or a recheck that still finds a running application is
-                            // swallowed here, so ok stays true either way.
+                            // A failed stop or a recheck that still finds a running application
+                            // sets ok to false.
                             if (PlatformRunningApplicationReCheck(PfListBak))
                             {
                                 throw new Exception();
@@ -525,6 +525,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         }
                         catch
                         {
+                            ok = false;
                         }
                     }
                 }
@@ -626,8 +627,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                             tmpDict.Remove(Convert.ToInt32(j));
                         }
                     }
-                    // This branch calls CurrentInstance.MsgWrp without a null check.
-                    if (tmpDict.Count == 0)
+                    // This branch needs a message wrapper.
+                    if (tmpDict.Count == 0 && CurrentInstance.MsgWrp != null)
                     {
                         using (var cxtCtx = CurrentInstance.MsgWrp.CreateLazyContext(new IDS_FW_MANAGER_USER_MESSAGE_CONTEXT()))
                         {
@@ -754,13 +755,17 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                         PlFCD.PlannedCmdListIndexList = null;
 
 
-                    // With only the default archive available the start is refused; this branch
-                    // calls MsgWrp without a null check.
+                    // With only the default archive available the start is refused; the
+                    // message is shown only when a message wrapper exists.
                     if (PlFCD.defaultArchiveFlag)
                     {
-                        IContext noArchAvlbWarn = MsgWrp.CreateContext(new NoArchiveAvailableError());
-                        DialogResultCode tmpDialogResult = (DialogResultCode) noArchAvlbWarn.Show();
-                        noArchAvlbWarn.Dispose();                        
+                        if (MsgWrp != null)
+                        {
+                            using (IContext noArchAvlbWarn = MsgWrp.CreateContext(new NoArchiveAvailableError()))
+                            {
+                                DialogResultCode tmpDialogResult = (DialogResultCode) noArchAvlbWarn.Show();
+                            }
+                        }
                         retVal = false;
                     }
                     else if (!CommonUtils.SmartAPIUpdatePlatformCheck(PlFCD))
