@@ -1017,7 +1017,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     // This runs for every entry, not only for update commands.
                     if (CommonUtils.CheckDictVal(CMD_DArray[i], "INVENTORY_VERSION", out InventoryVersion))
                     {
-                        CMD_DArray[i].Add("REFRESHED_INVENTORY_VERSION", InventoryVersion);
+                        CMD_DArray[i]["REFRESHED_INVENTORY_VERSION"] = InventoryVersion;
                     }
                 }
             }
