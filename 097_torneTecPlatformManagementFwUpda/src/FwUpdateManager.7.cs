@@ -521,7 +521,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         for (int updateInfoEntries = 0; updateInfoEntries < updateInfo[0].Count; updateInfoEntries++)
         {
           string pathInformation = updateInfo[1][updateInfoEntries];
-          if (!lastValidParentContext.Equals(string.Empty))
+          if (!pathInformation.Equals(string.Empty) || !lastValidParentContext.Equals(string.Empty))
           {
             if (!pathInformation.Equals(string.Empty))
             {
