@@ -662,11 +662,12 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     Pfcd.CmdGuidProgressListener(Pfcd.CurrentFwUpdateElement.Guid, 99);
-                    CurrentInstance.FwUpdateManagerGuiReootWaitBusyIndication(0, "Waiting for reboot", 2);
+                    CurrentInstance.FwUpdateManagerGuiReootWaitBusyIndication(ProcessId, "Waiting for reboot", 2);
                 }
                 // Cleared before the detector starts. It is set again only on timeout in the loop
                 // below.
                 Pfcd.SCALEXIORebootWaitTerminate = false;
+                Pfcd.PlatformConnectionInfo.TryGetValue("NetClient", out ClientName);
                 backgroundRebootDetect.DoWork += new DoWorkEventHandler((object sender, DoWorkEventArgs e) =>
                 {
                     // wait longer since in case of a changed SCALEXIO ip address, the device enumeration might take some time
@@ -715,7 +716,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(100);
                 }
-                // ClientName is read only here, after the detector worker has started.
+                // ClientName is read again here. It was first read before the detector worker started.
                 Pfcd.PlatformConnectionInfo.TryGetValue("NetClient", out ClientName);
                 LogFileHelper.LogFileWrite(new InfoOutputToLog("Waiting for reboot ..."));
                 int seconds = 0;
