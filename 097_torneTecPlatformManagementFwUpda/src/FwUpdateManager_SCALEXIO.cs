@@ -63,7 +63,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                             {
                                 instance = string.Empty;
                                 CmdList2[k].TryGetValue("DESCRIPTION_TEXT_SYSTEM", out instance);
-                                if (!StringCompare(ProcessId, itemTemp1, instance))
+                                if (StringCompare(ProcessId, itemTemp1, instance))
                                 {
                                     j = k;
                                     break;
@@ -110,7 +110,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     catch { }
                     // Dictionary.Add throws on an existing key, so every replaced value is removed
                     // first.
-                    if (CmdList2[j].TryGetValue("INVENTORY_VERSION", out itemTemp))
+                    if (j < CmdList2.Count && CmdList2[j].TryGetValue("INVENTORY_VERSION", out itemTemp))
                     {
                         try
                         {
