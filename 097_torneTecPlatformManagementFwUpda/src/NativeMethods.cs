@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace torneTec.PlatformManagement.FwUpdateManager
 {
@@ -37,7 +38,15 @@ namespace torneTec.PlatformManagement.FwUpdateManager
         [DllImport("kernel32.dll")]
         public static extern uint GetLastError();
 
-        [DllImport("kernel32.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int GetDllDirectory(int bufsize, [MarshalAs(UnmanagedType.LPWStr)]out string dllPath);
+        [DllImport("kernel32.dll", CharSet = CharSet.Unicode, EntryPoint = "GetDllDirectoryW")]
+        private static extern int GetDllDirectoryNative(int bufsize, StringBuilder dllPath);
+
+        public static int GetDllDirectory(int bufsize, out string dllPath)
+        {
+            var buffer = new StringBuilder(bufsize);
+            int length = GetDllDirectoryNative(bufsize, buffer);
+            dllPath = buffer.ToString();
+            return length;
+        }
     }
 }
