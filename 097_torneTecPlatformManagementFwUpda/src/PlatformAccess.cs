@@ -423,8 +423,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                                               out piggyBackModuleFlag, out inventoryEntryValid);
 
                                         // For an element with no bus address, rootAndSlotBoardInfo
-                                        // is not rebuilt and keeps its last value, and that value
-                                        // is added below.
+                                        // is not rebuilt, and an empty string is added below.
+                                        rootAndSlotBoardInfo = string.Empty;
                                         if (!platformPhsBusAddress.Equals(""))
                                         {
                                             rootAndSlotBoardInfo = "<InventoryInformation>";
