@@ -173,6 +173,10 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
 			else
 			{
 				Items.Insert(index, item);
+				if (index <= this.selectedIndex)
+				{
+					this.selectedIndex++;
+				}
 			}
 		}
 
@@ -199,6 +203,10 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
 			if (SelectedIndex == index)
 			{
 				this.selectedIndex = -1;
+			}
+			else if (index < SelectedIndex)
+			{
+				this.selectedIndex--;
 			}
 
 			Items.RemoveAt(index);
