@@ -106,7 +106,10 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 						this.selectedTabIndex = value;
 						this.OnPropertyChanged("SelectedTabIndex");
 
-						selectedWindow.OnActivated();
+						if (this.IsOpen)
+						{
+							selectedWindow.OnActivated();
+						}
 					}
 					else
 					{
