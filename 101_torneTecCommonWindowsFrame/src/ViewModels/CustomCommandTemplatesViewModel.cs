@@ -46,9 +46,9 @@ namespace torneTec.Common.Windows.Frame.ViewModels
             AddMenuItem(templates, submenu, item, forQat);
           }
         }
-        // Caption-only nodes are dropped, so disabled entries and their children never appear;
+        // Caption-only nodes without entries are dropped, so disabled entries never appear alone;
         // Command is null for them.
-        if (submenu.Command != null && submenu.Caption != null)
+        if ((submenu.Command != null || submenu.Items.Count > 0) && submenu.Caption != null)
         {
           template.Items.Add(submenu);
         }
