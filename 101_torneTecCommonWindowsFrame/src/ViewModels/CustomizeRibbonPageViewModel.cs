@@ -1086,6 +1086,7 @@ namespace torneTec.Common.Windows.Frame.ViewModels
             // Clearing the bound collection first makes the view drop the old tree before
             // customizedTabSets is emptied and refilled.
             CustomizedRibbonItems = null;
+            selectedRibbonItem = null;
             customizedTabSets.Clear();
             foreach (var tabSet in ribbon.TabSets)
             {
