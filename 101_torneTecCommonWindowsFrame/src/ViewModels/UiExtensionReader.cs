@@ -222,8 +222,8 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 		{
 			switch (reader.Name)
 			{
-				// A menu or split button whose key was a duplicate was never pushed, yet its end
-				// tag still pops here, and that removes the enclosing control.
+				// A menu or split button whose key was a duplicate pushes the enclosing control
+				// again, so its end tag pops only that extra entry.
 				case "menu":
 				case "splitButton":
 					this.PopCurrentItems(reader.Name);
@@ -274,6 +274,10 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 				// Its children are added to the submenu until </menu>.
 				currentControls.Push(subMenu);
 			}
+			else if (!reader.IsEmptyElement)
+			{
+				currentControls.Push(CurrentItems);
+			}
 		}
 		
 		private void AddRibbonSplitButton(XmlReader reader)
@@ -288,6 +292,10 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 				command.SetControl(splitButton);
 
 				currentControls.Push(splitButton);
+			}
+			else if (!reader.IsEmptyElement)
+			{
+				currentControls.Push(CurrentItems);
 			}
 		}
 		
