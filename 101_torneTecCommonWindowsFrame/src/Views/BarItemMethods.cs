@@ -107,9 +107,12 @@ namespace torneTec.Common.Windows.Frame.Views
             foreach (ContextMenuItemViewModel childModel in subMenuViewModel.MenuItems.GetItems(false))
             {
                 BarItem? barItem = CreateMenuItem(childModel);
-                // CreateMenuItem may return null for hidden or unknown children, and that null is
-                // added as it is.
-                barSubItem.Items.Add(barItem);
+                // CreateMenuItem may return null for hidden or unknown children, and those are
+                // left out.
+                if (barItem != null)
+                {
+                    barSubItem.Items.Add(barItem);
+                }
             }
 
             return barSubItem;
