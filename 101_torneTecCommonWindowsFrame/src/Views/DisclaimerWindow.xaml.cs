@@ -18,7 +18,7 @@ namespace torneTec.Common.Windows.Frame.Views
         private readonly IHelpProvider helpProvider;
 
         /// <summary> The scroll viewer of the document. </summary>
-        private readonly ScrollViewer documentScrollViewer;
+        private ScrollViewer documentScrollViewer;
 
         #endregion
 
@@ -47,17 +47,21 @@ namespace torneTec.Common.Windows.Frame.Views
             {
                 // The scroll viewer is looked up only when acceptance is required; in information
                 // mode it stays null.
-                this.documentScrollViewer = this.DisclaimerDocumentViewer.GetVisualDescendants(true).OfType<ScrollViewer>().FirstOrDefault();
-                if (this.documentScrollViewer != null)
+                // The lookup happens on load, once the templates have been applied.
+                this.Loaded += (sender, args) =>
                 {
-                    // Every scroll rechecks whether the end of the text has been reached, so
-                    // Accept unlocks only once the user scrolls to the bottom.
-                    this.documentScrollViewer.ScrollChanged += (sender, args) => this.EnableAcceptWhenTextIsRead();
-                }
+                    this.documentScrollViewer = this.DisclaimerDocumentViewer.GetVisualDescendants(true).OfType<ScrollViewer>().FirstOrDefault();
+                    if (this.documentScrollViewer != null)
+                    {
+                        // Every scroll rechecks whether the end of the text has been reached, so
+                        // Accept unlocks only once the user scrolls to the bottom.
+                        this.documentScrollViewer.ScrollChanged += (s, a) => this.EnableAcceptWhenTextIsRead();
+                    }
 
-                // Checked again on load so that text short enough to need no scrolling enables
-                // Accept at once.
-                this.Loaded += (sender, args) => this.EnableAcceptWhenTextIsRead();
+                    // Checked on load so that text short enough to need no scrolling enables
+                    // Accept at once.
+                    this.EnableAcceptWhenTextIsRead();
+                };
             }
 
             // Any failure to read the disclaimer cancels startup with the same reason; a null
