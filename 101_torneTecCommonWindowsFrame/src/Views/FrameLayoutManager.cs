@@ -274,9 +274,9 @@ namespace torneTec.Common.Windows.Frame.Views
 
                 if (workingArea == null)
                 {
-                    // The new group gets no name, so later accesses will not find it by name and
-                    // may create another one.
+                    // The new group gets the working area name, so later accesses find it by name.
                     workingArea = this.DockController.AddDocumentGroup(DockType.Top);
+                    workingArea.Name = workingAreaName;
                     workingArea.DestroyOnClosingChildren = false;
                     // The working area stays visible and alive even with no documents, because
                     // documents are always docked into it.
@@ -1330,11 +1330,11 @@ namespace torneTec.Common.Windows.Frame.Views
             }
             else
             {
-                // Any menu that is not an items selector is assumed to be an item context menu.
-                // The loop below reads its items without a null check.
+                // Any menu that is not an items selector is handled as an item context menu when
+                // it is one. Other menus give the loop below no items.
                 var menu = eventArgs.Menu as ItemContextMenu;
 
-                foreach (IBarItem item in menu.Items)
+                foreach (IBarItem item in menu?.Items?.OfType<IBarItem>() ?? Enumerable.Empty<IBarItem>())
                 {
                     if (item is BarButtonItem menuItem && menuItem.Name == "MenuItemCloseAllButThis")
                     {
