@@ -163,9 +163,9 @@ namespace torneTec.Visualization.PropertyGrid
                 }
             }
 
-            // Flags the button as down after every release, so the next release flips again even
-            // without a new press here.
-            IsButtonDown = true;
+            // Clears the down flag after every release, so the next release flips only after a
+            // new press here.
+            IsButtonDown = false;
         }
     }
 }
