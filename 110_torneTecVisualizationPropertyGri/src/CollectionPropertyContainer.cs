@@ -151,6 +151,8 @@ namespace torneTec.Visualization.PropertyGrid
 
 		private ThrottledAction CollectionItemChangedAction { get; set; }
 
+		private readonly List<object> pendingChangedItems = new List<object>();
+
 		public CollectionPropertyContainer(PropertyContainerContext context, CollectionDescriptor[] descriptors = null) : base(context)
 		{
 			if(context is null)
@@ -260,9 +262,30 @@ namespace torneTec.Visualization.PropertyGrid
 
 		private void CollectionDescriptor_CollectionItemChanged_Throttled(object sender, NotifyCollectionItemChangedEventArgs e)
 		{
+			lock (pendingChangedItems)
+			{
+				pendingChangedItems.Add(e.Item);
+			}
+
 			if (CollectionItemChangedAction == null)
 			{
-				CollectionItemChangedAction = new ThrottledAction("CollectionItemChanged_" + Path, () => CollectionDescriptor_CollectionItemChanged(sender, e));
+				CollectionItemChangedAction = new ThrottledAction("CollectionItemChanged_" + Path, () =>
+				{
+					object[] items;
+					lock (pendingChangedItems)
+					{
+						items = pendingChangedItems.ToArray();
+						pendingChangedItems.Clear();
+					}
+
+					if (Children != null)
+					{
+						foreach (PropertyContainer c in from c in Children where c.ReflectedObjects.Any(o => items.Contains(o)) select c)
+						{
+							c.NotifyPropertyValueChanged(this, EventArgs.Empty);
+						}
+					}
+				});
 			}
 
 			this.Core.Throttle(CollectionItemChangedAction);
@@ -299,7 +322,7 @@ namespace torneTec.Visualization.PropertyGrid
 				return -1;
 			}
 
-			return descriptors.Max(c => c.GetColumnWidth(propertyDisplayName));
+			return descriptors.Where(c => c != null).Select(c => c.GetColumnWidth(propertyDisplayName)).DefaultIfEmpty(-1).Max();
 		}
 
 		internal void MoveDown(int itemIndex)
