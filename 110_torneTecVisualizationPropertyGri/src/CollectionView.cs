@@ -1206,7 +1206,7 @@ namespace torneTec.Visualization.PropertyGrid
 
             // An index past a row's cells compares as equal, so those rows keep their relative
             // order.
-            if (row1.Cells.Count < rowIndex || row2.Cells.Count < rowIndex)
+            if (row1.Cells.Count <= rowIndex || row2.Cells.Count <= rowIndex)
             {
                 return 0;
             }
