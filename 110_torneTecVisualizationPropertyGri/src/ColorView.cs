@@ -78,7 +78,7 @@ namespace torneTec.Visualization.PropertyGrid
               if (additionalColors != null)
               {
                 var colorsOfObject = additionColorsAttribute.GetAdditionalColors(Property.ReflectedObjects[i]);
-                if (!additionalColors.SequenceEqual(colorsOfObject))
+                if (colorsOfObject == null || !additionalColors.SequenceEqual(colorsOfObject))
                 {
                   additionalColors = null;
                   break;
