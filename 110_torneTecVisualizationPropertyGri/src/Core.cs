@@ -2237,10 +2237,11 @@ namespace torneTec.Visualization.PropertyGrid
       {
         if (!this.IsDisposed)
         {
-          // This set goes through the public setter again. If automation is still active, that
-          // setter re-buffers the value and restarts the timer instead of applying it.
-          this.SelectedObjects = this.AutomationBufferSelectedObjects;
+          // The buffered value is applied directly, so an active automation client does not cause
+          // it to be buffered again.
+          var bufferedObjects = this.AutomationBufferSelectedObjects;
           this.AutomationBufferSelectedObjects = null;
+          this.UpdateSelectedObjects(bufferedObjects);
         }
 
         this.AutomationBufferTimer.Stop();
@@ -2788,7 +2789,7 @@ namespace torneTec.Visualization.PropertyGrid
         }
         else if (item.Property?.Value != null && item.Property.Value.ToString() != item.Property.Value.GetType().FullName)
         {
-          contextMenu = new ContextMenuStrip();
+          contextMenu ??= new ContextMenuStrip();
           ToolStripItem copy = new ToolStripMenuItem(Resources.Copy);
           contextMenu.Items.Add(copy);
           copy.Click += (e, sender) =>
@@ -3455,6 +3456,7 @@ namespace torneTec.Visualization.PropertyGrid
       if (this.toolTip != null)
       {
         this.toolTip.Hide(this);
+        this.toolTip.Dispose();
         this.toolTip = null;
       }
 
