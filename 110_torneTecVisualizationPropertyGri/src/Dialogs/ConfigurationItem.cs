@@ -97,7 +97,7 @@ namespace torneTec.Visualization.PropertyGrid.Dialogs
 
             // Line breaks are removed so the measured width matches the single-line text drawn in
             // OnPaint.
-            string textToMeasure = text;
+            string textToMeasure = text ?? string.Empty;
             textToMeasure = textToMeasure.Replace("\r", string.Empty);
             textToMeasure = textToMeasure.Replace("\n", string.Empty);
             MinimumWidth = (int)Math.Ceiling(g.MeasureString(textToMeasure, SystemFonts.DefaultFont).Width) + imageWidth;
