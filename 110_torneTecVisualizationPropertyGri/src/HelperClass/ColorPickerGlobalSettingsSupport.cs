@@ -163,7 +163,7 @@ namespace torneTec.Visualization.PropertyGrid.HelperClass
             resources.ApplyResources(this.checkBoxEnabledState, "checkBoxEnabledState");
             this.checkBoxEnabledState.Name = "checkBoxEnabledState";
             this.checkBoxEnabledState.UseVisualStyleBackColor = true;
-            this.checkBoxEnabledState.CheckedChanged += new System.EventHandler(this.checkBoxEnabledState_CheckedChanged);
+            this.checkBoxEnabledState.CheckStateChanged += new System.EventHandler(this.checkBoxEnabledState_CheckedChanged);
             // 
             // colorPicker1
             // 
