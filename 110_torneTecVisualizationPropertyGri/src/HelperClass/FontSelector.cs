@@ -386,6 +386,7 @@ namespace torneTec.Visualization.PropertyGrid.HelperClass
                         {
                             // ToArray takes a snapshot of the queue, so each family appears once
                             // per load of this instance.
+                            listBoxFonts.Items.Clear();
                             listBoxFonts.Items.AddRange(fontFamilyQueue.ToArray());
                         }
 
@@ -697,6 +698,9 @@ namespace torneTec.Visualization.PropertyGrid.HelperClass
                 if (!IsFontCacheInitialized)
                 {
                     Thread.Sleep(200); //Give UI some time to display
+                }
+                while (this.fontFamilyQueue.TryDequeue(out _))
+                {
                 }
                 // Only families with a Regular style and a non-empty name are listed.
                 foreach (FontFamily fontFamily in FontFamily.Families.Where(fontFamily => fontFamily.IsStyleAvailable(System.Drawing.FontStyle.Regular)))
