@@ -107,8 +107,8 @@ namespace torneTec.Visualization.PropertyGrid.HelperClass
         {
             get
             {
-                if (this.backgroundBitmap == null)
-                    this.backgroundBitmap = GetBackgroundBitmap();
+                if (this.backgroundBitmap == null || this.backgroundBitmap.Size != ClientRectangle.Size)
+                    this.BackgroundBitmap = GetBackgroundBitmap();
                 return this.backgroundBitmap;
             }
             set
