@@ -511,7 +511,7 @@ namespace torneTec.Visualization.PropertyGrid.HelperClass
             // Adding the gap width moves each boundary 2 pixels back, so the gap before a cell
             // selects that cell. For example, x = 16 gives 18 / 18 = column 1.
             int row = (p.Y + SpaceBetweenCells) / (CellHeight + SpaceBetweenCells);
-            int col = (p.X + SpaceBetweenCells) / (CellWidth + SpaceBetweenCells);
+            int col = Math.Min((p.X + SpaceBetweenCells) / (CellWidth + SpaceBetweenCells), Math.Max(numberOfColumns - 1, 0));
             return row * numberOfColumns + col;
         }
 
