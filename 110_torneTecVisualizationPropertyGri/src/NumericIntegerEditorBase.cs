@@ -260,8 +260,8 @@ namespace torneTec.Visualization.PropertyGrid
                         {
                             case TypeCode.SByte:
                                 decimalValue = Math.Min(new decimal(127), decimalValue);
-                                // A binary string is parsed as unsigned, so SByte "11111111" gives
-                                // 255 and is capped to 127 here.
+                                // A binary string within the type's width is read as two's
+                                // complement, so SByte "11111111" gives -1.
                                 break;
                             case TypeCode.Int16:
                                 decimalValue = Math.Min(new decimal(32767), decimalValue);
@@ -472,7 +472,15 @@ namespace torneTec.Visualization.PropertyGrid
                 switch (this.customDisplayFormat)
                 {
                     case DisplayFormat.Binary:
-                        return BinaryStringToDecimal(((Control)this.TextBox).Text);
+                        decimal binaryValue = BinaryStringToDecimal(((Control)this.TextBox).Text);
+                        int signedBits = this.typeCode == TypeCode.SByte ? 8 : this.typeCode == TypeCode.Int16 ? 16 : this.typeCode == TypeCode.Int32 ? 32 : this.typeCode == TypeCode.Int64 ? 64 : 0;
+                        decimal signLimit = signedBits > 0 ? (decimal)(1UL << (signedBits - 1)) : 0m;
+                        if (signedBits > 0 && binaryValue >= signLimit && binaryValue < signLimit * 2)
+                        {
+                            binaryValue -= signLimit * 2;
+                        }
+
+                        return binaryValue;
                     case DisplayFormat.Hex:
                         // Parsing hex into the property's own width gives two's complement for
                         // signed types, e.g. SByte "FF" gives -1.
