@@ -195,7 +195,7 @@ namespace torneTec.Visualization.PropertyGrid
             // drawing.
             System.IntPtr hfont = font.ToHfont();
 
-            NativeMethods.SelectObject(
+            var oldFont = NativeMethods.SelectObject(
                 new System.Runtime.InteropServices.HandleRef(g, hdc),
                 new System.Runtime.InteropServices.HandleRef(null, hfont));
 
@@ -215,6 +215,9 @@ namespace torneTec.Visualization.PropertyGrid
                 ref rect,
                 flags);
 
+            NativeMethods.SelectObject(
+                new System.Runtime.InteropServices.HandleRef(g, hdc),
+                new System.Runtime.InteropServices.HandleRef(null, oldFont));
             NativeMethods.DeleteObject(hfont);
             g.ReleaseHdcInternal(hdc);
         }
