@@ -40,11 +40,11 @@ namespace torneTec.Visualization.PropertyGrid
             {
                 // Hidden only while filtering and searching, and only when neither the name block
                 // nor the value block matches the search.
-                if (Core.FilterEnabled && Core.SearchActive && !ElementDescription.Matching && !ValueElement.Matching)
+                if (Core.FilterEnabled && Core.SearchActive && ElementDescription?.Matching != true && !ValueElement.Matching)
                 {
                     // A row with an expand state whose children match stays visible, so a matching
                     // child is still reachable under its parent row.
-                    if (ElementDescription.ExpandStateBinding?.HasMatchingChildren != true)
+                    if (ElementDescription?.ExpandStateBinding?.HasMatchingChildren != true)
                     {
                         // If any ancestor matches, the row stays shown as context for that
                         // ancestor's match.
@@ -97,7 +97,7 @@ namespace torneTec.Visualization.PropertyGrid
             {
                 // Filtered rows collapse to an empty rectangle at the origin, so they take no
                 // height and no hit area in the layout.
-                ElementDescription.UpdateBounds(Rectangle.Empty.Location, Rectangle.Empty.Size);
+                ElementDescription?.UpdateBounds(Rectangle.Empty.Location, Rectangle.Empty.Size);
                 ValueElement.UpdateBounds(Rectangle.Empty.Location, Rectangle.Empty.Size);
                 base.UpdateBounds(Rectangle.Empty.Location, Rectangle.Empty.Size);
                 return;
