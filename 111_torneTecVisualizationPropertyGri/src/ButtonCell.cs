@@ -213,6 +213,8 @@ namespace torneTec.Visualization.PropertyGrid
         // Implemented interfaces.
         public virtual void Dispose()
         {
+            toolTip?.Dispose();
+            toolTip = null;
             if (PropertyHolder != null)
             {
                 PropertyHolder.PropertyValueChanged -= OnPropertyValueChanged;
@@ -279,6 +281,7 @@ namespace torneTec.Visualization.PropertyGrid
             if (toolTip != null)
             {
                 toolTip.Hide(ParentControl);
+                toolTip.Dispose();
                 // Clearing the field lets the next hover over the button create and show a fresh
                 // tooltip.
                 toolTip = null;
@@ -313,6 +316,7 @@ namespace torneTec.Visualization.PropertyGrid
             else if (!ButtonBounds.Contains(e.Location) && toolTip != null)
             {
                 toolTip.Hide(this.ParentControl);
+                toolTip.Dispose();
                 toolTip = null;
             }
         }
