@@ -189,8 +189,9 @@ namespace torneTec.Visualization.PropertyGrid
             if (Instance is IList oCollectionAsIList)
             {
                 oCollectionAsIList.Remove(item);
-                OnCollectionChanged(
-                    new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, item));
+                if (!InstanceSupportsNotifyCollectionChanged)
+                    OnCollectionChanged(
+                        new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, item));
             }
         }
 
