@@ -361,7 +361,7 @@ namespace torneTec.Visualization.PropertyGrid
             // Ctrl+Down or Ctrl+Enter always opens the list. Plain Enter opens it only when at
             // least one provider forbids text editing.
             if ((e.Modifiers == Keys.Control && (e.KeyCode == Keys.Down || e.KeyCode == Keys.Enter)) ||
-                (e.KeyCode == Keys.Enter && Array.Exists(ProviderList, prov => !prov.AllowTextBoxEditing)))
+                (e.KeyCode == Keys.Enter && Array.TrueForAll(ProviderList, prov => prov != null) && Array.Exists(ProviderList, prov => !prov.AllowTextBoxEditing)))
             {
                 this.ShowDropDownListBox();
                 e.Handled = true;
@@ -375,10 +375,10 @@ namespace torneTec.Visualization.PropertyGrid
         internal void OnKeyPress(KeyPressEventArgs e)
         {
             // Tab is ignored so that focus navigation does not open the editor. Other characters
-            // open the text editor only when every provider allows text editing.
+            // open the text editor only when every provider that exists allows text editing.
             if (e.KeyChar != '\t')
             {
-                if (Array.TrueForAll(ProviderList, prov => prov.AllowTextBoxEditing))
+                if (Array.TrueForAll(ProviderList, prov => prov == null || prov.AllowTextBoxEditing))
                 {
                     Property.ShowEditor();
                 }
