@@ -183,7 +183,7 @@ namespace torneTec.Visualization.PropertyGrid
     public virtual bool Equals( ConfigurationDescriptor other )
     {
       // Two descriptors are equal when their instances are equal, so separate wrappers of one
-      // object compare equal. A null other throws here. GetHashCode is not overridden to match
+      // object compare equal. A null other throws here. GetHashCode is overridden to match
       // this.
       if ( this.Instance != null )
       {
@@ -194,6 +194,15 @@ namespace torneTec.Visualization.PropertyGrid
         // With a null instance, equality falls back to reference equality.
         return this.Equals((object)other);
       }
+    }
+
+    /// <summary>
+    /// Serves as a hash function consistent with Equals( ConfigurationDescriptor ).
+    /// </summary>
+    public override int GetHashCode()
+    {
+      var instance = this.Instance;
+      return instance != null ? instance.GetHashCode() : base.GetHashCode();
     }
 
     /// <summary>
