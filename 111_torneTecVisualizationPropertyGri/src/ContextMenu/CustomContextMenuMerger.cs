@@ -133,7 +133,7 @@ namespace torneTec.Visualization.PropertyGrid.ContextMenu
     }
 
     /// <summary>
-    /// Copies the children one level deep; grandchildren are not added to the new items.
+    /// Copies the children and all of their descendants into new items.
     /// </summary>
     private static void AddChilds(ICustomContextMenuItem customContextMenuItem, ToolStripItemCollection toolStripItemCollection)
     {
@@ -145,6 +145,7 @@ namespace torneTec.Visualization.PropertyGrid.ContextMenu
       // Each child becomes a new menu item whose MergedItems holds only that child.
       foreach (MergedCustomContextMenuItem mcmi in customContextMenuItem.ChildItems.Select(x => AssignValues(x)))
       {
+        AddChilds((ICustomContextMenuItem)mcmi.Tag, mcmi.DropDownItems);
         toolStripItemCollection.Add(mcmi);
       }
     }
@@ -195,15 +196,10 @@ namespace torneTec.Visualization.PropertyGrid.ContextMenu
           ICustomContextMenuItem internalItem = primItem.ChildItems[i];
           MergedCustomContextMenuItem internalMenuItem;
 
-          // Reuses the menu entry at the same index, so children are paired by position in the
-          // first item, not by text.
-          if (menu.Count > i && menu[i] != null)
-          {
-            // If the slot holds something other than a MergedCustomContextMenuItem, such as a
-            // separator, the cast gives null and the child is not merged.
-            internalMenuItem = menu[i] as MergedCustomContextMenuItem;
-          }
-          else
+          // Reuses the menu entry built from this same child of the first item, so children stay
+          // paired with their own entry on every pass.
+          internalMenuItem = menu.OfType<MergedCustomContextMenuItem>().FirstOrDefault(m => ReferenceEquals(m.Tag, internalItem));
+          if (internalMenuItem == null)
           {
             internalMenuItem = AssignValues(internalItem);
           }
@@ -234,6 +230,10 @@ namespace torneTec.Visualization.PropertyGrid.ContextMenu
             {
               menu.Add(internalMenuItem);
             }
+          }
+          else if (menu.Contains(internalMenuItem))
+          {
+            menu.Remove(internalMenuItem);
           }
         }
       }
