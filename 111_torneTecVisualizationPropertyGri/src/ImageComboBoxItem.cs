@@ -92,6 +92,7 @@ namespace torneTec.Visualization.PropertyGrid
                 e.Font,
                 brForeground,
                 new Point(imgWidth + 4, e.Bounds.Y + 2));
+            brForeground.Dispose();
 
             // Draw image if exists.
             if (this.image != null)
