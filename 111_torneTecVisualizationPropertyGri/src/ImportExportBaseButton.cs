@@ -177,13 +177,14 @@ namespace torneTec.Visualization.PropertyGrid
         private void Import()
         {
             // Nothing happens until a key or click has collected providers.
-            if (this.ImportExportProvider != null)
+            IImportExportProvider first = this.ImportExportProvider?.FirstOrDefault(p => p != null);
+            if (first != null)
             {
-                // The filter and the default file name come from the first slot only.
+                // The filter and the default file name come from the first non-null slot only.
                 OpenFileDialog dialog = new OpenFileDialog()
                 {
-                    Filter = this.ImportExportProvider[0].FileFormat,
-                    FileName = this.ImportExportProvider[0].DefaultFileName,
+                    Filter = first.FileFormat,
+                    FileName = first.DefaultFileName,
                 };
 
                 // Cancelling the dialog imports nothing.
