@@ -45,6 +45,7 @@ namespace torneTec.Visualization.PropertyGrid
 
       this.windowsFormsEditorService = context.Provider.GetService(
         typeof( IWindowsFormsEditorService ) ) as IWindowsFormsEditorService;
+      this.writevalue = false;
 
       // Without a property descriptor nothing is edited and context.NewValue stays unchanged.
       if( context.Context != null && context.Context.PropertyDescriptor != null )
@@ -180,7 +181,7 @@ namespace torneTec.Visualization.PropertyGrid
           this.textBox.KeyDown -= TextBox_KeyDown;
           this.textBox.TextChanged -= TextBox_TextChanged;
 
-          // writevalue starts false for a new editor; typing or inserting a macro sets it, and
+          // writevalue is reset at the start of each edit; typing or inserting a macro sets it, and
           // Escape clears it.
           if( this.writevalue )
           {
@@ -265,7 +266,7 @@ namespace torneTec.Visualization.PropertyGrid
     private void InsertMacro()
     {
       string macro = this.listBox.SelectedItem as string;
-      if( !string.IsNullOrEmpty( macro ) )
+      if( !string.IsNullOrEmpty( macro ) && !this.textBox.ReadOnly )
       {
         int caret = this.textBox.SelectionStart;
         int length = this.textBox.SelectionLength;
