@@ -70,6 +70,8 @@ namespace torneTec.Visualization.PropertyGrid
         this.textBox.ShowWatermark = false;
       }
 
+      this.newValue = null;
+
       //subscribe for events at textbox.
       this.textBox.KeyDown += TextBoxKeyDown;
       this.textBox.TextChanged += TextBoxTextChanged;
@@ -86,9 +88,8 @@ namespace torneTec.Visualization.PropertyGrid
       this.textBox.TextChanged -= TextBoxTextChanged;
       this.textBox.KeyDown -= TextBoxKeyDown;
 
-      // The text box is a shared field of this editor, so newValue is never reset between uses. If
-      // no text changed during this edit, a value from an earlier edit can be returned; otherwise
-      // the old value is kept.
+      // The text box is a shared field of this editor, so newValue is reset at the start of each
+      // edit. If no text changed during this edit, the old value is kept.
       context.NewValue = this.newValue ?? context.Value;
     }
 
