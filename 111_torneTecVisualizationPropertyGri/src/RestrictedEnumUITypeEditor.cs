@@ -150,7 +150,7 @@ namespace torneTec.Visualization.PropertyGrid
                 {
                     return valueToReturn;
                 }
-                var instanceList = (object[])context.Instance;
+                var instanceList = context.Instance as object[] ?? new object[] { context.Instance };
 
                 var allInstancesAreValid = true;
                 foreach( object currentObject in instanceList)
