@@ -348,9 +348,9 @@ namespace torneTec.Visualization
         public override PropertyDescriptorCollection
             GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
         {
-            // Properties are read from System.Drawing.Size, not from LocalizableSize, so the
-            // attributes on the wrapper's own properties are not included in this list.
-            return TypeDescriptor.GetProperties(typeof(Size), attributes).Sort(
+            // Properties are read from LocalizableSize, so the attributes on the wrapper's own
+            // properties are included in this list.
+            return TypeDescriptor.GetProperties(typeof(LocalizableSize), attributes).Sort(
                                                         new string[] { "Width", "Height" });
         }
 
