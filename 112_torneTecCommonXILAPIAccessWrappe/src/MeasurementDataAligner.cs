@@ -30,7 +30,7 @@ namespace torneTec.Common.XILAPIAccess.Wrapper
             var filteredMeasurementData = new FilteredMeasurementData();
             var referenceTimestampArray = CreateReferenceTimestampArray(signalGroupValuesWrapper);
             // Holds the indices of the last accepted match. It stays all zeros if nothing matched,
-            // and then the removal step still drops the first sample of each non-empty container.
+            // and then the removal step is skipped so no container loses samples.
             var indexArray = new int[signalGroupValuesWrapper.SignalGroupValueContainers.Count];
             // The matcher writes candidate indices here. They are copied to indexArray only when
             // every container matched, so a partial match never leaks into the result.
@@ -46,7 +46,10 @@ namespace torneTec.Common.XILAPIAccess.Wrapper
                 }
             }
 
-            RemoveSignalValuesFromContainer(signalGroupValuesWrapper, indexArray);
+            if (filteredMeasurementData.Timestamps.Count > 0)
+            {
+                RemoveSignalValuesFromContainer(signalGroupValuesWrapper, indexArray);
+            }
             return filteredMeasurementData;
         }
 
