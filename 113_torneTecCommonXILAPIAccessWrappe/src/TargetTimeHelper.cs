@@ -58,8 +58,8 @@ internal class TargetTimeHelper
             lock (this.monitor)
             {
                 this.canExecute = true;
-                // Pulse wakes one waiter; the others wait on.
-                Monitor.Pulse(this.monitor);
+                // PulseAll wakes every waiter.
+                Monitor.PulseAll(this.monitor);
             }
         }
     }
