@@ -26,12 +26,17 @@ namespace torneTec.Common.XILAPIAccess.Wrapper.XIL
                 // directory is process-wide, so other threads see the change until it is restored.
                 var directory = Directory.GetCurrentDirectory();
                 Directory.SetCurrentDirectory(testBenchManifestFolder);
-                var testbenchFactory = new CYREVIK.XIL.Implementation.TestbenchFactory.Testbench.TestbenchFactory(testBenchManifestFolder);
-                tb = testbenchFactory.CreateVendorSpecificTestbench(maPortIdentifier.VendorName, maPortIdentifier.ProductName,
-                    maPortIdentifier.ProductVersion);
-                // Not restored if creating the factory or the testbench throws. The process then
-                // stays in the manifest folder.
-                Directory.SetCurrentDirectory(directory);
+                try
+                {
+                    var testbenchFactory = new CYREVIK.XIL.Implementation.TestbenchFactory.Testbench.TestbenchFactory(testBenchManifestFolder);
+                    tb = testbenchFactory.CreateVendorSpecificTestbench(maPortIdentifier.VendorName, maPortIdentifier.ProductName,
+                        maPortIdentifier.ProductVersion);
+                }
+                finally
+                {
+                    // Restored even if creating the factory or the testbench throws.
+                    Directory.SetCurrentDirectory(directory);
+                }
             }
 
             return tb;
