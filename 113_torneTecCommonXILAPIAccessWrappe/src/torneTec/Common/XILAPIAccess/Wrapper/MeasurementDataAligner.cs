@@ -34,11 +34,13 @@ namespace torneTec.Common.XILAPIAccess.Wrapper
             // match never leaks into the removal step.
             int[] tempIndexArray = new int[signalGroupValuesWrapper.SignalGroupValueContainers.Count];
             double[][] timestampArray = GetTimestampArray(signalGroupValuesWrapper);
+            bool anyRowMatched = false;
 
             foreach (double referenceTimestamp in referenceTimestampArray)
             {
                 if (TimestampHasCloseEnoughOtherTimestamps(timestampArray, referenceTimestamp, tempIndexArray))
                 {
+                    anyRowMatched = true;
                     Array.Copy(tempIndexArray, timestampIndexArray, tempIndexArray.Length);
                     filterdResult.Timestamps.Add(referenceTimestamp);
                     AppendSignalValueToResult(signalGroupValuesWrapper, timestampIndexArray, filterdResult);
@@ -46,7 +48,10 @@ namespace torneTec.Common.XILAPIAccess.Wrapper
             }
             // Samples up to and including the last matched index are dropped from every container,
             // so unmatched trailing samples stay for the next call.
-            RemoveSignalValuesFromContainer(signalGroupValuesWrapper, timestampIndexArray);
+            if (anyRowMatched)
+            {
+                RemoveSignalValuesFromContainer(signalGroupValuesWrapper, timestampIndexArray);
+            }
             return filterdResult;
         }
 
