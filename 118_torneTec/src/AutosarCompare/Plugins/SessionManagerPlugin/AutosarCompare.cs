@@ -102,9 +102,9 @@ namespace torneTec.AutosarCompare.Plugins.SessionManagerPlugin {
         }
 
         /// <summary>
-        /// Returns true only when the process named in the file is alive and shows the main window
-        /// title. An unreadable, empty or unparsable file, or a vanished process, gives false, so
-        /// the caller tries again.
+        /// Returns true when the process named in the file is alive and shows the main window
+        /// title, or is still alive once the wait ends. An unreadable, empty or unparsable file,
+        /// or a vanished process, gives false, so the caller tries again.
         /// </summary>
         private static bool TryGetExistingProcess(
             string filePath,
@@ -142,7 +142,8 @@ namespace torneTec.AutosarCompare.Plugins.SessionManagerPlugin {
                     Thread.Sleep(span);
                 }
 
-                return false;
+                process.Refresh();
+                return !process.HasExited;
             } catch (IOException) {
                 return false;
             } catch (FormatException) {
