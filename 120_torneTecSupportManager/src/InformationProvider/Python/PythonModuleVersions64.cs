@@ -72,7 +72,8 @@ namespace torneTec.SupportManager.InformationProvider.Python
         FileVersionInfo versionInfo = GetPythonCoreVersionInfo();
         if (versionInfo != null)
         {
-          Version minVersion = new Version(2, 7, 9, 0);
+          // The third field of the DLL file version holds the micro number times 1000.
+          Version minVersion = new Version(2, 7, 9000, 0);
           // Version throws on text that is not dotted numbers; this getter has no catch, so that
           // exception reaches the catch in CollectNow.
           Version currentVersion = new Version(versionInfo.FileVersion);
