@@ -38,6 +38,14 @@ namespace torneTec.SupportManager
                 this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(IsSelected)));
         }
 
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            var notifier = item as INotifyPropertyChanged;
+            if (notifier != null)
+                notifier.PropertyChanged += this.OnElementSelectedChanged;
+        }
+
         #endregion
 
 
