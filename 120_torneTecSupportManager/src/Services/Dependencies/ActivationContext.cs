@@ -95,7 +95,11 @@ namespace torneTec.SupportManager.Services.Dependencies
             {
                 // Deactivate before releasing, and do it on the thread that activated, because the
                 // activation stack belongs to each thread.
-                NativeMethods.DeactivateActCtx(0, this.cookie);
+                if (disposing)
+                {
+                    NativeMethods.DeactivateActCtx(0, this.cookie);
+                }
+
                 NativeMethods.ReleaseActCtx(this.activationContextHandle);
                 // Clearing the handle makes later Dispose calls, including the finalizer's, skip
                 // the release.
