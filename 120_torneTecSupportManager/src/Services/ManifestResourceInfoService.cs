@@ -14,6 +14,7 @@ namespace torneTec.SupportManager.Services
   internal class ManifestResourceInfoService : FileListService, IManifestResourceInfoService, torneTec.SessionManagerInterfaces.Support.Services.IManifestResourceInfoService
   {
     private List<string> manifests;
+    private List<string> manifestFiles;
 
     /// <summary>
     /// One manifest string per file, in the same order as Files, which the index-based loops below
@@ -117,11 +118,13 @@ namespace torneTec.SupportManager.Services
     /// </summary>
     private void GetManifests()
     {
-      if (manifests == null)
+      List<string> files = this.Files.ToList();
+      if (manifests == null || !files.SequenceEqual(manifestFiles))
       {
         //this allows us to call this as many times as needed
         manifests = new List<string>();
-        foreach (string dotNetDll in this.Files)
+        manifestFiles = files;
+        foreach (string dotNetDll in files)
         {
           string manifest = NativeResources.GetApplicationManifest(dotNetDll);
           if (string.IsNullOrEmpty(manifest))
