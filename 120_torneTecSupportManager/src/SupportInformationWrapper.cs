@@ -128,7 +128,7 @@ namespace torneTec.SupportManager
         {
             get
             {
-                return String.Format("{0}.{1}", this.supportInformation.Category.ToString(), this.GetType().Name);
+                return String.Format("{0}.{1}", this.supportInformation.Category.ToString(), this.supportInformation.GetType().Name);
             }
         }
 
