@@ -273,6 +273,7 @@ namespace torneTec.SupportManager
             catch (Exception ex)
             {
                 SessionManagerLogging.WriteExceptionLogEntry(this.GetType(), true, ex);
+                throw;
             }
         }
 
