@@ -445,8 +445,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         {
           Namespaces.Clear();
           // Same rule as for BlueprintPolicys: the collection is cleared first, a value that is
-          // not an IEnumerable of ISymbolProps throws, and the method ends up returning false
-          // after a successful replace.
+          // not an IEnumerable of ISymbolProps throws, and the method returns true after a
+          // successful replace.
           IEnumerator<ISymbolProps> enumerator = (value as IEnumerable<ISymbolProps>).GetEnumerator();
           while (enumerator.MoveNext())
           {
