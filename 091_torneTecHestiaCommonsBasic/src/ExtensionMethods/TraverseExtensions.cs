@@ -130,6 +130,9 @@ public static class TraverseExtensions
             // is called.
             ArgumentNullException.ThrowIfNull(rootNodes);
 
+            // Each enumeration starts with an empty set of visited nodes.
+            this.check?.Clear();
+
             var queue = new Queue<T>();
 
             foreach (var root in rootNodes)
