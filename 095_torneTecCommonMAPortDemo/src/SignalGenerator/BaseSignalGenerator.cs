@@ -113,21 +113,21 @@ namespace torneTec.Common.MAPortDemo.SignalGenerator
 
                     case ErrorType.eCOMMON_INVALID_METHODCALL_FETCH: 
                         throw new MAPortException_impl(null,
-                            1039,
+                            1040,
                             "eCOMMON_INVALID_METHODCALL_FETCH",
                             0,
                             "eCOMMON_INVALID_METHODCALL_FETCH");
 
                     case ErrorType.eCOMMON_INVALID_STATE_CHANGE:
                         throw new MAPortException_impl(null,
-                            1049,
+                            1043,
                             "eCOMMON_INVALID_STATE_CHANGE",
                             0,
                             "eCOMMON_INVALID_STATE_CHANGE");
 
                     case ErrorType.eCOMMON_INVALID_STATE_FETCH:
                         throw new MAPortException_impl(null,
-                            1049,
+                            1042,
                             "eCOMMON_INVALID_STATE_FETCH",
                             0,
                             "eCOMMON_INVALID_STATE_FETCH");
