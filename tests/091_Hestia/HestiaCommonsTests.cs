@@ -3,6 +3,7 @@ namespace Tests.Hestia;
 using System.Globalization;
 using torneTec.Hestia.Commons.Basic;
 using torneTec.Hestia.Commons.Basic.EnumL10N;
+using torneTec.Hestia.Commons.Basic.ExtensionMethods;
 using Xunit;
 
 public enum Mode
@@ -23,6 +24,30 @@ public class HestiaCommonsTests
         Assert.Equal("Fast mode", Mode.Fast.GetLocalization());
         Assert.Throws<KeyNotFoundException>(() => Mode.Slow.GetLocalization());
         Assert.Throws<ArgumentException>(() => EnumLocalization.RegisterType(typeof(string)));
+    }
+
+    [Fact]
+    public void CheckedTraversalGivesAllNodesOnEveryEnumeration()
+    {
+        var children = new Dictionary<int, int[]> { [1] = new[] { 2, 3 }, [2] = new[] { 3 } };
+        IEnumerable<int> Children(int node) => children.TryGetValue(node, out var result) ? result : null;
+
+        var depth = 1.GetCheckedTraverseDepth(Children, EqualityComparer<int>.Default);
+        var breadth = 1.GetCheckedTraverseBreadth(Children, EqualityComparer<int>.Default);
+
+        Assert.Equal(3, depth.Count());
+        Assert.Equal(new[] { 1, 2, 3 }, depth);
+        Assert.Equal(3, breadth.Count());
+        Assert.Equal(new[] { 1, 2, 3 }, breadth);
+    }
+
+    [Fact]
+    public void HasDuplicatesFindsElementsThatTheComparerCallsEqual()
+    {
+        var ignoreCase = Comparer<string>.Create((x, y) => string.Compare(x, y, StringComparison.OrdinalIgnoreCase));
+
+        Assert.True(new[] { "a", "b", "A" }.HasDuplicates(ignoreCase));
+        Assert.False(new[] { "a", "b" }.HasDuplicates(ignoreCase));
     }
 
     [Fact]
