@@ -73,6 +73,16 @@ public class StorageTests
     }
 
     [Fact]
+    public void CombinedFlagsValueIsStoredAndReadBack()
+    {
+        var storage = new StorageFactory().CreateStorage(new MemoryPersistence(), StorageType.Standard);
+        storage.SetValue("file", "attributes", FileAttributes.ReadOnly | FileAttributes.Hidden);
+
+        Assert.Equal(StorageRetrievalResult.Ok, storage.TryGetValue<FileAttributes>("file", "attributes", out var attributes));
+        Assert.Equal(FileAttributes.ReadOnly | FileAttributes.Hidden, attributes);
+    }
+
+    [Fact]
     public void CopyToRefusesATargetThatIsNotEmpty()
     {
         var source = new StorageFactory().CreateStorage(new MemoryPersistence(), StorageType.Standard);
