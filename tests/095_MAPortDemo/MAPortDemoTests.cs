@@ -7,6 +7,7 @@ using CYREVIK.XIL.Interfaces.Testbench.Common.Capturing.Enum;
 using CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer;
 using CYREVIK.XIL.Interfaces.Testbench.MAPort;
 using CYREVIK.XIL.Interfaces.Testbench.MAPort.Enum;
+using CYREVIK.XIL.Interfaces.Testbench.MAPort.Error;
 using Xunit;
 
 namespace Tests.MAPortDemo
@@ -75,6 +76,30 @@ namespace Tests.MAPortDemo
 
             port.StopSimulation();
             Assert.Equal(MAPortState.CONFIGURED, port.State);
+        }
+
+        [Fact]
+        public void Capture_InjectedFetchErrorsReportTheirOwnCodes()
+        {
+            File.WriteAllText(modelFile, "<Model><Tasks><Task name=\"Fast\" period=\"0.01\" /></Tasks><Variables>" +
+                "<Variable name=\"MethodCall\" type=\"double\" signal=\"raw\" error=\"eCOMMON_INVALID_METHODCALL_FETCH\" />" +
+                "<Variable name=\"StateFetch\" type=\"double\" signal=\"raw\" error=\"eCOMMON_INVALID_STATE_FETCH\" />" +
+                "<Variable name=\"StateChange\" type=\"double\" signal=\"raw\" error=\"eCOMMON_INVALID_STATE_CHANGE\" />" +
+                "</Variables></Model>");
+            ITestbench testbench = CreateTestbench();
+            IMAPort port = testbench.MAPortFactory.CreateMAPort("demo");
+            port.Configure(port.LoadConfiguration(modelFile), true);
+            port.StartSimulation();
+
+            foreach (var (variable, code) in new[] { ("MethodCall", 1040UL), ("StateFetch", 1042UL), ("StateChange", 1043UL) })
+            {
+                var capture = port.CreateCapture("Fast");
+                capture.Variables = new List<string> { variable };
+                capture.Start(testbench.CapturingFactory.CreateCaptureResultMemoryWriter());
+                Assert.Equal(code, Assert.ThrowsAny<MAPortException>(() => capture.Fetch(false)).Code);
+            }
+
+            port.StopSimulation();
         }
 
         [Fact]
