@@ -130,6 +130,16 @@ namespace Tests.XILAPIAccessWrapperParts
             Assert.Contains("Start simulation exception.", error.Message);
         }
 
+        [Fact]
+        public void MAPortWrapper_UnknownTestbenchLeavesTheWorkingDirectoryAsItWas()
+        {
+            string before = Directory.GetCurrentDirectory();
+
+            Assert.ThrowsAny<Exception>(() => CreateWrapper("Demo999"));
+
+            Assert.Equal(before, Directory.GetCurrentDirectory());
+        }
+
         private static TaskInfo TaskInfoOf(MAPortWrapper wrapper, string name)
         {
 #pragma warning disable CS0612
