@@ -58,14 +58,14 @@ int SetDllDirectory(const uint16_t *path) { return SetDllDirectoryW(path); }
 
 uint32_t GetLastError(void) { return 0; }
 
-/* Hands back the current directory as a UTF-16 string that the marshaller frees. */
-int GetDllDirectoryW(int size, uint16_t **path)
+/* Copies the current directory into the caller's buffer of size characters; too small a buffer
+   gets nothing and the size needed is returned. */
+int GetDllDirectoryW(int size, uint16_t *buffer)
 {
     size_t n = strlen(dll_directory), i;
-    uint16_t *copy = malloc((n + 1) * sizeof(uint16_t));
-    for (i = 0; i <= n; i++) copy[i] = (unsigned char)dll_directory[i];
-    *path = copy;
+    if (buffer == NULL || size < 0 || (size_t)size <= n) return (int)(n + 1);
+    for (i = 0; i <= n; i++) buffer[i] = (unsigned char)dll_directory[i];
     return (int)n;
 }
 
-int GetDllDirectory(int size, uint16_t **path) { return GetDllDirectoryW(size, path); }
+int GetDllDirectory(int size, uint16_t *buffer) { return GetDllDirectoryW(size, buffer); }
