@@ -119,6 +119,20 @@ namespace Tests.SupportManager
         }
 
         [Fact]
+        public void SaveInformation_ReportsAnArchiveThatCannotBeWritten()
+        {
+            var supportManager = new torneTec.SupportManager.SupportManager(InstallationSetServer.Instance);
+            foreach (var group in supportManager.InformationGroups)
+            {
+                group.IsSelected = false;
+            }
+            string report = Path.Combine(folder, "missing", "saved.zip");
+
+            Assert.ThrowsAny<Exception>(() => supportManager.SaveInformation(report));
+            Assert.False(File.Exists(report));
+        }
+
+        [Fact]
         public void AnInstallationSetsSupportPluginCollectsItsItemsThroughTheSupportServices()
         {
             // The test set names the AUTOSAR compare plug-in in its bin folder (copied there by the test build).
