@@ -76,8 +76,8 @@ namespace torneTec.Common.Windows.Frame.Environment
         }
 
         /// <summary>
-        /// Relies on TraceLevel order Off &lt; Error &lt; Warning &lt; Info &lt; Verbose; a level
-        /// of Verbose enables Warning and Error but not Info.
+        /// Relies on TraceLevel order Debug &lt; Info &lt; Warning &lt; Error &lt; Off; a level
+        /// of Debug enables Warning and Error but not Info.
         /// </summary>
         public bool IsEnabled(TraceLevel level)
         {
