@@ -49,8 +49,8 @@ namespace torneTec.Common.Windows.Frame.AutomationModel
         #region IComMessageFilter Members
 
         /// <summary>
-        /// After this, incoming local and input-synchronous calls get retry-later, so callers back
-        /// off during shutdown.
+        /// After this, incoming local and input-synchronous calls are rejected (1,
+        /// SERVERCALL_REJECTED), so callers fail at once during shutdown.
         /// </summary>
         public void StartShutdown()
         {
