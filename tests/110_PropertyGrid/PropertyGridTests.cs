@@ -33,6 +33,14 @@ namespace Tests.PropertyGrid
             public bool Enabled { get; set; }
         }
 
+        public class BitSettings
+        {
+            [DisplayFormat(DisplayFormat.Binary)]
+            public sbyte Offset { get; set; } = -1;
+
+            public string Name { get; set; } = "Bits";
+        }
+
         /// <summary>An object that describes itself (as objects with custom descriptors do).</summary>
         public class DescribedSettings : Settings, ICustomTypeDescriptor
         {
@@ -153,6 +161,28 @@ namespace Tests.PropertyGrid
 
                 Assert.Equal(7, described.Speed);
                 Assert.Equal(7, plain.Speed);
+            }
+        }
+
+        [Fact]
+        public void BinaryBitsOfASignedNumber_AreStoredAsTwosComplement()
+        {
+            var bits = new BitSettings();
+            using (var form = new Form())
+            {
+                var grid = Show(form, bits);
+
+                ClickValue(grid, "Offset");
+                Type(grid, "11111110");
+                ClickValue(grid, "Name");
+
+                Assert.Equal((sbyte)-2, bits.Offset);
+
+                ClickValue(grid, "Offset");
+                Type(grid, "101");
+                ClickValue(grid, "Name");
+
+                Assert.Equal((sbyte)5, bits.Offset);
             }
         }
 
