@@ -187,6 +187,22 @@ namespace Tests.PropertyGrid
         }
 
         [Fact]
+        public void SelectionAssignedUnderAutomation_IsShown()
+        {
+            using (new torneTec.Common.Automation.AutomationFlag())
+            using (var form = new Form())
+            {
+                var grid = Show(form, new Settings());
+                for (int i = 0; i < 20 && Containers(grid).Length == 0; i++)
+                {
+                    Pump();
+                }
+
+                Assert.Equal(4, Containers(grid).Length);
+            }
+        }
+
+        [Fact]
         public void TypedNumbers_AreConvertedAndInvalidTextIsRejected()
         {
             Assert.Equal(31.0, StringToNumberConverter.Convert("0x1F"));
