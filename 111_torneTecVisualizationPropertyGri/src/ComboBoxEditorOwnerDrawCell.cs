@@ -34,9 +34,9 @@ namespace torneTec.Visualization.PropertyGrid
         {
             get
             {
-                // Text editing is offered only when every provider allows it; an empty provider
-                // list also allows it.
-                return comboBoxEditorHelper.ProviderList.All(prov => prov.AllowTextBoxEditing);
+                // Text editing is offered only when every provider exists and allows it; an empty
+                // provider list also allows it.
+                return comboBoxEditorHelper.ProviderList.All(prov => prov != null && prov.AllowTextBoxEditing);
             }
         }
 
