@@ -1,11 +1,15 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Drawing.Design;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Windows.Forms.Design;
 using torneTec.Common.Utilities;
+using torneTec.Visualization;
 using torneTec.Visualization.PropertyGrid;
+using torneTec.Visualization.PropertyGrid.ContextMenu;
 using Xunit;
 
 namespace Tests.PropertyGrid
@@ -209,6 +213,126 @@ namespace Tests.PropertyGrid
             Assert.Equal(-2.5, StringToNumberConverter.Convert(" -2.5 "));
             Assert.Null(StringToNumberConverter.Convert(""));
             Assert.Throws<FormatException>(() => StringToNumberConverter.Convert("12abc"));
+        }
+        [Fact]
+        public void LocalizableSizeConverter_SubPropertiesReadTheSize()
+        {
+            object size = new LocalizableSize(5, 6);
+            PropertyDescriptorCollection properties = new LocalizableSizeConverter().GetProperties(null, size, null);
+
+            Assert.Equal(5, properties["Width"].GetValue(size));
+            Assert.Equal(6, properties["Height"].GetValue(size));
+        }
+
+        public class Notes : IRestrictEnumeration, IReadOnlyProvider
+        {
+            [Macros("$(Date)")]
+            public string Text { get; set; } = "first";
+
+            public Mode Mode { get; set; }
+
+            public bool IsReadOnly => false;
+
+            public bool IsValidEnumValue(string propertyName, Type enumType, object enumValue) => Mode.Automatic.Equals(enumValue);
+        }
+
+        /// <summary>Editor service and descriptor context of a drop-down edit; the drop-down runs the given action.</summary>
+        private sealed class DropDownHost : IWindowsFormsEditorService, IServiceProvider, ITypeDescriptorContext
+        {
+            public Action<Control> OnDropDown = c => { };
+            public object Instance { get; set; }
+            public PropertyDescriptor PropertyDescriptor { get; set; }
+            public IContainer Container => null;
+            public object GetService(Type serviceType) => serviceType == typeof(IWindowsFormsEditorService) ? this : null;
+            public void DropDownControl(Control control) => OnDropDown(control);
+            public void CloseDropDown() { }
+            public DialogResult ShowDialog(Form dialog) => DialogResult.None;
+            public void OnComponentChanged() { }
+            public bool OnComponentChanging() => true;
+        }
+
+        private static TextBox FindTextBox(Control control) =>
+            control as TextBox ?? control.Controls.Cast<Control>().Select(FindTextBox).FirstOrDefault(t => t != null);
+
+        private static UITypeEditorExContext Edit(UITypeEditorEx editor, object instance, string property, object value, Action<Control> onDropDown)
+        {
+            var host = new DropDownHost { Instance = instance, PropertyDescriptor = TypeDescriptor.GetProperties(instance)[property], OnDropDown = onDropDown };
+            var context = new UITypeEditorExContext(host, host, value);
+            editor.EditValue(context);
+            return context;
+        }
+
+        [Fact]
+        public void ReusedMultiLineEditors_ClosedWithoutTyping_WriteNoEarlierText()
+        {
+            var macroEditor = new MultiLineStringUITypeEditor();
+            Edit(macroEditor, new Notes(), "Text", "first", c => FindTextBox(c).Text = "typed");
+            UITypeEditorExContext second = Edit(macroEditor, new Notes { Text = "other" }, "Text", "other", c => { });
+            Assert.False(second.WriteValue);
+
+            var watermarkEditor = new MultilineEditControlWithWatermark<IReadOnlyProvider>();
+            Edit(watermarkEditor, new Notes(), "Text", "first", c => FindTextBox(c).Text = "typed");
+            Assert.Equal("other", Edit(watermarkEditor, new Notes { Text = "other" }, "Text", "other", c => { }).NewValue);
+        }
+
+        [Fact]
+        public void RestrictedEnumEditor_OneSelectedObject_OffersOnlyItsValues()
+        {
+            var notes = new Notes();
+            var host = new DropDownHost { Instance = notes, PropertyDescriptor = TypeDescriptor.GetProperties(notes)["Mode"] };
+            object[] offered = null;
+            host.OnDropDown = c => offered = ((ListBox)c).Items.Cast<object>().ToArray();
+
+            Assert.Equal(Mode.Manual, new RestrictedEnumUITypeEditor().EditValue(host, host, Mode.Manual));
+            Assert.Equal(new object[] { Mode.Automatic }, offered);
+        }
+
+        private static CustomContextMenuItem MenuItem(string text, params CustomContextMenuItem[] children)
+        {
+            var item = new CustomContextMenuItem { Text = text };
+            children.ToList().ForEach(item.ChildItems.Add);
+            return item;
+        }
+
+        private static ICustomContextMenuItems Menu(CustomContextMenuItem item)
+        {
+            var menu = new CustomContextMenuItems();
+            menu.Add(item);
+            return menu;
+        }
+
+        private static MergedCustomContextMenuItem[] Children(ToolStripItem item) =>
+            ((ToolStripMenuItem)item).DropDownItems.OfType<MergedCustomContextMenuItem>().ToArray();
+
+        [Fact]
+        public void MergedContextMenus_KeepEachSubmenuEntryWithItsOwnItems()
+        {
+            // The second object lacks "A", the third has it again: "B" must run B of every object.
+            CustomContextMenuItem b1 = MenuItem("B"), b2 = MenuItem("B"), b3 = MenuItem("B");
+            using (ContextMenuStrip strip = CustomContextMenuMerger.Merge(new[]
+            {
+                Menu(MenuItem("Edit", MenuItem("A"), b1)), Menu(MenuItem("Edit", b2)), Menu(MenuItem("Edit", MenuItem("A"), b3)),
+            }))
+            {
+                MergedCustomContextMenuItem entry = Children(strip.Items[0]).Single();
+                Assert.Equal("B", entry.Text);
+                Assert.Equal(new ICustomContextMenuItem[] { b1, b2, b3 }, entry.MergedItems);
+            }
+
+            // A child that only the last object lacks is left out.
+            using (ContextMenuStrip strip = CustomContextMenuMerger.Merge(new[]
+            {
+                Menu(MenuItem("Edit", MenuItem("A"), MenuItem("B"))), Menu(MenuItem("Edit", MenuItem("A"), MenuItem("B"))), Menu(MenuItem("Edit", MenuItem("A"))),
+            }))
+            {
+                Assert.Equal(new[] { "A" }, Children(strip.Items[0]).Select(c => c.Text));
+            }
+
+            // One object: the whole submenu tree is shown.
+            using (ContextMenuStrip strip = CustomContextMenuMerger.Merge(new[] { Menu(MenuItem("Edit", MenuItem("Sub", MenuItem("Deep")))) }))
+            {
+                Assert.Equal("Deep", Children(Children(strip.Items[0]).Single()).Single().Text);
+            }
         }
     }
 }
