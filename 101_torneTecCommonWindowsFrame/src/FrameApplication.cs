@@ -567,8 +567,8 @@ namespace torneTec.Common.Windows.Frame
                 theEnvironment.UserSettings.ReadBool("ShowDisclaimer", true))
             {
                 var disclaimerWindow = new DisclaimerWindow(theEnvironment.Configuration.ApplicationVersion.DisplayName, theEnvironment.HelpProvider, this, true, false);
-                // ShowDialog returns a nullable bool, and a closed dialog without a result counts
-                // as false.
+                // The dialog reports true for Decline and for a window closed without a button,
+                // and false for Accept.
                 var canContinue = disclaimerWindow.ShowDialog();
 
                 if (canContinue.GetValueOrDefault())

@@ -138,6 +138,19 @@ namespace torneTec.Common.Windows.Frame.Views
             torneTec.Common.Interop.Win32Native.User32.SetWindowPos(hwnd, IntPtr.Zero, 0, 0, 0, 0, torneTec.Common.Interop.Win32Native.User32.SWP_NOSIZE | torneTec.Common.Interop.Win32Native.User32.SWP_NOMOVE | torneTec.Common.Interop.Win32Native.User32.SWP_NOZORDER | torneTec.Common.Interop.Win32Native.User32.SWP_FRAMECHANGED);
         }
 
+        /// <summary>
+        /// A window closed without a button counts as declined (true), like the Decline button.
+        /// </summary>
+        protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
+        {
+            if (this.DialogResult == null)
+            {
+                this.DialogResult = true;
+            }
+
+            base.OnClosing(e);
+        }
+
         #endregion
 
         #region Event Handler
