@@ -17,8 +17,8 @@ namespace torneTec.Visualization.PropertyGrid.Dialogs
     {
         /// <summary>
         /// The collections are edited in place through the dialog, and the original value is always
-        /// returned. The dialog is shown only when the grid's instance is an object array, one
-        /// entry per selected object. Any other instance returns the value untouched.
+        /// returned. The grid's instance is an object array, one entry per selected object, or the
+        /// one selected object itself.
         /// </summary>
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
@@ -27,7 +27,7 @@ namespace torneTec.Visualization.PropertyGrid.Dialogs
                 return null;
             }
 
-            var items = context.Instance as object[];
+            var items = context.Instance as object[] ?? new[] { context.Instance };
             if (items != null)
             {
                 // This query is deferred, so each Count() and ToArray() re-reads the property from
