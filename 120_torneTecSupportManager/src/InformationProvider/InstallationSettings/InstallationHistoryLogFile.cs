@@ -8,7 +8,7 @@ namespace torneTec.SupportManager.InformationProvider.InstallationSettings
 {
     /// <summary>
     /// Support information about the torneTec_InstallationHistoryLog.csv file 
-    /// typically located at %ProgramData%\torneTec\InstallationManager\Data.
+    /// typically located at %ProgramData%\torneTec.
     /// </summary>
     internal class InstallationHistoryLogFile : FilesSupportInformation
     {
