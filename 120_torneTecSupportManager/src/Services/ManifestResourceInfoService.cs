@@ -14,7 +14,6 @@ namespace torneTec.SupportManager.Services
   internal class ManifestResourceInfoService : FileListService, IManifestResourceInfoService, torneTec.SessionManagerInterfaces.Support.Services.IManifestResourceInfoService
   {
     private List<string> manifests;
-    private List<string> manifestFiles;
 
     /// <summary>
     /// One manifest string per file, in the same order as Files, which the index-based loops below
@@ -114,17 +113,24 @@ namespace torneTec.SupportManager.Services
     }
 
     /// <summary>
+    /// The manifests are dropped with the file list, so they are read again for the new files.
+    /// </summary>
+    protected override void ClearResults()
+    {
+      base.ClearResults();
+      manifests = null;
+    }
+
+    /// <summary>
     /// The placeholder text keeps one entry for every file, so the indexes stay in line with Files.
     /// </summary>
     private void GetManifests()
     {
-      List<string> files = this.Files.ToList();
-      if (manifests == null || !files.SequenceEqual(manifestFiles))
+      if (manifests == null)
       {
         //this allows us to call this as many times as needed
         manifests = new List<string>();
-        manifestFiles = files;
-        foreach (string dotNetDll in files)
+        foreach (string dotNetDll in this.Files)
         {
           string manifest = NativeResources.GetApplicationManifest(dotNetDll);
           if (string.IsNullOrEmpty(manifest))
