@@ -253,7 +253,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
         {
             try
             {
-                // #871444 - We need to list only one entry for any CJxx001024 container with UpdateBlocked is set to true.
+                // We need to list only one entry for any CJxx001024 container with UpdateBlocked is set to true.
                 // We used the TornetecHardwareSystemInfo object to identify the singleton status of the torneTec hardware.
                 var reportedTornetecHardwareSystemInfos = new List<torneTec.SessionManager.Licensing.torneTecHardware.SystemInfo>();
                 foreach (var cmContainer in source)
