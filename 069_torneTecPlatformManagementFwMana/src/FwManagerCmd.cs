@@ -128,7 +128,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                     // The original writer is kept here so it can be restored
                                     // before the process exits.
                                     stdOutMemory = Console.Out;
-                                    Console.SetOut(StreamWriter.Null); // disable console output for dll description output bugfix 11296
+                                    Console.SetOut(StreamWriter.Null); // disable console output for dll description output
                                 }
                                 else if (commandOptions.AttribSilent)
                                 {
