@@ -726,7 +726,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
 				configuredContainers.AddRange(LicenseContainers.Instance.LocalTornetecDongles);
 				configuredContainers.AddRange(LicenseContainers.Instance.LocalBorrowContainers);
 				configuredContainers.AddRange(LicenseContainers.Instance.TornetecHardwareBorrowContainers);
-				# region Hack for BTSSSPCM-12
+				# region Hack
 
 				// Embedded container on torneTec hardware and torneTec system blocks auto update
 				ObservableCollection<ContainerViewModel> tempContainers = [];

@@ -870,7 +870,7 @@ namespace torneTec.InstallationManager.Licensing.ViewModels
             {
                 if (navigationContext.Uri.OriginalString == "RenewBorrowedChooseLicensesView")
                 {
-                    // Must refresh if the target LMS is no longer available (see bug 71918).
+                    // Must refresh if the target LMS is no longer available.
                     //
                     // It would be better to keep the borrowed collection.
                     // But in this case we have inconsistencies:
