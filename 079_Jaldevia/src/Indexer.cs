@@ -131,7 +131,7 @@ namespace Jaldevia
                         // work on this field.
                         fieldType.SetIndexOptions(IndexOptions.DOCS_AND_FREQS_AND_POSITIONS_AND_OFFSETS);
                         fieldType.SetTokenized(true);
-                        // remove unneeded whitespace ((from issue #376))
+                        // remove unneeded whitespace
                         str_content = Regex.Replace(str_content.Trim(), @"[\s\r\t\n]+", " ", RegexOptions.IgnoreCase); // also removes \r newlines (otherwise inbetween element needed for hit debugging)
                         Field treffer_volltext_feld = new Field(INDEX_FIELD_CONTENT, str_content, fieldType);
                         doc.Add(treffer_volltext_feld);
