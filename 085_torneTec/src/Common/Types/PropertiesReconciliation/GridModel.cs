@@ -228,7 +228,7 @@ namespace torneTec.Common.Types.PropertiesReconciliation
 					{
                         int index = -1;
 
-						// WI: 10220: Multiple dataset names are possible (e.g. ActiveSet, [1]ActiveSet)
+						// Multiple dataset names are possible (e.g. ActiveSet, [1]ActiveSet)
 						index = Columns.FindIndex(name => name == value.Set);
 
 						if (index > -1 && value.Value != null)

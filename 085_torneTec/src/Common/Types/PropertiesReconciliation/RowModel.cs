@@ -230,7 +230,7 @@ namespace torneTec.Common.Types.PropertiesReconciliation
 				{
 					if (Cells[i].Selected)
 					{
-						// WI 13980: Work around to avoid conversion errors in null case
+						// Work around to avoid conversion errors in null case
 						if (Cells[i].Value.ToString() != Cells[0].Value.ToString())
 						{
 							// Compared against the first column by text, so 1 and "1" count as
