@@ -37,9 +37,9 @@ namespace torneTec.PlatformManagement.Service.Grpc
 
             if (channelOptions != null)
             {
-                foreach (var b in channelOptions.Keys)
+                foreach (var optionName in channelOptions.Keys)
                 {
-                    _channelOptions.Add(new ChannelOption(b, channelOptions[b]));
+                    _channelOptions.Add(new ChannelOption(optionName, channelOptions[optionName]));
                 }
             }
         }
