@@ -180,8 +180,8 @@ namespace torneTec.Common.Types.Wizard
                 isHelpSupportAvailavble = true;
                 // The numeric help ID is passed to the help desk as a string.
                 int helpId = ((IHelpIDSupporter)panes[currentWizardPane].Control).HelpID;
-                ISpServiceProvider tmp = new ServiceProvider();
-                IHelpDesk helpDesk = tmp.GetService(typeof(IHelpDesk).GUID) as IHelpDesk;
+                ISpServiceProvider serviceProvider = new ServiceProvider();
+                IHelpDesk helpDesk = serviceProvider.GetService(typeof(IHelpDesk).GUID) as IHelpDesk;
                 helpDesk.Open(string.Empty, helpId.ToString());
             }
             return isHelpSupportAvailavble;
@@ -281,11 +281,11 @@ namespace torneTec.Common.Types.Wizard
             if (currentWizardPane >= 0 && currentWizardPane < this.panes.Count)
             {
                 bool hasValidPane = false;
-                int tmp = currentWizardPane;
-                while (tmp > 0)
+                int paneIndex = currentWizardPane;
+                while (paneIndex > 0)
                 {
-                    tmp--;
-                    if (this.panes[tmp].Enabled)
+                    paneIndex--;
+                    if (this.panes[paneIndex].Enabled)
                     {
                         hasValidPane = true;
                         break;
@@ -304,22 +304,22 @@ namespace torneTec.Common.Types.Wizard
                     }
                 }
                 this.buttonFinish.Enabled = isWizardReady;
-                tmp = currentWizardPane;
+                paneIndex = currentWizardPane;
                 // By default Next is possible only when this is not the last pane. A flow-control
                 // pane replaces that with its own completeness, and after that a later enabled
                 // pane must still exist.
                 hasValidPane = currentWizardPane < this.panes.Count - 1;
-                if (panes[tmp].Control is IWizardPaneFlowControl)
+                if (panes[paneIndex].Control is IWizardPaneFlowControl)
                 {
-                    hasValidPane = ((IWizardPaneFlowControl)panes[tmp].Control).PaneConfigurationComplete;
+                    hasValidPane = ((IWizardPaneFlowControl)panes[paneIndex].Control).PaneConfigurationComplete;
                 }
                 if (hasValidPane)
                 {
                     hasValidPane = false;
-                    while (tmp < this.panes.Count - 1)
+                    while (paneIndex < this.panes.Count - 1)
                     {
-                        tmp++;
-                        if (this.panes[tmp].Enabled)
+                        paneIndex++;
+                        if (this.panes[paneIndex].Enabled)
                         {
                             hasValidPane = true;
                             break;
