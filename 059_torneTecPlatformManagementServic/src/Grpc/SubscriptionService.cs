@@ -46,14 +46,14 @@ namespace torneTec.PlatformManagement.Service.Grpc
             ClientRemoved += ClientRemovedHandler;
         }
 
-        private void ClientRemovedHandler(ClientToken obj)
+        private void ClientRemovedHandler(ClientToken client)
         {
             lock (_procInfoSyncObject)
             {
-                Tuple<int, DateTime> tmp;
+                Tuple<int, DateTime> processInfo;
                 // Removing a missing key would be harmless too; the lookup only skips the call.
-                if (ClientProcessInfo.TryGetValue(obj.ID, out tmp))
-                { ClientProcessInfo.Remove(obj.ID); }
+                if (ClientProcessInfo.TryGetValue(client.ID, out processInfo))
+                { ClientProcessInfo.Remove(client.ID); }
             }
         }
 
