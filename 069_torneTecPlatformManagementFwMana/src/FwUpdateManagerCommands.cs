@@ -995,24 +995,24 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                     }
                                 }
 
-                                string tmp;
+                                string platformType;
                                 int typeIndex;
                                 for (typeIndex = 0; typeIndex < displayedPlatformTypes.Count; typeIndex++)
                                 {
-                                    tmp = displayedPlatformTypes[typeIndex];
+                                    platformType = displayedPlatformTypes[typeIndex];
 
-                                    if (tmp.Equals("DS1403"))
+                                    if (platformType.Equals("DS1403"))
                                     {
-                                        tmp = "DS1403";
+                                        platformType = "DS1403";
                                     }
 
-                                    if (tmp.Equals("DS1203"))
+                                    if (platformType.Equals("DS1203"))
                                     {
-                                        tmp = "DS1203";
+                                        platformType = "DS1203";
                                     }
 
                                     create1LineInfoList[0].Add("(" + (typeIndex + 1).ToString() + ")");
-                                    create1LineInfoList[1].Add(tmp);
+                                    create1LineInfoList[1].Add(platformType);
                                 }
 
                                 ConsoleOutput.TextOutput();
