@@ -332,13 +332,11 @@ namespace torneTec.Common.Types.Visualization.TreeView
                 // host provider.
                 case NavigateDirection.FirstChild:
                 {
-                    var result = this.treeView.Items.FirstOrDefault()?.UIAProvider;
-                    return result;
+                    return this.treeView.Items.FirstOrDefault()?.UIAProvider;
                 }
                 case NavigateDirection.LastChild:
                 {
-                    var result = this.treeView.Items.LastOrDefault()?.UIAProvider;
-                    return result;
+                    return this.treeView.Items.LastOrDefault()?.UIAProvider;
                 }
                 default:
                     return null;
