@@ -24,7 +24,7 @@ namespace torneTec.Common.DaqTCC
             /// Matches TCCConsts.TCC_ERROR_MSG_LENGTH; a longer native message is cut to fit this
             /// buffer.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = TCCConsts.TCC_ERROR_MSG_LENGTH)]
             public string ErrorMsg;
         }
 
