@@ -198,7 +198,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
        public static string TextFormat(string format, params object[] arg)
        {
           // Substitute slash characters for line space
-          String dummy = format;
+          String formattedText = format;
 
           // The format string is returned unchanged when there are no arguments or when formatting
           // fails, so a bad placeholder never throws. Braces are only treated as placeholders when
@@ -209,7 +209,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
              {
                 try
                 {
-                   dummy = String.Format(format, arg);
+                   formattedText = String.Format(format, arg);
                 }
                 catch 
                 {
@@ -220,7 +220,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
           {
           }
        
-          return dummy;
+          return formattedText;
        }
 
        // Output current string and add a line break.
@@ -476,9 +476,9 @@ namespace torneTec.PlatformManagement.FwManagerCmd
           for (int cnt1 = 0; cnt1 < columnStringList.Count; cnt1++)
           {
              // Column to be extended
-             int dummy = columnStringList[cnt1].Count;
+             int rowCount = columnStringList[cnt1].Count;
 
-             if ((max - dummy) > 0)
+             if ((max - rowCount) > 0)
              {
                 // Retrieve number of columns
                 maxLength = columnStringList[cnt1][0].Length;
@@ -492,7 +492,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                 }
 
                 // Add empty lines...
-                for (cnt2 = 0; cnt2 < (max - dummy); cnt2++)
+                for (cnt2 = 0; cnt2 < (max - rowCount); cnt2++)
                 {
                    columnStringList[cnt1].Add(spaceString);
                 }
