@@ -677,7 +677,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// This attribute represents the optional '<b>ethSwitchPortGroupDerivation</b>' attribute of the class.<br />
 		/// 
 		/// This element enables the resolution of derivation of especially VLAN grouping by an switch ECU.
-		/// (BSWMDT-Issue 106436, 110077)
 		/// If set to true the switch ECU derives the VLAN groups of all systemwide topology elements from the port group definitions (i.e. EthernetPhysicalLink).
 		/// If set to false or if this flag is not present the resolution process is done by the Autosar tools specified in the toolchain which is default behavior.
 		/// See also AUTOSAR_SWS_VLANHandling.pdf.
