@@ -195,10 +195,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 		/// items of this labeled list.
 		/// </p>
 		/// </summary>
-		/// <tags>
-		/// <tag name="Issue" value="#206791" />
-		/// <tag name="Issue" value="#208370" />
-		/// </tags>
 		public IIndentSample IndentSample 
 		{
 			get { return _indentSample; }
