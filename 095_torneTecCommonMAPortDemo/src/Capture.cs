@@ -166,7 +166,7 @@ internal class Capture : ICapture
         }
     }
 
-    // Issue still unfixed https://github.com/microsoft/StyleCopAnalyzers/issues/2862
+    // The analyzer raises SA1202 here wrongly, and that is still unfixed
 #pragma warning disable SA1202
     public void Dispose()
     {

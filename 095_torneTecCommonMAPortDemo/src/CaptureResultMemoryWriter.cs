@@ -3,7 +3,7 @@ using CYREVIK.XIL.Interfaces.Testbench.Common.CaptureResult;
 
 namespace torneTec.Common.MAPortDemo;
 
-// Issue still unfixed https://github.com/microsoft/StyleCopAnalyzers/issues/2862
+// The analyzer raises SA1202 here wrongly, and that is still unfixed
 #pragma warning disable SA1202
 internal class CaptureResultMemoryWriter : ICaptureResultMemoryWriter
 #pragma warning restore SA1202
