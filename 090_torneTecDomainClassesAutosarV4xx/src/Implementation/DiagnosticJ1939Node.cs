@@ -62,44 +62,44 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
             get
             {
-                IAutosarReferrableObject object1;
+                IAutosarReferrableObject result;
                 if (Desc != null)
                 {
-                    object1 = Desc[shortName];
-                    if (object1  != null)
+                    result = Desc[shortName];
+                    if (result  != null)
                     {
-                        return object1;
+                        return result;
                     }
                 }
                 if (AdminData != null)
                 {
-                    object1 = AdminData[shortName];
-                    if (object1  != null)
+                    result = AdminData[shortName];
+                    if (result  != null)
                     {
-                        return object1;
+                        return result;
                     }
                 }
                 if (Introduction != null)
                 {
-                    object1 = Introduction[shortName];
-                    if (object1  != null)
+                    result = Introduction[shortName];
+                    if (result  != null)
                     {
-                        return object1;
+                        return result;
                     }
                 }
                 // Annotations is read without a null check, unlike the other children, so this
                 // lookup relies on it never being null.
-                object1 = Annotations[shortName];
-                if (object1  != null)
+                result = Annotations[shortName];
+                if (result  != null)
                 {
-                    return object1;
+                    return result;
                 }
                 if (VariationPoint != null)
                 {
-                    object1 = VariationPoint[shortName];
-                    if (object1  != null)
+                    result = VariationPoint[shortName];
+                    if (result  != null)
                     {
-                        return object1;
+                        return result;
                     }
                 }
                 return null;

@@ -186,29 +186,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             get
             {
                 // desc might be indexed:
-                if (this.Desc != null && this.Desc[shortName] is IAutosarReferrableObject object1)
+                if (this.Desc != null && this.Desc[shortName] is IAutosarReferrableObject descMatch)
                 {
-                    return object1;
+                    return descMatch;
                 }
                 // adminData might also be indexed:
-                if (this.AdminData != null && this.AdminData[shortName] is IAutosarReferrableObject object2)
+                if (this.AdminData != null && this.AdminData[shortName] is IAutosarReferrableObject adminDataMatch)
                 {
-                    return object2;
+                    return adminDataMatch;
                 }
                 // introduction too:
-                if (this.Introduction != null && Introduction[shortName] is IAutosarReferrableObject object3)
+                if (this.Introduction != null && Introduction[shortName] is IAutosarReferrableObject introductionMatch)
                 {
-                    return object3;
+                    return introductionMatch;
                 }
                 // annotations is a list - use the indexer to get the annotation with its index:
-                if (this.Annotations[shortName] is IAutosarReferrableObject object4)
+                if (this.Annotations[shortName] is IAutosarReferrableObject annotationMatch)
                 {
-                    return object4;
+                    return annotationMatch;
                 }
                 // Finally also the variationPoint property:
-                if (this.VariationPoint != null && this.VariationPoint[shortName] is IAutosarReferrableObject object5)
+                if (this.VariationPoint != null && this.VariationPoint[shortName] is IAutosarReferrableObject variationPointMatch)
                 {
-                    return object5;
+                    return variationPointMatch;
                 }
                 // nothing found:
                 return null;

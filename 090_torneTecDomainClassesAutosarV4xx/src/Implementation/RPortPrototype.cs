@@ -871,29 +871,29 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// kept for any interleaving, e.g. receiver, sender, receiver gives three
 					// elements in that order. If an element is of neither kind, no inner loop
 					// advances and the rest of the collection is not written.
-					System.Collections.Generic.IEnumerator<IPortPrototype_SenderReceiverAnnotation> enum0 = this.SenderReceiverAnnotations.GetEnumerator();
-					bool didMove = enum0.MoveNext();
+					System.Collections.Generic.IEnumerator<IPortPrototype_SenderReceiverAnnotation> enumerator = this.SenderReceiverAnnotations.GetEnumerator();
+					bool didMove = enumerator.MoveNext();
 					while (didMove)
 					{
 						// Reset before the inner loops so the outer loop ends once neither inner
 						// loop moves forward. After the last MoveNext has returned false, the
 						// outer loop stops on the next check.
 						didMove = false;
-						while (enum0.Current is IReceiverAnnotation)
+						while (enumerator.Current is IReceiverAnnotation)
 						{
-							IReceiverAnnotation obj = (IReceiverAnnotation)enum0.Current;
+							IReceiverAnnotation obj = (IReceiverAnnotation)enumerator.Current;
 							xmlWriter.WriteStartElement("RECEIVER-ANNOTATION", XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();
-							didMove = enum0.MoveNext();
+							didMove = enumerator.MoveNext();
 						}
-						while (enum0.Current is ISenderAnnotation)
+						while (enumerator.Current is ISenderAnnotation)
 						{
-							ISenderAnnotation obj = (ISenderAnnotation)enum0.Current;
+							ISenderAnnotation obj = (ISenderAnnotation)enumerator.Current;
 							xmlWriter.WriteStartElement("SENDER-ANNOTATION", XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();
-							didMove = enum0.MoveNext();
+							didMove = enumerator.MoveNext();
 						}
 					}
 				
@@ -924,75 +924,75 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					// com-spec kinds. Items of any one kind may be interleaved with the others and
 					// are still written in collection order. An item matching none of the eight
 					// kinds halts output of the remaining items.
-					System.Collections.Generic.IEnumerator<IAbstractRequiredPortPrototype_RequiredComSpec> enum1 = this.RequiredComSpecs.GetEnumerator();
-					bool didMove = enum1.MoveNext();
+					System.Collections.Generic.IEnumerator<IAbstractRequiredPortPrototype_RequiredComSpec> enumerator = this.RequiredComSpecs.GetEnumerator();
+					bool didMove = enumerator.MoveNext();
 					while (didMove)
 					{
 						// Cleared so that a pass in which no kind matched ends the outer loop.
 						didMove = false;
-						while (enum1.Current is IClientComSpec)
+						while (enumerator.Current is IClientComSpec)
 						{
-							IClientComSpec obj = (IClientComSpec)enum1.Current;
+							IClientComSpec obj = (IClientComSpec)enumerator.Current;
 							xmlWriter.WriteStartElement("CLIENT-COM-SPEC", XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();
-							didMove = enum1.MoveNext();
+							didMove = enumerator.MoveNext();
 						}
-						while (enum1.Current is IModeSwitchReceiverComSpec)
+						while (enumerator.Current is IModeSwitchReceiverComSpec)
 						{
-							IModeSwitchReceiverComSpec obj = (IModeSwitchReceiverComSpec)enum1.Current;
+							IModeSwitchReceiverComSpec obj = (IModeSwitchReceiverComSpec)enumerator.Current;
 							xmlWriter.WriteStartElement("MODE-SWITCH-RECEIVER-COM-SPEC", XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();
-							didMove = enum1.MoveNext();
+							didMove = enumerator.MoveNext();
 						}
-						while (enum1.Current is INonqueuedReceiverComSpec)
+						while (enumerator.Current is INonqueuedReceiverComSpec)
 						{
-							INonqueuedReceiverComSpec obj = (INonqueuedReceiverComSpec)enum1.Current;
+							INonqueuedReceiverComSpec obj = (INonqueuedReceiverComSpec)enumerator.Current;
 							xmlWriter.WriteStartElement("NONQUEUED-RECEIVER-COM-SPEC", XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();
-							didMove = enum1.MoveNext();
+							didMove = enumerator.MoveNext();
 						}
-						while (enum1.Current is INvRequireComSpec)
+						while (enumerator.Current is INvRequireComSpec)
 						{
-							INvRequireComSpec obj = (INvRequireComSpec)enum1.Current;
+							INvRequireComSpec obj = (INvRequireComSpec)enumerator.Current;
 							xmlWriter.WriteStartElement("NV-REQUIRE-COM-SPEC", XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();
-							didMove = enum1.MoveNext();
+							didMove = enumerator.MoveNext();
 						}
-						while (enum1.Current is IParameterRequireComSpec)
+						while (enumerator.Current is IParameterRequireComSpec)
 						{
-							IParameterRequireComSpec obj = (IParameterRequireComSpec)enum1.Current;
+							IParameterRequireComSpec obj = (IParameterRequireComSpec)enumerator.Current;
 							xmlWriter.WriteStartElement("PARAMETER-REQUIRE-COM-SPEC", XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();
-							didMove = enum1.MoveNext();
+							didMove = enumerator.MoveNext();
 						}
-						while (enum1.Current is IPersistencyDataRequiredComSpec)
+						while (enumerator.Current is IPersistencyDataRequiredComSpec)
 						{
-							IPersistencyDataRequiredComSpec obj = (IPersistencyDataRequiredComSpec)enum1.Current;
+							IPersistencyDataRequiredComSpec obj = (IPersistencyDataRequiredComSpec)enumerator.Current;
 							xmlWriter.WriteStartElement("PERSISTENCY-DATA-REQUIRED-COM-SPEC", XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();
-							didMove = enum1.MoveNext();
+							didMove = enumerator.MoveNext();
 						}
-						while (enum1.Current is IPersistencyFileRequiredComSpec)
+						while (enumerator.Current is IPersistencyFileRequiredComSpec)
 						{
-							IPersistencyFileRequiredComSpec obj = (IPersistencyFileRequiredComSpec)enum1.Current;
+							IPersistencyFileRequiredComSpec obj = (IPersistencyFileRequiredComSpec)enumerator.Current;
 							xmlWriter.WriteStartElement("PERSISTENCY-FILE-REQUIRED-COM-SPEC", XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();
-							didMove = enum1.MoveNext();
+							didMove = enumerator.MoveNext();
 						}
-						while (enum1.Current is IQueuedReceiverComSpec)
+						while (enumerator.Current is IQueuedReceiverComSpec)
 						{
-							IQueuedReceiverComSpec obj = (IQueuedReceiverComSpec)enum1.Current;
+							IQueuedReceiverComSpec obj = (IQueuedReceiverComSpec)enumerator.Current;
 							xmlWriter.WriteStartElement("QUEUED-RECEIVER-COM-SPEC", XmlFormatHelpers.ArNamespaceUrl);
 							obj.WriteAsXml(xmlWriter);
 							xmlWriter.WriteEndElement();
-							didMove = enum1.MoveNext();
+							didMove = enumerator.MoveNext();
 						}
 					}
 				
