@@ -316,10 +316,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
                 // IEcuInstanceObjectRef; null or any other type fails on GetEnumerator after the
                 // collection has already been cleared.
                 this.EcuInstanceRefs.Clear();
-                System.Collections.Generic.IEnumerator<IEcuInstanceObjectRef> enum1 = (value as System.Collections.Generic.IEnumerable<IEcuInstanceObjectRef>).GetEnumerator();
+                System.Collections.Generic.IEnumerator<IEcuInstanceObjectRef> enumerator = (value as System.Collections.Generic.IEnumerable<IEcuInstanceObjectRef>).GetEnumerator();
                 
-                while (enum1.MoveNext()) {
-                    IEcuInstanceObjectRef item = enum1.Current;
+                while (enumerator.MoveNext()) {
+                    IEcuInstanceObjectRef item = enumerator.Current;
                     this.EcuInstanceRefs.Add(item);
                 }
                 return true;
@@ -412,10 +412,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
             }
             if ((this.EcuInstanceRefs.Count > 0)) {
                 xmlWriter.WriteStartElement("ECU-INSTANCE-REFS", XmlFormatHelpers.ArNamespaceUrl);
-                System.Collections.Generic.IEnumerator<IEcuInstanceObjectRef> enum1 = this.EcuInstanceRefs.GetEnumerator();
+                System.Collections.Generic.IEnumerator<IEcuInstanceObjectRef> enumerator = this.EcuInstanceRefs.GetEnumerator();
                 
-                while (enum1.MoveNext()) {
-                    IEcuInstanceObjectRef item = enum1.Current;
+                while (enumerator.MoveNext()) {
+                    IEcuInstanceObjectRef item = enumerator.Current;
                     xmlWriter.WriteStartElement("ECU-INSTANCE-REF", XmlFormatHelpers.ArNamespaceUrl);
                     item.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();

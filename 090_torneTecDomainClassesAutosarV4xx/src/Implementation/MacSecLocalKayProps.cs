@@ -280,10 +280,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         // that is not an enumerable of participant references becomes null through "as", and
         // GetEnumerator then throws.
         MkaParticipantRefs.Clear();
-        IEnumerator<IMacSecKayParticipantObjectRef> enum1 = (value as IEnumerable<IMacSecKayParticipantObjectRef>).GetEnumerator();
-        while (enum1.MoveNext())
+        IEnumerator<IMacSecKayParticipantObjectRef> enumerator = (value as IEnumerable<IMacSecKayParticipantObjectRef>).GetEnumerator();
+        while (enumerator.MoveNext())
         {
-          var collectionItem = enum1.Current;
+          var collectionItem = enumerator.Current;
           MkaParticipantRefs.Add(collectionItem);
         }
         return true;

@@ -448,10 +448,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (propertyName == "BlueprintPolicys")
 			{
 				BlueprintPolicys.Clear();
-				IEnumerator<IAtpBlueprint_BlueprintPolicy> enum2 = (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>).GetEnumerator();
-				while (enum2.MoveNext())
+				IEnumerator<IAtpBlueprint_BlueprintPolicy> enumerator = (value as IEnumerable<IAtpBlueprint_BlueprintPolicy>).GetEnumerator();
+				while (enumerator.MoveNext())
 				{
-					IAtpBlueprint_BlueprintPolicy item = enum2.Current as IAtpBlueprint_BlueprintPolicy;
+					IAtpBlueprint_BlueprintPolicy item = enumerator.Current as IAtpBlueprint_BlueprintPolicy;
 					BlueprintPolicys.Add(item);
 				}
 				return true;
@@ -469,10 +469,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 			if (propertyName == "Namespaces")
 			{
 				Namespaces.Clear();
-				IEnumerator<ISymbolProps> enum2 = (value as IEnumerable<ISymbolProps>).GetEnumerator();
-				while (enum2.MoveNext())
+				IEnumerator<ISymbolProps> enumerator = (value as IEnumerable<ISymbolProps>).GetEnumerator();
+				while (enumerator.MoveNext())
 				{
-					ISymbolProps item = enum2.Current as ISymbolProps;
+					ISymbolProps item = enumerator.Current as ISymbolProps;
 					Namespaces.Add(item);
 				}
 				return true;

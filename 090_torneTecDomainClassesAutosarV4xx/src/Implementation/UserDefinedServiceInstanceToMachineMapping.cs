@@ -393,11 +393,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           
           // The value must implement IEnumerable of ISecOcSecureComPropsObjectRef. Any other
           // value, including null, makes the cast null and the GetEnumerator call throws.
-          IEnumerator<ISecOcSecureComPropsObjectRef> enum1 = (value as IEnumerable<ISecOcSecureComPropsObjectRef>).GetEnumerator();
-          while (enum1.MoveNext())
+          IEnumerator<ISecOcSecureComPropsObjectRef> enumerator = (value as IEnumerable<ISecOcSecureComPropsObjectRef>).GetEnumerator();
+          while (enumerator.MoveNext())
           {
-            ISecOcSecureComPropsObjectRef item1 = enum1.Current;
-            SecOcComPropsForMulticastRefs.Add(item1);
+            ISecOcSecureComPropsObjectRef multicastRef = enumerator.Current;
+            SecOcComPropsForMulticastRefs.Add(multicastRef);
           }
           return true;
         }
@@ -418,11 +418,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           
           // The value must implement IEnumerable of IAdaptivePlatformServiceInstanceObjectRef, in
           // the same way as the multicast refs above.
-          IEnumerator<IAdaptivePlatformServiceInstanceObjectRef> enum2 = (value as IEnumerable<IAdaptivePlatformServiceInstanceObjectRef>).GetEnumerator();
-          while (enum2.MoveNext())
+          IEnumerator<IAdaptivePlatformServiceInstanceObjectRef> enumerator = (value as IEnumerable<IAdaptivePlatformServiceInstanceObjectRef>).GetEnumerator();
+          while (enumerator.MoveNext())
           {
-            IAdaptivePlatformServiceInstanceObjectRef item2 = enum2.Current;
-            ServiceInstanceRefs.Add(item2);
+            IAdaptivePlatformServiceInstanceObjectRef serviceInstanceRef = enumerator.Current;
+            ServiceInstanceRefs.Add(serviceInstanceRef);
           }
           return true;
         }
@@ -528,12 +528,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // Note: This object is of type AtpWrapperBase and has to have at least one child.
           xmlWriter.WriteStartElement("SEC-OC-COM-PROPS-FOR-MULTICAST-REFS", XmlFormatHelpers.ArNamespaceUrl);
           
-          IEnumerator<ISecOcSecureComPropsObjectRef> enum0 = SecOcComPropsForMulticastRefs.GetEnumerator();
-          while (enum0.MoveNext())
+          IEnumerator<ISecOcSecureComPropsObjectRef> enumerator = SecOcComPropsForMulticastRefs.GetEnumerator();
+          while (enumerator.MoveNext())
           {
-            ISecOcSecureComPropsObjectRef item0 = enum0.Current;
+            ISecOcSecureComPropsObjectRef multicastRef = enumerator.Current;
             xmlWriter.WriteStartElement("SEC-OC-COM-PROPS-FOR-MULTICAST-REF", XmlFormatHelpers.ArNamespaceUrl);
-            item0.WriteAsXml(xmlWriter);
+            multicastRef.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
           }
           xmlWriter.WriteEndElement();
@@ -564,12 +564,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // Note: This object is of type AtpWrapperBase and has to have at least one child.
           xmlWriter.WriteStartElement("SERVICE-INSTANCE-REFS", XmlFormatHelpers.ArNamespaceUrl);
           
-          IEnumerator<IAdaptivePlatformServiceInstanceObjectRef> enum1 = ServiceInstanceRefs.GetEnumerator();
-          while (enum1.MoveNext())
+          IEnumerator<IAdaptivePlatformServiceInstanceObjectRef> enumerator = ServiceInstanceRefs.GetEnumerator();
+          while (enumerator.MoveNext())
           {
-            IAdaptivePlatformServiceInstanceObjectRef item1 = enum1.Current;
+            IAdaptivePlatformServiceInstanceObjectRef serviceInstanceRef = enumerator.Current;
             xmlWriter.WriteStartElement("SERVICE-INSTANCE-REF", XmlFormatHelpers.ArNamespaceUrl);
-            item1.WriteAsXml(xmlWriter);
+            serviceInstanceRef.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
           }
           xmlWriter.WriteEndElement();
