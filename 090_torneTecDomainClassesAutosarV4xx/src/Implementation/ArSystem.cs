@@ -881,9 +881,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				{
 					// The cast to the concrete class throws for any other implementation of the
 					// interface held in the collection.
-					Chapter obj2 = (Chapter)obj;
+					Chapter chapter = (Chapter)obj;
 					xmlWriter.WriteStartElement("CHAPTER", XmlFormatHelpers.ArNamespaceUrl);  //§ [autosar]
-					obj2.WriteAsXml(xmlWriter);
+					chapter.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
 				xmlWriter.WriteEndElement();
@@ -923,9 +923,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				xmlWriter.WriteStartElement("FIBEX-ELEMENTS", XmlFormatHelpers.ArNamespaceUrl);  //§ [autosar]
 				foreach (IFibexElementRefConditional obj in this.FibexElements)
 				{
-					FibexElementRefConditional obj2 = (FibexElementRefConditional)obj;
+					FibexElementRefConditional fibexElement = (FibexElementRefConditional)obj;
 					xmlWriter.WriteStartElement("FIBEX-ELEMENT-REF-CONDITIONAL", XmlFormatHelpers.ArNamespaceUrl);  //§ [autosar]
-					obj2.WriteAsXml(xmlWriter);
+					fibexElement.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
 				xmlWriter.WriteEndElement();
@@ -948,9 +948,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				xmlWriter.WriteStartElement("J-1939-SHARED-ADDRESS-CLUSTERS", XmlFormatHelpers.ArNamespaceUrl);  //§ [autosar]
 				foreach (IJ1939SharedAddressCluster obj in this.J1939SharedAddressClusters)
 				{
-					J1939SharedAddressCluster obj2 = (J1939SharedAddressCluster)obj;
+					J1939SharedAddressCluster sharedAddressCluster = (J1939SharedAddressCluster)obj;
 					xmlWriter.WriteStartElement("J-1939-SHARED-ADDRESS-CLUSTER", XmlFormatHelpers.ArNamespaceUrl);  //§ [autosar]
-					obj2.WriteAsXml(xmlWriter);
+					sharedAddressCluster.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
 				xmlWriter.WriteEndElement();
@@ -961,9 +961,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				xmlWriter.WriteStartElement("MAPPINGS", XmlFormatHelpers.ArNamespaceUrl);  //§ [autosar]
 				foreach (ISystemMapping obj in this.Mappings)
 				{
-					SystemMapping obj2 = (SystemMapping)obj;
+					SystemMapping mapping = (SystemMapping)obj;
 					xmlWriter.WriteStartElement("SYSTEM-MAPPING", XmlFormatHelpers.ArNamespaceUrl);  //§ [autosar]
-					obj2.WriteAsXml(xmlWriter);
+					mapping.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
 				xmlWriter.WriteEndElement();
@@ -988,9 +988,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				xmlWriter.WriteStartElement("ROOT-SOFTWARE-COMPOSITIONS", XmlFormatHelpers.ArNamespaceUrl);  //§ [autosar]
 				foreach (IRootSwCompositionPrototype obj in this.RootSoftwareCompositions)
 				{
-					RootSwCompositionPrototype obj2 = (RootSwCompositionPrototype)obj;
+					RootSwCompositionPrototype rootComposition = (RootSwCompositionPrototype)obj;
 					xmlWriter.WriteStartElement("ROOT-SW-COMPOSITION-PROTOTYPE", XmlFormatHelpers.ArNamespaceUrl);  //§ [autosar]
-					obj2.WriteAsXml(xmlWriter);
+					rootComposition.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
 				xmlWriter.WriteEndElement();
@@ -1001,9 +1001,9 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				xmlWriter.WriteStartElement("SW-CLUSTERS", XmlFormatHelpers.ArNamespaceUrl);  //§ [autosar]
 				foreach (ICpSoftwareClusterRefConditional obj in this.SwClusters)
 				{
-					CpSoftwareClusterRefConditional obj2 = (CpSoftwareClusterRefConditional)obj;
+					CpSoftwareClusterRefConditional swCluster = (CpSoftwareClusterRefConditional)obj;
 					xmlWriter.WriteStartElement("CP-SOFTWARE-CLUSTER-REF-CONDITIONAL", XmlFormatHelpers.ArNamespaceUrl);  //§ [autosar]
-					obj2.WriteAsXml(xmlWriter);
+					swCluster.WriteAsXml(xmlWriter);
 					xmlWriter.WriteEndElement();
 				}
 				xmlWriter.WriteEndElement();
@@ -1098,14 +1098,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					xmlReader.Read();
 					// Confirms that the reader sits on a text node before the content is read.
 					XmlFormatUtilities.CheckTextNode(xmlReader, this, "CONTAINER-I-PDU-HEADER-BYTE-ORDER");
-					ByteOrderEnum enum6;
+					ByteOrderEnum byteOrder;
 					// Enum member names use underscores where the XML text uses hyphens, so the
 					// text is converted before parsing; WriteElementsAsXml applies the reverse
 					// replacement. If parsing fails, the property stays unset and
 					// HasContainerIPduHeaderByteOrder is not changed.
-					if (XmlFormatUtilities.TryParseEnum<ByteOrderEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enum6, this as IAutosarObjectBase, "ContainerIPduHeaderByteOrder"))
+					if (XmlFormatUtilities.TryParseEnum<ByteOrderEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out byteOrder, this as IAutosarObjectBase, "ContainerIPduHeaderByteOrder"))
 					{
-						this.ContainerIPduHeaderByteOrder = enum6;
+						this.ContainerIPduHeaderByteOrder = byteOrder;
 					}
 				}
 				// An empty element leaves the property unset.

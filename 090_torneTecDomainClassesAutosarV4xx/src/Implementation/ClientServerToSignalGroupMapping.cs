@@ -26,14 +26,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       /// </summary>
       public override int CompareTo(object obj)
       {
-         IClientServerToSignalGroupMapping obj2 = obj as IClientServerToSignalGroupMapping;
-         if (obj2 == null)
+         IClientServerToSignalGroupMapping otherMapping = obj as IClientServerToSignalGroupMapping;
+         if (otherMapping == null)
          {
             return (obj == null) ? 1 : base.CompareTo(obj);
          }
-         if ((MappedOperationIref != null) && (obj2.MappedOperationIref != null))
+         if ((MappedOperationIref != null) && (otherMapping.MappedOperationIref != null))
          {
-            int rel = MappedOperationIref.CompareTo(obj2.MappedOperationIref);
+            int rel = MappedOperationIref.CompareTo(otherMapping.MappedOperationIref);
             if (rel != 0)
             {
                return rel;

@@ -138,51 +138,51 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
         {
             get
             {
-                IAutosarReferrableObject obj2;
+                IAutosarReferrableObject result;
                 if (this.Desc != null)
                 {
-                    obj2 = this.Desc[shortName];
-                    if (obj2 != null)
+                    result = this.Desc[shortName];
+                    if (result != null)
                     {
-                        return obj2;
+                        return result;
                     }
                 }
                 if (this.AdminData != null)
                 {
-                    obj2 = this.AdminData[shortName];
-                    if (obj2 != null)
+                    result = this.AdminData[shortName];
+                    if (result != null)
                     {
-                        return obj2;
+                        return result;
                     }
                 }
                 if (this.Introduction != null)
                 {
-                    obj2 = this.Introduction[shortName];
-                    if (obj2 != null)
+                    result = this.Introduction[shortName];
+                    if (result != null)
                     {
-                        return obj2;
+                        return result;
                     }
                 }
                 // Annotations is read without a null check, so this lookup relies on it never
                 // being null.
-                obj2 = this.Annotations[shortName];
-                if (obj2 != null)
+                result = this.Annotations[shortName];
+                if (result != null)
                 {
-                    return obj2;
+                    return result;
                 }
                 if (this.VariationPoint != null)
                 {
-                    obj2 = this.VariationPoint[shortName];
-                    if (obj2 != null)
+                    result = this.VariationPoint[shortName];
+                    if (result != null)
                     {
-                        return obj2;
+                        return result;
                     }
                 }
                 // Reading DataElements here creates the empty collection if none exists yet.
-                obj2 = this.DataElements[shortName];
-                if (obj2 != null)
+                result = this.DataElements[shortName];
+                if (result != null)
                 {
-                    return obj2;
+                    return result;
                 }
                 return null;
             }

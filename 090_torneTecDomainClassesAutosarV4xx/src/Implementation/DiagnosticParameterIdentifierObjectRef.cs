@@ -175,11 +175,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // ignored here.
             if (xmlReader.LocalName == "DEST")
             {
-                torneTec.DomainClasses.Autosar.V4xx.DiagnosticParameterIdentifierSubtypesEnum enum2;
+                torneTec.DomainClasses.Autosar.V4xx.DiagnosticParameterIdentifierSubtypesEnum dest;
                 // If the text does not parse, Dest keeps its previous value.
-                if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticParameterIdentifierSubtypesEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out enum2, this, "Dest"))
+                if (XmlFormatUtilities.TryParseEnum<torneTec.DomainClasses.Autosar.V4xx.DiagnosticParameterIdentifierSubtypesEnum>(xmlReader.ReadContentAsString().Replace("-", "_"), out dest, this, "Dest"))
                 {
-                    this.Dest = enum2;
+                    this.Dest = dest;
                 }
             }
             else if (xmlReader.LocalName == "BLUEPRINT-VALUE")

@@ -411,13 +411,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (IPduIdentifiers.Count > 0)
             {
                 xmlWriter.WriteStartElement("I-PDU-IDENTIFIERS", XmlFormatHelpers.ArNamespaceUrl);
-                var list0 = ((ICollection<ISoConIPduIdentifierRefConditional>)IPduIdentifiers);
+                var identifiers = ((ICollection<ISoConIPduIdentifierRefConditional>)IPduIdentifiers);
                 // The foreach casts every item to the concrete class, so an item of another
                 // implementation of the interface makes this throw InvalidCastException.
-                foreach (SoConIPduIdentifierRefConditional obj0 in list0)
+                foreach (SoConIPduIdentifierRefConditional identifier in identifiers)
                 {
                     xmlWriter.WriteStartElement("SO-CON-I-PDU-IDENTIFIER-REF-CONDITIONAL", XmlFormatHelpers.ArNamespaceUrl);
-                    obj0.WriteAsXml(xmlWriter);
+                    identifier.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 xmlWriter.WriteEndElement();
@@ -425,11 +425,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (RemoteAddresss.Count > 0)
             {
                 xmlWriter.WriteStartElement("REMOTE-ADDRESSS", XmlFormatHelpers.ArNamespaceUrl);
-                var list1 = ((ICollection<ISocketAddressRefConditional>)RemoteAddresss);
-                foreach (SocketAddressRefConditional obj1 in list1)
+                var remoteAddresses = ((ICollection<ISocketAddressRefConditional>)RemoteAddresss);
+                foreach (SocketAddressRefConditional remoteAddress in remoteAddresses)
                 {
                     xmlWriter.WriteStartElement("SOCKET-ADDRESS-REF-CONDITIONAL", XmlFormatHelpers.ArNamespaceUrl);
-                    obj1.WriteAsXml(xmlWriter);
+                    remoteAddress.WriteAsXml(xmlWriter);
                     xmlWriter.WriteEndElement();
                 }
                 xmlWriter.WriteEndElement();
