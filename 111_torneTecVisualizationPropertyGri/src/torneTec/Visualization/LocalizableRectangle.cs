@@ -296,8 +296,8 @@ namespace torneTec.Visualization
 
             // Whitespace around the whole text is ignored, and text that is empty after trimming
             // converts to null instead of Empty.
-            string text2 = text.Trim();
-            if (text2.Length == 0)
+            string trimmed = text.Trim();
+            if (trimmed.Length == 0)
                 return null;
 
             if (culture == null)
@@ -307,34 +307,34 @@ namespace torneTec.Visualization
 
             // Only the first character of the culture list separator splits the text, so "1; 2; 3;
             // 4" works in a culture whose separator is ';'.
-            char c = culture.TextInfo.ListSeparator[0];
-            string[] array = text2.Split(new char[1]
+            char separator = culture.TextInfo.ListSeparator[0];
+            string[] parts = trimmed.Split(new char[1]
             {
-                c
+                separator
             });
-            int[] array2 = new int[array.Length];
+            int[] values = new int[parts.Length];
             TypeConverter converter = TypeDescriptor.GetConverter(typeof(int));
-            for (int i = 0; i < array2.Length; i++)
+            for (int i = 0; i < values.Length; i++)
             {
                 // Each part goes through the int converter for the same culture; spaces left after
                 // the separator are handled there, and a part that does not parse throws.
-                object val = converter.ConvertFromString(context, culture, array[i]);
+                object val = converter.ConvertFromString(context, culture, parts[i]);
                 if (val != null)
                 {
                     // A null result leaves that slot at zero.
-                    array2[i] = (int)val;
+                    values[i] = (int)val;
                 }
             }
 
             // The count check runs only after every part has been parsed, so a wrong count of
             // numbers that also hold bad text fails in parsing first.
-            if (array2.Length != 4)
+            if (values.Length != 4)
             {
                 throw new ArgumentException("TextParseFailedFormat");
             }
 
             // Order of the parts is X, Y, Width, Height, matching the string ConvertTo writes.
-            return new LocalizableRectangle(array2[0], array2[1], array2[2], array2[3]);
+            return new LocalizableRectangle(values[0], values[1], values[2], values[3]);
         }
 
         /// <summary>

@@ -197,8 +197,8 @@ namespace torneTec.Visualization
             }
 
             // Empty or whitespace-only text converts to null, not to an empty size.
-            string text2 = text.Trim();
-            if (text2.Length == 0)
+            string trimmed = text.Trim();
+            if (trimmed.Length == 0)
                 return null;
 
             if (culture == null)
@@ -207,32 +207,32 @@ namespace torneTec.Visualization
             }
 
             // Only the first character of the culture list separator splits the text.
-            char c = culture.TextInfo.ListSeparator[0];
-            string[] array = text2.Split(new char[1]
+            char separator = culture.TextInfo.ListSeparator[0];
+            string[] parts = trimmed.Split(new char[1]
             {
-                c
+                separator
             });
-            int[] array2 = new int[array.Length];
+            int[] values = new int[parts.Length];
             TypeConverter converter = TypeDescriptor.GetConverter(typeof(int));
-            for (int i = 0; i < array2.Length; i++)
+            for (int i = 0; i < values.Length; i++)
             {
                 // A part that is not a valid integer throws in the int converter; a null result
                 // leaves zero.
-                object val = converter.ConvertFromString(context, culture, array[i]);
+                object val = converter.ConvertFromString(context, culture, parts[i]);
                 if (val != null)
                 {
-                    array2[i] = (int)val;
+                    values[i] = (int)val;
                 }
             }
 
             // Exactly two numbers are required, in the order Width, Height; "5, 6, 7" fails here.
-            if (array2.Length != 2)
+            if (values.Length != 2)
             {
                 throw new ArgumentException("TextParseFailedFormat");
             }
 
             // The parts map to width then height, matching the output of ConvertTo.
-            return new LocalizableSize(array2[0], array2[1]);
+            return new LocalizableSize(values[0], values[1]);
         }
 
         /// <summary>
