@@ -39,10 +39,10 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       IOwnerWindowProvider ownerWindowProvider,
       IIconRegistry icons)
     {
-      Guard.NotNull((object) configuration, nameof (configuration), ".ctor");
-      Guard.NotNull((object) messageHandler, nameof (messageHandler), ".ctor");
-      Guard.NotNull((object) ownerWindowProvider, nameof (ownerWindowProvider), ".ctor");
-      Guard.NotNull((object) icons, nameof (icons), ".ctor");
+      Guard.NotNull(configuration, nameof (configuration), ".ctor");
+      Guard.NotNull(messageHandler, nameof (messageHandler), ".ctor");
+      Guard.NotNull(ownerWindowProvider, nameof (ownerWindowProvider), ".ctor");
+      Guard.NotNull(icons, nameof (icons), ".ctor");
       this.configuration = configuration;
       this.messageHandler = messageHandler;
       this.ownerWindowProvider = ownerWindowProvider;
@@ -284,8 +284,8 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       FrameCommandBindings commandBindings,
       ApplicationCommands commands)
     {
-      Guard.NotNull((object) commands, nameof (commands), nameof (BindApplicationCommands));
-      Guard.NotNull((object) commandBindings, nameof (commandBindings), nameof (BindApplicationCommands));
+      Guard.NotNull(commands, nameof (commands), nameof (BindApplicationCommands));
+      Guard.NotNull(commandBindings, nameof (commandBindings), nameof (BindApplicationCommands));
       FrameCommandBinding binding = new FrameCommandBinding(commands.ResetViewSet);
       binding.Executed += (EventHandler<EventArgs>) ((sender, args) => this.ExecuteResetViewSet());
       commandBindings.Add(binding);
@@ -303,7 +303,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     /// </summary>
     internal void StartingFullScreen(Action stopAction)
     {
-      Guard.NotNull((object) stopAction, nameof (stopAction), nameof (StartingFullScreen));
+      Guard.NotNull(stopAction, nameof (stopAction), nameof (StartingFullScreen));
       this.LayoutManager.SaveCurrentLayout(this.ActiveViewSet);
       this.stopFullScreenAction = stopAction;
     }
@@ -319,7 +319,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
 
     internal void SetLayoutManager(IWindowLayoutManager manager)
     {
-      Guard.NotNull((object) manager, nameof (manager), nameof (SetLayoutManager));
+      Guard.NotNull(manager, nameof (manager), nameof (SetLayoutManager));
       this.layoutManager = manager;
     }
 
@@ -334,7 +334,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
         IMenuButton button = eventArgs.AddButton((string) null);
         button.IsCheckable = true;
         button.Caption = StringMethods.EscapeUnderlineMenuAccessKey(viewSet.DisplayName);
-        button.AddIcon((object) viewSet.Icon);
+        button.AddIcon(viewSet.Icon);
         button.HelpID = "Application.Expander.ViewSets";
         button.Executed += (EventHandler<EventArgs>) ((obj, args) => this.ActiveViewSet = viewSet);
         button.UpdateCommandState += (EventHandler<UpdateCommandStateEventArgs>) ((obj, args) =>
@@ -352,7 +352,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     /// </summary>
     internal void PostProcessConfiguration(IUserSettings userSettings)
     {
-      Guard.NotNull((object) userSettings, nameof (userSettings), nameof (PostProcessConfiguration));
+      Guard.NotNull(userSettings, nameof (userSettings), nameof (PostProcessConfiguration));
       if (this.predefinedViewSets.Count == 0)
         this.AddPredefinedViewSet("Application.ViewSets.Default", "View Set");
       foreach (ViewSet predefinedViewSet in this.predefinedViewSets)
@@ -374,7 +374,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     /// </summary>
     internal void SaveUserSettings(IUserSettings userSettings)
     {
-      Guard.NotNull((object) userSettings, nameof (userSettings), nameof (SaveUserSettings));
+      Guard.NotNull(userSettings, nameof (userSettings), nameof (SaveUserSettings));
       userSettings.WriteString("ActiveViewSet", this.ActiveViewSet.Id);
       userSettings.WriteInt("ViewSetCount", this.viewSets.Count);
       userSettings.ClearSubsection("ViewSets");
@@ -473,7 +473,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       Func<List<IViewSet>, bool> selectItemsToImport)
     {
       Guard.NotEmpty(fileName, nameof (fileName), nameof (ImportSettings));
-      Guard.NotNull((object) confirmImport, nameof (confirmImport), nameof (ImportSettings));
+      Guard.NotNull(confirmImport, nameof (confirmImport), nameof (ImportSettings));
       List<IViewSet> list = new List<IViewSet>();
       bool flag;
       try
@@ -575,9 +575,9 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
 
     internal void ResetSettings() => this.ReplaceAll(this.predefinedViewSets, false, true);
 
-    private void OnActiveViewSetStateChange(ViewSetStateChangeReason reason) => this.ActiveViewSetStateChange?.Invoke((object) this, new ActiveViewSetChangedEventArgs((IViewSet) this.ActiveViewSet, reason));
+    private void OnActiveViewSetStateChange(ViewSetStateChangeReason reason) => this.ActiveViewSetStateChange?.Invoke(this, new ActiveViewSetChangedEventArgs(this.ActiveViewSet, reason));
 
-    private void OnViewSetActivated(IViewSet activeViewSet) => this.ViewSetActivated?.Invoke((object) this, new ViewSetActivatedEventArgs(activeViewSet));
+    private void OnViewSetActivated(IViewSet activeViewSet) => this.ViewSetActivated?.Invoke(this, new ViewSetActivatedEventArgs(activeViewSet));
 
     /// <summary>
     /// An empty or unknown ID, or one that cannot activate, falls back to the first set that can
@@ -691,10 +691,10 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       Func<IMessageInfo, bool> confirmImport,
       List<IViewSet> importedSets)
     {
-      Guard.NotNull((object) stream, nameof (stream), nameof (ImportSettings));
+      Guard.NotNull(stream, nameof (stream), nameof (ImportSettings));
       Guard.NotEmpty(fileName, nameof (fileName), nameof (ImportSettings));
-      Guard.NotNull((object) confirmImport, nameof (confirmImport), nameof (ImportSettings));
-      Guard.NotNull((object) importedSets, nameof (importedSets), nameof (ImportSettings));
+      Guard.NotNull(confirmImport, nameof (confirmImport), nameof (ImportSettings));
+      Guard.NotNull(importedSets, nameof (importedSets), nameof (ImportSettings));
       XmlReaderSettings settings = new XmlReaderSettings()
       {
         CheckCharacters = false,
