@@ -145,8 +145,8 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       }
       if (!(index is int))
         throw new ArgumentException(Resource.InvalidIndexTypeAutomationError);
-      int num = (int) index;
-      return num < 0 || num >= this.viewSets.Count ? throw new IndexOutOfRangeException(Resource.IndexOutOfRangeAutomationError) : this.viewSets[num] as IVsViewSet;
+      int position = (int) index;
+      return position < 0 || position >= this.viewSets.Count ? throw new IndexOutOfRangeException(Resource.IndexOutOfRangeAutomationError) : this.viewSets[position] as IVsViewSet;
     }
 
     bool IVsViewSets.Contains(string name) => this.viewSets.Find((Predicate<IViewSet>) (vs => vs.DisplayName == name)) != null;
@@ -379,9 +379,9 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       userSettings.WriteInt("ViewSetCount", this.viewSets.Count);
       userSettings.ClearSubsection("ViewSets");
       IUserSettings subsection = userSettings.GetSubsection("ViewSets");
-      int num = 0;
+      int index = 0;
       foreach (ViewSet viewSet in this.viewSets)
-        viewSet.SaveUserSettings(subsection, num++);
+        viewSet.SaveUserSettings(subsection, index++);
     }
 
     /// <summary>
@@ -475,7 +475,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       Guard.NotEmpty(fileName, nameof (fileName), nameof (ImportSettings));
       Guard.NotNull(confirmImport, nameof (confirmImport), nameof (ImportSettings));
       List<IViewSet> list = new List<IViewSet>();
-      bool flag;
+      bool overrideExisting;
       try
       {
         using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
@@ -496,7 +496,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
         Log.Error(importError, nameof (ImportSettings));
         return new Result(FrameMessages.CannotImportViewSets(fileName), FrameMessages.GenericError(importError));
       }
-      flag = selectItemsToImport == null || selectItemsToImport(list);
+      overrideExisting = selectItemsToImport == null || selectItemsToImport(list);
       foreach (IViewSet importedSet in list)
       {
         IViewSet viewSet = this.viewSets.Find((Predicate<IViewSet>) (vs => vs.ViewSetID == importedSet.ViewSetID));
@@ -516,7 +516,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
           importedSet.DefaultIcon = viewSet.DefaultIcon;
         }
       }
-      this.ReplaceAll(list, true, flag);
+      this.ReplaceAll(list, true, overrideExisting);
       return Result.Ok;
     }
 
@@ -599,9 +599,9 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     /// </summary>
     private void ReadSettings(IUserSettings userSettings)
     {
-      int num = userSettings.ReadInt("ViewSetCount", 0);
+      int count = userSettings.ReadInt("ViewSetCount", 0);
       IUserSettings subsection = userSettings.GetSubsection("ViewSets");
-      for (int index = 0; index < num; ++index)
+      for (int index = 0; index < count; ++index)
       {
         ViewSet viewSet = ViewSet.ReadUserSettings(this, this.predefinedViewSets, this.icons, subsection, index);
         if (viewSet != null)
@@ -755,34 +755,34 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       string viewSetId = forImport ? this.ActiveViewSet.Id : (string) null;
       this.ActiveViewSet.IsActive = false;
       this.activeViewSet = (IViewSet) null;
-      int num = 0;
+      int targetIndex = 0;
       foreach (IViewSet newSet in newSets)
       {
         // A set whose ID is not yet present is inserted as a copy at its target position, so the
         // caller's list instance never becomes a member.
         int existingIx = this.viewSets.FindIndex((Predicate<IViewSet>) (vs => vs.ViewSetID == newSet.ViewSetID));
         if (existingIx < 0)
-          this.viewSets.Insert(num, newSet.Copy() as ViewSet);
+          this.viewSets.Insert(targetIndex, newSet.Copy() as ViewSet);
         else if (overrideExisting)
         {
           IViewSet viewSet = this.viewSets[existingIx];
           viewSet.CopyFrom(newSet);
-          if (existingIx != num)
+          if (existingIx != targetIndex)
           {
             this.viewSets.RemoveAt(existingIx);
-            this.viewSets.Insert(num, viewSet);
+            this.viewSets.Insert(targetIndex, viewSet);
           }
         }
         else
         {
           // Without override, a clashing set is kept alongside the existing one under a fresh ID
-          // and name, demoted to user-defined, and appended at the end instead of at num.
+          // and name, demoted to user-defined, and appended at the end instead of at targetIndex.
           ViewSet importedViewSet = newSet as ViewSet;
           this.SetUniqueNameAndId(importedViewSet);
           importedViewSet.IsPredefined = false;
           this.viewSets.Add(newSet.Copy() as ViewSet);
         }
-        ++num;
+        ++targetIndex;
       }
       // Only a full reset trims the list. Everything past the first newSets.Count entries is
       // detached and removed, back to front so the indexes stay valid. An import that overrides
@@ -829,16 +829,16 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     /// </summary>
     private void SetUniqueNameAndId(ViewSet vs)
     {
-      int num = 0;
+      int suffix = 0;
       int index;
       string newName;
       do
       {
-        newName = vs.Id + (++num).ToString();
+        newName = vs.Id + (++suffix).ToString();
         index = this.viewSets.FindIndex((Predicate<IViewSet>) (a => a.ViewSetID == newName));
       }
       while (index >= 0);
-      string newDisplayName = vs.DisplayName + num.ToString();
+      string newDisplayName = vs.DisplayName + suffix.ToString();
       vs.Id = newName;
       vs.DisplayName = newDisplayName;
     }
