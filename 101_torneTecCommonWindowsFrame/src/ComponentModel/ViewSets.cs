@@ -59,7 +59,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
 
     IViewSet IViewSets.ActiveViewSet
     {
-      get => (IViewSet) this.ActiveViewSet;
+      get => this.ActiveViewSet;
       set => this.ActiveViewSet = value as ViewSet;
     }
 
@@ -111,14 +111,14 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     IViewSet IViewSets.GetViewSet(string id)
     {
       Guard.NotEmpty(id, nameof (id), "GetViewSet");
-      IViewSet viewSet = this.viewSets.FirstOrDefault<IViewSet>((Func<IViewSet, bool>) (vs => vs.ViewSetID == id));
+      IViewSet viewSet = this.viewSets.FirstOrDefault<IViewSet>(vs => vs.ViewSetID == id);
       return viewSet == null ? throw new IndexOutOfRangeException() : viewSet;
     }
 
     bool IViewSets.TryGetViewSet(string id, out IViewSet viewSet)
     {
       Guard.NotEmpty(id, nameof (id), "TryGetViewSet");
-      viewSet = this.viewSets.FirstOrDefault<IViewSet>((Func<IViewSet, bool>) (vs => vs.ViewSetID == id));
+      viewSet = this.viewSets.FirstOrDefault<IViewSet>(vs => vs.ViewSetID == id);
       return viewSet != null;
     }
 
@@ -139,7 +139,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       string viewSetName = index as string;
       if (viewSetName != null)
       {
-        return this.viewSets.Find((Predicate<IViewSet>) (vs => vs.DisplayName == viewSetName)) is IVsViewSet vsViewSet
+        return this.viewSets.Find(vs => vs.DisplayName == viewSetName) is IVsViewSet vsViewSet
             ? vsViewSet
             : throw new ArgumentOutOfRangeException(Resource.UnknownViewSetAutomationError);
       }
@@ -149,7 +149,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       return position < 0 || position >= this.viewSets.Count ? throw new IndexOutOfRangeException(Resource.IndexOutOfRangeAutomationError) : this.viewSets[position] as IVsViewSet;
     }
 
-    bool IVsViewSets.Contains(string name) => this.viewSets.Find((Predicate<IViewSet>) (vs => vs.DisplayName == name)) != null;
+    bool IVsViewSets.Contains(string name) => this.viewSets.Find(vs => vs.DisplayName == name) != null;
 
     /// <summary>
     /// Names must be unique among display names. The new set copies the active layout and is
@@ -159,7 +159,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     {
       if (string.IsNullOrEmpty(name))
         throw new ArgumentException(Resource.InvalidArgumentAutomationError);
-      return this.viewSets.Find((Predicate<IViewSet>) (vs => vs.DisplayName == name)) != null ? throw new ArgumentException(Resource.DuplicateViewSetNameAutomationError) : (IVsViewSet) this.CopyActiveViewSet(name, (IViewSet) null);
+      return this.viewSets.Find(vs => vs.DisplayName == name) != null ? throw new ArgumentException(Resource.DuplicateViewSetNameAutomationError) : (IVsViewSet) this.CopyActiveViewSet(name, (IViewSet) null);
     }
 
     void IVsViewSets.SaveActive() => this.ExecuteSaveViewSet();
@@ -195,7 +195,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       if (viewSet ==
           this.ActiveViewSet)
       {
-        IViewSet newViewSet = this.viewSets.FirstOrDefault<IViewSet>((Func<IViewSet, bool>) (vs => vs != viewSet && vs.CanActivate));
+        IViewSet newViewSet = this.viewSets.FirstOrDefault<IViewSet>(vs => vs != viewSet && vs.CanActivate);
         if (newViewSet == null)
           return false;
         this.SetActiveViewSet(newViewSet, forDeletion ? ViewSetStateChangeReason.DeleteViewSet : ViewSetStateChangeReason.Unspecified);
@@ -214,7 +214,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       IViewSetInternal viewSetInternal = viewSet as IViewSetInternal;
       if (viewSetInternal != null)
         viewSetInternal.Detach();
-      this.viewSets.Remove((IViewSet) viewSetInternal);
+      this.viewSets.Remove(viewSetInternal);
       this.OnViewSetListChanged();
     }
 
@@ -262,7 +262,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       {
         foreach (IViewSet importedSet in importedSets)
         {
-          IViewSet viewSet = this.predefinedViewSets.Find((Predicate<IViewSet>) (vs => vs.ViewSetID == importedSet.ViewSetID));
+          IViewSet viewSet = this.predefinedViewSets.Find(vs => vs.ViewSetID == importedSet.ViewSetID);
           if (viewSet == null || !importedSet.IsPredefined)
           {
             string importError = Resource.InconstistentPredefinedViewSetsImportError;
@@ -329,7 +329,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     /// </summary>
     internal void OnViewSetsExpanderOpening(object sender, CreateMenuItemsEventArgs eventArgs)
     {
-      foreach (ViewSet viewSet in this.viewSets.Where<IViewSet>((Func<IViewSet, bool>) (vs => !vs.IsConcealed)))
+      foreach (ViewSet viewSet in this.viewSets.Where<IViewSet>(vs => !vs.IsConcealed))
       {
         IMenuButton button = eventArgs.AddButton((string) null);
         button.IsCheckable = true;
@@ -396,11 +396,11 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
           "Duplicate view set ID: " + viewSetId,
           nameof (AddPredefinedViewSet));
       ViewSet viewSet = new ViewSet((IViewSets) this, viewSetId, displayName);
-      this.predefinedViewSets.Add((IViewSet) viewSet);
+      this.predefinedViewSets.Add(viewSet);
       return viewSet;
     }
 
-    internal bool HasPredefinedViewSet(string viewSetId) => this.predefinedViewSets.Find((Predicate<IViewSet>) (vs => vs.ViewSetID == viewSetId)) != null;
+    internal bool HasPredefinedViewSet(string viewSetId) => this.predefinedViewSets.Find(vs => vs.ViewSetID == viewSetId) != null;
 
     internal void ShutdownAutomation()
     {
@@ -415,7 +415,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
         viewSet.Shutdown();
     }
 
-    internal bool IsValidMember(ViewSet viewSet) => this.viewSets.Contains((IViewSet) viewSet);
+    internal bool IsValidMember(ViewSet viewSet) => this.viewSets.Contains(viewSet);
 
     /// <summary>
     /// The current layout is saved before copying, so the new set matches the screen. The copy goes
@@ -425,7 +425,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     internal ViewSet CopyActiveViewSet(string newName, IViewSet insertAfter)
     {
       this.StopFullScreen();
-      int index = this.viewSets.IndexOf((IViewSet) (insertAfter as ViewSet));
+      int index = this.viewSets.IndexOf(insertAfter as ViewSet);
       if (index < 0)
         index = this.viewSets.Count - 1;
       // "V" plus 32 hex digits, unique regardless of the name.
@@ -433,7 +433,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       ViewSet viewSet = new ViewSet((IViewSets) this, viewSetId, newName, (string) null, false, this.icons);
       this.LayoutManager.SaveCurrentLayout(this.ActiveViewSet);
       viewSet.CopyLayoutState(this.ActiveViewSet);
-      this.viewSets.Insert(index + 1, (IViewSet) viewSet);
+      this.viewSets.Insert(index + 1, viewSet);
       this.OnViewSetListChanged();
       this.ActiveViewSet = viewSet;
       return viewSet;
@@ -499,7 +499,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       overrideExisting = selectItemsToImport == null || selectItemsToImport(list);
       foreach (IViewSet importedSet in list)
       {
-        IViewSet viewSet = this.viewSets.Find((Predicate<IViewSet>) (vs => vs.ViewSetID == importedSet.ViewSetID));
+        IViewSet viewSet = this.viewSets.Find(vs => vs.ViewSetID == importedSet.ViewSetID);
         if (viewSet != null)
         {
           // A set that is predefined on one side and user-defined on the other aborts the whole
@@ -585,11 +585,11 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     /// </summary>
     private IViewSet FindViewSetToActivate(string viewSetId)
     {
-      IViewSet viewSet = (IViewSet) null;
+      IViewSet viewSet = null;
       if (!string.IsNullOrEmpty(viewSetId))
-        viewSet = this.viewSets.Find((Predicate<IViewSet>) (vs => vs.CanActivate && vs.ViewSetID == viewSetId));
+        viewSet = this.viewSets.Find(vs => vs.CanActivate && vs.ViewSetID == viewSetId);
       if (viewSet == null)
-        viewSet = this.viewSets.FirstOrDefault<IViewSet>((Func<IViewSet, bool>) (vs => vs.CanActivate));
+        viewSet = this.viewSets.FirstOrDefault<IViewSet>(vs => vs.CanActivate);
       return viewSet != null ? viewSet : throw new InvalidOperationException(Resource.ViewsetActivationException);
     }
 
@@ -605,7 +605,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       {
         ViewSet viewSet = ViewSet.ReadUserSettings(this, this.predefinedViewSets, this.icons, subsection, index);
         if (viewSet != null)
-          this.viewSets.Add((IViewSet) viewSet);
+          this.viewSets.Add(viewSet);
       }
     }
 
@@ -752,15 +752,15 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       this.StopFullScreen();
       if (overrideExisting)
         this.OnActiveViewSetStateChange(ViewSetStateChangeReason.ReplaceAll);
-      string viewSetId = forImport ? this.ActiveViewSet.Id : (string) null;
+      string viewSetId = forImport ? this.ActiveViewSet.Id : null;
       this.ActiveViewSet.IsActive = false;
-      this.activeViewSet = (IViewSet) null;
+      this.activeViewSet = null;
       int targetIndex = 0;
       foreach (IViewSet newSet in newSets)
       {
         // A set whose ID is not yet present is inserted as a copy at its target position, so the
         // caller's list instance never becomes a member.
-        int existingIx = this.viewSets.FindIndex((Predicate<IViewSet>) (vs => vs.ViewSetID == newSet.ViewSetID));
+        int existingIx = this.viewSets.FindIndex(vs => vs.ViewSetID == newSet.ViewSetID);
         if (existingIx < 0)
           this.viewSets.Insert(targetIndex, newSet.Copy() as ViewSet);
         else if (overrideExisting)
@@ -835,7 +835,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       do
       {
         newName = vs.Id + (++suffix).ToString();
-        index = this.viewSets.FindIndex((Predicate<IViewSet>) (a => a.ViewSetID == newName));
+        index = this.viewSets.FindIndex(a => a.ViewSetID == newName);
       }
       while (index >= 0);
       string newDisplayName = vs.DisplayName + suffix.ToString();
