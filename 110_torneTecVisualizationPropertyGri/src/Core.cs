@@ -2480,13 +2480,13 @@ namespace torneTec.Visualization.PropertyGrid
 
         if (item is ElementsView element && element.IsExpanded)
         {
-          foreach (var value1 in element.Children)
+          foreach (var child in element.Children)
           {
-            foreach (var value2 in this.GetVisibleElements(value1))
+            foreach (var descendant in this.GetVisibleElements(child))
             {
-              if (!value2.IsFiltered)
+              if (!descendant.IsFiltered)
               {
-                yield return value2;
+                yield return descendant;
               }
             }
           }
@@ -2783,8 +2783,8 @@ namespace torneTec.Visualization.PropertyGrid
           // source collection shrinks on each add, so index 0 always holds the next item.
           for (var counter = 0; counter < itemCount; counter++)
           {
-            var item1 = customContextMenu.Items[0];
-            contextMenu.Items.Add(item1);
+            var menuItem = customContextMenu.Items[0];
+            contextMenu.Items.Add(menuItem);
           }
         }
         else if (item.Property?.Value != null && item.Property.Value.ToString() != item.Property.Value.GetType().FullName)
@@ -3091,8 +3091,8 @@ namespace torneTec.Visualization.PropertyGrid
           }
           else
           {
-            var item2 = (item as ElementView)?.SelectableElement;
-            if (found && item.Matching && (this.SelectedElement != item2))
+            var selectableElement = (item as ElementView)?.SelectableElement;
+            if (found && item.Matching && (this.SelectedElement != selectableElement))
             {
               this.SelectMatch(item as ElementView);
               return null;
@@ -3285,8 +3285,8 @@ namespace torneTec.Visualization.PropertyGrid
         }
         else
         {
-          var item2 = (item as ElementView)?.SelectableElement;
-          if (found && item.Matching && (this.SelectedElement != item2))
+          var selectableElement = (item as ElementView)?.SelectableElement;
+          if (found && item.Matching && (this.SelectedElement != selectableElement))
           {
             this.SelectMatch(item as ElementView);
             return null;
