@@ -76,7 +76,7 @@ namespace torneTec.Visualization.PropertyGrid.ContextMenu
     {
       if (this.Table == null)
         return;
-      torneTec.Visualization.PropertyGrid.CollectionElementView element = (torneTec.Visualization.PropertyGrid.CollectionElementView) null;
+      torneTec.Visualization.PropertyGrid.CollectionElementView element = null;
       int selectedRowIndex = this.GetSelectedRowIndex();
       if (selectedRowIndex != -1)
         element = (object) this.Table.Children[selectedRowIndex] as torneTec.Visualization.PropertyGrid.CollectionElementView;
@@ -110,21 +110,21 @@ namespace torneTec.Visualization.PropertyGrid.ContextMenu
       this.toolStripMenuItemDown = new System.Windows.Forms.ToolStripMenuItem();
       this.SuspendLayout();
       this.toolStripMenuItemAdd.Name = "toolStripMenuItemAdd";
-      componentResourceManager.ApplyResources((object) this.toolStripMenuItemAdd, "toolStripMenuItemAdd");
+      componentResourceManager.ApplyResources(this.toolStripMenuItemAdd, "toolStripMenuItemAdd");
       this.toolStripMenuItemRemove.Name = "toolStripMenuItemRemove";
-      componentResourceManager.ApplyResources((object) this.toolStripMenuItemRemove, "toolStripMenuItemRemove");
+      componentResourceManager.ApplyResources(this.toolStripMenuItemRemove, "toolStripMenuItemRemove");
       this.toolStripMenuItemUp.Name = "toolStripMenuItemUp";
-      componentResourceManager.ApplyResources((object) this.toolStripMenuItemUp, "toolStripMenuItemUp");
+      componentResourceManager.ApplyResources(this.toolStripMenuItemUp, "toolStripMenuItemUp");
       this.toolStripMenuItemDown.Name = "toolStripMenuItemDown";
-      componentResourceManager.ApplyResources((object) this.toolStripMenuItemDown, "toolStripMenuItemDown");
+      componentResourceManager.ApplyResources(this.toolStripMenuItemDown, "toolStripMenuItemDown");
       this.Items.AddRange(new System.Windows.Forms.ToolStripItem[4]
       {
-        (System.Windows.Forms.ToolStripItem) this.toolStripMenuItemAdd,
-        (System.Windows.Forms.ToolStripItem) this.toolStripMenuItemRemove,
-        (System.Windows.Forms.ToolStripItem) this.toolStripMenuItemUp,
-        (System.Windows.Forms.ToolStripItem) this.toolStripMenuItemDown
+        this.toolStripMenuItemAdd,
+        this.toolStripMenuItemRemove,
+        this.toolStripMenuItemUp,
+        this.toolStripMenuItemDown
       });
-      componentResourceManager.ApplyResources((object) this, "$this");
+      componentResourceManager.ApplyResources(this, "$this");
       this.ResumeLayout(false);
     }
   }
