@@ -732,10 +732,10 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       string fileName,
       Func<IMessageInfo, bool> confirmImport)
     {
-      string requiredAttribute1 = reader.GetRequiredAttribute("vers");
-      string requiredAttribute2 = reader.GetRequiredAttribute("product");
-      string requiredAttribute3 = reader.GetRequiredAttribute("productVers");
-      return requiredAttribute1 != "1" ? new Result(FrameMessages.CannotImportViewSetSchemaVersion(fileName), (IMessageInfo) null) : (requiredAttribute2 != this.configuration.ApplicationVersion.UniqueName ? new Result(FrameMessages.CannotImportViewSetsOfOtherApplication(requiredAttribute2, fileName), (IMessageInfo) null) : (!(requiredAttribute3 != this.configuration.ApplicationVersion.GetVersionNumberString()) || confirmImport(FrameMessages.ConfirmImportViewSetsOfOtherApplicationVersion(requiredAttribute3, fileName)) ? Result.Ok : new Result(true)));
+      string schemaVersion = reader.GetRequiredAttribute("vers");
+      string product = reader.GetRequiredAttribute("product");
+      string productVersion = reader.GetRequiredAttribute("productVers");
+      return schemaVersion != "1" ? new Result(FrameMessages.CannotImportViewSetSchemaVersion(fileName), (IMessageInfo) null) : (product != this.configuration.ApplicationVersion.UniqueName ? new Result(FrameMessages.CannotImportViewSetsOfOtherApplication(product, fileName), (IMessageInfo) null) : (!(productVersion != this.configuration.ApplicationVersion.GetVersionNumberString()) || confirmImport(FrameMessages.ConfirmImportViewSetsOfOtherApplicationVersion(productVersion, fileName)) ? Result.Ok : new Result(true)));
     }
 
     /// <summary>
