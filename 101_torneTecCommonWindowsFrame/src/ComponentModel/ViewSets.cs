@@ -276,7 +276,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
           importedSet.DefaultIcon = viewSet.DefaultIcon;
         }
         this.predefinedViewSets.Clear();
-        this.predefinedViewSets.AddRange((IEnumerable<IViewSet>) importedSets);
+        this.predefinedViewSets.AddRange(importedSets);
       }
     }
 
@@ -313,7 +313,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     /// </summary>
     internal void StoppedFullScreen()
     {
-      this.stopFullScreenAction = (Action) null;
+      this.stopFullScreenAction = null;
       this.LayoutManager.RestoreCurrentLayout(this.ActiveViewSet);
     }
 
