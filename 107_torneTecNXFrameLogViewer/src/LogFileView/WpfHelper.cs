@@ -20,11 +20,11 @@ namespace torneTec.NXFrameLogViewer.LogFileView
         /// </summary>
         internal static IEnumerable<DependencyObject> GetVisualDescendants(this DependencyObject element)
         {
-            if (element is FrameworkElement element2)
+            if (element is FrameworkElement frameworkElement)
             {
                 // Applying the template first makes template-generated children countable; without
                 // it an unapplied control reports none.
-                element2.ApplyTemplate();
+                frameworkElement.ApplyTemplate();
             }
 
             var childrenCount = VisualTreeHelper.GetChildrenCount(element);
