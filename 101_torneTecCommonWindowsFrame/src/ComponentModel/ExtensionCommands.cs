@@ -79,15 +79,15 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
                 return command;
             }
 
-            if (index is int index1)
+            if (index is int position)
             {
-                if (index1 < 0 || index1 >= this.commands.Count)
+                if (position < 0 || position >= this.commands.Count)
                 {
                     throw new IndexOutOfRangeException(Resource.IndexOutOfRangeAutomationError);
                 }
 
                 // Positional access follows dictionary order and costs linear time.
-                return this.commands.Values.ElementAt(index1);
+                return this.commands.Values.ElementAt(position);
             }
 
             throw new ArgumentException(Resource.InvalidIndexTypeAutomationError);

@@ -126,10 +126,10 @@ namespace torneTec.Common.Windows.Frame.Views.Import.ViewModel
 			set
 			{
 				this.selectableItems = value;
-				var item1 = this.SelectableItems?.FirstOrDefault();
-				if (item1 != null)
+				var firstItem = this.SelectableItems?.FirstOrDefault();
+				if (firstItem != null)
 				{
-					this.SelectedItem = item1;
+					this.SelectedItem = firstItem;
 				}
 
 				this.OnPropertyChanged("SelectableItems");
