@@ -467,13 +467,13 @@ internal class Capture : ICapture
     /// </summary>
     private IList<T> ConvertList<T>(IList<object> source)
     {
-        IList<T> array = new List<T>(source.Count);
+        IList<T> converted = new List<T>(source.Count);
         foreach (object val in source)
         {
-            array.Add((T)val);
+            converted.Add((T)val);
         }
 
-        return array;
+        return converted;
     }
 
     private void Fetch<T>(string variableName, double currentTimeStamp, ISignalGenerator signalGenerator, IDictionary<string, IEnumerable> samples)
