@@ -686,19 +686,19 @@ namespace torneTec.Visualization.PropertyGrid
             // Menu-Item 'Rückgängig'
             this.contextMenuUndoItem = new ToolStripMenuItem("&Undo");
             // Every handler uses a null check because a read-only property gets no text box.
-            this.contextMenuUndoItem.Click += (EventHandler)((sender, args) => { this.TextBox?.Undo(); });
+            this.contextMenuUndoItem.Click += (sender, args) => { this.TextBox?.Undo(); };
 
             // Menu-Item 'Ausschneiden'
             this.contextMenuCutItem = new ToolStripMenuItem("Cu&t");
-            this.contextMenuCutItem.Click += (EventHandler)((sender, args) => { this.TextBox?.Cut(); });
+            this.contextMenuCutItem.Click += (sender, args) => { this.TextBox?.Cut(); };
 
             // Menu-Item 'Kopieren'
             this.contextMenuCopyItem = new ToolStripMenuItem("&Copy");
-            this.contextMenuCopyItem.Click += (EventHandler)((sender, args) => { this.TextBox?.Copy(); });
+            this.contextMenuCopyItem.Click += (sender, args) => { this.TextBox?.Copy(); };
 
             // Menu-Item 'Einfügen'
             this.contextMenuPasteItem = new ToolStripMenuItem("&Paste");
-            this.contextMenuPasteItem.Click += (EventHandler)((sender, args) => { this.TextBox?.Paste(); });
+            this.contextMenuPasteItem.Click += (sender, args) => { this.TextBox?.Paste(); };
 
             // Menu-Item 'Löschen'
             this.contextMenuDeleteItem = new ToolStripMenuItem("&Delete");
@@ -706,7 +706,7 @@ namespace torneTec.Visualization.PropertyGrid
 
             // Menu-Item 'Alles Auswählen'
             this.contextMenuSelectAllItem = new ToolStripMenuItem("Select &All");
-            this.contextMenuSelectAllItem.Click += (EventHandler)((sender, args) => { this.TextBox?.SelectAll(); });
+            this.contextMenuSelectAllItem.Click += (sender, args) => { this.TextBox?.SelectAll(); };
 
             // Kontext-Menü
             this.contextMenu = new ContextMenuStrip();
