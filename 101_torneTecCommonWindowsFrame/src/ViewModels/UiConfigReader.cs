@@ -417,8 +417,8 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 
         private void AddContextMenu(XmlReader reader)
         {
-            string requiredAttribute = reader.GetRequiredAttribute("key");
-            this.currentContextMenuConfiguration = this.Application.AddMenuConfiguration(requiredAttribute);
+            string key = reader.GetRequiredAttribute("key");
+            this.currentContextMenuConfiguration = this.Application.AddMenuConfiguration(key);
         }
 
         private void AddContextMenuItemGroup(XmlReader reader)
@@ -428,8 +428,8 @@ namespace torneTec.Common.Windows.Frame.ViewModels
                 throw new XmlException("<menuitemgroup> out of <contextmenu>.");
             }
 
-            string requiredAttribute = reader.GetRequiredAttribute("name");
-            this.currentContextMenuConfiguration.AddItemGroup(requiredAttribute);
+            string name = reader.GetRequiredAttribute("name");
+            this.currentContextMenuConfiguration.AddItemGroup(name);
         }
 
         /// <summary>
@@ -452,12 +452,12 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 
             // Each backstage tab is keyed by its command ID, which must be unique within the
             // backstage.
-            string requiredAttribute = reader.GetRequiredAttribute("commandid");
-            if (!this.currentBackstage.IsUniqueTabId(requiredAttribute))
+            string commandId = reader.GetRequiredAttribute("commandid");
+            if (!this.currentBackstage.IsUniqueTabId(commandId))
             {
-                throw new XmlException("Backstage tab ID is not unique: " + requiredAttribute);
+                throw new XmlException("Backstage tab ID is not unique: " + commandId);
             }
-            BackstageWindowViewModel backstageWindowViewModel = this.currentBackstage.AddTab(requiredAttribute);
+            BackstageWindowViewModel backstageWindowViewModel = this.currentBackstage.AddTab(commandId);
             string str = reader.GetNormalizedAttribute("caption");
             if (str != null)
             {
@@ -550,8 +550,8 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 
         private void AddRibbonMenuExpander(XmlReader reader)
         {
-            string requiredAttribute = reader.GetRequiredAttribute("commandid");
-            MenuExpander menu = this.Ribbon.Controls.GetMenuExpander(requiredAttribute);
+            string commandId = reader.GetRequiredAttribute("commandid");
+            MenuExpander menu = this.Ribbon.Controls.GetMenuExpander(commandId);
             MenuExpanderViewModel menuExpanderViewModel = this.CurrentItems.AddMenuExpander(menu);
             // A null view model means the current container cannot hold this kind of control.
             if (menuExpanderViewModel == null)
@@ -568,8 +568,8 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 
         private void AddRibbonEditBox(XmlReader reader)
         {
-            string requiredAttribute = reader.GetRequiredAttribute("commandid");
-            EditBox editBox = this.Ribbon.Controls.GetEditBox(requiredAttribute);
+            string commandId = reader.GetRequiredAttribute("commandid");
+            EditBox editBox = this.Ribbon.Controls.GetEditBox(commandId);
             GetRibbonControlAttributes(editBox, reader);
             EditBoxViewModel editBoxViewModel = this.CurrentItems.AddEditBox(editBox);
             if (editBoxViewModel == null)
@@ -587,8 +587,8 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 
         private void AddRibbonComboBox(XmlReader reader)
         {
-            string requiredAttribute = reader.GetRequiredAttribute("commandid");
-            ComboBox comboBox = this.Ribbon.Controls.GetComboBox(requiredAttribute);
+            string commandId = reader.GetRequiredAttribute("commandid");
+            ComboBox comboBox = this.Ribbon.Controls.GetComboBox(commandId);
             GetRibbonControlAttributes(comboBox, reader);
             ComboBoxViewModel comboBoxViewModel = this.CurrentItems.AddComboBox(comboBox);
             if (comboBoxViewModel == null)
@@ -618,8 +618,8 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 
         private void AddRibbonLabel(XmlReader reader)
         {
-            string requiredAttribute = reader.GetRequiredAttribute("caption");
-            this.CurrentItems.AddLabel(requiredAttribute);
+            string caption = reader.GetRequiredAttribute("caption");
+            this.CurrentItems.AddLabel(caption);
         }
 
         private void AddRibbonSeparator()
@@ -636,15 +636,15 @@ namespace torneTec.Common.Windows.Frame.ViewModels
             {
                 throw new XmlException("Nested <ribbontab>.");
             }
-            string requiredAttribute = reader.GetRequiredAttribute("id");
-            string requiredAttribute2 = reader.GetRequiredAttribute("caption");
-            if (!this.Ribbon.IsUniqueTabId(requiredAttribute))
+            string id = reader.GetRequiredAttribute("id");
+            string caption = reader.GetRequiredAttribute("caption");
+            if (!this.Ribbon.IsUniqueTabId(id))
             {
-                throw new XmlException("Ribbon tab ID is not unique: " + requiredAttribute);
+                throw new XmlException("Ribbon tab ID is not unique: " + id);
             }
 
             RibbonTabSetViewModel tabSetViewModel = this.currentRibbonTabSet ?? this.Ribbon.DefaultTabSet;
-            this.currentRibbonTab = tabSetViewModel.InsertTab(requiredAttribute, requiredAttribute2, false, false, null);
+            this.currentRibbonTab = tabSetViewModel.InsertTab(id, caption, false, false, null);
             this.currentRibbonTab.Visible = reader.GetBoolean("visible", true);
             this.currentRibbonTab.KeyTip = reader.GetNormalizedAttribute("keyboardtip");
         }
@@ -656,14 +656,14 @@ namespace torneTec.Common.Windows.Frame.ViewModels
                 throw new XmlException("Nested <contextualribbontabset>.");
             }
 
-            string requiredAttribute = reader.GetRequiredAttribute("id");
-            string requiredAttribute2 = reader.GetRequiredAttribute("caption");
-            if (!this.Ribbon.IsUniqueTabSetId(requiredAttribute))
+            string id = reader.GetRequiredAttribute("id");
+            string caption = reader.GetRequiredAttribute("caption");
+            if (!this.Ribbon.IsUniqueTabSetId(id))
             {
-                throw new XmlException("Ribbon contextual tab set ID is not unique: " + requiredAttribute);
+                throw new XmlException("Ribbon contextual tab set ID is not unique: " + id);
             }
 
-            this.currentRibbonTabSet = this.Ribbon.InsertContextualTabSet(requiredAttribute, requiredAttribute2);
+            this.currentRibbonTabSet = this.Ribbon.InsertContextualTabSet(id, caption);
         }
 
         private void AddRibbonGroup(XmlReader reader)
@@ -691,7 +691,7 @@ namespace torneTec.Common.Windows.Frame.ViewModels
                 throw new XmlException("Ribbon group ID is not unique: " + str);
             }
 
-            string requiredAttribute = reader.GetRequiredAttribute("caption");
+            string caption = reader.GetRequiredAttribute("caption");
             FrameCommand optionButtonCommand = null;
             // With "hasoption" the commandid is required even when id is given, because it
             // supplies the option button's command.
@@ -703,7 +703,7 @@ namespace torneTec.Common.Windows.Frame.ViewModels
                 }
                 optionButtonCommand = this.Application.GetCommandForConfiguration(normalizedAttribute);
             }
-            RibbonGroupViewModel ribbonGroupViewModel = this.currentRibbonTab.InsertGroup(str, requiredAttribute, false, false, optionButtonCommand, null);
+            RibbonGroupViewModel ribbonGroupViewModel = this.currentRibbonTab.InsertGroup(str, caption, false, false, optionButtonCommand, null);
             ribbonGroupViewModel.Visible = reader.GetBoolean("visible", true);
             ribbonGroupViewModel.IconId = reader.GetNormalizedAttribute("iconid");
             // These attributes describe the option button only and are read only when there is
@@ -719,13 +719,13 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 
         private void AddStatusBarProgressPane(XmlReader reader)
         {
-            string requiredAttribute = reader.GetRequiredAttribute("name");
-            if (this.MainWindow.StatusBar.HasPane(requiredAttribute))
+            string name = reader.GetRequiredAttribute("name");
+            if (this.MainWindow.StatusBar.HasPane(name))
             {
-                throw new XmlException("Status panes with duplicate name: " + requiredAttribute);
+                throw new XmlException("Status panes with duplicate name: " + name);
             }
 
-            StatusBarProgressPaneViewModel statusBarProgressPaneViewModel = this.MainWindow.StatusBar.AddProgressPane(requiredAttribute, this.Application.ApplicationVariables);
+            StatusBarProgressPaneViewModel statusBarProgressPaneViewModel = this.MainWindow.StatusBar.AddProgressPane(name, this.Application.ApplicationVariables);
             AddStatusBarPaneAttributes(reader, statusBarProgressPaneViewModel);
             // The progress range defaults to 100 and the value to 0 when not given.
             statusBarProgressPaneViewModel.Maximum = reader.GetAttribute("range", 100);
@@ -734,13 +734,13 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 
         private void AddStatusBarTextPane(XmlReader reader)
         {
-            string requiredAttribute = reader.GetRequiredAttribute("name");
-            if (this.MainWindow.StatusBar.HasPane(requiredAttribute))
+            string name = reader.GetRequiredAttribute("name");
+            if (this.MainWindow.StatusBar.HasPane(name))
             {
-                throw new XmlException("Status panes with duplicate name: " + requiredAttribute);
+                throw new XmlException("Status panes with duplicate name: " + name);
             }
             StatusBarTextPaneViewModel statusBarTextPaneViewModel = this.MainWindow.StatusBar.AddTextPane(
-                requiredAttribute, this.Application.ApplicationVariables);
+                name, this.Application.ApplicationVariables);
             AddStatusBarPaneAttributes(reader, statusBarTextPaneViewModel);
             string normalizedAttribute = reader.GetNormalizedAttribute("textalign");
             if (normalizedAttribute != null)
@@ -768,33 +768,33 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 
         private void AddApplicationVariable(XmlReader reader)
         {
-            string requiredAttribute = reader.GetRequiredAttribute("name");
+            string name = reader.GetRequiredAttribute("name");
             // A missing value sets the variable to an empty string; repeated names set the same
             // variable again.
             string value = reader.GetAttribute("value") ?? string.Empty;
-            this.Application.ApplicationVariables.SetValue(requiredAttribute, value);
+            this.Application.ApplicationVariables.SetValue(name, value);
         }
 
         private void AddViewSet(XmlReader reader)
         {
-            string requiredAttribute = reader.GetRequiredAttribute("id");
-            string requiredAttribute2 = reader.GetRequiredAttribute("name");
+            string id = reader.GetRequiredAttribute("id");
+            string name = reader.GetRequiredAttribute("name");
             ViewSets viewSets = this.Application.WindowManager.ViewSets;
             // Predefined view set IDs must be unique.
-            if (viewSets.HasPredefinedViewSet(requiredAttribute))
+            if (viewSets.HasPredefinedViewSet(id))
             {
-                throw new XmlException("Duplicate view set ID: " + requiredAttribute);
+                throw new XmlException("Duplicate view set ID: " + id);
             }
 
-            ViewSet viewSet = viewSets.AddPredefinedViewSet(requiredAttribute, requiredAttribute2);
+            ViewSet viewSet = viewSets.AddPredefinedViewSet(id, name);
             viewSet.ToolTip = reader.GetNormalizedAttribute("tooltip");
             viewSet.IconId = reader.GetNormalizedAttribute("iconid");
         }
 
         private FrameCommand GetCommand(XmlReader reader)
         {
-            string requiredAttribute = reader.GetRequiredAttribute("commandid");
-            return this.Application.GetCommandForConfiguration(requiredAttribute);
+            string commandId = reader.GetRequiredAttribute("commandid");
+            return this.Application.GetCommandForConfiguration(commandId);
         }
     }
 }
