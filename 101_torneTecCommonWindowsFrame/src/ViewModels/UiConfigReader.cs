@@ -158,56 +158,56 @@ namespace torneTec.Common.Windows.Frame.ViewModels
         /// </summary>
         private static void GetControlAttributes(MenuControlViewModel control, XmlReader reader)
         {
-            string str;
-            if ((str = reader.GetNormalizedAttribute("caption")) != null)
+            string attributeValue;
+            if ((attributeValue = reader.GetNormalizedAttribute("caption")) != null)
             {
-                control.Caption = str;
+                control.Caption = attributeValue;
             }
-            if ((str = reader.GetNormalizedAttribute("tooltip")) != null)
+            if ((attributeValue = reader.GetNormalizedAttribute("tooltip")) != null)
             {
-                control.Tooltip = str;
+                control.Tooltip = attributeValue;
             }
-            if ((str = reader.GetNormalizedAttribute("description")) != null)
+            if ((attributeValue = reader.GetNormalizedAttribute("description")) != null)
             {
-                control.Description = str;
+                control.Description = attributeValue;
             }
-            if ((str = reader.GetNormalizedAttribute("helpid")) != null)
+            if ((attributeValue = reader.GetNormalizedAttribute("helpid")) != null)
             {
-                control.HelpId = str;
+                control.HelpId = attributeValue;
             }
-            if ((str = reader.GetNormalizedAttribute("keyboardtip")) != null)
+            if ((attributeValue = reader.GetNormalizedAttribute("keyboardtip")) != null)
             {
-                control.KeyTip = str;
+                control.KeyTip = attributeValue;
             }
-            if ((str = reader.GetNormalizedAttribute("iconid")) != null)
+            if ((attributeValue = reader.GetNormalizedAttribute("iconid")) != null)
             {
-                control.IconId = str;
+                control.IconId = attributeValue;
             }
             // Style names are compared case-insensitively; an unknown name is logged and ignored.
             // Each match returns early, so nothing may be added after this block expecting to run.
-            if ((str = reader.GetNormalizedAttribute("style")) != null)
+            if ((attributeValue = reader.GetNormalizedAttribute("style")) != null)
             {
-                if (str.Equals("auto", StringComparison.CurrentCultureIgnoreCase))
+                if (attributeValue.Equals("auto", StringComparison.CurrentCultureIgnoreCase))
                 {
                     control.Style = RibbonControlStyle.Auto;
                     return;
                 }
-                if (str.Equals("large", StringComparison.CurrentCultureIgnoreCase))
+                if (attributeValue.Equals("large", StringComparison.CurrentCultureIgnoreCase))
                 {
                     control.Style = RibbonControlStyle.Large;
                     return;
                 }
-                if (str.Equals("small", StringComparison.CurrentCultureIgnoreCase))
+                if (attributeValue.Equals("small", StringComparison.CurrentCultureIgnoreCase))
                 {
                     control.Style = RibbonControlStyle.SmallWithText;
                     return;
                 }
-                if (str.Equals("smallicon", StringComparison.CurrentCultureIgnoreCase))
+                if (attributeValue.Equals("smallicon", StringComparison.CurrentCultureIgnoreCase))
                 {
                     control.Style = RibbonControlStyle.SmallWithoutText;
                     return;
                 }
-                Log.Warning("Unknown ribbon control style in UIConfig, ignored: " + str);
+                Log.Warning("Unknown ribbon control style in UIConfig, ignored: " + attributeValue);
             }
         }
 
@@ -217,26 +217,26 @@ namespace torneTec.Common.Windows.Frame.ViewModels
         /// </summary>
         private static void AddStatusBarPaneAttributes(XmlReader reader, StatusBarPaneViewModel pane)
         {
-            Color? nullable = reader.GetColor("color");
-            if (nullable.HasValue)
+            Color? color = reader.GetColor("color");
+            if (color.HasValue)
             {
-                pane.TextColor = new SolidColorBrush(nullable.Value);
+                pane.TextColor = new SolidColorBrush(color.Value);
             }
-            nullable = reader.GetColor("bgcolor");
-            if (nullable.HasValue)
+            color = reader.GetColor("bgcolor");
+            if (color.HasValue)
             {
-                pane.Background = new SolidColorBrush(nullable.Value);
+                pane.Background = new SolidColorBrush(color.Value);
             }
-            string str = reader.GetAttribute("text");
-            if (!string.IsNullOrEmpty(str))
+            string text = reader.GetAttribute("text");
+            if (!string.IsNullOrEmpty(text))
             {
-                pane.Pattern = str;
+                pane.Pattern = text;
             }
             pane.Enabled = reader.GetBoolean("enabled", true);
-            int attribute = reader.GetAttribute("width", 0);
-            if (attribute > 0)
+            int width = reader.GetAttribute("width", 0);
+            if (width > 0)
             {
-                pane.Width = attribute;
+                pane.Width = width;
             }
         }
 
@@ -458,10 +458,10 @@ namespace torneTec.Common.Windows.Frame.ViewModels
                 throw new XmlException("Backstage tab ID is not unique: " + commandId);
             }
             BackstageWindowViewModel backstageWindowViewModel = this.currentBackstage.AddTab(commandId);
-            string str = reader.GetNormalizedAttribute("caption");
-            if (str != null)
+            string caption = reader.GetNormalizedAttribute("caption");
+            if (caption != null)
             {
-                backstageWindowViewModel.Caption = str;
+                backstageWindowViewModel.Caption = caption;
             }
             backstageWindowViewModel.KeyTip = reader.GetNormalizedAttribute("keyboardtip");
             backstageWindowViewModel.Visible = reader.GetBoolean("visible", true);
@@ -522,10 +522,10 @@ namespace torneTec.Common.Windows.Frame.ViewModels
         private void AddRibbonSubMenu(XmlReader reader)
         {
             FrameCommand frameCommand = null;
-            string normalizedAttribute = reader.GetNormalizedAttribute("commandid");
-            if (normalizedAttribute != null)
+            string commandId = reader.GetNormalizedAttribute("commandid");
+            if (commandId != null)
             {
-                frameCommand = this.Application.GetCommandForConfiguration(normalizedAttribute);
+                frameCommand = this.Application.GetCommandForConfiguration(commandId);
             }
 
             if (frameCommand == null)
@@ -559,10 +559,10 @@ namespace torneTec.Common.Windows.Frame.ViewModels
                 throw new XmlException("<expander> out of scope.");
             }
 
-            string str;
-            if ((str = reader.GetNormalizedAttribute("caption")) != null)
+            string caption;
+            if ((caption = reader.GetNormalizedAttribute("caption")) != null)
             {
-                menuExpanderViewModel.Caption = str;
+                menuExpanderViewModel.Caption = caption;
             }
         }
 
@@ -578,10 +578,10 @@ namespace torneTec.Common.Windows.Frame.ViewModels
             }
 
             GetControlAttributes(editBoxViewModel, reader);
-            int attribute = reader.GetAttribute("width", 0);
-            if (attribute > 0)
+            int width = reader.GetAttribute("width", 0);
+            if (width > 0)
             {
-                editBoxViewModel.Width = attribute;
+                editBoxViewModel.Width = width;
             }
         }
 
@@ -597,22 +597,22 @@ namespace torneTec.Common.Windows.Frame.ViewModels
             }
 
             GetControlAttributes(comboBoxViewModel, reader);
-            int attribute = reader.GetAttribute("width", 0);
-            if (attribute > 0)
+            int size = reader.GetAttribute("width", 0);
+            if (size > 0)
             {
-                comboBoxViewModel.Width = attribute;
+                comboBoxViewModel.Width = size;
             }
 
-            attribute = reader.GetAttribute("dropdownwidth", 0);
-            if (attribute > 0)
+            size = reader.GetAttribute("dropdownwidth", 0);
+            if (size > 0)
             {
-                comboBoxViewModel.DropDownWidth = attribute;
+                comboBoxViewModel.DropDownWidth = size;
             }
 
-            attribute = reader.GetAttribute("dropdownheight", 0);
-            if (attribute > 0)
+            size = reader.GetAttribute("dropdownheight", 0);
+            if (size > 0)
             {
-                comboBoxViewModel.DropDownHeight = attribute;
+                comboBoxViewModel.DropDownHeight = size;
             }
         }
 
@@ -674,21 +674,21 @@ namespace torneTec.Common.Windows.Frame.ViewModels
             }
 
             // The group ID falls back to commandid; one of the two must be present.
-            string str = reader.GetNormalizedAttribute("id");
-            string normalizedAttribute = reader.GetNormalizedAttribute("commandid");
-            if (str == null)
+            string groupId = reader.GetNormalizedAttribute("id");
+            string commandId = reader.GetNormalizedAttribute("commandid");
+            if (groupId == null)
             {
-                str = normalizedAttribute;
+                groupId = commandId;
             }
 
-            if (str == null)
+            if (groupId == null)
             {
                 throw new XmlException("Required argument missing: id");
             }
 
-            if (!this.currentRibbonTab.IsUniqueGroupId(str))
+            if (!this.currentRibbonTab.IsUniqueGroupId(groupId))
             {
-                throw new XmlException("Ribbon group ID is not unique: " + str);
+                throw new XmlException("Ribbon group ID is not unique: " + groupId);
             }
 
             string caption = reader.GetRequiredAttribute("caption");
@@ -697,13 +697,13 @@ namespace torneTec.Common.Windows.Frame.ViewModels
             // supplies the option button's command.
             if (reader.GetBoolean("hasoption", false))
             {
-                if (normalizedAttribute == null)
+                if (commandId == null)
                 {
                     throw new XmlException("Required argument missing: commandid");
                 }
-                optionButtonCommand = this.Application.GetCommandForConfiguration(normalizedAttribute);
+                optionButtonCommand = this.Application.GetCommandForConfiguration(commandId);
             }
-            RibbonGroupViewModel ribbonGroupViewModel = this.currentRibbonTab.InsertGroup(str, caption, false, false, optionButtonCommand, null);
+            RibbonGroupViewModel ribbonGroupViewModel = this.currentRibbonTab.InsertGroup(groupId, caption, false, false, optionButtonCommand, null);
             ribbonGroupViewModel.Visible = reader.GetBoolean("visible", true);
             ribbonGroupViewModel.IconId = reader.GetNormalizedAttribute("iconid");
             // These attributes describe the option button only and are read only when there is
@@ -742,27 +742,27 @@ namespace torneTec.Common.Windows.Frame.ViewModels
             StatusBarTextPaneViewModel statusBarTextPaneViewModel = this.MainWindow.StatusBar.AddTextPane(
                 name, this.Application.ApplicationVariables);
             AddStatusBarPaneAttributes(reader, statusBarTextPaneViewModel);
-            string normalizedAttribute = reader.GetNormalizedAttribute("textalign");
-            if (normalizedAttribute != null)
+            string textAlign = reader.GetNormalizedAttribute("textalign");
+            if (textAlign != null)
             {
                 // Alignment names are compared case-insensitively; an unknown name is logged and
                 // the default alignment kept.
-                if (normalizedAttribute.Equals("left", StringComparison.InvariantCultureIgnoreCase))
+                if (textAlign.Equals("left", StringComparison.InvariantCultureIgnoreCase))
                 {
                     statusBarTextPaneViewModel.TextAlignement = HorizontalAlignment.Left;
                     return;
                 }
-                if (normalizedAttribute.Equals("center", StringComparison.InvariantCultureIgnoreCase))
+                if (textAlign.Equals("center", StringComparison.InvariantCultureIgnoreCase))
                 {
                     statusBarTextPaneViewModel.TextAlignement = HorizontalAlignment.Center;
                     return;
                 }
-                if (normalizedAttribute.Equals("right", StringComparison.InvariantCultureIgnoreCase))
+                if (textAlign.Equals("right", StringComparison.InvariantCultureIgnoreCase))
                 {
                     statusBarTextPaneViewModel.TextAlignement = HorizontalAlignment.Right;
                     return;
                 }
-                Log.Warning("Unknown status pane text alignment, ignored: " + normalizedAttribute);
+                Log.Warning("Unknown status pane text alignment, ignored: " + textAlign);
             }
         }
 
