@@ -153,32 +153,32 @@ namespace torneTec.Common.XILAPIAccess.Wrapper.XIL
                     EnumerableOperations.AppendItemsToEnumerable(signalValues[variableName].Item2, signalValues[variableName].Item1, vector.Value);
                     break;
                 case DataType.R8_VEC:
-                    if (!(vectorValue is IFloatVectorValue vectorValue1))
+                    if (!(vectorValue is IFloatVectorValue floatVector))
                     {
                         throw new ArgumentException(string.Format(Resource.SignalGroupValueContainer_AddSignalValues_YVector_is_not_type_of_, vectorValue.Type));
                     }
-                    EnumerableOperations.AppendItemsToEnumerable(signalValues[variableName].Item2, signalValues[variableName].Item1, vectorValue1.Value);
+                    EnumerableOperations.AppendItemsToEnumerable(signalValues[variableName].Item2, signalValues[variableName].Item1, floatVector.Value);
                     break;
                 case DataType.I8_VEC:
-                    if (!(vectorValue is IIntVectorValue vectorValue2))
+                    if (!(vectorValue is IIntVectorValue intVector))
                     {
                         throw new ArgumentException(string.Format(Resource.SignalGroupValueContainer_AddSignalValues_YVector_is_not_type_of_, vectorValue.Type));
                     }
-                    EnumerableOperations.AppendItemsToEnumerable(signalValues[variableName].Item2, signalValues[variableName].Item1, vectorValue2.Value);
+                    EnumerableOperations.AppendItemsToEnumerable(signalValues[variableName].Item2, signalValues[variableName].Item1, intVector.Value);
                     break;
                 case DataType.UI8_VEC:
-                    if (!(vectorValue is IUintVectorValue vectorValue3))
+                    if (!(vectorValue is IUintVectorValue uintVector))
                     {
                         throw new ArgumentException(string.Format(Resource.SignalGroupValueContainer_AddSignalValues_YVector_is_not_type_of_, vectorValue.Type));
                     }
-                    EnumerableOperations.AppendItemsToEnumerable(signalValues[variableName].Item2, signalValues[variableName].Item1, vectorValue3.Value);
+                    EnumerableOperations.AppendItemsToEnumerable(signalValues[variableName].Item2, signalValues[variableName].Item1, uintVector.Value);
                     break;
                 case DataType.STR_VEC:
-                    if (!(vectorValue is IStringVectorValue vectorValue4))
+                    if (!(vectorValue is IStringVectorValue stringVector))
                     {
                         throw new ArgumentException(string.Format(Resource.SignalGroupValueContainer_AddSignalValues_YVector_is_not_type_of_, vectorValue.Type));
                     }
-                    EnumerableOperations.AppendItemsToEnumerable(signalValues[variableName].Item2, signalValues[variableName].Item1, vectorValue4.Value);
+                    EnumerableOperations.AppendItemsToEnumerable(signalValues[variableName].Item2, signalValues[variableName].Item1, stringVector.Value);
                     break;
                 default:
                     throw new NotSupportedException(string.Format(Resource.SignalGroupValueContainer_AddSignalValues_Data_type__s_not_supported_, vectorValue.Type));
