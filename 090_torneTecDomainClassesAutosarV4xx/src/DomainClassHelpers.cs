@@ -64,20 +64,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx
       // Identical strings, including two nulls, are equal without parsing.
       if (first.Index == second.Index)
         return 0;
-      bool isNullOrEmpty1 = string.IsNullOrEmpty(first.Index);
-      bool isNullOrEmpty2 = string.IsNullOrEmpty(second.Index);
-      if (isNullOrEmpty1 && isNullOrEmpty2)
+      bool firstIsEmpty = string.IsNullOrEmpty(first.Index);
+      bool secondIsEmpty = string.IsNullOrEmpty(second.Index);
+      if (firstIsEmpty && secondIsEmpty)
         return 0;
-      if (isNullOrEmpty1)
+      if (firstIsEmpty)
         return 1;
-      if (isNullOrEmpty2)
+      if (secondIsEmpty)
         return -1;
-      int result1;
-      bool flag1 = int.TryParse(first.Index, out result1);
-      int result2;
-      bool flag2 = int.TryParse(second.Index, out result2);
-      if (flag1 && flag2)
-        return result1.CompareTo(result2);
+      int firstIndex;
+      bool firstIsInt = int.TryParse(first.Index, out firstIndex);
+      int secondIndex;
+      bool secondIsInt = int.TryParse(second.Index, out secondIndex);
+      if (firstIsInt && secondIsInt)
+        return firstIndex.CompareTo(secondIndex);
       // This is reached when at least one index is not an int, so a mixed pair like "3" and "a" is
       // ordered by text.
       return first.Index.CompareTo(second.Index);
@@ -97,17 +97,17 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         return 1;
       if (string.IsNullOrWhiteSpace(first))
         return -1;
-      double result1;
-      bool flag1 = TryParseDouble(first, out result1);
-      double result2;
-      bool flag2 = TryParseDouble(second, out result2);
+      double firstValue;
+      bool firstIsNumber = TryParseDouble(first, out firstValue);
+      double secondValue;
+      bool secondIsNumber = TryParseDouble(second, out secondValue);
       // If either text does not parse, for instance hex like "0x10", which NumberStyles.Float does
       // not accept, the order is textual.
-      if (flag1 && flag2)
+      if (firstIsNumber && secondIsNumber)
       {
-        int num = result1.CompareTo(result2);
-        if (num != 0)
-          return num;
+        int comparison = firstValue.CompareTo(secondValue);
+        if (comparison != 0)
+          return comparison;
       }
       return first.CompareTo(second);
     }
