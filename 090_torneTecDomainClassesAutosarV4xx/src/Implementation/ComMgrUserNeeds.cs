@@ -395,10 +395,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 {
                     xmlReader.Read();
                     XmlFormatUtilities.CheckTextNode(xmlReader, this, "MAX-COMM-MODE");
-                    MaxCommModeEnum value0;
-                    if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString(), out value0, this, "MaxCommMode"))
+                    MaxCommModeEnum maxCommMode;
+                    if (XmlFormatUtilities.TryParseEnum(xmlReader.ReadContentAsString(), out maxCommMode, this, "MaxCommMode"))
                     {
-                        MaxCommMode = value0;
+                        MaxCommMode = maxCommMode;
                     }
                 }
 

@@ -680,226 +680,226 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             {
                 xmlWriter.WriteStartElement("TIMING-DESCRIPTIONS", XmlFormatHelpers.ArNamespaceUrl);
                 // Each inner loop below writes a run of consecutive descriptions of one type and
-                // leaves value0 holding the result of its last MoveNext. The outer loop then
+                // leaves didMove holding the result of its last MoveNext. The outer loop then
                 // starts another pass over the type list, so a mixed sequence such as Frame,
                 // ISignal, Frame keeps its stored order across several passes instead of being
                 // regrouped by type.
-                using (IEnumerator<ITimingExtension_TimingDescription> enumer0 = TimingDescriptions.GetEnumerator())
+                using (IEnumerator<ITimingExtension_TimingDescription> enumerator = TimingDescriptions.GetEnumerator())
                 {
-                    bool value0 = enumer0.MoveNext();
-                    while (value0)
+                    bool didMove = enumerator.MoveNext();
+                    while (didMove)
                     {
                         // Cleared at the start of each pass. The outer loop repeats only if some
                         // inner loop advanced the enumerator and MoveNext returned true. A pass in
                         // which no branch matches Current therefore ends the loop.
-                        value0 = false;
+                        didMove = false;
                         // The type tests run in this fixed order. An object that implements two of
                         // these interfaces is written under the first matching element name.
-                        while (enumer0.Current is ITdEventBswInternalBehavior)
+                        while (enumerator.Current is ITdEventBswInternalBehavior)
                         {
-                            ITdEventBswInternalBehavior element = (ITdEventBswInternalBehavior)enumer0.Current;
+                            ITdEventBswInternalBehavior element = (ITdEventBswInternalBehavior)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-BSW-INTERNAL-BEHAVIOR", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventBswModeDeclaration)
+                        while (enumerator.Current is ITdEventBswModeDeclaration)
                         {
-                            ITdEventBswModeDeclaration element = (ITdEventBswModeDeclaration)enumer0.Current;
+                            ITdEventBswModeDeclaration element = (ITdEventBswModeDeclaration)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-BSW-MODE-DECLARATION", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventBswModule)
+                        while (enumerator.Current is ITdEventBswModule)
                         {
-                            ITdEventBswModule element = (ITdEventBswModule)enumer0.Current;
+                            ITdEventBswModule element = (ITdEventBswModule)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-BSW-MODULE", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventComplex)
+                        while (enumerator.Current is ITdEventComplex)
                         {
-                            ITdEventComplex element = (ITdEventComplex)enumer0.Current;
+                            ITdEventComplex element = (ITdEventComplex)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-COMPLEX", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventFrClusterCycleStart)
+                        while (enumerator.Current is ITdEventFrClusterCycleStart)
                         {
-                            ITdEventFrClusterCycleStart element = (ITdEventFrClusterCycleStart)enumer0.Current;
+                            ITdEventFrClusterCycleStart element = (ITdEventFrClusterCycleStart)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-FR-CLUSTER-CYCLE-START", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventFrame)
+                        while (enumerator.Current is ITdEventFrame)
                         {
-                            ITdEventFrame element = (ITdEventFrame)enumer0.Current;
+                            ITdEventFrame element = (ITdEventFrame)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-FRAME", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventFrameEthernet)
+                        while (enumerator.Current is ITdEventFrameEthernet)
                         {
-                            ITdEventFrameEthernet element = (ITdEventFrameEthernet)enumer0.Current;
+                            ITdEventFrameEthernet element = (ITdEventFrameEthernet)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-FRAME-ETHERNET", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventIPdu)
+                        while (enumerator.Current is ITdEventIPdu)
                         {
-                            ITdEventIPdu element = (ITdEventIPdu)enumer0.Current;
+                            ITdEventIPdu element = (ITdEventIPdu)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-I-PDU", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventISignal)
+                        while (enumerator.Current is ITdEventISignal)
                         {
-                            ITdEventISignal element = (ITdEventISignal)enumer0.Current;
+                            ITdEventISignal element = (ITdEventISignal)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-I-SIGNAL", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventModeDeclaration)
+                        while (enumerator.Current is ITdEventModeDeclaration)
                         {
-                            ITdEventModeDeclaration element = (ITdEventModeDeclaration)enumer0.Current;
+                            ITdEventModeDeclaration element = (ITdEventModeDeclaration)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-MODE-DECLARATION", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventOperation)
+                        while (enumerator.Current is ITdEventOperation)
                         {
-                            ITdEventOperation element = (ITdEventOperation)enumer0.Current;
+                            ITdEventOperation element = (ITdEventOperation)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-OPERATION", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventServiceInstanceDiscovery)
+                        while (enumerator.Current is ITdEventServiceInstanceDiscovery)
                         {
-                            ITdEventServiceInstanceDiscovery element = (ITdEventServiceInstanceDiscovery)enumer0.Current;
+                            ITdEventServiceInstanceDiscovery element = (ITdEventServiceInstanceDiscovery)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-SERVICE-INSTANCE-DISCOVERY", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventServiceInstanceEvent)
+                        while (enumerator.Current is ITdEventServiceInstanceEvent)
                         {
-                            ITdEventServiceInstanceEvent element = (ITdEventServiceInstanceEvent)enumer0.Current;
+                            ITdEventServiceInstanceEvent element = (ITdEventServiceInstanceEvent)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-SERVICE-INSTANCE-EVENT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventServiceInstanceField)
+                        while (enumerator.Current is ITdEventServiceInstanceField)
                         {
-                            ITdEventServiceInstanceField element = (ITdEventServiceInstanceField)enumer0.Current;
+                            ITdEventServiceInstanceField element = (ITdEventServiceInstanceField)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-SERVICE-INSTANCE-FIELD", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventServiceInstanceMethod)
+                        while (enumerator.Current is ITdEventServiceInstanceMethod)
                         {
-                            ITdEventServiceInstanceMethod element = (ITdEventServiceInstanceMethod)enumer0.Current;
+                            ITdEventServiceInstanceMethod element = (ITdEventServiceInstanceMethod)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-SERVICE-INSTANCE-METHOD", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventSwcInternalBehavior)
+                        while (enumerator.Current is ITdEventSwcInternalBehavior)
                         {
-                            ITdEventSwcInternalBehavior element = (ITdEventSwcInternalBehavior)enumer0.Current;
+                            ITdEventSwcInternalBehavior element = (ITdEventSwcInternalBehavior)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-SWC-INTERNAL-BEHAVIOR", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventSwcInternalBehaviorReference)
+                        while (enumerator.Current is ITdEventSwcInternalBehaviorReference)
                         {
-                            ITdEventSwcInternalBehaviorReference element = (ITdEventSwcInternalBehaviorReference)enumer0.Current;
+                            ITdEventSwcInternalBehaviorReference element = (ITdEventSwcInternalBehaviorReference)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-SWC-INTERNAL-BEHAVIOR-REFERENCE", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventTrigger)
+                        while (enumerator.Current is ITdEventTrigger)
                         {
-                            ITdEventTrigger element = (ITdEventTrigger)enumer0.Current;
+                            ITdEventTrigger element = (ITdEventTrigger)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-TRIGGER", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventTtCanCycleStart)
+                        while (enumerator.Current is ITdEventTtCanCycleStart)
                         {
-                            ITdEventTtCanCycleStart element = (ITdEventTtCanCycleStart)enumer0.Current;
+                            ITdEventTtCanCycleStart element = (ITdEventTtCanCycleStart)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-TT-CAN-CYCLE-START", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventVariableDataPrototype)
+                        while (enumerator.Current is ITdEventVariableDataPrototype)
                         {
-                            ITdEventVariableDataPrototype element = (ITdEventVariableDataPrototype)enumer0.Current;
+                            ITdEventVariableDataPrototype element = (ITdEventVariableDataPrototype)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-VARIABLE-DATA-PROTOTYPE", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventVfbPortGroup)
+                        while (enumerator.Current is ITdEventVfbPortGroup)
                         {
-                            ITdEventVfbPortGroup element = (ITdEventVfbPortGroup)enumer0.Current;
+                            ITdEventVfbPortGroup element = (ITdEventVfbPortGroup)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-VFB-PORT-GROUP", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITdEventVfbReference)
+                        while (enumerator.Current is ITdEventVfbReference)
                         {
-                            ITdEventVfbReference element = (ITdEventVfbReference)enumer0.Current;
+                            ITdEventVfbReference element = (ITdEventVfbReference)enumerator.Current;
                             xmlWriter.WriteStartElement("TD-EVENT-VFB-REFERENCE", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ITimingDescriptionEventChain)
+                        while (enumerator.Current is ITimingDescriptionEventChain)
                         {
-                            ITimingDescriptionEventChain element = (ITimingDescriptionEventChain)enumer0.Current;
+                            ITimingDescriptionEventChain element = (ITimingDescriptionEventChain)enumerator.Current;
                             xmlWriter.WriteStartElement("TIMING-DESCRIPTION-EVENT-CHAIN", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
                     }
@@ -912,120 +912,120 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 xmlWriter.WriteStartElement("TIMING-GUARANTEES", XmlFormatHelpers.ArNamespaceUrl);
                 // This uses the same run-per-type pattern as TIMING-DESCRIPTIONS. Guarantees keep
                 // their collection order because the outer loop makes repeated passes.
-                using (IEnumerator<ITimingExtension_TimingGuarantee> enumer0 = TimingGuarantees.GetEnumerator())
+                using (IEnumerator<ITimingExtension_TimingGuarantee> enumerator = TimingGuarantees.GetEnumerator())
                 {
-                    bool value0 = enumer0.MoveNext();
-                    while (value0)
+                    bool didMove = enumerator.MoveNext();
+                    while (didMove)
                     {
                         // Reset so that the outer loop continues only after an inner loop has
                         // advanced and found another element.
-                        value0 = false;
-                        while (enumer0.Current is IAgeConstraint)
+                        didMove = false;
+                        while (enumerator.Current is IAgeConstraint)
                         {
-                            IAgeConstraint element = (IAgeConstraint)enumer0.Current;
+                            IAgeConstraint element = (IAgeConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("AGE-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IArbitraryEventTriggering)
+                        while (enumerator.Current is IArbitraryEventTriggering)
                         {
-                            IArbitraryEventTriggering element = (IArbitraryEventTriggering)enumer0.Current;
+                            IArbitraryEventTriggering element = (IArbitraryEventTriggering)enumerator.Current;
                             xmlWriter.WriteStartElement("ARBITRARY-EVENT-TRIGGERING", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IBurstPatternEventTriggering)
+                        while (enumerator.Current is IBurstPatternEventTriggering)
                         {
-                            IBurstPatternEventTriggering element = (IBurstPatternEventTriggering)enumer0.Current;
+                            IBurstPatternEventTriggering element = (IBurstPatternEventTriggering)enumerator.Current;
                             xmlWriter.WriteStartElement("BURST-PATTERN-EVENT-TRIGGERING", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IConcretePatternEventTriggering)
+                        while (enumerator.Current is IConcretePatternEventTriggering)
                         {
-                            IConcretePatternEventTriggering element = (IConcretePatternEventTriggering)enumer0.Current;
+                            IConcretePatternEventTriggering element = (IConcretePatternEventTriggering)enumerator.Current;
                             xmlWriter.WriteStartElement("CONCRETE-PATTERN-EVENT-TRIGGERING", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IExecutionOrderConstraint)
+                        while (enumerator.Current is IExecutionOrderConstraint)
                         {
-                            IExecutionOrderConstraint element = (IExecutionOrderConstraint)enumer0.Current;
+                            IExecutionOrderConstraint element = (IExecutionOrderConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("EXECUTION-ORDER-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IExecutionTimeConstraint)
+                        while (enumerator.Current is IExecutionTimeConstraint)
                         {
-                            IExecutionTimeConstraint element = (IExecutionTimeConstraint)enumer0.Current;
+                            IExecutionTimeConstraint element = (IExecutionTimeConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("EXECUTION-TIME-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ILatencyTimingConstraint)
+                        while (enumerator.Current is ILatencyTimingConstraint)
                         {
-                            ILatencyTimingConstraint element = (ILatencyTimingConstraint)enumer0.Current;
+                            ILatencyTimingConstraint element = (ILatencyTimingConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("LATENCY-TIMING-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IOffsetTimingConstraint)
+                        while (enumerator.Current is IOffsetTimingConstraint)
                         {
-                            IOffsetTimingConstraint element = (IOffsetTimingConstraint)enumer0.Current;
+                            IOffsetTimingConstraint element = (IOffsetTimingConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("OFFSET-TIMING-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IPeriodicEventTriggering)
+                        while (enumerator.Current is IPeriodicEventTriggering)
                         {
-                            IPeriodicEventTriggering element = (IPeriodicEventTriggering)enumer0.Current;
+                            IPeriodicEventTriggering element = (IPeriodicEventTriggering)enumerator.Current;
                             xmlWriter.WriteStartElement("PERIODIC-EVENT-TRIGGERING", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ISporadicEventTriggering)
+                        while (enumerator.Current is ISporadicEventTriggering)
                         {
-                            ISporadicEventTriggering element = (ISporadicEventTriggering)enumer0.Current;
+                            ISporadicEventTriggering element = (ISporadicEventTriggering)enumerator.Current;
                             xmlWriter.WriteStartElement("SPORADIC-EVENT-TRIGGERING", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ISynchronizationPointConstraint)
+                        while (enumerator.Current is ISynchronizationPointConstraint)
                         {
-                            ISynchronizationPointConstraint element = (ISynchronizationPointConstraint)enumer0.Current;
+                            ISynchronizationPointConstraint element = (ISynchronizationPointConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("SYNCHRONIZATION-POINT-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ISynchronizationTimingConstraint)
+                        while (enumerator.Current is ISynchronizationTimingConstraint)
                         {
-                            ISynchronizationTimingConstraint element = (ISynchronizationTimingConstraint)enumer0.Current;
+                            ISynchronizationTimingConstraint element = (ISynchronizationTimingConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("SYNCHRONIZATION-TIMING-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
                     }
@@ -1039,120 +1039,120 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 // This uses the same run-per-type pattern as TIMING-DESCRIPTIONS and
                 // TIMING-GUARANTEES. Requirements use the same element names as guarantees, and
                 // only the enclosing TIMING-REQUIREMENTS tag tells them apart.
-                using (IEnumerator<ITimingExtension_TimingRequirement> enumer0 = TimingRequirements.GetEnumerator())
+                using (IEnumerator<ITimingExtension_TimingRequirement> enumerator = TimingRequirements.GetEnumerator())
                 {
-                    bool value0 = enumer0.MoveNext();
-                    while (value0)
+                    bool didMove = enumerator.MoveNext();
+                    while (didMove)
                     {
                         // Reset so that the outer loop continues only after an inner loop has
                         // advanced and found another element.
-                        value0 = false;
-                        while (enumer0.Current is IAgeConstraint)
+                        didMove = false;
+                        while (enumerator.Current is IAgeConstraint)
                         {
-                            IAgeConstraint element = (IAgeConstraint)enumer0.Current;
+                            IAgeConstraint element = (IAgeConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("AGE-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IArbitraryEventTriggering)
+                        while (enumerator.Current is IArbitraryEventTriggering)
                         {
-                            IArbitraryEventTriggering element = (IArbitraryEventTriggering)enumer0.Current;
+                            IArbitraryEventTriggering element = (IArbitraryEventTriggering)enumerator.Current;
                             xmlWriter.WriteStartElement("ARBITRARY-EVENT-TRIGGERING", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IBurstPatternEventTriggering)
+                        while (enumerator.Current is IBurstPatternEventTriggering)
                         {
-                            IBurstPatternEventTriggering element = (IBurstPatternEventTriggering)enumer0.Current;
+                            IBurstPatternEventTriggering element = (IBurstPatternEventTriggering)enumerator.Current;
                             xmlWriter.WriteStartElement("BURST-PATTERN-EVENT-TRIGGERING", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IConcretePatternEventTriggering)
+                        while (enumerator.Current is IConcretePatternEventTriggering)
                         {
-                            IConcretePatternEventTriggering element = (IConcretePatternEventTriggering)enumer0.Current;
+                            IConcretePatternEventTriggering element = (IConcretePatternEventTriggering)enumerator.Current;
                             xmlWriter.WriteStartElement("CONCRETE-PATTERN-EVENT-TRIGGERING", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IExecutionOrderConstraint)
+                        while (enumerator.Current is IExecutionOrderConstraint)
                         {
-                            IExecutionOrderConstraint element = (IExecutionOrderConstraint)enumer0.Current;
+                            IExecutionOrderConstraint element = (IExecutionOrderConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("EXECUTION-ORDER-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IExecutionTimeConstraint)
+                        while (enumerator.Current is IExecutionTimeConstraint)
                         {
-                            IExecutionTimeConstraint element = (IExecutionTimeConstraint)enumer0.Current;
+                            IExecutionTimeConstraint element = (IExecutionTimeConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("EXECUTION-TIME-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ILatencyTimingConstraint)
+                        while (enumerator.Current is ILatencyTimingConstraint)
                         {
-                            ILatencyTimingConstraint element = (ILatencyTimingConstraint)enumer0.Current;
+                            ILatencyTimingConstraint element = (ILatencyTimingConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("LATENCY-TIMING-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IOffsetTimingConstraint)
+                        while (enumerator.Current is IOffsetTimingConstraint)
                         {
-                            IOffsetTimingConstraint element = (IOffsetTimingConstraint)enumer0.Current;
+                            IOffsetTimingConstraint element = (IOffsetTimingConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("OFFSET-TIMING-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is IPeriodicEventTriggering)
+                        while (enumerator.Current is IPeriodicEventTriggering)
                         {
-                            IPeriodicEventTriggering element = (IPeriodicEventTriggering)enumer0.Current;
+                            IPeriodicEventTriggering element = (IPeriodicEventTriggering)enumerator.Current;
                             xmlWriter.WriteStartElement("PERIODIC-EVENT-TRIGGERING", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ISporadicEventTriggering)
+                        while (enumerator.Current is ISporadicEventTriggering)
                         {
-                            ISporadicEventTriggering element = (ISporadicEventTriggering)enumer0.Current;
+                            ISporadicEventTriggering element = (ISporadicEventTriggering)enumerator.Current;
                             xmlWriter.WriteStartElement("SPORADIC-EVENT-TRIGGERING", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ISynchronizationPointConstraint)
+                        while (enumerator.Current is ISynchronizationPointConstraint)
                         {
-                            ISynchronizationPointConstraint element = (ISynchronizationPointConstraint)enumer0.Current;
+                            ISynchronizationPointConstraint element = (ISynchronizationPointConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("SYNCHRONIZATION-POINT-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
-                        while (enumer0.Current is ISynchronizationTimingConstraint)
+                        while (enumerator.Current is ISynchronizationTimingConstraint)
                         {
-                            ISynchronizationTimingConstraint element = (ISynchronizationTimingConstraint)enumer0.Current;
+                            ISynchronizationTimingConstraint element = (ISynchronizationTimingConstraint)enumerator.Current;
                             xmlWriter.WriteStartElement("SYNCHRONIZATION-TIMING-CONSTRAINT", XmlFormatHelpers.ArNamespaceUrl);
                             element.WriteAsXml(xmlWriter);
                             xmlWriter.WriteEndElement();
-                            value0 = enumer0.MoveNext();
+                            didMove = enumerator.MoveNext();
 
                         }
                     }

@@ -626,24 +626,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
           // M-out-of-N. The outer loop repeats while the last inner loop advanced the enumerator,
           // so a mixed sequence like CRC, hash, CRC is written in its stored order over two outer
           // passes.
-          while (enumerator.Current is IPersistencyRedundancyCrc element0)
+          while (enumerator.Current is IPersistencyRedundancyCrc crc)
           {
             xmlWriter.WriteStartElement("PERSISTENCY-REDUNDANCY-CRC", XmlFormatHelpers.ArNamespaceUrl);
-            element0.WriteAsXml(xmlWriter);
+            crc.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
             lastChoiceMoveNextresult = enumerator.MoveNext();
           }
-          while (enumerator.Current is IPersistencyRedundancyHash element1)
+          while (enumerator.Current is IPersistencyRedundancyHash hash)
           {
             xmlWriter.WriteStartElement("PERSISTENCY-REDUNDANCY-HASH", XmlFormatHelpers.ArNamespaceUrl);
-            element1.WriteAsXml(xmlWriter);
+            hash.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
             lastChoiceMoveNextresult = enumerator.MoveNext();
           }
-          while (enumerator.Current is IPersistencyRedundancyMOutOfN element2)
+          while (enumerator.Current is IPersistencyRedundancyMOutOfN mOutOfN)
           {
             xmlWriter.WriteStartElement("PERSISTENCY-REDUNDANCY-M-OUT-OF-N", XmlFormatHelpers.ArNamespaceUrl);
-            element2.WriteAsXml(xmlWriter);
+            mOutOfN.WriteAsXml(xmlWriter);
             xmlWriter.WriteEndElement();
             lastChoiceMoveNextresult = enumerator.MoveNext();
           }

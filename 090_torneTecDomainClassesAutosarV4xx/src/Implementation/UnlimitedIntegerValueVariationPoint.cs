@@ -351,18 +351,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             if (MixedContentItems.Count > 0)
             {
                 IEnumerator<IUnlimitedIntegerValueVariationPoint_MixedContentItem> mixedContentItemsEnumerator = this.MixedContentItems.GetEnumerator();
-                bool flag0 = mixedContentItemsEnumerator.MoveNext();
-                while (flag0)
+                bool hasMore = mixedContentItemsEnumerator.MoveNext();
+                while (hasMore)
                 {
-                    flag0 = false;
+                    hasMore = false;
                     while (mixedContentItemsEnumerator.Current is ISwSystemconstSyscStringObjectRef)
                     {
                         var subElement0 = (ISwSystemconstSyscStringObjectRef)mixedContentItemsEnumerator.Current;
                         xmlWriter.WriteStartElement("SYSC-STRING-REF", XmlFormatHelpers.ArNamespaceUrl);
                         subElement0.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
-                        // flag0 records whether more items remain once this run ends.
-                        flag0 = mixedContentItemsEnumerator.MoveNext();
+                        // hasMore records whether more items remain once this run ends.
+                        hasMore = mixedContentItemsEnumerator.MoveNext();
                     }
                     while (mixedContentItemsEnumerator.Current is ISwSystemconstSyscObjectRef)
                     {
@@ -370,13 +370,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                         xmlWriter.WriteStartElement("SYSC-REF", XmlFormatHelpers.ArNamespaceUrl);
                         subElement0.WriteAsXml(xmlWriter);
                         xmlWriter.WriteEndElement();
-                        flag0 = mixedContentItemsEnumerator.MoveNext();
+                        hasMore = mixedContentItemsEnumerator.MoveNext();
                     }
                     while (mixedContentItemsEnumerator.Current is IStringObject)
                     {
                         var subElement0 = (IStringObject)mixedContentItemsEnumerator.Current;
                         xmlWriter.WriteString(subElement0.Value);
-                        flag0 = mixedContentItemsEnumerator.MoveNext();
+                        hasMore = mixedContentItemsEnumerator.MoveNext();
                     }
                 }
             }
