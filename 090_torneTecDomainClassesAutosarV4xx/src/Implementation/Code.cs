@@ -211,10 +211,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
       }
       if ((propertyName == "CallbackHeaderRefs")) {
         this.CallbackHeaderRefs.Clear();
-        IEnumerator<IServiceNeedsObjectRef> iter0 = (value as IEnumerable<IServiceNeedsObjectRef>).GetEnumerator();
-        while (iter0.MoveNext()) {
-          IServiceNeedsObjectRef item0 = iter0.Current;
-          this.CallbackHeaderRefs.Add(item0);
+        IEnumerator<IServiceNeedsObjectRef> enumerator = (value as IEnumerable<IServiceNeedsObjectRef>).GetEnumerator();
+        while (enumerator.MoveNext()) {
+          IServiceNeedsObjectRef headerRef = enumerator.Current;
+          this.CallbackHeaderRefs.Add(headerRef);
         }
         return true;
       }
@@ -302,11 +302,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation {
       }
       if ((CallbackHeaderRefs.Count > 0)) {
         xmlWriter.WriteStartElement("CALLBACK-HEADER-REFS", XmlFormatHelpers.ArNamespaceUrl);
-        IEnumerator<IServiceNeedsObjectRef> iter0 = CallbackHeaderRefs.GetEnumerator();
-        while (iter0.MoveNext()) {
-          IServiceNeedsObjectRef item0 = iter0.Current;
+        IEnumerator<IServiceNeedsObjectRef> enumerator = CallbackHeaderRefs.GetEnumerator();
+        while (enumerator.MoveNext()) {
+          IServiceNeedsObjectRef headerRef = enumerator.Current;
           xmlWriter.WriteStartElement("CALLBACK-HEADER-REF", XmlFormatHelpers.ArNamespaceUrl);
-          item0.WriteAsXml(xmlWriter);
+          headerRef.WriteAsXml(xmlWriter);
           xmlWriter.WriteEndElement();
         }
         xmlWriter.WriteEndElement();

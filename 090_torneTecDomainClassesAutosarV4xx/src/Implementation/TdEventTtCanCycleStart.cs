@@ -218,8 +218,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
                 // Annotations is searched without a null check, so the base is expected always to
                 // provide the collection.
-                IAutosarReferrableObject result0 = this.Annotations[shortName];
-                if (result0 != null) return result0;
+                IAutosarReferrableObject annotation = this.Annotations[shortName];
+                if (annotation != null) return annotation;
 
                 if (this.VariationPoint != null)
                 {
