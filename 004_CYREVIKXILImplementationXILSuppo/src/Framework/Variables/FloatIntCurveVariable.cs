@@ -18,8 +18,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
   /// <summary>
   /// Represents a curve with float x-axis and int fcn-axis
   /// </summary>
-  //DEFECT 800
-  //DEFECT 1058
   public class FloatIntCurveVariable : CurveVariable, IFloatIntCurveVariable
   {
     #region Members
@@ -46,8 +44,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
     /// <param name="testbench">Testbench object of API</param>
     /// <param name="portConnector">PortConnector of library</param>
     /// <param name="realLabelMapping">The label mapping</param>
-    //DEFECT 341 ++
-    //DEFECT 1058
     public FloatIntCurveVariable(
       MappingFrameworkLabelListFrameworkLabel realFrameworkLabel,
       MappingTestbenchLabelListTestbenchLabel realTestbenchLabel, 
@@ -56,7 +52,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
       ITestbench testbench, 
       PortConnector portConnector,
       MappingMappingTableLabelMapping realLabelMapping)
-      //DEFECT 341 --
       : base(realFrameworkLabel, realTestbenchLabel, smartAccess, framework, testbench, portConnector, realLabelMapping)
     {
       // The testbench label item must be a curve type; otherwise this cast throws
@@ -93,7 +88,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
     /// Reads the data from the testbench
     /// </summary>
     /// <returns>The curve data</returns>
-    //DEFECT 1058
     public IFloatIntCurveData Read()
     {
       // Reading is refused only when neither axis is readable; it proceeds if at least one axis
@@ -125,7 +119,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
     /// Writes the values of one curve inside a data set
     /// </summary>
     /// <param name="value">The curve data.</param>
-    //DEFECT 1058
     public void Write(IFloatIntCurveData value)
     {
       // Writing is refused only when both axes are non-writable.
@@ -141,7 +134,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
         throw VariablesExceptionFactory.Create_eVARIABLES_AXIS_LENGTH_MISMATCH();
       }
 
-      // DEFECT 469
       ICurveValue testbenchValue = ValueFactory.CreateCurveValue(
                                              ComplexTransformer.TransformFloatVectorQuantity(value.XValues, ((MetaData.FloatMetaData)XTestbenchMetaData).Unit),
                                              ComplexTransformer.TransformIntVectorQuantity(value.FcnValues, ((MetaData.IntMetaData)FcnTestbenchMetaData).Unit));
@@ -155,7 +147,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
     ///Modifies, if possible, the unit of the FCN axis
     /// </summary>
     /// <param name="unit">New unit of the Fcn axis</param>
-    //DEFECT 1058
     public void SetFcnUnit(IUnit unit)
     {
       // This changes only the framework-side unit; the testbench metadata used by Write keeps its
@@ -167,7 +158,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
     /// Modifies, if possible, the unit of the X axis
     /// </summary>
     /// <param name="unit">New unit of the X axis</param>
-    //DEFECT 1058
     public void SetXUnit(IUnit unit)
     {
       m_xFrameworkMetaData.SwitchUnit(unit);
@@ -176,7 +166,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
     /// <summary>
     /// Obtains the MetaData of the FCN axis
     /// </summary>
-    //DEFECT 1058
     public IIntMetaData FcnFrameworkMetaData
     {
       get
@@ -188,7 +177,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
     /// <summary>
     /// Obtains the MetaData of the x axis
     /// </summary>
-    //DEFECT 1058
     public IFloatMetaData XFrameworkMetaData
     {
       get

@@ -12,7 +12,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
   /// <summary>
   /// UIntQuantity, for unsigned number values  
   /// </summary>
-  //DEFECT 1058
   public class UIntQuantity : IUIntQuantity
   {
     /// <summary>
@@ -77,7 +76,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
     /// Converts and returns the quantity as FloatQuantity
     /// </summary>
     /// <returns>FloatQuantity</returns>
-    //DEFECT 1058
     public IFloatQuantity ConvertToFloat()
     {
       FloatQuantity floatQuantity = new FloatQuantity(m_smartAccess);
@@ -93,7 +91,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
     /// Converts and returns the quantity as IntQuantity
     /// </summary>
     /// <returns>IntQuantity</returns>
-    //DEFECT 1058
     public IIntQuantity ConvertToInt()
     {
       IntQuantity intQuantity = new IntQuantity(m_smartAccess);
@@ -110,7 +107,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
     /// </summary>
     /// <param name="targetUnit">target unit</param>
     /// <returns>UIntQuantity</returns>
-  //DEFECT 1058
   public IUIntQuantity ConvertToUnit(IUnit targetUnit)
     {
       UIntQuantity convertedQuantity = new UIntQuantity(m_smartAccess);
@@ -147,10 +143,8 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
     /// </summary>
     /// <param name="quantity">quantity to compare</param>
     /// <returns>True if the values are equal, false if not</returns>
-  //DEFECT 1058
   public bool Equals(IUIntQuantity quantity)
     {
-      // DEFECT 930
       UIntQuantity convertedParam = (UIntQuantity)quantity.ConvertToUnit(Unit);
       // The parameter is first converted into this quantity's unit, so rounding during that
       // conversion can make nearly equal values compare equal.
@@ -163,7 +157,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
     /// <param name="operandQuantity">Quantity to add</param>
     /// <param name="unit">unit in which the operation will be done</param>
     /// <returns>Quantity after the operation</returns>
-    //DEFECT 1058
     public IUIntQuantity Add(IUIntQuantity operandQuantity, IUnit unit)
     {
       // Both operands and the requested unit must share one physical dimension, otherwise adding
@@ -204,7 +197,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
     /// <param name="operandQuantity">Quantity which is subtracted from the class instance</param>
     /// <param name="unit">unit in which the operation will be done</param>
     /// <returns>Quantity after the operation</returns>
-    //DEFECT 1058
     public IUIntQuantity Subtract(IUIntQuantity operandQuantity, IUnit unit)
     {
       // Subtraction follows the same dimension rule as Add.
@@ -241,7 +233,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
     /// <param name="operandQuantity">Quantity which is multiplied with the class instance</param>
     /// <param name="unit">dimension in which the operation will be done</param>
     /// <returns>Quantity after the operation</returns>
-    //DEFECT 1058
     public IUIntQuantity Multiply(IUIntQuantity operandQuantity, IUnit unit)
     {
       UIntQuantity normalizedQuantity;
@@ -317,7 +308,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
     /// <param name="operandQuantity">Quantity which divides the class instance</param>
     /// <param name="unit">dimension in which the operation will be done</param>
     /// <returns>Quantity after the operation</returns>
-    // DEFECT 1058
     public IUIntQuantity Divide(IUIntQuantity operandQuantity, IUnit unit)
     {
       UIntQuantity normalizedQuantity;
@@ -405,7 +395,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
     /// <summary>
     /// Unit of the quantity
     /// </summary>
-    //DEFECT 1058
     public IUnit Unit
     {
       get 
@@ -413,7 +402,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
           // This may be null when the single-argument constructor was used.
           return m_unit;
       }
-      // DEFECT 1098
       set
       {
         m_unit = value;
@@ -423,7 +411,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
     /// <summary>
     /// Value of the quantity
     /// </summary>
-    //DEFECT 1058
     public ulong Value
     {
       get

@@ -7,7 +7,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
   /// <summary>
   ///  Helper class that contains a FloatBool curve data type for value access purposes 
   /// </summary>
-  //DEFECT 1058
   public class FloatBoolCurveData : CurveData, IFloatBoolCurveData
   {
     /// <summary>
@@ -27,7 +26,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
     /// <summary>
     /// The fcn values of the curve in a list (container is always set)
     /// </summary>
-    //DEFECT 1058
     public IList<IBoolQuantity> FcnValues
     {
       // This returns the stored list itself, so changes made by callers are visible here; it is
@@ -45,7 +43,6 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
     /// <summary>
     /// The x values of the curve in a list (container is always set)
     /// </summary>
-    //DEFECT 1058
     public IList<IFloatQuantity> XValues
     {
       // XValues pairs with FcnValues by index; nothing here checks that the two lists have the
