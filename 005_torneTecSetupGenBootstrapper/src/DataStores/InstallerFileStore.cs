@@ -1694,7 +1694,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
 
                     // force overwriting only the properties below.
                     string installReinstallmode = "REINSTALLMODE=emusv";
-                    // Bug 10751: Repair is not working anymore because leaving REINSTALLMODE away in case of a repair.
+                    // Repair is not working anymore because leaving REINSTALLMODE away in case of a repair.
                     // In case of a repair only use REINSTALL,REINSTALLMODE,ALLUSERS = 1 and DSBOOTSTRAP=1.
                     commandLine.Append(" REINSTALL=ALL " + installReinstallmode + " ALLUSERS=1 DSBOOTSTRAP=1");
                     // Overwrite always the following properties.
@@ -2106,7 +2106,7 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                 // value gives the reduced set.
                 if (string.IsNullOrEmpty(verboseMsiLogValue) || "1" != verboseMsiLogValue)
                 {
-                    // Install the MSI with reduced logging mode because it takes 40% more time due to higher logging (Bug 8140)
+                    // Install the MSI with reduced logging mode because it takes 40% more time due to higher logging
                     Logger.Instance.LogTraceMessage("LogMode: set reduced msi log mode.");
                     enableLogMode = MsInstallerComInterop.MsiEnableLogMode.IME |
                     MsInstallerComInterop.MsiEnableLogMode.InstallpropertyValues |
