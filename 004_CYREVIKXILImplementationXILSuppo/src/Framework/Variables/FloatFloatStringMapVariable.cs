@@ -121,10 +121,10 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 
             // The port value is assumed to be a map with string function values and float x and y
             // vectors. Any other shape makes one of these casts throw.
-            IMapValue baseValueMap = (IMapValue)(object)baseValue;
-            IStringMatrixValue fcnMatrixValue = (IStringMatrixValue)(object)baseValueMap.FcnValues;
-            IFloatVectorValue xVectorValue = (IFloatVectorValue)(object)baseValueMap.XVector;
-            IFloatVectorValue yVectorValue = (IFloatVectorValue)(object)baseValueMap.YVector;
+            IMapValue baseValueMap = (IMapValue)baseValue;
+            IStringMatrixValue fcnMatrixValue = (IStringMatrixValue)baseValueMap.FcnValues;
+            IFloatVectorValue xVectorValue = (IFloatVectorValue)baseValueMap.XVector;
+            IFloatVectorValue yVectorValue = (IFloatVectorValue)baseValueMap.YVector;
 
             FloatFloatStringMapData floatFloatStringMapData = new FloatFloatStringMapData();
             floatFloatStringMapData.FcnValues = ComplexTransformer.TransformStringMatrixValue(fcnMatrixValue);

@@ -124,11 +124,11 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 
             // The port value is assumed to be a map with string function values, a string x vector
             // and a float y vector. Any other shape makes one of these casts throw.
-            IMapValue baseValueMap = (IMapValue)(object)baseValue;
+            IMapValue baseValueMap = (IMapValue)baseValue;
 
-            IStringMatrixValue fcnMatrixValue = (IStringMatrixValue)(object)baseValueMap.FcnValues;
-            IStringVectorValue xVectorValue = (IStringVectorValue)(object)baseValueMap.XVector;
-            IFloatVectorValue yVectorValue = (IFloatVectorValue)(object)baseValueMap.YVector;
+            IStringMatrixValue fcnMatrixValue = (IStringMatrixValue)baseValueMap.FcnValues;
+            IStringVectorValue xVectorValue = (IStringVectorValue)baseValueMap.XVector;
+            IFloatVectorValue yVectorValue = (IFloatVectorValue)baseValueMap.YVector;
 
             StringFloatStringMapData stringFloatStringMapData = new StringFloatStringMapData();
             stringFloatStringMapData.FcnValues = ComplexTransformer.TransformStringMatrixValue(fcnMatrixValue);
