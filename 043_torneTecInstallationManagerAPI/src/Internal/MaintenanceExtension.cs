@@ -98,7 +98,7 @@ namespace torneTec.InstallationManager.API.Internal
                 {
                     // Assumes the concrete object is a SessionManager.Extension. Any other
                     // implementation throws InvalidCastException, which is logged and rethrown.
-                    return ((SessionManager.Extension)(object)productExtension).Version;
+                    return ((SessionManager.Extension)productExtension).Version;
                 }
                 catch (System.Exception error)
                 {
