@@ -75,25 +75,25 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
             {
                 case CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.Enum.DataType.DT_BOOLEAN:
                     {
-                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IBooleanValue value2 = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IBooleanValue)testbenchRead;
+                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IBooleanValue boolValue = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IBooleanValue)testbenchRead;
                         // A boolean carries no unit, so the framework unit is assigned after
                         // conversion instead of converting between units.
-                        Implementation.XILSupportLibrary.Framework.Variables.Quantities.BoolQuantity boolQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.BoolQuantity)QuantityFactory.CreateBoolQuantity(value2.Value);
+                        Implementation.XILSupportLibrary.Framework.Variables.Quantities.BoolQuantity boolQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.BoolQuantity)QuantityFactory.CreateBoolQuantity(boolValue.Value);
                         intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)boolQuantity.ConvertToInt();
                         intQuantity.Unit = FrameworkMetaData.Unit;
                         break;
                     }
                 case CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.Enum.DataType.DT_INT:
                     {
-                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntValue value2 = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntValue)testbenchRead;
-                        intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)QuantityFactory.CreateIntQuantity(value2.Value, ((MetaData.IntMetaData)TestbenchMetaData).Unit);
+                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntValue intValue = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntValue)testbenchRead;
+                        intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)QuantityFactory.CreateIntQuantity(intValue.Value, ((MetaData.IntMetaData)TestbenchMetaData).Unit);
                         intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)intQuantity.ConvertToUnit(FrameworkMetaData.Unit);
                         break;
                     }
                 case CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.Enum.DataType.DT_UINT:
                     {
-                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IUintValue value2 = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IUintValue)testbenchRead;
-                        Implementation.XILSupportLibrary.Framework.Variables.Quantities.UIntQuantity uintQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.UIntQuantity)QuantityFactory.CreateUIntQuantity(value2.Value, ((MetaData.UIntMetaData)TestbenchMetaData).Unit);
+                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IUintValue uintValue = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IUintValue)testbenchRead;
+                        Implementation.XILSupportLibrary.Framework.Variables.Quantities.UIntQuantity uintQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.UIntQuantity)QuantityFactory.CreateUIntQuantity(uintValue.Value, ((MetaData.UIntMetaData)TestbenchMetaData).Unit);
                         // The unit conversion happens while still unsigned, and only then is the
                         // value narrowed to a signed long.
                         uintQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.UIntQuantity)uintQuantity.ConvertToUnit(FrameworkMetaData.Unit);
@@ -102,8 +102,8 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
                     }
                 case CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.Enum.DataType.DT_FLOAT:
                     {
-                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IFloatValue value2 = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IFloatValue)testbenchRead;
-                        Implementation.XILSupportLibrary.Framework.Variables.Quantities.FloatQuantity floatQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.FloatQuantity)QuantityFactory.CreateFloatQuantity(value2.Value, ((MetaData.FloatMetaData)TestbenchMetaData).Unit);
+                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IFloatValue floatValue = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IFloatValue)testbenchRead;
+                        Implementation.XILSupportLibrary.Framework.Variables.Quantities.FloatQuantity floatQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.FloatQuantity)QuantityFactory.CreateFloatQuantity(floatValue.Value, ((MetaData.FloatMetaData)TestbenchMetaData).Unit);
                         // Converting the unit in floating point first keeps fractions until the
                         // final ConvertToInt, so e.g. 1.5 in the testbench unit is scaled before
                         // any rounding.
@@ -113,36 +113,36 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
                     }
                 case CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.Enum.DataType.DT_INT_VECTOR:
                     {
-                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntVectorValue value2 = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntVectorValue)testbenchRead;
+                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntVectorValue intVectorValue = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntVectorValue)testbenchRead;
                         // xIndex selects the vector element; an index out of range fails inside
                         // GetValueByIndex and is not wrapped here.
-                        intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)QuantityFactory.CreateIntQuantity(value2.GetValueByIndex(LabelAssociation.xIndex), ((MetaData.IntMetaData)TestbenchMetaData).Unit);
+                        intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)QuantityFactory.CreateIntQuantity(intVectorValue.GetValueByIndex(LabelAssociation.xIndex), ((MetaData.IntMetaData)TestbenchMetaData).Unit);
                         intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)intQuantity.ConvertToUnit(FrameworkMetaData.Unit);
                         break;
                     }
                 case CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.Enum.DataType.DT_INT_MATRIX:
                     {
-                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntMatrixValue value2 = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntMatrixValue)testbenchRead;
-                        intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)QuantityFactory.CreateIntQuantity(value2.GetValueByIndex(LabelAssociation.xIndex, LabelAssociation.yIndex), ((MetaData.IntMetaData)TestbenchMetaData).Unit);
+                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntMatrixValue intMatrixValue = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntMatrixValue)testbenchRead;
+                        intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)QuantityFactory.CreateIntQuantity(intMatrixValue.GetValueByIndex(LabelAssociation.xIndex, LabelAssociation.yIndex), ((MetaData.IntMetaData)TestbenchMetaData).Unit);
                         intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)intQuantity.ConvertToUnit(FrameworkMetaData.Unit);
                         break;
                     }
                 case CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.Enum.DataType.DT_CURVE:
                     {
-                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.ICurveValue value2 = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.ICurveValue)testbenchRead;
+                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.ICurveValue curveValue = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.ICurveValue)testbenchRead;
                         // For a curve only the function values are read, and they are expected to
                         // be an integer vector; the axis values are ignored.
-                        value = ((CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntVectorValue)((CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IXYValue)value2).FcnValues).GetValueByIndex(LabelAssociation.xIndex);
+                        value = ((CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntVectorValue)((CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IXYValue)curveValue).FcnValues).GetValueByIndex(LabelAssociation.xIndex);
                         intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)QuantityFactory.CreateIntQuantity(value, ((MetaData.IntMetaData)TestbenchMetaData).Unit);
                         intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)intQuantity.ConvertToUnit(FrameworkMetaData.Unit);
                         break;
                     }
                 case CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.Enum.DataType.DT_MAP:
                     {
-                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IMapValue value2 = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IMapValue)testbenchRead;
+                        CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IMapValue mapValue = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IMapValue)testbenchRead;
                         // For a map the function values must be an integer matrix indexed by
                         // xIndex and yIndex.
-                        value = ((CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntMatrixValue)value2.FcnValues).GetValueByIndex(LabelAssociation.xIndex, LabelAssociation.yIndex);
+                        value = ((CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntMatrixValue)mapValue.FcnValues).GetValueByIndex(LabelAssociation.xIndex, LabelAssociation.yIndex);
                         intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)QuantityFactory.CreateIntQuantity(value, ((MetaData.IntMetaData)TestbenchMetaData).Unit);
                         intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)intQuantity.ConvertToUnit(FrameworkMetaData.Unit);
                         break;
