@@ -101,7 +101,7 @@ namespace torneTec.SessionManager.UpdateManager.Properties
                 SessionManagerLogging.WriteInfoLogEntry(this.GetType(), "Trying to read user settings from file '" + this.UserSettingsFilePath + "'.", nameof(GetPropertyValues));
                 if (File.Exists(this.UserSettingsFilePath))
                 {
-                    Dictionary<string, string> values2 = new Dictionary<string, string>();
+                    Dictionary<string, string> storedValues = new Dictionary<string, string>();
 
                     XmlDocument doc = new XmlDocument();
                     // With no resolver, loading does not fetch external entities or DTDs.
@@ -114,23 +114,23 @@ namespace torneTec.SessionManager.UpdateManager.Properties
                     {
                         foreach (XmlNode setting in settings.ChildNodes)
                         {
-                            string name2 = setting.Name;
-                            string value2 = setting.InnerText;
+                            string settingName = setting.Name;
+                            string settingText = setting.InnerText;
                             // Duplicate element names make Add throw. The catch below then leaves
                             // every property at its default.
-                            values2.Add(name2, value2);
+                            storedValues.Add(settingName, settingText);
                         }
                     }
                     
                     // Iterate through the settings to be retrieved
-                    foreach (SettingsPropertyValue value2 in values)
+                    foreach (SettingsPropertyValue propertyValue in values)
                     {
-                        string value2Text;
+                        string storedText;
                         // Settings that are not user-scoped are ignored even if the file holds
                         // them.
-                        if (this.IsUserScoped(value2.Property) && values2.TryGetValue(value2.Property.Name, out value2Text))
+                        if (this.IsUserScoped(propertyValue.Property) && storedValues.TryGetValue(propertyValue.Property.Name, out storedText))
                         {
-                            value2.SerializedValue = value2Text;
+                            propertyValue.SerializedValue = storedText;
                         }
                     }
                 }
