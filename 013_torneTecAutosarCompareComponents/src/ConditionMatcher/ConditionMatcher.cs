@@ -1012,20 +1012,20 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.ConditionMatcher
             // other-side conditions in the sub condition see that side as the selection.
             SideAbstraction.SelectedSide = Side.Left;
             condition.SubCondition.Accept(this);
-            var result1 = HasHit;
+            var leftHit = HasHit;
 
             SideAbstraction.CurrentSide = Side.Right;
             SideAbstraction.SelectedSide = Side.Right;
             condition.SubCondition.Accept(this);
-            var result2 = HasHit;
+            var rightHit = HasHit;
 
 
             // The condition hits only when exactly one side matched. The winning side becomes
             // SelectedSide, and later conditions and callers can read it through SelectedSide.
-            if (result1 != result2)
+            if (leftHit != rightHit)
             {
                 HasHit = true;
-                SideAbstraction.SelectedSide = result1 ? Side.Left : Side.Right;
+                SideAbstraction.SelectedSide = leftHit ? Side.Left : Side.Right;
             }
             else
             {
