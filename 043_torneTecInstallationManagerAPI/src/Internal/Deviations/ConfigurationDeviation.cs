@@ -20,7 +20,7 @@ namespace torneTec.InstallationManager.API.Internal.Deviations
             {
                 // Find gives null when the saved configuration names an installation that is not
                 // present locally; that null is kept as LocalInstallation.
-                var pc_Installation = configuration.InnerInstallations.Find(item2 => item2.ID == item.ID);
+                var pc_Installation = configuration.InnerInstallations.Find(installation => installation.ID == item.ID);
                 // One info object is kept per deviating installation, so an empty list means no
                 // deviations.
                 installations.Add(new InstallationDeviationInfo(item, pc_Installation));
