@@ -1905,13 +1905,13 @@ namespace torneTec.SetupGen.Bootstrapper
                 string dsTools = Globals.Properties.GetProperty("DSTOOLSDIR");
                 if (false == string.IsNullOrEmpty(dsTools))
                 {
-                    string tmp__ = VariablePattern.ReplaceVariables(dsTools);
+                    string dsToolsPath = VariablePattern.ReplaceVariables(dsTools);
                     // The tools folder is deleted only when its expanded path contains the product
                     // code, so a shared tools folder is never removed.
-                    if (Directory.Exists(tmp__) && tmp__.Contains(mainProductCode))
+                    if (Directory.Exists(dsToolsPath) && dsToolsPath.Contains(mainProductCode))
                     {
-                        DirectoryInfo di = new DirectoryInfo(tmp__);
-                        Logger.Instance.LogTraceMessage("Deleting directory <{0}>", tmp__);
+                        DirectoryInfo di = new DirectoryInfo(dsToolsPath);
+                        Logger.Instance.LogTraceMessage("Deleting directory <{0}>", dsToolsPath);
                         try
                         {
                             Filesystem.DeleteDirectory(di);
@@ -1919,7 +1919,7 @@ namespace torneTec.SetupGen.Bootstrapper
                         catch (Exception e)
                         {
                             Logger.Instance.LogWarningMessage(
-                                @"Deleting directory <" + tmp__ + @"> failed! Reason: " + e.Message);
+                                @"Deleting directory <" + dsToolsPath + @"> failed! Reason: " + e.Message);
                         }
                     }
                 }
