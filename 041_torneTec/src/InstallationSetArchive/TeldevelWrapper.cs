@@ -127,7 +127,7 @@ namespace torneTec.InstallationSetArchive
       {
         try
         {
-          int contentSize = showRealContents((char[]) null, 0U, terminatedFileName.ToCharArray(), (uint) fileNameByteCount, terminatedDirectoryName.ToCharArray(), (uint) directoryByteCount, evaluationErrorBuffer, 10240U);
+          int contentSize = showRealContents(null, 0U, terminatedFileName.ToCharArray(), (uint) fileNameByteCount, terminatedDirectoryName.ToCharArray(), (uint) directoryByteCount, evaluationErrorBuffer, 10240U);
           // Kept so the outer handler can still report the first call's native message after the
           // sizing call throws.
           evaluationError = new string(evaluationErrorBuffer);
@@ -189,7 +189,7 @@ namespace torneTec.InstallationSetArchive
         char[] errorBuffer = new char[5120];
         int destByteCount = Encoding.Unicode.GetByteCount(dest);
         int pathByteCount = Encoding.Unicode.GetByteCount(path);
-        Exception exception = (Exception) null;
+        Exception exception = null;
         int result = -1;
         try
         {
@@ -198,7 +198,7 @@ namespace torneTec.InstallationSetArchive
         }
         catch (SEHException ex)
         {
-          Logger.Instance.LogException(true, "Extract files to disk failed.", (Exception) ex);
+          Logger.Instance.LogException(true, "Extract files to disk failed.", ex);
           throw;
         }
         catch (Exception ex)
@@ -236,10 +236,10 @@ namespace torneTec.InstallationSetArchive
         char[] errorBuffer = new char[5120];
         int length = Encoding.Unicode.GetByteCount(path);
         int result = -1;
-        Exception exception = (Exception) null;
+        Exception exception = null;
         try
         {
-          int requiredSize = extractFilesRamImpl(path.ToCharArray(), (uint) length, (byte[]) null, 0U, errorBuffer, 10240U);
+          int requiredSize = extractFilesRamImpl(path.ToCharArray(), (uint) length, null, 0U, errorBuffer, 10240U);
           buffer = new byte[requiredSize + 1];
           result = extractFilesRamImpl(path.ToCharArray(), (uint) length, buffer, (uint) buffer.Length, errorBuffer, 10240U);
         }
@@ -247,7 +247,7 @@ namespace torneTec.InstallationSetArchive
         {
           Logger.Instance.LogException(true, "Extract files to RAM failed.", ex);
           exception = ex;
-          buffer = (byte[]) null;
+          buffer = null;
         }
         errorstring = new string(errorBuffer);
         errorstring = errorstring.RemoveTrailingNullTerminators();
@@ -281,10 +281,10 @@ namespace torneTec.InstallationSetArchive
           extractFilesRamImpl = new TeldevelWrapper.ExtractFilesRamDelegate(TeldevelWrapper.ExtractFilesRamW32);
         sourcepath = sourcepath.ToNullTerminated();
         int length = Encoding.Unicode.GetByteCount(sourcepath);
-        Exception exception = (Exception) null;
+        Exception exception = null;
         try
         {
-          result = extractFilesRamImpl(sourcepath.ToCharArray(), (uint) length, (byte[]) null, 0U, errorBuffer, 10240U);
+          result = extractFilesRamImpl(sourcepath.ToCharArray(), (uint) length, null, 0U, errorBuffer, 10240U);
         }
         catch (Exception ex)
         {
@@ -361,7 +361,7 @@ namespace torneTec.InstallationSetArchive
             flag = false;
           }
           if (flag)
-            this.progressProvider = (TeldevelWrapper.ArchiveExtractProgressCallbackDelegate) null;
+            this.progressProvider = null;
         }
         return flag;
       }
@@ -378,7 +378,7 @@ namespace torneTec.InstallationSetArchive
           // Cleared here only when unregistration succeeded, so the native pointer stays valid
           // otherwise.
           if (((ITeldevelWrapper) this).UnregisterFunction())
-            this.progressProvider = (TeldevelWrapper.ArchiveExtractProgressCallbackDelegate) null;
+            this.progressProvider = null;
         }
         GC.Collect(GC.MaxGeneration, GCCollectionMode.Forced);
       }

@@ -38,11 +38,11 @@ namespace torneTec.InstallationSetArchive.Advanced
       ExtractionResultState state,
       bool isCollectionRequesting = false)
     {
-      string extractResult = (string) null;
+      string extractResult = null;
       if (isCollectionRequesting)
       {
         string str;
-        extractResult = ExtractionResultHelper.ResultMessageCollection.TryGetValue(state, out str) ? str : (string) null;
+        extractResult = ExtractionResultHelper.ResultMessageCollection.TryGetValue(state, out str) ? str : null;
       }
       if (string.IsNullOrWhiteSpace(extractResult))
       {
@@ -63,8 +63,8 @@ namespace torneTec.InstallationSetArchive.Advanced
     {
       List<IExtractionResult> list = results.Where<IExtractionResult>((System.Func<IExtractionResult, bool>) (x => x.Exception != null)).ToList<IExtractionResult>();
       if (!list.Any<IExtractionResult>())
-        return (string) null;
-      torneTec.InstallationSetArchive.Exceptions.DSDecryptAPIException preferredException = (torneTec.InstallationSetArchive.Exceptions.DSDecryptAPIException) null;
+        return null;
+      torneTec.InstallationSetArchive.Exceptions.DSDecryptAPIException preferredException = null;
       foreach (IExtractionResult result in list)
       {
         if (result.Exception is torneTec.InstallationSetArchive.Exceptions.DSDecryptAPIException decryptException)
