@@ -127,7 +127,7 @@ namespace torneTec.InstallationSetArchive
       {
         try
         {
-          int contentSize = showRealContents(null, 0U, terminatedFileName.ToCharArray(), (uint) fileNameByteCount, terminatedDirectoryName.ToCharArray(), (uint) directoryByteCount, evaluationErrorBuffer, 10240U);
+          int contentSize = showRealContents(null, 0U, terminatedFileName.ToCharArray(), (uint) fileNameByteCount, terminatedDirectoryName.ToCharArray(), (uint) directoryByteCount, evaluationErrorBuffer, ErrorBufferByte);
           // Kept so the outer handler can still report the first call's native message after the
           // sizing call throws.
           evaluationError = new string(evaluationErrorBuffer);
@@ -137,7 +137,7 @@ namespace torneTec.InstallationSetArchive
           {
             // The buffer is reported as Length*2 bytes because the native side counts UTF-16
             // bytes, not chars.
-            result = showRealContents(contentBuffer, (uint) (contentBuffer.Length * 2), terminatedFileName.ToCharArray(), (uint) fileNameByteCount, terminatedDirectoryName.ToCharArray(), (uint) directoryByteCount, errorBuffer, 10240U);
+            result = showRealContents(contentBuffer, (uint) (contentBuffer.Length * 2), terminatedFileName.ToCharArray(), (uint) fileNameByteCount, terminatedDirectoryName.ToCharArray(), (uint) directoryByteCount, errorBuffer, ErrorBufferByte);
             outputBuffer = new string(contentBuffer);
             outputBuffer = outputBuffer.RemoveTrailingNullTerminators();
             errorstring = new string(errorBuffer);
@@ -193,7 +193,7 @@ namespace torneTec.InstallationSetArchive
         int result = -1;
         try
         {
-          result = extractRealFilesDisk(path.ToCharArray(), (uint) pathByteCount, dest.ToCharArray(), (uint) destByteCount, overwrite, errorBuffer, 10240U);
+          result = extractRealFilesDisk(path.ToCharArray(), (uint) pathByteCount, dest.ToCharArray(), (uint) destByteCount, overwrite, errorBuffer, ErrorBufferByte);
           errorstring = new string(errorBuffer);
         }
         catch (SEHException ex)
@@ -239,9 +239,9 @@ namespace torneTec.InstallationSetArchive
         Exception exception = null;
         try
         {
-          int requiredSize = extractFilesRamImpl(path.ToCharArray(), (uint) length, null, 0U, errorBuffer, 10240U);
+          int requiredSize = extractFilesRamImpl(path.ToCharArray(), (uint) length, null, 0U, errorBuffer, ErrorBufferByte);
           buffer = new byte[requiredSize + 1];
-          result = extractFilesRamImpl(path.ToCharArray(), (uint) length, buffer, (uint) buffer.Length, errorBuffer, 10240U);
+          result = extractFilesRamImpl(path.ToCharArray(), (uint) length, buffer, (uint) buffer.Length, errorBuffer, ErrorBufferByte);
         }
         catch (Exception ex)
         {
@@ -284,7 +284,7 @@ namespace torneTec.InstallationSetArchive
         Exception exception = null;
         try
         {
-          result = extractFilesRamImpl(sourcepath.ToCharArray(), (uint) length, null, 0U, errorBuffer, 10240U);
+          result = extractFilesRamImpl(sourcepath.ToCharArray(), (uint) length, null, 0U, errorBuffer, ErrorBufferByte);
         }
         catch (Exception ex)
         {
