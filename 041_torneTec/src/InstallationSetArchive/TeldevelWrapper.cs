@@ -312,7 +312,7 @@ namespace torneTec.InstallationSetArchive
       Logger.Instance.LogInfo("Called 'RegisterFunction'.");
       lock (TeldevelWrapper.locker)
       {
-        bool flag = false;
+        bool registered = false;
         if (this.progressProvider == null)
         {
           this.progressProvider = new TeldevelWrapper.ArchiveExtractProgressCallbackDelegate(action.Invoke);
@@ -325,14 +325,14 @@ namespace torneTec.InstallationSetArchive
           {
             // Native code returns 1 on success. An exception is logged without being rethrown, and
             // the delegate stays stored.
-            flag = callbackDelegate(this.progressProvider) == 1;
+            registered = callbackDelegate(this.progressProvider) == 1;
           }
           catch (Exception ex)
           {
             Logger.Instance.LogException(false, "Could not 'RegisterFunction'.", ex);
           }
         }
-        return flag;
+        return registered;
       }
     }
 
@@ -343,7 +343,7 @@ namespace torneTec.InstallationSetArchive
       {
         // Returns true when nothing is registered. On failure the delegate is kept so the native
         // pointer stays valid.
-        bool flag = true;
+        bool unregistered = true;
         if (this.progressProvider != null)
         {
           TeldevelWrapper.CallbackDelegate callbackDelegate;
@@ -353,17 +353,17 @@ namespace torneTec.InstallationSetArchive
             callbackDelegate = new TeldevelWrapper.CallbackDelegate(TeldevelWrapper.UnregisterFunction32);
           try
           {
-            flag = callbackDelegate(this.progressProvider) == 1;
+            unregistered = callbackDelegate(this.progressProvider) == 1;
           }
           catch (Exception ex)
           {
             Logger.Instance.LogException(false, "Could not 'UnregisterFunction'.", ex);
-            flag = false;
+            unregistered = false;
           }
-          if (flag)
+          if (unregistered)
             this.progressProvider = null;
         }
-        return flag;
+        return unregistered;
       }
     }
 
