@@ -77,11 +77,11 @@ namespace torneTec.InstallationSetArchive
     /// </summary>
     private TeldevelWrapper.ArchiveExtractProgressCallbackDelegate progressProvider;
 
-    private delegate int ShowContentDelegate(char[] str, uint uintStr, char[] str1, uint uintStr1, char[] str2, uint uintStr2, char[] str3, uint uintStr3);
+    private delegate int ShowContentDelegate(char[] pszContent, uint cbContent, char[] pszDllName, uint cbDllName, char[] pszDirectoryName, uint cbDirectoryName, char[] pszErrorMessage, uint cbErrorMessage);
 
-    private delegate int ExtractFilesDiskDelegate(char[] str, uint uintStr, char[] str2, uint uintStr2, bool o, char[] str3, uint uintStr3);
+    private delegate int ExtractFilesDiskDelegate(char[] pszDllname, uint cbDllname, char[] pszDirectoryName, uint cbDirectoryName, bool overwrite, char[] pszErrorMessage, uint cbErrorMessage);
 
-    private delegate int ExtractFilesRamDelegate(char[] str, uint uintStr, byte[] by, uint uintBy2, char[] str3, uint uintStr3);
+    private delegate int ExtractFilesRamDelegate(char[] pszDllname, uint cbDllname, byte[] byteArrayOutputBuffer, uint cbFilesBuffer, char[] pszErrorMessage, uint cbErrorMessage);
 
     private delegate int CallbackDelegate(ArchiveExtractProgressCallbackDelegate archiveExtractCallback);
 
