@@ -541,7 +541,7 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
         }
         internal bool CheckForRunningPrograms()
         {
-            var flag = false;
+            var anyProgramRunning = false;
             var builder = new StringBuilder();
             var searchPath = Enumerable.Empty<string>();
 
@@ -582,18 +582,18 @@ namespace torneTec.SetupGen.DeploymentToolSet.Core
                 if (Util.CheckIfAProcessIsRunning(process))
                 {
                     builder.AppendLine(process);
-                    flag = true;
+                    anyProgramRunning = true;
                 }
             }
 
-            if (flag)
+            if (anyProgramRunning)
             {
                 Logger.LogInfo(Properties.Resources.LineBreak);
                 Logger.LogError(string.Format(Properties.Resources.CloseRunningPrograms, builder));
                 Logger.LogInfo(Properties.Resources.LineBreak);
             }
 
-            return flag;
+            return anyProgramRunning;
         }
 
         public void ActivateInstallations()
