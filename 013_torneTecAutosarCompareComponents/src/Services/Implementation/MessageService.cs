@@ -277,23 +277,23 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.Services.Implementa
             {
                 get
                 {
-                    var num = 0;
+                    var count = 0;
                     foreach (IMessageWrapper m in children)
                     {
-                        num += m.NumberOfMessages;
+                        count += m.NumberOfMessages;
                     }
-                    return num;
+                    return count;
                 }
             }
 
             public void Submit()
             {
-                var numberOfMsegeges = NumberOfMessages;
+                var numberOfMessages = NumberOfMessages;
                 // Empty containers are not submitted at all, so no header with a zero count
                 // appears.
-                if (numberOfMsegeges > 0)
+                if (numberOfMessages > 0)
                 {
-                    using var container = this.creator(numberOfMsegeges).Submit().SetAsContext();
+                    using var container = this.creator(numberOfMessages).Submit().SetAsContext();
                     this.children.ForEach((IMessageWrapper msg) => msg.Submit());
                 }
             }
