@@ -148,14 +148,14 @@ namespace torneTec.SessionManager.UpdateManager
                 // which configuration key is looked up.
                 appSettings.TryGetValue(nameof(SimulateSoftwareUpdateInstallation), out options);
 
-                bool flag;
+                bool parsedValue;
                 // bool.TryParse accepts "true" or "false" in any letter case, ignoring surrounding
                 // white space; anything else keeps the previous value.
-                if ((options != null) && bool.TryParse(options, out flag))
+                if ((options != null) && bool.TryParse(options, out parsedValue))
                 {
                     // Without a matching key this stays at the default false, so installation is
                     // really started unless simulation is switched on explicitly.
-                    SimulateSoftwareUpdateInstallation = flag;
+                    SimulateSoftwareUpdateInstallation = parsedValue;
                 }
             }
             catch (Exception ex)
@@ -176,10 +176,10 @@ namespace torneTec.SessionManager.UpdateManager
                 string options;
                 appSettings.TryGetValue(nameof(ApplicationSettings.AllowInternetAccess), out options);
 
-                bool flag;
-                if ((options != null) && bool.TryParse(options, out flag))
+                bool parsedValue;
+                if ((options != null) && bool.TryParse(options, out parsedValue))
                 {
-                    AllowInternetAccess = flag;
+                    AllowInternetAccess = parsedValue;
                 }
             }
             catch (Exception ex)
@@ -200,10 +200,10 @@ namespace torneTec.SessionManager.UpdateManager
                 string options;
                 appSettings.TryGetValue(nameof(ApplicationSettings.AllowInstallSoftwareUpdates), out options);
 
-                bool flag;
-                if ((options != null) && bool.TryParse(options, out flag))
+                bool parsedValue;
+                if ((options != null) && bool.TryParse(options, out parsedValue))
                 {
-                    AllowInstallSoftwareUpdates = flag;
+                    AllowInstallSoftwareUpdates = parsedValue;
                 }
             }
             catch (Exception ex)
