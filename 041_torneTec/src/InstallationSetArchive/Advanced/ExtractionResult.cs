@@ -23,7 +23,7 @@ namespace torneTec.InstallationSetArchive.Advanced
       {
         if (this.Result == ExtractionResultState.SomethingWentWrongButContinue)
         {
-          string extractResultWithExcepetion = ExtractionResultHelper.GetMessageForExtractResultWithExcepetion(this.Result, (IEnumerable<IExtractionResult>) new ExtractionResult[1]
+          string extractResultWithExcepetion = ExtractionResultHelper.GetMessageForExtractResultWithExcepetion(this.Result, new ExtractionResult[1]
           {
             this
           });

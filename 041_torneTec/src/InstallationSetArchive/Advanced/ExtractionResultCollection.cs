@@ -40,11 +40,11 @@ namespace torneTec.InstallationSetArchive.Advanced
         {
           if (this.Values.Any<IExtractionResult>())
           {
-            IEnumerable<ExtractionResultState> source = this.Values.Where<IExtractionResult>((Func<IExtractionResult, bool>) (x => x != null)).Select<IExtractionResult, ExtractionResultState>((Func<IExtractionResult, ExtractionResultState>) (x => x.Result));
-            ExtractionResultState[] array = source as ExtractionResultState[] ?? ((IEnumerable<ExtractionResultState>) source).ToArray<ExtractionResultState>();
-            if (((IEnumerable<ExtractionResultState>) array).Any<ExtractionResultState>())
+            IEnumerable<ExtractionResultState> source = this.Values.Where<IExtractionResult>(x => x != null).Select<IExtractionResult, ExtractionResultState>(x => x.Result);
+            ExtractionResultState[] array = source as ExtractionResultState[] ?? source.ToArray<ExtractionResultState>();
+            if (array.Any<ExtractionResultState>())
             {
-              this.globalExtractionState = ((IEnumerable<ExtractionResultState>) array).Max<ExtractionResultState>();
+              this.globalExtractionState = array.Max<ExtractionResultState>();
               if (this.globalExtractionState < ExtractionResultState.Unspecified)
               {
                 Logger.Instance.LogInfo("Set global state to \"Unspecified\" due to no exact result could be received.");
@@ -77,6 +77,6 @@ namespace torneTec.InstallationSetArchive.Advanced
     /// Flattens the file lists of all non-null results. Returns an empty array when the collection
     /// is empty.
     /// </summary>
-    IEnumerable<string> IExtractionResultCollection.GlobalExtractedFiles => !this.Values.Any<IExtractionResult>() ? new string[0] : this.Values.Where<IExtractionResult>((Func<IExtractionResult, bool>) (x => x != null)).SelectMany<IExtractionResult, string>((Func<IExtractionResult, IEnumerable<string>>) (result => result.ExtractedFiles));
+    IEnumerable<string> IExtractionResultCollection.GlobalExtractedFiles => !this.Values.Any<IExtractionResult>() ? new string[0] : this.Values.Where<IExtractionResult>(x => x != null).SelectMany<IExtractionResult, string>(result => result.ExtractedFiles);
   }
 }

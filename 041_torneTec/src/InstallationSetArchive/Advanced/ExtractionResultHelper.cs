@@ -61,7 +61,7 @@ namespace torneTec.InstallationSetArchive.Advanced
       ExtractionResultState state,
       IEnumerable<IExtractionResult> results)
     {
-      List<IExtractionResult> list = results.Where<IExtractionResult>((System.Func<IExtractionResult, bool>) (x => x.Exception != null)).ToList<IExtractionResult>();
+      List<IExtractionResult> list = results.Where<IExtractionResult>(x => x.Exception != null).ToList<IExtractionResult>();
       if (!list.Any<IExtractionResult>())
         return null;
       torneTec.InstallationSetArchive.Exceptions.DSDecryptAPIException preferredException = null;
@@ -75,7 +75,7 @@ namespace torneTec.InstallationSetArchive.Advanced
             preferredException = decryptException;
         }
       }
-      string displayMessage = (string) preferredException?.Message;
+      string displayMessage = preferredException?.Message;
       if (displayMessage == null)
         displayMessage = Resources.GeneralExceptionDisplayMessage;
       return displayMessage;
