@@ -60,11 +60,11 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 
             IBaseValue label = PortConnector.Read(RealTestbenchLabel.Id);
             // Throws an invalid cast if the testbench label does not hold a bool matrix.
-            IBooleanMatrixValue label1 = (IBooleanMatrixValue)label;
+            IBooleanMatrixValue matrixValue = (IBooleanMatrixValue)label;
             IList<IList<IBoolQuantity>> returnValue = new List<IList<IBoolQuantity>>();
 
 
-            returnValue = ComplexTransformer.TransformBoolMatrixValue(label1);
+            returnValue = ComplexTransformer.TransformBoolMatrixValue(matrixValue);
 
 
             return returnValue;

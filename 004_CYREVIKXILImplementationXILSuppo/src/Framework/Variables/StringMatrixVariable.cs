@@ -60,11 +60,11 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 
             IBaseValue label = PortConnector.Read(RealTestbenchLabel.Id);
             // Throws an invalid cast if the testbench label does not hold a text matrix.
-            IStringMatrixValue label1 = (IStringMatrixValue)label;
+            IStringMatrixValue matrixValue = (IStringMatrixValue)label;
             IList<IList<IStringQuantity>> returnValue = new List<IList<IStringQuantity>>();
 
 
-            returnValue = ComplexTransformer.TransformStringMatrixValue(label1);
+            returnValue = ComplexTransformer.TransformStringMatrixValue(matrixValue);
 
 
             return returnValue;
