@@ -164,8 +164,8 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
                     // with the original exception kept as the inner one.
                     try
                     {
-                        var arrayValue1 = (IBooleanVectorValue)baseValue;
-                        arrayValue1.SetValueByIndex(LabelAssociation.xIndex, value.Value);
+                        var vectorValue = (IBooleanVectorValue)baseValue;
+                        vectorValue.SetValueByIndex(LabelAssociation.xIndex, value.Value);
                     }
                     catch (Exception ex)
                     {
@@ -176,8 +176,8 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
                     baseValue = PortConnector.Read(RealTestbenchLabel.Id);
                     try
                     {
-                        var matrixValue1 = (IBooleanMatrixValue)baseValue;
-                        matrixValue1.SetValueByIndex(LabelAssociation.xIndex, LabelAssociation.yIndex, value.Value);
+                        var matrixValue = (IBooleanMatrixValue)baseValue;
+                        matrixValue.SetValueByIndex(LabelAssociation.xIndex, LabelAssociation.yIndex, value.Value);
                     }
                     catch (Exception ex)
                     {

@@ -280,22 +280,22 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
                 // For a curve the axis type picks which vector is edited, either the function
                 // values or the X axis; xIndex is the position within that vector.
                 case Framework.Variables.FrameworkVariable.eASSOCIATION.eELEMENT_OF_ARRAY_FROM_CURVE:
-                    IFloatVectorValue temp = null;
+                    IFloatVectorValue curveVector = null;
                     valueToRead = this.PortConnector.Read(this.RealTestbenchLabel.Id);
                     value = ((FloatQuantity)value).ConvertToUnit(((FloatMetaData)this.TestbenchMetaData).Unit);
                     switch (this.LabelAssociation.axisType)
                     {
                         case Framework.Variables.FrameworkVariable.eAXIS.eFCN:
-                            temp = (IFloatVectorValue)((ICurveValue)valueToRead).FcnValues;
+                            curveVector = (IFloatVectorValue)((ICurveValue)valueToRead).FcnValues;
                             break;
                         case Framework.Variables.FrameworkVariable.eAXIS.eX:
-                            temp = (IFloatVectorValue)((ICurveValue)valueToRead).XVector;
+                            curveVector = (IFloatVectorValue)((ICurveValue)valueToRead).XVector;
                             break;
                     }
                     
                     try
                     {
-                        temp.SetValueByIndex(this.LabelAssociation.xIndex, value.Value);
+                        curveVector.SetValueByIndex(this.LabelAssociation.xIndex, value.Value);
                     }
                     catch (Exception e)
                     {
@@ -305,22 +305,22 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
                     break;
                     
                 case Framework.Variables.FrameworkVariable.eASSOCIATION.eELEMENT_OF_ARRAY_FROM_MAP:
-                    IFloatVectorValue temp2 = null;
+                    IFloatVectorValue mapAxisVector = null;
                     valueToRead = this.PortConnector.Read(this.RealTestbenchLabel.Id);
                     value = ((FloatQuantity)value).ConvertToUnit(((FloatMetaData)this.TestbenchMetaData).Unit);
                     switch (this.LabelAssociation.axisType)
                     {
                         case Framework.Variables.FrameworkVariable.eAXIS.eX:
-                            temp2 = (IFloatVectorValue)((IMapValue)valueToRead).XVector;
+                            mapAxisVector = (IFloatVectorValue)((IMapValue)valueToRead).XVector;
                             break;
                         case Framework.Variables.FrameworkVariable.eAXIS.eY:
-                            temp2 = (IFloatVectorValue)((IMapValue)valueToRead).YVector;
+                            mapAxisVector = (IFloatVectorValue)((IMapValue)valueToRead).YVector;
                             break;
                     }
                     
                     try
                     {
-                        temp2.SetValueByIndex(this.LabelAssociation.xIndex, value.Value);
+                        mapAxisVector.SetValueByIndex(this.LabelAssociation.xIndex, value.Value);
                     }
                     catch (Exception e)
                     {
