@@ -234,23 +234,23 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 
                     // Stays null if the axis is neither Fcn nor X, so SetValueByIndex throws and
                     // this is reported as undefined write access.
-                    IStringVectorValue readTestbenchValue = null;
+                    IStringVectorValue curveVector = null;
                     testbenchValue = PortConnector.Read(RealTestbenchLabel.Id);
 
                     if (LabelAssociation.axisType == eAXIS.eFCN)
                     {
                         // FcnValues is taken from the value just read, so setting the element
                         // changes testbenchValue itself, which is then written whole.
-                        readTestbenchValue = (IStringVectorValue)((ICurveValue)testbenchValue).FcnValues;
+                        curveVector = (IStringVectorValue)((ICurveValue)testbenchValue).FcnValues;
                     }
                     else if (LabelAssociation.axisType == eAXIS.eX)
                     {
-                        readTestbenchValue = (IStringVectorValue)((ICurveValue)testbenchValue).XVector;
+                        curveVector = (IStringVectorValue)((ICurveValue)testbenchValue).XVector;
                     }
 
                     try
                     {
-                        readTestbenchValue.SetValueByIndex(LabelAssociation.xIndex, value.Value);
+                        curveVector.SetValueByIndex(LabelAssociation.xIndex, value.Value);
                     }
                     catch (Exception e)
                     {
@@ -263,21 +263,21 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 
                     // A map has no one-dimensional Fcn axis, so only the X and Y axes are handled
                     // here.
-                    IStringVectorValue readTestbenchValue2 = null;
+                    IStringVectorValue mapAxisVector = null;
                     testbenchValue = PortConnector.Read(RealTestbenchLabel.Id);
 
                     if (LabelAssociation.axisType == eAXIS.eX)
                     {
-                        readTestbenchValue2 = (IStringVectorValue)((IMapValue)testbenchValue).XVector;
+                        mapAxisVector = (IStringVectorValue)((IMapValue)testbenchValue).XVector;
                     }
                     else if (LabelAssociation.axisType == eAXIS.eY)
                     {
-                        readTestbenchValue2 = (IStringVectorValue)((IMapValue)testbenchValue).YVector;
+                        mapAxisVector = (IStringVectorValue)((IMapValue)testbenchValue).YVector;
                     }
 
                     try
                     {
-                        readTestbenchValue2.SetValueByIndex(LabelAssociation.xIndex, value.Value);
+                        mapAxisVector.SetValueByIndex(LabelAssociation.xIndex, value.Value);
                     }
                     catch (Exception e)
                     {
@@ -288,15 +288,15 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 
                 case (FrameworkVariable.eASSOCIATION.eELEMENT_OF_MATRIX_FROM_MAP):
 
-                    IStringMatrixValue readTestbenchValue3 = null;
+                    IStringMatrixValue fcnMatrix = null;
                     testbenchValue = PortConnector.Read(RealTestbenchLabel.Id);
                     // Only the Fcn values of a map are two-dimensional, so a matrix element always
                     // lies on the Fcn axis.
-                    readTestbenchValue3 = (IStringMatrixValue)((IMapValue)testbenchValue).FcnValues;
+                    fcnMatrix = (IStringMatrixValue)((IMapValue)testbenchValue).FcnValues;
 
                     try
                     {
-                        readTestbenchValue3.SetValueByIndex(LabelAssociation.xIndex, LabelAssociation.yIndex, value.Value);
+                        fcnMatrix.SetValueByIndex(LabelAssociation.xIndex, LabelAssociation.yIndex, value.Value);
                     }
                     catch (Exception e)
                     {
