@@ -135,7 +135,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
             // Both operands are brought to their normalized units so the raw longs can be added
             // directly.
             IntQuantity currentQuantity = (IntQuantity)this.ConvertToUnit(currentUnit);
-            IntQuantity operandQuantity2 = (IntQuantity)operandQuantity.ConvertToUnit(operandUnit);
+            IntQuantity normalizedOperand = (IntQuantity)operandQuantity.ConvertToUnit(operandUnit);
 
             // set normalized unit
             resultQuantity.Unit = resultUnit;
@@ -143,7 +143,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
             try
             {
                 // checked makes a long overflow throw instead of wrapping silently.
-                resultQuantity.Value = checked(currentQuantity.Value + operandQuantity2.Value);
+                resultQuantity.Value = checked(currentQuantity.Value + normalizedOperand.Value);
             }
             catch (OverflowException overflowException)
             {
@@ -175,7 +175,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
             Unit operandUnit = (Unit)((Unit)operandQuantity.Unit).CreateNormalizedUnit();
 
             IntQuantity currentQuantity = (IntQuantity)this.ConvertToUnit(currentUnit);
-            IntQuantity operandQuantity2 = (IntQuantity)operandQuantity.ConvertToUnit(operandUnit);
+            IntQuantity normalizedOperand = (IntQuantity)operandQuantity.ConvertToUnit(operandUnit);
            
             // set normalized unit
             resultQuantity.Unit = resultUnit;
@@ -184,7 +184,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
             {
                 // checked, as in Add, so a difference outside the long range is reported instead
                 // of wrapping.
-                resultQuantity.Value = checked(currentQuantity.Value - operandQuantity2.Value);
+                resultQuantity.Value = checked(currentQuantity.Value - normalizedOperand.Value);
             }
             catch (OverflowException overflowException)
             {
@@ -209,7 +209,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
             Unit orgUnit = (Unit)resultQuantity.Unit;
 
             IntQuantity currentQuantity;
-            IntQuantity operandQuantity2;
+            IntQuantity normalizedOperand;
             
             // ResultQuantity is not neutral, all other are not neutral, as well
             if (this.Unit.Name != SmartAccess.NEUTRAL_UNIT_NAME &&
@@ -221,12 +221,12 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
                 Unit operandUnit = (Unit)((Unit)operandQuantity.Unit).CreateNormalizedUnit();
 
                 currentQuantity = (IntQuantity)this.ConvertToUnit(currentUnit);
-                operandQuantity2 = (IntQuantity)((IntQuantity)operandQuantity).ConvertToUnit(operandUnit);
+                normalizedOperand = (IntQuantity)((IntQuantity)operandQuantity).ConvertToUnit(operandUnit);
 
                 // set normalized unit
                 resultQuantity.Unit = resultUnit;
 
-                MathOperation.MathOperation.TouchFormula(resultQuantity.Unit.PhysicalDimension.Name, currentQuantity.Unit.PhysicalDimension.Name, operandQuantity2.Unit.PhysicalDimension.Name, MathOperation.MathOperation.eOPERATION_TYPE.eMULTIPLICATION, m_smartAccess);
+                MathOperation.MathOperation.TouchFormula(resultQuantity.Unit.PhysicalDimension.Name, currentQuantity.Unit.PhysicalDimension.Name, normalizedOperand.Unit.PhysicalDimension.Name, MathOperation.MathOperation.eOPERATION_TYPE.eMULTIPLICATION, m_smartAccess);
             }
             else
             {
@@ -240,25 +240,25 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
                     Unit operandUnit = (Unit)((Unit)operandQuantity.Unit).CreateNormalizedUnit();
 
                     currentQuantity = (IntQuantity)this.ConvertToUnit(currentUnit);
-                    operandQuantity2 = (IntQuantity)((IntQuantity)operandQuantity).ConvertToUnit(operandUnit);
+                    normalizedOperand = (IntQuantity)((IntQuantity)operandQuantity).ConvertToUnit(operandUnit);
                 }
                 else
                 {
                     currentQuantity = this;
-                    operandQuantity2 = (IntQuantity)operandQuantity;
+                    normalizedOperand = (IntQuantity)operandQuantity;
                 }
 
                 // A neutral factor takes on the other factor's unit; if both are neutral, the
                 // second check leaves the result with the first operand's unit.
-                if (currentQuantity.Unit.Name == SmartAccess.NEUTRAL_UNIT_NAME) { resultQuantity.Unit = operandQuantity2.Unit; }
-                if (operandQuantity2.Unit.Name == SmartAccess.NEUTRAL_UNIT_NAME) { resultQuantity.Unit = currentQuantity.Unit; }
+                if (currentQuantity.Unit.Name == SmartAccess.NEUTRAL_UNIT_NAME) { resultQuantity.Unit = normalizedOperand.Unit; }
+                if (normalizedOperand.Unit.Name == SmartAccess.NEUTRAL_UNIT_NAME) { resultQuantity.Unit = currentQuantity.Unit; }
                 
             }
 
             try
             {
                 // checked, so a product beyond the long range throws rather than wrapping.
-                resultQuantity.Value = checked(currentQuantity.Value * operandQuantity2.Value);
+                resultQuantity.Value = checked(currentQuantity.Value * normalizedOperand.Value);
             }
             catch (OverflowException overflowException)
             {
@@ -284,7 +284,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
             Unit orgUnit = (Unit)resultQuantity.Unit;
             
             IntQuantity currentQuantity;
-            IntQuantity operandQuantity2;
+            IntQuantity normalizedOperand;
             
             // ResultQuantity is not neutral, all other are not neutral, as well
             if (this.Unit.Name != SmartAccess.NEUTRAL_UNIT_NAME &&
@@ -296,14 +296,14 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
                 Unit operandUnit = (Unit)((Unit)operandQuantity.Unit).CreateNormalizedUnit();
 
                 currentQuantity = (IntQuantity)this.ConvertToUnit(currentUnit);
-                operandQuantity2 = (IntQuantity)((IntQuantity)operandQuantity).ConvertToUnit(operandUnit);
+                normalizedOperand = (IntQuantity)((IntQuantity)operandQuantity).ConvertToUnit(operandUnit);
 
                 // set normalized unit
                 resultQuantity.Unit = resultUnit;
 
                 // The argument order differs from Multiply: the dividend's dimension comes first
                 // and the result's second.
-                MathOperation.MathOperation.TouchFormula(currentQuantity.Unit.PhysicalDimension.Name, resultQuantity.Unit.PhysicalDimension.Name, operandQuantity2.Unit.PhysicalDimension.Name, MathOperation.MathOperation.eOPERATION_TYPE.eDIVISION, m_smartAccess);
+                MathOperation.MathOperation.TouchFormula(currentQuantity.Unit.PhysicalDimension.Name, resultQuantity.Unit.PhysicalDimension.Name, normalizedOperand.Unit.PhysicalDimension.Name, MathOperation.MathOperation.eOPERATION_TYPE.eDIVISION, m_smartAccess);
             }
             else
             {
@@ -315,12 +315,12 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
                     Unit operandUnit = (Unit)((Unit)operandQuantity.Unit).CreateNormalizedUnit();
 
                     currentQuantity = (IntQuantity)this.ConvertToUnit(currentUnit);
-                    operandQuantity2 = (IntQuantity)((IntQuantity)operandQuantity).ConvertToUnit(operandUnit);
+                    normalizedOperand = (IntQuantity)((IntQuantity)operandQuantity).ConvertToUnit(operandUnit);
                 }
                 else
                 {
                     currentQuantity = this;
-                    operandQuantity2 = (IntQuantity)operandQuantity;
+                    normalizedOperand = (IntQuantity)operandQuantity;
                 }
 
                 // With a neutral dividend, the result unit and the divisor are normalized again,
@@ -329,9 +329,9 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
                 {
                     resultQuantity.Unit = (Unit)((Unit)resultQuantity.Unit).CreateNormalizedUnit();
                     Unit operandUnit = (Unit)((Unit)operandQuantity.Unit).CreateNormalizedUnit();
-                    operandQuantity2 = (IntQuantity)((IntQuantity)operandQuantity).ConvertToUnit(operandUnit);
+                    normalizedOperand = (IntQuantity)((IntQuantity)operandQuantity).ConvertToUnit(operandUnit);
                 }
-                if (operandQuantity2.Unit.Name == SmartAccess.NEUTRAL_UNIT_NAME) { resultQuantity.Unit = currentQuantity.Unit; }
+                if (normalizedOperand.Unit.Name == SmartAccess.NEUTRAL_UNIT_NAME) { resultQuantity.Unit = currentQuantity.Unit; }
 
             }
 
@@ -339,7 +339,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables.Quant
             {
                 // Integer division truncates toward zero, e.g. 7 / 2 gives 3 and -7 / 2 gives -3;
                 // there is no checked block, so long.MinValue divided by -1 is not caught here.
-                resultQuantity.Value = currentQuantity.Value / operandQuantity2.Value;
+                resultQuantity.Value = currentQuantity.Value / normalizedOperand.Value;
             }
             catch (DivideByZeroException divideByZeroException)
             {
