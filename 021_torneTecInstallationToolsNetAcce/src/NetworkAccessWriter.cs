@@ -99,7 +99,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
                 if (entry.Direction == Direction.Bidirectional)
                 {
 
-                    var newEntry1 = new NetworkAccessEntry
+                    var inboundEntry = new NetworkAccessEntry
                     {
                         Executable = entry.Executable,
                         Port = entry.Port,
@@ -110,9 +110,9 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
                         Scope = entry.Scope
                     };
 
-                    newEntries.Add(newEntry1);
+                    newEntries.Add(inboundEntry);
 
-                    var newEntry2 = new NetworkAccessEntry
+                    var outboundEntry = new NetworkAccessEntry
                     {
                         Executable = entry.Executable,
                         Port = entry.Port,
@@ -124,7 +124,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
                     };
 
 
-                    newEntries.Add(newEntry2);
+                    newEntries.Add(outboundEntry);
 
 
                     continue;
@@ -153,7 +153,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
                 if (entry.Protocol == Protocol.TcpUdp)
                 {
 
-                    var newEntry1 = new NetworkAccessEntry
+                    var tcpEntry = new NetworkAccessEntry
                     {
                         Executable = entry.Executable,
                         Port = entry.Port,
@@ -164,9 +164,9 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
                         Scope = entry.Scope
                     };
 
-                    newEntries.Add(newEntry1);
+                    newEntries.Add(tcpEntry);
 
-                    var newEntry2 = new NetworkAccessEntry
+                    var udpEntry = new NetworkAccessEntry
                     {
                         Executable = entry.Executable,
                         Port = entry.Port,
@@ -178,7 +178,7 @@ namespace torneTec.InstallationTools.NetAccessCollector.NetAccessWriter
                     };
 
 
-                    newEntries.Add(newEntry2);
+                    newEntries.Add(udpEntry);
 
 
                     continue;
