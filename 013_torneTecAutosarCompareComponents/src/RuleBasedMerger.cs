@@ -179,10 +179,10 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger
                 }
                 progressReporter.NextStep();
 
-                var tracer2 = new NumberOfHitsTracer(this.reportService);
+                var hitsTracer = new NumberOfHitsTracer(this.reportService);
                 // This runs after the merge, so the hit counts for every query object are complete
                 // when they are written into the report.
-                this.ruleSet.AllObjectsWithQuery.ForEach(obj => obj.Query.Accept(tracer2));
+                this.ruleSet.AllObjectsWithQuery.ForEach(obj => obj.Query.Accept(hitsTracer));
                 progressReporter.NextStep();
 
                 // If any rule or action raised an error, no file is saved and the run returns 201.
