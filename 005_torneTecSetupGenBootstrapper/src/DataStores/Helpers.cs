@@ -2926,14 +2926,14 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
             // The bootstrapper deletes its own parent folder through a batch file that runs after
             // this process exits.
             DirectoryInfo di = new DirectoryInfo(Path.Combine(Application.StartupPath));
-            DirectoryInfo di2 = di.Parent;
+            DirectoryInfo parentDirectory = di.Parent;
 
             string batFile = "ClearUpBootStrapper.bat";
-            batFile = di2.Parent.FullName + "\\" + batFile;
+            batFile = parentDirectory.Parent.FullName + "\\" + batFile;
 
             // Cleanup runs only when the parent folder name contains the main product code, so
             // foreign folders are not deleted.
-            if (di2.ToString().ToUpper().Contains(Globals.Properties.GetProperty("MAINPRODUCTCODE").ToUpper()))
+            if (parentDirectory.ToString().ToUpper().Contains(Globals.Properties.GetProperty("MAINPRODUCTCODE").ToUpper()))
             {
                 if (File.Exists(batFile))
                 {
@@ -2950,12 +2950,12 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                     sw.WriteLine("set /a count=0");
                     sw.WriteLine(":Repeat");
 
-                    sw.WriteLine("rd /S /Q \"" + di2.FullName + "\"");
+                    sw.WriteLine("rd /S /Q \"" + parentDirectory.FullName + "\"");
                     sw.WriteLine(@"set /a count=%count% + 1");
                     // Deletion is retried up to 120 times. After that, or after the folder is
                     // gone, the batch file deletes itself.
                     sw.WriteLine(@"if ""%count%"" == ""120"" goto exit");
-                    sw.WriteLine(@"if exist """ + di2.FullName + @""" goto Repeat");
+                    sw.WriteLine(@"if exist """ + parentDirectory.FullName + @""" goto Repeat");
                     sw.WriteLine(":exit");
                     sw.WriteLine("del /F \"" + batFile + "\"");
                     sw.Close();
