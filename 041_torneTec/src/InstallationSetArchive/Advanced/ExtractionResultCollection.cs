@@ -40,11 +40,11 @@ namespace torneTec.InstallationSetArchive.Advanced
         {
           if (this.Values.Any<IExtractionResult>())
           {
-            IEnumerable<ExtractionResultState> source = this.Values.Where<IExtractionResult>(x => x != null).Select<IExtractionResult, ExtractionResultState>(x => x.Result);
-            ExtractionResultState[] array = source as ExtractionResultState[] ?? source.ToArray<ExtractionResultState>();
-            if (array.Any<ExtractionResultState>())
+            IEnumerable<ExtractionResultState> resultStates = this.Values.Where<IExtractionResult>(x => x != null).Select<IExtractionResult, ExtractionResultState>(x => x.Result);
+            ExtractionResultState[] states = resultStates as ExtractionResultState[] ?? resultStates.ToArray<ExtractionResultState>();
+            if (states.Any<ExtractionResultState>())
             {
-              this.globalExtractionState = array.Max<ExtractionResultState>();
+              this.globalExtractionState = states.Max<ExtractionResultState>();
               if (this.globalExtractionState < ExtractionResultState.Unspecified)
               {
                 Logger.Instance.LogInfo("Set global state to \"Unspecified\" due to no exact result could be received.");

@@ -41,13 +41,13 @@ namespace torneTec.InstallationSetArchive.Advanced
       string extractResult = null;
       if (isCollectionRequesting)
       {
-        string str;
-        extractResult = ExtractionResultHelper.ResultMessageCollection.TryGetValue(state, out str) ? str : null;
+        string message;
+        extractResult = ExtractionResultHelper.ResultMessageCollection.TryGetValue(state, out message) ? message : null;
       }
       if (string.IsNullOrWhiteSpace(extractResult))
       {
-        string str;
-        extractResult = !ExtractionResultHelper.ResultMessage.TryGetValue(state, out str) ? string.Empty : str;
+        string message;
+        extractResult = !ExtractionResultHelper.ResultMessage.TryGetValue(state, out message) ? string.Empty : message;
       }
       return extractResult;
     }
@@ -61,11 +61,11 @@ namespace torneTec.InstallationSetArchive.Advanced
       ExtractionResultState state,
       IEnumerable<IExtractionResult> results)
     {
-      List<IExtractionResult> list = results.Where<IExtractionResult>(x => x.Exception != null).ToList<IExtractionResult>();
-      if (!list.Any<IExtractionResult>())
+      List<IExtractionResult> failedResults = results.Where<IExtractionResult>(x => x.Exception != null).ToList<IExtractionResult>();
+      if (!failedResults.Any<IExtractionResult>())
         return null;
       torneTec.InstallationSetArchive.Exceptions.DSDecryptAPIException preferredException = null;
-      foreach (IExtractionResult result in list)
+      foreach (IExtractionResult result in failedResults)
       {
         if (result.Exception is torneTec.InstallationSetArchive.Exceptions.DSDecryptAPIException decryptException)
         {
