@@ -196,7 +196,7 @@ namespace torneTec.InstallationSetArchive
         {
             // Only an installed, already extracted archive whose file version differs from the
             // recorded extracted version counts as out of date.
-            return ((IArchive)this.Instance).IsInstalled() && this.Instance.ExtractionState!.IsExtracted() && this.Version != this.Instance.ExtractionState.ExtractedVersion;
+            return this.Instance.IsInstalled() && this.Instance.ExtractionState!.IsExtracted() && this.Version != this.Instance.ExtractionState.ExtractedVersion;
         }
 
         /// <inheritdoc cref="IArchive.RefreshArchiveProperties"/>
@@ -212,13 +212,13 @@ namespace torneTec.InstallationSetArchive
             // Force skips the extraction state check but still requires the archive file to exist.
             var shouldExtractArchive = force;
             IExtractionResult? retResult = null;
-            if (((IArchive)this.Instance).IsInstalled())
+            if (this.Instance.IsInstalled())
             {
                 if (!force)
                 {
                     if (this.Instance.ExtractionState!.IsExtracted())
                     {
-                        shouldExtractArchive = ((IArchive)this.Instance).IsOutOfDate();
+                        shouldExtractArchive = this.Instance.IsOutOfDate();
                         if (!shouldExtractArchive)
                         {
                             retResult = new ExtractionResult(ExtractionResultState.UpToDate);
@@ -267,7 +267,7 @@ namespace torneTec.InstallationSetArchive
 
         bool IArchiveAdvanced.RemoveExtracted(bool force)
         {
-            return ((IArchiveAdvanced)this.Instance).RemoveExtracted(out _, force);
+            return this.Instance.RemoveExtracted(out _, force);
         }
 
         /// <inheritdoc cref="IArchive.RemoveExtracted()"/>

@@ -431,7 +431,7 @@ namespace torneTec.InstallationSetArchive
 
             foreach (IArchiveAdvanced archive in archiveAdvanceds)
             {
-                if (!((IInstallationSetArchivesAdvanced)Instance).IsExtractable(archive))
+                if (!Instance.IsExtractable(archive))
                 {
                     return false;
                 }
@@ -455,7 +455,7 @@ namespace torneTec.InstallationSetArchive
         /// <returns>Collection of <see cref="Advanced.ExtractionResult"/>.</returns>
         IExtractionResultCollection IInstallationSetArchivesAdvanced.PerformExtractions(IArchiveFilter filter, bool force)
         {
-            return ((IInstallationSetArchivesAdvanced)Instance).PerformExtractions(((IInstallationSetArchivesAdvanced)Instance).AllArchives(filter), force);
+            return Instance.PerformExtractions(((IInstallationSetArchivesAdvanced)Instance).AllArchives(filter), force);
         }
 
         /// <summary>
@@ -583,7 +583,7 @@ namespace torneTec.InstallationSetArchive
         /// Preforms all extractions and return individual <see cref="Advanced.ExtractionResult"/> within a collection.
         /// </summary>
         /// <returns>Collection of <see cref="Advanced.ExtractionResult"/>.</returns>
-        IExtractionResultCollection IInstallationSetArchivesAdvanced.PerformExtractions(bool force) => ((IInstallationSetArchivesAdvanced)Instance).PerformExtractions(((IInstallationSetArchivesAdvanced)Instance).AllArchives((IArchiveFilter)null), force);
+        IExtractionResultCollection IInstallationSetArchivesAdvanced.PerformExtractions(bool force) => Instance.PerformExtractions(((IInstallationSetArchivesAdvanced)Instance).AllArchives(null), force);
 
         #endregion
 

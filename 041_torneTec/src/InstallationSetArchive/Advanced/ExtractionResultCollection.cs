@@ -16,9 +16,9 @@ namespace torneTec.InstallationSetArchive.Advanced
   {
     private ExtractionResultState globalExtractionState;
 
-    private IExtractionResultCollectionInternal InternalInstance => (IExtractionResultCollectionInternal) this;
+    private IExtractionResultCollectionInternal InternalInstance => this;
 
-    internal static IExtractionResultCollectionInternal Factor() => (IExtractionResultCollectionInternal) new ExtractionResultCollection();
+    internal static IExtractionResultCollectionInternal Factor() => new ExtractionResultCollection();
 
     private ExtractionResultCollection()
     {
