@@ -85,15 +85,15 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
             // y axes can use different units.
             m_xFrameworkMetaData.Unit = smartAccess.GetUnitByName(realFrameworkLabel.XAxisUnitId);
             // The limits are taken from the axis metadata of the test bench map.
-            m_xFrameworkMetaData.Min = CreateMinQuantity(realMapping.XAxisMetadata, (Unit)(IUnit)m_xFrameworkMetaData.Unit, eAXIS.eX);
-            m_xFrameworkMetaData.Max = CreateMaxQuantity(realMapping.XAxisMetadata, (Unit)(IUnit)m_xFrameworkMetaData.Unit, eAXIS.eX);
+            m_xFrameworkMetaData.Min = CreateMinQuantity(realMapping.XAxisMetadata, (Unit)m_xFrameworkMetaData.Unit, eAXIS.eX);
+            m_xFrameworkMetaData.Max = CreateMaxQuantity(realMapping.XAxisMetadata, (Unit)m_xFrameworkMetaData.Unit, eAXIS.eX);
             //init yMetaData
             m_yFrameworkMetaData = new FloatMetaData();
             m_yFrameworkMetaData.IsReadable = realFrameworkLabel.Metadata.IsReadable;
             m_yFrameworkMetaData.IsWriteable = realFrameworkLabel.Metadata.IsWritable;
             m_yFrameworkMetaData.Unit = smartAccess.GetUnitByName(realFrameworkLabel.YAxisUnitId);
-            m_yFrameworkMetaData.Min = CreateMinQuantity(realMapping.YAxisMetadata, (Unit)(IUnit)m_yFrameworkMetaData.Unit, eAXIS.eY);
-            m_yFrameworkMetaData.Max = CreateMaxQuantity(realMapping.YAxisMetadata, (Unit)(IUnit)m_yFrameworkMetaData.Unit, eAXIS.eY);
+            m_yFrameworkMetaData.Min = CreateMinQuantity(realMapping.YAxisMetadata, (Unit)m_yFrameworkMetaData.Unit, eAXIS.eY);
+            m_yFrameworkMetaData.Max = CreateMaxQuantity(realMapping.YAxisMetadata, (Unit)m_yFrameworkMetaData.Unit, eAXIS.eY);
         }
 
         #region IComplexMapVariable<string,float,float> Members
@@ -176,11 +176,11 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 
             // Each axis is converted into its own test bench unit, regardless of the framework
             // units chosen with SetXUnit and SetYUnit.
-            IVectorValue xValues = (IVectorValue)ComplexTransformer.TransformFloatVectorQuantity(value.XValues, ((FloatMetaData)XTestbenchMetaData).Unit);
-            IVectorValue yValues = (IVectorValue)ComplexTransformer.TransformFloatVectorQuantity(value.YValues, ((FloatMetaData)YTestbenchMetaData).Unit);
+            IVectorValue xValues = ComplexTransformer.TransformFloatVectorQuantity(value.XValues, ((FloatMetaData)XTestbenchMetaData).Unit);
+            IVectorValue yValues = ComplexTransformer.TransformFloatVectorQuantity(value.YValues, ((FloatMetaData)YTestbenchMetaData).Unit);
             // All conversion happens only after the length checks, so a rejected map is never
             // written.
-            IMatrixValue fcnValues = (IMatrixValue)ComplexTransformer.TransformStringMatrixQuantity(value.FcnValues);
+            IMatrixValue fcnValues = ComplexTransformer.TransformStringMatrixQuantity(value.FcnValues);
 
             IMapValue map = ValueFactory.CreateMapValue(xValues, yValues, fcnValues);
        

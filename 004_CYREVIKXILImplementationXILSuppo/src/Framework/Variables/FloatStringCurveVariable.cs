@@ -106,8 +106,8 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
             // The x values are converted into the bench x unit before writing. This cast assumes
             // the bench x axis has float metadata.
             ICurveValue curveValue = ValueFactory.CreateCurveValue(
-                (IVectorValue)ComplexTransformer.TransformFloatVectorQuantity(value.XValues, ((FloatMetaData)XTestbenchMetaData).Unit),
-                (IVectorValue)ComplexTransformer.TransformStringVectorQuantity(value.FcnValues));
+                ComplexTransformer.TransformFloatVectorQuantity(value.XValues, ((FloatMetaData)XTestbenchMetaData).Unit),
+                ComplexTransformer.TransformStringVectorQuantity(value.FcnValues));
             SetAttributeStates(ref curveValue);
 
             PortConnector.Write(RealTestbenchLabel.Id, curveValue);

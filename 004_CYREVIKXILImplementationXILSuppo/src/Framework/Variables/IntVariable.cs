@@ -132,7 +132,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
                         CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.ICurveValue curveValue = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.ICurveValue)testbenchRead;
                         // For a curve only the function values are read, and they are expected to
                         // be an integer vector; the axis values are ignored.
-                        value = ((CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntVectorValue)((CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IXYValue)curveValue).FcnValues).GetValueByIndex(LabelAssociation.xIndex);
+                        value = ((CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntVectorValue)curveValue.FcnValues).GetValueByIndex(LabelAssociation.xIndex);
                         intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)QuantityFactory.CreateIntQuantity(value, ((MetaData.IntMetaData)TestbenchMetaData).Unit);
                         intQuantity = (Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)intQuantity.ConvertToUnit(FrameworkMetaData.Unit);
                         break;
@@ -253,7 +253,7 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
                         value = ((Implementation.XILSupportLibrary.Framework.Variables.Quantities.IntQuantity)value).ConvertToUnit(((MetaData.IntMetaData)TestbenchMetaData).Unit);
                         // Only the function values of the curve are changed; its x-axis is sent
                         // back unchanged.
-                        iArray = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntVectorValue)((CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IXYValue)(CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.ICurveValue)testbenchIn).FcnValues;
+                        iArray = (CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.IIntVectorValue)((CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer.ICurveValue)testbenchIn).FcnValues;
 
                         try
                         {

@@ -94,8 +94,8 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
             m_yFrameworkMetaData.Unit = smartAccess.GetUnitByName(realFrameworkLabel.YAxisUnitId);
             // The double cast goes through IUnit to reach the concrete Unit that CreateMinQuantity
             // expects. It throws if GetUnitByName returned any other IUnit implementation.
-            m_yFrameworkMetaData.Min = CreateMinQuantity(realMapping.YAxisMetadata, (Unit)(IUnit)m_yFrameworkMetaData.Unit, eAXIS.eY);
-            m_yFrameworkMetaData.Max = CreateMaxQuantity(realMapping.YAxisMetadata, (Unit)(IUnit)m_yFrameworkMetaData.Unit, eAXIS.eY);
+            m_yFrameworkMetaData.Min = CreateMinQuantity(realMapping.YAxisMetadata, (Unit)m_yFrameworkMetaData.Unit, eAXIS.eY);
+            m_yFrameworkMetaData.Max = CreateMaxQuantity(realMapping.YAxisMetadata, (Unit)m_yFrameworkMetaData.Unit, eAXIS.eY);
         }
 
         #region IComplexMapVariable<string,float,string> Members
@@ -182,11 +182,11 @@ namespace CYREVIK.XIL.Implementation.XILSupportLibrary.Framework.Variables
 
             // Nothing is sent until every length check has passed, so a rejected map leaves the
             // test bench unchanged.
-            IVectorValue xValues = (IVectorValue)ComplexTransformer.TransformStringVectorQuantity(value.XValues);
+            IVectorValue xValues = ComplexTransformer.TransformStringVectorQuantity(value.XValues);
             // The y values are converted into the test bench unit, which can differ from the
             // framework unit chosen through SetYUnit.
-            IVectorValue yValues = (IVectorValue)ComplexTransformer.TransformFloatVectorQuantity(value.YValues, ((FloatMetaData)YTestbenchMetaData).Unit);
-            IMatrixValue fcnValues = (IMatrixValue)ComplexTransformer.TransformStringMatrixQuantity(value.FcnValues);
+            IVectorValue yValues = ComplexTransformer.TransformFloatVectorQuantity(value.YValues, ((FloatMetaData)YTestbenchMetaData).Unit);
+            IMatrixValue fcnValues = ComplexTransformer.TransformStringMatrixQuantity(value.FcnValues);
 
             IMapValue map = ValueFactory.CreateMapValue(xValues, yValues, fcnValues);
        
