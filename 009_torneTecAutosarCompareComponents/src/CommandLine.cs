@@ -144,7 +144,7 @@ namespace torneTec.AutosarCompare.Components.CommandLine
                     CommandLineMessages.ErrorWhileProcessingConflictFile(new MessageParameter(e.Message)).Submit().Display();
                     if (nonInteractive)
                     {
-                        exitCallback(306);
+                        exitCallback(ExitCodes.CannotProcessConflictFile);
                     }
 
                     return;
@@ -243,19 +243,19 @@ namespace torneTec.AutosarCompare.Components.CommandLine
                 {
                     if ((arguments.LeftFile != null) && (e.File.Equals(arguments.LeftFile.FullName)))
                     {
-                        exitCallback(300);
+                        exitCallback(ExitCodes.ErrorWhileAccessingLeftFile);
                     }
                     else if ((arguments.RightFile != null) && (e.File.Equals(arguments.RightFile.FullName)))
                     {
-                        exitCallback(301);
+                        exitCallback(ExitCodes.ErrorWhileAccessingRightFile);
                     }
                     else if ((arguments.DiffConfig != null) && (e.File.Equals(arguments.DiffConfig.FullName)))
                     {
-                        exitCallback(400);
+                        exitCallback(ExitCodes.ErrorWhileAccessingConfigFile);
                     }
                     else
                     {
-                        exitCallback(1);
+                        exitCallback(ExitCodes.SomethingWentTerriblyWrong);
                     }
                 }
 
@@ -266,7 +266,7 @@ namespace torneTec.AutosarCompare.Components.CommandLine
                 e.AppMessage.Submit().Display();
                 if (nonInteractive)
                 {
-                    exitCallback(102);
+                    exitCallback(ExitCodes.InvalidMinorDifferencesName);
                 }
 
                 return;
