@@ -13,7 +13,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     public interface ISequenceCounterMapping :
         torneTec.DomainClasses.Autosar.Foundation.IAutosarObject
     {
-        // ARXMLPROPADAPTER-10608: Adding property 'SystemSignalRef'
         ISystemSignalObjectRef SystemSignalRef
         {
             // Read-only here. The reference object is reached and edited through its own members

@@ -19,7 +19,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         GalroDorElement,
         GalroDorPackage_Element
     {
-        // ARXMLPROPADAPTER-10635: Adding property 'Protocol'
         string Protocol
         {
             // Kept as free text. Nothing in this contract checks the protocol name, so a null or
@@ -28,7 +27,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10635: Adding property 'Version'
         string Version
         {
             // Held as a string, not a number, so versions are compared as text and "1.10" does not

@@ -15,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     {
         #region Properties
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Dest'
         SerializationTechnologySubtypesEnum Dest
         {
             // Dest names which SerializationTechnology subtype the reference is qualified for. It
@@ -24,7 +23,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Target'
         ISerializationTechnology Target
         {
             // Target is the referenced element itself, typed as the common

@@ -18,7 +18,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IAtpStructureElement,
         IHasVariationPoint
     {
-        // ARXMLPROPADAPTER-10602: Adding property 'OperationIref'
         IROperationInAtomicSwcInstanceRef OperationIref
         {
             // Settable, but CreateOperationIref is the way this contract offers to obtain a fresh
@@ -27,7 +26,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10602: Adding property 'Timeout'
         double Timeout
         {
             // A double cannot be null, so a value of 0 here does not by itself mean "no timeout".
@@ -45,7 +43,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         }
         #region Methods
 
-        // ARXMLPROPADAPTER-10602: Adding auto-aggregated property 'OperationIref'
         IROperationInAtomicSwcInstanceRef CreateOperationIref();
         #endregion
     }

@@ -17,7 +17,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     {
         #region Properties
 
-        // ARXMLPROPADAPTER-10627: Adding property 'GetterRef'
         IFieldObjectRef GetterRef
         {
             // Getter-only, like the other Ref properties here. The reference is edited in place
@@ -25,7 +24,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             get;
         }
 
-        // ARXMLPROPADAPTER-10597: Adding property 'OperationRef'
         IClientServerOperationObjectRef OperationRef
         {
             // Points at the client/server operation this com spec configures. It is read-only, so
@@ -33,7 +31,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             get;
         }
 
-        // ARXMLPROPADAPTER-10603: Adding property 'QueueLength'
         string QueueLength
         {
             // Typed as string, so no numeric range is enforced by this interface. A negative or
@@ -42,13 +39,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10627: Adding property 'SetterRef'
         IFieldObjectRef SetterRef
         {
             get;
         }
 
-        // ARXMLPROPADAPTER-10614: Adding property 'TransformationComSpecPropss'
         IServerComSpec_TransformationComSpecPropssCollection TransformationComSpecPropss
         {
             // Getter-only collection. Entries are added through its AddNew methods, not by

@@ -24,7 +24,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         }
         #region Methods
 
-        // ARXMLPROPADAPTER-10614: Adding auto-aggregated property 'TransformationComSpecPropss'
         torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectSubcollection<TSub> GetSubcollection<TSub>() where TSub: class, IServerComSpec_TransformationComSpecProps;
 
         /// <summary>
@@ -38,10 +37,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         /// </returns>
         TT AddNew<TT>() where TT : class, IServerComSpec_TransformationComSpecProps;
 
-        // ARXMLPROPADAPTER-10614: Adding auto-aggregated property 'TransformationComSpecPropss'
         IEndToEndTransformationComSpecProps AddNewEndToEndTransformationComSpecProps();
 
-        // ARXMLPROPADAPTER-10614: Adding auto-aggregated property 'TransformationComSpecPropss'
         IUserDefinedTransformationComSpecProps AddNewUserDefinedTransformationComSpecProps();
         #endregion
     }

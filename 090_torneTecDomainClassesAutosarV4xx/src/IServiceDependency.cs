@@ -15,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     {
         #region Properties
 
-        // ARXMLPROPADAPTER-10620: Adding property 'AssignedDataTypes'
         IRoleBasedDataTypeAssignmentCollection AssignedDataTypes
         {
             // Read-only collection of data type assignments. It is filled through the collection's
@@ -23,7 +22,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             get;
         }
 
-        // ARXMLPROPADAPTER-10620: Adding property 'DiagnosticRelevance'
         ServiceDiagnosticRelevanceEnum DiagnosticRelevance
         {
             // An enum cannot express "absent", so HasDiagnosticRelevance records whether this
@@ -40,7 +38,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10605: Adding auto-aggregated property 'SymbolicNameProps'
         ISymbolicNameProps SymbolicNameProps
         {
             // Settable directly, or filled by CreateSymbolicNameProps, which returns a new props
@@ -50,7 +47,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         }
         #region Methods
 
-        // ARXMLPROPADAPTER-10605: Adding property 'SymbolicNameProps'
         ISymbolicNameProps CreateSymbolicNameProps();
         #endregion
         #endregion

@@ -14,7 +14,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IIdentifiable,
         IHasVariationPoint
     {
-        // ARXMLPROPADAPTER-10600: Adding property 'EventRef'
         IVariableDataPrototypeObjectRef EventRef
         {
             // One deployment carries both an event reference and a trigger reference. Each is
@@ -22,7 +21,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             get;
         }
 
-        // ARXMLPROPADAPTER-10600: Adding property 'TriggerRef'
         ITriggerObjectRef TriggerRef
         {
             // Trigger counterpart of EventRef, held on the same deployment element.

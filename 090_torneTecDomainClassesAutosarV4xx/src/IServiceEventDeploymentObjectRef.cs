@@ -15,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     {
         #region Properties
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Dest'
         ServiceEventDeploymentSubtypesEnum Dest
         {
             // Dest qualifies which concrete event-deployment subtype the reference targets.
@@ -23,7 +22,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Target'
         IServiceEventDeployment Target
         {
             // General view of the referenced deployment, typed as the common interface.
@@ -31,7 +29,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsDdsEventDeployment'
         IDdsEventDeployment TargetAsDdsEventDeployment
         {
             // Typed view of the target as a DDS event deployment. It is settable alongside the
@@ -40,7 +37,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsSomeipEventDeployment'
         ISomeipEventDeployment TargetAsSomeipEventDeployment
         {
             // Typed view of the target as a SOME/IP event deployment.
@@ -48,7 +44,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsUserDefinedEventDeployment'
         IUserDefinedEventDeployment TargetAsUserDefinedEventDeployment
         {
             // Typed view of the target as a user-defined event deployment.

@@ -14,7 +14,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IIdentifiable,
         IHasVariationPoint
     {
-        // ARXMLPROPADAPTER-10600: Adding property 'FieldRef'
         IFieldObjectRef FieldRef
         {
             // The only member is the field reference, and it is read-only.

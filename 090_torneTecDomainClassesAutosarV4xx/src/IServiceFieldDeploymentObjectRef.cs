@@ -15,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     {
         #region Properties
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Dest'
         ServiceFieldDeploymentSubtypesEnum Dest
         {
             // Dest qualifies which concrete field-deployment subtype the reference targets.
@@ -23,7 +22,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Target'
         IServiceFieldDeployment Target
         {
             // General view of the referenced field deployment.
@@ -31,7 +29,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsDdsFieldDeployment'
         IDdsFieldDeployment TargetAsDdsFieldDeployment
         {
             // Typed view of the target as a DDS field deployment.
@@ -39,7 +36,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsSomeipFieldDeployment'
         ISomeipFieldDeployment TargetAsSomeipFieldDeployment
         {
             // Typed view of the target as a SOME/IP field deployment.
@@ -47,7 +43,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsUserDefinedFieldDeployment'
         IUserDefinedFieldDeployment TargetAsUserDefinedFieldDeployment
         {
             // Typed view of the target as a user-defined field deployment.

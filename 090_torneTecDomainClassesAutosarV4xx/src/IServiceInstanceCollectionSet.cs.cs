@@ -20,7 +20,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     {
         #region Properties
 
-        // ARXMLPROPADAPTER-10598: Adding property 'ServiceInstances'
         IServiceInstanceCollectionSet_ServiceInstancesCollection ServiceInstances
         {
             // Holds both consumed and provided service instances in one collection.

@@ -21,7 +21,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         }
         #region Methods
 
-        // ARXMLPROPADAPTER-10598: Adding auto-aggregated property 'ServiceInstances'
         torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectSubcollection<TSub> GetSubcollection<TSub>() where TSub: class, IServiceInstanceCollectionSet_ServiceInstance;
 
         /// <summary>
@@ -36,16 +35,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         /// </returns>
         TT AddNew<TT>(string shortName = null) where TT : class, IServiceInstanceCollectionSet_ServiceInstance;
 
-        // ARXMLPROPADAPTER-10598: Adding auto-aggregated property 'ServiceInstances'
         IConsumedServiceInstance AddNewConsumedServiceInstance(string shortName = null);
 
-        // ARXMLPROPADAPTER-10598: Adding auto-aggregated property 'ServiceInstances'
         IDdsCpConsumedServiceInstance AddNewDdsCpConsumedServiceInstance(string shortName = null);
 
-        // ARXMLPROPADAPTER-10598: Adding auto-aggregated property 'ServiceInstances'
         IDdsCpProvidedServiceInstance AddNewDdsCpProvidedServiceInstance(string shortName = null);
 
-        // ARXMLPROPADAPTER-10598: Adding auto-aggregated property 'ServiceInstances'
         IProvidedServiceInstance AddNewProvidedServiceInstance(string shortName = null);
         #endregion
     }

@@ -19,14 +19,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IUploadablePackageElement,
         IUploadableDesignElement
     {
-        // ARXMLPROPADAPTER-10598: Adding property 'CommunicationConnectorRef'
         ICommunicationConnectorObjectRef CommunicationConnectorRef
         {
             // Read-only reference to the connector the instances communicate through.
             get;
         }
 
-        // ARXMLPROPADAPTER-10608: Adding property 'SecOcComPropsForMulticastRefs'
         ISecOcSecureComPropsObjectRefCollection SecOcComPropsForMulticastRefs
         {
             // Unlike the single TCP and UDP references, multicast security props form a
@@ -34,21 +32,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             get;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'SecureComPropsForTcpRef'
         ISecureComPropsObjectRef SecureComPropsForTcpRef
         {
             // Security props used for TCP traffic. They are kept apart from the UDP setting below.
             get;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'SecureComPropsForUdpRef'
         ISecureComPropsObjectRef SecureComPropsForUdpRef
         {
             // Security props used for UDP traffic.
             get;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'ServiceInstanceRefs'
         IAdaptivePlatformServiceInstanceObjectRefCollection ServiceInstanceRefs
         {
             // A collection, so one mapping can place several service instances on the same

@@ -20,7 +20,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IUploadableDesignElement,
         GalroDorPackage_Element
     {
-        // ARXMLPROPADAPTER-10603: Adding property 'PortPrototypeIref'
         IPortPrototypeInExecutableInstanceRef PortPrototypeIref
         {
             // Settable, or created fresh by CreatePortPrototypeIref.
@@ -28,21 +27,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'ProcessDesignRef'
         IProcessDesignObjectRef ProcessDesignRef
         {
             // Process design reference. It is held next to ProcessRef and both are read-only.
             get;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'ProcessRef'
         IProcessObjectRef ProcessRef
         {
             // Process reference, kept separate from the process design reference above.
             get;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'ServiceInstanceRef'
         IAdaptivePlatformServiceInstanceObjectRef ServiceInstanceRef
         {
             // The service instance the port is bound to.
@@ -50,7 +46,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         }
         #region Methods
 
-        // ARXMLPROPADAPTER-10603: Adding auto-aggregated property 'PortPrototypeIref'
         IPortPrototypeInExecutableInstanceRef CreatePortPrototypeIref();
         #endregion
     }

@@ -15,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     {
         #region Properties
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Dest'
         ServiceInstanceToPortPrototypeMappingSubtypesEnum Dest
         {
             // Dest qualifies the mapping subtype the reference targets.
@@ -23,7 +22,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Target'
         IServiceInstanceToPortPrototypeMapping Target
         {
             // The referenced mapping element itself.

@@ -20,7 +20,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IUploadableDesignElement,
         GalroDorPackage_Element
     {
-        // ARXMLPROPADAPTER-10598: Adding property 'EventElementMappings'
         ISignalBasedEventElementToISignalTriggeringMappingCollection EventElementMappings
         {
             // Each element kind (event, field, fire-and-forget method, method, trigger) has its
@@ -28,33 +27,28 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             get;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'FieldMappings'
         ISignalBasedFieldToISignalTriggeringMappingCollection FieldMappings
         {
             get;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'FireAndForgetMethodMappings'
         ISignalBasedFireAndForgetMethodToISignalTriggeringMappingCollection FireAndForgetMethodMappings
         {
             // Fire-and-forget methods are mapped apart from ordinary methods in MethodMappings.
             get;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'MethodMappings'
         ISignalBasedMethodToISignalTriggeringMappingCollection MethodMappings
         {
             get;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'ServiceInstanceRef'
         IAdaptivePlatformServiceInstanceObjectRef ServiceInstanceRef
         {
             // The one service instance all the mappings in this element belong to.
             get;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'TriggerMappings'
         ISignalBasedTriggerToISignalTriggeringMappingCollection TriggerMappings
         {
             get;

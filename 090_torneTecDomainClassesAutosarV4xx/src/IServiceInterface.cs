@@ -23,7 +23,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IAtpType,
         GalroDorPackage_Element
     {
-        // ARXMLPROPADAPTER-10605: Adding property 'MajorVersion'
         string MajorVersion
         {
             // Kept as a string, so no numeric ordering or range is enforced.
@@ -31,7 +30,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10605: Adding property 'MinorVersion'
         string MinorVersion
         {
             // Also a string, independent of MajorVersion. Any compatibility comparison is up to
@@ -40,7 +38,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10596: Adding property 'Events'
         IVariableDataPrototypeCollection Events
         {
             // Events, fields, methods and triggers are separate read-only collections and are
@@ -48,19 +45,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             get;
         }
 
-        // ARXMLPROPADAPTER-10605: Adding property 'Fields'
         IFieldCollection Fields
         {
             get;
         }
 
-        // ARXMLPROPADAPTER-10605: Adding property 'Methods'
         IClientServerOperationCollection Methods
         {
             get;
         }
 
-        // ARXMLPROPADAPTER-10605: Adding property 'Triggers'
         ITriggerCollection Triggers
         {
             get;

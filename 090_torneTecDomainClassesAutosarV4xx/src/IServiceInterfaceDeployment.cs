@@ -19,7 +19,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IUploadablePackageElement,
         IUploadableDesignElement
     {
-        // ARXMLPROPADAPTER-10600: Adding property 'EventDeployments'
         IServiceInterfaceDeployment_EventDeploymentsCollection EventDeployments
         {
             // Deployments for events, fields and methods live in separate collections, each with
@@ -27,19 +26,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             get;
         }
 
-        // ARXMLPROPADAPTER-10600: Adding property 'FieldDeployments'
         IServiceInterfaceDeployment_FieldDeploymentsCollection FieldDeployments
         {
             get;
         }
 
-        // ARXMLPROPADAPTER-10600: Adding property 'MethodDeployments'
         IServiceInterfaceDeployment_MethodDeploymentsCollection MethodDeployments
         {
             get;
         }
 
-        // ARXMLPROPADAPTER-10600: Adding property 'ServiceInterfaceRef'
         IServiceInterfaceObjectRef ServiceInterfaceRef
         {
             // Reference to the service interface being deployed.

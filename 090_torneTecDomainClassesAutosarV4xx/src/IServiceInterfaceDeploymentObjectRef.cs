@@ -15,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     {
         #region Properties
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Dest'
         ServiceInterfaceDeploymentSubtypesEnum Dest
         {
             // Dest qualifies the deployment subtype targeted: DDS, SOME/IP or user-defined.
@@ -23,7 +22,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Target'
         IServiceInterfaceDeployment Target
         {
             // General view of the referenced deployment.
@@ -31,7 +29,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsDdsServiceInterfaceDeployment'
         IDdsServiceInterfaceDeployment TargetAsDdsServiceInterfaceDeployment
         {
             // Typed view of the target as a DDS deployment.
@@ -39,7 +36,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsSomeipServiceInterfaceDeployment'
         ISomeipServiceInterfaceDeployment TargetAsSomeipServiceInterfaceDeployment
         {
             // Typed view of the target as a SOME/IP deployment.
@@ -47,7 +43,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10599: Adding property 'TargetAsUserDefinedServiceInterfaceDeployment'
         IUserDefinedServiceInterfaceDeployment TargetAsUserDefinedServiceInterfaceDeployment
         {
             // Typed view of the target as a user-defined deployment.

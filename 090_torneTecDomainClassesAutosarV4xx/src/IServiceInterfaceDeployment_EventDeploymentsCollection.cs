@@ -24,7 +24,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         }
         #region Methods
 
-        // ARXMLPROPADAPTER-10600: Adding auto-aggregated property 'EventDeployments'
         torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectSubcollection<TSub> GetSubcollection<TSub>() where TSub: class, IServiceInterfaceDeployment_EventDeployment;
 
         /// <summary>
@@ -39,13 +38,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         /// </returns>
         TT AddNew<TT>(string shortName = null) where TT : class, IServiceInterfaceDeployment_EventDeployment;
 
-        // ARXMLPROPADAPTER-10600: Adding auto-aggregated property 'EventDeployments'
         IDdsEventDeployment AddNewDdsEventDeployment(string shortName = null);
 
-        // ARXMLPROPADAPTER-10600: Adding auto-aggregated property 'EventDeployments'
         ISomeipEventDeployment AddNewSomeipEventDeployment(string shortName = null);
 
-        // ARXMLPROPADAPTER-10600: Adding auto-aggregated property 'EventDeployments'
         IUserDefinedEventDeployment AddNewUserDefinedEventDeployment(string shortName = null);
         #endregion
     }

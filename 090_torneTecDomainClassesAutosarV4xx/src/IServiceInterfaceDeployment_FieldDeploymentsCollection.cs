@@ -23,7 +23,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         }
         #region Methods
 
-        // ARXMLPROPADAPTER-10600: Adding auto-aggregated property 'FieldDeployments'
         torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectSubcollection<TSub> GetSubcollection<TSub>() where TSub: class, IServiceInterfaceDeployment_FieldDeployment;
 
         /// <summary>
@@ -38,13 +37,10 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         /// </returns>
         TT AddNew<TT>(string shortName = null) where TT : class, IServiceInterfaceDeployment_FieldDeployment;
 
-        // ARXMLPROPADAPTER-10600: Adding auto-aggregated property 'FieldDeployments'
         IDdsFieldDeployment AddNewDdsFieldDeployment(string shortName = null);
 
-        // ARXMLPROPADAPTER-10600: Adding auto-aggregated property 'FieldDeployments'
         ISomeipFieldDeployment AddNewSomeipFieldDeployment(string shortName = null);
 
-        // ARXMLPROPADAPTER-10600: Adding auto-aggregated property 'FieldDeployments'
         IUserDefinedFieldDeployment AddNewUserDefinedFieldDeployment(string shortName = null);
         #endregion
     }

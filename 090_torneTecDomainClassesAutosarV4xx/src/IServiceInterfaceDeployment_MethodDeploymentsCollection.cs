@@ -23,7 +23,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         }
         #region Methods
 
-        // ARXMLPROPADAPTER-10600: Adding auto-aggregated property 'MethodDeployments'
         torneTec.DomainClasses.Autosar.Foundation.IAutosarObjectSubcollection<TSub> GetSubcollection<TSub>() where TSub: class, IServiceInterfaceDeployment_MethodDeployment;
 
         /// <summary>
@@ -38,10 +37,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         /// </returns>
         TT AddNew<TT>(string shortName = null) where TT : class, IServiceInterfaceDeployment_MethodDeployment;
 
-        // ARXMLPROPADAPTER-10600: Adding auto-aggregated property 'MethodDeployments'
         ISomeipMethodDeployment AddNewSomeipMethodDeployment(string shortName = null);
 
-        // ARXMLPROPADAPTER-10600: Adding auto-aggregated property 'MethodDeployments'
         IUserDefinedMethodDeployment AddNewUserDefinedMethodDeployment(string shortName = null);
         #endregion
     }

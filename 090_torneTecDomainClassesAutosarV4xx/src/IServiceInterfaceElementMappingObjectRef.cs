@@ -15,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     {
         #region Properties
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Dest'
         ServiceInterfaceElementMappingSubtypesEnum Dest
         {
             // Dest qualifies which mapping subtype is targeted: event, field, method or trigger.
@@ -23,7 +22,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Target'
         IServiceInterfaceElementMapping Target
         {
             // General view of the referenced mapping.
@@ -31,7 +29,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'TargetAsServiceInterfaceEventMapping'
         IServiceInterfaceEventMapping TargetAsServiceInterfaceEventMapping
         {
             // Typed view of the target as an event mapping.
@@ -39,7 +36,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'TargetAsServiceInterfaceFieldMapping'
         IServiceInterfaceFieldMapping TargetAsServiceInterfaceFieldMapping
         {
             // Typed view of the target as a field mapping.
@@ -47,7 +43,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'TargetAsServiceInterfaceMethodMapping'
         IServiceInterfaceMethodMapping TargetAsServiceInterfaceMethodMapping
         {
             // Typed view of the target as a method mapping.
@@ -55,7 +50,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10598: Adding property 'TargetAsServiceInterfaceTriggerMapping'
         IServiceInterfaceTriggerMapping TargetAsServiceInterfaceTriggerMapping
         {
             // Typed view of the target as a trigger mapping.

@@ -15,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     {
         #region Properties
 
-        // ARXMLPROPADAPTER-10604: Adding property 'DataId'
         string DataId
         {
             // Free-text identifier. No numeric format is enforced by this contract.
@@ -23,7 +22,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10604: Adding property 'EventRef'
         IServiceEventDeploymentObjectRef EventRef
         {
             // Each direction of each element kind (event, notifier, getter and setter call or
@@ -32,13 +30,11 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             get;
         }
 
-        // ARXMLPROPADAPTER-10604: Adding property 'FieldNotifierRef'
         IServiceFieldDeploymentObjectRef FieldNotifierRef
         {
             get;
         }
 
-        // ARXMLPROPADAPTER-10604: Adding property 'FreshnessValueId'
         string FreshnessValueId
         {
             // Kept as a string, like DataId.
@@ -46,7 +42,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10604: Adding property 'GetterCallRef'
         IServiceFieldDeploymentObjectRef GetterCallRef
         {
             // Getter call and getter return are configured separately, so each direction can carry
@@ -54,26 +49,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             get;
         }
 
-        // ARXMLPROPADAPTER-10604: Adding property 'GetterReturnRef'
         IServiceFieldDeploymentObjectRef GetterReturnRef
         {
             get;
         }
 
-        // ARXMLPROPADAPTER-10604: Adding property 'MethodCallRef'
         IServiceMethodDeploymentObjectRef MethodCallRef
         {
             // Method call and method return are configured separately.
             get;
         }
 
-        // ARXMLPROPADAPTER-10604: Adding property 'MethodReturnRef'
         IServiceMethodDeploymentObjectRef MethodReturnRef
         {
             get;
         }
 
-        // ARXMLPROPADAPTER-10604: Adding property 'SecuredRxVerification'
         string SecuredRxVerification
         {
             // Held as a string, with no value set enforced here.
@@ -81,14 +72,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10604: Adding property 'SetterCallRef'
         IServiceFieldDeploymentObjectRef SetterCallRef
         {
             // Setter call and setter return are configured separately, like the getter pair.
             get;
         }
 
-        // ARXMLPROPADAPTER-10604: Adding property 'SetterReturnRef'
         IServiceFieldDeploymentObjectRef SetterReturnRef
         {
             get;

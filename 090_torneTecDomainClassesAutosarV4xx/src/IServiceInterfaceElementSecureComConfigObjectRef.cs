@@ -15,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     {
         #region Properties
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Dest'
         ServiceInterfaceElementSecureComConfigSubtypesEnum Dest
         {
             // Dest qualifies the subtype the reference targets.
@@ -23,7 +22,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Target'
         IServiceInterfaceElementSecureComConfig Target
         {
             // The referenced secure-com config itself.

@@ -19,7 +19,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IServiceInterfaceElementMapping,
         GalroDorPackage_Element
     {
-        // ARXMLPROPADAPTER-10602: Adding property 'SourceEventRef'
         IVariableDataPrototypeObjectRef SourceEventRef
         {
             // Source and target event references are read-only. Together they pair an event of the
@@ -27,7 +26,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             get;
         }
 
-        // ARXMLPROPADAPTER-10602: Adding property 'TargetEventRef'
         IVariableDataPrototypeObjectRef TargetEventRef
         {
             get;

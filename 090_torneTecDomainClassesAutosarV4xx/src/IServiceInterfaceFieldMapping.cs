@@ -19,14 +19,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IServiceInterfaceElementMapping,
         GalroDorPackage_Element
     {
-        // ARXMLPROPADAPTER-10621: Adding property 'SourceFieldRef'
         IFieldObjectRef SourceFieldRef
         {
             // Pairs a field of the source interface with one of the derived interface.
             get;
         }
 
-        // ARXMLPROPADAPTER-10602: Adding property 'TargetFieldRef'
         IFieldObjectRef TargetFieldRef
         {
             get;

@@ -18,7 +18,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IHasVariationPoint,
         IPortInterfaceMappingSet_PortInterfaceMapping
     {
-        // ARXMLPROPADAPTER-10595: Adding property 'CompositeServiceInterfaceRef'
         IServiceInterfaceObjectRef CompositeServiceInterfaceRef
         {
             // Single composite interface. It is derived from the interfaces listed in
@@ -26,7 +25,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             get;
         }
 
-        // ARXMLPROPADAPTER-10595: Adding property 'SourceServiceInterfaceRefs'
         IServiceInterfaceObjectRefCollection SourceServiceInterfaceRefs
         {
             // A collection, since the composite may derive from several source interfaces.

@@ -19,14 +19,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IServiceInterfaceElementMapping,
         GalroDorPackage_Element
     {
-        // ARXMLPROPADAPTER-10621: Adding property 'SourceMethodRef'
         IClientServerOperationObjectRef SourceMethodRef
         {
             // Pairs a method of the source interface with one of the derived interface.
             get;
         }
 
-        // ARXMLPROPADAPTER-10621: Adding property 'TargetMethodRef'
         IClientServerOperationObjectRef TargetMethodRef
         {
             get;

@@ -15,7 +15,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
     {
         #region Properties
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Dest'
         ServiceInterfaceSubtypesEnum Dest
         {
             // Dest qualifies the service-interface subtype targeted.
@@ -23,7 +22,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
             set;
         }
 
-        // ARXMLPROPADAPTER-10623: Adding property 'Target'
         IServiceInterface Target
         {
             // The referenced service interface itself.

@@ -18,7 +18,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         GalroDorElement,
         GalroDorPackage_Element
     {
-        // ARXMLPROPADAPTER-10605: Adding property 'ServiceInterfaceRefs'
         IServiceInterfaceObjectRefCollection ServiceInterfaceRefs
         {
             // The set of interfaces that form the basis of a composite interface. An empty

@@ -19,14 +19,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IServiceInterfaceElementMapping,
         GalroDorPackage_Element
     {
-        // ARXMLPROPADAPTER-10607: Adding property 'SourceTriggerRef'
         ITriggerObjectRef SourceTriggerRef
         {
             // Pairs a trigger of the source interface with one of the derived interface.
             get;
         }
 
-        // ARXMLPROPADAPTER-10607: Adding property 'TargetTriggerRef'
         ITriggerObjectRef TargetTriggerRef
         {
             get;

@@ -14,7 +14,6 @@ namespace torneTec.DomainClasses.Autosar.V4xx
         IIdentifiable,
         IHasVariationPoint
     {
-        // ARXMLPROPADAPTER-10600: Adding property 'MethodRef'
         IClientServerOperationObjectRef MethodRef
         {
             // The only member is the reference to the deployed method, and it is read-only.
