@@ -38,17 +38,17 @@ _typeDescriptor.RealizedInterfaceDescriptors.Add( IAutosarObjectHelper.TypeDescr
 
 // The target address references are held as a list of IDoIpLogicTargetAddressPropsObjectRef
 // entries.
-var item0 = _typeDescriptor.PropertyDescriptors.AddNew();
-item0.Name = "DoIpTargetAddressRefs";
-item0.XsdName = "DO-IP-TARGET-ADDRESS-REFS";
-item0.QualifiedName = "DoIpRoutingActivation.doIpTargetAddress";
-item0.Description = "Reference to DoIPTargetAddress which is activated on this DoIpRoutingActivation.";
-item0.TypeDescriptors.Add( IDoIpLogicTargetAddressPropsObjectRefHelper.TypeDescriptor );
-item0.LowerMultiplicity = 0;
+var pDoIpTargetAddressRefs = _typeDescriptor.PropertyDescriptors.AddNew();
+pDoIpTargetAddressRefs.Name = "DoIpTargetAddressRefs";
+pDoIpTargetAddressRefs.XsdName = "DO-IP-TARGET-ADDRESS-REFS";
+pDoIpTargetAddressRefs.QualifiedName = "DoIpRoutingActivation.doIpTargetAddress";
+pDoIpTargetAddressRefs.Description = "Reference to DoIPTargetAddress which is activated on this DoIpRoutingActivation.";
+pDoIpTargetAddressRefs.TypeDescriptors.Add( IDoIpLogicTargetAddressPropsObjectRefHelper.TypeDescriptor );
+pDoIpTargetAddressRefs.LowerMultiplicity = 0;
 // int.MaxValue stands for an unbounded upper multiplicity, so the list may be empty or hold any
 // number of references.
-item0.UpperMultiplicity = int.MaxValue;
-item0.LifeCycleStatus = "valid";
+pDoIpTargetAddressRefs.UpperMultiplicity = int.MaxValue;
+pDoIpTargetAddressRefs.LifeCycleStatus = "valid";
 
         }
         return _typeDescriptor;

@@ -34,15 +34,15 @@ _typeDescriptor.RealizedInterfaceDescriptors.Add( IAutosarObjectHelper.TypeDescr
 
 // Dest holds exactly one target, with multiplicity 1..1. Unlike the other properties, it sets no
 // QualifiedName.
-var item0 = _typeDescriptor.PropertyDescriptors.AddNew();
-item0.Name = "Dest";
-item0.XsdName = "DEST";
-item0.Description = "Attribute DEST.";
+var pDest = _typeDescriptor.PropertyDescriptors.AddNew();
+pDest.Name = "Dest";
+pDest.XsdName = "DEST";
+pDest.Description = "Attribute DEST.";
 // Reading this builds the routing activation descriptor if it is not yet cached.
-item0.TypeDescriptors.Add( IDoIpRoutingActivationHelper.TypeDescriptor );
-item0.LowerMultiplicity = 1;
-item0.UpperMultiplicity = 1;
-item0.LifeCycleStatus = "valid";
+pDest.TypeDescriptors.Add( IDoIpRoutingActivationHelper.TypeDescriptor );
+pDest.LowerMultiplicity = 1;
+pDest.UpperMultiplicity = 1;
+pDest.LifeCycleStatus = "valid";
 
         }
         return _typeDescriptor;

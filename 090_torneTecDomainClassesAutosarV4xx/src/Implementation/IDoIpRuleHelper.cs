@@ -32,95 +32,95 @@ _typeDescriptor.RealizedInterfaceDescriptors.Add( TypeDescriptor );
 _typeDescriptor.RealizedInterfaceDescriptors.Add( IAutosarObjectHelper.TypeDescriptor );
 
 // Every filter is optional, with multiplicity 0..1.
-var item0 = _typeDescriptor.PropertyDescriptors.AddNew();
+var pDestinationMaxAddress = _typeDescriptor.PropertyDescriptors.AddNew();
 // The maximum and minimum pairs bound a range inclusively. For example, min 0x0E00 with max 0x0EFF
 // matches addresses from 0x0E00 through 0x0EFF.
-item0.Name = "DestinationMaxAddress";
-item0.XsdName = "DESTINATION-MAX-ADDRESS";
-item0.QualifiedName = "DoIpRule.destinationMaxAddress";
-item0.Description = "Filter to match DoIP messages in which the destinationAddress is smaller or equal than destinationMaxAddress. [LifeCycleStatus = CANDIDATE!!!]";
-item0.LowerMultiplicity = 0;
-item0.UpperMultiplicity = 1;
-item0.LifeCycleStatus = "candidate";
+pDestinationMaxAddress.Name = "DestinationMaxAddress";
+pDestinationMaxAddress.XsdName = "DESTINATION-MAX-ADDRESS";
+pDestinationMaxAddress.QualifiedName = "DoIpRule.destinationMaxAddress";
+pDestinationMaxAddress.Description = "Filter to match DoIP messages in which the destinationAddress is smaller or equal than destinationMaxAddress. [LifeCycleStatus = CANDIDATE!!!]";
+pDestinationMaxAddress.LowerMultiplicity = 0;
+pDestinationMaxAddress.UpperMultiplicity = 1;
+pDestinationMaxAddress.LifeCycleStatus = "candidate";
 
-var item1 = _typeDescriptor.PropertyDescriptors.AddNew();
-item1.Name = "DestinationMinAddress";
-item1.XsdName = "DESTINATION-MIN-ADDRESS";
-item1.QualifiedName = "DoIpRule.destinationMinAddress";
-item1.Description = "Filter to match DoIP messages in which the destinationAddress is greater or equal than destinationMinAddress. [LifeCycleStatus = CANDIDATE!!!]";
-item1.LowerMultiplicity = 0;
-item1.UpperMultiplicity = 1;
-item1.LifeCycleStatus = "candidate";
+var pDestinationMinAddress = _typeDescriptor.PropertyDescriptors.AddNew();
+pDestinationMinAddress.Name = "DestinationMinAddress";
+pDestinationMinAddress.XsdName = "DESTINATION-MIN-ADDRESS";
+pDestinationMinAddress.QualifiedName = "DoIpRule.destinationMinAddress";
+pDestinationMinAddress.Description = "Filter to match DoIP messages in which the destinationAddress is greater or equal than destinationMinAddress. [LifeCycleStatus = CANDIDATE!!!]";
+pDestinationMinAddress.LowerMultiplicity = 0;
+pDestinationMinAddress.UpperMultiplicity = 1;
+pDestinationMinAddress.LifeCycleStatus = "candidate";
 
-var item2 = _typeDescriptor.PropertyDescriptors.AddNew();
+var pInverseProtocolVersion = _typeDescriptor.PropertyDescriptors.AddNew();
 // This is matched against the inverse protocol version field of the DoIP header, separately from
 // ProtocolVersion.
-item2.Name = "InverseProtocolVersion";
-item2.XsdName = "INVERSE-PROTOCOL-VERSION";
-item2.QualifiedName = "DoIpRule.inverseProtocolVersion";
-item2.Description = "Filter to match DoIP messages in which the inverseprotocolVersion in the DoIP header matches. [LifeCycleStatus = CANDIDATE!!!]";
-item2.LowerMultiplicity = 0;
-item2.UpperMultiplicity = 1;
-item2.LifeCycleStatus = "candidate";
+pInverseProtocolVersion.Name = "InverseProtocolVersion";
+pInverseProtocolVersion.XsdName = "INVERSE-PROTOCOL-VERSION";
+pInverseProtocolVersion.QualifiedName = "DoIpRule.inverseProtocolVersion";
+pInverseProtocolVersion.Description = "Filter to match DoIP messages in which the inverseprotocolVersion in the DoIP header matches. [LifeCycleStatus = CANDIDATE!!!]";
+pInverseProtocolVersion.LowerMultiplicity = 0;
+pInverseProtocolVersion.UpperMultiplicity = 1;
+pInverseProtocolVersion.LifeCycleStatus = "candidate";
 
 // PayloadLength, PayloadType and ProtocolVersion are each compared for equality with the matching
 // DoIP header field.
-var item3 = _typeDescriptor.PropertyDescriptors.AddNew();
-item3.Name = "PayloadLength";
-item3.XsdName = "PAYLOAD-LENGTH";
-item3.QualifiedName = "DoIpRule.payloadLength";
-item3.Description = "Filter to match DoIP messages in which the payloadLength in the DoIP header matches. [LifeCycleStatus = CANDIDATE!!!]";
-item3.LowerMultiplicity = 0;
-item3.UpperMultiplicity = 1;
-item3.LifeCycleStatus = "candidate";
+var pPayloadLength = _typeDescriptor.PropertyDescriptors.AddNew();
+pPayloadLength.Name = "PayloadLength";
+pPayloadLength.XsdName = "PAYLOAD-LENGTH";
+pPayloadLength.QualifiedName = "DoIpRule.payloadLength";
+pPayloadLength.Description = "Filter to match DoIP messages in which the payloadLength in the DoIP header matches. [LifeCycleStatus = CANDIDATE!!!]";
+pPayloadLength.LowerMultiplicity = 0;
+pPayloadLength.UpperMultiplicity = 1;
+pPayloadLength.LifeCycleStatus = "candidate";
 
-var item4 = _typeDescriptor.PropertyDescriptors.AddNew();
-item4.Name = "PayloadType";
-item4.XsdName = "PAYLOAD-TYPE";
-item4.QualifiedName = "DoIpRule.payloadType";
-item4.Description = "Filter to match DoIP messages in which the payloadType in the DoIP header matches. [LifeCycleStatus = CANDIDATE!!!]";
-item4.LowerMultiplicity = 0;
-item4.UpperMultiplicity = 1;
-item4.LifeCycleStatus = "candidate";
+var pPayloadType = _typeDescriptor.PropertyDescriptors.AddNew();
+pPayloadType.Name = "PayloadType";
+pPayloadType.XsdName = "PAYLOAD-TYPE";
+pPayloadType.QualifiedName = "DoIpRule.payloadType";
+pPayloadType.Description = "Filter to match DoIP messages in which the payloadType in the DoIP header matches. [LifeCycleStatus = CANDIDATE!!!]";
+pPayloadType.LowerMultiplicity = 0;
+pPayloadType.UpperMultiplicity = 1;
+pPayloadType.LifeCycleStatus = "candidate";
 
-var item5 = _typeDescriptor.PropertyDescriptors.AddNew();
-item5.Name = "ProtocolVersion";
-item5.XsdName = "PROTOCOL-VERSION";
-item5.QualifiedName = "DoIpRule.protocolVersion";
-item5.Description = "Filter to match DoIP messages in which the protocolVersion in the DoIP header matches. [LifeCycleStatus = CANDIDATE!!!]";
-item5.LowerMultiplicity = 0;
-item5.UpperMultiplicity = 1;
-item5.LifeCycleStatus = "candidate";
+var pProtocolVersion = _typeDescriptor.PropertyDescriptors.AddNew();
+pProtocolVersion.Name = "ProtocolVersion";
+pProtocolVersion.XsdName = "PROTOCOL-VERSION";
+pProtocolVersion.QualifiedName = "DoIpRule.protocolVersion";
+pProtocolVersion.Description = "Filter to match DoIP messages in which the protocolVersion in the DoIP header matches. [LifeCycleStatus = CANDIDATE!!!]";
+pProtocolVersion.LowerMultiplicity = 0;
+pProtocolVersion.UpperMultiplicity = 1;
+pProtocolVersion.LifeCycleStatus = "candidate";
 
-var item6 = _typeDescriptor.PropertyDescriptors.AddNew();
+var pSourceMaxAddress = _typeDescriptor.PropertyDescriptors.AddNew();
 // The source address bounds work the same way as the destination bounds, and both ends are
 // inclusive.
-item6.Name = "SourceMaxAddress";
-item6.XsdName = "SOURCE-MAX-ADDRESS";
-item6.QualifiedName = "DoIpRule.sourceMaxAddress";
-item6.Description = "Filter to match DoIP messages in which the sourceAddress is smaller or equal than sourceMaxAddress. [LifeCycleStatus = CANDIDATE!!!]";
-item6.LowerMultiplicity = 0;
-item6.UpperMultiplicity = 1;
-item6.LifeCycleStatus = "candidate";
+pSourceMaxAddress.Name = "SourceMaxAddress";
+pSourceMaxAddress.XsdName = "SOURCE-MAX-ADDRESS";
+pSourceMaxAddress.QualifiedName = "DoIpRule.sourceMaxAddress";
+pSourceMaxAddress.Description = "Filter to match DoIP messages in which the sourceAddress is smaller or equal than sourceMaxAddress. [LifeCycleStatus = CANDIDATE!!!]";
+pSourceMaxAddress.LowerMultiplicity = 0;
+pSourceMaxAddress.UpperMultiplicity = 1;
+pSourceMaxAddress.LifeCycleStatus = "candidate";
 
-var item7 = _typeDescriptor.PropertyDescriptors.AddNew();
-item7.Name = "SourceMinAddress";
-item7.XsdName = "SOURCE-MIN-ADDRESS";
-item7.QualifiedName = "DoIpRule.sourceMinAddress";
-item7.Description = "Filter to match DoIP messages in which the sourceAddress is greater or equal than sourceMinAddress.. [LifeCycleStatus = CANDIDATE!!!]";
-item7.LowerMultiplicity = 0;
-item7.UpperMultiplicity = 1;
-item7.LifeCycleStatus = "candidate";
+var pSourceMinAddress = _typeDescriptor.PropertyDescriptors.AddNew();
+pSourceMinAddress.Name = "SourceMinAddress";
+pSourceMinAddress.XsdName = "SOURCE-MIN-ADDRESS";
+pSourceMinAddress.QualifiedName = "DoIpRule.sourceMinAddress";
+pSourceMinAddress.Description = "Filter to match DoIP messages in which the sourceAddress is greater or equal than sourceMinAddress.. [LifeCycleStatus = CANDIDATE!!!]";
+pSourceMinAddress.LowerMultiplicity = 0;
+pSourceMinAddress.UpperMultiplicity = 1;
+pSourceMinAddress.LifeCycleStatus = "candidate";
 
-var item8 = _typeDescriptor.PropertyDescriptors.AddNew();
+var pUdsService = _typeDescriptor.PropertyDescriptors.AddNew();
 // This matches messages that contain the given UDS service.
-item8.Name = "UdsService";
-item8.XsdName = "UDS-SERVICE";
-item8.QualifiedName = "DoIpRule.udsService";
-item8.Description = "Filter to match DoIP messages that contain the udsService. [LifeCycleStatus = CANDIDATE!!!]";
-item8.LowerMultiplicity = 0;
-item8.UpperMultiplicity = 1;
-item8.LifeCycleStatus = "candidate";
+pUdsService.Name = "UdsService";
+pUdsService.XsdName = "UDS-SERVICE";
+pUdsService.QualifiedName = "DoIpRule.udsService";
+pUdsService.Description = "Filter to match DoIP messages that contain the udsService. [LifeCycleStatus = CANDIDATE!!!]";
+pUdsService.LowerMultiplicity = 0;
+pUdsService.UpperMultiplicity = 1;
+pUdsService.LifeCycleStatus = "candidate";
 
         }
         return _typeDescriptor;

@@ -43,27 +43,27 @@ _typeDescriptor.RealizedInterfaceDescriptors.Add( IHasVariationPointHelper.TypeD
 
 // Both properties are unbounded lists, from 0 to int.MaxValue, and either may be empty. The name
 // ends in a triple "s" because the plural suffix is appended to "Address".
-var item0 = _typeDescriptor.PropertyDescriptors.AddNew();
-item0.Name = "DoIpLogicAddresss";
-item0.XsdName = "DO-IP-LOGIC-ADDRESSS";
-item0.QualifiedName = "DoIpTpConfig.doIpLogicAddress";
-item0.Description = "Collection of logical DoIP Addresses.";
+var pDoIpLogicAddresss = _typeDescriptor.PropertyDescriptors.AddNew();
+pDoIpLogicAddresss.Name = "DoIpLogicAddresss";
+pDoIpLogicAddresss.XsdName = "DO-IP-LOGIC-ADDRESSS";
+pDoIpLogicAddresss.QualifiedName = "DoIpTpConfig.doIpLogicAddress";
+pDoIpLogicAddresss.Description = "Collection of logical DoIP Addresses.";
 // Reading this builds the logic address descriptor on first use.
-item0.TypeDescriptors.Add( IDoIpLogicAddressHelper.TypeDescriptor );
-item0.LowerMultiplicity = 0;
-item0.UpperMultiplicity = int.MaxValue;
-item0.LifeCycleStatus = "valid";
+pDoIpLogicAddresss.TypeDescriptors.Add( IDoIpLogicAddressHelper.TypeDescriptor );
+pDoIpLogicAddresss.LowerMultiplicity = 0;
+pDoIpLogicAddresss.UpperMultiplicity = int.MaxValue;
+pDoIpLogicAddresss.LifeCycleStatus = "valid";
 
-var item1 = _typeDescriptor.PropertyDescriptors.AddNew();
-item1.Name = "TpConnections";
-item1.XsdName = "TP-CONNECTIONS";
-item1.QualifiedName = "DoIpTpConfig.tpConnection";
+var pTpConnections = _typeDescriptor.PropertyDescriptors.AddNew();
+pTpConnections.Name = "TpConnections";
+pTpConnections.XsdName = "TP-CONNECTIONS";
+pTpConnections.QualifiedName = "DoIpTpConfig.tpConnection";
 // Each connection runs in one direction, from a source address to a target address.
-item1.Description = "Collection of unidirectional connections between a source address and a target address.";
-item1.TypeDescriptors.Add( IDoIpTpConnectionHelper.TypeDescriptor );
-item1.LowerMultiplicity = 0;
-item1.UpperMultiplicity = int.MaxValue;
-item1.LifeCycleStatus = "valid";
+pTpConnections.Description = "Collection of unidirectional connections between a source address and a target address.";
+pTpConnections.TypeDescriptors.Add( IDoIpTpConnectionHelper.TypeDescriptor );
+pTpConnections.LowerMultiplicity = 0;
+pTpConnections.UpperMultiplicity = int.MaxValue;
+pTpConnections.LifeCycleStatus = "valid";
 
         }
         return _typeDescriptor;

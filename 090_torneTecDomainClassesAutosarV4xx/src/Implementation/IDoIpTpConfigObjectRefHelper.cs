@@ -35,16 +35,16 @@ _typeDescriptor.RealizedInterfaceDescriptors.Add( IAutosarObjectHelper.TypeDescr
 
 // Dest is required and single, with multiplicity 1..1. Like the other references, it sets no
 // QualifiedName.
-var item0 = _typeDescriptor.PropertyDescriptors.AddNew();
-item0.Name = "Dest";
-item0.XsdName = "DEST";
-item0.Description = "Attribute DEST.";
+var pDest = _typeDescriptor.PropertyDescriptors.AddNew();
+pDest.Name = "Dest";
+pDest.XsdName = "DEST";
+pDest.Description = "Attribute DEST.";
 // Reading this builds the full TP config descriptor, including its property types, if it is not
 // yet cached.
-item0.TypeDescriptors.Add( IDoIpTpConfigHelper.TypeDescriptor );
-item0.LowerMultiplicity = 1;
-item0.UpperMultiplicity = 1;
-item0.LifeCycleStatus = "valid";
+pDest.TypeDescriptors.Add( IDoIpTpConfigHelper.TypeDescriptor );
+pDest.LowerMultiplicity = 1;
+pDest.UpperMultiplicity = 1;
+pDest.LifeCycleStatus = "valid";
 
         }
         return _typeDescriptor;
