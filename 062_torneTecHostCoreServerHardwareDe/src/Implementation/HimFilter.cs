@@ -61,7 +61,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Implementation
             {
                 var current = thisFilterCriteriaList[i];
                 var next = otherFilterCriteriaList[i];
-                if (!current.Equals((object)next))
+                if (!current.Equals(next))
                 {
                     return false;
                 }

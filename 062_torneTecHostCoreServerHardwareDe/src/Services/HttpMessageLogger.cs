@@ -70,7 +70,7 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.Services
             {
                 // The logging runs on the thread pool and the returned task is boxed as the
                 // context object. If the token is already cancelled, the log line is skipped.
-                return new ValueTask<object?>((object)Task.Run(() =>
+                return new ValueTask<object?>(Task.Run(() =>
                 {
                     Logger.LogInformation($"STARTED: {request}");
                 }, cancellationToken));
