@@ -230,7 +230,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                                     // Without a platform connection the manager is
                                                     // initialized with a null coordinator. In this case
                                                     // only archive information is available.
-                                                    fwUpdateManager.FwUpdateManagerInit((IPlatformManagementCoordinator)null);
+                                                    fwUpdateManager.FwUpdateManagerInit(null);
                                                 }
                                             }
                                             catch (Exception ex)
@@ -453,7 +453,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                                 // this point, including runs stopped by errorFlag. They are
                                 // skipped when an exception leaves the try block.
                                 fwUpdateManager.FwUpdateManagerCleanup();
-                                ((IDisposable)fwUpdateManager).Dispose();
+                                fwUpdateManager.Dispose();
                                 fwUpdateManager = null;
 
                                 // This check comes after cleanup and after the command has written

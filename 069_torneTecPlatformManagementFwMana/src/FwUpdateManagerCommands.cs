@@ -290,9 +290,9 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                 // stays Unknown when SmartAPIUpdatePlatformCheck rejects the type.
                 if (parentObject != null)
                 {
-                    if (CommonUtils.SmartAPIUpdatePlatformCheck(((IPlatformObjectBase)parentObject).ProvidedPlatformType))
+                    if (CommonUtils.SmartAPIUpdatePlatformCheck(parentObject.ProvidedPlatformType))
                     {
-                        provPlatfType = ((IPlatformObjectBase)parentObject).ProvidedPlatformType;
+                        provPlatfType = parentObject.ProvidedPlatformType;
                     }
                 }
                 else
@@ -338,15 +338,15 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                             // archive plus hardware, archive only, hardware only. The checks are
                             // ordered so the combined case is matched first. Any other command
                             // uses the overload without a mode value.
-                            if (commandOptions.CmdView == true && commandOptions.AttribArchive == true && commandOptions.AttribHardware == true && CommonUtils.SmartAPIUpdatePlatformCheck(((IPlatformObjectBase)parentObject).ProvidedPlatformType))
+                            if (commandOptions.CmdView == true && commandOptions.AttribArchive == true && commandOptions.AttribHardware == true && CommonUtils.SmartAPIUpdatePlatformCheck(parentObject.ProvidedPlatformType))
                             {
                                 terminationFlag = ((IFwUpdateManagerCmdTool)FwUpdateInstance).FwUpdateManagerCmdListArchiveAndInventoryLoad(ProcessId, parentObject, childPlatfforms, ArchiveFileName, 0x1, out SelectedArchiveFileName, PlatformTypeString);
                             }
-                            else if (commandOptions.CmdView == true && commandOptions.AttribArchive == true && CommonUtils.SmartAPIUpdatePlatformCheck(((IPlatformObjectBase)parentObject).ProvidedPlatformType))
+                            else if (commandOptions.CmdView == true && commandOptions.AttribArchive == true && CommonUtils.SmartAPIUpdatePlatformCheck(parentObject.ProvidedPlatformType))
                             {
                                 terminationFlag = ((IFwUpdateManagerCmdTool)FwUpdateInstance).FwUpdateManagerCmdListArchiveAndInventoryLoad(ProcessId, parentObject, childPlatfforms, ArchiveFileName, 0x2, out SelectedArchiveFileName, PlatformTypeString);
                             }
-                            else if (commandOptions.CmdView == true && commandOptions.AttribHardware == true && CommonUtils.SmartAPIUpdatePlatformCheck(((IPlatformObjectBase)parentObject).ProvidedPlatformType))
+                            else if (commandOptions.CmdView == true && commandOptions.AttribHardware == true && CommonUtils.SmartAPIUpdatePlatformCheck(parentObject.ProvidedPlatformType))
                             {
                                 terminationFlag = ((IFwUpdateManagerCmdTool)FwUpdateInstance).FwUpdateManagerCmdListArchiveAndInventoryLoad(ProcessId, parentObject, childPlatfforms, ArchiveFileName, 0x3, out SelectedArchiveFileName, PlatformTypeString);
                             }
@@ -3248,7 +3248,7 @@ namespace torneTec.PlatformManagement.FwManagerCmd
 
                         // get LSPEs
 
-                        IEnumerable<IPlatformObjectBase> scalexioPlatform = ((IPlatformObjectManager2)pmAccessor.PmCoordinator.FeatureManager.Coordinator.PlatformObjectManager).GetRegisteredPlatforms((IPlatformObject z) => ((IPlatformObjectBase)z).ProvidedPlatformType == PfmPlatformType.SCALEXIO_LabBox);
+                        IEnumerable<IPlatformObjectBase> scalexioPlatform = ((IPlatformObjectManager2)pmAccessor.PmCoordinator.FeatureManager.Coordinator.PlatformObjectManager).GetRegisteredPlatforms((IPlatformObject z) => z.ProvidedPlatformType == PfmPlatformType.SCALEXIO_LabBox);
                         scalexioPlatform = scalexioPlatform.Where(x => (int)((IPlatformInformation)x).GetPlatformInformation(PlatformInformation.SCALEXIOProcSyst) == tmpNr);
 
                         affectedPlatforms.AddRange(scalexioPlatform.Select(x => x.PoName));
@@ -3262,17 +3262,17 @@ namespace torneTec.PlatformManagement.FwManagerCmd
                             // try as well rcpHIL option 
                             // get LSPE-interfaces
 
-                            IEnumerable<IPlatformObject> rcpHILPlatform = ((IPlatformObjectManager2)pmAccessor.PmCoordinator.FeatureManager.Coordinator.PlatformObjectManager).GetRegisteredPlatforms((IPlatformObject z) => ((IPlatformObjectBase)z).ProvidedPlatformType == PfmPlatformType.SCALEXIO_rcpHIL);
+                            IEnumerable<IPlatformObject> rcpHILPlatform = ((IPlatformObjectManager2)pmAccessor.PmCoordinator.FeatureManager.Coordinator.PlatformObjectManager).GetRegisteredPlatforms((IPlatformObject z) => z.ProvidedPlatformType == PfmPlatformType.SCALEXIO_rcpHIL);
                             List<IPlatformObject> rcpHILlspes = new List<IPlatformObject>();
                             foreach (IPlatformObjectBase platform in rcpHILPlatform)
                             {
-                                rcpHILlspes.AddRange((IEnumerable<IPlatformObject>)((IMultiprocessorPlatform)platform).Platforms.FindAll(x => ((IPlatformObjectBase)x).ProvidedPlatformType == PfmPlatformType.SCALEXIO_LabBox));
+                                rcpHILlspes.AddRange((IEnumerable<IPlatformObject>)((IMultiprocessorPlatform)platform).Platforms.FindAll(x => x.ProvidedPlatformType == PfmPlatformType.SCALEXIO_LabBox));
                             }
                             rcpHILPlatform = rcpHILlspes.Where(x => (int)((IPlatformInformation)x).GetPlatformInformation(PlatformInformation.SCALEXIOProcSyst) == tmpNr);
 
 
 
-                            affectedPlatforms.AddRange(rcpHILPlatform.Select(x => ((IPlatformObjectBase)x).PoName));
+                            affectedPlatforms.AddRange(rcpHILPlatform.Select(x => x.PoName));
                         }
 
                     }
