@@ -153,7 +153,7 @@ namespace torneTec.FirmwareManager.Gui
                             var refreshPlatformMenuItem = new MenuItem
                             {
                                 Name = "refreshPlatformsMenuItem",
-                                Tag = (CommandId)CommandId.RefreshPlatformConfiguration,
+                                Tag = CommandId.RefreshPlatformConfiguration,
                                 ToolTip = GetToolTipText((int)CommandId.RefreshPlatformConfiguration),
                                 Command = AppCommands.RefreshPlatformConfiguration
                             };
@@ -177,7 +177,7 @@ namespace torneTec.FirmwareManager.Gui
                             var registerMenuItem = new MenuItem
                             {
                                 Name = "registerMenuItem",
-                                Tag = (CommandId)CommandId.RegisterPlatform,
+                                Tag = CommandId.RegisterPlatform,
                                 ToolTip = GetToolTipText((int)CommandId.RegisterPlatform),
                                 Command = AppCommands.RegisterPlatform
                             };
@@ -190,7 +190,7 @@ namespace torneTec.FirmwareManager.Gui
                             var recentMenuItem = new MenuItem
                             {
                                 Name = "manageRecentMenuItem",
-                                Tag = (CommandId)CommandId.ManageRecentPlatformConfiguration,
+                                Tag = CommandId.ManageRecentPlatformConfiguration,
                                 ToolTip = GetToolTipText((int)CommandId.ManageRecentPlatformConfiguration),
                                 Command = AppCommands.ManageRecentPlatformConfiguration
                             };
@@ -211,7 +211,7 @@ namespace torneTec.FirmwareManager.Gui
                             var refreshIFsMenuItem = new MenuItem
                             {
                                 Name = "refreshIFConnectionsMenuItem",
-                                Tag = (CommandId)CommandId.RefreshInterfaceConnections,
+                                Tag = CommandId.RefreshInterfaceConnections,
                                 ToolTip = GetToolTipText((int)CommandId.RefreshInterfaceConnections),
                                 Command = AppCommands.RefreshInterfaceConnections
                             };
@@ -232,7 +232,7 @@ namespace torneTec.FirmwareManager.Gui
                             var createSupportMenuItem = new MenuItem
                             {
                                 Name = "createSupportInfoMenuItem",
-                                Tag = (CommandId)CommandId.CreateSupportInfo,
+                                Tag = CommandId.CreateSupportInfo,
                                 ToolTip = GetToolTipText((int)CommandId.CreateSupportInfo),
                                 Command = AppCommands.CreateSupportInfo
                             };
@@ -255,7 +255,7 @@ namespace torneTec.FirmwareManager.Gui
                             var clearSystemItem = new MenuItem
                             {
                                 Name = "clearSystemMenuItem",
-                                Tag = (CommandId)CommandId.ClearSystem,
+                                Tag = CommandId.ClearSystem,
                                 ToolTip = GetToolTipText((int)CommandId.ClearSystem),
                                 Command = AppCommands.ClearSystem,
                             };

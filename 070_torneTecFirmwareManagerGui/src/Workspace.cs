@@ -594,7 +594,7 @@ namespace torneTec.FirmwareManager.Gui
                 }
                 catch (Exception ex)
                 {
-                    this.MessageWrapper.Submit((BaseMessage)new UniversalError(ex.Message));
+                    this.MessageWrapper.Submit(new UniversalError(ex.Message));
                     return;
                 }
             }
@@ -652,7 +652,7 @@ namespace torneTec.FirmwareManager.Gui
                     }
                     catch (ArgumentException ex)
                     {
-                        Instance.MessageWrapper.Submit((BaseMessage)new UniversalError(ex.Message));
+                        Instance.MessageWrapper.Submit(new UniversalError(ex.Message));
                     }
                 }
             }
@@ -1087,7 +1087,7 @@ namespace torneTec.FirmwareManager.Gui
                 // The navigator is hosted only if the container is a WinForms Control. Otherwise
                 // the host child becomes null.
                 this.MainWindow.NavigatorHost.Child =
-                    this.PlatformManagementAccess.NavigatorContainer as System.Windows.Forms.Control;
+                    this.PlatformManagementAccess.NavigatorContainer;
                 var firmwareProvider = PlatformManagementAccess.Coordinator.FeatureManager.GetFeature(PlatformManagementConstants.UpdateFirmwareProvider2)
                     as IUpdateFirmwareProvider2;
                 if (firmwareProvider != null)

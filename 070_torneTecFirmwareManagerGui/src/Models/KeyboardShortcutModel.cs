@@ -77,7 +77,7 @@ namespace torneTec.FirmwareManager.Gui.Models
             // Only RoutedUICommand instances are listed. Any other ICommand adds nothing.
             if (command is RoutedUICommand)
             {
-                var kglist = ((RoutedUICommand)(command as RoutedUICommand)).InputGestures.OfType<KeyGesture>();
+                var kglist = (command as RoutedUICommand).InputGestures.OfType<KeyGesture>();
                 // Only the first KeyGesture is shown, and further gestures are ignored.
                 if (kglist.Any())
                 {
