@@ -506,7 +506,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation.Implementation
             {
                 XmlReader xmlReader = XmlReader.Create(new StringReader(schemaContent));
                 // A null target namespace takes the namespace declared inside each schema.
-                schemaSet.Add(null as string, xmlReader);
+                schemaSet.Add(null, xmlReader);
             }
 
             schemaSet.Compile();

@@ -507,7 +507,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation.Implementation
       int i = 0;
 
       System.Collections.Generic.IEnumerator<TT> enumerator =
-        (System.Collections.Generic.IEnumerator<TT>)GetEnumerator();
+        GetEnumerator();
       // The depth limit is checked before each child. With MaxLevel 0 the level becomes 1 after
       // the increment, so no child is visited.
       while ((visitor.CurrentLevel <= visitor.MaxLevel) && (enumerator.MoveNext()))
@@ -551,7 +551,7 @@ namespace torneTec.DomainClasses.Autosar.Foundation.Implementation
       // flagged, then the list is emptied.
       if (objectToBeDeleted == null)
       {
-        System.Collections.Generic.IEnumerator<TT> enumerator = (System.Collections.Generic.IEnumerator<TT>)GetEnumerator();
+        System.Collections.Generic.IEnumerator<TT> enumerator = GetEnumerator();
 
         while (enumerator.MoveNext())
         {
