@@ -682,7 +682,7 @@ namespace torneTec.Common.MAPortDemo
                             {
                                 boolMatrix[y] = new bool[xSize];
                             }
-                            signalGenerator = new ParameterSignalGenerator<IList<IList<bool>>>((IList<IList<bool>>)boolMatrix);
+                            signalGenerator = new ParameterSignalGenerator<IList<IList<bool>>>(boolMatrix);
                             break;
                         case DataType.DOUBLE_MATRIX:
                             IList<IList<double>> doubleMatrix = new IList<double>[ySize];
@@ -690,7 +690,7 @@ namespace torneTec.Common.MAPortDemo
                             {
                                 doubleMatrix[y] = new double[xSize];
                             }
-                            signalGenerator = new ParameterSignalGenerator<IList<IList<double>>>((IList<IList<double>>)doubleMatrix);
+                            signalGenerator = new ParameterSignalGenerator<IList<IList<double>>>(doubleMatrix);
                             break;
                         case DataType.INT_MATRIX:
                             IList<IList<Int64>> intMatrix = new IList<Int64>[ySize];
@@ -698,7 +698,7 @@ namespace torneTec.Common.MAPortDemo
                             {
                                 intMatrix[y] = new Int64[xSize];
                             }
-                            signalGenerator = new ParameterSignalGenerator<IList<IList<Int64>>>((IList<IList<Int64>>)intMatrix);
+                            signalGenerator = new ParameterSignalGenerator<IList<IList<Int64>>>(intMatrix);
                             break;
                         case DataType.UINT_MATRIX:
                             IList<IList<UInt64>> uintMatrix = new IList<UInt64>[ySize];
@@ -706,7 +706,7 @@ namespace torneTec.Common.MAPortDemo
                             {
                                 uintMatrix[y] = new UInt64[xSize];
                             }
-                            signalGenerator = new ParameterSignalGenerator<IList<IList<UInt64>>>((IList<IList<UInt64>>)uintMatrix);
+                            signalGenerator = new ParameterSignalGenerator<IList<IList<UInt64>>>(uintMatrix);
                             break;
                         default:
                             throw new NotSupportedException();

@@ -53,13 +53,13 @@ namespace torneTec.Common.MAPortDemo
         {
             // Uses the first variable's X vector as shared time axis, so every value must be an
             // IXYValue over the same timestamps; an empty group throws.
-            get => ((IXYValue) variables[VariableNames[0]]).XVector;
+            get => variables[VariableNames[0]].XVector;
             set => throw new NotImplementedException();
         }
 
         public IList<IVectorValue> YVectors {
             // Order follows the dictionary's enumeration, the same order VariableNames reports.
-            get => variables.Values.Select(value => ((IXYValue) value).FcnValues).ToList();
+            get => variables.Values.Select(value => value.FcnValues).ToList();
             set => throw new NotImplementedException();
         }
     }
