@@ -1898,7 +1898,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                 {
                                     // The pending-reboot text is only given when the reboot wait
                                     // duration is 0.
-                                    if ((scalexioRebootWaitDuration == (uint)0) && (OutputMessagesMemory.TryGetValue("SCALEXIO_REBOOT_MSG_1", out strtmp) == false))
+                                    if ((scalexioRebootWaitDuration == 0) && (OutputMessagesMemory.TryGetValue("SCALEXIO_REBOOT_MSG_1", out strtmp) == false))
                                     {
                                         OutputMessagesMemory.Add("SCALEXIO_REBOOT_MSG_1", "TRUE");
                                         UserInformation = LogFileHelper.MessageStringGet(new torneTec.PlatformManagement.FwUpdateManager.Messages.PlatformPendingReboot(PlatformType));

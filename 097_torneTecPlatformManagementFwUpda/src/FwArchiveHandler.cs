@@ -536,7 +536,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 							{
 								torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveDoesNotSupport64Bit());
 								torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
-								((IDisposable)context).Dispose();
+								context.Dispose();
 								throw new ArcHandlingArcFormatException();
 							}
 							else
@@ -552,7 +552,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 							{
 								torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveDoesNotSupport32Bit());
 								torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
-								((IDisposable)context).Dispose();
+								context.Dispose();
 								throw new ArcHandlingArcFormatException();
 							}
 							else
@@ -568,7 +568,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 							{
 								torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveConsistencyError());
 								torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
-								((IDisposable)context).Dispose();
+								context.Dispose();
 								throw new ArcHandlingArcFormatException();
 							}
 							else
@@ -587,7 +587,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 							{
 								torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveFormatOutdated());
 								torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
-								((IDisposable)context).Dispose();
+								context.Dispose();
 								throw new ArcHandlingArcFormatException();
 							}
 							else
@@ -606,7 +606,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 							{
 								torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveFormatOutdated());
 								torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
-								((IDisposable)context).Dispose();
+								context.Dispose();
 								throw new ArcHandlingArcFormatException();
 							}
 							else
@@ -626,7 +626,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 							{
 								torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveFormatOutdated());
 								torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
-								((IDisposable)context).Dispose();
+								context.Dispose();
 								throw new ArcHandlingArcFormatException();
 							}
 							else
@@ -651,7 +651,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 								{
 									torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveFormatOutdated());
 									torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
-									((IDisposable)context).Dispose();
+									context.Dispose();
 									throw new ArcHandlingArcFormatException();
 								}
 								else
@@ -672,7 +672,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 								{
 									torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new ArchiveFormatOutdated());
 									torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
-									((IDisposable)context).Dispose();
+									context.Dispose();
 									throw new ArcHandlingArcFormatException();
 								}
 								else
@@ -850,7 +850,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 										{
 											torneTec.Common.MessageHandler.MessageWrapper.IContext context = FwUpdateManager.CurrentInstance.MsgWrp.CreateContext(new UnsupportedArchiveFormat());
 											torneTec.Common.MessageHandler.DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
-											((IDisposable)context).Dispose();
+											context.Dispose();
 											throw new ArcHandlingArcFormatException();
 										}
 										else

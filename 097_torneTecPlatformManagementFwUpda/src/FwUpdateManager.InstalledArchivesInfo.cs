@@ -108,7 +108,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     {
                         foreach (IProduct prod in set.Products)
                         {
-                            torneTec.SessionManager.Interfaces.IProduct prodX = (torneTec.SessionManager.Interfaces.IProduct)prod;
+                            torneTec.SessionManager.Interfaces.IProduct prodX = prod;
                             if (prodX.UniqueName.IndexOf("FwArchive") >= 0)
                             {
                                 string tornetecRcpHilRelease = ReleaseFromRootDirectoryGet(prodX.RootDirectory);
@@ -435,9 +435,9 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     // archiveLocation is not removed here.
                     FwArchiveHandler.ArchiveExtract(
                                         0u,            // Not a problem to run in one thread, because operation is very fast.
-                                        (Dictionary<string, string>)null,   // Only relevant for info about progress.
+                                        null,   // Only relevant for info about progress.
                                         archiveForReleaseMap,
-                                        (string)null,                   // A folder on the PC where to store the archive. For "take as is" not relevant.
+                                        null,                   // A folder on the PC where to store the archive. For "take as is" not relevant.
                                         out fwArchInfo,                 // Type as directory with contents ... All contents returned from "unpack" call.
                         out fwUpdater,                  // Whenever something has been established as a fwUpdater. Stays null, if there is nothing in the archive.
                         out archiveLocation,            // A temporary location it is located at. Application must delete for itself.
@@ -629,7 +629,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 // An unknown ProcessId makes the indexer throw; an empty property set is returned
                 // instead.
                 PlatformConnectionData pcd = Pfcds[ProcessId];
-                CommonArcProperties = (Dictionary<string, string>)pcd.CommonArcProperties;
+                CommonArcProperties = pcd.CommonArcProperties;
             }
             catch
             {

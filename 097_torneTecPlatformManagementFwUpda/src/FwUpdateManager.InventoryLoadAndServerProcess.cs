@@ -864,7 +864,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 {
                     Thread.Sleep(1000);
                     Application.DoEvents();
-                    using (ClibAccessHelper accessHelper = new ClibAccessHelper(boardIndex, connectionType, CurrentInstance.GlobalClibAccess as IClibAccessManagement))
+                    using (ClibAccessHelper accessHelper = new ClibAccessHelper(boardIndex, connectionType, CurrentInstance.GlobalClibAccess))
 
                     {
                         try

@@ -167,7 +167,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             {
                 IContext context = CurrentInstance.MsgWrp.CreateContext(msg);
                 DialogResultCode res = ((torneTec.Common.MessageHandler.DialogResultCode?)context.Show() ?? torneTec.Common.MessageHandler.DialogResultCode.None);
-                ((IDisposable)context).Dispose();
+                context.Dispose();
             }
             // Pumps the message loop for about 500 ms so the UI catches up after the dialog
             // closes.

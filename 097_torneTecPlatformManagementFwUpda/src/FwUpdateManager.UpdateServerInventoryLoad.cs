@@ -388,7 +388,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 //Identification of supported hardware (missing capability to update single components identified)
                 if (rvalUint == 5555u)
                 {
-                    foreach (IHardwareNode foundNode in ((IHardwareTree)(platformConnectionData.Platform as IHardwareTree)).FindNodes(
+                    foreach (IHardwareNode foundNode in (platformConnectionData.Platform as IHardwareTree).FindNodes(
                         delegate (IHardwareNode x) { return x.HardwareType.Any(); }))
                     {
                         if (foundNode.DSNumber.Equals("DS6301"))

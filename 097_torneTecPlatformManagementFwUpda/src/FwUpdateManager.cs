@@ -193,7 +193,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 
                         foreach (torneTec.SessionManager.Interfaces.IProduct fr in (Prod))
                         {
-                            if (((torneTec.SessionManager.Interfaces.IProduct)fr).UniqueName.IndexOf("FwArchive") >= 0)
+                            if (fr.UniqueName.IndexOf("FwArchive") >= 0)
                             {
                                 ArchiveProperty = true;
                                 break;

@@ -186,7 +186,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
             }
             CmdListMerged = CmdList1;
 
-            return (uint)0;
+            return 0;
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 
             if (InventoryList == null)
             {
-                return (uint)0;
+                return 0;
             }
 
             cmdList = new List<Dictionary<string, object>>();
@@ -284,7 +284,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 pcd.CMDDArray = CmdListMerged;
             }
 
-            return (uint)0;
+            return 0;
         }
 
         /// <summary>
@@ -668,7 +668,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 LogFileHelper.LogFileWrite(new InfoOutputToLog("... retrieving inventory data from target system finished."));
             }
 
-            return (uint)0;
+            return 0;
         }
 
         private uint fw_update_manager_scalexio_cmd_server_cleanup(uint ProcessId)
@@ -677,7 +677,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
 
             pcd.BaseFwUpdater.fw_updater_cmd_server_cleanup(pcd.UpdateServerId);
 
-            return (uint)0;
+            return 0;
         }
     }
 }

@@ -884,7 +884,7 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                     // returns null, the search goes on to the next recent entry.
                     if (platformName.Equals(prinfo.Name, StringComparison.CurrentCultureIgnoreCase))
                     {
-                        ICommonPlatform platform = pmaccess.RegisterPlatform((IPlatformRegistrationInfo)prinfo);
+                        ICommonPlatform platform = pmaccess.RegisterPlatform(prinfo);
                         if (platform != null)
                         {
                             platformAccess = platform as IPlatformObjectBase;
