@@ -86,28 +86,28 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
          // Icons are added in pairs, the 16 pixel image before the 32 pixel one. New commands with
          // icons should keep that order.
          DockWindowAsDocument.Description = Resource.DockWindowAsDocumentCommandDescription;
-         ((IIconHolder)DockWindowAsDocument).AddIcon(Image("dockWindow16"));
-         ((IIconHolder)DockWindowAsDocument).AddIcon(Image("dockWindow32"));
+         DockWindowAsDocument.AddIcon(Image("dockWindow16"));
+         DockWindowAsDocument.AddIcon(Image("dockWindow32"));
          DocumentClose.Caption = Resource.DocumentCloseCommandCaption;
          DocumentClose.Tooltip = Resource.DocumentCloseCommandTooltip;
          DocumentClose.Description = Resource.DocumentCloseCommandDescription;
-         ((IIconHolder)DocumentClose).AddIcon(Image("closeWindow16"));
-         ((IIconHolder)DocumentClose).AddIcon(Image("closeWindow32"));
+         DocumentClose.AddIcon(Image("closeWindow16"));
+         DocumentClose.AddIcon(Image("closeWindow32"));
          DocumentCloseAll.Caption = Resource.DocumentCloseAllCommandCaption;
          DocumentCloseAll.Tooltip = Resource.DocumentCloseAllCommandTooltip;
          DocumentCloseAll.Description = Resource.DocumentCloseAllCommandDescription;
-         ((IIconHolder)DocumentCloseAll).AddIcon(Image("closeAllWindows16"));
-         ((IIconHolder)DocumentCloseAll).AddIcon(Image("closeAllWindows32"));
+         DocumentCloseAll.AddIcon(Image("closeAllWindows16"));
+         DocumentCloseAll.AddIcon(Image("closeAllWindows32"));
          DocumentOpen.Caption = Resource.DocumentOpenCommandCaption;
          DocumentOpen.Tooltip = Resource.DocumentOpenCommandTooltip;
          DocumentOpen.Description = Resource.DocumentOpenCommandDescription;
-         ((IIconHolder)DocumentOpen).AddIcon(Image("openFile16"));
-         ((IIconHolder)DocumentOpen).AddIcon(Image("openFile32"));
+         DocumentOpen.AddIcon(Image("openFile16"));
+         DocumentOpen.AddIcon(Image("openFile32"));
          DocumentPrint.Caption = Resource.DocumentPrintCommandCaption;
          DocumentPrint.Tooltip = Resource.DocumentPrintCommandTooltip;
          DocumentPrint.Description = Resource.DocumentPrintCommandDescription;
-         ((IIconHolder)DocumentPrint).AddIcon(Image("print16"));
-         ((IIconHolder)DocumentPrint).AddIcon(Image("print32"));
+         DocumentPrint.AddIcon(Image("print16"));
+         DocumentPrint.AddIcon(Image("print32"));
          DocumentPrintPreview.Caption = Resource.DocumentPrintPreviewCommandCaption;
          DocumentPrintPreview.Tooltip = Resource.DocumentPrintPreviewCommandTooltip;
          // Print preview gets texts only and no icons.
@@ -115,8 +115,8 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
          DocumentSave.Caption = Resource.DocumentSaveCommandCaption;
          DocumentSave.Tooltip = Resource.DocumentSaveCommandTooltip;
          DocumentSave.Description = Resource.DocumentSaveCommandDescription;
-         ((IIconHolder)DocumentSave).AddIcon(Image("save16"));
-         ((IIconHolder)DocumentSave).AddIcon(Image("save32"));
+         DocumentSave.AddIcon(Image("save16"));
+         DocumentSave.AddIcon(Image("save32"));
          DocumentSaveAll.Caption = Resource.DocumentSaveAllCommandCaption;
          DocumentSaveAll.Tooltip = Resource.DocumentSaveAllCommandTooltip;
          // Save all gets texts only and no icons, unlike Save and Save As.
@@ -124,28 +124,28 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
          DocumentSaveAs.Caption = Resource.DocumentSaveAsCommandCaption;
          DocumentSaveAs.Tooltip = Resource.DocumentSaveAsCommandTooltip;
          DocumentSaveAs.Description = Resource.DocumentSaveAsCommandDescription;
-         ((IIconHolder)DocumentSaveAs).AddIcon(Image("saveAs16"));
-         ((IIconHolder)DocumentSaveAs).AddIcon(Image("saveAs32"));
+         DocumentSaveAs.AddIcon(Image("saveAs16"));
+         DocumentSaveAs.AddIcon(Image("saveAs32"));
          EditCopy.Caption = Resource.EditCopyCommandCaption;
          EditCopy.Tooltip = Resource.EditCopyCommandTooltip;
          EditCopy.Description = Resource.EditCopyCommandDescription;
-         ((IIconHolder)EditCopy).AddIcon(Image("copy16"));
-         ((IIconHolder)EditCopy).AddIcon(Image("copy32"));
+         EditCopy.AddIcon(Image("copy16"));
+         EditCopy.AddIcon(Image("copy32"));
          EditCut.Caption = Resource.EditCutCommandCaption;
          EditCut.Tooltip = Resource.EditCutCommandTooltip;
          EditCut.Description = Resource.EditCutCommandDescription;
-         ((IIconHolder)EditCut).AddIcon(Image("cut16"));
-         ((IIconHolder)EditCut).AddIcon(Image("cut32"));
+         EditCut.AddIcon(Image("cut16"));
+         EditCut.AddIcon(Image("cut32"));
          EditDelete.Caption = Resource.EditDeleteCommandCaption;
          EditDelete.Tooltip = Resource.EditDeleteCommandTooltip;
          EditDelete.Description = Resource.EditDeleteCommandDescription;
-         ((IIconHolder)EditDelete).AddIcon(Image("delete16"));
-         ((IIconHolder)EditDelete).AddIcon(Image("delete32"));
+         EditDelete.AddIcon(Image("delete16"));
+         EditDelete.AddIcon(Image("delete32"));
          EditPaste.Caption = Resource.EditPasteCommandCaption;
          EditPaste.Tooltip = Resource.EditPasteCommandTooltip;
          EditPaste.Description = Resource.EditPasteCommandDescription;
-         ((IIconHolder)EditPaste).AddIcon(Image("paste16"));
-         ((IIconHolder)EditPaste).AddIcon(Image("paste32"));
+         EditPaste.AddIcon(Image("paste16"));
+         EditPaste.AddIcon(Image("paste32"));
          // EmptyMenuClue gets texts but no icons.
          EmptyMenuClue.Caption = Resource.EmptyMenuClueCommandCaption;
          EmptyMenuClue.Tooltip = Resource.EmptyMenuClueCommandTooltip;
@@ -153,46 +153,46 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
          Exit.Caption = Resource.ExitCommandCaption;
          Exit.Tooltip = Resource.ExitCommandTooltip;
          Exit.Description = Resource.ExitCommandDescription;
-         ((IIconHolder)Exit).AddIcon(Image("exit16"));
-         ((IIconHolder)Exit).AddIcon(Image("exit32"));
+         Exit.AddIcon(Image("exit16"));
+         Exit.AddIcon(Image("exit32"));
          FloatWindow.Caption = Resource.FloatWindowCommandCaption;
          FloatWindow.Tooltip = Resource.FloatWindowCommandTooltip;
          FloatWindow.Description = Resource.FloatWindowCommandDescription;
-         ((IIconHolder)FloatWindow).AddIcon(Image("floatWindow16"));
-         ((IIconHolder)FloatWindow).AddIcon(Image("floatWindow32"));
+         FloatWindow.AddIcon(Image("floatWindow16"));
+         FloatWindow.AddIcon(Image("floatWindow32"));
          // The icon names describe the split direction, not the tab group's orientation. The
          // horizontal tab group uses the vertically split images, and the vertical group the
          // horizontally split ones.
          NewHorizontalTabGroup.Caption = Resource.NewHorizontalTabGroupCommandCaption;
          NewHorizontalTabGroup.Tooltip = Resource.NewHorizontalTabGroupCommandTooltip;
          NewHorizontalTabGroup.Description = Resource.NewHorizontalTabGroupCommandDescription;
-         ((IIconHolder)NewHorizontalTabGroup).AddIcon(Image("splitWindowVertically16"));
-         ((IIconHolder)NewHorizontalTabGroup).AddIcon(Image("splitWindowVertically32"));
+         NewHorizontalTabGroup.AddIcon(Image("splitWindowVertically16"));
+         NewHorizontalTabGroup.AddIcon(Image("splitWindowVertically32"));
          NewVerticalTabGroup.Caption = Resource.NewVerticalTabGroupCommandCaption;
          NewVerticalTabGroup.Tooltip = Resource.NewVerticalTabGroupCommandTooltip;
          NewVerticalTabGroup.Description = Resource.NewVerticalTabGroupCommandDescription;
-         ((IIconHolder)NewVerticalTabGroup).AddIcon(Image("splitWindowHorizontally16"));
-         ((IIconHolder)NewVerticalTabGroup).AddIcon(Image("splitWindowHorizontally32"));
+         NewVerticalTabGroup.AddIcon(Image("splitWindowHorizontally16"));
+         NewVerticalTabGroup.AddIcon(Image("splitWindowHorizontally32"));
          Options.Caption = Resource.OptionsCommandCaption;
          Options.Tooltip = Resource.OptionsCommandTooltip;
          Options.Description = Resource.OptionsCommandDescription;
-         ((IIconHolder)Options).AddIcon(Image("options16"));
-         ((IIconHolder)Options).AddIcon(Image("options32"));
+         Options.AddIcon(Image("options16"));
+         Options.AddIcon(Image("options32"));
          ResetViewSet.Caption = Resource.ResetViewSetCommandCaption;
          ResetViewSet.Tooltip = Resource.ResetViewSetCommandTooltip;
          ResetViewSet.Description = Resource.ResetViewSetCommandDescription;
-         ((IIconHolder)ResetViewSet).AddIcon(Image("resetViewSet16"));
-         ((IIconHolder)ResetViewSet).AddIcon(Image("resetViewSet32"));
+         ResetViewSet.AddIcon(Image("resetViewSet16"));
+         ResetViewSet.AddIcon(Image("resetViewSet32"));
          ResetViewSets.Caption = Resource.ResetViewSetsCommandCaption;
          ResetViewSets.Tooltip = Resource.ResetViewSetsCommandTooltip;
          ResetViewSets.Description = Resource.ResetViewSetsCommandDescription;
-         ((IIconHolder)ResetViewSets).AddIcon(Image("resetViewSets16"));
-         ((IIconHolder)ResetViewSets).AddIcon(Image("resetViewSets32"));
+         ResetViewSets.AddIcon(Image("resetViewSets16"));
+         ResetViewSets.AddIcon(Image("resetViewSets32"));
          SaveViewSet.Caption = Resource.SaveViewSetCommandCaption;
          SaveViewSet.Tooltip = Resource.SaveViewSetCommandTooltip;
          SaveViewSet.Description = Resource.SaveViewSetCommandDescription;
-         ((IIconHolder)SaveViewSet).AddIcon(Image("saveViewSet16"));
-         ((IIconHolder)SaveViewSet).AddIcon(Image("saveViewSet32"));
+         SaveViewSet.AddIcon(Image("saveViewSet16"));
+         SaveViewSet.AddIcon(Image("saveViewSet32"));
          // The two ribbon customization dialog commands get texts only.
          ShowCustomizeQuickAccessToolbarDialog.Caption = Resource.ShowCustomizeQuickAccessToolbarDialogCommandCaption;
          ShowCustomizeQuickAccessToolbarDialog.Tooltip = Resource.ShowCustomizeQuickAccessToolbarDialogCommandTooltip;
@@ -203,8 +203,8 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
          ShowCustomizeViewSetsDialog.Caption = Resource.ShowCustomizeViewSetsDialogCommandCaption;
          ShowCustomizeViewSetsDialog.Tooltip = Resource.ShowCustomizeViewSetsDialogCommandTooltip;
          ShowCustomizeViewSetsDialog.Description = Resource.ShowCustomizeViewSetsDialogCommandDescription;
-         ((IIconHolder)ShowCustomizeViewSetsDialog).AddIcon(Image("configureViewSets16"));
-         ((IIconHolder)ShowCustomizeViewSetsDialog).AddIcon(Image("configureViewSets32"));
+         ShowCustomizeViewSetsDialog.AddIcon(Image("configureViewSets16"));
+         ShowCustomizeViewSetsDialog.AddIcon(Image("configureViewSets32"));
          // The disclaimer and keyboard shortcuts dialog commands get texts only.
          ShowDisclaimerDialog.Caption = Resource.ShowDisclaimerDialogCommandCaption;
          ShowDisclaimerDialog.Tooltip = Resource.ShowDisclaimerDialogCommandTooltip;
@@ -215,8 +215,8 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
          ShowWindowsDialog.Caption = Resource.ShowWindowsDialogCommandCaption;
          ShowWindowsDialog.Tooltip = Resource.ShowWindowsDialogCommandTooltip;
          ShowWindowsDialog.Description = Resource.ShowWindowsDialogCommandDescription;
-         ((IIconHolder)ShowWindowsDialog).AddIcon(Image("pages16"));
-         ((IIconHolder)ShowWindowsDialog).AddIcon(Image("pages32"));
+         ShowWindowsDialog.AddIcon(Image("pages16"));
+         ShowWindowsDialog.AddIcon(Image("pages32"));
          // The window selector gets texts only, unlike the windows dialog just above it.
          ShowWindowSelector.Caption = Resource.ShowWindowSelectorCommandCaption;
          ShowWindowSelector.Tooltip = Resource.ShowWindowSelectorCommandTooltip;
@@ -226,8 +226,8 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
          ToggleFullScreen.Caption = Resource.ToggleFullScreenCommandCaption;
          ToggleFullScreen.Tooltip = Resource.ToggleFullScreenCommandTooltip;
          ToggleFullScreen.Description = Resource.ToggleFullScreenCommandDescription;
-         ((IIconHolder)ToggleFullScreen).AddIcon(Image("fullScreen16"));
-         ((IIconHolder)ToggleFullScreen).AddIcon(Image("fullScreen32"));
+         ToggleFullScreen.AddIcon(Image("fullScreen16"));
+         ToggleFullScreen.AddIcon(Image("fullScreen32"));
          // ToggleStatusBar gets texts only, and it too is made checkable only in
          // InitializeCommands.
          ToggleStatusBar.Caption = Resource.ToggleStatusBarCommandCaption;

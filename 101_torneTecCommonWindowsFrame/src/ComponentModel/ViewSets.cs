@@ -65,7 +65,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
 
     int IVsViewSets.Count => this.viewSets.Count;
 
-    IVsViewSet IVsViewSets.ActiveViewSet => (IVsViewSet) this.ActiveViewSet;
+    IVsViewSet IVsViewSets.ActiveViewSet => this.ActiveViewSet;
 
     IAutomationFacade IAutomationFacadeSite.Facade
     {
@@ -77,7 +77,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
 
     internal bool HasNavigationBar => this.configuration.HasNavigationBar;
 
-    internal IReadOnlyList<IViewSet> Items => (IReadOnlyList<IViewSet>) this.viewSets;
+    internal IReadOnlyList<IViewSet> Items => this.viewSets;
 
     /// <summary>
     /// Throws rather than returning null. Code that runs while ReplaceAll has cleared the field
@@ -91,7 +91,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
             ? throw new InvalidOperationException("Active view set is null")
             : this.activeViewSet as ViewSet;
       }
-      set => this.SetActiveViewSet((IViewSet) value, ViewSetStateChangeReason.UserSelection);
+      set => this.SetActiveViewSet(value, ViewSetStateChangeReason.UserSelection);
     }
 
     private IWindowLayoutManager LayoutManager
@@ -122,11 +122,11 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       return viewSet != null;
     }
 
-    System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => (System.Collections.IEnumerator) this.viewSets.GetEnumerator();
+    System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => this.viewSets.GetEnumerator();
 
-    IEnumerator<IViewSet> IEnumerable<IViewSet>.GetEnumerator() => (IEnumerator<IViewSet>) this.viewSets.GetEnumerator();
+    IEnumerator<IViewSet> IEnumerable<IViewSet>.GetEnumerator() => this.viewSets.GetEnumerator();
 
-    System.Collections.IEnumerator IVsViewSets.GetEnumerator() => (System.Collections.IEnumerator) this.viewSets.GetEnumerator();
+    System.Collections.IEnumerator IVsViewSets.GetEnumerator() => this.viewSets.GetEnumerator();
 
     /// <summary>
     /// Accepts a display name (first match) or an int position. Any other type, or null, is an
@@ -159,7 +159,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     {
       if (string.IsNullOrEmpty(name))
         throw new ArgumentException(Resource.InvalidArgumentAutomationError);
-      return this.viewSets.Find(vs => vs.DisplayName == name) != null ? throw new ArgumentException(Resource.DuplicateViewSetNameAutomationError) : (IVsViewSet) this.CopyActiveViewSet(name, (IViewSet) null);
+      return this.viewSets.Find(vs => vs.DisplayName == name) != null ? throw new ArgumentException(Resource.DuplicateViewSetNameAutomationError) : (IVsViewSet) this.CopyActiveViewSet(name, null);
     }
 
     void IVsViewSets.SaveActive() => this.ExecuteSaveViewSet();
@@ -181,7 +181,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     {
       if (string.IsNullOrEmpty(fullPath))
         throw new ArgumentException(Resource.InvalidArgumentAutomationError);
-      this.TryExecute(this.ImportSettings(fullPath, (Func<IMessageInfo, bool>) (messageInfo => overrideExisting), (Func<List<IViewSet>, bool>) (func => overrideExisting)));
+      this.TryExecute(this.ImportSettings(fullPath, messageInfo => overrideExisting, func => overrideExisting));
     }
 
     void IVsViewSets.ResetToPredefined() => this.ResetSettings();
@@ -237,7 +237,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
         }
         try
         {
-          Result result = this.ImportSettings(stream, "factory settings", (Func<IMessageInfo, bool>) (messageInfo => true), importedSets);
+          Result result = this.ImportSettings(stream, "factory settings", messageInfo => true, importedSets);
           if (result.Message != null)
             this.messageHandler.Submit(result.Message);
           if (result.Failed)
@@ -287,13 +287,13 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       Guard.NotNull(commands, nameof (commands), nameof (BindApplicationCommands));
       Guard.NotNull(commandBindings, nameof (commandBindings), nameof (BindApplicationCommands));
       FrameCommandBinding binding = new FrameCommandBinding(commands.ResetViewSet);
-      binding.Executed += (EventHandler<EventArgs>) ((sender, args) => this.ExecuteResetViewSet());
+      binding.Executed += (sender, args) => this.ExecuteResetViewSet();
       commandBindings.Add(binding);
       binding = new FrameCommandBinding(commands.ResetViewSets);
-      binding.Executed += (EventHandler<EventArgs>) ((sender, args) => this.ExecuteResetViewSets());
+      binding.Executed += (sender, args) => this.ExecuteResetViewSets();
       commandBindings.Add(binding);
       binding = new FrameCommandBinding(commands.SaveViewSet);
-      binding.Executed += (EventHandler<EventArgs>) ((sender, args) => this.ExecuteSaveViewSet());
+      binding.Executed += (sender, args) => this.ExecuteSaveViewSet();
       commandBindings.Add(binding);
     }
 
@@ -331,17 +331,17 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
     {
       foreach (ViewSet viewSet in this.viewSets.Where<IViewSet>(vs => !vs.IsConcealed))
       {
-        IMenuButton button = eventArgs.AddButton((string) null);
+        IMenuButton button = eventArgs.AddButton(null);
         button.IsCheckable = true;
         button.Caption = StringMethods.EscapeUnderlineMenuAccessKey(viewSet.DisplayName);
         button.AddIcon(viewSet.Icon);
         button.HelpID = "Application.Expander.ViewSets";
-        button.Executed += (EventHandler<EventArgs>) ((obj, args) => this.ActiveViewSet = viewSet);
-        button.UpdateCommandState += (EventHandler<UpdateCommandStateEventArgs>) ((obj, args) =>
+        button.Executed += (obj, args) => this.ActiveViewSet = viewSet;
+        button.UpdateCommandState += (obj, args) =>
         {
           args.IsEnabled = viewSet.CanActivate;
           args.IsChecked = this.ActiveViewSet == viewSet;
-        });
+        };
       }
     }
 
@@ -359,8 +359,8 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
         predefinedViewSet.PostProcessConfiguration(this.icons);
       this.ReadSettings(userSettings);
       if (this.viewSets.Count == 0)
-        this.viewSets.AddRange((IEnumerable<IViewSet>) this.predefinedViewSets.Select<IViewSet, ViewSet>((Func<IViewSet, ViewSet>) (vs => vs.Copy() as ViewSet)));
-      string viewSetId = userSettings.ReadString("ActiveViewSet", (string) null);
+        this.viewSets.AddRange(this.predefinedViewSets.Select<IViewSet, ViewSet>(vs => vs.Copy() as ViewSet));
+      string viewSetId = userSettings.ReadString("ActiveViewSet", null);
       // Assigned directly, without SetActiveViewSet: no layout exists yet to save, and no events
       // are raised at startup.
       this.activeViewSet = this.FindViewSetToActivate(viewSetId);
@@ -395,7 +395,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
           this.HasPredefinedViewSet(viewSetId),
           "Duplicate view set ID: " + viewSetId,
           nameof (AddPredefinedViewSet));
-      ViewSet viewSet = new ViewSet((IViewSets) this, viewSetId, displayName);
+      ViewSet viewSet = new ViewSet(this, viewSetId, displayName);
       this.predefinedViewSets.Add(viewSet);
       return viewSet;
     }
@@ -430,7 +430,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
         index = this.viewSets.Count - 1;
       // "V" plus 32 hex digits, unique regardless of the name.
       string viewSetId = "V" + Guid.NewGuid().ToString("N");
-      ViewSet viewSet = new ViewSet((IViewSets) this, viewSetId, newName, (string) null, false, this.icons);
+      ViewSet viewSet = new ViewSet(this, viewSetId, newName, null, false, this.icons);
       this.LayoutManager.SaveCurrentLayout(this.ActiveViewSet);
       viewSet.CopyLayoutState(this.ActiveViewSet);
       this.viewSets.Insert(index + 1, viewSet);
@@ -480,7 +480,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       {
         using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
         {
-          Result result = this.ImportSettings((Stream) fileStream, fileName, confirmImport, list);
+          Result result = this.ImportSettings(fileStream, fileName, confirmImport, list);
           if (result.Failed)
             return result;
         }
@@ -533,14 +533,14 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       this.StopFullScreen();
       this.LayoutManager.SaveWindowPlacements();
       this.LayoutManager.SaveCurrentLayout(this.ActiveViewSet);
-      if (this.viewSets.Any<IViewSet>((Func<IViewSet, bool>) (vs =>
+      if (this.viewSets.Any<IViewSet>(vs =>
       {
         return vs is IViewSetInternal viewSetInternal && viewSetInternal.CurrentLayout.Length == 0L;
-      })))
+      }))
       {
         foreach (ViewSet viewSet in this.viewSets)
         {
-          IViewSetInternal viewSetInternal = (IViewSetInternal) viewSet;
+          IViewSetInternal viewSetInternal = viewSet;
           if (viewSetInternal != null && viewSetInternal.CurrentLayout.Length == 0L)
           {
             this.LayoutManager.RestoreCurrentLayout(viewSet);
@@ -735,7 +735,7 @@ namespace torneTec.Common.Windows.Frame.ComponentModel
       string schemaVersion = reader.GetRequiredAttribute("vers");
       string product = reader.GetRequiredAttribute("product");
       string productVersion = reader.GetRequiredAttribute("productVers");
-      return schemaVersion != "1" ? new Result(FrameMessages.CannotImportViewSetSchemaVersion(fileName), (IMessageInfo) null) : (product != this.configuration.ApplicationVersion.UniqueName ? new Result(FrameMessages.CannotImportViewSetsOfOtherApplication(product, fileName), (IMessageInfo) null) : (!(productVersion != this.configuration.ApplicationVersion.GetVersionNumberString()) || confirmImport(FrameMessages.ConfirmImportViewSetsOfOtherApplicationVersion(productVersion, fileName)) ? Result.Ok : new Result(true)));
+      return schemaVersion != "1" ? new Result(FrameMessages.CannotImportViewSetSchemaVersion(fileName), null) : (product != this.configuration.ApplicationVersion.UniqueName ? new Result(FrameMessages.CannotImportViewSetsOfOtherApplication(product, fileName), null) : (!(productVersion != this.configuration.ApplicationVersion.GetVersionNumberString()) || confirmImport(FrameMessages.ConfirmImportViewSetsOfOtherApplicationVersion(productVersion, fileName)) ? Result.Ok : new Result(true)));
     }
 
     /// <summary>

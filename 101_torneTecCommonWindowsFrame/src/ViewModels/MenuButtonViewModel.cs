@@ -119,7 +119,7 @@ namespace torneTec.Common.Windows.Frame.ViewModels
                 // raises Executed.
                 return FrameCommand != null && Executed == null
                     ? FrameCommand
-                    : (ICommand)this;
+                    : this;
             }
         }
 
@@ -213,7 +213,7 @@ namespace torneTec.Common.Windows.Frame.ViewModels
         {
             // Only a button that acts as its own command needs a requery, because a frame command
             // tracks its own state. This forces every WPF command to be asked CanExecute again.
-            if (Command == (ICommand)this)
+            if (Command == this)
             {
                 CommandManager.InvalidateRequerySuggested();
             }

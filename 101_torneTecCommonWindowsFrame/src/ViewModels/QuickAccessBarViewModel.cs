@@ -144,7 +144,7 @@ internal class QuickAccessBarViewModel : ViewModelBase, IMenuItemsViewModel
 
         foreach (var  defaultItem in originalItems)
         {
-            items.Add((MenuItemViewModel)defaultItem.CustomCopy());
+            items.Add(defaultItem.CustomCopy());
         }
     }
 

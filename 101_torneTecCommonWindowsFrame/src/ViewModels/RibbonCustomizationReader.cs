@@ -253,7 +253,7 @@ internal class RibbonCustomizationReader
                 item.DetachModel(deep: false);
                 throw new XmlException("Invalid <control> type in ribbon group.");
             }
-            currentGroup.Items.Add((IRibbonGroupItemViewModel)item);
+            currentGroup.Items.Add(item);
         }
         else if (currentQuickAccessBar != null)
         {

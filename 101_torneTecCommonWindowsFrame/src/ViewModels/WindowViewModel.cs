@@ -666,7 +666,7 @@ namespace torneTec.Common.Windows.Frame.ViewModels
         private void UpdateIsCovered(bool covered)
         {
             var wasCovered = this.isCovered.HasValue && this.isCovered.Value;
-            this.isCovered = covered ? true : (bool?)null;
+            this.isCovered = covered ? true : null;
 
             if (this.IsCoveredChanged != null && wasCovered != this.IsCovered)
             {

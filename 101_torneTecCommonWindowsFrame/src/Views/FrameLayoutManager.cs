@@ -1464,7 +1464,7 @@ namespace torneTec.Common.Windows.Frame.Views
                     var floatingPane = this.ActiveDockItem?.FindAncestor<FloatingPaneWindow>();
                     if (floatingPane != null)
                     {
-                        var vm = ((FrameworkElement)this.ActiveDockItem).DataContext as WindowViewModel;
+                        var vm = this.ActiveDockItem.DataContext as WindowViewModel;
                         if (vm != null)
                         {
                             floatingPane.Title = this.GetFloatingPaneWindowTitle(vm);

@@ -803,7 +803,7 @@ namespace torneTec.Common.Windows.Frame.Views
       {
         // Add links to customize ribbon dialogs at context menu for whole ribbon.
 
-        CommonBarItemCollection menuItems = (e.Menu as PopupMenu)?.Items;
+        CommonBarItemCollection menuItems = e.Menu?.Items;
         // The new entries are placed relative to the end of the menu, so the ribbon menu needs at
         // least three items already. With 5 items, the toolbar entry goes in at index 2 and the
         // ribbon entry just before the last item.
@@ -851,7 +851,7 @@ namespace torneTec.Common.Windows.Frame.Views
       // Add links to customize ribbon dialogs at context menu at QAB or link
       // pane.
 
-      CommonBarItemCollection menuItems = (e.Menu as PopupMenu)?.Items;
+      CommonBarItemCollection menuItems = e.Menu?.Items;
       if (menuItems != null)
       {
         BarButtonItem toolBarButton =
@@ -934,7 +934,7 @@ namespace torneTec.Common.Windows.Frame.Views
           {
             if (visualDescendant is FlyoutControl flyoutControl)
             {
-              settings = flyoutControl.ActualSettings as FlyoutSettings;
+              settings = flyoutControl.ActualSettings;
             }
           }
         }

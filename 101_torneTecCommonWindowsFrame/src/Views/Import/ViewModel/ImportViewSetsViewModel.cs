@@ -253,7 +253,7 @@ namespace torneTec.Common.Windows.Frame.Views.Import.ViewModel
 			{
 				if (!selectableItem.IsSelected)
 				{
-					this.Model.Remove((IViewSet)selectableItem.ItemModel);
+					this.Model.Remove(selectableItem.ItemModel);
 				}
 			}
 		}
