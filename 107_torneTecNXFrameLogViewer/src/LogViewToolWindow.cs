@@ -206,7 +206,7 @@ namespace torneTec.NXFrameLogViewer
             indicatorSeverity = severity;
 
             // Deferred at idle priority so bursts of messages do not redraw the icon on each one.
-            Dispatcher.BeginInvoke((Action)(() =>
+            Dispatcher.BeginInvoke(() =>
             {
                 switch (severity)
                 {
@@ -233,7 +233,7 @@ namespace torneTec.NXFrameLogViewer
                         WindowSite.WorkbookTab.AddIcon(Properties.Resources.LogViewIcon);
                         break;
                 }
-            }), System.Windows.Threading.DispatcherPriority.ApplicationIdle);
+            }, System.Windows.Threading.DispatcherPriority.ApplicationIdle);
         }
 
         #endregion

@@ -266,10 +266,10 @@ namespace torneTec.NXFrameLogViewer
                 // Marshals to the viewer's UI thread; if the viewer is missing the notice is
                 // skipped, and Notifier is read again on that thread because it may be closed by
                 // then.
-                LogView?.Dispatcher?.BeginInvoke((Action)(() =>
+                LogView?.Dispatcher?.BeginInvoke(() =>
                 {
                     Notifier?.OnMessagesSubmitted(lastMessage, errorCount, warningCount);
-                }));
+                });
             }
         }
 
