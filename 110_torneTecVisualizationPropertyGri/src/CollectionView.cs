@@ -440,7 +440,7 @@ namespace torneTec.Visualization.PropertyGrid
             get
             {
                 // The first header cell stands for the whole collection in search highlighting.
-                return (this.HeaderCells.FirstOrDefault() as CollectionHeaderElementView)?.ElementIsSearchHighlighted ?? false;
+                return this.HeaderCells.FirstOrDefault()?.ElementIsSearchHighlighted ?? false;
             }
         }
 
@@ -448,7 +448,7 @@ namespace torneTec.Visualization.PropertyGrid
         {
             get
             {
-                return (this.HeaderCells.FirstOrDefault() as CollectionHeaderElementView)?.GlyphIsSearchHighlighted ?? false;
+                return this.HeaderCells.FirstOrDefault()?.GlyphIsSearchHighlighted ?? false;
             }
         }
 

@@ -27,7 +27,7 @@ namespace torneTec.Visualization.PropertyGrid
         if (CustomCell != null)
         {
           // The context's Core must be a Control; any other type throws here.
-          CustomCell.ParentControl = (Control)context.Core;
+          CustomCell.ParentControl = context.Core;
           CustomCell.Cell = this;
         }
 

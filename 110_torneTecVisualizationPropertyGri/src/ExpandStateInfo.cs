@@ -172,7 +172,7 @@ namespace torneTec.Visualization.PropertyGrid
             }
 
             var result = context.Property.Name + " : " +
-                         (context.Property.PropertyType == (Type)null
+                         (context.Property.PropertyType == null
                              ? string.Empty
                              : context.Property.PropertyType.FullName);
             return result;

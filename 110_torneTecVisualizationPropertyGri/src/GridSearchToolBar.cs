@@ -46,11 +46,11 @@ namespace torneTec.Visualization.PropertyGrid
             // Only the properties below are set before Initialize runs, so Initialize sees this
             // configuration.
             this.CanOverflow = true;
-            ((ISearchToolBarConfiguration)this).ShowHighlightAll = false;
-            ((ISearchToolBarConfiguration)this).ShowRegEx = false;
-            ((ISearchToolBarConfiguration)this).ShowFiter = true;
-            ((ISearchToolBarConfiguration)this).DelaySearchTime = 400;
-            ((ISearchToolBarConfiguration)this).Watermark = Resources.SearchToolBarWatermarkPG;
+            this.ShowHighlightAll = false;
+            this.ShowRegEx = false;
+            this.ShowFiter = true;
+            this.DelaySearchTime = 400;
+            this.Watermark = Resources.SearchToolBarWatermarkPG;
 
             // set some properties with default value
             this.RenderMode = ToolStripRenderMode.Professional;

@@ -24,7 +24,7 @@ namespace torneTec.Visualization.PropertyGrid
         /// Last value handed to the property; used only to decide whether the spin button needs
         /// re-syncing after a write.
         /// </summary>
-        private object lastConvertedValue = (object)0;
+        private object lastConvertedValue = 0;
 
         public NumericEditor(EditorContext context)
             : base(context)

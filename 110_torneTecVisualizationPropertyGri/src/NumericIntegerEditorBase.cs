@@ -60,10 +60,10 @@ namespace torneTec.Visualization.PropertyGrid
                     ContextMenuStrip = this.contextMenu,
                 };
 
-                ((Control)this.TextBox).TextChanged += new EventHandler(this.TextBox_TextChanged);
-                ((Control)this.TextBox).KeyDown += new KeyEventHandler(this.TextBox_KeyDown);
-                ((Control)this.TextBox).LostFocus += new EventHandler(this.TextBox_LostFocus);
-                ((Control)this.TextBox).KeyPress += new KeyPressEventHandler(this.TextBox_KeyPress);
+                this.TextBox.TextChanged += new EventHandler(this.TextBox_TextChanged);
+                this.TextBox.KeyDown += new KeyEventHandler(this.TextBox_KeyDown);
+                this.TextBox.LostFocus += new EventHandler(this.TextBox_LostFocus);
+                this.TextBox.KeyPress += new KeyPressEventHandler(this.TextBox_KeyPress);
                 this.Controls.Add(this.TextBox);
 
                 // The type code must be known before FormatText runs, because FormatText and
@@ -123,8 +123,8 @@ namespace torneTec.Visualization.PropertyGrid
 
         protected string Text
         {
-            get { return ((Control)this.TextBox).Text; }
-            set { ((Control)this.TextBox).Text = value; }
+            get { return this.TextBox.Text; }
+            set { this.TextBox.Text = value; }
         }
 
         protected TypeCode TypeCode
@@ -159,7 +159,7 @@ namespace torneTec.Visualization.PropertyGrid
 
         public override void ClearValue()
         {
-            ((Control)this.TextBox).Text = string.Empty;
+            this.TextBox.Text = string.Empty;
         }
 
         /// <summary>
@@ -182,8 +182,8 @@ namespace torneTec.Visualization.PropertyGrid
         {
             if (this.TextBox != null)
             {
-                ((TextBoxBase)this.TextBox).SelectAll();
-                ((TextBoxBase)this.TextBox).Copy();
+                this.TextBox.SelectAll();
+                this.TextBox.Copy();
             }
         }
 
@@ -191,16 +191,16 @@ namespace torneTec.Visualization.PropertyGrid
         {
             if (this.TextBox != null)
             {
-                ((TextBoxBase)this.TextBox).SelectAll();
-                ((TextBoxBase)this.TextBox).Cut();
+                this.TextBox.SelectAll();
+                this.TextBox.Cut();
             }
         }
 
         public override void FocusedEditControl()
         {
-            ((Control)this.TextBox).Focus();
-            ((TextBoxBase)this.TextBox).SelectionStart = ((Control)this.TextBox).Text.Length;
-            ((TextBoxBase)this.TextBox).DeselectAll();
+            this.TextBox.Focus();
+            this.TextBox.SelectionStart = this.TextBox.Text.Length;
+            this.TextBox.DeselectAll();
 
             if (this.Property.Value != null)
             {
@@ -210,16 +210,16 @@ namespace torneTec.Visualization.PropertyGrid
 
         public virtual void MouseIsDown(MouseEventArgs e)
         {
-            ((Control)this.TextBox).Focus();
-            ((TextBoxBase)this.TextBox).SelectionStart = ((Control)this.TextBox).Text.Length;
+            this.TextBox.Focus();
+            this.TextBox.SelectionStart = this.TextBox.Text.Length;
         }
 
         public override void PasteAll()
         {
             if (this.TextBox != null)
             {
-                ((TextBoxBase)this.TextBox).SelectAll();
-                ((TextBoxBase)this.TextBox).Paste();
+                this.TextBox.SelectAll();
+                this.TextBox.Paste();
             }
         }
 
@@ -231,7 +231,7 @@ namespace torneTec.Visualization.PropertyGrid
         {
             if (this.TextBox != null)
             {
-                ((TextBoxBase)this.TextBox).SelectAll();
+                this.TextBox.SelectAll();
             }
         }
 
@@ -247,13 +247,13 @@ namespace torneTec.Visualization.PropertyGrid
                 {
                     // For a nullable number, empty text clears the value; for other types empty
                     // text writes nothing.
-                    if (this.Property.IsNullableNumber && string.IsNullOrEmpty(((Control)this.TextBox).Text))
+                    if (this.Property.IsNullableNumber && string.IsNullOrEmpty(this.TextBox.Text))
                     {
                         this.Property.Value = null;
                     }
-                    else if (((Control)this.TextBox).Text != string.Empty)
+                    else if (this.TextBox.Text != string.Empty)
                     {
-                        decimal decimalValue = this.ParseText(((Control)this.TextBox).Text);
+                        decimal decimalValue = this.ParseText(this.TextBox.Text);
                         // Only signed types are capped, and only from above, e.g. Int32 text
                         // 3000000000 is stored as 2147483647; unsigned types are not capped here.
                         switch (this.typeCode)
@@ -355,10 +355,10 @@ namespace torneTec.Visualization.PropertyGrid
                                 switch (this.customDisplayFormat)
                                 {
                                     case DisplayFormat.Binary:
-                                        ((Control)this.TextBox).Text = ConvertUIntToBinaryString(ulong.Parse(value.ToString()));
+                                        this.TextBox.Text = ConvertUIntToBinaryString(ulong.Parse(value.ToString()));
                                         break;
                                     case DisplayFormat.Hex:
-                                        ((Control)this.TextBox).Text = string.Format("{0:X}", ulong.Parse(value.ToString()));
+                                        this.TextBox.Text = string.Format("{0:X}", ulong.Parse(value.ToString()));
                                         break;
                                 }
 
@@ -372,10 +372,10 @@ namespace torneTec.Visualization.PropertyGrid
                                         // unsigned gives the two's complement bits, e.g. sbyte -1
                                         // becomes "FF", then 255, then "11111111".
                                         byte sbyteNumb = byte.Parse($"{value:X}", NumberStyles.AllowHexSpecifier);
-                                        ((Control)this.TextBox).Text = ConvertUIntToBinaryString(sbyteNumb);
+                                        this.TextBox.Text = ConvertUIntToBinaryString(sbyteNumb);
                                         break;
                                     case DisplayFormat.Hex:
-                                        ((Control)this.TextBox).Text = string.Format("{0:X}", sbyte.Parse(value.ToString()));
+                                        this.TextBox.Text = string.Format("{0:X}", sbyte.Parse(value.ToString()));
                                         break;
                                 }
 
@@ -386,10 +386,10 @@ namespace torneTec.Visualization.PropertyGrid
                                 {
                                     case DisplayFormat.Binary:
                                         ushort shortNumb = ushort.Parse($"{value:X}", NumberStyles.AllowHexSpecifier);
-                                        ((Control)this.TextBox).Text = ConvertUIntToBinaryString(shortNumb);
+                                        this.TextBox.Text = ConvertUIntToBinaryString(shortNumb);
                                         break;
                                     case DisplayFormat.Hex:
-                                        ((Control)this.TextBox).Text = string.Format("{0:X}", short.Parse(value.ToString()));
+                                        this.TextBox.Text = string.Format("{0:X}", short.Parse(value.ToString()));
                                         break;
                                 }
 
@@ -401,10 +401,10 @@ namespace torneTec.Visualization.PropertyGrid
                                     // Convert.ToString with base 2 already gives the 32-bit two's
                                     // complement form for negative values.
                                     case DisplayFormat.Binary:
-                                        ((Control)this.TextBox).Text = Convert.ToString((int)value, 2);
+                                        this.TextBox.Text = Convert.ToString((int)value, 2);
                                         break;
                                     case DisplayFormat.Hex:
-                                        ((Control)this.TextBox).Text = string.Format("{0:X}", int.Parse(value.ToString()));
+                                        this.TextBox.Text = string.Format("{0:X}", int.Parse(value.ToString()));
                                         break;
                                 }
 
@@ -417,10 +417,10 @@ namespace torneTec.Visualization.PropertyGrid
                                         // Same hex round trip as for SByte, so a negative long is
                                         // shown as its full 64 bits.
                                         ulong longNumb = ulong.Parse($"{value:X}", NumberStyles.AllowHexSpecifier);
-                                        ((Control)this.TextBox).Text = ConvertUIntToBinaryString(longNumb);
+                                        this.TextBox.Text = ConvertUIntToBinaryString(longNumb);
                                         break;
                                     case DisplayFormat.Hex:
-                                        ((Control)this.TextBox).Text = string.Format("{0:X}", long.Parse(value.ToString()));
+                                        this.TextBox.Text = string.Format("{0:X}", long.Parse(value.ToString()));
                                         break;
                                 }
 
@@ -433,12 +433,12 @@ namespace torneTec.Visualization.PropertyGrid
                 }
                 else
                 {
-                    ((Control)this.TextBox).Text = value.ToString();
+                    this.TextBox.Text = value.ToString();
                 }
             }
             else
             {
-                ((Control)this.TextBox).Text = null;
+                this.TextBox.Text = null;
             }
         }
 
@@ -458,7 +458,7 @@ namespace torneTec.Visualization.PropertyGrid
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-            ((Control)this.TextBox).Bounds = new Rectangle(this.Core.LeftCellMargin, 2, this.Bounds.Width - 20, 16);
+            this.TextBox.Bounds = new Rectangle(this.Core.LeftCellMargin, 2, this.Bounds.Width - 20, 16);
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace torneTec.Visualization.PropertyGrid
                 switch (this.customDisplayFormat)
                 {
                     case DisplayFormat.Binary:
-                        decimal binaryValue = BinaryStringToDecimal(((Control)this.TextBox).Text);
+                        decimal binaryValue = BinaryStringToDecimal(this.TextBox.Text);
                         int signedBits = this.typeCode == TypeCode.SByte ? 8 : this.typeCode == TypeCode.Int16 ? 16 : this.typeCode == TypeCode.Int32 ? 32 : this.typeCode == TypeCode.Int64 ? 64 : 0;
                         decimal signLimit = signedBits > 0 ? (decimal)(1UL << (signedBits - 1)) : 0m;
                         if (signedBits > 0 && binaryValue >= signLimit && binaryValue < signLimit * 2)
@@ -487,26 +487,26 @@ namespace torneTec.Visualization.PropertyGrid
                         switch (this.typeCode)
                         {
                             case TypeCode.SByte:
-                                return sbyte.Parse(((Control)this.TextBox).Text, NumberStyles.AllowHexSpecifier);
+                                return sbyte.Parse(this.TextBox.Text, NumberStyles.AllowHexSpecifier);
                             case TypeCode.Byte:
-                                return byte.Parse(((Control)this.TextBox).Text, NumberStyles.AllowHexSpecifier);
+                                return byte.Parse(this.TextBox.Text, NumberStyles.AllowHexSpecifier);
                             case TypeCode.Int16:
-                                return short.Parse(((Control)this.TextBox).Text, NumberStyles.AllowHexSpecifier);
+                                return short.Parse(this.TextBox.Text, NumberStyles.AllowHexSpecifier);
                             case TypeCode.UInt16:
-                                return ushort.Parse(((Control)this.TextBox).Text, NumberStyles.AllowHexSpecifier);
+                                return ushort.Parse(this.TextBox.Text, NumberStyles.AllowHexSpecifier);
                             case TypeCode.Int32:
-                                return int.Parse(((Control)this.TextBox).Text, NumberStyles.AllowHexSpecifier);
+                                return int.Parse(this.TextBox.Text, NumberStyles.AllowHexSpecifier);
                             case TypeCode.UInt32:
-                                return uint.Parse(((Control)this.TextBox).Text, NumberStyles.AllowHexSpecifier);
+                                return uint.Parse(this.TextBox.Text, NumberStyles.AllowHexSpecifier);
                             case TypeCode.Int64:
-                                return long.Parse(((Control)this.TextBox).Text, NumberStyles.AllowHexSpecifier);
+                                return long.Parse(this.TextBox.Text, NumberStyles.AllowHexSpecifier);
                             case TypeCode.UInt64:
-                                return ulong.Parse(((Control)this.TextBox).Text, NumberStyles.AllowHexSpecifier);
+                                return ulong.Parse(this.TextBox.Text, NumberStyles.AllowHexSpecifier);
                         }
 
                         break;
                     case DisplayFormat.Decimal:
-                        var convertedResult = this.Property.TypeConverter.ConvertFromString(((Control)this.TextBox).Text);
+                        var convertedResult = this.Property.TypeConverter.ConvertFromString(this.TextBox.Text);
                         // A null result from the converter is read as zero.
                         return convertedResult != null ? decimal.Parse(convertedResult.ToString()) : decimal.Zero;
                 }
@@ -559,19 +559,19 @@ namespace torneTec.Visualization.PropertyGrid
             }
             else if (e.KeyCode == Keys.C && e.Control)
             {
-                ((TextBoxBase)this.TextBox).Copy();
+                this.TextBox.Copy();
             }
 
             // [STRG] + [A] Alles markieren
             else if (e.KeyCode == Keys.A && e.Control)
             {
-                ((TextBoxBase)this.TextBox).SelectAll();
+                this.TextBox.SelectAll();
             }
 
             // [STRG] + [X] Ausschneiden
             else if (e.KeyCode == Keys.X && e.Control)
             {
-                ((TextBoxBase)this.TextBox).Cut();
+                this.TextBox.Cut();
             }
 
             // [STRG] + [V] Paste
@@ -649,7 +649,7 @@ namespace torneTec.Visualization.PropertyGrid
             // Knoten Werte auf die des EditControls übertragen, nachdem der
             // Fokus verlorgen wurde, damit der Wert beim nächsten
             // startEditing des Knoten als Startwert genommen wird.
-            if (((Control)this.TextBox).Text != string.Empty)
+            if (this.TextBox.Text != string.Empty)
             {
                 try
                 {
@@ -710,12 +710,12 @@ namespace torneTec.Visualization.PropertyGrid
 
             // Kontext-Menü
             this.contextMenu = new ContextMenuStrip();
-            ((ToolStrip)this.contextMenu).Items.Add(this.contextMenuUndoItem);
-            ((ToolStrip)this.contextMenu).Items.Add(new ToolStripSeparator());
-            ((ToolStrip)this.contextMenu).Items.AddRange(new ToolStripItem[] { this.contextMenuCutItem, this.contextMenuCopyItem, this.contextMenuPasteItem, this.contextMenuDeleteItem });
-            ((ToolStrip)this.contextMenu).Items.Add(new ToolStripSeparator());
-            ((ToolStrip)this.contextMenu).Items.Add(this.contextMenuSelectAllItem);
-            ((ToolStripDropDown)this.contextMenu).Opening += this.ContextMenu_Opening;
+            this.contextMenu.Items.Add(this.contextMenuUndoItem);
+            this.contextMenu.Items.Add(new ToolStripSeparator());
+            this.contextMenu.Items.AddRange(new ToolStripItem[] { this.contextMenuCutItem, this.contextMenuCopyItem, this.contextMenuPasteItem, this.contextMenuDeleteItem });
+            this.contextMenu.Items.Add(new ToolStripSeparator());
+            this.contextMenu.Items.Add(this.contextMenuSelectAllItem);
+            this.contextMenu.Opening += this.ContextMenu_Opening;
         }
 
         /// <summary>
@@ -751,17 +751,17 @@ namespace torneTec.Visualization.PropertyGrid
 
             // The selection is removed by hand and the rest pasted back over all the text, so the
             // change goes through the text box as an edit and raises TextChanged.
-            int selectionStart = ((TextBoxBase)this.TextBox).SelectionStart;
-            int selectionLen = ((TextBoxBase)this.TextBox).SelectionLength;
-            string currentText = ((Control)this.TextBox).Text;
+            int selectionStart = this.TextBox.SelectionStart;
+            int selectionLen = this.TextBox.SelectionLength;
+            string currentText = this.TextBox.Text;
             string restText = currentText.Substring(0, selectionStart) +
                               currentText.Substring(selectionStart + selectionLen);
 
-            ((TextBoxBase)this.TextBox).SelectAll();
+            this.TextBox.SelectAll();
             // Paste replaces the whole selection; the caret then goes back to where the deleted
             // part began.
             this.TextBox.Paste(restText);
-            ((TextBoxBase)this.TextBox).Select(selectionStart, 0);
+            this.TextBox.Select(selectionStart, 0);
         }
         #endregion
     }

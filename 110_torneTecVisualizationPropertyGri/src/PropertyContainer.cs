@@ -1641,7 +1641,7 @@ namespace torneTec.Visualization.PropertyGrid
                 // The handler kind is fixed here. UnregisterEvents picks it the same way, so
                 // IsThrottledProperty must not change while events are registered, or removal
                 // misses the added delegate.
-                EventHandler eventHandler = this.IsThrottledProperty ? (EventHandler)this.NotifyPropertyValueChanged_Throttled : this.NotifyPropertyValueChanged;
+                EventHandler eventHandler = this.IsThrottledProperty ? this.NotifyPropertyValueChanged_Throttled : this.NotifyPropertyValueChanged;
 
                 var descriptor = this.PropertyDescriptor;
                 if (descriptor != null && descriptor.SupportsChangeEvents)
@@ -1728,7 +1728,7 @@ namespace torneTec.Visualization.PropertyGrid
                     parentContainer.InternalPropertyValueChanged -= this.ParentContainer_InternalValueChanged;
                 }
 
-                EventHandler eventHandler = this.IsThrottledProperty ? (EventHandler)this.NotifyPropertyValueChanged_Throttled : this.NotifyPropertyValueChanged;
+                EventHandler eventHandler = this.IsThrottledProperty ? this.NotifyPropertyValueChanged_Throttled : this.NotifyPropertyValueChanged;
 
                 var descriptor = this.PropertyDescriptor;
                 if (descriptor != null && descriptor.SupportsChangeEvents)
@@ -2241,7 +2241,7 @@ namespace torneTec.Visualization.PropertyGrid
                 {
                     if (overrideExist || (!overrideExist && this.DependencyMasterID == Guid.Empty))
                     {
-                        this.DependencyMasterID = ((PropertyIdentifierAttribute)dependencyMasterAttrib).Guid;
+                        this.DependencyMasterID = dependencyMasterAttrib.Guid;
                         this.IsLocalDependencyMaster = dependencyMasterAttrib.IsLocal;
 
                         // Adds this container to Core's shared master list. Dispose removes it

@@ -211,7 +211,7 @@ namespace torneTec.Visualization.PropertyGrid
 
             NativeMethods.DrawText(
                 new System.Runtime.InteropServices.HandleRef(g, hdc),
-                (string)text,
+                text,
                 ref rect,
                 flags);
 

@@ -46,7 +46,7 @@ namespace torneTec.Visualization.PropertyGrid.ContextMenu
     {
       int index = -1;
       if (this.Table != null)
-        foreach (torneTec.Visualization.PropertyGrid.CollectionElementView collectionElementView in ((System.Collections.IEnumerable) this.Table.Children).Cast<torneTec.Visualization.PropertyGrid.CollectionElementView>().Where<torneTec.Visualization.PropertyGrid.CollectionElementView>((Func<torneTec.Visualization.PropertyGrid.CollectionElementView, bool>) (row => row.IsSelected)))
+        foreach (torneTec.Visualization.PropertyGrid.CollectionElementView collectionElementView in this.Table.Children.Cast<torneTec.Visualization.PropertyGrid.CollectionElementView>().Where<torneTec.Visualization.PropertyGrid.CollectionElementView>(row => row.IsSelected))
           index = collectionElementView.Index;
       return index;
     }

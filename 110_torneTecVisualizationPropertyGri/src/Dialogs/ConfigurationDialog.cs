@@ -95,7 +95,7 @@ namespace torneTec.Visualization.PropertyGrid.Dialogs
             {
                 // The sender is the form, and its current selection is sent on as an array of each
                 // descriptor's Instance. An empty selection yields an empty array.
-                OnSelectionChanged(new SelectionChangedEventArgs(((ConfigurationForm)sender).SelectItems.Select(item => (object)item.Instance).ToArray()));
+                OnSelectionChanged(new SelectionChangedEventArgs(((ConfigurationForm)sender).SelectItems.Select(item => item.Instance).ToArray()));
             };
         }
 

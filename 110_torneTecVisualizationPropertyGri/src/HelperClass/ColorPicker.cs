@@ -502,7 +502,7 @@ public class ColorPicker : UserControl
         // such as Backspace pass through.
         if (char.IsLetter(e.KeyChar) || char.IsNumber(e.KeyChar))
         {
-            if (!((IEnumerable<char>)new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'a', 'b', 'c', 'd', 'e', 'f', 'A', 'B', 'C', 'D', 'E', 'F' }).Contains(e.KeyChar))
+            if (!(new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', 'a', 'b', 'c', 'd', 'e', 'f', 'A', 'B', 'C', 'D', 'E', 'F' }).Contains(e.KeyChar))
             {
                 e.Handled = true;
             }

@@ -407,7 +407,7 @@ namespace torneTec.Visualization.PropertyGrid.HelperClass
 
         private void ListBoxFontsMouseDoubleClick(object sender, MouseEventArgs e)
         {
-            FontAccepted?.Invoke(this, (EventArgs)e);
+            FontAccepted?.Invoke(this, e);
         }
 
         private void ListBoxFonts_KeyPress(object sender, KeyPressEventArgs e)
@@ -454,7 +454,7 @@ namespace torneTec.Visualization.PropertyGrid.HelperClass
             {
                 // A checked style is applied only if the family supports it, so checking Bold on a
                 // family without Bold has no effect.
-                FontStyle fontStyle = (FontStyle)0;
+                FontStyle fontStyle = 0;
                 if (selectedFamily.IsStyleAvailable(FontStyle.Bold) && checkBoxBold.Checked)
                 {
                     fontStyle |= FontStyle.Bold;
