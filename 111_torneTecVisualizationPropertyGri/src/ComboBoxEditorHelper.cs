@@ -623,7 +623,7 @@ namespace torneTec.Visualization.PropertyGrid
                 // The highlighted row uses system highlight colours. Other rows use the provider's
                 // colour for the item text, and fall back to the list box colours when the
                 // provider or its colour is null.
-                var color = e.Index == this.currentIndex ? (Color?)SystemColors.HighlightText : ItemColorProvider?.GetItemTextColor(item.ToString());
+                var color = e.Index == this.currentIndex ? SystemColors.HighlightText : ItemColorProvider?.GetItemTextColor(item.ToString());
 
                 using (Brush brush = new SolidBrush(color ?? e.ForeColor))
                 {
@@ -640,7 +640,7 @@ namespace torneTec.Visualization.PropertyGrid
             if (e.Index >= 0)
             {
                 var item = this.DropDownListBox.Items[e.Index];
-                var color = e.Index == this.currentIndex ? (Color?)SystemColors.Highlight : ItemColorProvider?.GetItemBackgroundColor(item.ToString());
+                var color = e.Index == this.currentIndex ? SystemColors.Highlight : ItemColorProvider?.GetItemBackgroundColor(item.ToString());
 
                 using (Brush brush = new SolidBrush(color ?? e.BackColor))
                 {

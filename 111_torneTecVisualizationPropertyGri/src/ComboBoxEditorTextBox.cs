@@ -447,7 +447,7 @@ namespace torneTec.Visualization.PropertyGrid
 
 				// Selected items use the system highlight colors. Other items use the provider's
 				// color, and a null from the provider falls back to the list's default.
-				using (Brush brush = new SolidBrush((Color)((e.State & DrawItemState.Selected) != DrawItemState.None ? SystemColors.HighlightText : this.colorProvider.GetItemTextColor(item.ToString()) ?? e.ForeColor)))
+				using (Brush brush = new SolidBrush((e.State & DrawItemState.Selected) != DrawItemState.None ? SystemColors.HighlightText : this.colorProvider.GetItemTextColor(item.ToString()) ?? e.ForeColor))
 				{
 					e.Graphics.DrawString(item.ToString(), e.Font, brush, e.Bounds);
 				}
@@ -461,7 +461,7 @@ namespace torneTec.Visualization.PropertyGrid
 			if (e.Index >= 0)
 			{
 				object item = this.AutoCompleteListBox.Items[e.Index];
-				using (Brush brush = new SolidBrush((Color)((e.State & DrawItemState.Selected) != DrawItemState.None ? SystemColors.Highlight : this.colorProvider.GetItemBackgroundColor(item.ToString()) ?? e.BackColor)))
+				using (Brush brush = new SolidBrush((e.State & DrawItemState.Selected) != DrawItemState.None ? SystemColors.Highlight : this.colorProvider.GetItemBackgroundColor(item.ToString()) ?? e.BackColor))
 				{
 					e.Graphics.FillRectangle(brush, e.Bounds);
 				}
