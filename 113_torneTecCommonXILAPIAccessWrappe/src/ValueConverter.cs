@@ -377,7 +377,7 @@ namespace torneTec.Common.XILAPIAccess.Wrapper.XIL
         private static IList<T>[] ConvertArrayToListArray<T>(System.Array valueObject, int xSize, int ySize)
             where T : struct
         {
-            System.Array valueAry = (System.Array)valueObject;
+            System.Array valueAry = valueObject;
 
             // The length must equal xSize * ySize exactly. A mismatch throws ArgumentException.
             // Zero sizes with an empty array pass and give an empty result.
