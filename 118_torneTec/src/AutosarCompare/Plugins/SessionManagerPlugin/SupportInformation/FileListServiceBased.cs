@@ -51,7 +51,7 @@ namespace torneTec.AutosarCompare.Plugins.SessionManagerPlugin.SupportInformatio
         /// </summary>
         public override void CollectNow()
         {
-            ((ICollectSupportInformation)this.Service).CollectNow();
+            this.Service.CollectNow();
         }
 
         /// <inheritdoc />
@@ -60,7 +60,7 @@ namespace torneTec.AutosarCompare.Plugins.SessionManagerPlugin.SupportInformatio
             get
             {
                 // Collection state lives in the service, not in this wrapper.
-                return ((ICollectSupportInformation)this.Service).IsCollected;
+                return this.Service.IsCollected;
             }
         }
     }
