@@ -118,12 +118,12 @@ namespace torneTec.SupportManager
     /// </summary>
     internal void ExpandManagementObjectProperties(ManagementObject o)
     {
-      foreach (PropertyData property in ((ManagementObject)o).Properties)
+      foreach (PropertyData property in o.Properties)
       {
         string name = property.Name;
         if (this.macros.Contains(name))
         {
-          this.Expand(name, ((ManagementObject)o)[name]);
+          this.Expand(name, o[name]);
         }
       }
     }
