@@ -136,7 +136,7 @@ namespace torneTec.Common.MessageHandler
 
             private void OnMessageLogged(IMessage message)
             {
-                Dispatcher.BeginInvoke((Action)Reload);
+                Dispatcher.BeginInvoke(Reload);
             }
 
             private void Reload()
