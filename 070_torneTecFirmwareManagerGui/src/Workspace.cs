@@ -535,7 +535,7 @@ namespace torneTec.FirmwareManager.Gui
             }
             else if (e.Command == AppCommands.CreateSupportInfo)
             {
-                this.OnCommand(System.Convert.ToInt32((object)PlatformManagementAccess.ShowRecentPlatformConfigurationsId));
+                this.OnCommand(System.Convert.ToInt32((object)CommandID.CreateSupportInfo));
                 e.Handled = true;
             }
             else if (e.Command == AppCommands.ClearSystem)
