@@ -122,6 +122,18 @@ namespace Tests.RuleBasedMerger013
         }
 
         [Fact]
+        public void OrphanIsJudgedFromTheSideItExistsOn()
+        {
+            IAutosarRootComparison root = AutosarRootComparison.Create(new FileInfo(Path.Combine(Base, "AutosarCompareData", "Left.arxml")),
+                                                                       new FileInfo(Path.Combine(Base, "AutosarCompareData", "Right.arxml")));
+            bool Hit(ICondition condition) { var m = new Matcher(root.TryFindComparisonForAutosarPath("/Types/Torque")); condition.Accept(m); return m.HasHit; }
+
+            // Torque exists on the left only: <IsOrphan Side="AtLeastLeft"/> hits it, AtLeastRight does not.
+            Assert.True(Hit(new AtLeastLeftSideCondition("AtLeastLeft") { SubCondition = new IsOrphan() }));
+            Assert.False(Hit(new AtLeastRightSideCondition("AtLeastRight") { SubCondition = new IsOrphan() }));
+        }
+
+        [Fact]
         public void InvalidRuleFilesAreRejected()
         {
             string dir = Path.Combine(Path.GetTempPath(), "Merger013_" + Guid.NewGuid().ToString("N"));

@@ -148,14 +148,14 @@ namespace torneTec.AutosarCompare.Components.RuleBasedMerger.ConditionMatcher
         public void Visit(IIsOrphanCondition condition)
         {
             // Orphan is judged from the current side. Seen from the left, a diff present only on
-            // the right (OnlyRight) is the orphan, and the reverse holds for the right side.
+            // the left (OnlyLeft) is the orphan, and the reverse holds for the right side.
             if (SideAbstraction.CurrentSide == Side.Left)
             {
-                HasHit = Comparison.Result == ComparisonResult.OnlyRight;
+                HasHit = Comparison.Result == ComparisonResult.OnlyLeft;
             }
             else
             {
-                HasHit = Comparison.Result == ComparisonResult.OnlyLeft;
+                HasHit = Comparison.Result == ComparisonResult.OnlyRight;
             }
 
             if (HasHit)
