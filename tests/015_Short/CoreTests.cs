@@ -46,6 +46,14 @@ namespace Tests.Core015
         }
 
         [Fact]
+        public void SortedSequencesAreMergedInOrder()
+        {
+            var merged = new MergedEnumerable<string>(new[] { "Speed", "Torque" }, new[] { "Angle", "Speed", "Voltage" }).ToList();
+
+            Assert.Equal(new[] { ("Angle", Sides.Right), ("Speed", Sides.Both), ("Torque", Sides.Left), ("Voltage", Sides.Right) }, merged);
+        }
+
+        [Fact]
         public void FileHelperRejectsPathsWithSeveralColons()
         {
             Assert.Throws<ArgumentException>(() => FileHelper.ValidatePath(Path.Combine(Path.GetTempPath(), "a:b:c", "file.arxml")));

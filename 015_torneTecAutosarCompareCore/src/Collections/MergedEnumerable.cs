@@ -52,13 +52,13 @@ namespace torneTec.AutosarCompare.Core.Collections
 
 				if (leftAvailable && rightAvailable)
 				{
-					// A negative result emits the right item first, so this merge expects both
-					// inputs sorted in descending order.
+					// A negative result emits the left item first, so this merge expects both
+					// inputs sorted in ascending order.
 					int comparisonResult = leftObject.CompareTo(rightObject);
 					if (comparisonResult < 0)
 					{
-						yield return (rightObject, Sides.Right);
-						rightAvailable = rightEnumerator.MoveNext();
+						yield return (leftObject, Sides.Left);
+						leftAvailable = leftEnumerator.MoveNext();
 					}
 					else if (comparisonResult == 0)
 					{
@@ -69,8 +69,8 @@ namespace torneTec.AutosarCompare.Core.Collections
 					}
 					else
 					{
-						yield return (leftObject, Sides.Left);
-						leftAvailable = leftEnumerator.MoveNext();
+						yield return (rightObject, Sides.Right);
+						rightAvailable = rightEnumerator.MoveNext();
 					}
 				}
 				else if (leftAvailable)
