@@ -226,6 +226,30 @@ namespace Tests.HardwareDeviceAccess
             Assert.Equal("{\"autoStart\":\"enabled\"}", json);
         }
 
+        [Fact]
+        public async Task DownloadFile_Ok_GivesTheFileBytes()
+        {
+            var bytes = new byte[] { 0x00, 0xFF, 0xC3, 0x28, 0x41 };
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var prefix = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
+            probe.Stop();
+            using var listener = new HttpListener { Prefixes = { prefix } };
+            listener.Start();
+            _ = listener.GetContextAsync().ContinueWith(t => { t.Result.Response.ContentType = "application/octet-stream"; t.Result.Response.Close(bytes, false); });
+            var services = new ServiceCollection();
+            services.AddWellaLiaV1_0();
+            var api = services.BuildServiceProvider().GetRequiredService<WellaLia.Api.IAdditionalFilesApi>();
+            api.HttpClient.BaseAddress = new Uri(prefix);
+
+            var response = await api.DownloadFileAsync(1, 2, 3);
+
+            Assert.True(response.TryOk(out var content));
+            var read = new MemoryStream();
+            content.CopyTo(read);
+            Assert.Equal(bytes, read.ToArray());
+        }
+
         private sealed class Progress : ApplicationProgressCallback
         {
             private readonly List<ApplicationProgress> reports;

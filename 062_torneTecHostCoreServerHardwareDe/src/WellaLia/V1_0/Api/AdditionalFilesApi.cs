@@ -175,12 +175,12 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Api
                 using HttpResponseMessage httpResponseMessageLocalVar = await HttpClient.SendAsync(httpRequestMessageLocalVar, cancellationToken).ConfigureAwait(false);
                 // The whole body is read as a string before the response object is built. This
                 // also applies to the octet-stream download, so the complete payload is held in
-                // memory as text.
+                // memory as text; its bytes are kept as well for Ok.
                 string responseContentLocalVar = await httpResponseMessageLocalVar.Content.ReadAsStringAsync().ConfigureAwait(false);
                 // The path passed here is the unexpanded template without the
                 // "/api/application/v1.0" prefix, so log entries and handlers can group calls per
                 // endpoint whatever the id values are.
-                DownloadFileApiResponse apiResponseLocalVar = new(LoggerFactory.CreateLogger<DownloadFileApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, responseContentLocalVar, "/applications/{handle}/processes/{id}/files/{fileId}/download", requestedAtLocalVar, _jsonSerializerOptions);
+                DownloadFileApiResponse apiResponseLocalVar = new(LoggerFactory.CreateLogger<DownloadFileApiResponse>(), httpRequestMessageLocalVar, httpResponseMessageLocalVar, responseContentLocalVar, "/applications/{handle}/processes/{id}/files/{fileId}/download", requestedAtLocalVar, _jsonSerializerOptions) { ContentBytes = await httpResponseMessageLocalVar.Content.ReadAsByteArrayAsync().ConfigureAwait(false) };
 
                 // The built-in logging runs before the registered event handlers, so the entry is
                 // written even if a handler throws. If a handler throws, the catch block below
@@ -709,6 +709,11 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Api
             }
 
             /// <summary>
+            /// The bytes of the response body as received.
+            /// </summary>
+            internal byte[] ContentBytes { get; init; }
+
+            /// <summary>
             /// Check if a response has http status code 200.
             /// </summary>
             /// <returns></returns>
@@ -727,9 +732,8 @@ namespace torneTec.HostCoreServer.HardwareDeviceAccess.WebAPI.WellaLia.V1_0.Api
                     return default;
                 }
 
-                // The raw body string is handed to JsonSerializer and read as JSON for the Stream
-                // type.
-                return JsonSerializer.Deserialize<global::System.IO.Stream>(RawContent, _jsonSerializerOptions);
+                // The file is the body's bytes as received, not its decoded text.
+                return new global::System.IO.MemoryStream(ContentBytes, false);
             }
 
             /// <summary>
