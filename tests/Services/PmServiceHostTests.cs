@@ -63,6 +63,37 @@ namespace Services.Tests
         }
 
         [Fact]
+        public void OwnerLeavingCancelsEachOfItsRunningActivitiesOnceForAnotherSubscriber()
+        {
+            var broker = ServiceProcesses.StartBroker(Directory.CreateTempSubdirectory("pmservice").FullName);
+            var owner = new ActivityManagerAccess(new ClientInfo { Name = "Owner" });
+            var observer = new ActivityManagerAccess(new ClientInfo { Name = "Observer" });
+            try
+            {
+                Assert.True(owner.Subscribe(), owner.GetLastError()?.ToString());
+                Assert.True(observer.Subscribe(), observer.GetLastError()?.ToString());
+                var canceled = new System.Collections.Concurrent.ConcurrentQueue<string>();
+                observer.ActivityCanceled += (sender, e) => canceled.Enqueue(e.Activity.Description);
+                foreach (var activity in new[] { Activity.LoadApplication, Activity.StartApplication })
+                {
+                    Assert.True(owner.RequestActivity(new ActivityInfo { ID = (int)activity, Description = activity.ToString() }, out ActivityToken token), owner.GetLastError()?.Message);
+                    Assert.True(owner.StartActivity(token), owner.GetLastError()?.Message);
+                }
+
+                // Leaving cancels the owner's running activities in one call.
+                owner.Dispose();
+
+                Assert.Equal(new[] { "LoadApplication", "StartApplication" }, canceled);
+            }
+            finally
+            {
+                owner.Dispose();
+                observer.Dispose();
+                ServiceProcesses.Stop(broker);
+            }
+        }
+
+        [Fact]
         public async System.Threading.Tasks.Task AddingAPlatformWithAnotherBoardKeepsItsEarlierBoard()
         {
             var broker = ServiceProcesses.StartBroker(Directory.CreateTempSubdirectory("pmservice").FullName);

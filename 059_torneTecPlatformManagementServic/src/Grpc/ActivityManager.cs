@@ -319,30 +319,30 @@ namespace torneTec.PlatformManagement.Service.Grpc
                         clientActivities[client].Add(activity);
                     }
                 }
-                // inform all clients
-                if (clientActivities.Count > 0)
+            }
+            // inform all clients
+            if (clientActivities.Count > 0)
+            {
+                Task[] tasks = null;
+                int idx = 0;
+                if (numClientCalls > 0)
                 {
-                    Task[] tasks = null;
-                    int idx = 0;
-                    if (numClientCalls > 0)
+                    tasks = new Task[numClientCalls];
+                }
+                foreach (var client in clientActivities.Keys)
+                {
+                    if (client.ClientInfo.RegisterforEventsOnly)
                     {
-                        tasks = new Task[numClientCalls];
+                        Task.Factory.StartNew(PublishActivitiesStateChanged, new KeyValuePair<ClientToken, List<ActivityToken>>(client, clientActivities[client]));
                     }
-                    foreach (var client in clientActivities.Keys)
+                    else
                     {
-                        if (client.ClientInfo.RegisterforEventsOnly)
-                        {
-                            Task.Factory.StartNew(PublishActivitiesStateChanged, new KeyValuePair<ClientToken, List<ActivityToken>>(client, clientActivities[client]));
-                        }
-                        else
-                        {
-                            tasks[idx++] = Task.Factory.StartNew(SyncActivitiesStateChanged, new KeyValuePair<ClientToken, List<ActivityToken>>(client, clientActivities[client]));
-                        }
+                        tasks[idx++] = Task.Factory.StartNew(SyncActivitiesStateChanged, new KeyValuePair<ClientToken, List<ActivityToken>>(client, clientActivities[client]));
                     }
-                    if (tasks != null)
-                    {
-                        Task.WaitAll(tasks.Where(task => task != null).ToArray());
-                    }
+                }
+                if (tasks != null)
+                {
+                    Task.WaitAll(tasks.Where(task => task != null).ToArray());
                 }
             }
         }
