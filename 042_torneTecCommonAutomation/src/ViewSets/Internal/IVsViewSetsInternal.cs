@@ -62,10 +62,8 @@ public interface IVsViewSetsInternal
     /// <summary>
 	/// Gets the currently active view set.
 	/// </summary>
-    IVsViewSetInternal ActiveViewSet
+    IVsViewSet ActiveViewSet
     {
-        // Unlike the public IVsViewSets, which returns IVsViewSet here, this twin returns the
-        // internal IVsViewSetInternal type, so the two ActiveViewSet signatures differ on purpose.
         [Description("Gets the currently active view set.")]
         get;
     }
