@@ -139,7 +139,7 @@ namespace com.teldevel.cps.rt
 
 		public byte[] ReadTail()
 		{
-			return storage.VectorToArray<byte>(6);
+			return storage.VectorToArray<byte>(8);
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]

@@ -51,6 +51,7 @@ namespace Tests.PacketMessageTests
             Assert.Equal(7u, body.Version());
             Assert.Equal(new byte[] { 1, 2, 3 }, body.Head());
             Assert.Equal(new byte[] { 9, 8 }, body.Tail());
+            Assert.Equal(new byte[] { 9, 8 }, packet.ReadTail());
 
             Message message = Message.FromCursor(Buffer(new short[] { 4, 8, 12, 16 }, new uint[] { 5, 6, uint.MaxValue, 9 }, new byte[] { 0xA, 0xB }));
             Assert.Equal(2, message.ItemCount());
