@@ -290,5 +290,12 @@ namespace Tests.AutosarV4xx
             Assert.Equal(new[] { "", "1.0" }, engineeringObject.RevisionLabels);
             Assert.Equal("Build", engineeringObject.Domain);
         }
+
+        [Fact]
+        public void ReferrableRefConditional_Descriptor_FindsItsReference()
+        {
+            var descriptors = torneTec.DomainClasses.Autosar.V4xx.Implementation.ReferrableRefConditional.TypeDescriptor.PropertyDescriptors;
+            Assert.Equal("REFERRABLE-REF", descriptors["ReferrableRef"].XsdName);
+        }
     }
 }

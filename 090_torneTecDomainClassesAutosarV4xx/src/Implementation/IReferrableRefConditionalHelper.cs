@@ -26,6 +26,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(ISdg_ChoiceItemHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(ISdgContents_ChoiceItemHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
+					torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+					propertyDescriptor.Name = "ReferrableRef";
+					propertyDescriptor.XsdName = "REFERRABLE-REF";
+					propertyDescriptor.QualifiedName = "Referrable";
+					propertyDescriptor.TypeDescriptors.Add(IReferrableObjectRefHelper.TypeDescriptor);
+					propertyDescriptor.LowerMultiplicity = 1;
+					propertyDescriptor.UpperMultiplicity = 1;
+					propertyDescriptor.IsIdentityContributor = true;
+					propertyDescriptor.LifeCycleStatus = "valid";
 				}
 				return _typeDescriptor;
 			}
