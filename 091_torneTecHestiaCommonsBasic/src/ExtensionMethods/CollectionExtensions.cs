@@ -167,7 +167,7 @@ public static class CollectionExtensions
     ///     occur multiple times (the inverse of a call to <see cref="HasDuplicates{TSource, TKey}" /> with the same parameters).
     ///     <see langword="null" /> is not an accepted value for the <paramref name="source" /> parameter and will lead to an
     ///     <see cref="System.ArgumentNullException" />. <see langword="null" /> is an accepted value for the result of the specified
-    ///     <paramref name="selector" />.
+    ///     <paramref name="selector" /> for at most one element, as the keys of <paramref name="duplicates" /> cannot be <see langword="null" />.
     /// </summary>
     /// <typeparam name="TSource"> The type of items in the specified <paramref name="source" /> enumeration. </typeparam>
     /// <typeparam name="TKey"> The type of the result of the specified <paramref name="selector" />. </typeparam>
@@ -183,7 +183,10 @@ public static class CollectionExtensions
     /// </param>
     /// <param name="comparer"> The <see cref="IEqualityComparer{T}" /> to use to check the equality of elements in the sequence. </param>
     /// <returns> Elements of the specified <paramref name="source" /> enumeration that have no duplicates. </returns>
-    /// <exception cref="ArgumentNullException"> <paramref name="source" /> or <paramref name="selector" /> was <see langword="null" />. </exception>
+    /// <exception cref="ArgumentNullException">
+    ///     <paramref name="source" /> or <paramref name="selector" /> was <see langword="null" />, or <paramref name="selector" /> returned
+    ///     <see langword="null" /> for more than one element.
+    /// </exception>
     public static IReadOnlyList<TSource> SingleOccurrences<TSource, TKey>(
         this IEnumerable<TSource> source,
         Func<TSource, TKey> selector,
