@@ -405,8 +405,8 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                 typesForRelease.Add(actualFilenameVersion, newProps);
                             }
                         }
-                        beforeReuse.Add(kvp.Key, typesForRelease);
                     }
+                    beforeReuse.Add(kvp.Key, typesForRelease);
                 }
 
                 // Evaluate the release mapping. Very simple this time...

@@ -43,6 +43,7 @@ namespace Tests.FwManagerCmd
             };
             info.EnvironmentVariables["TORNETEC_PLATFORMS"] = Path.Combine(folder, "Platforms.txt");
             info.EnvironmentVariables["TORNETEC_MESSAGE_LOG"] = Path.Combine(folder, "messages.log");
+            info.EnvironmentVariables["TORNETEC_IM_DATA_DIRECTORY"] = folder;
             using (Process process = Process.Start(info))
             {
                 string output = process.StandardOutput.ReadToEnd();
@@ -88,6 +89,28 @@ namespace Tests.FwManagerCmd
             var run = Run("-repair", "-platform", "RigA", "-f", "broken.arc", "-silent");
 
             Assert.Equal(1, run.ExitCode);
+            Assert.Contains("ARC_HANDLING_ERROR", run.Out);
+        }
+
+        [Fact]
+        public void ViewArchiveTakesAnInstalledArchiveOfAReleaseWithTwoArchives()
+        {
+            string sets = "";
+            foreach (string v in new[] { "16", "17" })
+            {
+                string root = Path.Combine(folder, v, "RLS");
+                Directory.CreateDirectory(root);
+                File.WriteAllText(Path.Combine(root, "InstallationSet.xml"),
+                    "<InstallationSet Type=\"FwArchive\"><Product UniqueName=\"SCALEXIOFwArchive\" MajorVersion=\"" + v + "\"/></InstallationSet>");
+                File.WriteAllText(Path.Combine(root, "SCALEXIOFwArchive" + v + ".0.0.arc"), "no archive");
+                sets += "<InstallationSet RootDirectory=\"" + root + "\"/>";
+            }
+            Directory.CreateDirectory(Path.Combine(folder, "Config"));
+            File.WriteAllText(Path.Combine(folder, "Config", "InstallationSets.xml"), "<InstallationSets>" + sets + "</InstallationSets>");
+
+            var run = Run("-view", "-archive", "-pt", "SCALEXIO");
+
+            // The newest archive is chosen and then fails to extract; without a choice the error is ..._NOT_SPECIFIED_ERROR.
             Assert.Contains("ARC_HANDLING_ERROR", run.Out);
         }
     }
