@@ -763,13 +763,11 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                 {
                     // FIRMWAREIDX_ALL
                     Pfcd.CurrentFwUpdateElementProgressOld = 9999;
-                    // For the all-elements case every entry is checked. Each query still passes
-                    // CmdListIndex, the all value, rather than i, so every entry gets the same
-                    // updater result.
+                    // For the all-elements case every entry is checked with its own index.
                     for (int i = 0; i < CMDDArray.Count; i++)
                     {
                         if (ErrorType == 0)
-                            Pfcd.BaseFwUpdater.fw_updater_cmd_update_status_get((uint)Pfcd.UpdateServerId, CmdListIndex, out iUpdateResult, out iReason);
+                            Pfcd.BaseFwUpdater.fw_updater_cmd_update_status_get((uint)Pfcd.UpdateServerId, (uint)i, out iUpdateResult, out iReason);
                         else
                         {
                             iUpdateResult = 3;
