@@ -24,6 +24,22 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IIdentifiableHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
+					torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+					propertyDescriptor.Name = "ConnectorRefs";
+					propertyDescriptor.XsdName = "CONNECTOR-REFS";
+					propertyDescriptor.QualifiedName = "FlexrayArTpNode.connector";
+					propertyDescriptor.TypeDescriptors.Add(IFlexrayCommunicationConnectorObjectRefHelper.TypeDescriptor);
+					propertyDescriptor.LowerMultiplicity = 0;
+					propertyDescriptor.UpperMultiplicity = int.MaxValue;
+					propertyDescriptor.LifeCycleStatus = "valid";
+					propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+					propertyDescriptor.Name = "TpAddressRef";
+					propertyDescriptor.XsdName = "TP-ADDRESS-REF";
+					propertyDescriptor.QualifiedName = "FlexrayArTpNode.tpAddress";
+					propertyDescriptor.TypeDescriptors.Add(ITpAddressObjectRefHelper.TypeDescriptor);
+					propertyDescriptor.LowerMultiplicity = 0;
+					propertyDescriptor.UpperMultiplicity = 1;
+					propertyDescriptor.LifeCycleStatus = "valid";
 				}
 				return _typeDescriptor;
 			}
