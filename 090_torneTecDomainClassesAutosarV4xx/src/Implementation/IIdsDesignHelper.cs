@@ -33,6 +33,16 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(GalroDorElementHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IUploadablePackageElementHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IUploadableDesignElementHelper.TypeDescriptor);
+					torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+					propertyDescriptor.Name = "Elements";
+					propertyDescriptor.XsdName = "ELEMENTS";
+					propertyDescriptor.QualifiedName = "IdsDesign.element";
+					propertyDescriptor.TypeDescriptors.Add(IIdraleZaElementRefConditionalHelper.TypeDescriptor);
+					propertyDescriptor.LowerMultiplicity = 0;
+					propertyDescriptor.UpperMultiplicity = int.MaxValue;
+					propertyDescriptor.IsSplitable = true;
+					propertyDescriptor.Splitkey = "element.idraleZaElement, element.variationPoint.shortLabel";
+					propertyDescriptor.LifeCycleStatus = "candidate";
 				}
 				return _typeDescriptor;
 			}
