@@ -25,6 +25,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+                    torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+                    propertyDescriptor.Name = "Dest";
+                    propertyDescriptor.XsdName = "DEST";
+                    propertyDescriptor.TypeDescriptors.Add(IReferrableHelper.TypeDescriptor);
+                    propertyDescriptor.LowerMultiplicity = 1;
+                    propertyDescriptor.UpperMultiplicity = 1;
+                    propertyDescriptor.LifeCycleStatus = "valid";
                 }
                 return _typeDescriptor;
             }
