@@ -23,6 +23,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.LifeCycleStatus = "valid";
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+					torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+					propertyDescriptor.Name = "Value";
+					propertyDescriptor.XsdName = "Value";
+					propertyDescriptor.QualifiedName = "RegularExpression.value";
+					propertyDescriptor.LowerMultiplicity = 1;
+					propertyDescriptor.UpperMultiplicity = 1;
+					propertyDescriptor.LifeCycleStatus = "valid";
 				}
 				return _typeDescriptor;
 			}
