@@ -25,6 +25,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(ITimeRangeTypeToleranceHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(ITimeRangeType_ToleranceHelper.TypeDescriptor);
+					torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor propertyDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+					propertyDescriptor.Name = "Relative";
+					propertyDescriptor.XsdName = "RELATIVE";
+					propertyDescriptor.QualifiedName = "RelativeTolerance.relative";
+					propertyDescriptor.LowerMultiplicity = 0;
+					propertyDescriptor.UpperMultiplicity = 1;
+					propertyDescriptor.LifeCycleStatus = "valid";
 				}
 				return _typeDescriptor;
 			}
