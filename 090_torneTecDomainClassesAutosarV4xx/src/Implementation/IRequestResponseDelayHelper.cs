@@ -23,6 +23,20 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.LifeCycleStatus = "valid";
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+					torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor maxValueDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+					maxValueDescriptor.Name = "MaxValue";
+					maxValueDescriptor.XsdName = "MAX-VALUE";
+					maxValueDescriptor.QualifiedName = "RequestResponseDelay.maxValue";
+					maxValueDescriptor.LowerMultiplicity = new System.Nullable<int>(0);
+					maxValueDescriptor.UpperMultiplicity = new System.Nullable<int>(1);
+					maxValueDescriptor.LifeCycleStatus = "valid";
+					torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor minValueDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+					minValueDescriptor.Name = "MinValue";
+					minValueDescriptor.XsdName = "MIN-VALUE";
+					minValueDescriptor.QualifiedName = "RequestResponseDelay.minValue";
+					minValueDescriptor.LowerMultiplicity = new System.Nullable<int>(0);
+					minValueDescriptor.UpperMultiplicity = new System.Nullable<int>(1);
+					minValueDescriptor.LifeCycleStatus = "valid";
 				}
 				return _typeDescriptor;
 			}
