@@ -25,6 +25,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
+					torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor destDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+					destDescriptor.Name = "Dest";
+					destDescriptor.XsdName = "DEST";
+					destDescriptor.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IDdsRequiredServiceInstanceHelper.TypeDescriptor);
+					destDescriptor.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRequiredSomeipServiceInstanceHelper.TypeDescriptor);
+					destDescriptor.TypeDescriptors.Add(torneTec.DomainClasses.Autosar.V4xx.Implementation.IRequiredUserDefinedServiceInstanceHelper.TypeDescriptor);
+					destDescriptor.LowerMultiplicity = new System.Nullable<int>(1);
+					destDescriptor.UpperMultiplicity = new System.Nullable<int>(1);
+					destDescriptor.LifeCycleStatus = "valid";
 				}
 				return _typeDescriptor;
 			}
