@@ -23,6 +23,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.LifeCycleStatus = "valid";
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+					torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor valueDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+					valueDescriptor.Name = "Value";
+					valueDescriptor.XsdName = "Value";
+					valueDescriptor.QualifiedName = "IdentifierSimple.value";
+					valueDescriptor.Description = "A value of simple type IdentifierSimple";
+					valueDescriptor.LowerMultiplicity = new System.Nullable<int>(0);
+					valueDescriptor.UpperMultiplicity = new System.Nullable<int>(1);
+					valueDescriptor.LifeCycleStatus = "valid";
 				}
 				return _typeDescriptor;
 			}
