@@ -24,6 +24,15 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IHasVariationPointHelper.TypeDescriptor);
+					torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor idraleZaElementRefDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+					idraleZaElementRefDescriptor.Name = "IdraleZaElementRef";
+					idraleZaElementRefDescriptor.XsdName = "IDS-COMMON-ELEMENT-REF";
+					idraleZaElementRefDescriptor.QualifiedName = "IdraleZaElement";
+					idraleZaElementRefDescriptor.TypeDescriptors.Add(IIdraleZaElementObjectRefHelper.TypeDescriptor);
+					idraleZaElementRefDescriptor.LowerMultiplicity = new System.Nullable<int>(1);
+					idraleZaElementRefDescriptor.UpperMultiplicity = new System.Nullable<int>(1);
+					idraleZaElementRefDescriptor.IsIdentityContributor = new System.Nullable<bool>(true);
+					idraleZaElementRefDescriptor.LifeCycleStatus = "valid";
 				}
 				return _typeDescriptor;
 			}
