@@ -25,6 +25,24 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
 					_typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
+					torneTec.DomainClasses.Autosar.Foundation.IPropertyDescriptor destDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+					destDescriptor.Name = "Dest";
+					destDescriptor.XsdName = "DEST";
+					destDescriptor.Description = "Attribute DEST.";
+					destDescriptor.TypeDescriptors.Add(IIdsmInstanceHelper.TypeDescriptor);
+					destDescriptor.TypeDescriptors.Add(IIdsmPropertiesHelper.TypeDescriptor);
+					destDescriptor.TypeDescriptors.Add(ISecurityEventContextDataDefinitionHelper.TypeDescriptor);
+					destDescriptor.TypeDescriptors.Add(ISecurityEventContextMappingApplicationHelper.TypeDescriptor);
+					destDescriptor.TypeDescriptors.Add(ISecurityEventContextMappingBswModuleHelper.TypeDescriptor);
+					destDescriptor.TypeDescriptors.Add(ISecurityEventContextMappingCommConnectorHelper.TypeDescriptor);
+					destDescriptor.TypeDescriptors.Add(ISecurityEventContextMappingFunctionalClusterHelper.TypeDescriptor);
+					destDescriptor.TypeDescriptors.Add(ISecurityEventDefinitionHelper.TypeDescriptor);
+					destDescriptor.TypeDescriptors.Add(ISecurityEventFilterChainHelper.TypeDescriptor);
+					destDescriptor.TypeDescriptors.Add(ISecurityEventReportInstanceDefinitionHelper.TypeDescriptor);
+					destDescriptor.TypeDescriptors.Add(ISecurityEventReportInstanceValueHelper.TypeDescriptor);
+					destDescriptor.LowerMultiplicity = new System.Nullable<int>(1);
+					destDescriptor.UpperMultiplicity = new System.Nullable<int>(1);
+					destDescriptor.LifeCycleStatus = "valid";
 				}
 				return _typeDescriptor;
 			}
