@@ -27,6 +27,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(IRefHelper.TypeDescriptor);
                     _typeDescriptor.RealizedInterfaceDescriptors.Add(torneTec.DomainClasses.Autosar.Foundation.Implementation.IAutosarObjectHelper.TypeDescriptor);
+                    IPropertyDescriptor destDescriptor = _typeDescriptor.PropertyDescriptors.AddNew();
+                    destDescriptor.Name = "Dest";
+                    destDescriptor.XsdName = "DEST";
+                    destDescriptor.TypeDescriptors.Add(IIdentifiableHelper.TypeDescriptor);
+                    destDescriptor.LowerMultiplicity = new System.Nullable<int>(1);
+                    destDescriptor.UpperMultiplicity = new System.Nullable<int>(1);
+                    destDescriptor.LifeCycleStatus = "valid";
                 }
                 return _typeDescriptor;
             }
