@@ -32,6 +32,14 @@ namespace Tests.Comparator
             Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutosarCompareData", name);
 
         [Fact]
+        public void MetaDataOfAllClassesKnowsTheirPropertyNames()
+        {
+            // The options pages check a typed AUTOSAR property name against this metadata.
+            Assert.True(AutosarMetaData.Instance.IsPropertyName("ShortName"));
+            Assert.False(AutosarMetaData.Instance.IsPropertyName("NoSuchProperty"));
+        }
+
+        [Fact]
         public void ComparesWritesDiffReportAndTransfersWithUndoRedo()
         {
             _ = TestAppEnvironment.Instance;
