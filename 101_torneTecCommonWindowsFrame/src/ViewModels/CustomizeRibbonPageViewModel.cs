@@ -289,11 +289,10 @@ namespace torneTec.Common.Windows.Frame.ViewModels
             }
 
             /// <summary>
-            /// Disposing a node also disposes its parent chain up to the tab set.
+            /// Disposing a node leaves its parent and siblings alone.
             /// </summary>
             public override void Dispose()
             {
-                parentTabSet?.Dispose();
                 base.Dispose();
             }
 
@@ -528,7 +527,6 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 
             public override void Dispose()
             {
-                parentTab?.Dispose();
                 base.Dispose();
             }
 
@@ -763,7 +761,6 @@ namespace torneTec.Common.Windows.Frame.ViewModels
 
             public override void Dispose()
             {
-                parentGroup?.Dispose();
                 base.Dispose();
             }
 
