@@ -157,6 +157,20 @@ namespace torneTec.Tests.Bootstrapper
         }
 
         [Fact]
+        public void DeleteProductConfigThatCannotDeleteTheFolderFails()
+        {
+            // A folder of /proc cannot be deleted, as a folder holding a locked file on Windows.
+            torneTec.SetupGen.Bootstrapper.DataStores.PropertyStore.GlobalProperties.AddProperty("DSINITIALCONFIG", "/proc/self");
+            torneTec.SetupGen.Bootstrapper.ErrorStates.ErrorState.InternalBSActionStoreErrorLevel_5 = 0;
+
+            torneTec.SetupGen.Bootstrapper.DataStores.InternalBsActionStore.ExecuteFunction("DeleteProductConfig", "attr", out string result);
+
+            Assert.True(Directory.Exists("/proc/self/attr"));
+            Assert.NotEmpty(result);
+            Assert.Equal(-10000, torneTec.SetupGen.Bootstrapper.ErrorStates.ErrorState.InternalBSActionStoreErrorLevel_5);
+        }
+
+        [Fact]
         public void AnErrorLineOfAHelperStaysReportedAfterLaterCommandLines()
         {
             string commands, shortError, longError;

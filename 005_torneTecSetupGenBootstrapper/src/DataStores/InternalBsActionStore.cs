@@ -2404,7 +2404,6 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                     result = e.Message;
                     ret = false;
                 }
-                ret = true;
             }
             else
             {
