@@ -157,6 +157,28 @@ namespace torneTec.Tests.Bootstrapper
         }
 
         [Fact]
+        public void InstallMSIFilePassesTheTargetFolderAndTheBootstrapperArguments()
+        {
+            // A package of its own (outside the searched folder) that the internal action installs
+            // before the main product.
+            string extra = Path.Combine(root, "extra", "Extra.msi");
+            Directory.CreateDirectory(Path.GetDirectoryName(extra));
+            File.WriteAllText(extra, "<Msi><Table Name=\"Property\"><Row><Field Name=\"Property\">ProductCode</Field>" +
+                "<Field Name=\"Value\">{6A1F2C30-8B4D-4E5F-9A10-0B1C2D3E4F99}</Field></Row></Table></Msi>");
+            string target = Relative(Path.Combine(root, "target"));
+            string msi = Path.Combine(root, "dvd", "ExampleProduct.msi");
+            File.WriteAllText(msi, File.ReadAllText(msi).Replace("</Table>\n  <Table Name=\"CT_BS_Data\">",
+                "<Row><Field Name=\"Name\">InstallExtra</Field><Field Name=\"QueryValue\"></Field><Field Name=\"UIAction\">0</Field>" +
+                "<Field Name=\"Executable\">InstallMSIFile</Field><Field Name=\"TrueActionArguments\">-file|" + Relative(extra) +
+                "|-targetdir|" + target + "|-bscmd|quiet</Field><Field Name=\"FalseActionArguments\"></Field><Field Name=\"UIErrorMessage\"></Field>" +
+                "<Field Name=\"Vital\">1</Field><Field Name=\"ExecutePostMsiInstall\">0</Field><Field Name=\"Sequence\">20</Field>" +
+                "<Field Name=\"Internal\">1</Field></Row></Table>\n  <Table Name=\"CT_BS_Data\">"));
+
+            Install();
+            Assert.Contains("MsiInstallProduct " + Relative(extra) + " " + target + " quiet", Calls);
+        }
+
+        [Fact]
         public void DeleteProductConfigThatCannotDeleteTheFolderFails()
         {
             // A folder of /proc cannot be deleted, as a folder holding a locked file on Windows.

@@ -1457,11 +1457,11 @@ namespace torneTec.SetupGen.Bootstrapper.DataStores
                 string bootstrapperArguments = string.Empty;
                 if (cmdargparser["bscmd"] != null && cmdargparser["bscmd"][0] != null)
                 {
-                    cmdlineAppendix = cmdargparser["bscmd"][0].ToString();
+                    bootstrapperArguments = cmdargparser["bscmd"][0].ToString();
                 }
                 InternalMSIHelper internalMSIHelper = new InternalMSIHelper();
                 // now start the msi installation process
-                internalMSIHelper.InstallSingleMSIFile(filepath, additionalfiles, cmdlineAppendix, forceRepair, false, null);
+                internalMSIHelper.InstallSingleMSIFile(filepath, additionalfiles, (cmdlineAppendix + " " + bootstrapperArguments).Trim(), forceRepair, false, null);
 
             }
             catch (InternalMSIHelperException imhe)
