@@ -156,7 +156,6 @@ namespace torneTec.PlatformManagement.FwUpdateManager
                                 Pfcd.GuiToolUpdateSequenceStarted1stTime = true;
                                 Pfcd.UpdateSequenceFailed = false;
                                 Pfcd.ErrorOccurredDuringSilentUpdate = false;
-                                Pfcd.DosToolSilentMode = false;
                                 Pfcd.SCALEXIORebootWaitTimeoutDisable = false;
                                 Pfcd.SCALEXIOUpdateSequenceFailed = false;
                                 Pfcd.SCALEXIORebootWaitTimeoutOccurred = false;
