@@ -100,6 +100,8 @@ public class CaptureResult : ICaptureResult
                 case "DataStopTimeStamps":
                     testType = CaptureEventType.DataStop;
                     break;
+                default:
+                    continue;
             }
 
             foreach (var timeValue in times.Split(';'))

@@ -44,8 +44,8 @@ namespace torneTec.Common.MAPortDemo
         }
 
         /// <summary>
-        /// Every metadata entry yields events. Keys other than the three timestamp keys produce
-        /// IgnoreCaptureEvent entries, one per ';'-separated part.
+        /// Only the three timestamp keys yield events, one per ';'-separated part; other metadata
+        /// entries are skipped.
         /// </summary>
         private IList<ICaptureEvent> CreateEvents(IDictionary<string, string> metaDatas)
         {
@@ -67,6 +67,8 @@ namespace torneTec.Common.MAPortDemo
                     case "DataStopTimeStamps":
                         testType = CaptureEventType.DataStop;
                         break;
+                    default:
+                        continue;
                 }
 
                 // For example, "0.5;1.25" under StartTriggerTimeStamps gives two StartTiggered

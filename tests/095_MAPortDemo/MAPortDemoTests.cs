@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using CYREVIK.XIL.Interfaces.Testbench;
+using CYREVIK.XIL.Interfaces.Testbench.Common.CaptureResult.Enum;
 using CYREVIK.XIL.Interfaces.Testbench.Common.Capturing.Enum;
 using CYREVIK.XIL.Interfaces.Testbench.Common.ValueContainer;
 using CYREVIK.XIL.Interfaces.Testbench.MAPort;
@@ -72,6 +73,9 @@ namespace Tests.MAPortDemo
             // The saw model counts up by one a task period.
             Assert.Equal(1.0, samples[0]);
             Assert.Equal(samples[0] + 1.0, samples[1]);
+            // A text note in the metadata yields no event; the stop time stamp yields the one event.
+            result.MetaData.Add("Comment", "first run");
+            Assert.Equal(CaptureEventType.DataStop, Assert.Single(result.Events).Type);
             capture.Stop();
 
             port.StopSimulation();
