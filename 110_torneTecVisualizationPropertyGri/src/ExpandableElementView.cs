@@ -192,12 +192,12 @@ namespace torneTec.Visualization.PropertyGrid
             }
 
             var property = this.Property;
-            // Child views are rebuilt before the hidden state is decided, because the Smart style
-            // and the default case look at the parent category's child count.
-            factory.CreateElementViews(core, property.Children, this);
-
             if (property != null)
             {
+                // Child views are rebuilt before the hidden state is decided, because the Smart
+                // style and the default case look at the parent category's child count.
+                factory.CreateElementViews(core, property.Children, this);
+
                 ExpandableStyleAttribute expandableStyleAttribute = property.ExpandableStyleAttribute;
                 if (expandableStyleAttribute != null)
                 {

@@ -169,6 +169,22 @@ namespace Tests.PropertyGrid
         }
 
         [Fact]
+        public void GroupViewOfAContainerThatIsNotExpandable_UpdatesWithoutChildren()
+        {
+            using (var form = new Form())
+            {
+                XGrid grid = Show(form, new Settings());
+                Assembly assembly = typeof(XGrid).Assembly;
+                object context = Activator.CreateInstance(assembly.GetType("torneTec.Visualization.PropertyGrid.ElementViewContext"), Member(grid, "Core"), null, Container(grid, "Speed"));
+                object view = Activator.CreateInstance(assembly.GetType("torneTec.Visualization.PropertyGrid.ExpandableElementView"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { context }, null);
+
+                view.GetType().GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+
+                Assert.Empty((IEnumerable)Member(view, "Children"));
+            }
+        }
+
+        [Fact]
         public void BinaryBitsOfASignedNumber_AreStoredAsTwosComplement()
         {
             var bits = new BitSettings();
