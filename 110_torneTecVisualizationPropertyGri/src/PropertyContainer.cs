@@ -1752,6 +1752,11 @@ namespace torneTec.Visualization.PropertyGrid
                 {
                     obj.AppearanceChanged -= this.ReflectedObject_UIAppearanceChanged;
                 }
+
+                if (this.HasParentDependencyBindings)
+                {
+                    this.Parent.PropertyValueChanged -= eventHandler;
+                }
             }
         }
 

@@ -168,6 +168,39 @@ namespace Tests.PropertyGrid
             }
         }
 
+        public class Inner
+        {
+            public int A { get; set; } = 1;
+
+            public int B { get; set; } = 2;
+        }
+
+        public class Outer
+        {
+            public bool Enabled { get; set; } = true;
+
+            [TypeConverter(typeof(ExpandableObjectConverter))]
+            [DependencyInvokeBinding("Enabled", true)]
+            public Inner Inner { get; set; } = new Inner();
+        }
+
+        [Fact]
+        public void RebuiltChildrenOfABoundParent_LeaveNoHandlerOfTheDisposedOnes()
+        {
+            using (var form = new Form())
+            {
+                object outer = Container(Show(form, new Outer()), "Inner");
+                MethodInfo update = outer.GetType().GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic);
+                update.Invoke(outer, null);
+                update.Invoke(outer, null);
+
+                // The parent's own row view listens too; the child containers must be the current ones only.
+                Type containerType = typeof(XGrid).Assembly.GetType("torneTec.Visualization.PropertyGrid.PropertyContainer");
+                var handlers = (Delegate)containerType.GetField("PropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(outer);
+                Assert.Equal(((IEnumerable)Member(outer, "Children")).Cast<object>(), handlers.GetInvocationList().Select(h => h.Target).Where(containerType.IsInstanceOfType));
+            }
+        }
+
         [Fact]
         public void GroupViewOfAContainerThatIsNotExpandable_UpdatesWithoutChildren()
         {
