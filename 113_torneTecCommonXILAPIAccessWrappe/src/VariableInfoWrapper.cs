@@ -223,62 +223,62 @@ namespace torneTec.Common.XILAPIAccess.Wrapper.XIL
             switch (dataType)
             {
                 case XILDataType.eBOOLEAN:
-                    variableInfo = VariableInfoFactory.CreateScalar(variableName, DataType.Uint8, isReadable,
+                    variableInfo = VariableInfoFactory.CreateScalar(variableName, DataType.Bool, isReadable,
                         isWriteable,
                         availableTasks, maPortWrapper.APIInfo.VariablePathSeperator);
                     break;
                 case XILDataType.eFLOAT:
-                    variableInfo = VariableInfoFactory.CreateScalar(variableName, DataType.Int8, isReadable,
+                    variableInfo = VariableInfoFactory.CreateScalar(variableName, DataType.Double, isReadable,
                         isWriteable,
                         availableTasks, maPortWrapper.APIInfo.VariablePathSeperator);
                     break;
                 case XILDataType.eINT:
-                    variableInfo = VariableInfoFactory.CreateScalar(variableName, DataType.Int16, isReadable,
+                    variableInfo = VariableInfoFactory.CreateScalar(variableName, DataType.Int, isReadable,
                         isWriteable,
                         availableTasks, maPortWrapper.APIInfo.VariablePathSeperator);
                     break;
                 case XILDataType.eUINT:
-                    variableInfo = VariableInfoFactory.CreateScalar(variableName, DataType.Int32, isReadable,
+                    variableInfo = VariableInfoFactory.CreateScalar(variableName, DataType.UInt, isReadable,
                         isWriteable,
                         availableTasks, maPortWrapper.APIInfo.VariablePathSeperator);
                     break;
                 case XILDataType.eBOOLEAN_VECTOR:
-                    variableInfo = VariableInfoFactory.CreateVector(variableName, DataType.Uint8, isReadable,
+                    variableInfo = VariableInfoFactory.CreateVector(variableName, DataType.Bool, isReadable,
                         isWriteable,
                         availableTasks, maPortWrapper.APIInfo.VariablePathSeperator, xSize);
                     break;
                 case XILDataType.eFLOAT_VECTOR:
-                    variableInfo = VariableInfoFactory.CreateVector(variableName, DataType.Int8, isReadable,
+                    variableInfo = VariableInfoFactory.CreateVector(variableName, DataType.Double, isReadable,
                         isWriteable,
                         availableTasks, maPortWrapper.APIInfo.VariablePathSeperator, xSize);
                     break;
                 case XILDataType.eINT_VECTOR:
-                    variableInfo = VariableInfoFactory.CreateVector(variableName, DataType.Int16, isReadable,
+                    variableInfo = VariableInfoFactory.CreateVector(variableName, DataType.Int, isReadable,
                         isWriteable,
                         availableTasks, maPortWrapper.APIInfo.VariablePathSeperator, xSize);
                     break;
                 case XILDataType.eUINT_VECTOR:
-                    variableInfo = VariableInfoFactory.CreateVector(variableName, DataType.Int32, isReadable,
+                    variableInfo = VariableInfoFactory.CreateVector(variableName, DataType.UInt, isReadable,
                         isWriteable,
                         availableTasks, maPortWrapper.APIInfo.VariablePathSeperator, xSize);
                     break;
                 case XILDataType.eBOOLEAN_MATRIX:
-                    variableInfo = VariableInfoFactory.CreateMatrix(variableName, DataType.Uint8, isReadable,
+                    variableInfo = VariableInfoFactory.CreateMatrix(variableName, DataType.Bool, isReadable,
                         isWriteable,
                         availableTasks, maPortWrapper.APIInfo.VariablePathSeperator, ySize, xSize);
                     break;
                 case XILDataType.eFLOAT_MATRIX:
-                    variableInfo = VariableInfoFactory.CreateMatrix(variableName, DataType.Int8, isReadable,
+                    variableInfo = VariableInfoFactory.CreateMatrix(variableName, DataType.Double, isReadable,
                         isWriteable,
                         availableTasks, maPortWrapper.APIInfo.VariablePathSeperator, ySize, xSize);
                     break;
                 case XILDataType.eINT_MATRIX:
-                    variableInfo = VariableInfoFactory.CreateMatrix(variableName, DataType.Int16, isReadable,
+                    variableInfo = VariableInfoFactory.CreateMatrix(variableName, DataType.Int, isReadable,
                         isWriteable,
                         availableTasks, maPortWrapper.APIInfo.VariablePathSeperator, ySize, xSize);
                     break;
                 case XILDataType.eUINT_MATRIX:
-                    variableInfo = VariableInfoFactory.CreateMatrix(variableName, DataType.Int32, isReadable,
+                    variableInfo = VariableInfoFactory.CreateMatrix(variableName, DataType.UInt, isReadable,
                         isWriteable,
                         availableTasks, maPortWrapper.APIInfo.VariablePathSeperator, ySize, xSize);
                     break;

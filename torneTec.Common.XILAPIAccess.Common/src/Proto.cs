@@ -6,9 +6,7 @@ using Google.Protobuf.Collections;
 
 namespace torneTec.Common.XILAPIAccess.Proto
 {
-    // Uint8, Int8, Int16 and Int32 are other names of Bool, Double, Int and UInt (the wrapper's
-    // VariableInfoWrapper reports them for bool, double, int and uint variables).
-    public enum DataType { Bool, Double, Int, UInt, Uint8 = Bool, Int8 = Double, Int16 = Int, Int32 = UInt, Byte }
+    public enum DataType { Bool, Double, Int, UInt, Byte }
 
     public enum VariableInfoType { DataType, Array, Matrix, String }
 
