@@ -183,6 +183,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 				objectToBeDeleted.DeleteChild(null);
 				objectToBeDeleted.IsDeleted = true;
 			}
+			// A null argument deletes every child here.
+			if (null == objectToBeDeleted)
+			{
+				ShortNameFragments.DeleteChild(null);
+				LongName = null;
+				Desc = null;
+				AdminData = null;
+				Introduction = null;
+				Annotations.DeleteChild(null);
+				VariationPoint = null;
+				return;
+			}
 			if (null == objectToBeDeleted || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))	
 			{
 				ShortNameFragments.DeleteChild(objectToBeDeleted);
