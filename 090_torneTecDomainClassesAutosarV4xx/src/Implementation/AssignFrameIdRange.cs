@@ -526,8 +526,8 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
                 objectToBeDeleted.DeleteChild(null);
                 objectToBeDeleted.IsDeleted = true;
             }
-            // A null argument matches here and clears Introduction, then returns.
-            if((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted as IDocumentationBlock))
+            // A null argument clears Introduction here and goes on to the frame PIDs.
+            if((objectToBeDeleted == null) || (this.Introduction == objectToBeDeleted))
             {
                 this.Introduction = null;
                 if( objectToBeDeleted != null ) return;

@@ -688,12 +688,12 @@ public override IAutosarReferrableObject this[string shortName]
 				Desc = null;
 				if (objectToBeDeleted != null) return;
 			}
-			if(objectToBeDeleted == null || AdminData == objectToBeDeleted as IAdminData)
+			if(objectToBeDeleted == null || AdminData == objectToBeDeleted)
 			{
 				AdminData = null;
 				if (objectToBeDeleted != null) return;
 			}
-			if(objectToBeDeleted == null || Introduction == objectToBeDeleted as IDocumentation)
+			if(objectToBeDeleted == null || Introduction == objectToBeDeleted)
 			{
 				Introduction = null;
 				if (objectToBeDeleted != null) return;
@@ -708,7 +708,7 @@ public override IAutosarReferrableObject this[string shortName]
 				EcuCommPortInstances.DeleteChild(objectToBeDeleted);
 				if (objectToBeDeleted != null) return;
 			}
-			if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted as IVariationPoint)
+			if(objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
 			{
 				VariationPoint = null;
 				return;
