@@ -554,7 +554,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null ||
         ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
-        ((AutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
@@ -582,7 +582,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null ||
         Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
-        ((AutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
@@ -593,13 +593,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null ||
         PortElementToComResourceMappings.Contains(objectToBeDeleted as IPortElementToCommunicationResourceMapping))
       {
-        ((AutosarObjectBase)PortElementToComResourceMappings).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)PortElementToComResourceMappings).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null ||
         ResourceToApplicationPartitionMappings.Contains(objectToBeDeleted as ICpSoftwareClusterResourceToApplicationPartitionMapping))
       {
-        ((AutosarObjectBase)ResourceToApplicationPartitionMappings).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)ResourceToApplicationPartitionMappings).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null ||
@@ -611,13 +611,13 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       if (objectToBeDeleted == null ||
         SoftwareClusterToResourceMappings.Contains(objectToBeDeleted as ICpSoftwareClusterToResourceMapping))
       {
-        ((AutosarObjectBase)SoftwareClusterToResourceMappings).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)SoftwareClusterToResourceMappings).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null ||
         SwcToApplicationPartitionMappings.Contains(objectToBeDeleted as ISwcToApplicationPartitionMapping))
       {
-        ((AutosarObjectBase)SwcToApplicationPartitionMappings).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)SwcToApplicationPartitionMappings).DeleteChild(objectToBeDeleted);
         return;
       }
       // Reached when the object is not held by this element, after it has already been marked

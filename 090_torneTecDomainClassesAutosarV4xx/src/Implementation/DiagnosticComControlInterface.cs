@@ -463,7 +463,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
-        ((IAutosarObject)ShortNameFragments).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || LongName == objectToBeDeleted)
@@ -488,7 +488,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
-        ((IAutosarObject)Annotations).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)
@@ -498,7 +498,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (objectToBeDeleted == null || BlueprintPolicys.Contains(objectToBeDeleted as IAtpBlueprint_BlueprintPolicy))
       {
-        ((IAutosarObject)BlueprintPolicys).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)BlueprintPolicys).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || IsService == objectToBeDeleted)
@@ -508,7 +508,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (objectToBeDeleted == null || Namespaces.Contains(objectToBeDeleted as ISymbolProps))
       {
-        ((IAutosarObject)Namespaces).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)Namespaces).DeleteChild(objectToBeDeleted);
         return;
       }
 

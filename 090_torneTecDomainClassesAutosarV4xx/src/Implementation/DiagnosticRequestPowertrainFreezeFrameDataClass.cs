@@ -373,7 +373,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // A null argument deletes every child: each branch below runs for it, and only the last one returns.
       if ((objectToBeDeleted == null) || (((ICollection<IShortNameFragment>)ShortNameFragments).Contains(objectToBeDeleted as IShortNameFragment)))
       {
-        ((AutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (LongName == objectToBeDeleted))
@@ -398,7 +398,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if ((objectToBeDeleted == null) || (((ICollection<IAnnotation>)Annotations).Contains(objectToBeDeleted as IAnnotation)))
       {
-        ((AutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if ((objectToBeDeleted == null) || (VariationPoint == objectToBeDeleted))

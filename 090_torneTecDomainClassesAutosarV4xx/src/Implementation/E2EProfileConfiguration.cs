@@ -670,7 +670,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             // A null argument deletes every child: each branch below runs for it, and only the last one returns.
             if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
-                ((AutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
+                ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
@@ -695,7 +695,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
-                ((AutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
+                ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
                 return;
             }
             throw new ArgumentOutOfRangeException("The object to be deleted is not a child of the given parent.");

@@ -210,14 +210,14 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
 
             // A null argument deletes every child: each branch below runs for it, and only the last one returns.
-            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObject)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment)) { ((IAutosarObjectBase)ShortNameFragments).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted) { LongName = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || Desc == objectToBeDeleted) { Desc = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || AdminData == objectToBeDeleted) { AdminData = null; if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || Introduction == objectToBeDeleted) { Introduction = null; if (objectToBeDeleted != null) return; }
-            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObject)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
+            if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation)) { ((IAutosarObjectBase)Annotations).DeleteChild(objectToBeDeleted); if (objectToBeDeleted != null) return; }
             if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted) { VariationPoint = null; if (objectToBeDeleted != null) return; }
-            if (objectToBeDeleted == null || EthernetCommunicationControllerVariants.Contains(objectToBeDeleted as IEthernetCommunicationControllerConditional)) { ((IAutosarObject)EthernetCommunicationControllerVariants).DeleteChild(objectToBeDeleted); return; }
+            if (objectToBeDeleted == null || EthernetCommunicationControllerVariants.Contains(objectToBeDeleted as IEthernetCommunicationControllerConditional)) { ((IAutosarObjectBase)EthernetCommunicationControllerVariants).DeleteChild(objectToBeDeleted); return; }
 
             // Reached only for a non-null object that is not a child here. By that point the
             // object has already been marked deleted.

@@ -506,7 +506,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
             if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
             {
-                (ShortNameFragments as IAutosarObject).DeleteChild(objectToBeDeleted);
+                (ShortNameFragments as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || LongName == objectToBeDeleted)
@@ -531,18 +531,18 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
             }
             if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
             {
-                (Annotations as IAutosarObject).DeleteChild(objectToBeDeleted);
+                (Annotations as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || HwAttributeValues.Contains(objectToBeDeleted as IHwAttributeValue))
             {
-                (HwAttributeValues as IAutosarObject).DeleteChild(objectToBeDeleted);
+                (HwAttributeValues as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
 
             if (objectToBeDeleted == null || HwCategoryRefs.Contains(objectToBeDeleted as IHwCategoryObjectRef))
             {
-                (HwCategoryRefs as IAutosarObject).DeleteChild(objectToBeDeleted);
+                (HwCategoryRefs as IAutosarObjectBase).DeleteChild(objectToBeDeleted);
                 if (objectToBeDeleted != null) return;
             }
             if (objectToBeDeleted == null || this.VariationPoint == objectToBeDeleted)

@@ -387,7 +387,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
 
       if (objectToBeDeleted == null || ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
-        ((AutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
@@ -412,7 +412,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (objectToBeDeleted == null || Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
-        ((AutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || VariationPoint == objectToBeDeleted)
@@ -422,7 +422,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (objectToBeDeleted == null || this.DltMessages.Contains(objectToBeDeleted as IDltMessage))
       {
-        ((AutosarObjectBase)this.DltMessages).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)this.DltMessages).DeleteChild(objectToBeDeleted);
         return;
       }
       // Reached only when a non-null object is in none of the slots, after it has already been

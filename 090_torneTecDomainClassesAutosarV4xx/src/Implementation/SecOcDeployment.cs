@@ -260,7 +260,7 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       // search within each property for the object to delete
       if (objectToBeDeleted == null || this.ShortNameFragments.Contains(objectToBeDeleted as IShortNameFragment))
       {
-        ((AutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)this.ShortNameFragments).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.LongName == objectToBeDeleted)
@@ -285,12 +285,12 @@ namespace torneTec.DomainClasses.Autosar.V4xx.Implementation
       }
       if (objectToBeDeleted == null || this.Annotations.Contains(objectToBeDeleted as IAnnotation))
       {
-        ((AutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)this.Annotations).DeleteChild(objectToBeDeleted);
         if (objectToBeDeleted != null) return;
       }
       if (objectToBeDeleted == null || this.SecOcJobMappings.Contains(objectToBeDeleted as ISecOcJobMapping))
       {
-        ((AutosarObjectBase)this.SecOcJobMappings).DeleteChild(objectToBeDeleted);
+        ((IAutosarObjectBase)this.SecOcJobMappings).DeleteChild(objectToBeDeleted);
       }
       else
       {
