@@ -272,6 +272,58 @@ namespace Tests.AutosarV4xx
         }
 
         [Fact]
+        public void DeleteChildWithNull_ClearsEveryChild()
+        {
+            // A parent deleting an element calls DeleteChild(null) on it.
+            ISwcBswMapping swcBswMapping = V4xxMain.Factory.CreateSwcBswMapping("Mapping");
+            ISwcBswSynchronizedTrigger trigger = swcBswMapping.SynchronizedTriggers.AddNew();
+            swcBswMapping.DeleteChild(null);
+            Assert.True(trigger.IsDeleted);
+            Assert.Empty(swcBswMapping.SynchronizedTriggers);
+
+            ICpSoftwareClusterResourceToApplicationPartitionMapping resourceMapping =
+                V4xxMain.Factory.CreateCpSoftwareClusterResourceToApplicationPartitionMapping("Resource");
+            IAnnotation annotation = resourceMapping.Annotations.AddNew();
+            resourceMapping.CreateVariationPoint();
+            resourceMapping.DeleteChild(null);
+            Assert.True(annotation.IsDeleted);
+            Assert.Empty(resourceMapping.Annotations);
+            Assert.Null(resourceMapping.VariationPoint);
+
+            ISecOcDeployment deployment = V4xxMain.Factory.CreateSecOcDeployment("Deployment");
+            ISecOcJobMapping jobMapping = deployment.SecOcJobMappings.AddNew("Job");
+            deployment.DeleteChild(null);
+            Assert.True(jobMapping.IsDeleted);
+            Assert.Empty(deployment.SecOcJobMappings);
+        }
+
+        [Fact]
+        public void DeleteChild_OfAChild_RemovesItFromItsRole()
+        {
+            IIamModuleInstantiation iam = V4xxMain.Factory.CreateIamModuleInstantiation("Iam");
+            IGrantObjectRef grantRef = iam.GrantRefs.AddNew();
+            iam.DeleteChild(grantRef);
+            Assert.Empty(iam.GrantRefs);
+
+            IApplicationPartitionToEcuPartitionMapping partitionMapping =
+                V4xxMain.Factory.CreateApplicationPartitionToEcuPartitionMapping("Partitions");
+            IApplicationPartitionObjectRef partitionRef = partitionMapping.ApplicationPartitionRefs.AddNew();
+            partitionMapping.DeleteChild(partitionRef);
+            Assert.Empty(partitionMapping.ApplicationPartitionRefs);
+
+            // Introduction and AdminData are unset here, as they usually are.
+            IAssignFrameIdRange assignRange = V4xxMain.Factory.CreateAssignFrameIdRange();
+            IFramePid framePid = assignRange.FramePids.AddNew();
+            assignRange.DeleteChild(framePid);
+            Assert.Empty(assignRange.FramePids);
+
+            IFlexrayCommunicationConnector connector = V4xxMain.Factory.CreateFlexrayCommunicationConnector("Connector");
+            IAnnotation annotation = connector.Annotations.AddNew();
+            connector.DeleteChild(annotation);
+            Assert.Empty(connector.Annotations);
+        }
+
+        [Fact]
         public void Arxml_EmptyListItem_KeepsTheItemsAfterIt()
         {
             const string xml =
